@@ -1,0 +1,31 @@
+using System;
+
+namespace Obsaro.Plotting.UI
+{
+    public interface ICursorTrackingListener
+    {
+        /// <summary>
+        /// oObject is the moved cursor, an axis info object after a scroll, or null after a bulk
+        /// change.
+        /// </summary>
+        void HandleCursorTrackingChange(Object oObject, bool bCursorsWereReordered);
+    }
+
+    public class CursorTrackingEventArgs
+    {
+        private object m_oObject;
+        private bool m_bWasReordered;
+
+        public bool WasReordered
+        {
+            get { return m_bWasReordered; }
+            set { m_bWasReordered = value; }
+        }
+
+        public object Object
+        {
+            get { return m_oObject; }
+            set { m_oObject = value; }
+        }
+    }
+}

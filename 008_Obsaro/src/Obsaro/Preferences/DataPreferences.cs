@@ -1,0 +1,27 @@
+namespace Obsaro.Preferences
+{
+    /// <summary>
+    /// Sentinels for "no value": each full-range constant is its type's minimum, so that minimum
+    /// can never hold real data.
+    /// </summary>
+    public static class DataPreferences
+    {
+        /// <summary>
+        /// A scaled value of -1 is taken as missing, so -1 can never be a stored scaled reading.
+        /// </summary>
+        public const   int NO_VALUE_SCALED_INT  = -1;
+        public const  long NO_VALUE_SCALED_LONG = -1;
+
+        //int.MinValue 
+        public const int NO_VALUE_INT = -2147483648;
+
+        //long.MinValue
+        public const long NO_VALUE_LONG = -9223372036854775808;
+
+        //double.MinValue
+        public const double NO_VALUE_DOUBLE = -1.7976931348623157E+308;        
+
+        //float.MinValue
+        public const float NO_VALUE_FLOAT = -3.4028235E+38F;
+    }
+}

@@ -1,0 +1,107 @@
+using BelreLio;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Syncfusion.Windows.Forms.Tools;
+
+namespace Obsaro.Util
+{
+	public class ListControlLocalizer : EnumLocalizer
+	{
+		public ListControlLocalizer(ILocalizedStringProvider oProvider) : base(oProvider)
+		{
+			m_oProvider = oProvider;
+		}
+
+		public void FillFromEnum(ListControl oList, Type oEnum, params object[] aoRemoveValues)
+		{
+			FillFromEnum(oList, oEnum, string.Empty, aoRemoveValues);
+		}
+
+		public void FillFromEnum(ListControl oList, Type oEnum, string sVariant, params object[] aoRemoveValues)
+		{
+			FillFromEnum(oList, oEnum, sVariant, (IEnumerable)aoRemoveValues);
+		}
+
+		public void FillFromEnumList(ListControl oList, Type oEnumType, IEnumerable cUseValues)
+		{
+			FillFromEnum(oList, oEnumType, AsExcludes(oEnumType, cUseValues));
+		}
+
+		public void FillFromEnum(ListControl oList, Type oEnum, string sVariant, IEnumerable cRemoveValues)
+		{
+			ArrayList list = MakeDataSource(oEnum, sVariant, null);
+			foreach (object cRemoveValue in cRemoveValues)
+			{
+				Remove(list, cRemoveValue);
+			}
+			oList.DisplayMember = "Display";
+			oList.ValueMember = "Value";
+			oList.DataSource = list;
+		}
+
+		public void FillFromEnum(ComboBoxBaseDataBound oCmb, Type oEnum, params object[] aoRemoveValues)
+		{
+			FillFromEnum(oCmb, oEnum, (string)null, (IEnumerable)aoRemoveValues);
+		}
+
+		public void FillFromEnum(ComboBoxBaseDataBound oCmb, Type oEnum, string sVariant, params object[] aoRemoveValues)
+		{
+			FillFromEnum(oCmb, oEnum, sVariant, (IEnumerable)aoRemoveValues);
+		}
+
+		public void FillFromEnumList(ComboBoxBaseDataBound oCmb, Type oEnumType, params object[] aUseValues)
+		{
+			FillFromEnum(oCmb, oEnumType, AsExcludes(oEnumType, aUseValues));
+		}
+
+		public void FillFromEnumList(ComboBoxBaseDataBound oCmb, Type oEnumType, IEnumerable cUseValues)
+		{
+			FillFromEnum(oCmb, oEnumType, AsExcludes(oEnumType, cUseValues));
+		}
+
+		public void FillFromEnum(ComboBoxBaseDataBound oCmb, Type oEnum, string sVariant, IEnumerable cRemoveValues)
+		{
+			ArrayList list = MakeDataSource(oEnum, sVariant, null);
+			if (cRemoveValues != null)
+			{
+				foreach (object cRemoveValue in cRemoveValues)
+				{
+					Remove(list, cRemoveValue);
+				}
+			}
+			oCmb.DisplayMember = "Display";
+			oCmb.ValueMember = "Value";
+			oCmb.DataSource = list;
+		}
+
+		public void Clear(ListControl oList)
+		{
+			oList.DataSource = null;
+			oList.DisplayMember = null;
+			oList.ValueMember = null;
+			oList.Enabled = false;
+		}
+
+		public int Count(ListControl oCtrl)
+		{
+			return Count(oCtrl.DataSource);
+		}
+
+		private List<object> AsExcludes(Type oEnumType, IEnumerable cUseValues)
+		{
+			List<object> list = (from object x in oEnumType.GetEnumValues()
+				select x).ToList();
+			foreach (object cUseValue in cUseValues)
+			{
+				if (list.Contains(cUseValue))
+				{
+					list.Remove(cUseValue);
+				}
+			}
+			return list;
+		}
+	}
+}

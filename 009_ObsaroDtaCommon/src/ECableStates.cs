@@ -1,0 +1,30 @@
+namespace Obsaro.DtaCommon
+{
+   public enum ECableStates
+   {
+      /// <summary>
+      /// Values derive from ECableStatus, so reordering that enum changes them.
+      /// </summary>
+      IG       = (int)ECableStatus.CABLE_OUT,
+      EG      = (int)ECableStatus.CABLE_IN,         //  Energized Ground
+      EV      = (int)ECableStatus.CABLE_IN << 1,    //  Energized Voltage
+      EDV     = (int)ECableStatus.CABLE_IN << 2,    //  Energized Dual Voltage
+      /// <summary>
+      /// Shifts CABLE_OUT rather than CABLE_IN, so its value equals MC's shift of CABLE_OUT... both
+      /// follow from ECableStatus ordinals.
+      /// </summary>
+      EC      = (int)ECableStatus.CABLE_OUT << 4,   //  Energized Current
+
+      MV      = (int)ECableStatus.CABLE_IN << 4,    //  Multiple Voltage
+      MDV     = (int)ECableStatus.CABLE_IN << 5,    //  Multiple Dual Voltage
+      MC      = (int)ECableStatus.CABLE_IN << 6,
+
+      DCIR    = (int)ECableStatus.CABLE_IN << 7,
+      FLT     = (int)ECableStatus.CABLE_IN << 8,
+      EDC     = (int)ECableStatus.CABLE_IN << 9,    //  Energized Dual Current
+      /// <summary>
+      /// Combined flag: multiple dual voltage together with energized ground.
+      /// </summary>
+      MDVG    = (int)MDV | (int)EG
+   }
+}

@@ -1,0 +1,41 @@
+namespace Obsaro.ObsaroTestAssistant.UI
+{
+    partial class DfrPlotModelsPanel
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // DfrPlotModelsPanel
+            // 
+            this.Name = "DfrPlotModelsPanel";
+            this.Size = new System.Drawing.Size(1484, 591);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

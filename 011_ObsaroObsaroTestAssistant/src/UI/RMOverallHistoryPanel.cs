@@ -1,0 +1,454 @@
+using Obsaro.ObsaroTestAssistant.LocalizedStrings;
+using Obsaro.SFRA6DataModel;
+using Obsaro.UI;
+using Obsaro.UI.Grid;
+using Syncfusion.Windows.Forms.Grid;
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Windows.Forms;
+
+namespace Obsaro.ObsaroTestAssistant.UI
+{
+    /// <summary>
+    /// History panel for RM overall tests; each session row shows the one tested row that matches
+    /// both the insulation selector and the requested test kV selector.
+    /// </summary>
+    public class RMOverallHistoryPanel : DtaTestHistoryPanelBase, ICellChangeListener
+    {
+        #region Constants
+
+        private const int CTESTKV = 3;
+        private const int CRIVPC = 4;
+
+        /// <summary>
+        /// Columns of selection row 2: the caption, the insulation selector and the requested test
+        /// kV selector.
+        /// </summary>
+        private const int CSELDESC = 17;  // Index of first column in row 2: "Go To Test Row:"
+        private const int CSELCB1 = 21;    // Index of first control column in row 2
+        private const int CSELCB2 = 25;    // Index of second control column in row 2.
+        #endregion
+
+        #region Fields
+
+        private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// Both selections are kept as display strings and compared with freshly built labels and
+        /// kV strings in FindOverallTest.
+        /// </summary>
+        private string m_sCurrentTestkVDesignation = string.Empty;
+        private string m_sCurrentTestInsulation = string.Empty;
+        private Dictionary<int, string[]> m_cGroupLabels = new Dictionary<int, string[]>();
+        private RMLabels m_oLabels = new RMLabels();
+
+        #endregion
+
+        #region Constructor( )
+
+        /// <summary>
+        /// Unlike the potential transformer panel, this constructor builds the layout and the
+        /// literals itself.
+        /// </summary>
+        public RMOverallHistoryPanel() : base(ETestNames.CP)
+        {
+            InitializeComponent();
+            InitializeGrid();
+            InitGridLiterals();
+        }
+
+        #endregion
+
+        #region Instance/protected methods
+
+        protected override void InitializeGrid()
+        {
+            HistoryGrid.BeginUpdate();
+
+            InitializeCommonHistoryGrid(true);
+            HistoryGrid.HideCols[5] = true;
+            HistoryGrid.HideCols[7] = true;
+            HistoryGrid.HideCols[13] = true;
+            HistoryGrid.HideCols[14] = true;
+            HistoryGrid.HideCols[15] = true;
+            HistoryGrid.HideCols[17] = true;
+            HistoryGrid.HideCols[18] = true;
+            HistoryGrid.HideCols[19] = true;
+            HistoryGrid.HideCols[23] = true;
+            HistoryGrid.HideCols[21] = true;
+            
+            HistoryGrid.EndUpdate();
+        }
+
+        protected override void InitGridLiterals()
+        {
+            base.InitGridLiterals();
+
+            //The various labels
+            SetBannerText(SR.TestPlanHist_Overall);
+            // Row 5 holds the column headings.
+            HistoryGrid.SetCellValue(5, CTESTKV, SR.Common_TestkV);
+            HistoryGrid.SetCellValue(5, CRIVPC, SR.RMOverallTest_RIV);
+
+            // Tipup heading in Row 5
+            HistoryGrid.SetCellValue(5, CSELCB2, SR.RMOverallTest_Tipup);
+            
+            // Row 2 is split into three merged ranges: caption, first selector and second
+            // selector.
+            SetupSelectionRow(CSELDESC, CSELCB1, CSELCB2, SR.TestPlanHist_RM);
+        }
+
+        /// <summary>
+        /// Manage the various column arrangements that show up for the two CBoxes.
+        /// </summary>
+        /// <param name="ixColSelDescStart"></param>
+        /// <param name="ixColSelCB1Start"></param>
+        /// <param name="ixColSelCB2Start"></param>
+        /// <param name="rowDescriptor"></param>
+        protected void SetupSelectionRow(int ixColSelDescStart, int ixColSelCB1Start, int ixColSelCB2Start, string rowDescriptor)
+        {
+            // Each covered range ends just before the next one starts; the last runs to column 33.
+            HistoryGrid.CoveredRanges.AddRange(new GridRangeInfo[] 
+                                        {GridRangeInfo.Cells(2, 2, 2, ixColSelCB1Start-1), 
+                                         GridRangeInfo.Cells(2, ixColSelCB1Start, 2, ixColSelCB2Start-1),
+                                         GridRangeInfo.Cells(2, ixColSelCB2Start, 2, 33)});
+
+            HistoryGrid.SetBaseStyle(2, ixColSelDescStart, EGridBaseStyle.CellHeaderEnd);   // "Go To Test Row:"
+            HistoryGrid.SetBaseStyle(EGridBaseStyle.GridSelector, GridRangeInfo.Cells(2, ixColSelCB1Start, 2, ixColSelCB1Start));
+            HistoryGrid.SetBaseStyle(EGridBaseStyle.GridSelector, GridRangeInfo.Cells(2, ixColSelCB2Start, 2, ixColSelCB2Start));
+            HistoryGrid.SetCellValue(2, 2, SR.TestPlanHist_DisplayFor + ' ' + rowDescriptor);
+            // These bindings start empty and are rebound to the real lists, with data member
+            // names, during each resync.
+            HistoryGrid.SetChoiceListBinding(2, ixColSelCB1Start, this, null, null, "", m_cTestSelection);
+            HistoryGrid.SetChoiceListBinding(2, ixColSelCB2Start, this, null, null, "", m_cTestSelection);
+        }
+
+        protected override void ResyncToModel()
+        {
+            m_oModel = DtaDispatcher.Model;
+            base.ResyncSingleGridToModel(HistoryGrid, true);
+        }
+
+        /// <summary>
+        /// Populate the data into the grid.
+        /// </summary>
+        protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
+        {
+            // A -1 second column means this panel shows only one loss factor column, at 22.
+            SetupLossFactorHeadings(oGrid, 5, 22, -1);
+            oGrid.RowCount = s_ixRow1st-1;
+
+            List<DtaSession> l = m_oModel.DtaSession;
+            int cs = l.Count;
+            if (cs != 0)
+            {
+                // The line above sets the row count to 4 and must be counted on for the math below
+                int ixLastLine = oGrid.RowCount += cs;
+
+                oGrid.SetBaseStyle(EGridBaseStyle.Data, GridRangeInfo.Cells(s_ixRow1st, 2, ixLastLine, 32));
+
+                if (m_oCurrentModel != m_oModel)
+                {
+                    m_oCurrentModel = m_oModel;
+                    // Clears both selections on a model change so they fall back to the first
+                    // entry of the new lists.
+                    m_sCurrentTestkVDesignation = string.Empty;
+                    m_sCurrentTestInsulation = string.Empty;
+                }
+
+                // Group labels for the whole model are rebuilt on every resync.
+                m_cGroupLabels = m_oLabels.InitGroupLabels(m_oModel, false);
+
+                StringCollection cDesignations = new StringCollection();
+                StringCollection cInsulation = new StringCollection();
+                // Both lists are filled fresh on every resync from all sessions, so they change as
+                // tests are added or removed.
+                AllTestRows(cInsulation, cDesignations);
+
+
+                // Create the drop down list of application list if an exists
+                if (cInsulation != null && cInsulation.Count != 0)
+                {
+                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(2, 21, 2, 25));
+                    oGrid.SetChoiceListBinding(2, 21, this, null, null, "Insulation", cInsulation);
+
+                    if (m_sCurrentTestInsulation.Length == 0)
+                    {
+                        m_sCurrentTestInsulation = cInsulation[0];
+                    }
+
+                    // Triggers list to become enabled
+                    oGrid.SetCellValue(2, 21, m_sCurrentTestInsulation);
+                }
+                else
+                {
+                    oGrid.SetCellValue(2, 21, SR.TestHist_NoOverallTests);
+                }
+
+
+
+                // Create the drop down list of application list if an exists
+                if (cDesignations != null && cDesignations.Count != 0)
+                {
+                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(2, 25, 2, 21));
+                    oGrid.SetChoiceListBinding(2, 25, this, null, null, "DesignationKv", cDesignations);
+
+                    if (m_sCurrentTestkVDesignation.Length == 0)
+                    {
+                        m_sCurrentTestkVDesignation = cDesignations[0];
+                    }
+
+                    // Triggers list to become enabled
+                    oGrid.SetCellValue(2, 25, m_sCurrentTestkVDesignation);
+                }
+                else
+                {
+                    oGrid.SetCellValue(2, 25, SR.TestHist_NoOverallTests);
+                }
+
+                //Grid specific constants
+                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 8, ixLastLine, 8));
+                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 26, ixLastLine, 26));
+                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 31, ixLastLine, 31));
+                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 33, ixLastLine, 33));
+
+                // Starts one row above the first data row because ixLine is incremented at the top
+                // of the loop.
+                int ixLine = s_ixRow1st - 1;
+                for (int ixSession = 0; ixSession < cs; ++ixSession)
+                {
+                    ixLine++;
+                    DtaSession oSession = l[ixSession];
+                    oGrid.SetCellValue(ixLine, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    RMOverallTestRow oRow = FindOverallTest(oSession);
+                    if (oRow != null)
+                    {
+                        //Binding requested test kV in R3
+                        oGrid.SetDecimalBinding(ixLine, 3, this, null, oRow, "RequestedTestkV", "0.000");
+
+                        //Binding RIV in R4
+                        oGrid.SetDecimalBinding(ixLine, 4, this, null, oRow, "RIV", "0.00");
+
+                        //Binding test kV in R9
+                        oGrid.SetDecimalBinding(ixLine, 9, this, null, oRow, "TestkV", "0.000");
+
+                        //Binding Current in R10
+                        oGrid.SetDecimalBinding(ixLine, 10, this, null, oRow, "mA", "0.000");
+
+                        //Binding Power in R11
+                        oGrid.SetDecimalBinding(ixLine, 11, this, null, oRow, "Watts", "0.000");
+
+                        //Temp Corrected Columns
+                        SetupLossFactorCells(oGrid, ixLine, 22, -1, oRow);
+
+                        //Binding Tipup
+                        oGrid.SetDecimalBinding(ixLine, 25, this, null, oRow, "Tipup", "0.000");
+
+                        //Binding Capacitance in R24
+                        oGrid.SetDecimalBinding(ixLine, 24, this, null, oRow, "MeasuredCapacitance", "0.0");
+
+                        // Column 27 here is the ratings column for this panel.
+                        SetupHistoryPanelRatingCells(oGrid, ixLine, 27,oRow);
+
+                        SetupInlineNoteCells(oGrid, ixLine, 32, 33, oRow);
+                    }
+                }
+            }
+
+            base.ResyncGridToModel(oGrid, bPreserveColumnWidths);
+        }
+
+        /// <summary>
+        /// Callback from the grid.  We are looking for the insulation and test kV selectors and for a
+        /// MOVE request.  For the selectors, we update our internal state strings and then force
+        /// a resync to the grid to change the contents of the display.  For MOVE we move to the indicated
+        /// session.
+        /// </summary>
+        /// <param name="oSrcGrid">The grid notifying us.</param>
+        /// <param name="sDataMember">The bound member that changed.</param>
+        public override void CellChanged(BoundGrid oSrcGrid,
+                                         int ixRow,
+                                         int ixCol,
+                                         object oDataSource,
+                                         string sDataMember,
+                                         object oTag,
+                                         object oNewValue,
+                                         object oOldValue)
+        {
+            bool bMoveToDataTab = false;
+            switch (sDataMember)
+            {
+                case "DesignationKv":
+                    m_sCurrentTestkVDesignation = (string)oNewValue;
+                    break;
+                case "Insulation":
+                    m_sCurrentTestInsulation = (string)oNewValue;
+                    break;
+                case "MOVE":
+                    int ixMove = (int)oTag;
+                    m_oModel.SelectDtaSession(ixMove);
+                    DtaDispatcher.InitializeSessionNavigator();
+                    bMoveToDataTab = true;
+                    break;
+
+            }
+
+            NotifyModelResync(true);
+
+            if (bMoveToDataTab)
+            {
+                // m_eTestName is set by the base constructor from ETestNames.CP.
+                MoveToTab(m_eTestName);
+            }
+
+        }       
+
+        /// <summary>
+        /// Specialized method for walking the RMOverallTest lists.  Collects the insulation labels and
+        /// the requested test kVs of every tested row in all sessions.
+        /// </summary>
+        /// <param name="sInsulations">Collection of insulation designations</param>
+        /// <param name="cRequestedTestkV">Collection of requested test kVs</param>
+        private void AllTestRows(StringCollection sInsulations, StringCollection cRequestedTestkV)
+        {
+            // kV values are collected as strings and sorted as strings, so "10" sorts before "2".
+            List<string> cTestRows = new List<string>();
+
+            foreach (DtaSession oSession in m_oModel.DtaSession)
+            {
+                // The rotor row counts only when it has a real test kV; both zero and
+                // Double.MinValue mean "not tested".
+                RMOverallTestRow oOrphanedRow = m_oModel.GetRMOverallTest(oSession).RotorTestRow;
+                // Labels from the rotor view (true) and the row view (false) are looked up
+                // separately; index 4 of each label array is the insulation name.
+                Dictionary<int, string[]> labels = RMLabels.InitGroupLabels(ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration, m_oModel, true);
+                if (oOrphanedRow.TestkV != 0 && oOrphanedRow.TestkV != Double.MinValue)
+                {
+                    // The rotor row adds an insulation but no requested kV, so picking it leaves
+                    // the kV selector with nothing to do.
+                    string sInsulation = labels[oOrphanedRow.GroupNumber][4];
+                    if (!sInsulations.Contains(sInsulation))
+                    {
+                        sInsulations.Add(sInsulation);
+                    }
+                }
+
+                labels = RMLabels.InitGroupLabels(ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration, m_oModel, false);
+                foreach (RMOverallTestRow oRow in m_oModel.GetRMOverallTest(oSession).TestRows)
+                {
+                    if (oRow.TestkV != 0 && oRow.TestkV != Double.MinValue)
+                    {
+                        // ToString uses the current culture; FindOverallTest must format the value
+                        // the same way for the match to work.
+                        string sRequestedTestkV = oRow.RequestedTestkV.ToString();
+                        if (!cTestRows.Contains(sRequestedTestkV))
+                        {
+                            cTestRows.Add(sRequestedTestkV);
+                        }
+
+                        string sInsulation = labels[oRow.GroupNumber][4];
+                        if (!sInsulations.Contains(sInsulation))
+                        {
+                            sInsulations.Add(sInsulation);
+                        }
+                    }
+                    
+                }
+            }
+
+            cTestRows.Sort();
+            foreach (string sRequestedTestkV in cTestRows)
+            {
+                cRequestedTestkV.Add(sRequestedTestkV);
+            }
+
+        }
+
+        /// <summary>
+        /// Another specialized method for walking the RMOverallTest lists.  Returns the tested row matching
+        /// the selected insulation and requested test kV.  Must replicate logic in the prior method.
+        /// </summary>
+        /// <param name="oSession">The session under consideration.</param>
+        /// <returns>The matching row or null.</returns>
+        private RMOverallTestRow FindOverallTest(DtaSession oSession)
+        {
+            // Group 0 in the rotor labels is taken to be the rotor insulation; when it is
+            // selected, the kV selection is ignored.
+            Dictionary<int, string[]> labels = RMLabels.InitGroupLabels(ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration, m_oModel, true);
+
+            if (m_sCurrentTestInsulation == labels[0][4])
+            {
+                RMOverallTestRow oOrphanedRow = m_oModel.GetRMOverallTest(oSession).RotorTestRow;
+
+                if (oOrphanedRow.TestkV == 0 || oOrphanedRow.TestkV == Double.MinValue)
+                {
+                    return null;
+                }
+
+                return oOrphanedRow;
+            }
+
+            labels = RMLabels.InitGroupLabels(ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration, m_oModel, false);
+
+            foreach (RMOverallTestRow oRow in m_oModel.GetRMOverallTest(oSession).TestRows)
+            {
+                // Uses the same "tested" filter as AllTestRows, so the only rows that can match
+                // are ones offered in the selectors.
+                if (oRow.TestkV != 0d && oRow.TestkV != Double.MinValue)
+                {
+                    string sRequestedTestkV = oRow.RequestedTestkV.ToString();
+                    string sInsulation = labels[oRow.GroupNumber][4];
+
+                    // The first row that matches both selectors wins; later duplicates are never
+                    // shown.
+                    if (m_sCurrentTestInsulation == sInsulation && sRequestedTestkV == m_sCurrentTestkVDesignation)
+                    {
+                        if (oRow.TestkV == 0d || oRow.TestkV == Double.MinValue)
+                        {
+                            return null;
+                        }
+
+                        return oRow;
+                    }
+               }
+            }
+
+            return null;
+       }
+
+        #endregion        
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Boilerplate generated code.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // RMOverallHistoryPanel
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Name = "RMOverallHistoryPanel";
+            this.Size = new System.Drawing.Size(1519, 640);
+            this.ResumeLayout(false);
+
+        }
+        #endregion        
+    }
+}

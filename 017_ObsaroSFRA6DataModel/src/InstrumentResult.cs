@@ -1,0 +1,116 @@
+using System;
+using System.Linq;
+using System.Xml;
+using System.Xml.Serialization;
+
+
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// One frequency point: frequency, gain in dB and phase, held in XML as the text "f,m,p".
+    /// </summary>
+    [Serializable]
+    [XmlRoot("d")]
+    public class InstrumentResult
+    {
+        protected double m_magnitude = 0;
+        protected bool m_bInvalid = false;
+        [XmlIgnore()]
+        public double Frequency { get; set; }
+        [XmlIgnore()]
+        public double Magnitude
+        {
+            get
+            {
+                return m_magnitude;
+            }
+            set
+            {
+                m_magnitude = value;
+                // RatioMag is the input-to-output amplitude ratio. Example: -20 dB gives 1 / 10^-1
+                // = 10.
+                RatioMag = 1 / Math.Pow(10, value / 20);
+            }
+        }
+        [XmlIgnore()]
+        public double Phase { get; set; }
+        [XmlIgnore()]
+        public double RatioMag { get; set; }
+        [XmlIgnore()]
+        public int Index { get; set; }
+
+        /// <summary>
+        /// Treats the point as a divider with source resistance dfInputR: Z = |dfInputR /
+        /// 10^(Magnitude/20) * e^(j*Phase) - dfInputR|, with Phase in degrees. Example: 0 dB and 0
+        /// degrees gives 0 ohms.
+        /// </summary>
+        public virtual double Impedance(double dfInputR)
+        {
+            double scaledInputAmp = dfInputR / Math.Pow(10, Magnitude / 20);
+            double real = Math.Cos(Phase * (Math.PI / 180));
+            double realRsEq = scaledInputAmp * real - dfInputR;
+            double imaginary = (dfInputR / Math.Pow(10, Magnitude / 20)) * Math.Sin(Phase * (Math.PI / 180));
+            return Math.Sqrt(Math.Pow(realRsEq, 2) + Math.Pow(imaginary, 2));
+        }
+
+        [XmlText()]
+        public virtual string Data
+        {
+            get
+            {
+                return string.Format("{0:F6},{1:F6},{2:F6}", Frequency, Magnitude, Phase);
+            }
+
+            set
+            {
+                try
+                {
+                    // double.Parse uses the current culture, so a locale with a decimal comma
+                    // mis-splits or fails on the "F6" text written by the getter.
+                    double[] data = (from x in value.Split(',') select double.Parse(x)).ToArray();
+                    // With fewer than three fields the point stays at zero and is still treated as
+                    // valid.
+                    if (data.Length >= 3)
+                    {
+                        Frequency = data[0];
+                        Magnitude = data[1];
+                        Phase = data[2];
+                    }
+                }
+                catch
+                {
+                    // Any parse failure marks the point invalid, and Parse then returns null
+                    // instead of throwing.
+                    m_bInvalid = true;
+                }
+            }
+        }
+
+        public InstrumentResult(int ixFrequency, double frequency, double magnitude, double phase)
+        {
+            Index = ixFrequency;
+            Frequency = frequency;
+            Magnitude = magnitude;
+            Phase = phase;
+        }
+
+        protected InstrumentResult()
+        {
+        }
+
+        /// <summary>
+        /// Returns null for text that fails to parse, so callers can skip bad lines.
+        /// </summary>
+        public static InstrumentResult Parse(string s)
+        {
+            InstrumentResult oResult = new InstrumentResult() { Data = s };
+            return oResult.m_bInvalid ? null : oResult;
+        }
+
+        public override string ToString()
+        {
+            return String.Format("{0:F6},{1:F6},{2:F6}", Frequency, Magnitude, Phase);
+        }
+
+    }
+}

@@ -1,0 +1,142 @@
+using Obsaro.DtaCommon;
+
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// Connection state of each of the ten measurement leads, all Not_Connected until set.
+    /// </summary>
+    public class M7CableStates
+    {
+        public M7CableStates()
+        { }
+
+        /// <summary>
+        /// A field-by-field copy; any lead added to this class must also be added here or copies
+        /// will reset it to Not_Connected.
+        /// </summary>
+        public M7CableStates Copy()
+        {
+            return new M7CableStates
+            {
+                m_eHV1 = m_eHV1,
+                m_eHV2 = m_eHV2,
+                m_eLV1 = m_eLV1,
+                m_eLV2 = m_eLV2,
+                m_eLV3 = m_eLV3,
+                m_eLVN = m_eLVN,
+                m_eM1 = m_eM1,
+                m_eM2 = m_eM2,
+                m_eM3 = m_eM3,
+                m_eMG = m_eMG
+            };
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "HV1" )]
+        public ECableStates HV1
+        {
+            get { return m_eHV1; }
+            set { m_eHV1 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "HV2" )]
+        public ECableStates HV2
+        {
+            get { return m_eHV2; }
+            set { m_eHV2 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "LV1" )]
+        public ECableStates LV1
+        {
+            get { return m_eLV1; }
+            set { m_eLV1 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "LV2" )]
+        public ECableStates LV2
+        {
+            get { return m_eLV2; }
+            set { m_eLV2 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "LV3" )]
+        public ECableStates LV3
+        {
+            get { return m_eLV3; }
+            set { m_eLV3 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "LVN" )]
+        public ECableStates LVN
+        {
+            get { return m_eLVN; }
+            set { m_eLVN = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "M1" )]
+        public ECableStates M1
+        {
+            get { return m_eM1; }
+            set { m_eM1 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "M2" )]
+        public ECableStates M2
+        {
+            get { return m_eM2; }
+            set { m_eM2 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "M3" )]
+        public ECableStates M3
+        {
+            get { return m_eM3; }
+            set { m_eM3 = value; }
+        }
+
+        [System.Xml.Serialization.XmlAttribute( "MG" )]
+        public ECableStates MG
+        {
+            get { return m_eMG; }
+            set { m_eMG = value; }
+        }
+
+        private ECableStates m_eHV1 = ECableStates.Not_Connected;
+        private ECableStates m_eHV2 = ECableStates.Not_Connected;
+        private ECableStates m_eLV1 = ECableStates.Not_Connected;
+        private ECableStates m_eLV2 = ECableStates.Not_Connected;
+        private ECableStates m_eLV3 = ECableStates.Not_Connected;
+        private ECableStates m_eLVN = ECableStates.Not_Connected;
+        private ECableStates m_eM1 = ECableStates.Not_Connected;
+        private ECableStates m_eM2 = ECableStates.Not_Connected;
+        private ECableStates m_eM3 = ECableStates.Not_Connected;
+        private ECableStates m_eMG = ECableStates.Not_Connected;
+
+        /// <summary>
+        /// Maps the named leads onto the numbered cable slots in the order HV1, HV2, LV1, LV2, LV3,
+        /// LVN, M1, M2, M3, MG, which become M1 to M9 and then M0.
+        /// </summary>
+        public ECircuitDescription GetECircuitDescriptionFromLeads()
+        {
+            // The slot mapping is positional, not by name: lead M1 goes to slot M7 and MG goes to
+            // slot M0. Reordering these entries changes the derived circuit description.
+            ECircuitDescription eCircuitDescription = new CircuitDescription()
+            {
+                CableStateDictionary =
+                {
+                    [ECables10.M1] = HV1,
+                    [ECables10.M2] = HV2,
+                    [ECables10.M3] = LV1,
+                    [ECables10.M4] = LV2,
+                    [ECables10.M5] = LV3,
+                    [ECables10.M6] = LVN,
+                    [ECables10.M7] = M1,
+                    [ECables10.M8] = M2,
+                    [ECables10.M9] = M3,
+                    [ECables10.M0] = MG
+                }
+            }.ToECircuitDescription();
+            return eCircuitDescription;
+        }
+    }
+}

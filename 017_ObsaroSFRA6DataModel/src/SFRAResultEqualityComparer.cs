@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+
+namespace Obsaro.SFRA6DataModel
+{
+   /// <summary>
+   /// Matches results on test date, trace name and leads, in line with SFRATestResult.Equals.
+   /// </summary>
+   public  class SFRAResultEqualityComparer : IEqualityComparer<SFRATestResult> 
+  {
+      public bool Equals(SFRATestResult oSFRATestResult, SFRATestResult oSFRATestResulty)
+      {
+			
+			SFRATestBase m_oSFRATestBase = oSFRATestResult.TestReference;
+
+         if (oSFRATestResult.DateTested_UTC != (DateTime)oSFRATestResulty.DateTested_UTC)
+         {
+				return false;
+         }
+
+			if (oSFRATestResult.TraceName != oSFRATestResulty.TraceName)
+			{
+				return false;
+			}
+
+			if (m_oSFRATestBase.RedLead != oSFRATestResulty.TestReference.RedLead || m_oSFRATestBase.BlackLead != oSFRATestResulty.TestReference.BlackLead)
+			{
+				return false;
+			}
+
+
+
+         return true;
+      }
+
+
+      /// <summary>
+      /// Hashes the same fields Equals compares, so equal results hash alike; TestReference must be
+      /// non-null.
+      /// </summary>
+      public int GetHashCode(SFRATestResult oSFRATestResult)
+      {
+         string concatString = oSFRATestResult.DateTested_UTC.ToString() +
+                               oSFRATestResult.TraceName +
+                               oSFRATestResult.TestReference.RedLead +
+                               oSFRATestResult.TestReference.BlackLead;
+
+         return concatString.GetHashCode();
+      }
+   }
+}

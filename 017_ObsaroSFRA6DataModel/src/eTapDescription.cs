@@ -1,0 +1,14 @@
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// Tap description; Undefined is the zero default.
+    /// </summary>
+    public enum ETapDescription
+    {
+        Undefined,
+        DETC,
+        NL,
+        OnLine,
+        OnLoad
+      }
+}

@@ -1,0 +1,17 @@
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// Breaker mechanism design; Undefined is the zero default.
+    /// </summary>
+    public enum EVBreakerMechDesign
+    {
+        Undefined,
+        CoilSpring,
+        Pneumatic,
+        Hydraulic,
+        Belleville,
+        Solenoid,
+        SpringChg,
+        Other
+      }
+}

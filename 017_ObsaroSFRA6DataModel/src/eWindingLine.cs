@@ -1,0 +1,12 @@
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// Undefined is last here, so LineToLine, not Undefined, is the zero default.
+    /// </summary>
+    public enum EWindingLine
+    {
+        LineToLine,
+        LineToNeutral,
+        Undefined
+      }
+}
