@@ -8,7 +8,6 @@ using System.ComponentModel;
 
 using Solvonex.Interfaces;
 using Solvonex.ImageBox;
-using Solvonex.ImageBox.Design;
 
 namespace Solvonex.Classes
 {

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using Solvonex.Interfaces;
 using Solvonex.Types;
 using Solvonex.ImageBox;
-using Solvonex.ImageBox.Design;
 
 
 namespace Solvonex.Classes

@@ -6,8 +6,6 @@ using Solvonex.Classes;
 using Solvonex.Delegates;
 using Solvonex.Interfaces;
 using Solvonex.Types;
-using Solvonex.Interfaces.Standard;
-using Solvonex.Classes.Standard;
 
 using Solvonex.Design;
 
