@@ -248,6 +248,7 @@ namespace Solvonex.Classes
                 int d = (m_Border == null ? 0 : m_Border.Thickness) + SpecialOffset;
                 var r = ClientRectangle;
                 r.Inflate(-d, -d);
+                if (m_Border != null) r = Rectangle.FromLTRB(r.Left, r.Top + m_Border.MarginTop, r.Right - m_Border.MarginRight, r.Bottom);
                 if (r.Width < 0) r.Width = 0;
                 if (r.Height < 0) r.Height = 0;
                 return r;
@@ -373,6 +374,10 @@ namespace Solvonex.Classes
             get { return m_ThicknessDesired; }
             set { PropertyUpdateDefault("ThicknessDesired", value); if (m_ThicknessDesired != value) { m_ThicknessDesired = value; DoPropertyChange(this, "ThicknessDesired"); } }
         }
+
+        /// <summary>Extra space on the top and right sides (negative: the content reaches over the border).</summary>
+        public int MarginTop { get; set; }
+        public int MarginRight { get; set; }
 
         /// <summary>Space kept inside the border line.</summary>
         public int Margin

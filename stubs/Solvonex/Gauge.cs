@@ -286,7 +286,8 @@ namespace Solvonex.Classes
                     case PrecisionStyle.SigDigits:
                     case PrecisionStyle.Precise:
                     case PrecisionStyle.MinMax:
-                        s = n == 0 ? value.ToString("G", CultureInfo.CurrentCulture) : value.ToString("G" + n, CultureInfo.CurrentCulture);
+                        if (value == Math.Floor(value) && Math.Abs(value) < 1e7) s = value.ToString("0", CultureInfo.CurrentCulture);
+                        else s = n == 0 ? value.ToString("G", CultureInfo.CurrentCulture) : value.ToString("G" + n, CultureInfo.CurrentCulture);
                         break;
                     default:
                         s = value.ToString("F" + n, CultureInfo.CurrentCulture);
@@ -325,7 +326,10 @@ namespace Solvonex.Classes
         public int TextMargin { get { return m_TextMargin; } set { m_TextMargin = value; DoPropertyChange(this, "TextMargin"); } }
     }
 
-    public class ScaleTickMid : ScaleTickLabeled { }
+    public class ScaleTickMid : ScaleTickLabeled
+    {
+        public double Value { get; set; }
+    }
 
     public class ScaleTickMajor : ScaleTickLabeled
     {
@@ -340,6 +344,8 @@ namespace Solvonex.Classes
         public double MinTextSpacing { get; set; } = 1.0;
         public int MinorCount { get; set; } = 4;
         public bool MidIncluded { get; set; }
+        /// <summary>The scale's min and max always carry a major tick.</summary>
+        public bool FixedMinMaxMajors { get; set; }
     }
 
     public class ScaleGeneratorFixed : SubClassBase
@@ -359,8 +365,9 @@ namespace Solvonex.Classes
         /// <summary>
         /// Auto: a 1-2-5 increment giving at most maxMajors majors; Fixed: majorCount evenly spaced
         /// majors; Log: the decades of the range. Minors split each major step into minorCount+1.
+        /// Auto majors are counted from the reference value.
         /// </summary>
-        public static ScaleTicks Generate(double min, double max, bool log, bool auto, int maxMajors, int majorCount, int minorCount, double desiredIncrement, bool midIncluded)
+        public static ScaleTicks Generate(double min, double max, bool log, bool auto, int maxMajors, int majorCount, int minorCount, double desiredIncrement, bool midIncluded, double reference)
         {
             var t = new ScaleTicks();
             if (double.IsNaN(min) || double.IsNaN(max) || double.IsInfinity(min) || double.IsInfinity(max) || max <= min) return t;
@@ -384,7 +391,7 @@ namespace Solvonex.Classes
             if (auto)
             {
                 step = desiredIncrement > 0 ? desiredIncrement : NiceStep((max - min) / Math.Max(1, maxMajors));
-                first = Math.Ceiling(min / step - 1e-9) * step;
+                first = reference + Math.Ceiling((min - reference) / step - 1e-9) * step;
             }
             else
             {
@@ -462,14 +469,29 @@ namespace Solvonex.Classes
             set { PropertyUpdateDefault("Visible", value); if (m_Visible != value) { m_Visible = value; DoPropertyChange(this, "Visible"); } }
         }
 
+        /// <summary>Pixels between the scale's line and its ticks.</summary>
+        public int Margin { get; set; }
+        /// <summary>Ticks are counted from this value (in place of zero) when enabled.</summary>
+        public bool StartRefEnabled { get; set; }
+        public double StartRefValue { get; set; }
+        /// <summary>Least room kept for tick texts, in characters.</summary>
+        public double TextWidthMinValue { get; set; }
+        public bool TextWidthMinAuto { get; set; }
+
         internal bool IsAuto { get { return m_GeneratorStyle == ScaleGeneratorStyle.Auto; } }
 
         internal ScaleTicks MakeTicks(double min, double max, bool log, int maxMajors)
         {
             bool auto = IsAuto;
-            return ScaleTicks.Generate(min, max, log, auto, maxMajors, m_GeneratorFixed.MajorCount,
+            var t = ScaleTicks.Generate(min, max, log, auto, maxMajors, m_GeneratorFixed.MajorCount,
                 auto ? m_GeneratorAuto.MinorCount : m_GeneratorFixed.MinorCount, m_GeneratorAuto.DesiredIncrement,
-                auto ? m_GeneratorAuto.MidIncluded : m_GeneratorFixed.MidIncluded);
+                auto ? m_GeneratorAuto.MidIncluded : m_GeneratorFixed.MidIncluded, StartRefEnabled ? StartRefValue : 0.0);
+            if (auto && m_GeneratorAuto.FixedMinMaxMajors && max > min)
+            {
+                if (t.Majors.Count == 0 || t.Majors[0] != min) t.Majors.Insert(0, min);
+                if (t.Majors[t.Majors.Count - 1] != max) t.Majors.Add(max);
+            }
+            return t;
         }
     }
 
@@ -486,12 +508,7 @@ namespace Solvonex.Classes
 
         public ScaleDisplayAngular() { }
 
-        public bool StartRefEnabled { get; set; }
-        public double StartRefValue { get; set; }
         public StringAlignmentAngular TextAlignment { get; set; }
-        public int Margin { get; set; }
-        public double TextWidthMinValue { get; set; }
-        public bool TextWidthMinAuto { get; set; }
         public bool LineInnerVisible { get; set; }
         public bool LineOuterVisible { get; set; }
 

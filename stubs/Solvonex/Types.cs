@@ -15,7 +15,7 @@ namespace Solvonex.Types
     public enum MouseControlStyleSwitchToggle { Toggle, Click }
     public enum UIStepSizeStyle { Value, Percent }
     public enum PlotAutoRotation { Rotate0, Horizontal, Left90, Rotated270, VerticalDown90, VerticalZeroAndUp }
-    public enum TextRotation { Horizontal, VerticalZeroAndUp, VerticalDown90 }
+    public enum TextRotation { Horizontal, VerticalZeroAndUp }
     public enum PlotBrushStyle { Solid, None, BackwardDiagonal, Gradient_Left2Right, VerticalGradient }
     public enum PlotClippingStyle { Inside, X, OutsideTop, percentWithPen }
     public enum PlotDataViewAxesControlStyle { None, Mouse_X_Y, ZoomInNoScroll }
@@ -45,5 +45,4 @@ namespace Solvonex.Types
     public enum StringAlignmentAngular { Outside, Bottom, ClooseToRadial, ClooseToRadialReverse }
     public enum TextFormatDoubleStyle { Auto, Double, Engineering, Fixed, FixedDecimalPlaces, Free, PrecisionStyle }
     public enum TextFormatIntegerStyle { Decimal, Binary, Hex }
-    public enum FindPosition { before, after }
 }
