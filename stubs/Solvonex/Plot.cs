@@ -55,6 +55,8 @@ namespace Solvonex.Instrumentation.Plotting
         private Point m_MouseDownPoint;
         private Rectangle m_ZoomBox;
         private PlotLimitBase m_DraggedLimit;
+        private PlotAxis m_DraggedAxis;
+        private double m_DraggedAxisMin;
         private DateTime m_LastDataPaint = DateTime.MinValue;
 
         public Plot()
@@ -256,6 +258,13 @@ namespace Solvonex.Instrumentation.Plotting
                 limits.Sort((a, b) => b.Layer.CompareTo(a.Layer));
                 foreach (var l in limits)
                     if (l.UserCanMove && l.Enabled && l.HitTest(e.X, e.Y)) { m_DraggedLimit = l; break; }
+                if (m_DraggedLimit == null && !m_DataViewRectangle.Contains(e.Location))
+                {
+                    var axes = new List<PlotAxis>(m_XAxes);
+                    axes.AddRange(m_YAxes);
+                    foreach (var a in axes)
+                        if (a.Visible && a.Enabled && a.BoundsClip.Contains(e.Location)) { m_DraggedAxis = a; m_DraggedAxisMin = a.Min; break; }
+                }
             }
             base.OnMouseDown(e);
             if (m_DraggedLimit != null && !m_DraggedLimit.UserCanMove) m_DraggedLimit = null;
@@ -266,6 +275,13 @@ namespace Solvonex.Instrumentation.Plotting
         {
             if (m_DraggedLimit != null && e.Button == MouseButtons.Left)
                 m_DraggedLimit.MoveTo(e.X, e.Y);
+            else if (m_DraggedAxis != null && e.Button == MouseButtons.Left)
+            {
+                // Dragging an axis scrolls it: the range moves with the mouse.
+                var a = m_DraggedAxis;
+                double moved = (a.Upwards ? m_MouseDownPoint.Y - e.Y : e.X - m_MouseDownPoint.X) / (double)a.PixelLength;
+                a.Min = a.ScaleRange.ShiftedMin(m_DraggedAxisMin, -moved);
+            }
             else if (m_ZoomArmed && e.Button == MouseButtons.Left)
             {
                 m_ZoomBox = Rectangle.FromLTRB(Math.Min(m_MouseDownPoint.X, e.X), Math.Min(m_MouseDownPoint.Y, e.Y),
@@ -279,6 +295,7 @@ namespace Solvonex.Instrumentation.Plotting
         protected override void OnMouseUp(MouseEventArgs e)
         {
             m_DraggedLimit = null;
+            m_DraggedAxis = null;
             if (m_ZoomArmed)
             {
                 var box = m_ZoomBox;

@@ -108,6 +108,14 @@ namespace Solvonex.Classes
             return m_Span == 0 ? 0 : (value - m_Min) / m_Span;
         }
 
+        /// <summary>The Min of this range moved by a part of its span (decades on a logarithmic range), from startMin.</summary>
+        internal double ShiftedMin(double startMin, double percent)
+        {
+            if (IsLog && startMin > 0 && Max > 0)
+                return Math.Pow(10, Math.Log10(startMin) + percent * (Math.Log10(Max) - Math.Log10(m_Min)));
+            return startMin + percent * m_Span;
+        }
+
         public double PercentToValue(double percent)
         {
             if (IsLog && m_Min > 0 && Max > 0)
