@@ -1,4 +1,3 @@
-using Solvonex.Instrumentation.Plot;
 using Solvonex.Classes;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Solvonex.Instrumentation.Plot;
 using System.Windows.Forms;
 using Solvonex.Classes;
 

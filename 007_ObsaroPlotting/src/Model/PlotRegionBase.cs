@@ -6,7 +6,6 @@ using Obsaro.Plotting.Preferences;
 using Obsaro.Plotting.UI;
 using Obsaro.Plotting.UI.Legend;
 using Solvonex.Classes;
-using Solvonex.Classes.Serialization;
 using Solvonex.Instrumentation.Plotting;
 using Solvonex.Types;
 using System;

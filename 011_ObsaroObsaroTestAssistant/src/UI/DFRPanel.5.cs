@@ -6,7 +6,6 @@ using CysaRo.Services.Notifications;
 using Obsaro.UI.Control.Style;
 using Obsaro.UI.Grid;
 using Solvonex.Instrumentation;
-using Solvonex.Instrumentation.Plots;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using SystemLibrary;

@@ -7,7 +7,6 @@ using Obsaro.IO;
 using BelreLio.Localization;
 using Obsaro.Chart.Cursors;
 using Obsaro.Licensing;
-using Solvonex.Instrumentation.WinForms;
 using Obsaro.UI.ISHelpers;
 using Obsaro.UI.Grid;
 using Obsaro.UI.LeafPanels;

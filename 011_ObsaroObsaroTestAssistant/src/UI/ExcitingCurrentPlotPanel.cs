@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Solvonex.Classes;
-using Solvonex.Instrumentation.Plot;
 using LocalizedStrings = Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using SR = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR;
 

@@ -1,4 +1,3 @@
-using Solvonex.Instrumentation.Components.Base;
 using log4net;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;

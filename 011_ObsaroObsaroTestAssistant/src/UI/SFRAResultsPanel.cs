@@ -20,7 +20,6 @@ using Obsaro.UI.Shared.Plot;
 using Obsaro.UI.Shared.TCEdit;
 
 using Solvonex.Instrumentation;
-using Solvonex.Instrumentation.WF;
 
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
