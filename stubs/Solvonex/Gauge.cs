@@ -452,7 +452,20 @@ namespace Solvonex.Classes
 
         public ScaleGeneratorAuto GeneratorAuto { get { return m_GeneratorAuto; } }
         public ScaleGeneratorFixed GeneratorFixed { get { return m_GeneratorFixed; } }
-        public TextFormatDouble TextFormatting { get { return m_TextFormatting; } }
+        /// <summary>The text formatting; assigning copies the given settings into this display's.</summary>
+        public TextFormatDouble TextFormatting
+        {
+            get { return m_TextFormatting; }
+            set
+            {
+                if (value == null || value == m_TextFormatting) return;
+                m_TextFormatting.Precision = value.Precision;
+                m_TextFormatting.PrecisionStyle = value.PrecisionStyle;
+                m_TextFormatting.Style = value.Style;
+                m_TextFormatting.UnitsText = value.UnitsText;
+                m_TextFormatting.DateTimeFormat = value.DateTimeFormat;
+            }
+        }
         public ScaleTickMajor TickMajor { get { return m_TickMajor; } }
         public ScaleTickMid TickMid { get { return m_TickMid; } }
         public ScaleTickMinor TickMinor { get { return m_TickMinor; } }

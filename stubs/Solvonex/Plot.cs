@@ -195,10 +195,10 @@ namespace Solvonex.Instrumentation.Plotting
                 var axis = o as PlotAxis;
                 if (axis != null)
                 {
-                    if (axis.IsVertical) axis.SetPixels(a0, a1 - a0);
-                    else axis.SetPixels(a0, a1 - a0);
+                    axis.SetPixels(a0, a1 - a0);
                 }
             }
+            foreach (var c in m_Channels) c.BoundsClip = c.AxesRectangle;
             return view;
         }
 
@@ -257,7 +257,7 @@ namespace Solvonex.Instrumentation.Plotting
                 var limits = new List<PlotLimitBase>(m_Limits);
                 limits.Sort((a, b) => b.Layer.CompareTo(a.Layer));
                 foreach (var l in limits)
-                    if (l.UserCanMove && l.Enabled && l.HitTest(e.X, e.Y)) { m_DraggedLimit = l; break; }
+                    if (l.UserCanMove && l.Enabled && l.HitTestPoint(e.X, e.Y)) { m_DraggedLimit = l; break; }
                 if (m_DraggedLimit == null && !m_DataViewRectangle.Contains(e.Location))
                 {
                     var axes = new List<PlotAxis>(m_XAxes);

@@ -58,9 +58,10 @@ namespace Solvonex.Classes
 
         internal void DrawObject(PaintArgs p) { Draw(p); }
 
-        bool IUIInput.HitTest(MouseEventArgs e) { return HitTest(e.X, e.Y); }
+        /// <summary>Whether the mouse event falls on this object.</summary>
+        public bool HitTest(MouseEventArgs e) { return HitTestPoint(e.X, e.Y); }
 
-        internal virtual bool HitTest(int x, int y) { return Visible && BoundsClip.Contains(x, y); }
+        internal virtual bool HitTestPoint(int x, int y) { return Visible && BoundsClip.Contains(x, y); }
     }
 
     /// <summary>A line style: color, thickness, dash style and visibility.</summary>

@@ -267,7 +267,7 @@ namespace Solvonex.Classes
         /// <summary>Moves the reference to the pixel the mouse is dragged to.</summary>
         internal abstract void MoveTo(int x, int y);
 
-        internal override bool HitTest(int x, int y)
+        internal override bool HitTestPoint(int x, int y)
         {
             if (!Visible || XAxis == null || YAxis == null) return false;
             var r = AxesRectangle;
