@@ -173,9 +173,8 @@ namespace Solvonex.Classes
     /// <summary>A needle of an angular gauge pointing at its value.</summary>
     public class PointerGaugeAngular : SubClassBase, IPointerGaugeAngular
     {
+        private const int NeedleWidth = 4;
         private readonly ValueDouble m_Value = new ValueDouble();
-        private int m_Size = 4;
-        private bool m_Visible = true;
 
         public PointerGaugeAngular()
         {
@@ -192,20 +191,16 @@ namespace Solvonex.Classes
             set { m_Value.AsDouble = value == null ? 0.0 : value.AsDouble; }
         }
 
-        public int Size { get { return m_Size; } set { m_Size = value; DoPropertyChange(this, "Size"); } }
-        public bool Visible { get { return m_Visible; } set { m_Visible = value; DoPropertyChange(this, "Visible"); } }
-
         void IPointerGaugeAngular.Draw(PaintArgs p, IScaleDisplayAngular display, IScaleRangeAngular range)
         {
-            if (!m_Visible) return;
             var sd = display as ScaleDisplayAngular;
             double v = sd != null ? sd.ValueClamped(m_Value.AsDouble) : m_Value.AsDouble;
             double a = Math2.Radians(range.ValueToAngle(v));
             var c = display.CenterPoint;
             float len = display.Radius;
             var tip = new PointF((float)(c.X + Math.Cos(a) * len), (float)(c.Y + Math.Sin(a) * len));
-            var nx = (float)(-Math.Sin(a) * m_Size / 2.0);
-            var ny = (float)(Math.Cos(a) * m_Size / 2.0);
+            var nx = (float)(-Math.Sin(a) * NeedleWidth / 2.0);
+            var ny = (float)(Math.Cos(a) * NeedleWidth / 2.0);
             var pts = new[] { new PointF(c.X + nx, c.Y + ny), tip, new PointF(c.X - nx, c.Y - ny) };
             p.Graphics.Native.FillPolygon(p.Graphics.Brush(Color), pts);
         }
@@ -214,16 +209,15 @@ namespace Solvonex.Classes
     /// <summary>A pointer of a linear gauge (a triangle beside its scale).</summary>
     public class PointerGaugeLinear : SubClassBase
     {
+        private const int PointerSize = 8;
         private bool m_Visible = true;
-        private int m_Size = 8;
 
         public PointerGaugeLinear() { DoCreate(); }
 
         public bool Visible { get { return m_Visible; } set { m_Visible = value; DoPropertyChange(this, "Visible"); } }
-        public int Size { get { return m_Size; } set { m_Size = value; DoPropertyChange(this, "Size"); } }
 
-        /// <summary>How far the pointer reaches over the scale's text side.</summary>
-        public int GetScaleOverlap(ScaleDisplay display) { return m_Size; }
+        /// <summary>How far the pointer reaches over the scale's ticks.</summary>
+        public int GetScaleOverlap(ScaleDisplay display) { return Math.Max(0, PointerSize - display.TickMajor.Length / 2); }
     }
 
     /// <summary>The value range of an angular scale and the angles it covers.</summary>

@@ -170,7 +170,7 @@ namespace Solvonex.Classes
         /// <summary>The value in the style's base, padded to digits with spaces or zeros.</summary>
         public static string ToString(long value, TextFormatIntegerStyle style, int digits, LeadingStyle leading)
         {
-            int b = style == TextFormatIntegerStyle.Binary ? 2 : style == TextFormatIntegerStyle.Hex ? 16 : 10;
+            int b = style == TextFormatIntegerStyle.Binary ? 2 : 10;
             string s = Convert.ToString(value, b).ToUpperInvariant();
             return s.PadLeft(digits, leading == LeadingStyle.Zero ? '0' : ' ');
         }

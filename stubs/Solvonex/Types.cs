@@ -7,13 +7,13 @@ namespace Solvonex.Types
     public enum AngularColorSectionDrawStyle { None, Distance }
     public enum BorderStyleControl { None, FixedSingle, Flat, Rectangle, Block3D }
     public enum LeadingStyle { Space, Zero }
-    public enum MouseControlStyleKnob { Rotate, LinearX, LinearY }
-    public enum MouseControlStyleSlider { Pointer, Position }
-    public enum MouseControlStyleSwitchPanel { Click, Position }
-    public enum MouseControlStyleSwitchRotary { Rotate, Click }
-    public enum MouseControlStyleSwitchSlider { Slide, Click }
-    public enum MouseControlStyleSwitchToggle { Toggle, Click }
-    public enum UIStepSizeStyle { Value, Percent }
+    public enum MouseControlStyleKnob { Rotate }
+    public enum MouseControlStyleSlider { Pointer }
+    public enum MouseControlStyleSwitchPanel { Click }
+    public enum MouseControlStyleSwitchRotary { Rotate }
+    public enum MouseControlStyleSwitchSlider { Slide }
+    public enum MouseControlStyleSwitchToggle { Toggle }
+    public enum UIStepSizeStyle { Value }
     public enum PlotAutoRotation { Rotate0, Horizontal, Left90, Rotated270, VerticalDown90, VerticalZeroAndUp }
     public enum TextRotation { Horizontal, VerticalZeroAndUp }
     public enum PlotBrushStyle { Solid, None, BackwardDiagonal, Gradient_Left2Right, VerticalGradient }
@@ -31,7 +31,7 @@ namespace Solvonex.Types
     }
     public enum PlotPenStyle { Solid, None, Dash, dash }
     public enum PlotTrackingAlignFirstStyle { Scaled, Right }
-    public enum PlotUnitType { None, Pixels, Percent }
+    public enum PlotUnitType { None }
     public enum PrecisionStyle
     {
         Precision, SigDigits, DigitsAfterDecimal, Fixed, FixedDecimal, FixedDecimalPlaces, FixedDecimalPoints,
@@ -44,5 +44,5 @@ namespace Solvonex.Types
     public enum SideDirection { Up, Backwards }
     public enum StringAlignmentAngular { Outside, Bottom, ClooseToRadial, ClooseToRadialReverse }
     public enum TextFormatDoubleStyle { Auto, Double, Engineering, Fixed, FixedDecimalPlaces, Free, PrecisionStyle }
-    public enum TextFormatIntegerStyle { Decimal, Binary, Hex }
+    public enum TextFormatIntegerStyle { Decimal, Binary }
 }
