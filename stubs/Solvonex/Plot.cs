@@ -161,7 +161,7 @@ namespace Solvonex.Instrumentation.Plotting
                 r[o.DockOrder] = Math.Max(t, thickness[o]);
             }
             Func<AlignmentQuadSide, int> total = s => { int sum = 0; foreach (var t in rings[s].Values) sum += t; return sum; };
-            var view = Rectangle.FromLTRB(area.Left + total(AlignmentQuadSide.Left) + 4, area.Top + total(AlignmentQuadSide.Top) + 6,
+            var view = Rectangle.FromLTRB(area.Left + total(AlignmentQuadSide.Left) + 4, area.Top + total(AlignmentQuadSide.Top) + 8,
                 area.Right - total(AlignmentQuadSide.Right) - 8, area.Bottom - total(AlignmentQuadSide.Bottom) - 4);
             if (view.Width < 1) view.Width = 1;
             if (view.Height < 1) view.Height = 1;

@@ -279,6 +279,9 @@ namespace Solvonex.Classes
         public PlotAxisTitle Title { get { return m_Title; } }
         public PlotAxisTracking Tracking { get { return m_Tracking; } }
 
+        /// <summary>An axis' title text is the text of its Title.</summary>
+        public override string TitleText { get { return m_Title.Text; } set { m_Title.Text = value ?? ""; DoPropertyChange("TitleText"); } }
+
         public double Min { get { return m_ScaleRange.Min; } set { m_ScaleRange.Min = value; } }
         public double Span { get { return m_ScaleRange.Span; } set { m_ScaleRange.Span = value; } }
         public double Max { get { return m_ScaleRange.Max; } }

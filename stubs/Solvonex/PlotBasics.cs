@@ -30,7 +30,7 @@ namespace Solvonex.Classes
         public Plot Plot { get; internal set; }
 
         public string Name { get { return m_Name; } set { m_Name = value ?? ""; DoPropertyChange("Name"); } }
-        public string TitleText { get { return m_TitleText; } set { m_TitleText = value ?? ""; DoPropertyChange("TitleText"); } }
+        public virtual string TitleText { get { return m_TitleText; } set { m_TitleText = value ?? ""; DoPropertyChange("TitleText"); } }
         public bool Visible { get { return m_Visible; } set { if (m_Visible != value) { m_Visible = value; DoPropertyChange("Visible"); } } }
         public bool Enabled { get { return m_Enabled; } set { m_Enabled = value; DoPropertyChange("Enabled"); } }
         public int Layer { get { return m_Layer; } set { m_Layer = value; DoPropertyChange("Layer"); } }
