@@ -62,7 +62,7 @@ namespace SfraSetupHelper
             InstallUSBDriver(sTargetFolder, @"M5400", "slabvcp.inf");
             InstallUSBDriver(sTargetFolder, @"M5500", "ftdibus.inf");
             InstallUSBDriver(sTargetFolder, @"M5500", "ftdiport.inf");
-            var sDocsFolder = Path.Combine(sTargetFolder, "documentation");
+            var sDocsFolder = Path.Combine(sTargetFolder, "Documentation");
 
             // This throws if the documentation folder does not exist, after the drivers have
             // already been handled.

@@ -38,6 +38,7 @@ namespace SFRA.Tests.Startup
             oManager.Answer = DialogResult.Cancel;
             oStarter.AddForm(oThird);
             oThird.Show(); oThird.Close();
+            Assert.Equal(2, oManager.Asked);
             Assert.Same(oThird, oManager.CleanedUpAfter);
             Assert.Empty(oStarter.Forms);
         }
