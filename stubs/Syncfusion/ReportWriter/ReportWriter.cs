@@ -1,0 +1,223 @@
+// Stand-in for Syncfusion.ReportWriter and Syncfusion.Windows.Reports (used by 005 SFReportImpl).
+// A report renderer is not rebuilt: Save writes the report's path, parameters and data sets, one
+// line each, into the asked format (PDF through PDFsharp, Word through DocumentFormat.OpenXml,
+// Excel through ClosedXML, HTML as text), so the calling code can run on.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Syncfusion.Windows.Reports;
+
+namespace Syncfusion.Windows.Reports
+{
+    public class ReportDataSource
+    {
+        public ReportDataSource(string sName, object oValue)
+        {
+            Name = sName;
+            Value = oValue;
+        }
+
+        public string Name { get; set; }
+        public object Value { get; set; }
+    }
+
+    public class ReportDataSourceCollection : List<ReportDataSource>
+    {
+    }
+
+    public class ReportParameter
+    {
+        public string Name { get; set; }
+        public List<string> Values { get; set; } = new List<string>();
+    }
+
+    public class ReportParameterCollection : List<ReportParameter>
+    {
+        public ReportParameter this[string sName] => this.FirstOrDefault(p => p.Name == sName);
+    }
+
+    public class SubreportProcessingEventArgs : EventArgs
+    {
+        public string ReportPath { get; set; }
+        public IList<string> DataSourceNames { get; set; } = new List<string>();
+        public ReportDataSourceCollection DataSources { get; set; } = new ReportDataSourceCollection();
+        public ReportParameterCollection Parameters { get; set; } = new ReportParameterCollection();
+    }
+
+    public delegate void SubreportProcessingEventHandler(object sender, SubreportProcessingEventArgs e);
+}
+
+namespace Syncfusion.ReportWriter
+{
+    public enum ProcessingMode { Local, Remote }
+    public enum WriterFormat { PDF, Word, Excel, HTML }
+    public enum WordLayoutOptions { Fixed, Flow }
+    public enum WordFormatType { Doc, Docx, Html, Txt }
+    public enum ExcelLayoutOptions { FIXED_FORMAT_LAYOUT, AUTO }
+    public enum ExcelVersion { Excel97to2003, Excel2007, Excel2010, Excel2013, Excel2016 }
+
+    public class HTMLOptions
+    {
+        public bool HidePageSeparator { get; set; }
+    }
+
+    public class ParagraphSpacing
+    {
+        public float Top { get; set; }
+        public float Bottom { get; set; }
+    }
+
+    public class WordOptions
+    {
+        public WordLayoutOptions LayoutOption { get; set; }
+        public ParagraphSpacing ParagraphSpacing { get; set; }
+        public WordFormatType FormatType { get; set; } = WordFormatType.Docx;
+    }
+
+    public class PdfImageProcessOptions
+    {
+        public bool UseFileStreamProcess { get; set; }
+    }
+
+    public class PDFOptions
+    {
+        public Syncfusion.Pdf.PdfConformanceLevel PdfConformanceLevel { get; set; }
+        public PdfImageProcessOptions ImageProcessOption { get; set; }
+    }
+
+    public class ExcelOptions
+    {
+        public ExcelLayoutOptions LayoutOption { get; set; }
+        public ExcelVersion ExcelSaveType { get; set; } = ExcelVersion.Excel2007;
+    }
+
+    public class ReportWriter
+    {
+        public class ReportErrorEventArgs : EventArgs
+        {
+            public ReportErrorEventArgs(IEnumerable<string> cErrors)
+            {
+                Error = cErrors.ToList();
+            }
+
+            public IList<string> Error { get; }
+        }
+
+        public delegate void ReportErrorHandler(object sender, ReportErrorEventArgs e);
+
+        public event ReportErrorHandler ReportError;
+        public event SubreportProcessingEventHandler SubreportProcessing;
+
+        private readonly List<ReportParameter> m_cParameters = new List<ReportParameter>();
+
+        public ProcessingMode ReportProcessingMode { get; set; }
+        public ReportDataSourceCollection DataSources { get; set; } = new ReportDataSourceCollection();
+        public string ReportPath { get; set; }
+        public HTMLOptions HTMLOptions { get; set; }
+        public WordOptions WordOptions { get; set; }
+        public PDFOptions PDFOptions { get; set; }
+        public ExcelOptions ExcelOptions { get; set; }
+
+        public void SetParameters(IEnumerable<ReportParameter> cParameters)
+        {
+            foreach (ReportParameter p in cParameters)
+            {
+                m_cParameters.RemoveAll(o => o.Name == p.Name);
+                m_cParameters.Add(p);
+            }
+        }
+
+        private List<string> Lines()
+        {
+            var cLines = new List<string> { "Report: " + ReportPath };
+            foreach (ReportParameter p in m_cParameters)
+                cLines.Add(p.Name + " = " + string.Join(", ", p.Values));
+            foreach (ReportDataSource oSource in DataSources ?? new ReportDataSourceCollection())
+            {
+                cLines.Add("Data set " + oSource.Name);
+                IEnumerable cRows = oSource.Value is DataTable oTable ? oTable.Rows : oSource.Value as IEnumerable;
+                if (cRows == null || oSource.Value is string)
+                    cLines.Add(Convert.ToString(oSource.Value));
+                else
+                    foreach (object oRow in cRows)
+                        cLines.Add(oRow is DataRow r ? string.Join("; ", r.ItemArray) : Convert.ToString(oRow));
+            }
+            return cLines;
+        }
+
+        public void Save(string sFileName, WriterFormat eFormat)
+        {
+            List<string> cLines = Lines();
+            try
+            {
+                switch (eFormat)
+                {
+                    case WriterFormat.PDF: SavePdf(sFileName, cLines); break;
+                    case WriterFormat.Word: SaveWord(sFileName, cLines); break;
+                    case WriterFormat.Excel: SaveExcel(sFileName, cLines); break;
+                    default:
+                        File.WriteAllText(sFileName, "<html><body>" + string.Concat(cLines.Select(s => "<p>" + WebUtility.HtmlEncode(s) + "</p>")) + "</body></html>");
+                        break;
+                }
+            }
+            catch (Exception oE)
+            {
+                if (ReportError == null)
+                    throw;
+                ReportError(this, new ReportErrorEventArgs(new[] { oE.Message }));
+            }
+        }
+
+        /// <summary>One page a 60 lines, in the standard Helvetica font (nothing embedded).</summary>
+        private static void SavePdf(string sFileName, List<string> cLines)
+        {
+            using (var oDocument = new PdfSharp.Pdf.PdfDocument())
+            {
+                var oFont = new PdfSharp.Pdf.PdfDictionary(oDocument);
+                oFont.Elements["/Type"] = new PdfSharp.Pdf.PdfName("/Font");
+                oFont.Elements["/Subtype"] = new PdfSharp.Pdf.PdfName("/Type1");
+                oFont.Elements["/BaseFont"] = new PdfSharp.Pdf.PdfName("/Helvetica");
+                oDocument.Internals.AddObject(oFont);
+                for (int iFirst = 0; iFirst == 0 || iFirst < cLines.Count; iFirst += 60)
+                {
+                    var oPage = oDocument.AddPage();
+                    var oFonts = new PdfSharp.Pdf.PdfDictionary(oDocument);
+                    oFonts.Elements["/F1"] = oFont.Reference;
+                    oPage.Resources.Elements["/Font"] = oFonts;
+                    var oText = new StringBuilder("BT /F1 10 Tf 12 TL 50 800 Td\n");
+                    foreach (string s in cLines.Skip(iFirst).Take(60))
+                        oText.Append("(" + new string(s.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T*\n");
+                    oText.Append("ET");
+                    oPage.Contents.CreateSingleContent().CreateStream(Encoding.ASCII.GetBytes(oText.ToString()));
+                }
+                oDocument.Save(sFileName);
+            }
+        }
+
+        private static void SaveWord(string sFileName, List<string> cLines)
+        {
+            using (var oDocument = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Create(sFileName, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
+            {
+                var oBody = new DocumentFormat.OpenXml.Wordprocessing.Body(cLines.Select(s =>
+                    new DocumentFormat.OpenXml.Wordprocessing.Paragraph(new DocumentFormat.OpenXml.Wordprocessing.Run(new DocumentFormat.OpenXml.Wordprocessing.Text(s)))));
+                oDocument.AddMainDocumentPart().Document = new DocumentFormat.OpenXml.Wordprocessing.Document(oBody);
+            }
+        }
+
+        private static void SaveExcel(string sFileName, List<string> cLines)
+        {
+            using (var oBook = new ClosedXML.Excel.XLWorkbook())
+            {
+                var oSheet = oBook.AddWorksheet("Report");
+                for (int i = 0; i < cLines.Count; i++)
+                    oSheet.Cell(i + 1, 1).Value = cLines[i];
+                oBook.SaveAs(sFileName);
+            }
+        }
+    }
+}
