@@ -19,6 +19,9 @@ using BelreLio.TestModel;
 using BelreLio.Database.Tests;
 using CysaRo.Util.StatusMessages;
 using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
+using TreeNodeAdv = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeNodeAdv;
+using TreeNodeAdvStyleInfo = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeNodeAdvStyleInfo;
+using StyleNamePair = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.StyleNamePair;
 
 namespace Obsaro.Reporting.Services.UI
 {

@@ -30,7 +30,7 @@ using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
-using Syncfusion.Windows.Forms.Tools.TreeNavigator;
+using TreeNodeAdv = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeNodeAdv;
 
 namespace Obsaro.ObsaroTestAssistant.UI {
     public class AddForeignTraceDialog: Form {

@@ -209,7 +209,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void arrestersGrid_CurrentCellCloseDropDown(System.Object sender, Syncfusion.Windows.Forms.PopupClosedEventArgs e)
         {
             // PopupCloseType 'Done' indicates UI Selection - Without this, the OnDataBindAction could cause this code to be called a second time when it is not necessary
-            if (e.PopupCloseType != PopupCloseType.Done) return;
+            if (e.PopupCloseType != Syncfusion.Windows.Forms.PopupCloseType.Done) return;
 
             BoundGrid oGrid = (BoundGrid)sender;
             if( oGrid.CurrentCellInfo == null )

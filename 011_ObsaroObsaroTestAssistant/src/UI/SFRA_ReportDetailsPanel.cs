@@ -28,6 +28,7 @@ using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 
 using TreeColumnAdv = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeColumnAdv;
 using TreeNodeAdv = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeNodeAdv;
+using TreeNodeAdvCollection = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeNodeAdvCollection;
 using TestSelectionControl = Obsaro.Reporting.Services.UI.TestSelectionControl;
 
 #endregion

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using TabSizeMode = System.Windows.Forms.TabSizeMode;
 using BelreLio;
 using Obsaro.ObsaroTestAssistant.fDiags;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;

@@ -99,7 +99,7 @@ namespace Syncfusion.DocIO.DLS
             MainDocumentPart oSourceMain = oSource.Package.MainDocumentPart;
             Body oBody = oMain.Document.Body;
             if (eOptions == ImportOptions.KeepSourceFormatting && oMain.StyleDefinitionsPart == null && oSourceMain.StyleDefinitionsPart != null)
-                oMain.AddNewPart<StyleDefinitionsPart>().Styles = (Styles)oSourceMain.StyleDefinitionsPart.Styles.CloneNode(true);
+                oMain.AddNewPart<StyleDefinitionsPart>().Styles = (DocumentFormat.OpenXml.Wordprocessing.Styles)oSourceMain.StyleDefinitionsPart.Styles.CloneNode(true);
             SectionProperties oLastSection = oBody.Elements<SectionProperties>().LastOrDefault();
             if (oBody.HasChildren && oBody.ChildElements.Any(e => !(e is SectionProperties)))
                 oBody.InsertBefore(new Paragraph(new Run(new Break { Type = BreakValues.Page })), oLastSection);

@@ -3,6 +3,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Obsaro.Preferences;
 using Syncfusion.Windows.Forms.Tools;
+using TabSizeMode = Syncfusion.Windows.Forms.Tools.TabSizeMode;
 
 namespace Obsaro.UI.Shared
 {
