@@ -2,7 +2,6 @@ using System;
 using System.Drawing.Imaging;
 using Syncfusion.GridHelperClasses.Windows;
 using System.Windows.Forms;
-using Syncfusion.Tools.Windows;
  
 namespace Obsaro.ObsaroTestAssistant.UI 
 {

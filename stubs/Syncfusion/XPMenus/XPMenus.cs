@@ -92,8 +92,8 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
 
     public class ParentBarItem : BarItem
     {
-        /// <summary>Raised before the item's sub-menu opens.</summary>
-        public event EventHandler BeforePopup;
+        /// <summary>Raised before the item's sub-menu opens; a cancel keeps it empty.</summary>
+        public event CancelEventHandler BeforePopup;
 
         public ParentBarItem()
         {
@@ -116,9 +116,11 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
                 SeparatorIndices.Add(i);
         }
 
-        internal void OnBeforePopup()
+        internal bool OnBeforePopup()
         {
-            BeforePopup?.Invoke(this, EventArgs.Empty);
+            var e = new CancelEventArgs();
+            BeforePopup?.Invoke(this, e);
+            return !e.Cancel;
         }
 
         internal void FillMenu(ToolStripItemCollection cItems)
@@ -139,9 +141,9 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
             oItem.DropDownItems.Add(new ToolStripSeparator());
             oItem.DropDownOpening += (s, e) =>
             {
-                OnBeforePopup();
                 oItem.DropDownItems.Clear();
-                FillMenu(oItem.DropDownItems);
+                if (OnBeforePopup())
+                    FillMenu(oItem.DropDownItems);
             };
             return oItem;
         }
@@ -169,9 +171,8 @@ namespace Syncfusion.Windows.Forms.Tools.XPMenus
         {
             var e = new CancelMouseEventArgs(new MouseEventArgs(MouseButtons.Right, 1, oLocation.X, oLocation.Y, 0));
             BeforePopup?.Invoke(this, e);
-            if (e.Cancel || ParentBarItem == null)
+            if (e.Cancel || ParentBarItem == null || !ParentBarItem.OnBeforePopup())
                 return;
-            ParentBarItem.OnBeforePopup();
             m_oStrip?.Dispose();
             m_oStrip = new ContextMenuStrip();
             ParentBarItem.FillMenu(m_oStrip.Items);
