@@ -120,12 +120,13 @@ namespace Syncfusion.DocIO.DLS
             Save(sFileName, FormatType.Docx);
         }
 
+        /// <summary>Closing the package writes it into the memory stream, which is then
+        /// copied to the file and opened again.</summary>
         public void Save(string sFileName, FormatType eFormatType)
         {
-            Package.MainDocumentPart.Document.Save();
-            using (var oCopy = (WordprocessingDocument)Package.Clone(sFileName))
-            {
-            }
+            Package.Dispose();
+            File.WriteAllBytes(sFileName, m_oStream.ToArray());
+            Package = WordprocessingDocument.Open(m_oStream, true);
         }
 
         public void Close()

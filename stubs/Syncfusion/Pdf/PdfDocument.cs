@@ -44,14 +44,21 @@ namespace Syncfusion.Pdf
                 Document.AddPage(oPage);
         }
 
+        /// <summary>PDFsharp freezes a saved document, so it is read back from what was saved
+        /// to stay open for more pages.</summary>
         public void Save(string sFileName)
         {
-            Document.Save(sFileName);
+            using (FileStream oFile = File.Create(sFileName))
+                Save(oFile);
         }
 
         public void Save(Stream oStream)
         {
-            Document.Save(oStream, false);
+            var oSaved = new MemoryStream();
+            Document.Save(oSaved, false);
+            oSaved.WriteTo(oStream);
+            oSaved.Position = 0;
+            Document = PdfReader.Open(oSaved, PdfDocumentOpenMode.Modify);
         }
 
         public void Close(bool bCompletely)

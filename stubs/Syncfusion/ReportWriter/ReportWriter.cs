@@ -193,7 +193,7 @@ namespace Syncfusion.ReportWriter
                     foreach (string s in cLines.Skip(iFirst).Take(60))
                         oText.Append("(" + new string(s.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T*\n");
                     oText.Append("ET");
-                    oPage.Contents.CreateSingleContent().CreateStream(Encoding.ASCII.GetBytes(oText.ToString()));
+                    oPage.Contents.CreateSingleContent().Stream.Value = Encoding.ASCII.GetBytes(oText.ToString());
                 }
                 oDocument.Save(sFileName);
             }
