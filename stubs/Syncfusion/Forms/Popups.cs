@@ -54,12 +54,13 @@ namespace Syncfusion.Windows.Forms
 
         public void HidePopup()
         {
-            HidePopup(PopupCloseType.Canceled);
+            HidePopup(PopupCloseType.Done);
         }
 
+        /// <summary>Closes the popup unless BeforeCloseUp cancels, then raises CloseUp.</summary>
         public virtual void HidePopup(PopupCloseType eCloseType)
         {
-            if (!IsShowing())
+            if (!IsShowing() || !OnBeforeCloseUp())
                 return;
             m_bClosing = true;
             m_oDropDown.Close();
@@ -68,13 +69,19 @@ namespace Syncfusion.Windows.Forms
             OnCloseUp(new PopupClosedEventArgs(eCloseType));
         }
 
+        private bool OnBeforeCloseUp()
+        {
+            var e = new CancelEventArgs();
+            BeforeCloseUp?.Invoke(this, e);
+            return !e.Cancel;
+        }
+
+        /// <summary>A click elsewhere closes the popup as Deactivated.</summary>
         private void DropDown_Closing(object sender, ToolStripDropDownClosingEventArgs e)
         {
             if (m_bClosing)
                 return;
-            var oCancel = new CancelEventArgs();
-            BeforeCloseUp?.Invoke(this, oCancel);
-            if (oCancel.Cancel)
+            if (!OnBeforeCloseUp())
             {
                 e.Cancel = true;
                 return;
