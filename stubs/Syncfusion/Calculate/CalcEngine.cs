@@ -122,10 +122,11 @@ namespace Syncfusion.Calculate
         }
 
         #region Evaluation
+        /// <summary>The exception for an error: its message is exactly that error's string, so
+        /// callers can find the code by looking the message up in ErrorStrings.</summary>
         private CalcException Error(int iCode, string sDetail = null)
         {
-            string s = (string)ErrorStrings[iCode];
-            return new CalcException(sDetail == null ? s : s + " " + sDetail);
+            return new CalcException((string)ErrorStrings[iCode]) { Detail = sDetail };
         }
 
         private object Evaluate(Node n)
@@ -632,12 +633,15 @@ namespace Syncfusion.Calculate
         #endregion
     }
 
-    /// <summary>A parse or computation error; its message starts with the engine's error string.</summary>
+    /// <summary>A parse or computation error; its message is one of the engine's error strings.</summary>
     [Serializable]
     public class CalcException : ApplicationException
     {
         public CalcException(string message) : base(message)
         {
         }
+
+        /// <summary>The part of the formula the error is about, if any.</summary>
+        public string Detail { get; set; }
     }
 }
