@@ -2,6 +2,7 @@ using System;
 using System.Drawing.Imaging;
 using Syncfusion.GridHelperClasses.Windows;
 using System.Windows.Forms;
+using Syncfusion.Tools.Windows;
  
 namespace Obsaro.ObsaroTestAssistant.UI 
 {
