@@ -10,7 +10,6 @@ using log4net;
 using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.GridVisualStyles;
 
 using Obsaro.SFRA6DataModel;
 using BelreLio;

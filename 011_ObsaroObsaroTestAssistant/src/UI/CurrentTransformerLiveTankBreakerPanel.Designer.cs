@@ -5,7 +5,6 @@ using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.GridHelperClasses;
 
 namespace Obsaro.ObsaroTestAssistant.UI {
 	partial class CurrentTransformerLiveTankBreakerPanel {

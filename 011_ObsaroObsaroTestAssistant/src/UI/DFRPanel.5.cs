@@ -8,7 +8,6 @@ using Obsaro.UI.Grid;
 using Solvonex.Instrumentation;
 using Solvonex.Instrumentation.Plots;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using SystemLibrary;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Imaging;
-using Syncfusion.GridHelperClasses.Windows;
 using System.Windows.Forms;
 using Syncfusion.Tools.Windows;
  

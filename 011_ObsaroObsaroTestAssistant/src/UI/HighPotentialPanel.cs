@@ -9,7 +9,6 @@ using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Syncfusion.Grid;
-using Syncfusion.Grid.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using MWArrayContainer = Obsaro.ObsaroPlot.MWArrayContainer;
 using Obsaro.DTA.Reporting.BusinessRules;

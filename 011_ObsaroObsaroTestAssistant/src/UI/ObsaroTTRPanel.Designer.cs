@@ -3,7 +3,6 @@ using System.Drawing;
 using Obsaro.UI.Grid;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

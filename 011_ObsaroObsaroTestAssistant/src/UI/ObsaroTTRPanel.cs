@@ -1,7 +1,6 @@
 using Solvonex.Instrumentation.Components.Base;
 using log4net;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Obsaro.ObsaroTestAssistant.Test;

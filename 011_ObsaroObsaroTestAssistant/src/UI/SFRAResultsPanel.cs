@@ -24,7 +24,6 @@ using Solvonex.Instrumentation.WF;
 
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
 using System.Windows.Forms;
 #endregion Using Directives

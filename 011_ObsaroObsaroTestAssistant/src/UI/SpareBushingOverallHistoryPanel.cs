@@ -12,7 +12,6 @@ using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using DtaForms;
 using log4net;
-using Syncfusion.GridHelperClasses.Windows;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI

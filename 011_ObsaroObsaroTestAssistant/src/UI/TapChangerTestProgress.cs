@@ -5,7 +5,6 @@ using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.DtaCommon;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
-using Syncfusion.Grid;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

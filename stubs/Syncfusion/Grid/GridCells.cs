@@ -250,10 +250,15 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             if (Control == null)
                 return true;
+            GridStyleInfo style = Grid[RowIndex, ColIndex];
+            if (style.StrictValueType && !style.IsValidText(ControlText))
+                return false;
             bool ignore = Grid.IgnoreReadOnly;
             Grid.IgnoreReadOnly = true;
-            Grid[RowIndex, ColIndex].Text = ControlText;
+            style.Text = ControlText;
             Grid.IgnoreReadOnly = ignore;
+            if (style.AutoSize && style.WrapText)
+                Grid.RowHeights.ResizeToFit(GridRangeInfo.Row(RowIndex));
             return true;
         }
 
@@ -313,7 +318,8 @@ namespace Syncfusion.Windows.Forms.Grid
 
         internal GridCellLayout GetCellLayout(int rowIndex, int colIndex, GridStyleInfo style, Rectangle cell)
         {
-            Rectangle inner = Rectangle.FromLTRB(cell.Left, cell.Top, cell.Right - 1, cell.Bottom - 1);
+            GridMarginsInfo bm = style.BorderMargins;
+            Rectangle inner = Rectangle.FromLTRB(cell.Left + bm.Left, cell.Top + bm.Top, cell.Right - 1 - bm.Right, cell.Bottom - 1 - bm.Bottom);
             Rectangle[] buttons = new Rectangle[ShowsButtons(rowIndex, colIndex, style) ? m_cButtons.Count : 0];
             Rectangle client = buttons.Length > 0 ? OnLayout(rowIndex, colIndex, style, inner, buttons) : inner;
             return new GridCellLayout(cell, client, buttons);
@@ -334,8 +340,14 @@ namespace Syncfusion.Windows.Forms.Grid
             Syncfusion.Drawing.BrushInfo interior = style.Interior;
             if (interior != null)
                 interior.Fill(g, cell);
-            if (style.BackgroundImage != null)
-                g.DrawImage(style.BackgroundImage, cell);
+            Image back = style.BackgroundImage;
+            if (back != null && style.BackgroundImageMode != GridBackgroundImageMode.None)
+            {
+                if (style.BackgroundImageMode == GridBackgroundImageMode.StretchImage)
+                    g.DrawImage(back, cell);
+                else
+                    g.DrawImage(back, cell.Left, cell.Top, back.Width, back.Height);
+            }
             if (style.CellAppearance == GridCellAppearance.Raised)
                 ControlPaint.DrawBorder3D(g, cell, Border3DStyle.RaisedInner);
             GridCellLayout layout = GetCellLayout(rowIndex, colIndex, style, cell);
@@ -475,6 +487,7 @@ namespace Syncfusion.Windows.Forms.Grid
             TextBox.ForeColor = style.TextColor;
             TextBox.BackColor = style.BackColor.IsEmpty ? SystemColors.Window : style.BackColor;
             TextBox.MaxLength = style.MaxLength > 0 ? style.MaxLength : 32767;
+            TextBox.CharacterCasing = style.CharacterCasing;
             TextBox.Multiline = style.WrapText;
             TextBox.TextAlign = style.HorizontalAlignment == GridHorizontalAlignment.Center ? HorizontalAlignment.Center : style.HorizontalAlignment == GridHorizontalAlignment.Right ? HorizontalAlignment.Right : HorizontalAlignment.Left;
             TextBox.ReadOnly = style.DropDownStyle == GridDropDownStyle.Exclusive && this is GridComboBoxCellRenderer;
@@ -651,7 +664,7 @@ namespace Syncfusion.Windows.Forms.Grid
             ButtonState bs = state == CheckState.Checked ? ButtonState.Checked : ButtonState.Normal;
             if (state == CheckState.Indeterminate || !style.Enabled)
                 bs |= ButtonState.Inactive;
-            if (style.CellAppearance == GridCellAppearance.Flat)
+            if (style.CellAppearance == GridCellAppearance.Flat || style.CheckBoxOptions.FlatLook)
                 bs |= ButtonState.Flat;
             ControlPaint.DrawCheckBox(g, box, bs);
             string desc = style.Description;

@@ -27,6 +27,24 @@ namespace Syncfusion.Windows.Forms.Grid
             StyleInfo = style.StyleInfo;
         }
 
+        /// <summary>A style given as "Property=Value; ..." text, e.g. "BaseStyle=Invisible".</summary>
+        public GridRangeStyle(GridRangeInfo range, string sStyle)
+        {
+            Range = range;
+            StyleInfo = new GridStyleInfo();
+            foreach (string part in sStyle.Split(';'))
+            {
+                int eq = part.IndexOf('=');
+                if (eq <= 0)
+                    continue;
+                string name = part.Substring(0, eq).Trim(), value = part.Substring(eq + 1).Trim().Trim('"');
+                PropertyInfo pi = typeof(GridStyleInfo).GetProperty(name);
+                if (pi == null || !pi.CanWrite)
+                    throw new ArgumentException("Unknown style property: " + name, nameof(sStyle));
+                pi.SetValue(StyleInfo, System.ComponentModel.TypeDescriptor.GetConverter(pi.PropertyType).ConvertFromInvariantString(value));
+            }
+        }
+
         public GridRangeInfo Range { get; set; }
         public GridStyleInfo StyleInfo { get; }
     }

@@ -4,6 +4,15 @@
 using System;
 using System.Collections;
 
+namespace Syncfusion.ComponentModel
+{
+    /// <summary>The base of the grid's lists.</summary>
+    [Serializable]
+    public abstract class CollectionBase : System.Collections.CollectionBase
+    {
+    }
+}
+
 namespace Syncfusion.Windows.Forms.Grid
 {
     [Serializable]
@@ -51,6 +60,19 @@ namespace Syncfusion.Windows.Forms.Grid
         public static GridRangeInfo Rows(int top, int bottom) { return new GridRangeInfo(GridRangeInfoType.Rows, Math.Min(top, bottom), 0, Math.Max(top, bottom), 0); }
         public static GridRangeInfo Col(int col) { return Cols(col, col); }
         public static GridRangeInfo Cols(int left, int right) { return new GridRangeInfo(GridRangeInfoType.Cols, 0, Math.Min(left, right), 0, Math.Max(left, right)); }
+        /// <summary>The range the bounds describe: rows when no column is given (0), columns when no row is, the table when neither.</summary>
+        public static GridRangeInfo Auto(int top, int left, int bottom, int right)
+        {
+            bool noRows = top == 0 && bottom == 0, noCols = left == 0 && right == 0;
+            if (noRows && noCols)
+                return Table();
+            if (noCols)
+                return Rows(top, bottom);
+            if (noRows)
+                return Cols(left, right);
+            return Cells(top, left, bottom, right);
+        }
+
         public static GridRangeInfo Table() { return new GridRangeInfo(GridRangeInfoType.Table, 0, 0, 0, 0); }
 
         private bool RowIn(int row) { return IsCols || IsTable || (row >= Top && row <= Bottom); }
@@ -134,7 +156,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
     /// <summary>A list of ranges; the last one added is the active range.</summary>
     [Serializable]
-    public class GridRangeInfoList : CollectionBase
+    public class GridRangeInfoList : Syncfusion.ComponentModel.CollectionBase
     {
         public GridRangeInfo this[int index]
         {

@@ -52,6 +52,13 @@ namespace Syncfusion.Windows.Forms.Grid
         internal static readonly StyleInfoProperty ExclusiveChoiceList = P(typeof(bool), "ExclusiveChoiceList");
         internal static readonly StyleInfoProperty ImageList = P(typeof(ImageList), "ImageList");
         internal static readonly StyleInfoProperty ImageIndex = P(typeof(int), "ImageIndex");
+        internal static readonly StyleInfoProperty BorderMargins = P(typeof(StyleInfoStore), "BorderMargins");
+        internal static readonly StyleInfoProperty CultureInfo = P(typeof(CultureInfo), "CultureInfo");
+        internal static readonly StyleInfoProperty CharacterCasing = P(typeof(CharacterCasing), "CharacterCasing");
+        internal static readonly StyleInfoProperty StrictValueType = P(typeof(bool), "StrictValueType");
+        internal static readonly StyleInfoProperty AutoSize = P(typeof(bool), "AutoSize");
+        internal static readonly StyleInfoProperty ImageFromByteArray = P(typeof(bool), "ImageFromByteArray");
+        internal static readonly StyleInfoProperty BackgroundImageMode = P(typeof(GridBackgroundImageMode), "BackgroundImageMode");
         internal static readonly StyleInfoProperty ImageSizeMode = P(typeof(GridImageSizeMode), "ImageSizeMode");
         internal static readonly StyleInfoProperty MaxLength = P(typeof(int), "MaxLength");
         internal static readonly StyleInfoProperty TriState = P(typeof(bool), "TriState");
@@ -240,29 +247,45 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>The value as text (no format applied). Setting it stores a value of CellValueType when the text converts.</summary>
         public string Text
         {
-            get { return ValueToText(CellValue, null); }
+            get { return ValueToText(CellValue, null, Culture); }
             set { CellValue = TextToValue(value); }
         }
 
         public string FormattedText
         {
-            get { return ValueToText(CellValue, Format); }
+            get { return ValueToText(CellValue, Format, Culture); }
             set { Text = value; }
         }
 
         /// <summary>The text this style shows for value.</summary>
-        public string GetText(object value) { return ValueToText(value, Format); }
+        public string GetText(object value) { return ValueToText(value, Format, Culture); }
 
-        private static string ValueToText(object value, string sFormat)
+        private CultureInfo Culture { get { return G<CultureInfo>(GridStyleInfoStore.CultureInfo) ?? CultureInfo.CurrentCulture; } }
+
+        /// <summary>The culture values are shown and read in (the current culture when not set).</summary>
+        public CultureInfo CultureInfo
+        {
+            get { return Culture; }
+            set { SetValue(GridStyleInfoStore.CultureInfo, value); }
+        }
+
+        /// <summary>True when text converts to a value of CellValueType (or no type is set).</summary>
+        internal bool IsValidText(string sText)
+        {
+            Type t = CellValueType;
+            return t == null || t == typeof(string) || t == typeof(object) || string.IsNullOrEmpty(sText) || !(TextToValue(sText) is string);
+        }
+
+        private static string ValueToText(object value, string sFormat, CultureInfo culture)
         {
             if (value == null || value is DBNull)
                 return string.Empty;
             if (!string.IsNullOrEmpty(sFormat) && value is IFormattable f)
             {
-                try { return f.ToString(sFormat, CultureInfo.CurrentCulture); }
+                try { return f.ToString(sFormat, culture); }
                 catch (FormatException) { }
             }
-            return Convert.ToString(value, CultureInfo.CurrentCulture);
+            return Convert.ToString(value, culture);
         }
 
         private object TextToValue(string sText)
@@ -274,7 +297,7 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 if (t.IsEnum)
                     return Enum.Parse(t, sText, true);
-                return Convert.ChangeType(sText, t, CultureInfo.CurrentCulture);
+                return Convert.ChangeType(sText, t, Culture);
             }
             catch (Exception)
             {
@@ -351,6 +374,13 @@ namespace Syncfusion.Windows.Forms.Grid
                 SetValue(p, value.Snapshot());
         }
 
+        /// <summary>Room kept free inside the cell's borders.</summary>
+        public GridMarginsInfo BorderMargins
+        {
+            get { return new GridMarginsInfo(this, GridStyleInfoStore.BorderMargins, true); }
+            set { SetSubObject(GridStyleInfoStore.BorderMargins, value); }
+        }
+
         public GridHorizontalAlignment HorizontalAlignment
         {
             get { return G<GridHorizontalAlignment>(GridStyleInfoStore.HorizontalAlignment); }
@@ -412,7 +442,40 @@ namespace Syncfusion.Windows.Forms.Grid
             set { SetValue(GridStyleInfoStore.ImageSizeMode, value); }
         }
 
+        public GridBackgroundImageMode BackgroundImageMode
+        {
+            get { return G<GridBackgroundImageMode>(GridStyleInfoStore.BackgroundImageMode); }
+            set { SetValue(GridStyleInfoStore.BackgroundImageMode, value); }
+        }
+
+        /// <summary>The cell's image comes from a byte array value (kept with the style).</summary>
+        public bool ImageFromByteArray
+        {
+            get { return G<bool>(GridStyleInfoStore.ImageFromByteArray); }
+            set { SetValue(GridStyleInfoStore.ImageFromByteArray, value); }
+        }
+
         // ---- behaviour ----
+
+        public CharacterCasing CharacterCasing
+        {
+            get { return G<CharacterCasing>(GridStyleInfoStore.CharacterCasing); }
+            set { SetValue(GridStyleInfoStore.CharacterCasing, value); }
+        }
+
+        /// <summary>Edited text that does not convert to CellValueType is refused.</summary>
+        public bool StrictValueType
+        {
+            get { return G<bool>(GridStyleInfoStore.StrictValueType); }
+            set { SetValue(GridStyleInfoStore.StrictValueType, value); }
+        }
+
+        /// <summary>The row grows to fit the text the user enters.</summary>
+        public bool AutoSize
+        {
+            get { return G<bool>(GridStyleInfoStore.AutoSize); }
+            set { SetValue(GridStyleInfoStore.AutoSize, value); }
+        }
 
         public bool Enabled
         {
@@ -567,6 +630,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private static readonly StyleInfoProperty ItalicP = new StyleInfoProperty(typeof(bool), "Italic");
         private static readonly StyleInfoProperty UnderlineP = new StyleInfoProperty(typeof(bool), "Underline");
         private static readonly StyleInfoProperty StrikeoutP = new StyleInfoProperty(typeof(bool), "Strikeout");
+        private static readonly StyleInfoProperty UnitP = new StyleInfoProperty(typeof(GraphicsUnit), "Unit");
         private static readonly StyleInfoStore s_oDefaults = MakeDefaults();
 
         private static StyleInfoStore MakeDefaults()
@@ -578,6 +642,7 @@ namespace Syncfusion.Windows.Forms.Grid
             s.SetValue(ItalicP, false);
             s.SetValue(UnderlineP, false);
             s.SetValue(StrikeoutP, false);
+            s.SetValue(UnitP, GraphicsUnit.Point);
             return s;
         }
 
@@ -603,6 +668,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Italic { get { return Get<bool>(ItalicP); } set { SetValue(ItalicP, value); } }
         public bool Underline { get { return Get<bool>(UnderlineP); } set { SetValue(UnderlineP, value); } }
         public bool Strikeout { get { return Get<bool>(StrikeoutP); } set { SetValue(StrikeoutP, value); } }
+        public GraphicsUnit Unit { get { return Get<GraphicsUnit>(UnitP); } set { SetValue(UnitP, value); } }
 
         public FontStyle FontStyle
         {
@@ -613,20 +679,20 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>The GDI+ font these settings describe.</summary>
-        public Font GdipFont { get { return GridFontCache.Get(Facename, Size, FontStyle); } }
+        public Font GdipFont { get { return GridFontCache.Get(Facename, Size, FontStyle, Unit); } }
     }
 
     internal static class GridFontCache
     {
         private static readonly Dictionary<string, Font> s_cFonts = new Dictionary<string, Font>();
 
-        public static Font Get(string sFace, float fSize, FontStyle eStyle)
+        public static Font Get(string sFace, float fSize, FontStyle eStyle, GraphicsUnit eUnit)
         {
-            string key = sFace + "|" + fSize.ToString(CultureInfo.InvariantCulture) + "|" + (int)eStyle;
+            string key = sFace + "|" + fSize.ToString(CultureInfo.InvariantCulture) + "|" + (int)eStyle + "|" + (int)eUnit;
             Font f;
             if (!s_cFonts.TryGetValue(key, out f))
             {
-                try { f = new Font(sFace, fSize <= 0 ? 8.25f : fSize, eStyle); }
+                try { f = new Font(sFace, fSize <= 0 ? 8.25f : fSize, eStyle, eUnit); }
                 catch (ArgumentException) { f = new Font(Control.DefaultFont, eStyle); }
                 s_cFonts[key] = f;
             }
@@ -736,10 +802,14 @@ namespace Syncfusion.Windows.Forms.Grid
             return s;
         }
 
+        private static readonly StyleInfoStore s_oZero = new StyleInfoStore();
+        private readonly bool m_bZeroDefaults;
+
         public GridMarginsInfo() { }
         internal GridMarginsInfo(StyleInfoBase parent, StyleInfoProperty p) : base(parent, p) { }
+        internal GridMarginsInfo(StyleInfoBase parent, StyleInfoProperty p, bool bZeroDefaults) : base(parent, p) { m_bZeroDefaults = bZeroDefaults; }
 
-        protected override StyleInfoStore DefaultStore { get { return s_oDefaults; } }
+        protected override StyleInfoStore DefaultStore { get { return m_bZeroDefaults ? s_oZero : s_oDefaults; } }
 
         public int Left { get { return Get<int>(LeftP); } set { SetValue(LeftP, value); } }
         public int Top { get { return Get<int>(TopP); } set { SetValue(TopP, value); } }
@@ -776,6 +846,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private static readonly StyleInfoProperty CheckedValueP = new StyleInfoProperty(typeof(string), "CheckedValue");
         private static readonly StyleInfoProperty UncheckedValueP = new StyleInfoProperty(typeof(string), "UncheckedValue");
         private static readonly StyleInfoProperty IndetermValueP = new StyleInfoProperty(typeof(string), "IndetermValue");
+        private static readonly StyleInfoProperty FlatLookP = new StyleInfoProperty(typeof(bool), "FlatLook");
         private static readonly StyleInfoStore s_oDefaults = MakeDefaults();
 
         private static StyleInfoStore MakeDefaults()
@@ -794,6 +865,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public string CheckedValue { get { return Get<string>(CheckedValueP); } set { SetValue(CheckedValueP, value); } }
         public string UncheckedValue { get { return Get<string>(UncheckedValueP); } set { SetValue(UncheckedValueP, value); } }
         public string IndetermValue { get { return Get<string>(IndetermValueP); } set { SetValue(IndetermValueP, value); } }
+        /// <summary>Draws the box flat.</summary>
+        public bool FlatLook { get { return Get<bool>(FlatLookP); } set { SetValue(FlatLookP, value); } }
     }
 
     /// <summary>Range, start, step and wrap of a NumericUpDown cell.</summary>
