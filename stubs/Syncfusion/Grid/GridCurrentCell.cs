@@ -82,7 +82,6 @@ namespace Syncfusion.Windows.Forms.Grid
             m_bActive = true;
             m_oRenderer = m_oGrid.GetCellRenderer(rowIndex, colIndex);
             m_oRenderer.Initialize(rowIndex, colIndex);
-            m_oGrid.RaiseCurrentCellActivated();
             if ((options & GridSetCurrentCellOptions.ScrollInView) != 0)
                 m_oGrid.ScrollCellInView(rowIndex, colIndex);
             if ((options & GridSetCurrentCellOptions.SetFocus) != 0 && !m_oGrid.ContainsFocus)
@@ -94,8 +93,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Activate(int rowIndex, int colIndex) { return MoveTo(rowIndex, colIndex); }
 
         public bool MoveDown() { return m_oGrid.ProcessNavigationKey(Keys.Down); }
-        public bool MoveUp() { return m_oGrid.ProcessNavigationKey(Keys.Up); }
-        public bool MoveLeft() { return m_oGrid.ProcessNavigationKey(Keys.Left); }
         public bool MoveRight() { return m_oGrid.ProcessNavigationKey(Keys.Right); }
 
         /// <summary>Leaves the current cell; unless bDiscardChanges, its edit is validated and saved first.</summary>
@@ -134,8 +131,6 @@ namespace Syncfusion.Windows.Forms.Grid
             if (!style.Enabled || style.ReadOnly || m_oGrid.Model.ReadOnly)
                 return false;
             m_oRenderer.BeginEdit(bSelectAll, ptCaret);
-            if (m_bEditing)
-                m_oGrid.RaiseCurrentCellStartEditing();
             return m_bEditing;
         }
 
@@ -153,7 +148,6 @@ namespace Syncfusion.Windows.Forms.Grid
             if (!SaveEdit())
                 return false;
             m_oRenderer.EndEdit();
-            m_oGrid.RaiseCurrentCellEditingComplete();
             return true;
         }
 
@@ -187,7 +181,6 @@ namespace Syncfusion.Windows.Forms.Grid
             object old = m_oGrid[m_ixRow, m_ixCol].CellValue;
             if (!m_oRenderer.SaveChanges())
                 return false;
-            m_oGrid.RaiseCurrentCellValidated();
             CancelEventArgs ae = new CancelEventArgs();
             m_oGrid.RaiseCurrentCellAcceptedChanges(ae);
             if (ae.Cancel)

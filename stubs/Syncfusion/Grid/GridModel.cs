@@ -225,8 +225,6 @@ namespace Syncfusion.Windows.Forms.Grid
             set { m_icFrozen = Math.Max(0, value); m_oModel.RaiseStyleChanged(); }
         }
 
-        public int HeaderCount { get; set; }
-
         public GridModelHideRowColsIndexer Hidden { get { return m_bRows ? m_oModel.HideRows : m_oModel.HideCols; } }
 
         public int DefaultSize
@@ -305,7 +303,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridResizeCellsBehavior ResizeColsBehavior { get; set; } = GridResizeCellsBehavior.Default;
         public GridResizeCellsBehavior ResizeRowsBehavior { get; set; } = GridResizeCellsBehavior.Default;
         public bool ExcelLikeCurrentCell { get; set; }
-        public bool ExcelLikeSelectionFrame { get; set; }
         public GridControllerOptions ControllerOptions { get; set; } = GridControllerOptions.All;
     }
 
@@ -470,7 +467,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridModelCoveredRanges BanneredRanges { get; }
         public GridStyleInfoIndexer RowStyles { get; }
         public GridStyleInfoIndexer ColStyles { get; }
-        public GridStyleInfo TableStyle { get { return GridStyleInfo.ForRowColTable(this, m_oTableStore, 2); } }
         public GridModelSelections Selections { get; }
         public GridModelCutPaste CutPaste { get; }
         public GridModelOptions Options { get; }
@@ -655,8 +651,6 @@ namespace Syncfusion.Windows.Forms.Grid
             RaiseStyleChanged();
         }
 
-        public bool IsUpdating { get { return m_icUpdate > 0; } }
-
         internal void RaiseStyleChanged()
         {
             if (m_icUpdate > 0)
@@ -715,11 +709,6 @@ namespace Syncfusion.Windows.Forms.Grid
                 Change(GridRangeInfo.Empty, GridRangeInfo.Empty, false, GridSelectionReason.ClearSelection);
         }
 
-        public void SelectRange(GridRangeInfo range, bool bSelect)
-        {
-            Change(range, range, bSelect, GridSelectionReason.NotSet);
-        }
-
         /// <summary>The selected ranges; with bConsiderCurrentCell and nothing selected, the current cell.</summary>
         public void GetSelectedRanges(out GridRangeInfoList rangeList, bool bConsiderCurrentCell)
         {
@@ -748,23 +737,6 @@ namespace Syncfusion.Windows.Forms.Grid
             }
             return rows;
         }
-
-        public GridRangeInfoList GetSelectedCols(bool bRangeColsOnly, bool bConsiderCurrentCell)
-        {
-            GridRangeInfoList ranges;
-            GetSelectedRanges(out ranges, bConsiderCurrentCell);
-            GridRangeInfoList cols = new GridRangeInfoList();
-            foreach (GridRangeInfo r in ranges)
-            {
-                if (r.IsCols)
-                    cols.Add(r);
-                else if (!bRangeColsOnly && r.IsCells)
-                    cols.Add(GridRangeInfo.Cols(r.Left, r.Right));
-                else if (r.IsTable)
-                    cols.Add(GridRangeInfo.Cols(1, m_oModel.ColCount));
-            }
-            return cols;
-        }
     }
 
     /// <summary>Cut, copy and paste of cell text through the clipboard (tab-separated columns, one line a row).</summary>
@@ -783,15 +755,8 @@ namespace Syncfusion.Windows.Forms.Grid
             return list;
         }
 
-        public bool CanCopy() { return SelectedRanges().Count > 0; }
-
-        public bool CanPaste()
-        {
-            return Clipboard.ContainsText();
-        }
-
         /// <summary>The text of the cells of range, tab between columns, a line a row.</summary>
-        public string GetRangeText(GridRangeInfo range)
+        internal string GetRangeText(GridRangeInfo range)
         {
             GridRangeInfo cells = range.ExpandRange(1, 1, m_oModel.RowCount, m_oModel.ColCount);
             StringBuilder sb = new StringBuilder();
