@@ -400,6 +400,8 @@ namespace Syncfusion.Windows.Forms.Grid
         internal readonly List<GridControlBase> m_cViews = new List<GridControlBase>();
         private int m_icUpdate;
         private readonly GridStyleInfoStore m_oTableStore = new GridStyleInfoStore();
+        /// <summary>The font and text colour of the control showing the grid, for cells that set none.</summary>
+        private readonly GridStyleInfoStore m_oViewStore = new GridStyleInfoStore();
 
         public GridModel()
         {
@@ -525,6 +527,7 @@ namespace Syncfusion.Windows.Forms.Grid
                     yield return s;
             foreach (StyleInfoStore s in BaseStylesMap.GetBaseChain("Standard", null))
                 yield return s;
+            yield return m_oViewStore;
             yield return GridStyleInfo.DefaultStore;
         }
 
@@ -597,6 +600,18 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             foreach (GridRangeInfo r in ranges)
                 ClearCells(r, bClearStyle);
+        }
+
+        internal void SetViewFont(Font font)
+        {
+            m_oViewStore.SetValue(GridStyleInfoStore.Font, new GridFontInfo(font).Store);
+            RaiseStyleChanged();
+        }
+
+        internal void SetViewTextColor(Color color)
+        {
+            m_oViewStore.SetValue(GridStyleInfoStore.TextColor, color);
+            RaiseStyleChanged();
         }
 
         // ---- rows and columns ----
