@@ -7,7 +7,6 @@ using Obsaro.UI.Control.Style;
 using Obsaro.UI.Grid;
 using Solvonex.Instrumentation;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using SystemLibrary;
 using System.Windows.Forms;
 

@@ -23,7 +23,6 @@ using Solvonex.Instrumentation;
 
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
 using System.Windows.Forms;
 #endregion Using Directives

@@ -225,8 +225,6 @@ namespace Syncfusion.Windows.Forms.Grid
             set { m_icFrozen = Math.Max(0, value); m_oModel.RaiseStyleChanged(); }
         }
 
-        public int HeaderCount { get; set; }
-
         public GridModelHideRowColsIndexer Hidden { get { return m_bRows ? m_oModel.HideRows : m_oModel.HideCols; } }
 
         public int DefaultSize
@@ -305,7 +303,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridResizeCellsBehavior ResizeColsBehavior { get; set; } = GridResizeCellsBehavior.Default;
         public GridResizeCellsBehavior ResizeRowsBehavior { get; set; } = GridResizeCellsBehavior.Default;
         public bool ExcelLikeCurrentCell { get; set; }
-        public bool ExcelLikeSelectionFrame { get; set; }
         public GridControllerOptions ControllerOptions { get; set; } = GridControllerOptions.All;
     }
 
@@ -403,6 +400,8 @@ namespace Syncfusion.Windows.Forms.Grid
         internal readonly List<GridControlBase> m_cViews = new List<GridControlBase>();
         private int m_icUpdate;
         private readonly GridStyleInfoStore m_oTableStore = new GridStyleInfoStore();
+        /// <summary>The font and text colour of the control showing the grid, for cells that set none.</summary>
+        private readonly GridStyleInfoStore m_oViewStore = new GridStyleInfoStore();
 
         public GridModel()
         {
@@ -470,7 +469,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridModelCoveredRanges BanneredRanges { get; }
         public GridStyleInfoIndexer RowStyles { get; }
         public GridStyleInfoIndexer ColStyles { get; }
-        public GridStyleInfo TableStyle { get { return GridStyleInfo.ForRowColTable(this, m_oTableStore, 2); } }
         public GridModelSelections Selections { get; }
         public GridModelCutPaste CutPaste { get; }
         public GridModelOptions Options { get; }
@@ -529,6 +527,7 @@ namespace Syncfusion.Windows.Forms.Grid
                     yield return s;
             foreach (StyleInfoStore s in BaseStylesMap.GetBaseChain("Standard", null))
                 yield return s;
+            yield return m_oViewStore;
             yield return GridStyleInfo.DefaultStore;
         }
 
@@ -603,6 +602,18 @@ namespace Syncfusion.Windows.Forms.Grid
                 ClearCells(r, bClearStyle);
         }
 
+        internal void SetViewFont(Font font)
+        {
+            m_oViewStore.SetValue(GridStyleInfoStore.Font, new GridFontInfo(font).Store);
+            RaiseStyleChanged();
+        }
+
+        internal void SetViewTextColor(Color color)
+        {
+            m_oViewStore.SetValue(GridStyleInfoStore.TextColor, color);
+            RaiseStyleChanged();
+        }
+
         // ---- rows and columns ----
 
         internal void InsertRowsCols(bool bRows, int index, int count)
@@ -654,8 +665,6 @@ namespace Syncfusion.Windows.Forms.Grid
                 m_icUpdate--;
             RaiseStyleChanged();
         }
-
-        public bool IsUpdating { get { return m_icUpdate > 0; } }
 
         internal void RaiseStyleChanged()
         {
@@ -715,11 +724,6 @@ namespace Syncfusion.Windows.Forms.Grid
                 Change(GridRangeInfo.Empty, GridRangeInfo.Empty, false, GridSelectionReason.ClearSelection);
         }
 
-        public void SelectRange(GridRangeInfo range, bool bSelect)
-        {
-            Change(range, range, bSelect, GridSelectionReason.NotSet);
-        }
-
         /// <summary>The selected ranges; with bConsiderCurrentCell and nothing selected, the current cell.</summary>
         public void GetSelectedRanges(out GridRangeInfoList rangeList, bool bConsiderCurrentCell)
         {
@@ -748,23 +752,6 @@ namespace Syncfusion.Windows.Forms.Grid
             }
             return rows;
         }
-
-        public GridRangeInfoList GetSelectedCols(bool bRangeColsOnly, bool bConsiderCurrentCell)
-        {
-            GridRangeInfoList ranges;
-            GetSelectedRanges(out ranges, bConsiderCurrentCell);
-            GridRangeInfoList cols = new GridRangeInfoList();
-            foreach (GridRangeInfo r in ranges)
-            {
-                if (r.IsCols)
-                    cols.Add(r);
-                else if (!bRangeColsOnly && r.IsCells)
-                    cols.Add(GridRangeInfo.Cols(r.Left, r.Right));
-                else if (r.IsTable)
-                    cols.Add(GridRangeInfo.Cols(1, m_oModel.ColCount));
-            }
-            return cols;
-        }
     }
 
     /// <summary>Cut, copy and paste of cell text through the clipboard (tab-separated columns, one line a row).</summary>
@@ -783,15 +770,8 @@ namespace Syncfusion.Windows.Forms.Grid
             return list;
         }
 
-        public bool CanCopy() { return SelectedRanges().Count > 0; }
-
-        public bool CanPaste()
-        {
-            return Clipboard.ContainsText();
-        }
-
         /// <summary>The text of the cells of range, tab between columns, a line a row.</summary>
-        public string GetRangeText(GridRangeInfo range)
+        internal string GetRangeText(GridRangeInfo range)
         {
             GridRangeInfo cells = range.ExpandRange(1, 1, m_oModel.RowCount, m_oModel.ColCount);
             StringBuilder sb = new StringBuilder();
