@@ -695,11 +695,14 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridRangeInfoList Ranges { get; }
         public int Count { get { return Ranges.Count; } }
 
-        internal bool Change(GridRangeInfo range, GridRangeInfo clickRange, bool bAdd, GridSelectionReason reason)
+        /// <summary>Adds or removes range (bReplace: range becomes the only selection); false when a handler cancels.</summary>
+        internal bool Change(GridRangeInfo range, GridRangeInfo clickRange, bool bAdd, GridSelectionReason reason, bool bReplace = false)
         {
             GridControlBase view = m_oModel.ActiveGridView;
             if (view != null && !view.RaiseSelectionChanging(range, clickRange, reason))
                 return false;
+            if (bReplace)
+                Ranges.Clear();
             if (range.IsEmpty && !bAdd)
                 Ranges.Clear();
             else if (bAdd)
