@@ -51,7 +51,8 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             if (m_bActive && rowIndex == m_ixRow && colIndex == m_ixCol)
                 return true;
-            if (!Deactivate(false))
+            // ForceCurrentCellMoveTo moves on even when the edit is refused, dropping it.
+            if (!Deactivate(false) && !(m_oGrid.ForceCurrentCellMoveTo && Deactivate(true)))
                 return false;
             if (rowIndex < 0 || colIndex < 0 || rowIndex > m_oGrid.RowCount || colIndex > m_oGrid.ColCount)
             {

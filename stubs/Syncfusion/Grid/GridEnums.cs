@@ -323,7 +323,6 @@ namespace Syncfusion.Windows.Forms.Grid
         Shift = 32,
         Keyboard = 64,
         AlphaBlend = 128,
-        MixRangeType = 256,
         Default = Row | Column | Table | Cell | Multiple | Shift | Keyboard | AlphaBlend
     }
 
@@ -394,7 +393,6 @@ namespace Syncfusion.Windows.Forms.Grid
     {
         Flat = 0,
         Raised = 1,
-        Sunken = 2,
         Standard = 3
     }
 
@@ -417,7 +415,6 @@ namespace Syncfusion.Windows.Forms.Grid
     public enum GridWrapCellBehavior
     {
         Default = 0,
-        WrapRow = 1,
         NextControlInForm = 2
     }
 
@@ -458,14 +455,13 @@ namespace Syncfusion.Windows.Forms.Grid
         NoShrinkSize = 4
     }
 
+    /// <summary>What the mouse may do in the grid; the stand-in acts on ResizeCells (resizing rows and columns).</summary>
     [Flags]
     public enum GridControllerOptions
     {
         None = 0,
         ResizeCells = 1,
-        SelectCells = 2,
-        ClickCells = 4,
-        All = 8
+        All = ResizeCells
     }
 
     [Flags]
@@ -491,15 +487,13 @@ namespace Syncfusion.Windows.Forms.Grid
         MouseDown = 0,
         MouseMove = 1,
         MouseUp = 2,
-        DoubleClick = 3,
-        Cancel = 4
+        DoubleClick = 3
     }
 
     public enum GridQueryBounds
     {
         Width = 0,
-        Height = 1,
-        Both = 2
+        Height = 1
     }
 
 }
