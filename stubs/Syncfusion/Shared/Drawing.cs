@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Syncfusion.Drawing
@@ -79,16 +78,14 @@ namespace Syncfusion.Drawing
     {
         private const int WM_LBUTTONDOWN = 0x0201;
         private const int WM_LBUTTONUP = 0x0202;
+        private static readonly MethodInfo s_oWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
 
-        [DllImport("user32.dll")]
-        private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
-
-        /// <summary>Sends a left button press and release to the control at pt (client coordinates).</summary>
+        /// <summary>Hands a left button press and release at pt (client coordinates) to the control's window procedure.</summary>
         public static void FakeLeftMouseClick(Control target, Point pt)
         {
             IntPtr lParam = (IntPtr)((pt.Y << 16) | (pt.X & 0xFFFF));
-            SendMessage(target.Handle, WM_LBUTTONDOWN, (IntPtr)1, lParam);
-            SendMessage(target.Handle, WM_LBUTTONUP, IntPtr.Zero, lParam);
+            s_oWndProc.Invoke(target, new object[] { Message.Create(target.Handle, WM_LBUTTONDOWN, (IntPtr)1, lParam) });
+            s_oWndProc.Invoke(target, new object[] { Message.Create(target.Handle, WM_LBUTTONUP, IntPtr.Zero, lParam) });
         }
     }
 
