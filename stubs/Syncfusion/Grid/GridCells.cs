@@ -491,10 +491,13 @@ namespace Syncfusion.Windows.Forms.Grid
             TextBox.Multiline = style.WrapText;
             TextBox.TextAlign = style.HorizontalAlignment == GridHorizontalAlignment.Center ? HorizontalAlignment.Center : style.HorizontalAlignment == GridHorizontalAlignment.Right ? HorizontalAlignment.Right : HorizontalAlignment.Left;
             TextBox.ReadOnly = style.DropDownStyle == GridDropDownStyle.Exclusive && this is GridComboBoxCellRenderer;
-            TextBox.Text = style.Text;
+            TextBox.Text = InitialText(style);
             m_sLastValid = TextBox.Text;
             m_bLoading = false;
         }
+
+        /// <summary>The text the editing text box starts with.</summary>
+        internal virtual string InitialText(GridStyleInfo style) { return style.Text; }
 
         internal override void AfterShow(bool bSelectAll, Point ptCaret)
         {
@@ -740,6 +743,78 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public ListBox ListBoxPart { get; }
 
+        /// <summary>The items of the style's DataSource (null when it has none, or no ValueMember).</summary>
+        private static IEnumerable Items(GridStyleInfo style)
+        {
+            object ds = style.DataSource;
+            if (ds == null || style.ValueMember.Length == 0)
+                return null;
+            return ds is IListSource ls ? ls.GetList() : ds as IEnumerable;
+        }
+
+        private static object Member(object item, string sMember)
+        {
+            if (string.IsNullOrEmpty(sMember))
+                return item;
+            PropertyDescriptor pd = TypeDescriptor.GetProperties(item)[sMember];
+            return pd == null ? item : pd.GetValue(item);
+        }
+
+        private static bool SameValue(object a, object b)
+        {
+            return Equals(a, b) || (a != null && b != null && Convert.ToString(a) == Convert.ToString(b));
+        }
+
+        /// <summary>The text shown for a value: its DisplayMember in the DataSource, else the value's text.</summary>
+        internal static string DisplayText(GridStyleInfo style, object value)
+        {
+            IEnumerable items = Items(style);
+            if (items != null)
+                foreach (object item in items)
+                    if (SameValue(Member(item, style.ValueMember), value))
+                        return Convert.ToString(Member(item, style.DisplayMember));
+            return style.GetText(value);
+        }
+
+        /// <summary>The value for a shown text: the ValueMember of the DataSource item showing it, else the text.</summary>
+        internal static object ValueOf(GridStyleInfo style, string text)
+        {
+            IEnumerable items = Items(style);
+            if (items != null)
+                foreach (object item in items)
+                    if (Convert.ToString(Member(item, style.DisplayMember)) == text)
+                        return Member(item, style.ValueMember);
+            return text;
+        }
+
+        public override object ControlValue
+        {
+            get { return ValueOf(StyleInfo, TextBoxText); }
+            set { TextBoxText = DisplayText(StyleInfo, value); }
+        }
+
+        internal override string InitialText(GridStyleInfo style) { return DisplayText(style, style.CellValue); }
+
+        protected override void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style)
+        {
+            if (Items(style) == null)
+                base.OnDraw(g, clientRectangle, rowIndex, colIndex, style);
+            else
+                DrawText(g, clientRectangle, style, DisplayText(style, style.CellValue));
+        }
+
+        protected override bool OnSaveChanges()
+        {
+            GridStyleInfo style = StyleInfo;
+            if (Items(style) == null)
+                return base.OnSaveChanges();
+            bool ignore = Grid.IgnoreReadOnly;
+            Grid.IgnoreReadOnly = true;
+            style.CellValue = ControlValue;
+            Grid.IgnoreReadOnly = ignore;
+            return true;
+        }
+
         /// <summary>The items the list offers: ChoiceList, or DataSource shown through DisplayMember.</summary>
         private void FillList(GridStyleInfo style)
         {
@@ -811,8 +886,7 @@ namespace Syncfusion.Windows.Forms.Grid
                 return;
             if (bDone && ListBoxPart.SelectedIndex >= 0)
             {
-                TextBoxText = ListBoxPart.DataSource != null && !string.IsNullOrEmpty(ListBoxPart.ValueMember)
-                    ? Convert.ToString(ListBoxPart.SelectedValue) : ListBoxPart.GetItemText(ListBoxPart.SelectedItem);
+                TextBoxText = ListBoxPart.GetItemText(ListBoxPart.SelectedItem);
                 IsModified = true;
             }
             m_bClosing = true;
