@@ -806,6 +806,8 @@ namespace Syncfusion.Windows.Forms.Grid
         protected override bool OnSaveChanges()
         {
             GridStyleInfo style = StyleInfo;
+            if (style.ExclusiveChoiceList && style.ChoiceList != null && TextBoxText.Length > 0 && !style.ChoiceList.Contains(TextBoxText))
+                return false;
             if (Items(style) == null)
                 return base.OnSaveChanges();
             bool ignore = Grid.IgnoreReadOnly;
