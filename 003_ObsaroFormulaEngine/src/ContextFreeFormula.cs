@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Xml.Serialization;
 using Obsaro.FormulaEngine.Compiler;
+using Obsaro.FormulaEngine.Exceptions;
 using Obsaro.Util;
 
 namespace Obsaro.FormulaEngine

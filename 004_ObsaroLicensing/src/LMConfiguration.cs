@@ -1,4 +1,5 @@
 using Obsaro.Licensing.Util;
+using Obsaro.Util;
 using System;
 using System.ComponentModel;
 using System.IO;

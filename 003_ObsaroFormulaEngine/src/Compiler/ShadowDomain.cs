@@ -194,6 +194,8 @@ namespace Obsaro.FormulaEngine.Compiler
                         }
                     }
 
+                    RxFunctions.Register(m_oCalcQuick.Engine);
+
                     // Registered formulas replace any library function of the same name. Only
                     // names outside the static function list count as script functions.
                     m_cScriptFunctions.Clear();

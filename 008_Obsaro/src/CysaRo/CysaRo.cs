@@ -9,7 +9,7 @@ namespace CysaRo
     /// Supplies localized strings by key and holds the one shared localizer that the list controls
     /// use.
     /// </summary>
-    public class CysaRo : Core.ILocalizedStringProvider
+    public class CysaRo : BelreLio.ILocalizedStringProvider
     {
         /// <summary>
         /// A static initializer builds the shared localizer once, for the whole process, around a

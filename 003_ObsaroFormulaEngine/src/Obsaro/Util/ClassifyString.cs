@@ -117,7 +117,7 @@ namespace Obsaro.Util
     /// <param name="sFrom"></param>
     /// <param name="sTo"></param>
     /// <returns></returns>
-    internal static bool IsSimpleNumeric(string sFrom, out string sTo)
+    internal static bool IsSimpleNumeric(this string sFrom, out string sTo)
     {
       // Infinity and NaN become division expressions the calculation engine can evaluate, e.g. "∞"
       // becomes "(1 / 0)".
@@ -225,7 +225,7 @@ namespace Obsaro.Util
       return (sTo != null);
     }
 
-    public static bool IsNumeric(string s)
+    public static bool IsNumeric(this string s)
     {
       string sTo;
       return IsNumeric(s, out sTo);
@@ -240,12 +240,12 @@ namespace Obsaro.Util
       }
     }
 
-    public static bool IsReservedUC(string s)
+    public static bool IsReservedUC(this string s)
     {
       // Case-sensitive; callers must pass upper case, as the stored words are upper case.
       return s_scReservedWords.Contains(s);
     }
-    public static bool IsOperator(string s)
+    public static bool IsOperator(this string s)
     {
       return m_sOperators.Contains(s);
     }
@@ -254,7 +254,7 @@ namespace Obsaro.Util
       return m_cSeparators.Contains(c);
     }
 
-    public static bool IsValidSymbolUC(string sFrom)
+    public static bool IsValidSymbolUC(this string sFrom)
     { // sFrom is an Upper Case string
       string sTo;
 

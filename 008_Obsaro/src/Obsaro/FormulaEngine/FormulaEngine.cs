@@ -1,6 +1,4 @@
 using BelreLio;
-using Mathematics;
-using Obsaro.Format;
 using System.Numerics;
 
 namespace Obsaro.FormulaEngine

@@ -54,9 +54,23 @@ namespace Obsaro.IO
         TransmissionLine = 29, // eaTransmissionLine,
         TieLine = 30, // eaTieLine,
         StationBattery = 31, // eaStationBattery,
-        /// <summary>
-        /// The highest value so far; a new kind should take the next free number, 33.
-        /// </summary>
         StationBus = 32,
+        // Test-circuit kinds (009 CircuitFactory); a new kind takes the next free number after the last.
+        CURRENT_TRANSF_3t_SIMPLE = 33,
+        CURRENT_TRANSF_6t_SIMPLE = 34,
+        CURRENT_TRANSF_6t_DUAL = 35,
+        CURRENT_TRANSF_6t_DUAL_GST = 36,
+        CURR_TRANSF_R_S = 37,
+        CURR_TRANSF_SINGLE = 38,
+        POTENTIAL_TRANSF_3t_SINGLE = 39,
+        POTENTIAL_TRANSF_3t_DOUBLE = 40,
+        POTENTIAL_TRANSF_6t_SINGLE = 41,
+        POTENTIAL_TRANSF_6t_DOUBLE = 42,
+        POTENTIAL_TRANSF_6t_DUAL_GST = 43,
+        REACTOR = 44,
+        TRANSFORMER_2WIND = 45,
+        TRANSFORMER_3WIND = 46,
+        DIVIDING_NETWORK = 47,
+        CABLE_COUNTERPOISE = 48,
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obsaro.FileTransport;
 
 namespace Obsaro.IO
 {

@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using CysaRo.LocalizedStrings;
-using Obsaro.UI.Shared;
 using Obsaro.Util;
-using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Tools;
 
 #endregion
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CysaRoWin.Util;
-using CysaRoWin.Util.Obsaro;
 using BelreLio;
 using CysaRo.LocalizedStrings;
 

@@ -51,14 +51,16 @@ namespace Obsaro.Infrastructure
 
     public enum EDisplayUnitsCurrent : int
     {
-        Amps = 0
+        Amps = 0,
+        KiloAmps = 1
     }
 
     public enum EDisplayUnitsLength : int
     {
         Millimeters = 0,
         Feet = 1,
-        Inches = 2
+        Inches = 2,
+        Meters = 3
     }
 
     public enum EDisplayUnitsLinearVelocity : int
@@ -102,7 +104,8 @@ namespace Obsaro.Infrastructure
 
     public enum EDisplayUnitsVoltage : int
     {
-        Volts = 0
+        Volts = 0,
+        KiloVolts = 1
     }
 
     /// <summary>
@@ -140,7 +143,11 @@ namespace Obsaro.Infrastructure
         Hertz60 = 0,
         Hertz50 = 1,
         Hertz25 = 2,
-        Custom = 3 
+        Custom = 3,
+        Unknown = -1,
+        Freq60 = Hertz60,
+        Freq50 = Hertz50,
+        Freq25 = Hertz25
     }
 
     /// <summary>
@@ -238,7 +245,11 @@ namespace Obsaro.Infrastructure
         Capacitance = 7,
         Resistance = 8,
         Power = 9,
-        VoltsperHertz = 10
+        VoltsperHertz = 10,
+        Linear = Length,
+        Rotational = Rotation,
+        LinVelocity = LinearVelocity,
+        AngVelocity = AngularVelocity
     }
 
     public enum EVTConnect : int

@@ -39,7 +39,7 @@ namespace Obsaro.Metadata
             // When both old and new are user-editable, the old items are added after the new ones
             // so user entries survive; otherwise the old picklist is replaced.
             if (oPicklist != null &&
-                oPicklist.Type == OptionType.UserCanEdit && oNewPicklist.Type == OptionType.UserCanEdit)
+                oPicklist.Type == EPicklistListType.List && oNewPicklist.Type == EPicklistListType.List)
             {
                 oNewPicklist.Items.AddRange(oPicklist.Items);
             }

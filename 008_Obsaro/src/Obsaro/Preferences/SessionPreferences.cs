@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using Obsaro.Units;
 using Obsaro.Infrastructure;
 using Obsaro.Util;
-using CysaRo.CysaRo;
+using static CysaRo.CysaRo;
 
 namespace Obsaro.Preferences
 {

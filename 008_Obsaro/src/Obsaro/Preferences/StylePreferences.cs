@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Syncfusion.Windows.Forms.Tools;
-using Obsaro.UI.Plotting;
 
 namespace Obsaro.Preferences
 {

@@ -94,5 +94,13 @@ namespace Obsaro.Units
 			}
 		}
 		#endregion		
+
+		/// <summary>
+		/// The value converted from the stored units to eUnits.
+		/// </summary>
+		public double GetCurrentValueInUnits( object eUnits )
+		{
+			return eUnits.Equals( StoredUnitsObject ) ? CurrentValue : Converter.Adjust( StoredUnitsObject, CurrentValue, eUnits );
+		}
 	}
 }

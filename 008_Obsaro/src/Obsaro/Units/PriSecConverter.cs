@@ -68,8 +68,8 @@ namespace Obsaro.Units
 		{
 			return string.Format("{0} ({1})", UnitSymbol(eScale),
 				(eScale == PelmeTraSecMode.Primary
-					? Shared.LocalizedStrings.SR.PelmeTraSecMode_Primary
-					: Shared.LocalizedStrings.SR.PelmeTraSecMode_Secondary));
+					? CysaRo.LocalizedStrings.SR.PelmeTraSecMode_Primary
+					: CysaRo.LocalizedStrings.SR.PelmeTraSecMode_Secondary));
 		}
 
 		private int PrimaryFactor

@@ -71,7 +71,7 @@ namespace Obsaro.Units
 		/// <returns>A string that represents that unit name (does not include symbols or factors)</returns>
 		public string UnitName( T eScale )
 		{
-			return CysaRo.Localizer.EnumString( typeof( T ), eScale );
+			return CysaRo.CysaRo.Localizer.EnumString( typeof( T ), eScale );
 		}
 
 		/// <summary>
@@ -83,7 +83,7 @@ namespace Obsaro.Units
 		{
 			// The symbol comes from the localizer using the "SYMBOL" qualifier, so it can be empty
 			// if no entry exists.
-			return CysaRo.Localizer.EnumString( typeof( T ), eScale, "SYMBOL" );
+			return CysaRo.CysaRo.Localizer.EnumString( typeof( T ), eScale, "SYMBOL" );
 		}
 
 		/// <summary>

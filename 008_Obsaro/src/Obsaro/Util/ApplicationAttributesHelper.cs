@@ -1,6 +1,4 @@
 using BelreLio;
-using BelreLio.Administration;
-using BelreLio.Security;
 using Obsaro.IO;
 
 namespace Obsaro.Util

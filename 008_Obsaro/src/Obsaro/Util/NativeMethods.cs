@@ -31,6 +31,7 @@ namespace Obsaro.Util
         public static readonly int SWP_NOMOVE = 0x0002;
         public static readonly int SWP_SHOWWINDOW = 0x0040;
         public static readonly int SWP_NOREPOSITION = 512;
+        public const int WM_USER = 0x0400;
 
         private NativeMethods()
         {

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 
-namespace Obsaro.Licensing.Util
+namespace Obsaro.Util
 {
     /// <summary>
     /// Serializes an object to and from XML.
@@ -10,6 +10,19 @@ namespace Obsaro.Licensing.Util
     public class XMLModelSerializer<T> where T : class
     {
         private XmlSerializer m_oSer;
+        private readonly Type[] m_aoExtraTypes;
+
+        public XMLModelSerializer()
+        {
+        }
+
+        /// <summary>
+        /// aoExtraTypes are the derived types the model's members may hold.
+        /// </summary>
+        public XMLModelSerializer(Type[] aoExtraTypes)
+        {
+            m_aoExtraTypes = aoExtraTypes;
+        }
 
         /// <summary>
         /// Builds the serializer on first use and keeps it for this instance's lifetime, so the
@@ -19,7 +32,7 @@ namespace Obsaro.Licensing.Util
         {
             if (m_oSer == null)
             {
-                m_oSer = new XmlSerializer(typeof(T));
+                m_oSer = XmlSerializerHelper.GetXmlSerializer(typeof(T), m_aoExtraTypes);
             }
         }
 
