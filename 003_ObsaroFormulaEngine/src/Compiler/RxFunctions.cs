@@ -6,7 +6,8 @@ namespace Obsaro.FormulaEngine.Compiler
 {
     /// <summary>
     /// The functions the formula parser writes that the calculation engine does not have itself:
-    /// COMPLEX1 around each number literal, IF2 and IF3 for IF with two or three arguments.
+    /// COMPLEX1 around each number literal, IF2 and IF3 for IF with two or three arguments, and
+    /// ISDEFINED, whose argument the parser has already turned into TRUE or FALSE.
     /// </summary>
     internal static class RxFunctions
     {
@@ -15,6 +16,7 @@ namespace Obsaro.FormulaEngine.Compiler
             Add(oEngine, "COMPLEX1", sArgs => oEngine.GetValueFromArg(sArgs));
             Add(oEngine, "IF2", sArgs => If(oEngine, sArgs));
             Add(oEngine, "IF3", sArgs => If(oEngine, sArgs));
+            Add(oEngine, "ISDEFINED", sArgs => oEngine.GetValueFromArg(sArgs));
         }
 
         private static void Add(CalcEngine oEngine, string sName, CalcEngine.LibraryFunction oFunction)

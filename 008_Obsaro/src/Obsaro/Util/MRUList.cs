@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Win32;
 using System.Windows.Forms;
 
@@ -188,8 +189,8 @@ namespace Obsaro.Util
             //and read the values
             string[] ssValues = regKey.GetValueNames();
 
-            // Entries are added in the order the registry lists the value names, and that order
-            // becomes the recency order.
+            // Entries are added in the order of the MRUn value names (the registry need not list
+            // them in the order written), and that order becomes the recency order.
             m_cValues.Clear();
 
             // A value that cannot be read as a string stops the load; entries read before it are
@@ -197,7 +198,7 @@ namespace Obsaro.Util
             try
             {
                 //add the whole list, as the list will be correct
-                foreach (string sValueName in ssValues)
+                foreach (string sValueName in ssValues.OrderBy(s => s.StartsWith("MRU") && int.TryParse(s.Substring(3), out int i) ? i : int.MaxValue))
                 {
                     // The cast throws for non-string registry data, which ends the loop through
                     // the catch.
