@@ -70,10 +70,8 @@ namespace Obsaro.FormulaEngine.Compiler
                     cParam.OutputAssembly = outputAssembly;
 
                     cParam.ReferencedAssemblies.Add("System.dll");
-                    cParam.ReferencedAssemblies.Add(
-                        Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
-                        "Obsaro.FormulaEngine.dll")
-                    );
+                    // The engine is part of the program's own assembly.
+                    cParam.ReferencedAssemblies.Add(typeof(ProjectCompiler).Assembly.Location);
 
                     List<String> missingReferences = new List<string>();
                     for (int i = 0; i < references.Count; i++)
