@@ -131,15 +131,16 @@ namespace Obsaro.FormulaEngine
         {
             if (sResult == null)
                 return;
-            ESyncfusionCalcError eError = FindCalcError(sResult);
+            if (sResult == "NaN")
+            {
+                m_eCode = EFormulaStatus.NaN;
+                return;
+            }
+            ESyncfusionCalcError eError = FindCalcError(sResult, true);
             if (eError != ESyncfusionCalcError.None)
             {
                 SetSyncfusionError(eError);
                 sResult = ErrorValueString;
-            }
-            else if (sResult == "NaN")
-            {
-                m_eCode = EFormulaStatus.NaN;
             }
         }
 
@@ -157,7 +158,7 @@ namespace Obsaro.FormulaEngine
             ESyncfusionCalcError eError = ESyncfusionCalcError.None;
             while (oInner != null && eError == ESyncfusionCalcError.None)
             {
-                eError = FindCalcError(oInner.Message);
+                eError = FindCalcError(oInner.Message, false);
                 oInner = oInner.InnerException;
             }
             SetSyncfusionError(eError != ESyncfusionCalcError.None ? eError : ESyncfusionCalcError.UnknownException);
@@ -166,15 +167,16 @@ namespace Obsaro.FormulaEngine
 
         /// <summary>
         /// The engine's error strings are in the order of ESyncfusionCalcError; None when sText
-        /// holds none of them.
+        /// is (bWhole) or holds (a message) none of them.
         /// </summary>
-        private static ESyncfusionCalcError FindCalcError(string sText)
+        private static ESyncfusionCalcError FindCalcError(string sText, bool bWhole)
         {
             string[] asErrors = DynamicCodeConnector.ErrorStrings;
             for (int i = 1; asErrors != null && i < asErrors.Length; i++)
             {
-                if (!string.IsNullOrEmpty(asErrors[i]) && sText.IndexOf(asErrors[i], StringComparison.OrdinalIgnoreCase) >= 0 &&
-                    Enum.IsDefined(typeof(ESyncfusionCalcError), i))
+                if (!string.IsNullOrEmpty(asErrors[i]) && Enum.IsDefined(typeof(ESyncfusionCalcError), i) &&
+                    (bWhole ? string.Equals(sText.Trim(), asErrors[i], StringComparison.OrdinalIgnoreCase)
+                            : sText.StartsWith(asErrors[i], StringComparison.OrdinalIgnoreCase)))
                     return (ESyncfusionCalcError)i;
             }
             string[] asFormulaErrors = DynamicCodeConnector.FormulaErrorStrings;
