@@ -33,7 +33,10 @@ namespace SFRA.Tests.Obsaro
             Assert.Equal(25.4e3, oBack.UnitsConversionFactor(EUnitsType.Linear));
             Assert.Equal(oBack.UnitsConversionFactor(EUnitsType.Length), oBack.UnitsConversionFactor(EUnitsType.Linear));
             oBack.LineFrequency = eOld;
-            oBack.SaveAllRegistrySettings(false);
+            // Closing the key records this version, so the next start is no first run.
+            oBack.SaveAllRegistrySettings(true);
+            var oNext = new SessionPreferences();
+            Assert.False(oNext.IsFirstRunThisVersion);
         }
 
         private class Listener : IFileScannerListener
@@ -66,6 +69,9 @@ namespace SFRA.Tests.Obsaro
 
                 Assert.Equal(new[] { "a.dta", "c.dta" }, oListener.Found.Select(o => Path.GetFileName(o.FullPath)).OrderBy(s => s));
                 Assert.All(oListener.Found, o => Assert.Equal(1, o.FileType));
+                // A file's list entry shows its folder relative to the scanned one.
+                var oInSub = (DefaultFileDescriptor)oListener.Found.Single(o => o.FullPath.EndsWith("c.dta"));
+                Assert.Equal("sub", oInSub.MakeListViewItem(sRoot, false).SubItems[1].Text);
 
                 // Without subfolders only the top folder's files of both types come back.
                 oListener.Found = null;
