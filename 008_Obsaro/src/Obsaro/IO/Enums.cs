@@ -55,7 +55,11 @@ namespace Obsaro.IO
         TieLine = 30, // eaTieLine,
         StationBattery = 31, // eaStationBattery,
         StationBus = 32,
-        // Test-circuit kinds (009 CircuitFactory); a new kind takes the next free number after the last.
+        // The names 009's CircuitFactory uses: kinds of the apparatus above, and test-circuit
+        // kinds of their own; a new kind takes the next free number after the last.
+        REACTOR = Reactor,
+        TRANSFORMER_2WIND = TwoWindingTransformer,
+        TRANSFORMER_3WIND = ThreeWindingTransformer,
         CURRENT_TRANSF_3t_SIMPLE = 33,
         CURRENT_TRANSF_6t_SIMPLE = 34,
         CURRENT_TRANSF_6t_DUAL = 35,
@@ -67,10 +71,7 @@ namespace Obsaro.IO
         POTENTIAL_TRANSF_6t_SINGLE = 41,
         POTENTIAL_TRANSF_6t_DOUBLE = 42,
         POTENTIAL_TRANSF_6t_DUAL_GST = 43,
-        REACTOR = 44,
-        TRANSFORMER_2WIND = 45,
-        TRANSFORMER_3WIND = 46,
-        DIVIDING_NETWORK = 47,
-        CABLE_COUNTERPOISE = 48,
+        DIVIDING_NETWORK = 44,
+        CABLE_COUNTERPOISE = 45,
     }
 }
