@@ -476,7 +476,7 @@ namespace Obsaro.Reporting.Services
 
                 // The SCE flag is passed through only when the current process was itself started
                 // with it.
-                if (Environment.CommandLine.Contains(PRODUCT_SCE, StringComparison.OrdinalIgnoreCase))
+                if (Environment.CommandLine.IndexOf(PRODUCT_SCE, StringComparison.OrdinalIgnoreCase) >= 0)
                     sbArgs.Append(PRODUCT_SCE);
                 
                 // The batch id on the command line is one-based (BatchIndex + 1). Each tag already

@@ -160,7 +160,7 @@ namespace Obsaro.Reporting.Services
 				string sReporter = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), sExternalReporter);
 				StringBuilder sbArgs = new StringBuilder();
 
-				if (Environment.CommandLine.Contains(ReportEngine.PRODUCT_SCE, StringComparison.OrdinalIgnoreCase))
+				if (Environment.CommandLine.IndexOf(ReportEngine.PRODUCT_SCE, StringComparison.OrdinalIgnoreCase) >= 0)
 				{
 					sbArgs.Append(ReportEngine.PRODUCT_SCE);
 				}

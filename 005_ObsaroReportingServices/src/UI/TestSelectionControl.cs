@@ -6,18 +6,13 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Globalization;
 
-using ObsaroUIHelpers;
 
 using CysaRo;
 using Obsaro.Util;
-using Obsaro.Reporting.Services.SRLib;
+using LocalizedStrings = CysaRo.LocalizedStrings;
 
 using Syncfusion.Collections;
 using Syncfusion.Windows.Forms.Tools;
-using BelreLio.DatabaseSchema;
-using BelreLio.TestModel;
-using BelreLio.Database.Tests;
-using CysaRo.Util.StatusMessages;
 using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 using TreeNodeAdv = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeNodeAdv;
 using TreeNodeAdvStyleInfo = Syncfusion.Windows.Forms.Tools.MultiColumnTreeView.TreeNodeAdvStyleInfo;

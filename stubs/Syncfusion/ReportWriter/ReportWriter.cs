@@ -173,51 +173,22 @@ namespace Syncfusion.ReportWriter
             }
         }
 
-        /// <summary>One page a 60 lines, in the standard Helvetica font (nothing embedded).</summary>
         private static void SavePdf(string sFileName, List<string> cLines)
         {
-            using (var oDocument = new PdfSharp.Pdf.PdfDocument())
-            {
-                var oFont = new PdfSharp.Pdf.PdfDictionary(oDocument);
-                oFont.Elements["/Type"] = new PdfSharp.Pdf.PdfName("/Font");
-                oFont.Elements["/Subtype"] = new PdfSharp.Pdf.PdfName("/Type1");
-                oFont.Elements["/BaseFont"] = new PdfSharp.Pdf.PdfName("/Helvetica");
-                oDocument.Internals.AddObject(oFont);
-                for (int iFirst = 0; iFirst == 0 || iFirst < cLines.Count; iFirst += 60)
-                {
-                    var oPage = oDocument.AddPage();
-                    var oFonts = new PdfSharp.Pdf.PdfDictionary(oDocument);
-                    oFonts.Elements["/F1"] = oFont.Reference;
-                    oPage.Resources.Elements["/Font"] = oFonts;
-                    var oText = new StringBuilder("BT /F1 10 Tf 12 TL 50 800 Td\n");
-                    foreach (string s in cLines.Skip(iFirst).Take(60))
-                        oText.Append("(" + new string(s.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T*\n");
-                    oText.Append("ET");
-                    oPage.Contents.CreateSingleContent().Stream.Value = Encoding.ASCII.GetBytes(oText.ToString());
-                }
-                oDocument.Save(sFileName);
-            }
+            using (FileStream oStream = File.Create(sFileName))
+                Microsoft.Reporting.WinForms.PlainDocumentWriter.WritePdf(oStream, cLines);
         }
 
         private static void SaveWord(string sFileName, List<string> cLines)
         {
-            using (var oDocument = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Create(sFileName, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))
-            {
-                var oBody = new DocumentFormat.OpenXml.Wordprocessing.Body(cLines.Select(s =>
-                    new DocumentFormat.OpenXml.Wordprocessing.Paragraph(new DocumentFormat.OpenXml.Wordprocessing.Run(new DocumentFormat.OpenXml.Wordprocessing.Text(s)))));
-                oDocument.AddMainDocumentPart().Document = new DocumentFormat.OpenXml.Wordprocessing.Document(oBody);
-            }
+            using (FileStream oStream = File.Create(sFileName))
+                Microsoft.Reporting.WinForms.PlainDocumentWriter.WriteWord(oStream, cLines);
         }
 
         private static void SaveExcel(string sFileName, List<string> cLines)
         {
-            using (var oBook = new ClosedXML.Excel.XLWorkbook())
-            {
-                var oSheet = oBook.AddWorksheet("Report");
-                for (int i = 0; i < cLines.Count; i++)
-                    oSheet.Cell(i + 1, 1).Value = cLines[i];
-                oBook.SaveAs(sFileName);
-            }
+            using (FileStream oStream = File.Create(sFileName))
+                Microsoft.Reporting.WinForms.PlainDocumentWriter.WriteExcel(oStream, cLines);
         }
     }
 }
