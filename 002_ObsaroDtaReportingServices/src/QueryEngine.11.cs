@@ -4,7 +4,6 @@ using Obsaro.Dta.Reporting.Services.Extensions;
 using Obsaro.DtaCommon;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.Common;
 using Obsaro.SFRA6DataModel.util;
 using log4net;
 using System;

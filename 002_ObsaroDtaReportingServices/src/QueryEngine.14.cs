@@ -6,14 +6,10 @@ using CysaRo;
 
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.model;
-using Obsaro.SFRA6DataModel.Model.Measurement;
-using Obsaro.SFRA6DataModel.entities.notes;
 using Obsaro.SFRA6DataModel.model.Tests;
 
-using SfraCommon;
 using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
-using Obsaro.SFRA6DataModel.measurement;
 
 namespace Obsaro.Dta.Reporting.Services
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dta = Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.DtaCommon;
@@ -10,6 +9,8 @@ using Obsaro.SFRA6DataModel;
 
 namespace Obsaro.Dta.Reporting.Services
 {
+    using Dta = Obsaro.Dta.Reporting.Services.Data;
+
     internal partial class QueryEngine
     {
         #region OverallTest
@@ -23,7 +24,7 @@ namespace Obsaro.Dta.Reporting.Services
             // Every branch that adds rows keys them by this item's Id. Dictionary.Add throws if a
             // key is already present, so each item must be added to each dictionary at most once.
             Dta.Item item = new Dta.Item(parent); // new item to put OverAllTest into
-            item.ItemType = Dta.Item.OverallTestsType;
+            item.ItemType = Dta.Item.ItemTypeNames.cOverallTests;
             item.Header = SR.DtaReport_OverallTests;
             List<Dta.IwcItem> iwcList = null;
             List<Dta.NoteItem> noteList = null;
@@ -39,7 +40,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                     if (ctList != null)
                     {
-                        item.ItemType = Dta.Item.CurrentTransformerOverallTestsType;
+                        item.ItemType = Dta.Item.ItemTypeNames.cCurrentTransformerOverallTests;
 
                         // The counter gives each row its position so the energize helpers can pick
                         // the leads for that row. The lambda runs once per row because ToList
@@ -206,7 +207,7 @@ namespace Obsaro.Dta.Reporting.Services
                 case EApparatus.DryTypeTransformer:
                     // Dry type transformers produce two separate items: one for the overall rows,
                     // and one for the tip-up rows built after the item is reset below.
-                    item.ItemType = Dta.Item.DryTypeTransformerOverallTestsType;
+                    item.ItemType = Dta.Item.ItemTypeNames.cDryTypeTransformerOverallTests;
                     // The rows returned depend on the nameplate. The cast throws if the session
                     // apparatus is not a DryTypeTransformer.
                     List<DryTypeOverallTest> testList1 = ((DryTypeTransformer)dtaSession.Apparatus).ActiveDryTypeOverallTestRows(dtaModel.Nameplate);
@@ -266,7 +267,7 @@ namespace Obsaro.Dta.Reporting.Services
                     item = new Dta.Item(parent); //reset to create new item
 
                     item.Header = SR.DtaReport_OverallTestsLG;
-                    item.ItemType = Dta.Item.DryTypeTransformerOverallTestsType;
+                    item.ItemType = Dta.Item.ItemTypeNames.cDryTypeTransformerOverallTests;
                     // Tip-up rows come from their own call and are numbered again starting from 1.
                     List<DryTypeOverallTest> testList2 = ((DryTypeTransformer)dtaSession.Apparatus).ActiveDryTypeTipUpTestRows(dtaModel.Nameplate);
                     if (testList2 != null)
@@ -623,12 +624,12 @@ namespace Obsaro.Dta.Reporting.Services
                     // A fresh item with a new Id keeps the second call from adding to the first
                     // item's dictionary keys.
                     item = new Dta.Item(parent); //reset to create new item
-                    item.ItemType = Dta.Item.OverallTestsType;
+                    item.ItemType = Dta.Item.ItemTypeNames.cOverallTests;
                     item.Header = SR.DtaReport_OverallNoArcChutesTests;
                     AppendItemBreakerOverallTests(data, item, ((AirMagneticBreaker)dtaSession.Breaker).BaseOverallInvestigateTests, includeIwc, includeNotes);
                     break;
                 case EApparatus.Recloser:
-                    item.ItemType = Dta.Item.RecloserOverallTestsType;
+                    item.ItemType = Dta.Item.ItemTypeNames.cRecloserOverallTests;
                     var testList = dtaSession.Breaker.BaseOverallTests;
                     if (testList != null)
                     {
@@ -688,7 +689,7 @@ namespace Obsaro.Dta.Reporting.Services
                     }
                     break;
                 case EApparatus.OilCircuitBreaker:
-                    item.ItemType = Dta.Item.OilCircuitBreakerOverallTestsType;
+                    item.ItemType = Dta.Item.ItemTypeNames.cOilCircuitBreakerOverallTests;
                     List<BreakerOverallTestBase> tests = dtaSession.Breaker.BaseOverallTests;
                     if (tests != null)
                     {
@@ -744,7 +745,7 @@ namespace Obsaro.Dta.Reporting.Services
                     }
                     break;
                 case EApparatus.VacuumBreaker:
-                    item.ItemType = Dta.Item.VacuumBreakerOverallTestsType;
+                    item.ItemType = Dta.Item.ItemTypeNames.cVacuumBreakerOverallTests;
                     // Reuses the list variable declared in the oil circuit breaker case. It is
                     // assigned again here, so no value carries over.
                     tests = dtaSession.Breaker.BaseOverallTests;
@@ -837,7 +838,7 @@ namespace Obsaro.Dta.Reporting.Services
                 case EApparatus.SpareBushing:
                     List<SpareBushingOverallTest> spareBushingTestList = dtaModel.GetSpareBushingOverallTestList(dtaSession);
 
-                    item.ItemType = Dta.Item.SpareBushingOverallTestsType;
+                    item.ItemType = Dta.Item.ItemTypeNames.cSpareBushingOverallTests;
 
                     if (spareBushingTestList != null)
                     {

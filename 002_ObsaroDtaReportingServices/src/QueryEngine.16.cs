@@ -1,11 +1,7 @@
-using Obsaro.ADCM2;
-using Obsaro.Dta.Common;
 using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
-using Obsaro.Dta.Reporting.Services.Utilities;
 using Obsaro.Reporting;
 using Obsaro.SFRA6DataModel;
-using Obsaro.Utilities;
 using log4net;
 using Microsoft.Reporting.WinForms;
 using System;

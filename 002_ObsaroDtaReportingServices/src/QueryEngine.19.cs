@@ -2,7 +2,6 @@ using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.Reporting.Services;
-using Obsaro.Reporting.Services.LocalizedStrings;
 using Obsaro.SFRA6DataModel;
 using System;
 using System.Collections.Generic;

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Obsaro.Reporting.Services;
-using Obsaro.Reporting.Services.Localization;
 using Obsaro.SFRA6DataModel;
 using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.Dta.Reporting.Services.Extensions;
 using Obsaro.IO;
-using Obsaro.Dta.Common.Interfaces;
-using Obsaro.Dta.Common;
 
 namespace Obsaro.Dta.Reporting.Services
 {

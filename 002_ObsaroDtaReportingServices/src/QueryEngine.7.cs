@@ -5,8 +5,6 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.util;
 using Obsaro.IO;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
-using SFRA;
-using DtaContracts;
 using System;
 using System.Collections.Generic;
 

@@ -6,12 +6,9 @@ using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.SFRA6DataModel;
-using Obsaro.TestLab.Components.DTA;
 using log4net;
-using Obsaro.Extensions;
 using Obsaro.SFRA6DataModel.util;
 using Obsaro.Reporting;
-using Obsaro.SFRA6DataModel.Tables;
 
 namespace Obsaro.Dta.Reporting.Services
 {

@@ -7,7 +7,6 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
 using System.Collections.Generic;
-using Obsaro.SFRA6DataModel.DataTransferObjects;
 using System.Linq;
 
 namespace Obsaro.Dta.Reporting.Services
@@ -79,7 +78,7 @@ namespace Obsaro.Dta.Reporting.Services
             m_bIncludeExpertMessages = Contents.FrankMessages.Include;
             m_bIncludeAllExpertMessages = Contents.GoodFrankMessages.Include;
 
-            Apparatus apparatus = new Apparatus();
+            Data.Apparatus apparatus = new Data.Apparatus();
             apparatus.Title = currentSource.Name;
             Session session = new Session(apparatus);
             // The session title is the creation time converted from UTC to the machine's local

@@ -1,6 +1,6 @@
 using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
-using Obsaro.Reporting.Services.ReportEngine;
+using static Obsaro.Reporting.Services.ReportEngine;
 using Obsaro.SFRA6DataModel;
 using System;
 using System.Collections.Generic;

@@ -3,27 +3,16 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Obsaro.IO;
-using Obsaro.Reporting.Services.ReportMacro;
-using Obsaro.Reporting.Services.ReportMacro.SQLQuery;
-using Obsaro.Reporting.Services.Reports;
-using Obsaro.Reporting.Services.Utilities;
-using Obsaro.Dta.DataModel;
 using Obsaro.Dta.Reporting.Services.Data;
+using Obsaro.Reporting.Services;
 using Obsaro.Dta.Reporting.Services.Extensions;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.SFRA6DataModel;
 using Obsaro.Sfra.Reporting.Services.ReportTypes;
-using CategoryItem = Obsaro.Dta.Reporting.Services.Data.CategoryItem;
-using DGAData = Obsaro.DGA.DGADataModel.DataModel;
-using DGALanguageFileSource = Obsaro.Dta.Reporting.Services.LanguageFileSource.Dga;
-using DTAData = Obsaro.Dta.DataModel.DataModel;
-using DTADomainLanguageFileSource = Obsaro.Dta.Reporting.Services.LanguageFileSource.Dta;
 using Item = Obsaro.Dta.Reporting.Services.Data.Item;
 using NoteItem = Obsaro.Dta.Reporting.Services.Data.NoteItem;
 using PlotItem = Obsaro.Dta.Reporting.Services.Data.PlotItem;
-using SFRALanguageFileSource = Obsaro.Dta.Reporting.Services.LanguageFileSource.Sfra;
 using Sfra = Obsaro.Sfra.Reporting.Services.ReportTypes;
-using Obsaro.SFRA6DataModel.SFRAML;
 
 namespace Obsaro.Dta.Reporting.Services
 {

@@ -9,7 +9,6 @@ using Obsaro.Sfra.Reporting.Services.ReportTypes;
 using Obsaro.Dta.Reporting.Services.Data;
 using LSR = Obsaro.Dta.Reporting.Services.LocalizedStrings.SR;
 using log4net;
-using Obsaro.SfraCommon.Common;
 
 #endregion
 
@@ -66,7 +65,7 @@ namespace Obsaro.Dta.Reporting.Services
         private void AppendData(ReportData data, DataModel dtaModel, DtaSession dtaSession, ReportParameters parameters, ReportSource oSource)
         {
             var contents = ((SfraReportContents)parameters.Contents);
-            var apparatus = new Apparatus
+            var apparatus = new Data.Apparatus
             {
                 Title = oSource.Name
             };

@@ -8,7 +8,6 @@ using Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.Reporting.Services;
 using Obsaro.Reporting.Services.Builders;
 using Obsaro.Reporting.Services.Data;
-using ReportFactory = Obsaro.Dta.Reporting.Services.ReportTypes.ReportFactory;
 
 namespace Obsaro.Dta.Reporting.Services.Builders
 {

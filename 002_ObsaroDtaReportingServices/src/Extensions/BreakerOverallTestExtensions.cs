@@ -3,10 +3,6 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
     using System;
     using System.Linq;
     using Obsaro.SFRA6DataModel;
-    using Obsaro.Dta.Reporting.Services.ReportEventExportArgs;
-    using Obsaro.Dta.Reporting.Services.Utilities;
-    using Obsaro.DtaCommon.Utilities;
-    using Obsaro.Reporting.Services.ExcelExport;
 
     /// <summary>
     /// Extention Methods for BreakerOverallTestBase and DtaSession

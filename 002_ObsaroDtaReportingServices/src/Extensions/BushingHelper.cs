@@ -3,7 +3,6 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
     using System;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using Obsaro.Reporting.Services.ExcelExport;
     using Obsaro.SFRA6DataModel;
 
     internal static class BushingHelper

@@ -59,6 +59,15 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
             return string.Format("{0} {1}", value.Report(), units);
         }
 
+        /// <summary>
+        /// A resistance, reactance or impedance in ohms, whose column header names the unit: the
+        /// value alone, as Report gives it ("*" when missing).
+        /// </summary>
+        internal static string Resistance(this double value)
+        {
+            return value.Report();
+        }
+
         internal static string Report(this double value, int decimals, string units)
         {
             if (value == double.MinValue)

@@ -1,7 +1,6 @@
 namespace Obsaro.Dta.Reporting.Services.Extensions
 {
     using System.Runtime.CompilerServices;
-    using Obsaro.Reporting.Services.ExcelExport;
     using Obsaro.SFRA6DataModel;
 
     internal static class EnergizeHelper

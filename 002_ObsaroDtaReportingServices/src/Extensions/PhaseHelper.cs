@@ -74,7 +74,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         /// <summary>
         /// Index 0, 1 and 2 read layout slots 1, 3 and 5; anything outside 0 to 2 gives empty text.
         /// </summary>
-        internal static String Get(int index, DataModel oModel)
+        internal static String Get(this int index, DataModel oModel)
         {
             if (index < 0 || index > 2)
                 return string.Empty;
@@ -101,7 +101,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         /// <summary>
         /// Phase text comes from the preferences, so the labels follow the user's chosen naming.
         /// </summary>
-        internal static String Get(EPhaseDesignations designation)
+        internal static String Get(this EPhaseDesignations designation)
         {
             return Preferences.GetPhaseText(designation);
         }

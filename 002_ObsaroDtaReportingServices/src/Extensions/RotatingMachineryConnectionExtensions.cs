@@ -34,7 +34,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         /// three-terminal mode. This must run before any getter here, because the getters have no
         /// null guard and throw NullReferenceException until it does.
         /// </summary>
-        public static void Initialize(Obsaro.SFRA6DataModel.DataModel model)
+        public static void Initialize(this Obsaro.SFRA6DataModel.DataModel model)
         {
             RMOverallTestRotorConnectionLabels = RMLabels.InitGroupLabels(EHVMode.ThreeTerminal, model, true);
             RMOverallTestGeneratorConnectionLabels = RMLabels.InitGroupLabels(EHVMode.ThreeTerminal, model, false);

@@ -1,16 +1,5 @@
-using Obsaro.Dta.Data;
-using Obsaro.Dta.Data.CommonTypes;
-using Obsaro.Dta.Data.Actions;
-using Obsaro.Dta.Data.Tests;
-using Obsaro.Dta.Data.Tests.Interfaces;
-using Obsaro.Dta.Security;
-using Obsaro.Dta.Reporting.Services.DtaReport_ExportReportFilters;
-using Obsaro.Dta.Reporting.Services.EquipmentEasyserviceReportService;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
-using Obsaro.Dta.Reporting.Services.Providers;
 using Obsaro.Reporting.Services;
-using Obsaro.Security;
-using Sfra6DataModel;
 
 namespace Obsaro.Dta.Reporting.Services.LocalizedStrings
 {

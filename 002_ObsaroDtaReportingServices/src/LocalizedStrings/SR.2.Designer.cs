@@ -21,7 +21,7 @@ namespace Obsaro.Dta.Reporting.Services.LocalizedStrings {
                 return resourceManager.GetString(key, _culture);
             }
 
-            public static string GetString(string key, object[] args)
+            public static string GetString(string key, params object[] args)
             {
                 return string.Format(resourceManager.GetString(key, _culture), args);
             }

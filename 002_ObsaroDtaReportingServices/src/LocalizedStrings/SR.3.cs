@@ -1,4 +1,3 @@
-using ObsaroReportingServices;
 
 namespace Obsaro.Dta.Reporting.Services.LocalizedStrings
 {

@@ -1,4 +1,3 @@
-using Obsaro.ReportingServices.LocalizedStrings;
 using System.Resources;
 
 namespace Obsaro.Dta.Reporting.Services.LocalizedStrings

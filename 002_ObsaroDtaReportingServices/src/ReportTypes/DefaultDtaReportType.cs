@@ -2,7 +2,6 @@ using Obsaro.Dta.Reporting.Services.Builders;
 using Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.Reporting.Services;
 using Obsaro.Reporting.Services.Builders;
-using Obsaro.Reporting.Services.LocalizedStrings;
 using System;
 using System.Collections.Generic;
 
