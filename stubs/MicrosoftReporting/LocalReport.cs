@@ -294,7 +294,9 @@ namespace Microsoft.Reporting.WinForms
                     SubreportProcessing(this, oArgs);
                     cLines.Add(sIndent + "Subreport " + sName + " " + string.Join(", ", oArgs.Parameters.Select(p => p.Name + " = " + p.Values[0])));
                     AddDataSets(cLines, oArgs.DataSources, sIndent + "  ");
-                    AddSubreports(cLines, sSubFile, oArgs.DataSources, sIndent + "  ", iDepth + 1);
+                    // A report that is its own sub-report (one item of it) is not opened again inside itself.
+                    if (sSubFile != sReportFile)
+                        AddSubreports(cLines, sSubFile, oArgs.DataSources, sIndent + "  ", iDepth + 1);
                 }
             }
         }
