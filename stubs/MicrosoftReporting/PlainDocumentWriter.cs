@@ -33,7 +33,12 @@ namespace Microsoft.Reporting.WinForms
                     foreach (string s in cLines.Skip(iFirst).Take(LinesPerPage))
                         oText.Append("(" + new string(s.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T*\n");
                     oText.Append("ET");
-                    oPage.Contents.CreateSingleContent().Stream.Value = Encoding.ASCII.GetBytes(oText.ToString());
+                    var oContent = oPage.Contents.AppendContent();
+                    byte[] aText = Encoding.ASCII.GetBytes(oText.ToString());
+                    if (oContent.Stream == null)
+                        oContent.CreateStream(aText);
+                    else
+                        oContent.Stream.Value = aText;
                 }
                 oDocument.Save(oStream, false);
             }
