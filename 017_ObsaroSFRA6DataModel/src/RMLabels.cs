@@ -23,6 +23,18 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
+        /// Slots of a label row of the static InitGroupLabels: the energized connection, the
+        /// ground (guard) and UST connections, and last the insulation (phase) label.
+        /// </summary>
+        public enum RMLabelIndex : int
+        {
+            EnergizeIndex = 0,
+            GuardIndex = 1,
+            UstIndex = 2,
+            InsulationIndex = 4
+        }
+
+        /// <summary>
         /// InitGroupLabels matches this value against the literal case 7. Changing it without
         /// changing that case moves six-terminal models to the default branch, which adds no
         /// labels.
