@@ -566,7 +566,7 @@ namespace Obsaro.Dta.Reporting.Services
                         // nameplate. The casts throw if the nameplate or apparatus is of another
                         // type.
                         int layout = ((LiveTankBreakerNameplate)dtaModel.Nameplate).LiveTankLayout.LayoutNumber;
-                        Dictionary<int, List<string>> oConnections = ((LiveTankBreaker)dtaModel.CurrentSessionApparatus).OverallConnections(layout);
+                        Dictionary<int, List<string>> oConnections = ((LiveTankBreaker)dtaModel.CurrentSessionApparatus).OverallConnections(layout, EHVMode.ThreeTerminal);
                         // The connection keys start at 1 and follow the row order. Row n takes the
                         // first string of entry n, so the table needs an entry for every row, or
                         // the lookup throws.

@@ -9,7 +9,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
     {
         internal delegate string Default(int index);
 
-        internal static string Get(BreakerOverallTestBase test, DtaSession dtaSession)
+        internal static string Get(this BreakerOverallTestBase test, DtaSession dtaSession)
         {
             return test.GetBushingDesignation(dtaSession);
         }
@@ -19,7 +19,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         /// and the bushing list is never read. The list is used only when applyDefault is null, and
         /// the later fallback check can then never apply.
         /// </summary>
-        internal static string Get(int index, DtaSession dtaSession, Default applyDefault)
+        internal static string Get(this int index, DtaSession dtaSession, Default applyDefault)
         {
             string bushingDesignation = string.Empty;
 

@@ -27,7 +27,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         /// Must run before any getter returns real labels. The table comes from the given breaker
         /// in three-terminal mode and replaces any earlier one.
         /// </summary>
-        public static void Initialize(Obsaro.SFRA6DataModel.SF6Breaker apparatus)
+        public static void Initialize(this Obsaro.SFRA6DataModel.SF6Breaker apparatus)
         {
             OverallTestConnectionLabels = apparatus.OverallConnections(EHVMode.ThreeTerminal);
         }
