@@ -920,11 +920,11 @@ namespace Obsaro.Startup
         {
             // Beta is checked before alpha, so beta wins if both are set. Neither branch clears
             // the field, so a level set once stays set.
-            if (Core.AttributesHelper.IsBeta)
+            if (BelreLio.AttributesHelper.IsBeta)
             {
                 m_sSoftwareLevel = "beta";
             }
-            else if (Core.AttributesHelper.IsAlpha)
+            else if (BelreLio.AttributesHelper.IsAlpha)
             {
                 m_sSoftwareLevel = "alpha";
             }

@@ -3,8 +3,6 @@ using Obsaro.FormulaEngine;
 using Obsaro.Infrastructure;
 using Obsaro.Preferences;
 using CysaRo.LocalizedStrings;
-using Obsaro.Symbols;
-using Obsaro.Symbols.TypeTags;
 using Obsaro.Util;
 using Obsaro.Metadata;
 using System.ComponentModel;
@@ -700,7 +698,7 @@ namespace Obsaro.UI.Grid
             object oTag, object oDataSource, string sDataMember, object oChoicesDatasource, 
             string sDisplayMember, string sValueMember, object oInitialValue, bool bIsExclusive )
         {
-            SetBaseStyle( ixRow, ixCol, bIsExclusive ? EGridBaseStyle.ComboExclusive : EGridBaseStyle.ComboInclusive );
+            SetBaseStyle( ixRow, ixCol, bIsExclusive ? EGridBaseStyle.ComboExclusive : EGridBaseStyle.ComboEdit );
 
             GridStyleInfo oSI = this[ixRow, ixCol];
             // need to clear out any value type that may have been set for a previous binding
@@ -1558,7 +1556,7 @@ namespace Obsaro.UI.Grid
             if (doFormulaEditor)
             {
                 // Clicking the cell also selects its row, unless row selection is turned off.
-                if (RowSelectionMode != EGridSelectionMode.None)
+                if (RowSelectionMode != EGridRowSelectionMode.Disabled)
                 {
                     // select the row when clicking on the cell for visual purposes
                     SelectRow( e.RowIndex );

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using BelreLio;
-using Obsaro.Ccapdb;
 using Obsaro.FormulaEngine;
 using Obsaro.Infrastructure;
 using Syncfusion.Windows.Forms.Grid;

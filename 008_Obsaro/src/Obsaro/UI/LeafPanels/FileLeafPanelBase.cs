@@ -11,6 +11,7 @@ using Syncfusion.Windows.Forms.Tools.XPMenus;
 
 using Obsaro.Preferences;
 using CysaRo;
+using LocalizedStrings = CysaRo.LocalizedStrings;
 using Obsaro.UI.Shared;
 using Obsaro.Util;
 using Obsaro.IO;

@@ -10,7 +10,6 @@ using Obsaro.UI.Grid;
 using CysaRo.LocalizedStrings;
 using win = Syncfusion.Windows.Forms;
 using grid = Syncfusion.Windows.Forms.Grid;
-using gridUtil = Obsaro.UI.Shared.GridUtilities;
 using Obsaro.Interfaces;
 
 namespace Obsaro.UI.LeafPanels

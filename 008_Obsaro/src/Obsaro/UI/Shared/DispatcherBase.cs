@@ -6,18 +6,11 @@ using System.Text;
 
 using log4net;
 using Obsaro.IO;
-using Obsaro.Model;
-using Obsaro.Exceptions;
 using Obsaro.Util;
 using CysaRo.LocalizedStrings;
 using Obsaro.UI.Shared;
 using Obsaro.Reports;
 using Obsaro.Preferences;
-using Obsaro.Model.ResultsVisitors;
-using Obsaro.Model.CoreTestRecords;
-using Obsaro.DTA.ToolView;
-using Obsaro.UI.Shared.Screens;
-using Obsaro.DTA.Device;
 
 namespace Obsaro.UI.Shared
 {

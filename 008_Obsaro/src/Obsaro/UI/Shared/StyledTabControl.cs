@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Syncfusion.Windows.Forms.Tools;
-using Obsaro.Diagnostics;
 using Obsaro.Preferences;
-using Obsaro.DLL;
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using Obsaro.Preferences;
-using Obsaro.UIUtilities;
 using Syncfusion.Windows.Forms.Tools;
 
 namespace Obsaro.UI.Shared

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
-using Obsaro.Interlocks;
 
 
 
