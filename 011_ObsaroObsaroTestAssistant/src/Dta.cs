@@ -500,10 +500,10 @@ namespace Obsaro.ObsaroTestAssistant
         switch ((ObsaroMeatball.EObsaroMeatballChoice)m_oMeatball.Selection)
         {
           case ObsaroMeatball.EObsaroMeatballChoice.RecentFiles:
-            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.File, Obsaro.UI.EFilePanelTab.Recent, true);
+            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.Files, Obsaro.UI.EFilePanelTab.Recent, true);
             break;
           case ObsaroMeatball.EObsaroMeatballChoice.DtaWeb:
-            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.File, Obsaro.UI.EFilePanelTab.DtaWeb, true);
+            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.Files, Obsaro.UI.EFilePanelTab.WebService, true);
             break;
           default:
             break;

@@ -737,7 +737,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             else if (s_oModel == null)
             {
                 DtaMainForm.ReInitializeToStartupCondition();
-                DtaMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Browser, EFilePanelTab.MergeResidentFiles);
+                DtaMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, EFilePanelTab.Browser);
             }
 
             if (bDoSilentRefresh == true)
@@ -3666,7 +3666,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void RefreshDTAWebFileBrowser()
         {
-            WebServiceFileBrowser oBrowser = base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Browser, EFilePanelTab.MergeWebServiceFiles) as WebServiceFileBrowser;
+            WebServiceFileBrowser oBrowser = base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, EFilePanelTab.WebService) as WebServiceFileBrowser;
             if (oBrowser != null)
             {
                 oBrowser.RefreshList(WebServicesHelper.FileDescriptorCache.Server);
@@ -3693,7 +3693,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (m_oDtaWebHelper.IsConnected == false)
             {
                 MessageBox.Show(base.MainForm, CysaRo.LocalizedStrings.SR.DtaWeb_NotConnected, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Browser, EFilePanelTab.MergeWebServiceFiles, true);
+                base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, EFilePanelTab.WebService, true);
                 return oModels;
             }
 
@@ -3710,7 +3710,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 catch (Exception oException)
                 {
                     MessageBox.Show(base.MainForm, CysaRo.LocalizedStrings.SR.DtaWeb_DownloadError(aoFileDescriptor[iIndex].FullPath), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Browser, EFilePanelTab.MergeWebServiceFiles, true);
+                    base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, EFilePanelTab.WebService, true);
                     System.Console.WriteLine("DtaDispatcher.BasicOpenWebDbFiles\n" + oException.Message);
                     Cursor.Current = Cursors.Default;
                     // The first failed download stops the loop. Models read before it are still
@@ -3776,7 +3776,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             catch (Exception oException)
             {
                 MessageBox.Show(base.MainForm, CysaRo.LocalizedStrings.SR.DtaWeb_DownloadError(oFileDescriptor.FullPath), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Browser, EFilePanelTab.MergeWebServiceFiles, true);
+                base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, EFilePanelTab.WebService, true);
                 System.Console.WriteLine("DtaDispatcher.OpenDtaWebFile\n" + oException.Message);
                 Cursor.Current = Cursors.Default;
             }

@@ -491,7 +491,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       // PnlFiles includes MRU Panel and Browse Panel and other panels of its own descendents
       m_oPnlFiles = new FilesTabPanel(DtaDispatcher);
       m_oPnlFiles.MaxInnerTabControlSize = new Size(1021, 577);
-      Syncfusion.Windows.Forms.Tools.TabPageAdv oPnlFile_panelBrowse = m_oPnlFiles.FindInnerTabPageBySelector(EFilePanelTab.Browse);
+      Syncfusion.Windows.Forms.Tools.TabPageAdv oPnlFile_panelBrowse = m_oPnlFiles.FindInnerTabPageBySelector(EFilePanelTab.Browser);
       if (oPnlFile_panelBrowse != null)
       {
         oPnlFile_panelBrowse.Visible = true;
@@ -510,7 +510,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       AddOuterTabPanel(new ObsaroTabPanel(), "Obsaro", ECysaRoMainTabs.Obsaro, true);
 
       //// Files (MRU + Browse) panel (not unique to this application)
-      AddOuterTabPanel(m_oPnlFiles, SR.MainTab_Files, ECysaRoMainTabs.File);
+      AddOuterTabPanel(m_oPnlFiles, SR.MainTab_Files, ECysaRoMainTabs.Files);
 
       //// Nameplate panel (specific to this application)
       AddOuterTabPanel(new ApparatusPanel(), SR.MainTab_Nameplate, EDtaMainTabs.Nameplate);
@@ -542,7 +542,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       //// Help panel (not unique to this application)
       HelpTabPanel oHelpPnl = new HelpTabPanel(false, true);
       AddOuterTabPanel(oHelpPnl, CysaRo.LocalizedStrings.SR.MainTab_Help, ECysaRoMainTabs.Help);
-      oHelpPnl.AddInnerTabPanel(new DtaLicensePanel(), CysaRo.LocalizedStrings.SR.HelpTabLicenseTab, EHelpTab.AboutLicense);
+      oHelpPnl.AddInnerTabPanel(new DtaLicensePanel(), CysaRo.LocalizedStrings.SR.HelpTabLicenseTab, EHelpTab.License);
 
       m_oOuterTabControl.UI_REFRESH(); 
 
@@ -574,10 +574,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
       SetInnerTabEnabled(EDtaMainTabs.Instrument, EDtaInstrumentTabs.ResonatorTuning, false);
 
       //// Files Panel Main Tab Title (hack) is temporarily set to something different...
-      SetOuterTabTitle(ECysaRoMainTabs.File, SR.MainTabRepl_Files);
+      SetOuterTabTitle(ECysaRoMainTabs.Files, SR.MainTabRepl_Files);
 
       //// Put the inner-tabs under the Files Main-Tab back to Browse ...
-      SetInnerTabTitle(SR.FileTabRepl_Browse_Wrap, ECysaRoMainTabs.File, EFilePanelTab.Browse);
+      SetInnerTabTitle(SR.FileTabRepl_Browse_Wrap, ECysaRoMainTabs.File, EFilePanelTab.Browser);
     }
     #endregion
 

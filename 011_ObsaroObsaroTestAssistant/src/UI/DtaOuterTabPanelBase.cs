@@ -68,7 +68,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         DtaDispatcher.CloseCurrentFile();
 
                         // Show file browser
-                        DtaDispatcher.DtaMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.File, EFilePanelTab.TestPlanOpen, true);
+                        DtaDispatcher.DtaMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, EFilePanelTab.Browser, true);
                     }
                     break;
 

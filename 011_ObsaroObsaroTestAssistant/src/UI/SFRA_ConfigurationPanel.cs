@@ -625,14 +625,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			Obsaro.UI.Shared.TabPanelBase.SessionPreferences.WebListWidths=string.Empty;
 
 			EFilePanelTab[] tabs = new EFilePanelTab[3];
-			tabs[0]=EFilePanelTab.LocalTab;
-			tabs[1]=EFilePanelTab.MruTab;
-			tabs[2]=EFilePanelTab.WebTab;
+			tabs[0]=EFilePanelTab.Browser;
+			tabs[1]=EFilePanelTab.Recent;
+			tabs[2]=EFilePanelTab.WebService;
 			foreach(EFilePanelTab eTab in tabs)
 			{
 				// The direct cast throws if the found panel is not a FileLeafPanelBase. A tab that
 				// is not found is skipped.
-				Obsaro.UI.LeafPanels.FileLeafPanelBase panelFiles = (Obsaro.UI.LeafPanels.FileLeafPanelBase)Dispatcher.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.FileTab, eTab);
+				Obsaro.UI.LeafPanels.FileLeafPanelBase panelFiles = (Obsaro.UI.LeafPanels.FileLeafPanelBase)Dispatcher.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, eTab);
 				if(panelFiles!=null)
 					panelFiles.ListView.RebuildColumns();
 			}	

@@ -10,7 +10,8 @@ namespace Obsaro.UI
         Preferences,
         Files,
         Help,
-        HelpLogo
+        HelpLogo,
+        Obsaro
     }
 
     /// <summary>
@@ -40,7 +41,8 @@ namespace Obsaro.UI
         Contents,
         Index,
         Search,
-        License
+        License,
+        Welcome
     }
 
     /// <summary>

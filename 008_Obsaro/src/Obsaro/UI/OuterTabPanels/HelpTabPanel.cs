@@ -191,6 +191,12 @@ namespace Obsaro.UI.OuterTabPanels
             // info text to display
             this.HintText = SR.HelpTabHintText;
 			
+            // The Welcome tab comes first; the application sets its background image.
+            LeafPanelBase oWelcomePanel = new LeafPanelBase();
+            oWelcomePanel.Dock = DockStyle.Fill;
+            oWelcomePanel.BackgroundImageLayout = ImageLayout.Zoom;
+            this.AddInnerTabPanel(oWelcomePanel, SR.HelpTabWelcomeTab, EHelpTab.Welcome);
+
             // create the panel & add it
             if (bShowDocStuff)
             {
