@@ -11,7 +11,7 @@ namespace Obsaro.UI.LeafPanels
 {
     /// <summary>
     /// The Recent tab of the Files tab: the files opened last, newest first, kept in the
-    /// registry. A file no longer on disk stays listed but cannot be opened.
+    /// registry. A file no longer on disk is left out.
     /// </summary>
     public class MruFileBrowser : FileLeafPanelBase
     {
@@ -53,8 +53,9 @@ namespace Obsaro.UI.LeafPanels
             foreach (string sPath in m_oMruList.Values)
             {
                 int iType = FileTypeOf(sPath);
-                if (iType >= 0)
-                    cFiles.Add(m_oFileBrowserScanner.GetFileDescriptor(sPath, iType));
+                IFileDescriptor oFile = iType >= 0 ? m_oFileBrowserScanner.GetFileDescriptor(sPath, iType) : null;
+                if (oFile != null)
+                    cFiles.Add(oFile);
             }
             m_aoDescriptor = cFiles.ToArray();
             m_oListView.Clear();

@@ -1,0 +1,126 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CysaRo.LocalizedStrings;
+using Obsaro.UI.Grid;
+using Obsaro.UI.LeafPanels;
+using Obsaro.UI.Shared;
+using Obsaro.Util;
+using Xunit;
+
+namespace SFRA.Tests.Obsaro.UI
+{
+    public class BoundGridTests
+    {
+        public class Winding
+        {
+            public string Name { get; set; }
+            public double Voltage { get; set; }
+        }
+
+        private class Listener : ICellChangeListener
+        {
+            public readonly List<object[]> Changes = new List<object[]>();
+            public void CellChanged(BoundGrid oSrcGrid, int ixRow, int ixColumn, object oDataSource, string sDataMember, object oTag, object oNewValue, object oOldValue)
+            {
+                Changes.Add(new[] { ixRow, ixColumn, oDataSource, sDataMember, oTag, oNewValue, oOldValue });
+            }
+        }
+
+        private class CellEdit : UndoRedoAction
+        {
+            private readonly BoundGrid m_oGrid;
+            private readonly object m_oOld, m_oNew;
+            public CellEdit(BoundGrid oGrid, object oOld, object oNew) : base(SR.UndoRedoAction_CellChange)
+            {
+                m_oGrid = oGrid; m_oOld = oOld; m_oNew = oNew;
+            }
+            public override void Act(EUndoRedoAction eAction)
+            {
+                m_oGrid.RefreshBinding(1, 1, eAction == EUndoRedoAction.Undo ? m_oOld : m_oNew);
+            }
+        }
+
+        private class UndoButtons : IUndoRedoUI
+        {
+            public string Undo, Redo;
+            public void SetUndoRedoButtons(string sUndo, string sRedo) { Undo = sUndo; Redo = sRedo; }
+        }
+
+        private static BoundGrid ShowGrid(Form oForm)
+        {
+            var oGrid = new BoundGrid { RowCount = 3, ColCount = 3, Dock = DockStyle.Fill };
+            oForm.Controls.Add(oGrid);
+            oForm.Show();
+            return oGrid;
+        }
+
+        [Fact]
+        public void BoundCellShowsTheModelValueAndWritesAnEditBackToModelAndListener()
+        {
+            var oModel = new Winding { Name = "HV", Voltage = 138 };
+            var oListener = new Listener();
+            using (var oForm = new Form())
+            {
+                BoundGrid oGrid = ShowGrid(oForm);
+                oGrid.SetTextBinding(1, 1, oListener, "tag", oModel, "Name");
+                oGrid.SetDecimalBinding(2, 1, oListener, null, oModel, "Voltage", "0.0");
+                Assert.Equal("HV", oGrid[1, 1].Text);
+                Assert.Equal(138d, oGrid[2, 1].CellValue);
+
+                // Leaving an edited cell saves it into the model and tells the listener.
+                oGrid.CurrentCell.MoveTo(1, 1);
+                oGrid[1, 1].CellValue = "LV";
+                oGrid.CurrentCell.MoveTo(2, 2);
+                Assert.Equal("LV", oModel.Name);
+                Assert.Equal(new object[] { 1, 1, oModel, "Name", "tag", "LV", "HV" }, oListener.Changes[0]);
+
+                // Leaving a cell whose value did not change tells nobody.
+                oGrid.CurrentCell.MoveTo(1, 1);
+                oGrid.CurrentCell.MoveTo(2, 2);
+                Assert.Single(oListener.Changes);
+            }
+        }
+
+        [Fact]
+        public void LeafPanelUndoesAndRedoesACellEdit()
+        {
+            var oModel = new Winding { Name = "HV" };
+            using (var oForm = new MainFormBase())
+            using (var oGridForm = new Form())
+            {
+                var oDispatcher = new DispatcherBase(oForm);
+                int icResyncs = 0;
+                oDispatcher.ModelResync += delegate { icResyncs++; };
+                BoundGrid oGrid = ShowGrid(oGridForm);
+                oGrid.SetTextBinding(1, 1, null, null, oModel, "Name");
+                var oLeaf = new LeafPanelBase();
+                var oButtons = new UndoButtons();
+                oLeaf.RegisterUndoRedoUI(oButtons);
+
+                oLeaf.DoAction(new CellEdit(oGrid, "HV", "LV"));
+                Assert.Equal("LV", oModel.Name);
+                Assert.Equal(SR.LeafPanelBase_Undo(SR.UndoRedoAction_CellChange), oButtons.Undo);
+                Assert.Null(oButtons.Redo);
+
+                oLeaf.UndoAction();
+                Assert.Equal("HV", oModel.Name);
+                Assert.Equal("HV", oGrid[1, 1].Text);
+                Assert.Null(oButtons.Undo);
+                Assert.Equal(SR.LeafPanelBase_Redo(SR.UndoRedoAction_CellChange), oButtons.Redo);
+                Assert.True(oDispatcher.ModelNeedsSave);
+                Assert.Equal(1, icResyncs);
+
+                oLeaf.RedoAction();
+                Assert.Equal("LV", oModel.Name);
+
+                // A new action clears the redo stack; one that suppresses notification resyncs nobody.
+                oLeaf.UndoAction();
+                oLeaf.DoAction(new CellEdit(oGrid, "HV", "MV") { SuppressNotify = true });
+                Assert.Null(oButtons.Redo);
+                oLeaf.UndoAction();
+                Assert.Equal("HV", oModel.Name);
+                Assert.Equal(3, icResyncs);
+            }
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Obsaro.IO;
+using Obsaro.UI.LeafPanels;
+using Xunit;
+
+namespace SFRA.Tests.Obsaro.UI
+{
+    public class FileBrowserTests
+    {
+        private const string REGISTRY_SUBKEY = "SFRA.Tests.FileBrowser";
+
+        private class Host : IFileHandler
+        {
+            public readonly List<IFileDescriptor[]> Opened = new List<IFileDescriptor[]>();
+            public FileBrowserInfo FileBrowserInfo { get; set; }
+            public List<string> CurrentOpenFiles { get; } = new List<string>();
+            public void OpenFiles(IFileDescriptor[] aoFiles, EFileOpenType eOpenType, bool bChangeTabs) { Opened.Add(aoFiles); }
+            public void HandleNewWindowMenuItemClick(object oSender) { }
+            public void ReportFiles(IFileDescriptor[] aoFiles) { }
+            public void EnqueueFiles(IFileDescriptor[] aoFiles) { }
+            public void EMailFiles(IFileDescriptor[] aoFiles) { }
+        }
+
+        private static void WaitFor(Func<bool> fDone)
+        {
+            Stopwatch oWatch = Stopwatch.StartNew();
+            while (!fDone() && oWatch.ElapsedMilliseconds < 10000)
+                Application.DoEvents();
+        }
+
+        [Fact]
+        public void BrowserListsTheFilesOfItsTypesInTheFolderAndOpensTheSelection()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "ui008-browser-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(sFolder, "sub"));
+            File.WriteAllText(Path.Combine(sFolder, "a.sfrx"), "a");
+            File.WriteAllText(Path.Combine(sFolder, "b.sfrx"), "b");
+            File.WriteAllText(Path.Combine(sFolder, "notes.txt"), "c");
+            File.WriteAllText(Path.Combine(sFolder, "sub", "c.sfrx"), "d");
+            var oInfo = new FileBrowserInfo(false, false)
+            {
+                FileTypesInfo = new[] { new FileTypeInfo(0, "SFRA", new[] { "*.sfrx" }, DefaultFileDescriptor.ColumnInfo, REGISTRY_SUBKEY, sFolder) },
+                IsExclusiveTypes = true,
+                FileScanner = new DefaultFileScanner(),
+            };
+            var oHost = new Host { FileBrowserInfo = oInfo };
+            try
+            {
+                using (var oForm = new Form())
+                {
+                    var oBrowser = new FileBrowser(oHost);
+                    oForm.Controls.Add(oBrowser);
+                    oForm.Show();
+                    oBrowser.OnActivated();
+                    WaitFor(() => oBrowser.FileDescriptors.Length > 0);
+
+                    // Only the folder's own files of the browser's type are listed.
+                    string[] asListed = oBrowser.ListView.List.Items.Cast<ListViewItem>().Select(o => o.Text).OrderBy(s => s).ToArray();
+                    Assert.Equal(new[] { "a.sfrx", "b.sfrx" }, asListed);
+                    Control oOpen = oBrowser.HintControls[oBrowser.HintButtonIndex_New + 1];
+                    Assert.False(oOpen.Enabled);
+
+                    // Selecting one file enables Open, which hands the file to the handler.
+                    oBrowser.ListView.List.Items[0].Selected = true;
+                    Assert.True(oOpen.Enabled);
+                    ((Button)oOpen).PerformClick();
+                    Assert.Equal(oBrowser.ListView.List.Items[0].Tag, oHost.Opened.Single().Single());
+
+                    // A missing folder lists nothing.
+                    oBrowser.CurrentFolder = Path.Combine(sFolder, "missing");
+                    Assert.Empty(oBrowser.ListView.List.Items);
+                }
+            }
+            finally
+            {
+                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
+                Directory.Delete(sFolder, true);
+            }
+        }
+    }
+}
