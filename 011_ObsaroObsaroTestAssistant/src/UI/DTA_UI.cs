@@ -15,6 +15,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// an automatic run from the top of the list.
     /// </summary>
     public enum ERunImmediate { SelectedTest, AutoRunFromSelection, AutoRunTop }
+    /// <summary>
+    /// The commands of the hint buttons of the outer tab panels and leaf panels, kept in each
+    /// button's Tag.
+    /// </summary>
+    public enum EButtonHint { NewSession, OpenPlan, OpenTest, SavePlan, Close, Run, Export, Help }
 
     /// <summary>
     /// Represents the current state of the test started from the running-list.

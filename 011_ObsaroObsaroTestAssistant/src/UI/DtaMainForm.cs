@@ -491,7 +491,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       // PnlFiles includes MRU Panel and Browse Panel and other panels of its own descendents
       m_oPnlFiles = new FilesTabPanel(DtaDispatcher);
       m_oPnlFiles.MaxInnerTabControlSize = new Size(1021, 577);
-      Syncfusion.Windows.Forms.Tools.TabPageAdv oPnlFile_panelBrowse = m_oPnlFiles.FindInnerTabPageBySelector(EFilePanelTab.Browser);
+      Syncfusion.Windows.Forms.Tools.TabPageAdv oPnlFile_panelBrowse = m_oPnlFiles.FindInnerTabPageBySelector(Obsaro.UI.EFilePanelTab.Browser);
       if (oPnlFile_panelBrowse != null)
       {
         oPnlFile_panelBrowse.Visible = true;
@@ -507,10 +507,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
       m_oOuterTabControl.ImageList = Util.GeneralImagesHelper.IkkaCheckmarkImageList;
 
       //// Obsaro panel (not unique to this application)
-      AddOuterTabPanel(new ObsaroTabPanel(), "Obsaro", ECysaRoMainTabs.Obsaro, true);
+      AddOuterTabPanel(new ObsaroTabPanel(), "Obsaro", Obsaro.UI.ECysaRoMainTabs.Obsaro, true);
 
       //// Files (MRU + Browse) panel (not unique to this application)
-      AddOuterTabPanel(m_oPnlFiles, SR.MainTab_Files, ECysaRoMainTabs.Files);
+      AddOuterTabPanel(m_oPnlFiles, SR.MainTab_Files, Obsaro.UI.ECysaRoMainTabs.Files);
 
       //// Nameplate panel (specific to this application)
       AddOuterTabPanel(new ApparatusPanel(), SR.MainTab_Nameplate, EDtaMainTabs.Nameplate);
@@ -537,12 +537,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
       }
 
       //// Preferences panel (not unique to this application)
-      AddOuterTabPanel(new PreferencesTabPanel(), CysaRo.LocalizedStrings.SR.MainTab_Preferences, ECysaRoMainTabs.Preferences);
+      AddOuterTabPanel(new PreferencesTabPanel(), CysaRo.LocalizedStrings.SR.MainTab_Preferences, Obsaro.UI.ECysaRoMainTabs.Preferences);
 
       //// Help panel (not unique to this application)
       HelpTabPanel oHelpPnl = new HelpTabPanel(false, true);
-      AddOuterTabPanel(oHelpPnl, CysaRo.LocalizedStrings.SR.MainTab_Help, ECysaRoMainTabs.Help);
-      oHelpPnl.AddInnerTabPanel(new DtaLicensePanel(), CysaRo.LocalizedStrings.SR.HelpTabLicenseTab, EHelpTab.License);
+      AddOuterTabPanel(oHelpPnl, CysaRo.LocalizedStrings.SR.MainTab_Help, Obsaro.UI.ECysaRoMainTabs.Help);
+      oHelpPnl.AddInnerTabPanel(new DtaLicensePanel(), CysaRo.LocalizedStrings.SR.HelpTabLicenseTab, Obsaro.UI.EHelpTab.License);
 
       m_oOuterTabControl.UI_REFRESH(); 
 
@@ -574,10 +574,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
       SetInnerTabEnabled(EDtaMainTabs.Instrument, EDtaInstrumentTabs.ResonatorTuning, false);
 
       //// Files Panel Main Tab Title (hack) is temporarily set to something different...
-      SetOuterTabTitle(ECysaRoMainTabs.Files, SR.MainTabRepl_Files);
+      SetOuterTabTitle(Obsaro.UI.ECysaRoMainTabs.Files, SR.MainTabRepl_Files);
 
       //// Put the inner-tabs under the Files Main-Tab back to Browse ...
-      SetInnerTabTitle(SR.FileTabRepl_Browse_Wrap, ECysaRoMainTabs.File, EFilePanelTab.Browser);
+      SetInnerTabTitle(SR.FileTabRepl_Browse_Wrap, Obsaro.UI.ECysaRoMainTabs.Files, Obsaro.UI.EFilePanelTab.Browser);
     }
     #endregion
 

@@ -61,21 +61,6 @@ namespace Obsaro.UI
         Merge
     }
 
-    /// <summary>
-    /// Tags of the hint buttons of the application's outer tab panels.
-    /// </summary>
-    public enum EButtonHint
-    {
-        NewSession,
-        OpenPlan,
-        OpenTest,
-        SavePlan,
-        Close,
-        Run,
-        Export,
-        Help
-    }
-
     public enum EItemMove
     {
         Up,
