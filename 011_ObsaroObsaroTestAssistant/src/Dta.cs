@@ -172,7 +172,7 @@ namespace Obsaro.ObsaroTestAssistant
          // A static flag, so the command-line file opens only on the first Start in this process.
          if (s_bIsFirstInstance)
          {
-                DtaDispatcher.DtaMainForm.Dispatcher.OpenCommandLineFile();
+                DtaDispatcher.DtaMainForm.DtaDispatcher.OpenCommandLineFile();
                 s_bIsFirstInstance = false;
               
           }
