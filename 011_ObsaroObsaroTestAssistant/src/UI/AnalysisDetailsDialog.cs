@@ -394,13 +394,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Row 0 and column 0 are hidden, so the visible layout starts at row 1 and column 1.
             gridCorr.HideRows[0] = gridCorr.HideCols[0] = true;
             gridCorr.ForceGridToExactSize = true;
-            gridCorr.RowSelectionMode = EGridRowSelectionMode.None;
+            gridCorr.RowSelectionMode = EGridRowSelectionMode.Disabled;
             gridCorr.EndUpdate(interactive: false);
 
             gridSelect.BeginUpdate();
             gridSelect.HideRows[0] = gridSelect.HideCols[0] = true;
             gridSelect.UseNewLayoutApproach = true;
-            gridSelect.RowSelectionMode = EGridRowSelectionMode.ByRow;
+            gridSelect.RowSelectionMode = EGridRowSelectionMode.Single;
             // The header rows of the selection grid copy the banner interior of gridCorr's first
             // cell so the two grids match.
             for (int ix = 1; ix <= RSEL_LATESTTESTRUNS; ix++)

@@ -70,7 +70,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The directions row and both header rows stay in place while data rows scroll.
             this.grid1.Rows.FrozenCount = RFROZEN;
 
-            this.grid1.RowSelectionMode = Obsaro.UI.Grid.EGridRowSelectionMode.NoRow;
+            this.grid1.RowSelectionMode = Obsaro.UI.Grid.EGridRowSelectionMode.Disabled;
 
             this.grid1.HeaderRowCount = 3;
 

@@ -981,7 +981,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Two rows hold only the banner and headers, which replaces the designer's five sample
             // rows.
             grid1.RowCount = 2;
-            grid1.RowSelectionMode = EGridRowSelectionMode.SINGLE_ROW_SELECT;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Single;
             // The selection marker is drawn in column 1, CSELECTED.
             grid1.MarkerColumn = 1;
             grid1.EndUpdate(true);

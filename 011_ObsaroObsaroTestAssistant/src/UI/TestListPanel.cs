@@ -423,7 +423,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.SetBaseStyle( EGridBaseStyle.SelectableRowLeft, GridRangeInfo.Cells( s_ixRow1stTest, CBANR, RMANL, CIEEEREC ) );
 
             grid1.MaxRows = MAX_GRID_ROWS;
-            grid1.RowSelectionMode = EGridRowSelectionMode.OneRow;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Single;
             grid1.MarkerColumn = CFIRST;
 
             grid1.HeaderRowCount = 3;

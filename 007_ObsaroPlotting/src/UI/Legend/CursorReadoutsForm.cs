@@ -597,7 +597,7 @@ namespace Obsaro.Plotting.UI.Legend
             grid1.SelectRow(-1);
             if (oDomainChannel == null)
             {
-                grid1.RowSelectionMode = EGridRowSelectionMode.None;
+                grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
             }
             else
             {
@@ -606,7 +606,7 @@ namespace Obsaro.Plotting.UI.Legend
                     if (grid1[r, 0].Tag is SignalInfo &&
                         ((SignalInfo)grid1[r, 0].Tag).ColorizableSource == oDomainChannel)
                     {
-                        grid1.RowSelectionMode = EGridRowSelectionMode.SingleRow;
+                        grid1.RowSelectionMode = EGridRowSelectionMode.Single;
                         grid1.SelectRow(r);
                         return;
                     }
