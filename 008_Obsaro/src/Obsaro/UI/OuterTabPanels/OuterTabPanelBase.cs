@@ -35,6 +35,7 @@ namespace Obsaro.UI.OuterTabPanels
         protected HintPanel m_oHintPanel;
         protected ImmovableForm m_oInnerTabForm;
         protected StyledTabControl m_oInnerTabControl;
+        private Panel m_pnlInner;
 
         private Size m_oMaxInnerTabControlSize = new Size(900, 600);
         private readonly Dictionary<Enum, TabPageAdv> m_cInnerPages = new Dictionary<Enum, TabPageAdv>();
@@ -203,28 +204,13 @@ namespace Obsaro.UI.OuterTabPanels
         }
         #endregion
 
-        #region Painting and layout
-        protected override void OnPaintBackground(PaintEventArgs e)
-        {
-            base.OnPaintBackground(e);
-            if (OuterBGImage != null)
-                e.Graphics.DrawImage(OuterBGImage, ClientRectangle);
-        }
-
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            base.OnLayout(e);
-            if (m_oInnerTabForm != null && !ImmovableForm.IsMaximized)
-                m_oInnerTabForm.Location = new Point(10, 10);
-        }
-        #endregion
-
         #region Designer
         private void InitializeComponent()
         {
             this.m_oHintPanel = new HintPanel();
             this.m_oInnerTabForm = new ImmovableForm(TabPanelBase.SessionPreferences, this);
             this.m_oInnerTabControl = new StyledTabControl();
+            this.m_pnlInner = new Panel();
             this.SuspendLayout();
             // 
             // m_oHintPanel
@@ -249,10 +235,17 @@ namespace Obsaro.UI.OuterTabPanels
             this.m_oInnerTabForm.Name = "m_oInnerTabForm";
             this.m_oInnerTabForm.Visible = true;
             // 
+            // m_pnlInner: the background picture behind the inner tab form
+            // 
+            this.m_pnlInner.Dock = DockStyle.Fill;
+            this.m_pnlInner.BackgroundImage = OuterBGImage;
+            this.m_pnlInner.BackgroundImageLayout = ImageLayout.Stretch;
+            this.m_pnlInner.Controls.Add(this.m_oInnerTabForm);
+            // 
             // OuterTabPanelBase
             // 
             this.BackColor = StylePreferences.DefaultPanelBackColor;
-            this.Controls.Add(this.m_oInnerTabForm);
+            this.Controls.Add(this.m_pnlInner);
             this.Controls.Add(this.m_oHintPanel);
             this.Dock = DockStyle.Fill;
             this.DoubleBuffered = true;
