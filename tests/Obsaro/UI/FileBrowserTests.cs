@@ -5,7 +5,9 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Obsaro.IO;
+using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
+using Obsaro.UI.OuterTabPanels;
 using Xunit;
 
 namespace SFRA.Tests.Obsaro.UI
@@ -79,6 +81,50 @@ namespace SFRA.Tests.Obsaro.UI
             finally
             {
                 Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
+                Directory.Delete(sFolder, true);
+            }
+        }
+
+        [Fact]
+        public void FilesTabShowsTheChosenBrowserAndRecentFilesNewestFirst()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "ui008-mru-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            string sOld = Path.Combine(sFolder, "old.sfrx"), sNew = Path.Combine(sFolder, "new.sfrx");
+            File.WriteAllText(sOld, "a");
+            File.WriteAllText(sNew, "b");
+            var oScanner = new DefaultFileScanner();
+            var oInfo = new FileBrowserInfo(false, false)
+            {
+                FileTypesInfo = new[] { new FileTypeInfo(0, "SFRA", new[] { "*.sfrx" }, DefaultFileDescriptor.ColumnInfo, REGISTRY_SUBKEY, sFolder) },
+                MRUColumnInfo = DefaultFileDescriptor.ColumnInfo,
+                IsExclusiveTypes = true,
+                FileScanner = oScanner,
+                UseTreeBrowserWithNewFilter = true,
+            };
+            try
+            {
+                using (var oFiles = new FilesTabPanel(new Host { FileBrowserInfo = oInfo }))
+                {
+                    Assert.IsType<TreeFileBrowser_NewFilter>(oFiles.FileBrowser);
+                    Assert.Null(oFiles.WebServicePanel);
+                    Assert.NotNull(oFiles.FindInnerTabPageBySelector(EFilePanelTab.Recent));
+
+                    oFiles.UpdateMRU(oScanner.GetFileDescriptor(sOld, 0));
+                    oFiles.UpdateMRU(oScanner.GetFileDescriptor(sNew, 0));
+                    oFiles.UpdateMRU(oScanner.GetFileDescriptor(sOld, 0));
+                    // The file opened last comes first, once; a file gone from disk is left out.
+                    Func<string[]> fListed = () => oFiles.MruPanel.ListView.List.Items.Cast<ListViewItem>().Select(o => o.Text).ToArray();
+                    Assert.Equal(new[] { "old.sfrx", "new.sfrx" }, fListed());
+                    File.Delete(sNew);
+                    oFiles.MruPanel.RefreshFileList();
+                    Assert.Equal(new[] { "old.sfrx" }, fListed());
+                }
+            }
+            finally
+            {
+                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
+                Application.UserAppDataRegistry.DeleteSubKeyTree("MRUFiles", false);
                 Directory.Delete(sFolder, true);
             }
         }
