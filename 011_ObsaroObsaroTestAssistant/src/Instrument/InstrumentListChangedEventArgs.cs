@@ -2,6 +2,8 @@ using System;
 
 namespace Obsaro.ObsaroTestAssistant.Instrument
 {
+    public delegate void InstrumentListChangedEventHandler(object oSender, InstrumentListChangedEventArgs e);
+
     /// <summary>
     /// EventArgs class for instrument list event.  This incudes the instrument
     /// and the status

@@ -751,7 +751,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oInstrument.IsSimulated = true;
                     // The fixed port and baud values are passed to the simulated channel; they are
                     // not read from preferences.
-                    oInstrument.Channel = new MChannelSerial("COM3", 115200, MSfraInstrument.s_iMaxDataPacketSize,
+                    oInstrument.Channel = new SfraInstrument.MChannelSerialUsb("COM3", 115200, MSfraInstrument.s_iMaxDataPacketSize,
                                                              SessionDtaPreferences.Current.MaxCommFailureRetries, MSfraInstrument.s_iDefaultChannelTimeout);
                     oInstrument.Channel.Open();
                     oInstrument.CanConnect();

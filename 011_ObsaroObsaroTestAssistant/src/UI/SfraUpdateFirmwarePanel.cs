@@ -520,7 +520,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // The null-conditional yields false for any instrument that is not an M5500.
-            if (oM5500Instrument?.Channel is MChannelBluetooth)
+            if (oM5500Instrument?.Channel is SfraInstrument.MChannelBluetooth)
             {
                 MessageBox.Show(SR.UpdateFirmwareDiag_M5500CannotUpdateOverBluetooth, SharedSR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

@@ -280,7 +280,7 @@ namespace Obsaro.SfraCommon.Lib
             if (oDesiredBand.Count > 5)
             {
                 double[] resultsCorrelationCoefficients = new CorrelationEngine(LeakageTraceGroupFrequency[iWinningTraceIndex_MinAmplitude_Sample].Item1, tdWinningTrace_MinAmplitude, LeakageTraceGroupFrequency[iWinningTraceIndex_MaxAmplitude_Sample].Item1, tdWinningTrace_MaxAmplitude).
-                                    ComputeCorrelationCoefficients(true, dfLftMrgn, dfRtMrgn);
+                                    ComputeCorrelationCoefficients(true, dfLftMrgn, dfRtMrgn).ToArray();
 
                 // A correlation below 0.7 between the lowest and highest traces marks the data as
                 // malformed. The differences are still reported.

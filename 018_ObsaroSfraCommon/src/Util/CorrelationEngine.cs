@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SfraCommon.Lib;
-using Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
+using static Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
 
 namespace Obsaro.SfraCommon.Util
 {

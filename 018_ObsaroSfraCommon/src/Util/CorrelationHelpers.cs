@@ -1,6 +1,6 @@
 using Obsaro.SfraCommon.Lib;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
+using static Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
 using System.Collections.Generic;
 
 namespace Obsaro.SfraCommon.Util

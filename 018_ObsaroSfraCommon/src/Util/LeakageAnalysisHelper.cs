@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Obsaro.SfraCommon.Lib;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
+using static Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
 
 namespace Obsaro.SfraCommon.Util
 {

@@ -1,5 +1,5 @@
 using Obsaro.SfraCommon.Lib;
-using Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
+using static Obsaro.SFRA6DataModel.model.OldSFRAModel.SfraData;
 using System.Collections.Generic;
 
 using Obsaro.SFRA6DataModel;
