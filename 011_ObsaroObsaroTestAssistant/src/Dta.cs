@@ -60,6 +60,7 @@ namespace Obsaro.ObsaroTestAssistant
     {
       s_oThisInstance = this;
       FixupSessionPreferences();
+      Obsaro.UI.Shared.TabPanelBase.SessionPreferences = SessionPreferences;
       Obsaro.UI.Grid.StyledGrid.EnableValidateOnPasteCellText = true;
       Obsaro.UI.Grid.BoundGrid.FormulasEnabled = false;
       // Sets the folder fields that the next two lines use.
@@ -171,7 +172,7 @@ namespace Obsaro.ObsaroTestAssistant
          // A static flag, so the command-line file opens only on the first Start in this process.
          if (s_bIsFirstInstance)
          {
-                DtaDispatcher.DtaMainForm.Dispatcher.OpenCommandLineFile();
+                DtaDispatcher.DtaMainForm.DtaDispatcher.OpenCommandLineFile();
                 s_bIsFirstInstance = false;
               
           }
@@ -500,10 +501,10 @@ namespace Obsaro.ObsaroTestAssistant
         switch ((ObsaroMeatball.EObsaroMeatballChoice)m_oMeatball.Selection)
         {
           case ObsaroMeatball.EObsaroMeatballChoice.RecentFiles:
-            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.File, Obsaro.UI.EFilePanelTab.Recent, true);
+            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.Files, Obsaro.UI.EFilePanelTab.Recent, true);
             break;
           case ObsaroMeatball.EObsaroMeatballChoice.DtaWeb:
-            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.File, Obsaro.UI.EFilePanelTab.DtaWeb, true);
+            oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.Files, Obsaro.UI.EFilePanelTab.WebService, true);
             break;
           default:
             break;
