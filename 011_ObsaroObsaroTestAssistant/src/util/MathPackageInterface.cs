@@ -270,7 +270,7 @@ namespace Obsaro.ObsaroTestAssistant.util
                 MWNumericArray mw_YSpacers      = (MWNumericArray)da_YSpacers;
 
                 // creating a Matlab object to call the right dll file
-                ZenveTra.Class1 dfrTest = new ZenveTra.Class1();
+                ZenveTra.ObsaroTestAssistantWrapper dfrTest = new ZenveTra.ObsaroTestAssistantWrapper();
 
                 // calling the matlab dll library to calculate dfr test
                 MWArray[] result = dfrTest.ZenveTra(2, mw_daFrequency, mw_daMeasuredData,
