@@ -37,7 +37,7 @@ namespace Obsaro.Licensing
             if (License.PingLicenseService() == null)
             {
                 SerialValidationResult eResult = License.GetLicenseFromSerial(ActivationKey, UserDataAsXml);
-                ActivationStatus = (eResult == SerialValidationResult.Success) ? NewLicensing.ActivateSerialCodeStatus.Success : NewLicensing.ActivateSerialCodeStatus.Failed;
+                ActivationStatus = (eResult == SerialValidationResult.Valid) ? NewLicensing.ActivateSerialCodeStatus.Successful : NewLicensing.ActivateSerialCodeStatus.Failed;
             }
             else
             {

@@ -15,6 +15,8 @@ using LogicNP.CryptoLicensing;
 
 using Obsaro.Licensing.Util;
 using Obsaro.Licensing.Infrastructure;
+using Obsaro.Util;
+using Obsaro.Infrastructure;
 using CysaRo.Infrastructure;
 
 namespace Obsaro.Licensing

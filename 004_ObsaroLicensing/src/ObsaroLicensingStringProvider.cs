@@ -1,5 +1,7 @@
 using System.Text;
 using Obsaro.Licensing.Util;
+using Obsaro.Util;
+using BelreLio;
 
 namespace Obsaro.Licensing
 {

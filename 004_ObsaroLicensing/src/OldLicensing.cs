@@ -138,7 +138,7 @@ namespace Obsaro.Licensing
             // Does this license have an expiration date?
             else if (isExpirationDate)
             {
-                ExpirationText = LocalizedStrings.SR.Expires(dtExpiration.ToString(Util.DateHelper.GetDateFormat(Util.ETimestampFormat.DateOnly)));
+                ExpirationText = LocalizedStrings.SR.Expires(dtExpiration.ToString(Obsaro.Util.DateHelper.GetDateFormat(Obsaro.Infrastructure.ETimestampFormat.DateOnly)));
                 TimeSpan diff = dtExpiration - DateTime.Now.Date;
                 DaysLeft = (int)diff.TotalDays;
             }

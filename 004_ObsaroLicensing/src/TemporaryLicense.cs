@@ -226,7 +226,7 @@ namespace Obsaro.Licensing
             long l100000 = 60466176;
             long l97 = 97;
             long lCode = ((long)ToJulianDate(oDateTime) + iProductDefinition) * l97;
-            long lTemp = long.Parse((new string((lCode.ToString().ToCharArray().Reverse()).ToArray())));
+            long lTemp = long.Parse((new string((Enumerable.Reverse(lCode.ToString().ToCharArray())).ToArray())));
             long lLeftOver = 0;
             Math.DivRem(lTemp, l100000, out lLeftOver);
             lLeftOver = lLeftOver + 1679616;

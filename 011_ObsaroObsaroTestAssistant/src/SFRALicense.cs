@@ -33,19 +33,19 @@ namespace Obsaro.ObsaroTestAssistant
         aiFeatureFlags[i] = false;
       }
       int iEdition = TemporaryLicense.GetEdition(
-        TemporaryLicense.Product.Obsaro_SFRA,
+        TemporaryLicense.Product.SFRA,
         iTemporaryLicenseProductDefinition);
 
       if (Enum.IsDefined(typeof(TemporaryLicense.Edition_SFRA), iEdition))
       {
         switch ((TemporaryLicense.Edition_SFRA)iEdition)
         {
-          case TemporaryLicense.Edition_SFRA.ViewerOnly:
+          case TemporaryLicense.Edition_SFRA.Viewer:
             // Only index 1 (Viewer) or index 2 (Professional) is ever set, and at most one of
             // them; index 0 stays false.
             aiFeatureFlags[(int)SFRAFeatures.Viewer] = true;
             break;
-          case TemporaryLicense.Edition_SFRA.StandaloneSingleUser:
+          case TemporaryLicense.Edition_SFRA.Professional:
             aiFeatureFlags[(int)SFRAFeatures.Professional] = true;
             break;
           default:

@@ -215,6 +215,12 @@ namespace LogicNP.CryptoLicensing
         {
         }
 
+        /// <summary>The user data signed into the licence: none, as no licence code is decoded here.</summary>
+        public string UserData
+        {
+            get { return string.Empty; }
+        }
+
         public bool IsEvaluationLicense()
         {
             return false;
