@@ -125,6 +125,8 @@ namespace Obsaro.DtaQuickHelpViewer
             navSlide.MaxRecord = iCount;
             // InitialSlide is zero-based, so 0 opens record 1; it must stay below Help.Count.
             navSlide.CurrentRecord = InitialSlide + 1;
+            // The navigator raises no change when the record is already the current one (1).
+            navSlide_CurrentRecordChanged(navSlide, new CurrentRecordEventArgs(navSlide.CurrentRecord));
             navSlide.Label = SR.QuickHelp_NavigationLabel_Slide;
             navSlide.MaxLabel = string.Format(SR.QuickHelp_NavigationLabel_Of, iCount);
         }
