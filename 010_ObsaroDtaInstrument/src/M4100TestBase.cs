@@ -1,6 +1,5 @@
 using System;
 using BelreLio.MathLib;
-using InTheHand.Net.Bluetooth.Factory;
 using log4net;
 using Obsaro.DtaCommon;
 using Exception = System.Exception;
