@@ -1,6 +1,5 @@
 using log4net;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Obsaro.ObsaroTestAssistant.Test;
