@@ -17,19 +17,22 @@ namespace SFRA.Tests.Licensing
     /// </summary>
     public class LicensingTests
     {
-        private const string VALIDATION_KEY = "TEST_VALIDATION_KEY";
-
         /// <summary>The product's licensing as 011 SFRALicense sets it up.</summary>
         private class TestLicensing : NewLicensing
         {
             public TestLicensing(string sProductName, string sManualActivationFolder)
             {
                 ProductName = sProductName;
-                m_sValidationKey = VALIDATION_KEY;
+                m_sValidationKey = ValidationKey(sProductName);     // its own licence storage
                 m_sLicenseServiceFilePath = "SFRA_V6.0_Settings.xml";
                 m_sManualActivationFolder = sManualActivationFolder;
                 SelectRegistryBasedLicensing();
             }
+        }
+
+        private static string ValidationKey(string sProductName)
+        {
+            return "KEY-" + sProductName;
         }
 
         private static void Activate(Form oDialog, string sKey)
@@ -131,7 +134,7 @@ namespace SFRA.Tests.Licensing
                 Assert.DoesNotContain(cTitles, sTitle => sTitle.StartsWith(nameof(LicenseActivationUnavailableDialog)));
                 Assert.True(NewLicensing.UserAbortedLicensing);
                 Assert.False(NewLicensing.LicenseIsValid);
-                LicensingRegistry oStored = new LicensingRegistry(VALIDATION_KEY, sProduct);
+                LicensingRegistry oStored = new LicensingRegistry(ValidationKey(sProduct), sProduct);
                 Assert.Equal(string.Empty, oStored.ActivationKey);
                 Assert.Equal(string.Empty, oStored.TemporaryKey);
             }
@@ -170,7 +173,7 @@ namespace SFRA.Tests.Licensing
                 string sRequest = File.ReadAllText(asFiles[0]);
                 Assert.NotEmpty(sRequest);
                 Assert.DoesNotContain("ABCD-EFGH-1234", sRequest);     // the request is encrypted
-                Assert.Equal("ABCD-EFGH-1234", new LicensingRegistry(VALIDATION_KEY, sProduct).ActivationKey);
+                Assert.Equal("ABCD-EFGH-1234", new LicensingRegistry(ValidationKey(sProduct), sProduct).ActivationKey);
             }
             finally
             {
