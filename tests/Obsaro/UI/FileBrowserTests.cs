@@ -51,6 +51,8 @@ namespace SFRA.Tests.Obsaro.UI
                 FileScanner = new DefaultFileScanner(),
             };
             var oHost = new Host { FileBrowserInfo = oInfo };
+            // The browser starts in the folder stored for its type.
+            Application.UserAppDataRegistry.CreateSubKey(REGISTRY_SUBKEY).SetValue("BrowserFolder", sFolder);
             try
             {
                 using (var oForm = new Form())
@@ -80,7 +82,6 @@ namespace SFRA.Tests.Obsaro.UI
             }
             finally
             {
-                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
                 Directory.Delete(sFolder, true);
             }
         }
@@ -102,6 +103,7 @@ namespace SFRA.Tests.Obsaro.UI
                 FileScanner = oScanner,
                 UseTreeBrowserWithNewFilter = true,
             };
+            Application.UserAppDataRegistry.CreateSubKey(REGISTRY_SUBKEY).SetValue("BrowserFolder", sFolder);
             try
             {
                 using (var oFiles = new FilesTabPanel(new Host { FileBrowserInfo = oInfo }))
@@ -123,8 +125,6 @@ namespace SFRA.Tests.Obsaro.UI
             }
             finally
             {
-                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
-                Application.UserAppDataRegistry.DeleteSubKeyTree("MRUFiles", false);
                 Directory.Delete(sFolder, true);
             }
         }
