@@ -128,7 +128,7 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
                 return null;
             }
 
-            M5500Instrument oM5500 = new M5500Instrument(sPort, BAUD_RATE, MSfraInstrument.s_iDefaultChannelTimeout);
+            M5500Instrument oM5500 = new M5500Instrument(sPort, BAUD_RATE, MChannelSerialUsb.DISCOVERY_TIMEOUT);
             if (oM5500.GetDiscoveryString() != null)
             {
                 return oM5500;

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Obsaro.SFRA6DataModel;
+using Obsaro.SfraCommon.Lib;
+using Obsaro.SfraCommon.Util;
+using Xunit;
+
+namespace SFRA.Tests.SfraCommon
+{
+    public class SfraAnalysisTests
+    {
+        private static double[] LogFrequencies(double dLow, double dHigh, int iPoints)
+        {
+            return Enumerable.Range(0, iPoints).Select(i => dLow * Math.Pow(dHigh / dLow, i / (double)(iPoints - 1))).ToArray();
+        }
+
+        private static SFRATestResult Trace(double[] adFrequencies, Func<double, double> fMagnitude)
+        {
+            var oResult = new SFRATestResult { InstrumentResults = new InstrumentResultCollection() };
+            for (int i = 0; i < adFrequencies.Length; i++)
+            {
+                oResult.InstrumentResults.InstrumentResults.Add(new InstrumentResult(i, adFrequencies[i], fMagnitude(adFrequencies[i]), 0));
+            }
+            return oResult;
+        }
+
+        // A falling response with resonances, and the same one with its resonances moved.
+        private static double Response(double f, double dShift)
+        {
+            return -20 * Math.Log10(1 + f / 1000) + 10 * Math.Sin(2 * Math.PI * 3 * Math.Log10(f) + dShift);
+        }
+
+        [Fact]
+        public void IdenticalTracesCorrelateAtOneInEveryBandAndAShiftedOneLower()
+        {
+            double[] adF = LogFrequencies(20, 2000000, 600);
+            var cBands = new List<double> { 100, 1000, 10000, 100000, 500000, 1000000 };
+            var cLimits = new List<double> { 0.95, 0.9 };
+
+            List<double> cSame = CorrelationHelpers.ComputeCorrelationCoefficients(
+                new List<SFRATestResult> { Trace(adF, f => Response(f, 0)), Trace(adF, f => Response(f, 0)) }, cBands, cLimits);
+            List<double> cShifted = CorrelationHelpers.ComputeCorrelationCoefficients(
+                new List<SFRATestResult> { Trace(adF, f => Response(f, 0)), Trace(adF, f => Response(f, 1.2)) }, cBands, cLimits);
+
+            Assert.Equal(5, cSame.Count);
+            Assert.All(cSame, c => Assert.Equal(1.0, c, 9));
+            Assert.Equal(5, cShifted.Count);
+            Assert.All(cShifted, c => Assert.InRange(c, -1.0, 0.99));
+        }
+
+        [Fact]
+        public void DifferenceTraceIsTheSecondMinusTheFirstClassedByTheDecibelLimits()
+        {
+            double[] adF = LogFrequencies(20, 2000000, 50);
+            var oReference = Trace(adF, f => Response(f, 0));
+
+            CorrelationHelpers.DifferentialPoint[] aMarginal = CorrelationHelpers.GetDifferentialTrace(
+                new List<SFRATestResult> { oReference, Trace(adF, f => Response(f, 0) + 3) }, new List<double> { 2, 5 });
+            CorrelationHelpers.DifferentialPoint[] aOut = CorrelationHelpers.GetDifferentialTrace(
+                new List<SFRATestResult> { oReference, Trace(adF, f => Response(f, 0) - 6) }, new List<double> { 2, 5 });
+
+            Assert.Equal(adF.Length, aMarginal.Length);
+            Assert.All(aMarginal, p => { Assert.Equal(3, p.DifferentialYCoordinate, 6); Assert.Equal(ETraceDelta.Marginal, p.PointDifferential); });
+            Assert.Equal(adF, aMarginal.Select(p => p.DifferentialFrequencyValue));
+            Assert.All(aOut, p => { Assert.Equal(-6, p.DifferentialYCoordinate, 6); Assert.Equal(ETraceDelta.OutOfRange, p.PointDifferential); });
+        }
+
+        [Fact]
+        public void LeakageAnalysisFindsTheRollOffAndTheSpreadOfThePhasesAtItsMidpoint()
+        {
+            double[] adF = LogFrequencies(20, 20000, 200);
+            var oHigh = Trace(adF, f => -20 * Math.Log10(f));
+            var oMiddle = Trace(adF, f => -20 * Math.Log10(f) - 0.5);
+            var oLow = Trace(adF, f => -20 * Math.Log10(f) - 1.0);
+
+            LeakageChannelResults oResults = LeakageAnalysisHelper.PerformLeakageAnalysis(new List<SFRATestResult> { oMiddle, oHigh, oLow });
+
+            Assert.True(oResults.AlgorithmSuccess);
+            Assert.Equal(EAlgorthimResultReason.SUCCESS, oResults.EAlgorthimResultReason);
+            Assert.Equal(-20, oResults.SlopeNeighborhood);
+            Assert.InRange(oResults.SampleMidpointFrequency, oResults.StartFrequency, oResults.StopFrequency);
+            Assert.Equal(1.0, oResults.CriticalSampleDifference, 6);
+            Assert.Same(oHigh, oResults.TestResultMaxAtSample);
+            Assert.Same(oLow, oResults.TestResultMinAtSample);
+
+            // Flat traces have no straight roll-off to measure at.
+            LeakageChannelResults oFlat = LeakageAnalysisHelper.PerformLeakageAnalysis(
+                new List<SFRATestResult> { Trace(adF, f => -3), Trace(adF, f => -4) });
+            Assert.False(oFlat.AlgorithmSuccess);
+            Assert.Equal(EAlgorthimResultReason.FAIL_ACCEPTABLE_LINEAR_SLOPE_NOT_FOUND, oFlat.EAlgorthimResultReason);
+        }
+
+        [Fact]
+        public void SmoothingTakesTheNoiseOffATrace()
+        {
+            double[] adF = LogFrequencies(20, 2000000, 300);
+            double[] adClean = adF.Select(f => Response(f, 0)).ToArray();
+            double[] adNoisy = adClean.Select((d, i) => d + (i % 2 == 0 ? 0.5 : -0.5)).ToArray();
+
+            double[] adSmoothed = SmoothingHelper.SmoothRawData(adF, adNoisy);
+
+            Assert.Equal(adF.Length, adSmoothed.Length);
+            double dNoise = Math.Sqrt(adNoisy.Zip(adClean, (n, c) => (n - c) * (n - c)).Average());
+            double dLeft = Math.Sqrt(adSmoothed.Zip(adClean, (s, c) => (s - c) * (s - c)).Average());
+            Assert.True(dLeft < dNoise / 2, "left " + dLeft + " of noise " + dNoise);
+        }
+    }
+}
