@@ -11,7 +11,7 @@ using Obsaro.SfraInstrument.LocalizedStrings;
 namespace Obsaro.SfraInstrument
 {
     /// <summary>
-    /// The M5500, reached through its serial connection (#HELLO, #VER). This program holds its
+    /// The M5500, reached through its serial connection or a Bluetooth channel (#HELLO, #VER). This program holds its
     /// identification only: its sweep and firmware-transfer commands are not part of it, so a
     /// sweep or a firmware update on it reports failure.
     /// </summary>
@@ -33,13 +33,20 @@ namespace Obsaro.SfraInstrument
             Connection = new M5500SerialConnection(sInstrumentAddress, iBaudRate, s_iMaxDataPacketSize, 3, iTimeout);
         }
 
+        public M5500Instrument(MChannelBluetooth oChannel) : this()
+        {
+            m_sInstrumentAddress = oChannel.BTDeviceInfo.DeviceName;
+            ConnectionType = EConnectionType.Bluetooth;
+            Channel = oChannel;
+        }
+
         public M5500SerialConnection Connection { get; }
 
         public override bool CanConnect()
         {
             if (Connection == null)
             {
-                return false;
+                return Ask("#HELLO\n")?.Contains("#OK") == true;
             }
             if (Connection.CurrentChannelState == ChannelState.Closed)
             {
@@ -63,7 +70,7 @@ namespace Obsaro.SfraInstrument
             {
                 return null;
             }
-            string sVersion = Connection.GetVersion();
+            string sVersion = Connection != null ? Connection.GetVersion() : Ask("#VER\n");
             if (!string.IsNullOrWhiteSpace(sVersion))
             {
                 FirmwareRevision = sVersion.Trim();
@@ -75,6 +82,21 @@ namespace Obsaro.SfraInstrument
                 m_iFirmwareBuildNumber = aNumbers.Length > 3 ? aNumbers[3] : 0;
             }
             return sVersion;
+        }
+
+        /// <summary>
+        /// One command over the instrument's channel: its reply line, or null.
+        /// </summary>
+        private string Ask(string sCommand)
+        {
+            MChannelSFRA oChannel = Channel as MChannelSFRA;
+            if (oChannel == null || !oChannel.IsOpen())
+            {
+                return null;
+            }
+            oChannel.Purge();
+            oChannel.Write(sCommand.ToBytes());
+            return oChannel.ReadLine();
         }
 
         public override void ResetChannel()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using Obsaro.IO;
@@ -27,7 +28,7 @@ namespace SFRA.Tests.SfraInstrument
         [Fact]
         public void SimulatorSweepsTheStoredTestWithTheSameLeadsInterpolatedAtTheAskedFrequencies()
         {
-            SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.Transformer2Winding);
+            SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
             oModel.GetSFRACustomTestList().Add(StoredTest("H1", (100, -40, 0), (10000, -80, 0)));
             oModel.GetSFRACustomTestList().Add(StoredTest("H2", (100, -10, 10), (1000, -20, 20), (10000, -30, 30)));
 
@@ -51,9 +52,38 @@ namespace SFRA.Tests.SfraInstrument
             Assert.Equal(-10 - 10 * dFraction, oSecond.Magnitude, 6);
             Assert.Equal(10 + 10 * dFraction, oSecond.Phase, 6);
 
+            // The model shipped for the simulator replays as well.
+            var oShipped = new M5SimulatedInstrument(SFRADataModel.DeserializeFull(M5SimulatedInstrument.SimulatorDataFile())) { TestRunner = oSimulator.TestRunner };
+            Assert.True(oShipped.RunTest(M5400TestRunner.POINTS_FILE));
+
             // Without a model there is nothing to replay.
             var oEmpty = new M5SimulatedInstrument { TestRunner = oSimulator.TestRunner };
             Assert.False(oEmpty.RunTest(M5400TestRunner.POINTS_FILE));
+        }
+
+        [Fact]
+        public void RunnerWritesThePointsFilesItUploads()
+        {
+            var oRunner = new M5400TestRunner(null, new M5400Instrument());
+            string sOut = Path.Combine(Path.GetTempPath(), "sfra019-" + Guid.NewGuid().ToString("N") + ".pts");
+            try
+            {
+                // The whole range of the default 1400 points needs no file of its own.
+                Assert.Null(oRunner.CreatePointsFile(10, 3000000, sOut));
+                Assert.Equal(1400, oRunner.PointsInSweep);
+
+                double[] aPart = oRunner.CreatePointsFile(1000, 10000, sOut);
+                Assert.Equal(aPart.Length, oRunner.PointsInSweep);
+                Assert.All(aPart, f => Assert.InRange(f, 1000, 10000));
+                Assert.Equal(aPart.OrderByDescending(f => f), aPart);
+                Assert.Equal(aPart.Length, File.ReadAllLines(sOut).Length);
+
+                double[] aCustom = oRunner.CreateCustomPointsFile(100, 1000, 3, true);
+                Assert.Equal(3, aCustom.Length);
+                Assert.Equal((100.0, 316.227766, 1000.0), (aCustom[0], Math.Round(aCustom[1], 6), aCustom[2]));
+                Assert.Equal("100.000 12800 1280", File.ReadAllLines(Path.Combine(SfraInstrumentOptions.DefaultSfraDataFolder, M5400TestRunner.POINTS_FILE))[0]);
+            }
+            finally { File.Delete(sOut); }
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using BelreLio;
+using InTheHand.Net.Sockets;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SfraInstrument;
@@ -11,8 +12,9 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
 {
     /// <summary>
     /// Finds the SFRA instruments on a thread of its own, by the discovery choices of the session
-    /// preferences (every serial port or one named port), and tells its listeners of each one
-    /// found, of the start and the end of the search, and of the ping daemon's checks.
+    /// preferences (every serial port or one named port, the Bluetooth devices in range), and
+    /// tells its listeners of each one found, of the start and the end of the search, and of the
+    /// ping daemon's checks.
     /// </summary>
     public class SfraInstrumentMgr
     {
@@ -89,10 +91,18 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
                     {
                         break;
                     }
-                    MSfraInstrument oInstrument = FindOnSerialPort(sPort, oPreferences.MaxCommFailureRetries);
-                    if (oInstrument != null)
+                    Found(FindOnSerialPort(sPort));
+                }
+
+                if (oPreferences.IsDiscoverBluetooth && !m_bAbort)
+                {
+                    foreach (BluetoothDeviceInfo oDevice in new BluetoothClient().DiscoverDevices())
                     {
-                        OnInstrumentListChanged(new InstrumentListChangedEventArgs(oInstrument) { IsFound = true });
+                        if (m_bAbort)
+                        {
+                            break;
+                        }
+                        Found(FindOnBluetooth(oDevice, oPreferences.MaxCommFailureRetries));
                     }
                 }
             }
@@ -110,7 +120,7 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
         /// An M5400 answers its shell's discover command; an M5500 answers #HELLO. The port is
         /// closed again when neither answers.
         /// </summary>
-        private MSfraInstrument FindOnSerialPort(string sPort, int iRetries)
+        private MSfraInstrument FindOnSerialPort(string sPort)
         {
             try
             {
@@ -135,6 +145,39 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
             }
             oM5500.Connection.Close();
             return null;
+        }
+
+        /// <summary>
+        /// Over Bluetooth only the M5500 answers.
+        /// </summary>
+        private MSfraInstrument FindOnBluetooth(BluetoothDeviceInfo oDevice, int iRetries)
+        {
+            SfraInstrument.MChannelBluetooth oChannel = new SfraInstrument.MChannelBluetooth(oDevice,
+                SfraInstrument.MChannelBluetooth.s_iDefaultMaxDataPacketSize, iRetries, SfraInstrument.MChannelBluetooth.s_iDefaultChannelTimeout);
+            try
+            {
+                oChannel.Open();
+                M5500Instrument oM5500 = new M5500Instrument(oChannel);
+                OnInstrumentListChanged(new InstrumentListChangedEventArgs(oM5500) { ConnectStatus = EConnectStatus.Testing });
+                if (oM5500.GetDiscoveryString() != null)
+                {
+                    return oM5500;
+                }
+            }
+            catch (Exception ex)
+            {
+                s_oLog.Debug("No M5500 at " + oDevice.DeviceName + ": " + ex.Message);
+            }
+            oChannel.Close();
+            return null;
+        }
+
+        private void Found(MSfraInstrument oInstrument)
+        {
+            if (oInstrument != null)
+            {
+                OnInstrumentListChanged(new InstrumentListChangedEventArgs(oInstrument) { IsFound = true });
+            }
         }
 
         private void OnInstrumentListChanged(InstrumentListChangedEventArgs e)
