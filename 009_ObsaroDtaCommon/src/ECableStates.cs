@@ -25,6 +25,37 @@ namespace Obsaro.DtaCommon
       /// <summary>
       /// Combined flag: multiple dual voltage together with energized ground.
       /// </summary>
-      MDVG    = (int)MDV | (int)EG
+      MDVG    = (int)MDV | (int)EG,
+      Connected,
+      DISCONNECTED,
+      Disconnect,
+      EHIGHVOLTAGE,
+      Energize,
+      EnergizeHV,
+      Float,
+      GROUND_STATE,
+      Ground,
+      H1_HV_MODE_STATE,
+      H2_HV_MODE_STATE,
+      H3_HV_MODE_STATE,
+      H4_HV_MODE_STATE,
+      HV1,
+      M7EHV,
+      M7Mono,
+      MHIGHVOLTAGE,
+      MMEASUREMENT,
+      Measure,
+      MeasureLV,
+      MeasureVoltage,
+      NoTest,
+      None,
+      Not_Connected,
+      REVERSE_GROUND_MODE_STATE,
+      X1_NOT_MINUS_MEASURE_STATE,
+      X1_OR_X2_MEASURE_STATE,
+      X2_PLUS_MEASURE_STATE,
+      Y1_AND_Y2_MEASURE_STATE,
+      Y1_OR_Y2_MEASURE_STATE,
+      Y1_TO_X2_4W_MODE_STATE,
    }
 }

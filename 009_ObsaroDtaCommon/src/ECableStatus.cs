@@ -10,6 +10,9 @@ namespace Obsaro.DtaCommon
         // This cable has its shorting plug inserted, it is unavailable for test purposes 
         CABLE_OUT,
         // This cable has its bare end inserted, it is available for tests
-        CABLE_IN
+        CABLE_IN,
+        CONNECTED,
+        DISCONNECTED,
+        NOT_AVAILABLE,
     }
 }

@@ -22,5 +22,7 @@ namespace Obsaro.DtaCommon
         LTC = 0x2000,
         STRBDIM = 0x4000,
         STRBFUL = 0x8000,
+        HV,
+        LOW,
     }
 }

@@ -14,6 +14,10 @@ namespace Obsaro.DtaCommon
     /// <summary>
     /// Neutral reports loss only, while Overall and Group cover capacitance too.
     /// </summary>
-    Neutral = 3  // Loss for off-line capacitor(s) where all terminals per unit are tied together (such as Low and Guard on a grounded capacitor)
+    Neutral = 3,  // Loss for off-line capacitor(s) where all terminals per unit are tied together (such as Low and Guard on a grounded capacitor)
+    Capacitor,
+    NeutralToGround,
+    Phase,
+    Unspecified,
   }
 }

@@ -409,7 +409,15 @@ namespace Obsaro.DtaCommon
             M7100,
             M7200,
             M5400,
-            M5500
+            M5500,
+            M4100SERIES,
+            M420,
+            M5300,
+            M7200_100,
+            M7220_100,
+            MAX_M7100M,
+            None,
+            Ultra,
         };
     }
 }

@@ -28,7 +28,9 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Bluetooth
         /// </summary>
-        Bluetooth
+        Bluetooth,
+        Serial,
+        USB,
     }
 
     /// <summary>
@@ -62,7 +64,8 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Gathering what is considered test results and not diagnostics
         /// </summary>
-        TestResults
+        TestResults,
+        Logfile,
     }
 
     #endregion

@@ -44,7 +44,9 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Parallel Model
         /// </summary>
-        PARALLEL_MODEL
+        PARALLEL_MODEL,
+        PARALLEL,
+        SERIES,
     };
 
     /// <summary>
@@ -95,7 +97,26 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Unknown Instrument
         /// </summary>
-        Undefined
+        Undefined,
+        INSTR4100,
+        INSTR5300,
+        INSTR5400,
+        INSTR5500,
+        INSTR7200_100kV,
+        INSTR7200_10kV,
+        INSTR_M4000,
+        M4000,
+        M4100,
+        M4100A,
+        M4100B,
+        M4X00,
+        M5400,
+        M5500,
+        M7200,
+        M7X00,
+        M_UnknownModel,
+        SFRA,
+        Unknown,
     };
 
     /// <summary>
@@ -136,7 +157,8 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Digital Fault Recorder
         /// </summary>
-        DFR_GET_V_AND_I_RMS_VALUES
+        DFR_GET_V_AND_I_RMS_VALUES,
+        FIR_48_HZ,
     }
 
     /// <summary>
@@ -172,7 +194,16 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Unknown Firmware
         /// </summary>
-        UNKNOWN
+        UNKNOWN,
+        Amplifier,
+        FIRMWARE_AMP,
+        FIRMWARE_KERNEL,
+        FIRMWARE_M7X00,
+        FIRMWARE_MSFR5500,
+        FIRMWARE_RAMDISK,
+        Kernel,
+        M7x00,
+        RamDisk,
     };
 
     /// <summary>
@@ -198,7 +229,13 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// State unknown
         /// </summary>
-        UNKNOWN
+        UNKNOWN,
+        CLOSEFILE_BEGIN,
+        CLOSEFILE_RETRY,
+        CloseFile,
+        Complete,
+        DONE,
+        Retry,
     };
 
     /// <summary>
@@ -261,7 +298,9 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Bluetooth
         /// </summary>
-        Bluetooth
+        Bluetooth,
+        TCPIP,
+        USB,
     };
 
     /// <summary>
@@ -309,6 +348,11 @@ namespace Obsaro.DtaInstrument
         /// Field diagnostics
         /// </summary>
         FIELD_RECAL,
+        FieldReCalibration,
+        Recalibration,
+        Reset,
+        Verification,
+        kGainPhaseNominal,
     }
 
     /// <summary>
@@ -372,6 +416,27 @@ namespace Obsaro.DtaInstrument
         /// after RFTEST_GST_SETUP has been run
         /// </summary>
         RFTEST_GST_LOSS = 10,
+        Undefined,
+        Verify1800V,
+        Verify300V,
+        Verify30V,
+        Verify3KV,
+        Verify3V,
+        Verify5000R,
+        Verify500R,
+        Verify50R,
+        Verify90V,
+        Verify9KV,
+        kGainPhase1MA,
+        kGainPhase1MForce,
+        kGainPhase1MMag,
+        kGainPhase3MA,
+        kGainPhase3UA,
+        kGainPhase5K,
+        kGainPhase60K,
+        kGuardLoss55KV,
+        kResGST10kV,
+        kResGST2_5kV,
     }
 
     /// <summary>
@@ -403,7 +468,33 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// 60Hz Test
         /// </summary>
-        FREQ_60HZ
+        FREQ_60HZ,
+        BASE50_HZ,
+        BASE60_HZ,
+        BF50Hz,
+        BF60Hz,
+        BaseFrequency50Hz,
+        BaseFrequency60Hz,
+        BaseFrequency_50Hz,
+        BaseFrequency_60Hz,
+        CyclesReference,
+        F50,
+        F50Hz,
+        F60,
+        F60Hz,
+        Freq50Hz,
+        Freq60Hz,
+        Frequency50,
+        Frequency60,
+        HZ50,
+        HZ60,
+        Hz50,
+        Hz60,
+        Is50Hz,
+        Is60Hz,
+        LineSync,
+        Reference1,
+        Reference2,
     };
 
     /// <summary>
@@ -470,7 +561,8 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// No range selected
         /// </summary>
-        CR_NONE
+        CR_NONE,
+        CR_LOW,
     };
 
     /// <summary>
@@ -491,7 +583,9 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Neither board
         /// </summary>
-        NONE
+        NONE,
+        Insulation,
+        Standard,
     };
 
     /// <summary>
@@ -613,7 +707,12 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Undefined readback from the instrument
         /// </summary>
-        Undefined = 0xFFFF
+        Undefined = 0xFFFF,
+        DATA_STATE_INVALID_DC_OFFSET,
+        DCOFFSET,
+        DataValid,
+        STATE_DC_OFFSET_DETECTED,
+        ValidData,
     }
 
     /// <summary>

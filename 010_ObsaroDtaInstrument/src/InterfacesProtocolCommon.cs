@@ -37,7 +37,9 @@ namespace Obsaro.DtaInstrument
 		FIELD_RED,
 		FIELD_BLUE,
 		EXT_RESISTOR,
-		EXT_CAPACITOR
+		EXT_CAPACITOR,
+		RT_CAP_EXTERNAL,
+		RT_RES_EXTERNAL,
 	};
 
 	/// <summary>
@@ -63,7 +65,12 @@ namespace Obsaro.DtaInstrument
 		Fail_AbsoluteError = -1,
 		Fail = 0,
 		Pass = 1,
-		Recalc = 2
+		Recalc = 2,
+		Error,
+		Marginal,
+		NotTested,
+		Pass_For_SysRecal,
+		Unstable,
 	};
 
     /// <summary>
@@ -108,6 +115,7 @@ namespace Obsaro.DtaInstrument
     public enum EModeLatch1
     {
 	    ML1_NONE = 0x0000,
+	    ML1_PRIME_STATUS,
     };
     /// <summary>
     /// The values are fixed bit patterns rather than a sequence, so each one must be kept exactly.
@@ -126,7 +134,30 @@ namespace Obsaro.DtaInstrument
 	    ML2_EXT_UST_BLUE = 0x004a,
 	    ML2_EXT_GAR_BLUE = 0x0054,
 	    ML2_EXT_GST_CT = 0x0042,
-	    ML2_EXT_GST_GND_BLUE = 0x0046
+	    ML2_EXT_GST_GND_BLUE = 0x0046,
+	    EXTERNAL_GST,
+	    EXTERNAL_GST_BLUE,
+	    EXTERNAL_GST_GUARD_BLUE,
+	    EXTERNAL_GST_GUARD_RED_BLUE,
+	    EXTERNAL_UST_BLUE,
+	    ExternalGST_with_CT,
+	    ExternalGroundedSpecimenGroundBlueAndBlue,
+	    ExternalGroundedSpecimenGuardBlue,
+	    ExternalUnGroundedSpecimenBlue,
+	    GST_Guard_Blue,
+	    M400GroundedSpecimenRedBlue,
+	    M400GuardedSpecimenBlue,
+	    M400GuardedSpecimenRed,
+	    M400GuardedSpecimenRedBlue,
+	    M400UnGroundedSpecimenBlue,
+	    M400UnGroundedSpecimenRed,
+	    M400UnGroundedSpecimenRedBlue,
+	    None,
+	    USTRed_And_GSTGuardBlue,
+	    UST_Blue,
+	    UST_Guard_Red_Blue,
+	    UST_Red,
+	    UST_Red_Blue,
     };
     /// <summary>
     /// The first four members take the implicit values 0 to 3. Default is 0xFFFF, well away from
@@ -139,6 +170,11 @@ namespace Obsaro.DtaInstrument
 	    M7ML2_DFR_100Hz_InitializationTest2,
 	    M7ML2_DFR_100Hz_InitializationTest3,
 	    M7ML2_Default = 0xFFFF,
+	    EM7_GUARD_TO_GROUND,
+	    EM7_GUARD_TO_LOW,
+	    EM7_MEASUREMENT,
+	    MEASUREUNLESSMONITORING,
+	    MONITOR,
     };
     /// <summary>
     /// Module IDs start at 1 and match MODCODES NAK_TOS_ERR to NAK_PFC_ERR numerically. POSTModule
@@ -176,7 +212,10 @@ namespace Obsaro.DtaInstrument
     public enum EVoltageRampingMode
     {
 	    AUTOMATIC,
-	    MANUAL
+	    MANUAL,
+	    Fast,
+	    Manual,
+	    UserControlled,
     };
 
     /// <summary>
@@ -191,6 +230,7 @@ namespace Obsaro.DtaInstrument
 	    NR_TRANSITION = 2,
 	    NR_MIN_VOLT = 3,
 	    NR_MAX_VOLT = 4,
+	    DEFAULT,
     };
 
     /// <summary>
@@ -640,6 +680,8 @@ namespace Obsaro.DtaInstrument
 	    Pass,
 	    Fail,
 	    SafetySwitchFailure,
+	    NotRun,
+	    SafetySwitchesNotEngaged,
     };
 
     /// <summary>
@@ -673,7 +715,8 @@ namespace Obsaro.DtaInstrument
     {
 	    Untested = 0,
 	    Passed = 1,
-	    Failed = 2
+	    Failed = 2,
+	    NA,
     };
 
     /// <summary>

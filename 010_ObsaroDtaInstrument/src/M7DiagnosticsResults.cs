@@ -81,7 +81,17 @@ namespace Obsaro.DtaInstrument
 			RetrievingTestResults,
 			TestResultsRetrieved,
 			RetrievingLogFile,
-			LogFileRetrieved
+			LogFileRetrieved,
+			AvailableTestResultsRetrieved,
+			Begin,
+			Done,
+			GettingLogFile,
+			LogFileInProgress,
+			NotStarted,
+			RunningDiagsComplete,
+			Starting,
+			TestCompleted,
+			TestInProgress,
 		}
 
 		private M7DiagnosticTestState m_eTestState;

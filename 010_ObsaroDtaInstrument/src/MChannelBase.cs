@@ -47,7 +47,9 @@ namespace Obsaro.DtaInstrument
 			/// <summary>
 			/// The channel is open.
 			/// </summary>
-			Opened
+			Opened,
+			NeverOpened,
+			Undefined,
 		};
 		
 		/// <summary>

@@ -114,7 +114,7 @@ namespace Obsaro.SfraInstrument
                 sErrorMessage = SR.PortMayBeInUse(m_oBTClient.RemoteMachineName);
             }
 
-            this.CurrentChannelState = bRetVal ? ChannelState.Open : ChannelState.NeverOpened;
+            this.CurrentChannelState = bRetVal ? ChannelState.Opened : ChannelState.NeverOpened;
             if (!bRetVal)
             {
                 // Releases whatever was opened before the failure, so a later Open starts from a

@@ -96,7 +96,7 @@ namespace Obsaro.SfraInstrument
                     _NetworkStream = _TcpClient.GetStream();
                     _BinaryWriter = new BinaryWriter(_NetworkStream);
                     _BinaryReader = new BinaryReader(_NetworkStream);
-                    this.CurrentChannelState = ChannelState.Open;
+                    this.CurrentChannelState = ChannelState.Opened;
                 }
                 else
                 {

@@ -138,7 +138,7 @@ namespace Obsaro.SfraInstrument
             }
             // Every failure case ends in the same ArgumentOutOfRangeException, carrying the
             // localized message.
-            this.CurrentChannelState = bRetVal ? ChannelState.Open : ChannelState.NeverOpened;
+            this.CurrentChannelState = bRetVal ? ChannelState.Opened : ChannelState.NeverOpened;
             if (!bRetVal)
             {
                 LogHelper.Throw(new ArgumentOutOfRangeException(sErrorMessage), this);

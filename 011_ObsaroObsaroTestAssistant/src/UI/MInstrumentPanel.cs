@@ -260,7 +260,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening Serial");
                                             oSerialChannel.Open();
                                         }
-                                        if (oSerialChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oSerialChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, Serial recovered");
                                         }
@@ -283,7 +283,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening Network");
                                             oNetworkChannel.Open();
                                         }
-                                        if (oNetworkChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oNetworkChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, Network recovered");
                                         }
@@ -309,7 +309,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening USB");
                                             oUsbChannel.Open();
                                         }
-                                        if (oUsbChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oUsbChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, USB recovered");
                                         }
@@ -333,7 +333,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening Bluetooth");
                                             oBTChannel.Open();
                                         }
-                                        if (oBTChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oBTChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, Bluetooth recovered");
                                         }
@@ -1915,7 +1915,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     if (!DTAInstrument.SelectedInstrument.IsSimulated)
                     {
-                        if (DTAInstrument.SelectedInstrument.Channel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                        if (DTAInstrument.SelectedInstrument.Channel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                         {
                             DTAInstrument.SelectedInstrument.Channel.Close();
                         }

@@ -226,26 +226,26 @@ namespace Obsaro.ObsaroTestAssistant.UI
 								    // channel not CLOSE skips the Open.
 								    if (channel.ReadTimeOutFlagged || channel.Port == null || channel.Port.IsOpen == false)
 								    {
-								        if (channel.CurrentChannelState != MChannelBase.ChannelState.CLOSE)
+								        if (channel.CurrentChannelState != MChannelBase.ChannelState.Closed)
 								        {
 								            s_oLog.Debug(string.Format("!!!! PingDaemon, closing Serial"));
 								            channel.Close();
 								        }
 
-								        if (channel.CurrentChannelState == MChannelBase.ChannelState.CLOSE)
+								        if (channel.CurrentChannelState == MChannelBase.ChannelState.Closed)
 								        {
 								            s_oLog.Debug(string.Format("!!!! PingDaemon, opening Serial"));
 								            channel.Open();
 								        }
 
-								        if (channel.CurrentChannelState == MChannelBase.ChannelState.OPEN)
+								        if (channel.CurrentChannelState == MChannelBase.ChannelState.Opened)
 								        {
 								            s_oLog.Debug(string.Format("!!!! PingDaemon, Serial recovered"));
 								        }
 								    }
 
 								    //always reset CurrentChannelState
-								    channel.CurrentChannelState = MChannelBase.ChannelState.OPEN;
+								    channel.CurrentChannelState = MChannelBase.ChannelState.Opened;
 								}
 
 								if (oSelectedInstrument.Channel as SfraInstrument.MChannelSerialUsb != null)
@@ -254,26 +254,26 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 								    if (channel.ReadTimeOutFlagged || channel.Port == null || channel.Port.IsOpen == false)
 								    {
-								        if (channel.CurrentChannelState != MChannelBase.ChannelState.CLOSE)
+								        if (channel.CurrentChannelState != MChannelBase.ChannelState.Closed)
 								        {
 								            s_oLog.Debug(string.Format("!!!! PingDaemon, closing Serial"));
 								            channel.Close();
 								        }
 
-								        if (channel.CurrentChannelState == MChannelBase.ChannelState.CLOSE)
+								        if (channel.CurrentChannelState == MChannelBase.ChannelState.Closed)
 								        {
 								            s_oLog.Debug(string.Format("!!!! PingDaemon, opening Serial"));
 								            channel.Open();
 								        }
 
-								        if (channel.CurrentChannelState == MChannelBase.ChannelState.OPEN)
+								        if (channel.CurrentChannelState == MChannelBase.ChannelState.Opened)
 								        {
 								            s_oLog.Debug(string.Format("!!!! PingDaemon, Serial recovered"));
 								        }
 								    }
 
 								    //always reset CurrentChannelState
-								    channel.CurrentChannelState = MChannelBase.ChannelState.OPEN;
+								    channel.CurrentChannelState = MChannelBase.ChannelState.Opened;
 								}
 
                                 {
@@ -282,26 +282,26 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                     {
                                         if (channel.ReadTimeOutFlagged || channel.BTClient == null || !channel.BTClient.Connected)
                                         {
-                                            if (channel.CurrentChannelState != MChannelBase.ChannelState.CLOSE)
+                                            if (channel.CurrentChannelState != MChannelBase.ChannelState.Closed)
                                             {
                                                 s_oLog.Debug("!!!! PingDaemon, closing Bluetooth");
                                                 channel.Close();
                                             }
 
-                                            if (channel.CurrentChannelState == MChannelBase.ChannelState.CLOSE)
+                                            if (channel.CurrentChannelState == MChannelBase.ChannelState.Closed)
                                             {
                                                 s_oLog.Debug("!!!! PingDaemon, opening Bluetooth");
                                                 channel.Open();
                                             }
 
-                                            if (channel.CurrentChannelState == MChannelBase.ChannelState.OPEN)
+                                            if (channel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                             {
                                                 s_oLog.Debug("!!!! PingDaemon, Bluetooth recovered");
                                             }
                                         }
 
                                         //always reset CurrentChannelState
-                                        channel.CurrentChannelState = MChannelBase.ChannelState.OPEN;
+                                        channel.CurrentChannelState = MChannelBase.ChannelState.Opened;
                                     }
                                     else if (oSelectedInstrument.Channel as MChannelNetwork != null)
                                     {
@@ -313,19 +313,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                         // Close or Open set it.
                                         if (networkChannel.ReadTimeOutFlagged || networkChannel.NetworkClient?.Client == null || !networkChannel.NetworkClient.Client.Connected)
                                         {
-                                            if (networkChannel.CurrentChannelState != MChannelBase.ChannelState.CLOSE)
+                                            if (networkChannel.CurrentChannelState != MChannelBase.ChannelState.Closed)
                                             {
                                                 s_oLog.Debug(string.Format("!!!! PingDaemon, closing Network"));
                                                 networkChannel.Close();
                                             }
 
-                                            if (networkChannel.CurrentChannelState == MChannelBase.ChannelState.CLOSE)
+                                            if (networkChannel.CurrentChannelState == MChannelBase.ChannelState.Closed)
                                             {
                                                 s_oLog.Debug(string.Format("!!!! PingDaemon, opening Network"));
                                                 networkChannel.Open();
                                             }
 
-                                            if (networkChannel.CurrentChannelState == MChannelBase.ChannelState.OPEN)
+                                            if (networkChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                             {
                                                 s_oLog.Debug(string.Format("!!!! PingDaemon, Network recovered"));
                                             }
@@ -1661,7 +1661,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                     // Simulated instruments are never closed, and a real one only when its channel
                     // is OPEN.
-                    if (!Test.DTAInstrument.SelectedInstrument.IsSimulated && Test.DTAInstrument.SelectedInstrument.Channel.CurrentChannelState == MChannelBase.ChannelState.OPEN)
+                    if (!Test.DTAInstrument.SelectedInstrument.IsSimulated && Test.DTAInstrument.SelectedInstrument.Channel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                     {
                         Test.DTAInstrument.SelectedInstrument.Channel.Close();
                     }
