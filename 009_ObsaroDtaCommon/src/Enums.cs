@@ -861,7 +861,7 @@ namespace Obsaro.DtaCommon {
       SINGLE_FREQ_EXCITATION,
       SpareBushingOverall,
       TEST_CAP_BANK_OVERALL_M4,
-      TEST_INITIALIZE,
+      TEST_INITIALIZE = UNDEFINED,
       TEST_TAP_CHNG_LV,
       TM_EXCITATION,
       TM_INRUSH,

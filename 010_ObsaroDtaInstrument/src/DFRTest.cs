@@ -689,7 +689,7 @@ namespace Obsaro.DtaInstrument
 				oIntermediateResults.PowerFactor = m_oTestData.fPowerFactor;
 				oIntermediateResults.Watts = m_oTestData.fWatts;
 				oIntermediateResults.Capacitance = m_oTestData.fParallelCap;
-				if (m_oInstrument.ConfigParams.InductanceModel == ECircuitModel.Series)
+				if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
 				{
 					oIntermediateResults.Inductance = m_oTestData.fSeriesInd;
 				}
@@ -895,7 +895,7 @@ namespace Obsaro.DtaInstrument
 			oTestResults.StartTestTimeStampUTC = oTestStartTime;
 			oTestResults.EndTestTimeStampUTC = DateTime.UtcNow;
 			oTestResults.Capacitance = m_oTestData.fParallelCap;
-			if (m_oInstrument.ConfigParams.InductanceModel == ECircuitModel.Series)
+			if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
 			{
 				oTestResults.Inductance = m_oTestData.fSeriesInd;
 			}

@@ -1,5 +1,4 @@
 using log4net;
-using Obsaro.DtaInstrument.M4Protocol;
 using BelreLio;
 
 namespace Obsaro.DtaInstrument {

@@ -45,8 +45,6 @@ namespace Obsaro.DtaInstrument
         /// Parallel Model
         /// </summary>
         PARALLEL_MODEL,
-        PARALLEL,
-        SERIES,
     };
 
     /// <summary>

@@ -260,10 +260,10 @@ namespace Obsaro.DtaInstrument
 
 					switch (eCapacitanceModel)
 					{
-						case ECalculation.SERIES:
+						case ECalculation.SERIES_MODEL:
 							oIwcData.PmtrL = oTestData.fSeriesCap;
 							break;
-						case ECalculation.PARALLEL:
+						case ECalculation.PARALLEL_MODEL:
 						// Any capacitance model other than SERIES, including unknown values, falls
 						// back to the parallel capacitance.
 						default:
@@ -277,10 +277,10 @@ namespace Obsaro.DtaInstrument
 
 					switch (eCapacitanceModel)
 					{
-						case ECalculation.SERIES:
+						case ECalculation.SERIES_MODEL:
 							oIwcData.PmtrR = oTestData.fSeriesCap;
 							break;
-						case ECalculation.PARALLEL:
+						case ECalculation.PARALLEL_MODEL:
 						default:
 							oIwcData.PmtrR = oTestData.fParallelCap;
 							break;

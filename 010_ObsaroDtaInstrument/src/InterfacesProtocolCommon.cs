@@ -38,8 +38,6 @@ namespace Obsaro.DtaInstrument
 		FIELD_BLUE,
 		EXT_RESISTOR,
 		EXT_CAPACITOR,
-		RT_CAP_EXTERNAL,
-		RT_RES_EXTERNAL,
 	};
 
 	/// <summary>

@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using log4net;
 using Obsaro.DtaCommon;
-using DtaIO;
 using System.Globalization;
 using System.Text;
 

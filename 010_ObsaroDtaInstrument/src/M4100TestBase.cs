@@ -1,6 +1,4 @@
 using System;
-using BelreLio.MathLib;
-using InTheHand.Net.Bluetooth.Factory;
 using log4net;
 using Obsaro.DtaCommon;
 using Exception = System.Exception;
@@ -341,8 +339,8 @@ namespace Obsaro.DtaInstrument
                     b.PowerFactor = CalculateM4100PowerFactor(oResults.m_oTestData.fWatts, oResults.m_oTestData.fAmpsMeasured1);
                     b.InputMilliAmps = oResults.m_oThermalData.fAmpInputCurrent * 1000.0f;
                     b.OutputMilliAmps = oResults.m_oThermalData.fXfmrCurrent * 1000.0f;
-                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
-                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
+                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
+                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
 
                     // Readings are marked RANGING while adjusting, so they are not taken as
                     // settled values.
@@ -884,8 +882,8 @@ namespace Obsaro.DtaInstrument
                     b.PowerFactor = CalculateM4100PowerFactor(oResults.m_oTestData.fWatts, oResults.m_oTestData.fAmpsMeasured1);
                     b.InputMilliAmps = oResults.m_oThermalData.fAmpInputCurrent * 1000.0f;
                     b.OutputMilliAmps = oResults.m_oThermalData.fXfmrCurrent * 1000.0f;
-                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
-                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
+                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
+                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
 
                     if (bRanging || state == PFManTestState.VoltageAdjust)
                         b.Status = TEST_STATUS.RANGING;
@@ -1144,8 +1142,8 @@ namespace Obsaro.DtaInstrument
             oTestResults.PowerFactor = oTestData.fPowerFactor;
             oTestResults.InputMilliAmps = 1000.0f * oThermalData.fAmpInputCurrent;
             oTestResults.OutputMilliAmps = 1000.0f * oThermalData.fXfmrCurrent;
-            oTestResults.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == SERIES_PARALLEL.SERIES ? (double)oTestData.fSeriesCap : oTestData.fParallelCap;
-            oTestResults.Inductance = m_oInstrument.ConfigParams.InductanceModel == SERIES_PARALLEL.SERIES ? (double)oTestData.fSeriesInd : oTestData.fParallelInd;
+            oTestResults.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oTestData.fSeriesCap : oTestData.fParallelCap;
+            oTestResults.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oTestData.fSeriesInd : oTestData.fParallelInd;
         }
 
         /// <summary>
@@ -1427,10 +1425,10 @@ namespace Obsaro.DtaInstrument
             oTestResults.kVoltsMeasured1 = CalcResult(oTestData[0].fkVoltageMeasured1, oTestData[1].fkVoltageMeasured1);
             oTestResults.kVoltsForMeters = CalcResult(oTestData[0].fkVoltageForMeters, oTestData[1].fkVoltageForMeters);
             oTestResults.PowerFactor = CalcResult(oTestData[0].fPowerFactor, oTestData[1].fPowerFactor);
-            oTestResults.Capacitance = oConfig.CapacitanceModel == SERIES_PARALLEL.SERIES
+            oTestResults.Capacitance = oConfig.CapacitanceModel == ECalculation.SERIES_MODEL
                 ? CalcResult(oTestData[0].fSeriesCap, oTestData[1].fSeriesCap)
                 : CalcResult(oTestData[0].fParallelCap, oTestData[1].fParallelCap);
-            oTestResults.Inductance = oConfig.InductanceModel == SERIES_PARALLEL.SERIES
+            oTestResults.Inductance = oConfig.InductanceModel == ECalculation.SERIES_MODEL
                 ? CalcResult(oTestData[0].fSeriesInd, oTestData[1].fSeriesInd)
                 : CalcResult(oTestData[0].fParallelInd, oTestData[1].fParallelInd);
 

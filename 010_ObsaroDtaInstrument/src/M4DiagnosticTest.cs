@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using log4net;
 using Obsaro.DtaCommon;
-using Obsaro.ObsaroHid;
 
 namespace Obsaro.DtaInstrument
 {

@@ -135,7 +135,7 @@ namespace Obsaro.DtaInstrument
             oMUT.voltage_or_current_range = 0x00;
 
             oMUT.frequency = 60.0F;
-            if (m_oTestSetup.BaseFrequency == EFreq.F50)
+            if (m_oTestSetup.BaseFrequency == EBaseFrequency.FREQ_50HZ)
                 oMUT.frequency = 50.0F;
 
             float fSamplesToAvg = 0.0F;
@@ -333,7 +333,7 @@ namespace Obsaro.DtaInstrument
             // 2/2020 is using the RS parallel model also on the G2.
             oLrtr.Resistance = oTestData.fSeriesRes;
 
-            if (m_oInstrument.ConfigParams.InductanceModel == InductanceModel.SeriesRS)
+            if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
                 oLrtr.Inductance = oTestData.fSeriesInd;
             else
                 oLrtr.Inductance = oTestData.fParallelInd;

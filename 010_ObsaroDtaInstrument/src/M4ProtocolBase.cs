@@ -1,7 +1,4 @@
 using BelreLio;
-using InTheHand.Net;
-using InTheHand.Net.Bluetooth;
-using InTheHand.Net.Sockets;
 using System;
 using System.Threading;
 

@@ -218,13 +218,13 @@ namespace Obsaro.DtaInstrument
       m_oUpdateTest.mode_latch2 = GetModeLatch2();
       if (m_iCfgRefType == 0)
       {
-        m_oUpdateTest.reference_type = (ushort)EReferenceType.RT_CAP_EXTERNAL;
+        m_oUpdateTest.reference_type = (ushort)EReferenceType.EXT_CAPACITOR;
       }
       else if (m_iCfgRefType == 1)
       {
-        m_oUpdateTest.reference_type = (ushort)EReferenceType.RT_RES_EXTERNAL;
+        m_oUpdateTest.reference_type = (ushort)EReferenceType.EXT_RESISTOR;
       }
-      m_oUpdateTest.ac_dc_test = (ushort)EBiasMode.AC;//ac no bias
+      m_oUpdateTest.ac_dc_test = (ushort)EM7AcDcFunctions.AC;//ac no bias
       m_oUpdateTest.enable_volt_correct = 0;//only for 4bots in which we don't support anymore
       m_oUpdateTest.test_voltage_or_current = (ushort)EMainTrans.MAIN;
       m_oUpdateTest.voltage_or_current_scale = (ushort)m_iRunVoltScale;
@@ -484,8 +484,8 @@ namespace Obsaro.DtaInstrument
       M4UpdateTest oUt = new M4UpdateTest();
       oUt.mode_latch1 = 0;//command idle
       oUt.mode_latch2 = 0;//no Oguard or MCom
-      oUt.reference_type = (ushort)EReferenceType.RT_CAP_EXTERNAL;//not used
-      oUt.ac_dc_test = (ushort)EBiasMode.AC;//not used for ir testing only to set up isource
+      oUt.reference_type = (ushort)EReferenceType.EXT_CAPACITOR;//not used
+      oUt.ac_dc_test = (ushort)EM7AcDcFunctions.AC;//not used for ir testing only to set up isource
       oUt.enable_volt_correct = 0;//not used
       oUt.test_phase = (short)EPowerFactorTestPhase.NR_NORMAL;//doesn't matter
       oUt.voltage_or_current_scale = 0;//doesn't matter

@@ -411,7 +411,7 @@ namespace Obsaro.DtaInstrument
                     {
                         d.PowerFactor = rr.m_oTestData.fPowerFactor;
                         d.Watts = rr.m_oTestData.fWatts;
-                        if (m_oInstrument.ConfigParams.CapacitanceModel == EConfigCapacitanceModel.SERIES)
+                        if (m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
                         {
                             d.Capacitance = rr.m_oTestData.fSeriesCap;
                         }
@@ -419,7 +419,7 @@ namespace Obsaro.DtaInstrument
                         {
                             d.Capacitance = rr.m_oTestData.fParallelCap;
                         }
-                        if (m_oInstrument.ConfigParams.InductanceModel == EConfigInductanceModel.SERIES)
+                        if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
                         {
                             d.Inductance = rr.m_oTestData.fSeriesInd;
                         }
@@ -527,7 +527,7 @@ namespace Obsaro.DtaInstrument
 
                 if (m_oChannel.IsSimulated())
                 {
-                    if (ProtocolBase.m_eSimScriptState == SimulatedScriptState.ARMED_REALTIME)
+                    if (ProtocolBase.m_eSimScriptState == ProtocolBase.SimScriptState.Start)
                     {
                         //Slow down loop if simulating
                         System.Threading.Thread.Sleep(200);
@@ -1061,7 +1061,7 @@ namespace Obsaro.DtaInstrument
                     {
                         d.PowerFactor = rr.m_oTestData.fPowerFactor;
                         d.Watts = rr.m_oTestData.fWatts;
-                        if (m_oInstrument.ConfigParams.CapacitanceModel == EConfigCapacitanceModel.SERIES)
+                        if (m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
                         {
                             d.Capacitance = rr.m_oTestData.fSeriesCap;
                         }
@@ -1069,7 +1069,7 @@ namespace Obsaro.DtaInstrument
                         {
                             d.Capacitance = rr.m_oTestData.fParallelCap;
                         }
-                        if (m_oInstrument.ConfigParams.InductanceModel == EConfigInductanceModel.SERIES)
+                        if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
                         {
                             d.Inductance = rr.m_oTestData.fSeriesInd;
                         }
@@ -1360,7 +1360,7 @@ namespace Obsaro.DtaInstrument
             {
                 d.PowerFactor = oTestData.fPowerFactor;
                 d.Watts = oTestData.fWatts;
-                if (m_oInstrument.ConfigParams.CapacitanceModel == EConfigCapacitanceModel.SERIES)
+                if (m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
                 {
                     d.Capacitance = oTestData.fSeriesCap;
                 }
@@ -1368,7 +1368,7 @@ namespace Obsaro.DtaInstrument
                 {
                     d.Capacitance = oTestData.fParallelCap;
                 }
-                if (m_oInstrument.ConfigParams.InductanceModel == EConfigInductanceModel.SERIES)
+                if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
                 {
                     d.Inductance = oTestData.fSeriesInd;
                 }
@@ -1409,7 +1409,7 @@ namespace Obsaro.DtaInstrument
             if (oTestData.eDataState == DATA_STATE.Valid)
             {
                 oTestResults.Watts = oTestData.fWatts;
-                if (m_oInstrument.ConfigParams.CapacitanceModel == EConfigCapacitanceModel.SERIES)
+                if (m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
                 {
                     oTestResults.Capacitance = oTestData.fSeriesCap;
                 }
@@ -1417,7 +1417,7 @@ namespace Obsaro.DtaInstrument
                 {
                     oTestResults.Capacitance = oTestData.fParallelCap;
                 }
-                if (m_oInstrument.ConfigParams.InductanceModel == EConfigInductanceModel.SERIES)
+                if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
                 {
                     oTestResults.Inductance = oTestData.fSeriesInd;
                 }
@@ -1636,7 +1636,7 @@ namespace Obsaro.DtaInstrument
             oTestResults.kVoltsMeasured2 = CalcResult(oTestData[0].fkVoltageMeasured2, oTestData[1].fkVoltageMeasured2);
             oTestResults.PowerFactor = CalcResult(oTestData[0].fPowerFactor, oTestData[1].fPowerFactor);
 
-            if (oConfig.CapacitanceModel == EConfigCapacitanceModel.SERIES)
+            if (oConfig.CapacitanceModel == ECalculation.SERIES_MODEL)
             {
                 oTestResults.Capacitance = CalcResult(oTestData[0].fSeriesCap, oTestData[1].fSeriesCap);
             }
@@ -1645,7 +1645,7 @@ namespace Obsaro.DtaInstrument
                 oTestResults.Capacitance = CalcResult(oTestData[0].fParallelCap, oTestData[1].fParallelCap);
             }
 
-            if (oConfig.InductanceModel == EConfigInductanceModel.SERIES)
+            if (oConfig.InductanceModel == ECalculation.SERIES_MODEL)
             {
                 oTestResults.Inductance = CalcResult(oTestData[0].fSeriesInd, oTestData[1].fSeriesInd);
             }

@@ -1,5 +1,4 @@
 using Obsaro.DtaCommon;
-using Obsaro.DtaCommon.ExceptionHandling;
 using System;
 using System.ComponentModel;
 using System.Threading;
@@ -321,7 +320,7 @@ namespace Obsaro.DtaInstrument
             oUpdt.mode_latch1 = 0xFFFF;
             oUpdt.mode_latch2 = 0xFFFF;
 
-            oUpdt.reference_type = (byte)EM7ReferenceType.UST;
+            oUpdt.reference_type = (byte)EReferenceType.MAIN_REF_TYPE;
 
             oUpdt.ac_dc_test = (byte)EM7AcDcFunctions.DC_RESISTANCE;
             oUpdt.enable_volt_correct = 1;

@@ -566,9 +566,9 @@ namespace Obsaro.DtaInstrument
 			oUpdate.mode_latch1 = 0xffff;
 			oUpdate.mode_latch2 = 0xffff;
 			oUpdate.reference_type = 0;
-			oUpdate.ac_dc_test = (Int16)PowerFactorTestMode.DC;
+			oUpdate.ac_dc_test = (Int16)EM7AcDcFunctions.DC;
 			oUpdate.enable_volt_correct = 1;
-			oUpdate.test_phase = (byte)PowerFactorTestPhase.NR_NORMAL;
+			oUpdate.test_phase = (byte)EPowerFactorTestPhase.NR_NORMAL;
 			oUpdate.test_voltage_or_current = 0;
 			oUpdate.voltage_or_current_scale = (UInt16)m_oInstrument.VoltageOrCurrentScale;
 			oUpdate.voltage_or_current_range = (Int16)m_oInstrument.VoltageOrCurrentRange;
@@ -624,9 +624,9 @@ namespace Obsaro.DtaInstrument
 			oUpdate.mode_latch1 = 0xffff;
 			oUpdate.mode_latch2 = 0xffff;
 			oUpdate.reference_type = 0;
-			oUpdate.ac_dc_test = (Int16)PowerFactorTestMode.AC;
+			oUpdate.ac_dc_test = (Int16)EM7AcDcFunctions.AC;
 			oUpdate.enable_volt_correct = 1;
-			oUpdate.test_phase = (byte)PowerFactorTestPhase.NR_NORMAL;
+			oUpdate.test_phase = (byte)EPowerFactorTestPhase.NR_NORMAL;
 			// Here the kV value is truncated rather than rounded, so it can differ by one volt
 			// from the rounded target sent when the test is initialized.
 			oUpdate.test_voltage_or_current = (Int16)(oTestParams.RequestedTestkV * 1000.0);

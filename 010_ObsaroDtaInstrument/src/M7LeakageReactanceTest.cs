@@ -3,10 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Threading;
 using System.Linq;
-using InTheHand.Net;
-using InTheHand.Net.Sockets;
 using Obsaro.DtaCommon;
-using Obsaro.ObsaroHid;
 using System.Diagnostics;
 
 namespace Obsaro.DtaInstrument
@@ -323,7 +320,7 @@ namespace Obsaro.DtaInstrument
 
             // The configured inductance model chooses which inductance is reported; reactance
             // below always uses the series inductance.
-            if (m_oInstrument.ConfigParams.InductanceModel == EInductanceModel.MODEL_SERIES)
+            if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)
             {
                 oLrtr.Inductance = m_oTestData.fSeriesInd;
             }
@@ -386,7 +383,7 @@ namespace Obsaro.DtaInstrument
             oRunTimeParms.mode_latch1 = 0xFFFF;
             oRunTimeParms.mode_latch2 = 0xFFFF;
             oRunTimeParms.reference_type = (int)EReference.CURRENT;
-            oRunTimeParms.ac_dc_test = (int)EACDC_Test_Source.AC;
+            oRunTimeParms.ac_dc_test = (int)EM7AcDcFunctions.AC;
             oRunTimeParms.enable_volt_correct = (int)Enable_Volt_Correct.ENABLE;
             oRunTimeParms.test_phase = 0;
             // kV is sent as volts in a short; requests above 32.767 kV overflow it.

@@ -1,4 +1,3 @@
-using Obsaro.CysaRo.Log;
 using System;
 using System.ComponentModel;
 using System.IO;

@@ -1,5 +1,4 @@
 using BelreLio;
-using BelreLio.Instrument;
 using System;
 using System.ComponentModel;
 using System.Linq;

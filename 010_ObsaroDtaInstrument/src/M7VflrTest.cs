@@ -104,12 +104,12 @@ namespace Obsaro.DtaInstrument
 				    {
 					    m_oIntermediateResults.PowerFactor = m_oTestData.fPowerFactor;
 					    m_oIntermediateResults.Watts = m_oTestData.fWatts;
-					    if (m_oInstrument.ConfigParams.CapacitanceModel == ESeriesOrParallelModel.SERIES)
+					    if (m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
 						    m_oIntermediateResults.Capacitance = m_oTestData.fSeriesCap;
 					    else
 						    m_oIntermediateResults.Capacitance = m_oTestData.fParallelCap;
 
-					    if (m_oInstrument.ConfigParams.InductanceModel == ESeriesOrParallelModel.SERIES)			
+					    if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)			
 						    m_oIntermediateResults.Inductance = m_oTestData.fSeriesInd;
 					    else
 						    m_oIntermediateResults.Inductance = m_oTestData.fParallelInd;
@@ -203,7 +203,7 @@ namespace Obsaro.DtaInstrument
 		    oLocalTestResults.RequestedFrequency = oTestParams.Frequency;
 		    oLocalTestResults.InitializingInstrument = oTestParams.InitializingInstrument;
 		    oLocalTestResults.Resistance = m_oTestData.fSeriesRes;
-		    if(m_oInstrument.ConfigParams.CapacitanceModel == ESeriesOrParallelModel.SERIES)
+		    if(m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
 			    oLocalTestResults.Capacitance = m_oTestData.fSeriesCap;
 		    else
 			    oLocalTestResults.Capacitance = m_oTestData.fParallelCap;

@@ -5,7 +5,7 @@ using BelreLio;
 using System.Threading;
 using log4net;
 using Obsaro.DtaCommon;
-using InTheHand.Net.Bluetooth;
+using System.Reflection;
 
 namespace Obsaro.DtaInstrument
 {
@@ -26,7 +26,7 @@ namespace Obsaro.DtaInstrument
 			get { return EM4CommandNumber.M7K_CHECK_ACK_PROGRESS; }
 		}
 
-		protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+		protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
 		{
 			s_oLog.Debug("SerializeRequest");
 			// The Length field gives the number of request bytes that follow it; zero means the
@@ -34,7 +34,7 @@ namespace Obsaro.DtaInstrument
 			oSerializer.ByteSerialize("Length", (short)0);
 		}
 
-		protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+		protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
 		{
 			m_oTestData.eDataState = (DATA_STATE)oSerializer.ByteDeserializeUshort("DataState");
 			for (int counter = 0; counter < 19; counter++)
@@ -45,7 +45,7 @@ namespace Obsaro.DtaInstrument
 			s_oLog.Debug(string.Format("DataState: {0}", DecodeDataState()));
 		}
 
-		protected override void Simulate(Core.ByteSerializer oSerializer)
+		protected override void Simulate(BelreLio.ByteSerializer oSerializer)
 		{
 			ushort usSimulatedDataState = 0;
 			// The short delay keeps simulated polling loops from spinning.
@@ -72,13 +72,13 @@ namespace Obsaro.DtaInstrument
 			get { return EM4CommandNumber.M7K_END_TEST_SESSION; }
 		}
 
-		protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+		protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
 		{
 			log.Debug("SerializeRequest");
 			oSerializer.ByteSerialize("Length", (short)0);
 		}
 
-		protected override void Simulate(Core.ByteSerializer oSerializer)
+		protected override void Simulate(BelreLio.ByteSerializer oSerializer)
 		{
 		}
 	}
@@ -103,7 +103,7 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_CLEAR_NAK; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             // The request always sends 20 zero bytes; the FutureUse property is not used when
             // serializing.
@@ -114,14 +114,14 @@ namespace Obsaro.DtaInstrument
             oSerializer.ByteSerialize("Future Use", abFutureUse); 
         }
 
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
             // The number of bytes read comes from the current array's length. Assigning a
             // FutureUse of another size changes how much the next reply consumes.
             FutureUse = oSerializer.ByteDeserializeByteArray("Future Use", m_abFutureUse.Length);
         }
 
-        protected override void Simulate(Core.ByteSerializer oSerializer)
+        protected override void Simulate(BelreLio.ByteSerializer oSerializer)
         {
             oSerializer.ByteSerialize("Future Use", new byte[20]);
         }
@@ -143,7 +143,7 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_CAPABILITIES; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             s_olog.Debug("SerializeRequest");
             oSerializer.ByteSerialize("Length", (short)40);
@@ -155,7 +155,7 @@ namespace Obsaro.DtaInstrument
         /// string, flags as single bytes, limits and lead counts as shorts, then 120 reserved
         /// bytes.
         /// </summary>
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
             Capabilities.InstrumentType = oSerializer.ByteDeserializeNullTerminatedString("M7 Instrument Type", 16);
             Capabilities.HVPowerFactorCapable = oSerializer.ByteDeserializeByte("HV Power Factor Capable") != 0;
@@ -182,7 +182,7 @@ namespace Obsaro.DtaInstrument
             Capabilities.FutureUse = oSerializer.ByteDeserializeByteArray("Future Use", 120);
         }
 
-        protected override void Simulate(Core.ByteSerializer oSerializer)
+        protected override void Simulate(BelreLio.ByteSerializer oSerializer)
         {
             oSerializer.ByteSerialize("HV Power Factor Capable", (byte)1);
             oSerializer.ByteSerialize("Max AC Voltage", (short)12000);
@@ -255,7 +255,7 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_REQUEST_PERFVERIFICATION_LIST; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             s_oLog.Debug("SerializeRequest");
             // 26 is the 2-byte selector plus 24 reserved bytes.
@@ -264,7 +264,7 @@ namespace Obsaro.DtaInstrument
             oSerializer.ByteSerialize("FutureUse", Request_FutureUse);
         }
 
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
             m_usStatus = (ushort)oSerializer.ByteDeserializeShort("Status");
             if (this.RequestSelector > 0)
@@ -333,7 +333,7 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_REQUEST_DIAG_LIST; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             s_oLog.Debug("SerializeRequest");
             oSerializer.ByteSerialize("Length", (short)26);
@@ -341,7 +341,7 @@ namespace Obsaro.DtaInstrument
             oSerializer.ByteSerialize("FutureUse", Request_FutureUse);
         }
 
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
             m_usStatus = (ushort)oSerializer.ByteDeserializeShort("Status");
             if (this.RequestSelector > 0)
@@ -391,7 +391,7 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_REQUEST_OLTCDRM_RESULTS; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             s_oLog.Debug(string.Format("M7RequestOltcDRMResults, Sequence: {0}", this.SequenceNumber));
             // 4 is the size of the int sequence number.
@@ -399,7 +399,7 @@ namespace Obsaro.DtaInstrument
             oSerializer.ByteSerialize("SequenceNumber", this.SequenceNumber);
         }
 
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
 
             BytesUsedInBuffer = oSerializer.ByteDeserializeShort("BytesUsedInBuffer");
@@ -428,7 +428,7 @@ namespace Obsaro.DtaInstrument
             }
         }
 
-        protected override void Simulate(Core.ByteSerializer oSerializer)
+        protected override void Simulate(BelreLio.ByteSerializer oSerializer)
         {
             // Results per simulated chunk are (packet size − 2) / 12. A packet size of 512 gives
             // 42 results, or 126 floats.
@@ -479,7 +479,7 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_REQ_VERIF_RESULTS; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             s_oLog.Debug(string.Format("Diagnostic Results Request, Type:{0}, Sequence: {1}", ResultsType.ToString(), this.Sequence));
             oSerializer.ByteSerialize("Length", (short)4);
@@ -487,7 +487,7 @@ namespace Obsaro.DtaInstrument
             oSerializer.ByteSerialize("Sequence", Sequence);
         }
 
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
             // Everything between the current position and the last two bytes is the chunk. It
             // stays an empty array when no such bytes remain.
@@ -499,7 +499,7 @@ namespace Obsaro.DtaInstrument
             }
         }
 
-        protected override void Simulate(Core.ByteSerializer oSerializer)
+        protected override void Simulate(BelreLio.ByteSerializer oSerializer)
         {
             Byte[] abResultsChunk = new Byte[M7x00Instrument.s_iM7x00MaxDataPacketSize];
             for (int i = 0; i < M7x00Instrument.s_iM7x00MaxDataPacketSize; i++)
@@ -553,7 +553,7 @@ namespace Obsaro.DtaInstrument
         {
         }
 
-        protected override void Simulate(Core.ByteSerializer oSerializer)
+        protected override void Simulate(BelreLio.ByteSerializer oSerializer)
         {
             int iStatus = 0;
             int iTestNumber = 0;
@@ -573,13 +573,13 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_REQ_VERIF_STATUS; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             s_oLog.Debug("SerializeRequest");
             oSerializer.ByteSerialize("Length", (short)0x0000);
         }
 
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
             Status = oSerializer.ByteDeserializeByte("Status");
             TestNumber = oSerializer.ByteDeserializeShort("Test Number");
@@ -615,13 +615,13 @@ namespace Obsaro.DtaInstrument
             get { return EM4CommandNumber.M7K_REQUEST_MISC_CONFIG; }
         }
 
-        protected override void SerializeRequest(Core.ByteSerializer oSerializer)
+        protected override void SerializeRequest(BelreLio.ByteSerializer oSerializer)
         {
             s_olog.Debug("SerializeRequest");
             oSerializer.ByteSerialize("Length", (short)0);
         }
 
-        protected override void DeserializeResponse(Core.ByteSerializer oSerializer)
+        protected override void DeserializeResponse(BelreLio.ByteSerializer oSerializer)
         {
             // Both dates are fixed 17-byte null-terminated fields. The number of reserved bytes
             // read afterwards follows the current FutureUse length.
@@ -632,7 +632,7 @@ namespace Obsaro.DtaInstrument
             this.FutureUse = oSerializer.ByteDeserializeByteArray("Future Use", m_abFutureUse.Length);
         }
 
-        protected override void Simulate(Core.ByteSerializer oSerializer)
+        protected override void Simulate(BelreLio.ByteSerializer oSerializer)
         {
             oSerializer.ByteSerialize("Factory Calibration Date", "2016-10-11       ");
             oSerializer.ByteSerialize("Factory Calibration Due Date", "2017-10-11       ");

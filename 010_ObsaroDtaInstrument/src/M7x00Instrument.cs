@@ -9,11 +9,7 @@ using System.Globalization;
 using log4net;
 
 using Obsaro.DtaCommon;
-using Obsaro.DtaCommon.TestParameters;
-using Obsaro.Ssam.ProtocolDrivers;
 using Obsaro.DtaInstrument.LocalizedStrings;
-using Obsaro.Ssam.ProtocolDrivers.Protocols.DtaProtocol.Protocol7.TestMessages;
-using Obsaro.DtaInstrument.HardCoded;
 
 
 
@@ -494,7 +490,7 @@ namespace Obsaro.DtaInstrument
                 bool bSimScriptIsForCurrentTest = false;
                 switch (oTestParms.TestType)
                 {
-                    case ETest.TestPowerFactor: if (SimScriptFilename.Contains("Power Factor") && oConfigParams.RampingMode == ETestRampingMode.FullRange) { bSimScriptIsForCurrentTest = true; } break;
+                    case ETest.TestPowerFactor: if (SimScriptFilename.Contains("Power Factor") && oConfigParams.RampingMode == EVoltageRampingMode.AUTOMATIC) { bSimScriptIsForCurrentTest = true; } break;
                     case ETest.TestLeakageReactance: if (SimScriptFilename.Contains("Leakage Reactance")) { bSimScriptIsForCurrentTest = true; } break;
                 }
                 if (bSimScriptIsForCurrentTest)

@@ -1,7 +1,6 @@
 using System.Linq;
 using log4net;
 using BelreLio;
-using Obsaro.DtaInstrument.M4Protocol;
 
 namespace Obsaro.DtaInstrument {
     /// <summary>

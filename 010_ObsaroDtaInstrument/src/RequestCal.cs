@@ -1,6 +1,5 @@
 using log4net;
 using BelreLio;
-using Obsaro.DtaInstrument.M4Protocol;
 
 namespace Obsaro.DtaInstrument {
     /// <summary>

@@ -134,7 +134,7 @@ namespace Obsaro.DtaInstrument
 		{
 			((System.IO.MemoryStream)oSerializer.Stream).Seek(-1, System.IO.SeekOrigin.Current);
 			oSerializer.ByteSerialize("Nak",      Nak);
-			oSerializer.ByteSerialize("NakError", (ushort)NakErrorCode.TEST_ALREADY_ACTIVE);
+			oSerializer.ByteSerialize("NakError", (ushort)DTAE.NAK_BUSY_WITH_LAST_CMD);
 		}
 		public bool CanConnect()
 		{

@@ -4,7 +4,6 @@ using System.Text;
 using log4net;
 using Obsaro.DtaCommon;
 using BelreLio;
-using Obsaro.DtaInstrument.M4Protocol;
 
 namespace Obsaro.DtaInstrument {
     /// <summary>

@@ -1,6 +1,5 @@
 using log4net;
 using Obsaro.DtaCommon;
-using Obsaro.DtaInstrument.M4Protocol;
 using BelreLio;
 
 namespace Obsaro.DtaInstrument {
