@@ -10,9 +10,6 @@ namespace Obsaro.DtaCommon
         // This cable has its shorting plug inserted, it is unavailable for test purposes 
         CABLE_OUT,
         // This cable has its bare end inserted, it is available for tests
-        CABLE_IN,
-        CONNECTED,
-        DISCONNECTED,
-        NOT_AVAILABLE,
+        CABLE_IN
     }
 }

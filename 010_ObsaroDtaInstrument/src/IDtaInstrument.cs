@@ -706,11 +706,9 @@ namespace Obsaro.DtaInstrument
         /// Undefined readback from the instrument
         /// </summary>
         Undefined = 0xFFFF,
-        DATA_STATE_INVALID_DC_OFFSET,
-        DCOFFSET,
-        DataValid,
-        STATE_DC_OFFSET_DETECTED,
-        ValidData,
+        DATA_STATE_INVALID_DC_OFFSET = DeterminingDCOffset,
+        DCOFFSET = DeterminingDCOffset,
+        STATE_DC_OFFSET_DETECTED = DeterminingDCOffset,
     }
 
     /// <summary>

@@ -25,6 +25,9 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		void SetReadTimeOut( int iTimeOut );
 		int GetReadTimeOut();
+		Simulator CurrentSimulator { get; set; }
+		bool ReadTimeOutFlagged { get; set; }
+		MChannelBase.ChannelState CurrentChannelState { get; set; }
 	}
 
 	/// <summary>

@@ -202,7 +202,7 @@ namespace Obsaro.DtaInstrument
         /// </summary>
         private string DecodeDataState()
         {
-            if (m_oTestData.eDataState == DATA_STATE.ValidData)
+            if (m_oTestData.eDataState == DATA_STATE.Valid)
                 return "Valid Data";
 
             string result = string.Empty;

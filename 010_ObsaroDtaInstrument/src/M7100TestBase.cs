@@ -43,6 +43,12 @@ namespace Obsaro.DtaInstrument
         protected TapChangerTestResults d = new TapChangerTestResults();
         protected TapChangerTestResults f = new TapChangerTestResults();
 
+        /// <summary>
+        /// Progress message and intermediate results of the row being tested.
+        /// </summary>
+        protected TapChangerTestResults oMessageResults;
+        protected TapChangerTestResults oResults = new TapChangerTestResults();
+
         #endregion
 
         #region Private Collections and Enum

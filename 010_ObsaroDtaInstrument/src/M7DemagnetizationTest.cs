@@ -543,7 +543,7 @@ namespace Obsaro.DtaInstrument
 			// UInt16 field holds at most 6.5535 kV.
 			initializeWrtTest.iVoltageLimit = (UInt16)(oWRParams.DCVoltageLimit_In_kV * 1000.0 * 10.0);
 			initializeWrtTest.iCurrentLimit = (Int16)(m_oInstrument.DCCurrentLimit);
-			initializeWrtTest.iTestType = (Int16)(MTestType.TS_MAN_GDEMAG);
+			initializeWrtTest.iTestType = (Int16)(EInstrumentTestMode.DEMAG_WINDING_RESISTANCE);
 
 			initializeWrtTest.iBeeperEnable = (Int16)(m_oInstrument.ConfigParams.BeeperEnabled ? 1 : 0);
 			initializeWrtTest.iStrobeEnforce = (Int16)(m_oInstrument.ConfigParams.StrobeEnforced ? 1 : 0);

@@ -38,7 +38,7 @@ namespace Obsaro.DtaInstrument
             ControlMask = ushort.MaxValue;
             LedState = new ELedState[LED_COUNT];
             // ixLED must be below 16. The other LEDs stay at the enum's default value.
-            LedState[ixLED] = ELedState.ON;
+            LedState[ixLED] = ELedState.On;
         }
 
         public M7NewLedControl(EM7NewLedSet[] oLEDBits)
@@ -48,7 +48,7 @@ namespace Obsaro.DtaInstrument
             for (int i = 0; i < oLEDBits.Length; i++)
             {
                 // Each listed LED is set to blink rather than on.
-                LedState[(int)oLEDBits[i]] = ELedState.BLINK;
+                LedState[(int)oLEDBits[i]] = ELedState.SB;
             }
         }
 
@@ -134,7 +134,7 @@ namespace Obsaro.DtaInstrument
         private void InitializeSet()
         {
             for (int i = 0; i < LED_COUNT; i++)
-                LedState[i] = ELedState.OFF;
+                LedState[i] = ELedState.Off;
         }
 	}
 }

@@ -100,7 +100,7 @@ namespace Obsaro.DtaInstrument
 
 				    // Power factor, watts, capacitance and inductance are shown only while data is
 				    // valid. Otherwise they show 0 rather than partial values.
-				    if (m_oTestData.eDataState ==  DATA_STATE.DataValid)
+				    if (m_oTestData.eDataState ==  DATA_STATE.Valid)
 				    {
 					    m_oIntermediateResults.PowerFactor = m_oTestData.fPowerFactor;
 					    m_oIntermediateResults.Watts = m_oTestData.fWatts;

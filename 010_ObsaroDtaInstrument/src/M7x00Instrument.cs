@@ -1752,7 +1752,7 @@ namespace Obsaro.DtaInstrument
         /// <param name="oNewLedSet"></param>
         public void SetInstrumentCablesActiveState(EM7NewLedSet[] oNewLedSet)
         {
-            SetActiveCablesLEDState(oNewLedSet, ELedState.Flashing_Fast);
+            SetActiveCablesLEDState(oNewLedSet, ELedState.FB);
         }
 
         /// <summary>

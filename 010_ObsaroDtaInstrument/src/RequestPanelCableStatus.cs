@@ -33,18 +33,18 @@ namespace Obsaro.DtaInstrument
 			// HV and LOW cable states are not reported in the status word.
 			if( eCable == ECables.HV || eCable == ECables.LOW)
 			{
-				return ECableStatus.NOT_AVAILABLE;
+				return ECableStatus.UNDEFINED;
 			}
 
             // Every other ECables value is a bit mask within the 16-bit status word; any set bit
             // in that mask counts as connected.
             if ((m_usPanelStat & (int)eCable) > 0)
             {
-                return ECableStatus.CONNECTED;
+                return ECableStatus.CABLE_IN;
             }
             else
             {
-                return ECableStatus.DISCONNECTED;
+                return ECableStatus.CABLE_OUT;
             }
         }
 

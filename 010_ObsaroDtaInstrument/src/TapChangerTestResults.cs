@@ -5,11 +5,12 @@ namespace Obsaro.DtaInstrument
 {
 	/// <summary>
 	/// Results of a test taken at one tap changer position: the power factor results plus the
-	/// power factor, resistance and peak readings and the position they were taken at.
+	/// position they were taken at and the index of the test parameters they answer.
 	/// </summary>
 	public class TapChangerTestResults : PowerFactorTestResults
 	{
 		private int m_iLTCPosition = -1;
+		private int m_iTestParameterIdx;
 
 		public TapChangerTestResults()
 		{
@@ -21,25 +22,10 @@ namespace Obsaro.DtaInstrument
 			set { m_iLTCPosition = value; }
 		}
 
-		public double PowerFactor { get; set; }
-
-		public double Resistance { get; set; }
-
-		public double MaxPeakVoltage { get; set; }
-
-		public double MaxPeakCurrent { get; set; }
-
-		public bool DataStable { get; set; }
-
-		public void Copy(TapChangerTestResults oResults)
+		public int TestParameterIdx
 		{
-			base.Copy(oResults);
-			LTCPosition = oResults.LTCPosition;
-			PowerFactor = oResults.PowerFactor;
-			Resistance = oResults.Resistance;
-			MaxPeakVoltage = oResults.MaxPeakVoltage;
-			MaxPeakCurrent = oResults.MaxPeakCurrent;
-			DataStable = oResults.DataStable;
+			get { return m_iTestParameterIdx; }
+			set { m_iTestParameterIdx = value; }
 		}
 	}
 }
