@@ -218,17 +218,17 @@ namespace Obsaro.DtaInstrument
       m_oUpdateTest.mode_latch2 = GetModeLatch2();
       if (m_iCfgRefType == 0)
       {
-        m_oUpdateTest.reference_type = (ushort)EReferenceType.EXT_CAPACITOR;
+        m_oUpdateTest.reference_type = (short)EReferenceType.EXT_CAPACITOR;
       }
       else if (m_iCfgRefType == 1)
       {
-        m_oUpdateTest.reference_type = (ushort)EReferenceType.EXT_RESISTOR;
+        m_oUpdateTest.reference_type = (short)EReferenceType.EXT_RESISTOR;
       }
-      m_oUpdateTest.ac_dc_test = (ushort)EM7AcDcFunctions.AC;//ac no bias
+      m_oUpdateTest.ac_dc_test = (short)EM7AcDcFunctions.AC;//ac no bias
       m_oUpdateTest.enable_volt_correct = 0;//only for 4bots in which we don't support anymore
-      m_oUpdateTest.test_voltage_or_current = (ushort)EMainTrans.MAIN;
+      m_oUpdateTest.test_voltage_or_current = (short)EMainTrans.MAIN;
       m_oUpdateTest.voltage_or_current_scale = (ushort)m_iRunVoltScale;
-      m_oUpdateTest.voltage_or_current_range = (ushort)ECurrentRange.CR_LOW;
+      m_oUpdateTest.voltage_or_current_range = (short)ECurrentRange.CR_LOW;
       m_oUpdateTest.frequency = m_fCfgLineFreq;
       // NR_NOCHANGE resends the phase that was last sent rather than a new one.
       if (ePhase != EPowerFactorTestPhase.NR_NOCHANGE)
@@ -241,7 +241,7 @@ namespace Obsaro.DtaInstrument
       {
         // The settling time is divided by 1280 periods of 256*f. At 60 Hz that period is about
         // 83.3 ms, so a 2 s settling time gives 24 samples. The result is clamped to 1..255.
-        fValue = m_oInstrument.ConfigParams.SettlingTime / ((1 / (256f * m_fCfgLineFreq)) * 1280);
+        fValue = (float)(m_oInstrument.ConfigParams.SettlingTime / ((1 / (256f * m_fCfgLineFreq)) * 1280));
       }
       m_oUpdateTest.samples_to_avg = (ushort)(fValue);
       if (m_oUpdateTest.samples_to_avg < 1)
@@ -484,13 +484,13 @@ namespace Obsaro.DtaInstrument
       M4UpdateTest oUt = new M4UpdateTest();
       oUt.mode_latch1 = 0;//command idle
       oUt.mode_latch2 = 0;//no Oguard or MCom
-      oUt.reference_type = (ushort)EReferenceType.EXT_CAPACITOR;//not used
-      oUt.ac_dc_test = (ushort)EM7AcDcFunctions.AC;//not used for ir testing only to set up isource
+      oUt.reference_type = (short)EReferenceType.EXT_CAPACITOR;//not used
+      oUt.ac_dc_test = (short)EM7AcDcFunctions.AC;//not used for ir testing only to set up isource
       oUt.enable_volt_correct = 0;//not used
       oUt.test_phase = (short)EPowerFactorTestPhase.NR_NORMAL;//doesn't matter
       oUt.voltage_or_current_scale = 0;//doesn't matter
-      oUt.voltage_or_current_range = (ushort)ECurrentRange.CR_LOW;//doesn't matter
-      oUt.test_voltage_or_current = (ushort)EMainTrans.MAIN;//doesn't matter
+      oUt.voltage_or_current_range = (short)ECurrentRange.CR_LOW;//doesn't matter
+      oUt.test_voltage_or_current = (short)EMainTrans.MAIN;//doesn't matter
       // There is no measured frequency yet, so 60 Hz seeds this first run.
       oUt.frequency = 60.0f;//usually set from config after first measurement but needed for first
       oUt.samples_to_avg = 0;//use all data

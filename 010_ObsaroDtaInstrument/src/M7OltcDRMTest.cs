@@ -36,6 +36,11 @@ namespace Obsaro.DtaInstrument
 
         #endregion Private Members
 
+        public M7OltcDRMTest(M7x00Instrument oInst, IChannel oChannel, OltcDRMTestParameters[] cTestParameters, OltcDRMTestResults[] cTestResults)
+            : base(oInst, oChannel, cTestParameters, cTestResults)
+        {
+        }
+
         #region WindingResistanceTest Overrides
 
         /// <summary>

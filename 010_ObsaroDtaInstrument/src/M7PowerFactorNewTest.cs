@@ -18,6 +18,7 @@ namespace Obsaro.DtaInstrument
 	    public PowerFactorTestResults[] m_cTestResults;            // output from test routine
 	    protected int m_nTestIdx;                                  // Index into m_cTestParameters
         protected EM7NewLedSet[] m_oLedSet;
+        protected TapChangerTestResults m_oTestStatus;                     // test status message sent to the UI
 
         protected static readonly ILog s_oLog = log4net.LogManager.GetLogger(typeof(M7PowerFactorTest));
 
@@ -328,7 +329,7 @@ namespace Obsaro.DtaInstrument
         protected override void IntermediateResults(M4kTestData oTestData, M4kThermalData oThermalData)
         {
             base.IntermediateResults(oTestData, oThermalData);
-            ExtendedResults(m_oExtendedResults, oTestData, oThermalData);
+            ExtendedResults(d, oTestData, oThermalData);
         }
         private void SetInstrumentCablesActiveState(EM7NewLedSet[] oLedSet)
         {

@@ -148,7 +148,7 @@ namespace Obsaro.DtaInstrument
                             throw new ReadTimeoutException();
                         }
                         MemoryStream oOStream = new MemoryStream();
-                        this.ByteSerialize(new ByteSerializer(oOStream, false));
+                        this.ByteSerialize(new ByteSerializer(oOStream, false, ' '));
 
                         // Pacing, write and read happen under one lock on the channel, so a reply
                         // is always read by the thread that sent its request.
@@ -179,7 +179,7 @@ namespace Obsaro.DtaInstrument
 
                             oChannel.Write(oOStream.ToArray());
                             byte[] buffer = oChannel.Read();
-                            this.ByteDeserialize(new ByteSerializer(new MemoryStream(buffer), false));
+                            this.ByteDeserialize(new ByteSerializer(new MemoryStream(buffer), false, ' '));
                         }   // lock
                         return;
                     }
@@ -238,7 +238,7 @@ namespace Obsaro.DtaInstrument
                 // Simulate Output Stream
                 s_oLog.Debug("Simulate Output Stream");
                 MemoryStream oOStream = new MemoryStream();
-                this.ByteSerialize(new ByteSerializer(oOStream, false));
+                this.ByteSerialize(new ByteSerializer(oOStream, false, ' '));
                 // The command number is taken from the first two bytes of the serialized command,
                 // so ByteSerialize must write it first.
                 EM4CommandNumber eCmd = (EM4CommandNumber) this.ExtractCommand(oOStream);
@@ -260,13 +260,13 @@ namespace Obsaro.DtaInstrument
                     eCmd == EM4CommandNumber.M4K_REQ_TEST_RESULTS)
                 {
                     // Using input-stream from before use it again
-                    oIStream = new ByteSerializer(m_oSimInputStream, false);
+                    oIStream = new ByteSerializer(m_oSimInputStream, false, ' ');
                 }
                 else
                 {
                     // Create the input-stream
                     m_oSimInputStream = new MemoryStream();
-                    oIStream = new ByteSerializer(m_oSimInputStream, false);
+                    oIStream = new ByteSerializer(m_oSimInputStream, false, ' ');
                     this.ByteSimulate(oIStream);
                 }
 
