@@ -33,7 +33,6 @@ namespace Obsaro.DtaCommon
         M6 = 0x800000,
         M7 = 0x1000000,
         M8 = 0x2000000,
-        M9 = 0x4000000,
-        MGUARD = MG
+        M9 = 0x4000000
     }
 }

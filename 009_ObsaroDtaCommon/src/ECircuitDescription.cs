@@ -1,11 +1,12 @@
 namespace Obsaro.DtaCommon
 {
     /// <summary>
-    /// Test circuits. The order matters: the M4 circuits are the values 0 to 6 and the
-    /// M4 external-reference circuits 7 to 9 (CircuitFactory.GetCircuits picks them by value);
-    /// the M4100 mode-latch names stand for the same M4 circuits; the MCM external-reference
-    /// circuits come at or before GSTLL_UST and the custom ones after it; every name from
-    /// HV1_MDV on is a list of STATE_CABLE pairs joined by "__" that CircuitDescription parses.
+    /// Test circuits. The order matters: the M4 circuits are the values 0 to 6 and the M4
+    /// external-reference circuits 7 to 9 (CircuitFactory.GetCircuits picks them by value), with
+    /// the M4 GST circuits before the UST ones (the M4100 watts adjustment takes the circuits up
+    /// to CIRC_GAR_B); the MCM external-reference circuits come at or before GSTLL_UST and the
+    /// custom ones after it; every name from HV1_MDV on is a list of STATE_CABLE pairs joined by
+    /// "__" that CircuitDescription parses.
     /// </summary>
     public enum ECircuitDescription
     {
@@ -21,14 +22,6 @@ namespace Obsaro.DtaCommon
         XREF_MODE_UST = 7,
         XREF_MODE_GST = 8,
         XREF_MODE_GND = 9,
-        // The same M4 circuits under the M4100 mode-latch names.
-        GST_GND_RED_BLUE = CIRC_GND_RB,
-        GST_GAR_RED_BLUE = CIRC_GAR_RB,
-        GST_GAR_RED = CIRC_GAR_R,
-        GST_GAR_BLUE = CIRC_GAR_B,
-        UST_RED_BLUE = CIRC_UST_RB,
-        UST_RED = CIRC_UST_R,
-        UST_BLUE = CIRC_UST_B,
         // MCM external-reference circuits, then the custom ones after GSTLL_UST.
         GST_GROUND_RED_BLUE = 10,
         GST_GUARD_RED,

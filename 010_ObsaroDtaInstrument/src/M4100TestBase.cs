@@ -1056,25 +1056,25 @@ namespace Obsaro.DtaInstrument
             EModeLatch2 m_lMode = EModeLatch2.ML2_NONE;
             switch (cd)
             {
-                case ECircuitDescription.GST_GND_RED_BLUE:
+                case ECircuitDescription.CIRC_GND_RB:
                     m_lMode = EModeLatch2.ML2_GST_GND_RED_BLUE;
                     break;
-                case ECircuitDescription.GST_GAR_RED_BLUE:
+                case ECircuitDescription.CIRC_GAR_RB:
                     m_lMode = EModeLatch2.ML2_GST_GAR_RED_BLUE;
                     break;
-                case ECircuitDescription.GST_GAR_RED:
+                case ECircuitDescription.CIRC_GAR_R:
                     m_lMode = EModeLatch2.ML2_GST_GAR_RED;
                     break;
-                case ECircuitDescription.GST_GAR_BLUE:
+                case ECircuitDescription.CIRC_GAR_B:
                     m_lMode = EModeLatch2.ML2_GST_GAR_BLUE;
                     break;
-                case ECircuitDescription.UST_RED_BLUE:
+                case ECircuitDescription.CIRC_UST_RB:
                     m_lMode = EModeLatch2.ML2_UST_RED_BLUE;
                     break;
-                case ECircuitDescription.UST_RED:
+                case ECircuitDescription.CIRC_UST_R:
                     m_lMode = EModeLatch2.ML2_UST_RED;
                     break;
-                case ECircuitDescription.UST_BLUE:
+                case ECircuitDescription.CIRC_UST_B:
                     m_lMode = EModeLatch2.ML2_UST_BLUE;
                     break;
                 // Unmapped circuit descriptions stop the test here, before any command is sent.
@@ -1288,9 +1288,9 @@ namespace Obsaro.DtaInstrument
                 return;
             }
 
-            // Only circuit descriptions ordered at or before GST_GAR_BLUE get the adjustment. This
+            // Only circuit descriptions ordered at or before CIRC_GAR_B get the adjustment. This
             // depends on the enum order of ECircuitDescription.
-            if (eCircDesc > ECircuitDescription.GST_GAR_BLUE)
+            if (eCircDesc > ECircuitDescription.CIRC_GAR_B)
             {
                 return;
             }
