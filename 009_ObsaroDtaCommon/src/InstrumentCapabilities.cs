@@ -410,14 +410,15 @@ namespace Obsaro.DtaCommon
             M7200,
             M5400,
             M5500,
-            M4100SERIES,
             M420,
             M5300,
-            M7200_100,
-            M7220_100,
-            MAX_M7100M,
-            None,
-            Ultra,
+            // Other names the instruments and the application use for the presets above.
+            M4100SERIES = M4100,
+            M7200_100 = M7200,
+            M7220_100 = M7200,
+            MAX_M7100M = M7100,
+            Ultra = M5400,
+            None = Undefined,
         };
     }
 }
