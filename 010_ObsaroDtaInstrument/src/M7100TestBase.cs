@@ -1545,6 +1545,15 @@ namespace Obsaro.DtaInstrument
         }
 
         /// <summary>
+        /// The configured safety-switch setting applies to the first high-voltage row of a run
+        /// only; every other row is sent with it cleared.
+        /// </summary>
+        protected void SetSafetySwitchEnforced(PowerFactorTestParameters oTestParams, bool bFirstRow)
+        {
+            oTestParams.SafetySwitchEnforced = bFirstRow && !oTestParams.IsLowVoltageTest && m_oInstrument.ConfigParams.SafetySwitchEnforced;
+        }
+
+        /// <summary>
         /// Shows the cancellation on the instrument front panel and aborts the test.
         /// </summary>
         protected void CancelTest()

@@ -59,16 +59,7 @@ namespace Obsaro.DtaInstrument
                 {
                     CancelTest();
                 }
-
-                // The configured safety-switch setting applies to the first high-voltage row only.
-                if (i == 0 && !oTestParams.IsLowVoltageTest)
-                {
-                    oTestParams.SafetySwitchEnforced = m_oInstrument.ConfigParams.SafetySwitchEnforced;
-                }
-                else
-                {
-                    oTestParams.SafetySwitchEnforced = false;
-                }
+                SetSafetySwitchEnforced(oTestParams, i == 0);
 
                 m_oInstrument.SetCultureEnglish();
                 string sFPDRow = String.Format(SR.FPD_TestingRowX, oTestParams.GridRow);
