@@ -162,12 +162,11 @@ namespace Obsaro.DtaInstrument
                 bool bBusy = bRanging || oRequestResults.CheckM7DataState(DATA_STATE.Ramping) ||
                              oRequestResults.CheckM7DataState(DATA_STATE.OutsideTargetZone);
 
-                IntermediateResults(oRequestResults.m_oTestData, oRequestResults.m_oThermalData);
-                if (bRanging)
-                {
-                    d.Status = TEST_STATUS.RANGING;
-                }
-                m_oRunner.ReportProgress(0, d);
+                // The row's own results carry the readings while the test runs, so the progress
+                // form gets results of the type it shows.
+                ReadingResults(oTestResults, oRequestResults.m_oTestData, oRequestResults.m_oThermalData);
+                oTestResults.Status = bRanging ? TEST_STATUS.RANGING : TEST_STATUS.INTERMEDIATE;
+                m_oRunner.ReportProgress(0, oTestResults);
 
                 if (!bSettled)
                 {
@@ -193,6 +192,20 @@ namespace Obsaro.DtaInstrument
 
             FinalResults(oTestResults, oRequestResults.m_oTestData, oRequestResults.m_oThermalData, oTestParams.RequestedTestkV);
             m_oRunner.ReportProgress(0, oTestResults);
+        }
+
+        /// <summary>
+        /// Copies one reading into the results: voltages, currents, power factor and the values
+        /// that depend on the capacitance and inductance models.
+        /// </summary>
+        protected virtual void ReadingResults(SEVMSTestResults oTestResults, M4kTestData oTestData, M4kThermalData oThermalData)
+        {
+            ExtendedResults(oTestResults, oTestData, oThermalData);
+            oTestResults.kVoltsMeasured1 = oTestData.fkVoltageMeasured1;
+            oTestResults.kVoltsMeasured2 = oTestData.fkVoltageMeasured2;
+            oTestResults.kVoltsForMeters = oTestData.fkVoltageForMeters;
+            oTestResults.PowerFactor = oTestData.eDataState == DATA_STATE.Valid ? oTestData.fPowerFactor : 0;
+            oTestResults.Message = EM4kMsg.NoMessage;
         }
     }
 }

@@ -28,9 +28,9 @@ namespace Obsaro.DtaInstrument
             base.RunRampTest(oTestParams, oTestResults);
         }
 
-        protected override void FinalResults(PowerFactorTestResults oTestResults, M4kTestData oTestData, M4kThermalData oThermalData, double dRequestedTestkV)
+        protected override void ReadingResults(SEVMSTestResults oTestResults, M4kTestData oTestData, M4kThermalData oThermalData)
         {
-            base.FinalResults(oTestResults, oTestData, oThermalData, dRequestedTestkV);
+            base.ReadingResults(oTestResults, oTestData, oThermalData);
             ((VFPFTestResults)oTestResults).ActualFrequency = oTestData.fFrequencyMeas;
         }
     }
