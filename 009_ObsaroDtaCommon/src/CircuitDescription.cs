@@ -55,6 +55,11 @@ namespace Obsaro.DtaCommon
       CableStateDictionary.Add(ECables10.M2, ECableStates.IG);
       CableStateDictionary.Add(ECables10.M3, ECableStates.IG);
       CableStateDictionary.Add(ECables10.MG, ECableStates.IG);
+      // The M7 lead names and the numbered cable slots start ignored as well.
+      foreach (ECables10 eCable in Enum.GetValues(typeof(ECables10)))
+      {
+        if (!CableStateDictionary.ContainsKey(eCable)) { CableStateDictionary.Add(eCable, ECableStates.IG); }
+      }
     }
 
     private void Set(ECables10 cable, ECableStates state)

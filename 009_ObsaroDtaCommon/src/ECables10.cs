@@ -1,7 +1,8 @@
 namespace Obsaro.DtaCommon
 {
     /// <summary>
-    /// Bit flags identifying the ten test cables in a circuit description.
+    /// Bit flags identifying the ten test cables in a circuit description, then the M7 lead
+    /// names and the numbered cable slots.
     /// </summary>
     public enum ECables10
     {

@@ -533,7 +533,7 @@ namespace Obsaro.DtaInstrument
 
                 if (m_oChannel.IsSimulated())
                 {
-                    if (ProtocolBase.m_eSimScriptState == ProtocolBase.SimScriptState.Start)
+                    if (ProtocolBase.m_eSimScriptState == ProtocolBase.SimScriptState.RequestResults)
                     {
                         //Slow down loop if simulating
                         System.Threading.Thread.Sleep(200);

@@ -25,10 +25,8 @@ namespace Obsaro.DtaInstrument
         SUBCYCLE_RESULTS_REPEAT = 16,
         SUBCYCLE_CONTINUE_FOR_FULL_CYCLE = 17,
         SAFING = 18,
-        /// <summary>
-        /// Highest defined value; a cast from any integer above 19 yields an unnamed value.
-        /// </summary>
         UNDEFINED = 19,
+        // The status names the application uses besides the ones above follow from 20 on.
         ABORT,
         ABORTED,
         ACTIVE,
