@@ -1221,6 +1221,19 @@ namespace Obsaro.DtaInstrument
         }
 
         /// <summary>
+        /// Tells the form that the test of the given row starts.
+        /// </summary>
+        protected void ReportTestStarting(int iTestParameterIdx)
+        {
+            c = new TapChangerTestResults();
+            c.Status = TEST_STATUS.WARN;
+            c.Message = EM4kMsg.TestStarting;
+            c.TestParameterIdx = iTestParameterIdx;
+            m_oMsgSeq.Message = c;
+            m_oRunner.ReportProgress(0, m_oMsgSeq);
+        }
+
+        /// <summary>
         /// Stp test.
         /// </summary>
         protected void StopTest()

@@ -25,12 +25,7 @@ namespace Obsaro.DtaInstrument
 
             for (int i = 0; i < m_cTestParameters.Length; i++)
             {
-                c = new TapChangerTestResults();
-                c.Status = TEST_STATUS.WARN;
-                c.Message = EM4kMsg.TestStarting;
-                c.TestParameterIdx = i;
-                m_oMsgSeq.Message = c;
-                m_oRunner.ReportProgress(0, m_oMsgSeq);
+                ReportTestStarting(i);
 
                 RunPowerFactorTest(m_cTestParameters[i], m_cTestResults[i]);
 

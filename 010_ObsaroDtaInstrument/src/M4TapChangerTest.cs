@@ -33,12 +33,7 @@ namespace Obsaro.DtaInstrument
                 TapChangerTestParameters oTestParams = m_cTestParameters[i];
                 TapChangerTestResults oTestResults = m_cTestResults[i];
 
-                c = new TapChangerTestResults();
-                c.Status = TEST_STATUS.WARN;
-                c.Message = EM4kMsg.TestStarting;
-                c.TestParameterIdx = i;
-                m_oMsgSeq.Message = c;
-                m_oRunner.ReportProgress(0, m_oMsgSeq);
+                ReportTestStarting(i);
 
                 if (m_oRunner.CancellationPending)
                 {
