@@ -245,7 +245,7 @@ namespace Obsaro.ObsaroTestAssistant
                     // 180-day limit. For example, a beta run 181 days after compiling is refused.
                     if (DateTime.Now.Subtract(CompileDateTimeHelper.CompilationDateTime) > TimeSpan.FromDays(180))
                     {
-                        string sPreReleaseMessage = Shared.LocalizedStrings.SR.Beta;
+                        string sPreReleaseMessage = CysaRo.LocalizedStrings.SR.Beta;
                     
                         string sMessage = string.Format(LocalizedStrings.SR.License_PrereleaseBuild_Expired, sPreReleaseMessage, AttributesHelper.VersionString);
                         MessageBox.Show(null,
@@ -264,7 +264,7 @@ namespace Obsaro.ObsaroTestAssistant
                 {
                     if (DateTime.Now.Subtract(CompileDateTimeHelper.CompilationDateTime) > TimeSpan.FromDays(60))
                     {
-                        string sPreReleaseMessage = Shared.LocalizedStrings.SR.Alpha;
+                        string sPreReleaseMessage = CysaRo.LocalizedStrings.SR.Alpha;
                     
                         string sMessage = string.Format(LocalizedStrings.SR.License_PrereleaseBuild_Expired, sPreReleaseMessage, AttributesHelper.VersionString);
                         MessageBox.Show(null,
@@ -343,7 +343,7 @@ namespace Obsaro.ObsaroTestAssistant
       
       m_sCommonDataFolder = Path.Combine(m_sAppDataFolder, "common");
       // The autosave folder name is localized, so it differs by UI language.
-      FileHelper.DefaultPersonalAutosaveFolder = Path.Combine(m_sAppDataFolder, Shared.LocalizedStrings.SR.AutoSaveFolder);
+      FileHelper.DefaultPersonalAutosaveFolder = Path.Combine(m_sAppDataFolder, CysaRo.LocalizedStrings.SR.AutoSaveFolder);
 
       if (!Directory.Exists(m_sDefaultDataFolder))
       {
@@ -497,12 +497,12 @@ namespace Obsaro.ObsaroTestAssistant
       {
         DtaMainForm oForm = CreateNewDtaMainForm();
         oForm.StartUI();
-        switch ((ObsaroMeatball.EObsaroMeatballChoice)m_oMeatball.Selection)
+        switch ((EMeatballChoice)m_oMeatball.Selection)
         {
-          case ObsaroMeatball.EObsaroMeatballChoice.RecentFiles:
+          case EMeatballChoice.RecentFiles:
             oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.File, Obsaro.UI.EFilePanelTab.Recent, true);
             break;
-          case ObsaroMeatball.EObsaroMeatballChoice.DtaWeb:
+          case EMeatballChoice.DtaWeb:
             oForm.FindInnerTabPanelBySelectors(Obsaro.UI.ECysaRoMainTabs.File, Obsaro.UI.EFilePanelTab.DtaWeb, true);
             break;
           default:

@@ -44,12 +44,12 @@ namespace Obsaro.ObsaroTestAssistant.IO
         /// </summary>
         protected static FileListColumnInfo[] s_aFileListColumnInfo = new FileListColumnInfo[]
             {
-                new FileListColumnInfo(Shared.LocalizedStrings.SR.Main_FileList_Location, 115,false),
+                new FileListColumnInfo(CysaRo.LocalizedStrings.SR.Main_FileList_Location, 115,false),
                 new FileListColumnInfo(LocalizedStrings.SR.FileBrowser_Apparatus, 200, false),
                 new FileListColumnInfo(LocalizedStrings.SR.FileBrowser_SerialNumber, 100, false),
-                new FileListColumnInfo(Shared.LocalizedStrings.SR.Main_FileList_Special, 100, false),
+                new FileListColumnInfo(CysaRo.LocalizedStrings.SR.Main_FileList_Special, 100, false),
 				new FileListColumnInfo(LocalizedStrings.SR.FileBrowser_CCT, 100, false),
-				new FileListColumnInfo(Shared.LocalizedStrings.SR.DtaWebColumn_Type, 100, false),
+				new FileListColumnInfo(CysaRo.LocalizedStrings.SR.DtaWebColumn_Type, 100, false),
                 new FileListColumnInfo(LocalizedStrings.SR.FileBrowser_TestSessions, 50, false),
                 new FileListColumnInfo( LocalizedStrings.SR.FileBrowser_TestDate, 130, true),
                 new FileListColumnInfo( LocalizedStrings.SR.FileBrowser_DTAVersion, 70, false),
@@ -457,7 +457,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                                              sDamURL, sUsername, sDamCompany);
                         oLog.Debug(sMsg);
 
-                        sError = Shared.LocalizedStrings.SR.DtaWebError_BadUserCompany;
+                        sError = CysaRo.LocalizedStrings.SR.DtaWebError_BadUserCompany;
                         return false;
                     }
                     // This overwrites the caller's array through ref, so the caller gets the
@@ -476,7 +476,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                                          sDamURL, sUsername, sDamCompany);
                     oLog.Debug(sMsg);
                     
-					sError = Shared.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
+					sError = CysaRo.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
 					return false;
                 }
              
@@ -495,7 +495,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                     oLog.Debug(sMsg);
                     oLog.Debug(xReturn.InnerText);
 
-					sError = Shared.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
+					sError = CysaRo.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
 					return false;
 				}
 
@@ -590,7 +590,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             {
                 // Any failure shows a message box and returns null. Because of the message box,
                 // this has to run on the UI thread.
-                MessageBox.Show(Shared.LocalizedStrings.SR.DtaWebError_Unsupported, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(CysaRo.LocalizedStrings.SR.DtaWebError_Unsupported, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 ILog oLog;
 				string sMsg;
@@ -689,7 +689,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             else
             {
                 if (oStatus.ApparatusStatus == ItemUploadStatus.Inserted)
-                    oUploadInfo.InfoText = Shared.LocalizedStrings.SR.DtaWeb_UploadNewApparatus;
+                    oUploadInfo.InfoText = CysaRo.LocalizedStrings.SR.DtaWeb_UploadNewApparatus;
                 else if (oStatus.ApparatusStatus == ItemUploadStatus.Updated)
                     oUploadInfo.InfoText = SR.DtaWeb_UploadUpdatedApparatus;
                 else if (oStatus.ApparatusStatus == ItemUploadStatus.Unchanged)
@@ -702,11 +702,11 @@ namespace Obsaro.ObsaroTestAssistant.IO
                 {
                     // Restricted is the only status that sets HasError without an error text from
                     // the server.
-                    oUploadInfo.InfoText = Shared.LocalizedStrings.SR.DtaWeb_UploadRestricted;
+                    oUploadInfo.InfoText = CysaRo.LocalizedStrings.SR.DtaWeb_UploadRestricted;
                     oUploadInfo.HasError = true;
                 }
                 else if (oStatus.ApparatusStatus == ItemUploadStatus.NewDb)
-                    oUploadInfo.InfoText = Shared.LocalizedStrings.SR.DtaWeb_UploadNewApparatus +"*";
+                    oUploadInfo.InfoText = CysaRo.LocalizedStrings.SR.DtaWeb_UploadNewApparatus +"*";
             }
 
             // The per-test totals are always added, even after an error text or an apparatus

@@ -12,29 +12,25 @@ using BelreLio;
 using Obsaro.DtaCommon;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant.UI;
-using Obsaro.ObsaroTestAssistant.UI.Preferences;
-using Obsaro.ObsaroTestAssistant.Util;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.model;
-using Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
+using static Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers;
 using Obsaro.SFRA6DataModel.model.OldXFRAModel;
 using Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader;
-using Obsaro.SFRA6DataModel.model.SegmentedFRAModel;
-using Obsaro.SFRA6DataModel.model.Syscom.Modle;
 using CysaRo;
 using CysaRo.LocalizedStrings;
 using log4net;
 using Obsaro.SFRA6DataModel.model.FRAXModel.Reader;
-using Obsaro.SFRA6DataModel.model.IECFraModel.IECFraModel;
+using static Obsaro.SFRA6DataModel.model.IECFraModel.IECFraModel;
 using Obsaro.SFRA6DataModel.model.IECFraModel.Reader;
 using Obsaro.SFRA6DataModel.model.Vanguard.XML.Readers;
 using Obsaro.SFRA6DataModel.model.Vanguard.XML;
 using Obsaro.SFRA6DataModel.model.Omicron.Readers;
-using Obsaro.SFRA6DataModel.model.Omicron.OmicronFra;
+using static Obsaro.SFRA6DataModel.model.Omicron.OmicronFra;
 using Obsaro.SFRA6DataModel.model.Vanguard.JSON.Readers;
-using Obsaro.SFRA6DataModel.model.Vanguard.JSON.VanguardTest;
+using static Obsaro.SFRA6DataModel.model.Vanguard.JSON.VanguardTest;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV.Reader;
 
@@ -805,7 +801,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             if (data != null)
             {
                 m_icSessionCount = 1;
-                m_sApparatus = ((EnumLocalizer)CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
+                m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
                 m_sSerialNumber = data.Transformer.SerialNumber.StarString();
                 m_sManufacturer = data.Transformer.Manufacturer.StarString();
                 
@@ -861,7 +857,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             var data = SfraData.Deserialize(m_sFullPath);
             if (data != null)
             {
-                m_sApparatus = ((EnumLocalizer)CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
+                m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
                 m_sSerialNumber = data.Transformer.SerialNumber.StarString();
                 m_sManufacturer = data.Transformer.Manufacturer.StarString();
                 m_sSpecialID = data.Transformer.SpecialId.StarString();
@@ -894,7 +890,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
 
             // The apparatus name is localised from the nameplate's type string, but
             // m_eApparatusType is always set to the DTA-label unknown value below.
-            m_sApparatus = ((EnumLocalizer)CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), dataModel.Nameplate.Apparatus_Type.StringToEApparatus());
+            m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), dataModel.Nameplate.Apparatus_Type.StringToEApparatus());
             m_sSerialNumber = dataModel.Nameplate.SerialNumber.StarString();
             m_sSpecialID = dataModel.Nameplate.SpecialId.StarString();
 
@@ -964,7 +960,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
         {
             m_icSessionCount = oModel.DtaSession.Count;
 
-            m_sApparatus = ((EnumLocalizer)CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), oModel.ApparatusType);
+            m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), oModel.ApparatusType);
 
             m_sSerialNumber = oModel.Nameplate.SerialNumber.StarString();
             m_sManufacturer = oModel.Nameplate.Mfr.StarString();

@@ -106,7 +106,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                                              sDamURL, sUsername, sDamCompany);
                         oLog.Debug(sMsg);
 
-                        sError = Shared.LocalizedStrings.SR.DtaWebError_BadUserCompany;
+                        sError = CysaRo.LocalizedStrings.SR.DtaWebError_BadUserCompany;
                         return false;
                     }
                     abEncryptedPW = EncryptionHelper.Encrypt(sClearTextPW, sDamKey);
@@ -123,7 +123,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                                          sDamURL, sUsername, sDamCompany);
                     oLog.Debug(sMsg);
                     
-					sError = Shared.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
+					sError = CysaRo.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
 					return false;
                 }
              
@@ -141,7 +141,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                     oLog.Debug(sMsg);
                     oLog.Debug(xReturn.InnerText);
 
-					sError = Shared.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
+					sError = CysaRo.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany;
 					return false;
 				}
 
@@ -229,7 +229,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             {
                 // Failures show a message box, which needs the UI thread, and the method returns
                 // null.
-                MessageBox.Show(Shared.LocalizedStrings.SR.DtaWebError_Unsupported, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(CysaRo.LocalizedStrings.SR.DtaWebError_Unsupported, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 ILog oLog;
 				string sMsg;
@@ -314,7 +314,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             else
             {
                 if (oStatus.ApparatusStatus == ItemUploadStatus.Inserted)
-                    oUploadInfo.InfoText = Shared.LocalizedStrings.SR.DtaWeb_UploadNewApparatus;
+                    oUploadInfo.InfoText = CysaRo.LocalizedStrings.SR.DtaWeb_UploadNewApparatus;
                 else if (oStatus.ApparatusStatus == ItemUploadStatus.Updated)
                     oUploadInfo.InfoText = SR.DtaWeb_UploadUpdatedApparatus;
                 else if (oStatus.ApparatusStatus == ItemUploadStatus.Unchanged)
@@ -327,11 +327,11 @@ namespace Obsaro.ObsaroTestAssistant.IO
                 {
                     // Restricted is the only status that sets HasError without an error text from
                     // the server.
-                    oUploadInfo.InfoText = Shared.LocalizedStrings.SR.DtaWeb_UploadRestricted;
+                    oUploadInfo.InfoText = CysaRo.LocalizedStrings.SR.DtaWeb_UploadRestricted;
                     oUploadInfo.HasError = true;
                 }
                 else if (oStatus.ApparatusStatus == ItemUploadStatus.NewDb)
-                    oUploadInfo.InfoText = Shared.LocalizedStrings.SR.DtaWeb_UploadNewApparatus + "*";
+                    oUploadInfo.InfoText = CysaRo.LocalizedStrings.SR.DtaWeb_UploadNewApparatus + "*";
             }
 
             // The test totals are added after any apparatus text or error.

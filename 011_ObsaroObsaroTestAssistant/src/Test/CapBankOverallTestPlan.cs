@@ -9,7 +9,6 @@ using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.DtaCommon;
 using Obsaro.Dta.Reporting.Services;
-using Obsaro.Dta.Reporting.Data;
 
 namespace Obsaro.ObsaroTestAssistant.Test
 {

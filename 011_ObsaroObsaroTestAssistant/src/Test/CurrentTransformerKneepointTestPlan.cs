@@ -7,7 +7,6 @@ using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.DtaCommon;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.Enums;
 using Obsaro.Preferences;
 using Obsaro.Infrastructure;
 using System.Numerics;

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obsaro.ApplicationServices.Resources;
-using Obsaro.ApplicationServices.Serialization;
-using Obsaro.Common.Extensions;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.Preferences;

@@ -8,7 +8,6 @@ using Obsaro.Infrastructure;
 using Obsaro.DtaCommon;
 using Obsaro.Preferences;
 using Obsaro.DtaInstrument;
-using Obsaro.Plot;
 using System.Windows.Forms;
 
 namespace Obsaro.ObsaroTestAssistant.Test

@@ -3,7 +3,6 @@ namespace Obsaro.ObsaroTestAssistant.Test
 	using System;
 	using System.Collections.Generic;
 	using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-	using Obsaro.ObsaroTestAssistant.Reporting;
 	using Obsaro.ObsaroTestAssistant.UI;
 	using Obsaro.SFRA6DataModel;
 	using Obsaro.DtaCommon;

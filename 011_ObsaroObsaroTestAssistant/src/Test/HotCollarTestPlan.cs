@@ -6,7 +6,6 @@ using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.DtaCommon;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
-using Obsaro.Plot;
 
 namespace Obsaro.ObsaroTestAssistant.Test
 {

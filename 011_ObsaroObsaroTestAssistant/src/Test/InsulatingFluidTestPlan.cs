@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obsaro.ApplicationServices.Resources;
-using Obsaro.ApplicationServices.Serialization;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.DtaCommon;
 using Obsaro.DtaInstrument;

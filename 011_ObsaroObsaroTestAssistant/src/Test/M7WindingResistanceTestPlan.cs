@@ -1,4 +1,3 @@
-using Obsaro.ObsaroTestAssistant.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

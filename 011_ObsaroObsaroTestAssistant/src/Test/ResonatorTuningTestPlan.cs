@@ -9,7 +9,6 @@ namespace Obsaro.ObsaroTestAssistant.Test
     using Preferences;
     using Infrastructure;
     using SFRA6DataModel;
-    using ObsaroTestAssistant.UI.CustomControls.FloatingHVControl;
 
     /// <summary>
     /// Summary description for ResonatorTuningTestPlan.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DtaClasses;
 using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.SFRA6DataModel;
 using Obsaro.DtaInstrument;

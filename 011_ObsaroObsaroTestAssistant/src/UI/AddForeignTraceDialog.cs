@@ -13,14 +13,13 @@ using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.Preferences;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
+using static Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers;
 using Obsaro.SFRA6DataModel.model.OldXFRAModel;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV;
-using Obsaro.SFRA6DataModel.model.Omicron.OmicronFra;
-using Obsaro.SFRA6DataModel.model.OmicronSFRA;
-using Obsaro.SFRA6DataModel.model.Vanguard.JSON.VanguardTest;
+using static Obsaro.SFRA6DataModel.model.Omicron.OmicronFra;
+using static Obsaro.SFRA6DataModel.model.Vanguard.JSON.VanguardTest;
 using Obsaro.SFRA6DataModel.model.Vanguard.XML;
 using CysaRo;
 using Obsaro.UI.Shared;
@@ -637,17 +636,17 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
         private void InitializeLiterals() {
             this.Text = SR.SFRA_RetrieveTraces; //"Retrieve Traces";
-            this.lblLookIn.Text = Shared.LocalizedStrings.SR.BrowserLookInFolder; // "Look in:";
-            this.chkSubfolders.Text = Shared.LocalizedStrings.SR.BrowserIncludeSubFolders; // "Include subfolders";
+            this.lblLookIn.Text = CysaRo.LocalizedStrings.SR.BrowserLookInFolder; // "Look in:";
+            this.chkSubfolders.Text = CysaRo.LocalizedStrings.SR.BrowserIncludeSubFolders; // "Include subfolders";
             this.lnkSessions.Text = SR.SFRA_GetTraceDlg_ShowLatestSessions; //"Show latest sessions";
-            this.lnkSelNone.Text = Shared.LocalizedStrings.SR.ReportDetails_SelectNone;
-            this.lnkSelAll.Text = Shared.LocalizedStrings.SR.FileBrowserMenu_SelectAll;
-            this.lnkRefresh.Text = Shared.LocalizedStrings.SR.BrowserRefresh;
+            this.lnkSelNone.Text = CysaRo.LocalizedStrings.SR.ReportDetails_SelectNone;
+            this.lnkSelAll.Text = CysaRo.LocalizedStrings.SR.FileBrowserMenu_SelectAll;
+            this.lnkRefresh.Text = CysaRo.LocalizedStrings.SR.BrowserRefresh;
             this.lnkExpandAll.Text = SR.SFRA_GetTraceDlg_ExpandALL; //"Expand All";
             this.lnkCollapseAll.Text = SR.SFRA_GetTraceDlg_CollapseALL; //"Collapse All";
             this.lblSelected.Text = SR.SFRA_SelectedCount(0); // $"Selected: {0}"; ;
-            this.btnOK.Text = Shared.LocalizedStrings.SR.BtnOK; // "OK";
-            this.btnCancel.Text = Shared.LocalizedStrings.SR.BtnCancel; // "Cancel";
+            this.btnOK.Text = CysaRo.LocalizedStrings.SR.BtnOK; // "OK";
+            this.btnCancel.Text = CysaRo.LocalizedStrings.SR.BtnCancel; // "Cancel";
             this.chkTestFilter.Text = SR.SFRA_GetTraceDlg_FIlterTests; //"&Filter Tests";
 
             // Tree Column Header text
@@ -667,7 +666,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
             // Set tool tip.
             this.m_oFilterButtonToolTip.RemoveAll();
-            var sFilterTooltip = eFilterImage == GeneralImagesHelper.EFilterImage.NotDefined ? Shared.LocalizedStrings.SR.ColFilterDsgn_DefineFilter : Shared.LocalizedStrings.SR.ColFilterDsgn_Clear;
+            var sFilterTooltip = eFilterImage == GeneralImagesHelper.EFilterImage.NotDefined ? CysaRo.LocalizedStrings.SR.ColFilterDsgn_DefineFilter : CysaRo.LocalizedStrings.SR.ColFilterDsgn_Clear;
             this.m_oFilterButtonToolTip.SetToolTip(this.btnFilter, sFilterTooltip);
         }
 
@@ -698,7 +697,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 } else {
                     oFileNode.NodeStyle.Font  = new Font(oFileNode.NodeStyle.Font, FontStyle.Bold);
                 }
-                oType.Text = ((BelreLio.EnumLocalizer)CysaRo.Localizer).EnumString(typeof(EApparatus), oTaskModel.ApparatusType, "AppCode");
+                oType.Text = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oTaskModel.ApparatusType, "AppCode");
 
                 // A blank SpecialId shows "*" in the ID column.
                 oId.Text = string.IsNullOrWhiteSpace(oTaskModel.Nameplate.SpecialId) ? "*" : oTaskModel.Nameplate.SerialNumber.Trim();

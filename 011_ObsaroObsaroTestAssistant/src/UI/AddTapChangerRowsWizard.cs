@@ -360,7 +360,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (cRows == 1)
 			{
 				// Answering No leaves the model untouched and the dialog open.
-				if (MessageBox.Show(SR.TCAR_Wizard_OneRowWarning, Shared.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+				if (MessageBox.Show(SR.TCAR_Wizard_OneRowWarning, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
 					return;
 			}
 

@@ -10,13 +10,11 @@ using BelreLio;
 using Obsaro.Infrastructure;
 using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.InstrumentLeafItems;
 using Obsaro.UI.Grid;
 using Obsaro.Preferences;
 using CysaRo;
 using Obsaro.UI.LeafPanels;
 using Obsaro.IO;
-using Obsaro.Preferences.LeafPanels;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 using System.Diagnostics.Eventing.Reader;
 
@@ -489,7 +487,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Only 50 Hz and 60 Hz are shown. Any other value leaves the cell empty.
             if (oAD.LineFrequency == ELineFrequency.Hz60 || oAD.LineFrequency == ELineFrequency.Hz50)
             {
-                sTestLineFreq = Shared.CysaRo.Localizer.EnumString(typeof(ELineFrequency), oAD.LineFrequency);
+                sTestLineFreq = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), oAD.LineFrequency);
             }
             oGrid[RLINEFREQUENCY, CDATA1].Text = sTestLineFreq;
             // Factory calibration date

@@ -4,22 +4,13 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Obsaro.Plotting.UI;
-using Obsaro.ObsaroTestAssistant.Preferences;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 
 using Obsaro.UI.Shared;
 using Obsaro.UI.Grid;
-using Obsaro.UI.Win;
 
-using Obsaro.SFRA6;
-using Obsaro.SFRA6.UI;
-using Obsaro.SFRA6.Popups;
-using Obsaro.SfraCommon.Analysis;
 
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.Enums;
-using Obsaro.SFRA6DataModel.RuleBases;
-using Obsaro.SFRA6DataModel.Instrument;
 using Obsaro.SfraCommon.Util;
 using Obsaro.Reporting.Services;
 

@@ -4,20 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using CysaRo;
 using BelreLio;
-using BelreLio.Plugins;
-using Obsaro.Datastore;
-using Obsaro.Domain;
 using Obsaro.IO;
 using Obsaro.UI;
-using Obsaro.UI.Dialogs;
 using Obsaro.UI.Shared;
-using Obsaro.UI.MainMenus;
 using Obsaro.UI.OuterTabPanels;
-using Obsaro.UI.XtraTabPanels;
 using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using DtaLib_Core;
-using AppStartup;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -37,7 +29,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (DtaDispatcher.Model == null)
                 return;
 
-            base.HintText = string.Format(SR.AppPanel_AdminHint, CysaRo.Localizer.EnumString( typeof( EApparatus ), DtaDispatcher.Model.ApparatusType));
+            base.HintText = string.Format(SR.AppPanel_AdminHint, CysaRo.CysaRo.Localizer.EnumString( typeof( EApparatus ), DtaDispatcher.Model.ApparatusType));
             
             switch (DtaDispatcher.Model.ApparatusType)
             {
@@ -259,8 +251,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             EventHandler hintClickHandler = new EventHandler(hintButton_Clicked);
             HintControls = new Control[]{
-                new HintPanelMultiButton(Shared.LocalizedStrings.SR.HintBtn_Save, hintClickHandler, EButtonHint.SavePlan),
-                new HintPanelButton(Shared.LocalizedStrings.SR.HintBtn_Close, hintClickHandler, EButtonHint.Close)};
+                new HintPanelMultiButton(CysaRo.LocalizedStrings.SR.HintBtn_Save, hintClickHandler, EButtonHint.SavePlan),
+                new HintPanelButton(CysaRo.LocalizedStrings.SR.HintBtn_Close, hintClickHandler, EButtonHint.Close)};
         }
 
         /// <summary> 

@@ -13,9 +13,6 @@ using CysaRo;
 using System.Media;
 using System.Diagnostics;
 using System.ComponentModel;
-using Obsaro.ObsaroTestAssistant.Helpers;
-using Obsaro.ObsaroTestAssistant.AdvancedFrontPanel.DetailParameterFields;
-using Obsaro.ObsaroTestAssistant.DRM;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -165,7 +162,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             DialogResult dialogResult = DialogResult.Yes;
             if (NumberOfRowsTested > 0)   
             {
-                dialogResult = MessageBox.Show(null, sConfirmationQuestion, Shared.LocalizedStrings.SR.Warning,
+                dialogResult = MessageBox.Show(null, sConfirmationQuestion, CysaRo.LocalizedStrings.SR.Warning,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly);
                 if (dialogResult == DialogResult.Yes)
                 {

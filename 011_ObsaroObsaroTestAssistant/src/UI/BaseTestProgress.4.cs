@@ -10,7 +10,6 @@ using Obsaro.DtaCommon;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
-using Obsaro.UI.Window;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Obsaro.ObsaroTestAssistant;

@@ -5,18 +5,12 @@ using System.Windows.Forms;
 using System.Globalization;
 using Solvonex.Instrumentation.Standard;
 using Obsaro.DtaCommon;
-using Obsaro.BELRELIO.Client;
 using Obsaro.DtaInstrument;
-using BelreLio.Grid;
 using Solvonex.Instrumentation.Plotting;
-using Obsaro.DtaInstrument.Dfr;
-using CysaRo.ExtensionMethods;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using log4net;
-using BelreLio.Client;
 using Obsaro.UI.Grid;
-using Obsaro.UI.Helpers;
 using System.Drawing;
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -8,14 +8,11 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 
 using Obsaro.UI.Grid;
-using Obsaro.LocalizedStrings;
 using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.Test;
-using Obsaro.ObsaroTestAssistant.UI.MaterialReplacementForm;
 using Obsaro.DtaCommon;
 using Obsaro.IO;
-using Obsaro.SFRA6Instrument;
 using Obsaro.DtaInstrument;
 using Obsaro.ObsaroTestAssistant.webdtaDAM;
 

@@ -517,7 +517,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void ShowMessage(string sMsg)
         {
-            MessageBox.Show(sMsg, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(sMsg, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private bool ValidateCurrent()

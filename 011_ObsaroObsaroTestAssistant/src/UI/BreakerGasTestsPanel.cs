@@ -7,7 +7,6 @@ using System.ComponentModel;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Obsaro.UI.Grid;
-using Obsaro.UI.Textbox;
 using Obsaro.Infrastructure;
 using Obsaro.Preferences;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Syncfusion.Windows.Forms.Grid;
-using Dta;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -14,7 +14,6 @@ using Syncfusion.Windows.Forms.Grid.GridVisualStyles;
 
 using Obsaro.SFRA6DataModel;
 using BelreLio;
-using BelreLio.Assessment;
 using CysaRo;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.UI.Grid;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 // Obsaro Grid
 using Obsaro.UI.Grid;
-using Obsaro.UI.Forms;
 // Obsaro Data Model
 using BelreLio;
 using Obsaro.IO;
@@ -16,8 +15,6 @@ using Obsaro.SFRA6DataModel.kb;
 // Obsaro Data Model & UI
 using Obsaro.DtaCommon;
 using ObsaroLocalizedStrings = Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.SFRA6DataModel.Validation;
-using Obsaro.CysaRo.Forms;
 using System.Text;
 using System.Collections.Specialized;
 
@@ -927,7 +924,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 sbErrorMsg.Append(sbValueList.ToString());
 
                 // Pop Error Dialog
-                MessageBox.Show(sbErrorMsg.ToString(), Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(sbErrorMsg.ToString(), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return bAllTestsValid;

@@ -10,7 +10,6 @@ using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.Utilities;
 using Obsaro.UI;
 using Obsaro.UI.Grid;
 using Obsaro;

@@ -11,7 +11,6 @@ using Syncfusion.Drawing;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Obsaro.SFRA6DataModel;
-using Obsaro.ObsaroTestAssistant.UI.GridMeta;
 
 namespace Obsaro.ObsaroTestAssistant.UI {
    /// <summary>

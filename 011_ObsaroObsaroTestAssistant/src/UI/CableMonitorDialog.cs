@@ -9,7 +9,6 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 
 using Obsaro.Util;
-using Obsaro.Ccapl.Interface;
 using Obsaro.DtaCommon;
 using Obsaro.ObsaroTestAssistant.UI;
 

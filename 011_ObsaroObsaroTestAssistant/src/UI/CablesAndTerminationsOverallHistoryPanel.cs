@@ -7,7 +7,6 @@ using Syncfusion.Windows.Forms.Grid;
 
 using Obsaro.UI;
 using Obsaro.UI.Grid;
-using Obsaro.Common;
 using Obsaro.SFRA6DataModel;  
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 
-using BelreLio.HelpSystem;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
@@ -12,7 +11,6 @@ using Obsaro.DtaInstrument;
 using Obsaro.ObsaroTestAssistant.Test;
 
 using Syncfusion.Windows.Forms.Grid;
-using BelreLio.Events;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using BelreLio.HelpSystem;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;

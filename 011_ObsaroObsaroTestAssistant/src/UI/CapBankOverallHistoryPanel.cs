@@ -11,7 +11,6 @@ using Syncfusion.Windows.Forms.Tools;
 
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Reporting;
 using Obsaro.SFRA6DataModel;
 
 namespace Obsaro.ObsaroTestAssistant.UI

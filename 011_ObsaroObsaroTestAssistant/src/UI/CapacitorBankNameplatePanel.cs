@@ -846,7 +846,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			#region Nameplate panel labels
 			
 			// Banner
-			string equipName = Shared.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CapacitorBank);
+			string equipName = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CapacitorBank);
 			string sTmp = SR.App_Nameplate_Nameplate(equipName);
 			grid1[G1_RHEADER, G1_CLABELS1].Text = SR.App_Nameplate_CompanyInfo;
 			grid1[G1_RCOMPANY, G1_CLABELS1].Text = SR.App_Nameplate_Company;
@@ -855,7 +855,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			grid1[G1_RSPECIALID, G1_CLABELS2].Text = SR.App_Nameplate_SpecialID;
 
 			// Header
-			sTmp = SR.CapBank_DetailsHeader(Shared.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CapacitorBank));
+			sTmp = SR.CapBank_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CapacitorBank));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sTmp;
             // update text to nameplate literals
 			grid1[G1_RSERIALNUM, G1_CLABELS1].Text = SR.App_Nameplate_SerialNumber;

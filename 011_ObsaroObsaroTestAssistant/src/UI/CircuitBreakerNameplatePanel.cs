@@ -559,7 +559,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void InitializeSF6DeadTankBreakerLiterals()
 		{
 			string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerSf6DeadTank));
-			sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerSf6DeadTank));
+			sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerSf6DeadTank));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RSF6_CONTROLVOLTS, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_ControlVolts;
 			grid1[G1_RSF6_VOLUME, G1_CLABELS1].Text = LocalizedStrings.SR.SF6_Nameplate_SF6Volume;
@@ -573,7 +573,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void InitializeOilBreakerLiterals()
 		{
             string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerOil));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerOil));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerOil));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_ROIL_CONTROLVOLTS, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_ControlVolts;
 			grid1[G1_ROIL_OILVOLUME, G1_CLABELS1].Text = LocalizedStrings.SR.Oil_Nameplate_OilVolume;
@@ -586,7 +586,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void InitializeVacuumBreakerLiterals()
 		{
             string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerVacuum));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerVacuum));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerVacuum));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
             grid1[G1_RVAC_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
             grid1[G1_RVAC_WEIGHT, G1_CLABELS1].Text = LocalizedStrings.SR.App_Nameplate_Weight;
@@ -600,7 +600,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void InitializeAirBlastLiterals()
 		{
             string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirBlast));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirBlast));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirBlast));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RAIR_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
 			grid1[G1_RAIR_WEIGHT, G1_CLABELS1].Text = LocalizedStrings.SR.App_Nameplate_Weight;
@@ -612,7 +612,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void InitializeAirMagneticLiterals()
 		{
             string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirMagnetic));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirMagnetic));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirMagnetic));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RAIR_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
 			grid1[G1_RAIR_WEIGHT, G1_CLABELS1].Text = LocalizedStrings.SR.App_Nameplate_Weight;
@@ -624,7 +624,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void InitializeLiveTankBreakerLiterals()
 		{
             string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerLiveTank));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerLiveTank));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerLiveTank));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RLIVE_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
 			grid1[G1_RLIVE_WEIGHT, G1_CLABELS2].Text = LocalizedStrings.SR.App_Nameplate_Weight;
@@ -640,7 +640,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void InitializeRecloserLiterals()
 		{
             string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerRecloser));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerRecloser));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerRecloser));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RRCLSR_WEIGHT, G1_CLABELS2].Text = LocalizedStrings.SR.App_Nameplate_Weight;
 			grid1[G1_RRCLSR_INTRRPTNGMEDIUM, G1_CLABELS1].Text = LocalizedStrings.SR.Breaker_Nameplate_InterruptingMedium;

@@ -5,7 +5,6 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.util;
 using CysaRo;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.Support.DotNET;
 using Syncfusion.Windows.Forms.Grid;
 using System.Windows.Forms;
 using Obsaro.UI;

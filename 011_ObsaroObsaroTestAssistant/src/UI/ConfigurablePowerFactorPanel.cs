@@ -9,14 +9,12 @@ using Syncfusion.Windows.Forms;
 using Obsaro;
 using CysaRo;
 using BelreLio;
-using Obsaro.Instrument;
 using Obsaro.Infrastructure;
 using Obsaro.ObsaroTestAssistant;
 using Obsaro.DtaInstrument;
 using Obsaro.DtaCommon;
 using Obsaro.UI;
 using Obsaro.ObsaroTestAssistant.UI;
-using Obsaro.ObsaroTestAssistant.UI.Report;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.UI.Grid;
 using Obsaro.SFRA6DataModel;
@@ -573,7 +571,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		}
 		void ShowMessage(string sMsg)
 		{
-			MessageBox.Show(sMsg, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			MessageBox.Show(sMsg, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 		bool ValidateVoltage()
 		{
@@ -658,7 +656,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (!bIsValid)
 			{
 				string sRows = cInvalidRows.Count > 1 ? FormatRowNumbers(cInvalidRows) : cInvalidRows[0].ToString();
-				if (MessageBox.Show(string.Format(SR.TestPlanMiscOverall_LineConfigurationWarning, sRows), Shared.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+				if (MessageBox.Show(string.Format(SR.TestPlanMiscOverall_LineConfigurationWarning, sRows), CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 					bIsValid = true;
 			}
 

@@ -9,11 +9,9 @@ using System.Windows.Forms;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.util;
 using Obsaro.UI.Grid;
-using BelreLio.Log;
 
 using Obsaro.DtaCommon;
 
-using Obsaro.ObsaroTestAssistant.Reports;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 
 

@@ -8,7 +8,6 @@ using Syncfusion.Windows.Forms.Grid;
 
 using Obsaro.UI;
 using Obsaro.UI.Grid;
-using Obsaro.ObsaroForms;
 
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.SFRA6DataModel;
@@ -843,7 +842,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     sMessage = String.Format(SR.TestPlanOverall_MultipleInvalid, sb.ToString());
                 }
 
-                MessageBox.Show(sMessage, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(sMessage, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return bReturn;

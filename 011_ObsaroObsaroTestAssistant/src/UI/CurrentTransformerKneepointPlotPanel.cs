@@ -8,11 +8,9 @@ using Obsaro.Plotting.UI;
 using Obsaro.Plotting.Model;
 using Obsaro.SFRA6DataModel;
 using Obsaro.Util;
-using Obsaro.ObsaroTestAssistant.Setup;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.Preferences;
 using System.ComponentModel;
-using Dta;
 using Solvonex.Classes;
 using Solvonex.Types;
 

@@ -10,8 +10,6 @@ using log4net;
 using Syncfusion.Windows.Forms.Grid;
 
 using BelreLio;
-using BelreLio.UI;
-using BelreLio.Localization;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.UI;

@@ -4,14 +4,11 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using System.Diagnostics.CodeAnalysis;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Resources;
-using CysaRo.Common;
 using Obsaro.UI.Grid;
 using Obsaro.DtaCommon;
 
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.kb;
-using Obsaro.SFRA6DataModel.Resources;
 using Obsaro.ObsaroTestAssistant.Test;
 
 namespace Obsaro.ObsaroTestAssistant.UI 

@@ -1,15 +1,9 @@
 using Obsaro.Dta.Reporting.Services;
-using Obsaro.ObsaroTestAssistant.Data;
-using Obsaro.ObsaroTestAssistant.DTO;
-using Obsaro.ObsaroTestAssistant.Services;
-using CysaRo.Services.Notifications;
-using Obsaro.UI.Control.Style;
 using Obsaro.UI.Grid;
 using Solvonex.Instrumentation;
 using Solvonex.Instrumentation.Plots;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
-using SystemLibrary;
 using System.Windows.Forms;
 
 namespace Obsaro.ObsaroTestAssistant.UI

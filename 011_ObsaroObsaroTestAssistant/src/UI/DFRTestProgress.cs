@@ -22,7 +22,6 @@ using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.SFRA6DataModel;
 using Obsaro.DtaInstrument;
 
-using Obsaro.Reporting.ExcelTypes;
 
 using Solvonex.Types;
 using Solvonex.Classes;
@@ -292,7 +291,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             LabGrid[2, 3].Text = SR.TestPlanLReact_Current;
 
             sUnitsLable = sUnitsLable.Replace("\n", "");
-            string sFrequency = Shared.CysaRo.Localizer.EnumString(typeof(ELineFrequency), m_oInstrument.StandarizedLineFrequency);
+            string sFrequency = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), m_oInstrument.StandarizedLineFrequency);
             ResultsGrid[1, 1].Text = LabGrid[1, 1].Text = SR.TestDFR_XFactorAtYHertz(sUnitsLable, sFrequency);
             LabGrid[2, 6].Text = SR.TestPlanOverall_Cap;
             LabGrid[2, 7].Text = SR.TestDFR_MaxMeasurementRange_Channel(1, "V");

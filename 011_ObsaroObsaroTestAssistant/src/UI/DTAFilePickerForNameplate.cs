@@ -50,7 +50,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             btnOK.Enabled = false;
 
             txtCurrentFolder.Text = m_sCurrentFolder;
-            lblApparatusTypeValue.Text = CysaRo.Localizer.EnumString(typeof (Obsaro.IO.EApparatus), eApparatusType);
+            lblApparatusTypeValue.Text = CysaRo.CysaRo.Localizer.EnumString(typeof (Obsaro.IO.EApparatus), eApparatusType);
 
             listView1.DoubleClick += ListView1_DoubleClick;
 

@@ -45,7 +45,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         	BasicBuildListView(this, oFileHandler.FileBrowserInfo.WebServiceBrowserColumnInfo, EFileList.WebService, true);
 			borderLayout.SetPosition((Control)m_oListView, Syncfusion.Windows.Forms.Tools.BorderPosition.Center);
-			lblApparatusTypeValue.Text = CysaRo.Localizer.EnumString(typeof(EApparatus), eApparatusType);
+			lblApparatusTypeValue.Text = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), eApparatusType);
 
             // InitializeLiterals ran while m_oHelper still held the field-initializer instance, so
             // the not-connected text is read again from the helper just taken from the browse

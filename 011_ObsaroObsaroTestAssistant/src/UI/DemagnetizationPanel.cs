@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.ObsaroTestAssistant.Test;
-using Obsaro.ObsaroTestAssistant.Model;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Dta = Obsaro.ObsaroTestAssistant.UI.Controls.DtaPreferences;
 using Obsaro.IO;

@@ -1,10 +1,7 @@
 #region Using directives
 
 using ObsaroTestAssistant = Obsaro.ObsaroTestAssistant;
-using Obsaro.ObsaroTestAssistant.EnumLocalization;
-using Obsaro.ObsaroTestAssistant.localization.spring;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Reports;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.ObsaroTestAssistant.Test;

@@ -10,7 +10,6 @@ using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.util;
 
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.model.Apparatus;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 using Obsaro.SFRA6DataModel.model.Tests;
 using Obsaro.Infrastructure;

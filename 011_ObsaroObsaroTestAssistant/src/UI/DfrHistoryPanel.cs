@@ -7,14 +7,10 @@ using System.Collections.Specialized;
 
 using Syncfusion.Windows.Forms.Grid;
 
-using SfraLib.SFRAModel;
 using Obsaro.SFRA6DataModel;
 
 using Obsaro.UI.Grid;
-using SfraLib.SFRAUI;
 
-using DtaCommon.UIInterfaces;
-using DtaCommon.UIModel;
 
 using Obsaro.Infrastructure;
 

@@ -10,18 +10,14 @@ using Syncfusion.Windows.Forms.Grid;
 using log4net;
 
 using Obsaro;
-using Obsaro.Dfr;
 using BelreLio;
 using Obsaro.Preferences;
-using Obsaro.Test.Screen;
 using Obsaro.Infrastructure;
-using Obsaro.Files;
 using CysaRo;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.UI.Grid;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.UI;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -640,7 +636,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Setup frequency & % PF@60Hz row...
             string s60Hz = string.Format(SR.TestDFR_InterpolatedPFLabel,
-                CysaRo.Localizer.EnumString(typeof(ELineFrequency), eLineFrequency));
+                CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), eLineFrequency));
 
             double ret = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, eLineFrequency) * 100.0);
 

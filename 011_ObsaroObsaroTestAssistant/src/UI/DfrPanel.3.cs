@@ -3,7 +3,6 @@ using Obsaro.Infrastructure;
 using Obsaro.Preferences;
 using CysaRo;
 using Obsaro.SFRA6DataModel;
-using Obsaro.Tools;
 using Obsaro.UI.Grid;
 using System;
 using System.Collections.Generic;
@@ -13,13 +12,11 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using Obsaro.Text;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Settings.Options;
 using Obsaro.DtaCommon;
 using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.ObsaroTestAssistant.Test;
@@ -210,7 +207,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             overallGrid[3, 19].Text = SR.TestDFR_Moisture;
             // The power-factor header includes the session line frequency, so the label follows
             // the frequency preference at the time literals are set.
-            String sLabel = String.Format(SR.TestDFR_PFPct, CysaRo.Localizer.EnumString(typeof(ELineFrequency), Dta.SessionPreferences.LineFrequency));
+            String sLabel = String.Format(SR.TestDFR_PFPct, CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), Dta.SessionPreferences.LineFrequency));
             overallGrid[3, 20].Text = sLabel;
 			overallGrid[3, COCONDUCTIVITY].Text = SR.TestDFR_Conductivity;		
 		}
@@ -246,7 +243,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             bushingGrid[3, 16].Text = SR.TestDFR_Temperature;
             bushingGrid[4, 16].Text = SR.TestDFR_StartTemp;
             bushingGrid[4, 17].Text = SR.TestDFR_EndTemp;
-            String sLabel = String.Format(SR.TestDFR_PFPct, CysaRo.Localizer.EnumString(typeof(ELineFrequency), Dta.SessionPreferences.LineFrequency));
+            String sLabel = String.Format(SR.TestDFR_PFPct, CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), Dta.SessionPreferences.LineFrequency));
             bushingGrid[3, 18].Text = sLabel;
 		}
         #endregion
@@ -278,7 +275,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             miscGrid[3, 17].Text = SR.TestDFR_Temperature;
             miscGrid[4, 17].Text = SR.TestDFR_StartTemp;
             miscGrid[4, 18].Text = SR.TestDFR_EndTemp;
-            String sLabel = String.Format(SR.TestDFR_PFPct, CysaRo.Localizer.EnumString(typeof(ELineFrequency), Dta.SessionPreferences.LineFrequency));
+            String sLabel = String.Format(SR.TestDFR_PFPct, CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), Dta.SessionPreferences.LineFrequency));
             miscGrid[3, 19].Text = sLabel;
         }
         #endregion

@@ -1,4 +1,3 @@
-using Obsaro.ObsaroTestAssistant.UI.UControls;
 using System;
 using Obsaro.SFRA6DataModel;
 using System.Windows.Forms;
@@ -6,23 +5,10 @@ using LocalizedStrings = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using System.Collections.Generic;
 using Obsaro.Util;
-using Obsaro.ObsaroApp;
-using Obsaro.ObsaroTestAssistant.UI.Dialogs;
 using Obsaro.Reporting.Services;
-using Obsaro.ObsaroTestAssistant.UI.Dialogs.Reporting;
-using Obsaro.SFRA6DataModel.Configuration.Standards;
-using Obsaro.ObsaroTestAssistant.ReportDisplay;
 using Obsaro.Dta.Reporting.Services;
 using Syncfusion.Windows.Forms.Grid;
 using static Obsaro.ObsaroTestAssistant.UI.DfrPlotPanel;
-using Obsaro.Dta.LibSettings;
-using Obsaro.ObsaroTestAssistant.TemplateReportServices;
-using Obsaro.ObsaroTestAssistant.Exceptions;
-using Obsaro.Analysis;
-using Obsaro.WindowsApp.UI;
-using Obsaro.ApplicationServices.Services;
-using Obsaro.Dta.Services;
-using Obsaro.ObsaroTestAssistant.ComponentControls;
 using Obsaro.UI.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI {

@@ -1551,7 +1551,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.analysisPanel.Location = new System.Drawing.Point(3, 3);
             this.analysisPanel.Margin = new System.Windows.Forms.Padding(4);
             this.analysisPanel.Name = "analysisPanel";
-            this.analysisPanel.SelectedFluidEntity = Obsaro.Dta.Reporting.Services.EDfrInputModel.Undefined;
+            this.analysisPanel.SelectedFluidEntity = Obsaro.ObsaroTestAssistant.UI.EDfrInputModel.Undefined;
             this.analysisPanel.Size = new System.Drawing.Size(1179, 497);
             this.analysisPanel.TabIndex = 0;
             // 

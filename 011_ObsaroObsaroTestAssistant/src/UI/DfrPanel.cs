@@ -5,12 +5,9 @@ using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Obsaro.SFRA6DataModel;
-using Obsaro.ObsaroTestAssistant.FileTypes;
-using Obsaro.ObsaroTestAssistant.Reporting;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.UI.Grid;
 using Obsaro.UI.Controls;
-using Obsaro.ObsaroTestAssistant.Instrument.Dta;
 using CysaRo;
 
 namespace Obsaro.ObsaroTestAssistant.UI

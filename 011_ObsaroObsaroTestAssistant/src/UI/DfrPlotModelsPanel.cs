@@ -1,6 +1,5 @@
 using BelreLio;
 using Obsaro.IO;
-using Obsaro.Plotting.Handlers;
 using Obsaro.Plotting.Model;
 using Obsaro.Preferences;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
@@ -14,7 +13,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using Obsaro.SFRA6DataModel;
-using Obsaro.Plotting.FormsPanels;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -587,7 +585,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (!string.IsNullOrEmpty(nameplate.SerialNumber))
             {
                 EApparatus eApparatus = oModel.ApparatusType;
-                string sAppDesc = ((EnumLocalizer)CysaRo.Localizer).EnumString(typeof(EApparatus), eApparatus, "AppCode");
+                string sAppDesc = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), eApparatus, "AppCode");
                 sApparatusText = string.Format("{0} ({1})", nameplate.SerialNumber, sAppDesc);
             }
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Solvonex.Classes;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Model.Commands;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.Plotting.Model;
 using Obsaro.Plotting.UI.Legend;

@@ -206,7 +206,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// the wizard is not opened.
 			if ( ( oWindingDetails == null ) || ( oWindingDetails.WindingType == EWindingType.Invalid ) )
 			{
-				MessageBox.Show ( SR.App_Nameplate_SelectPhasesAndConfigurationFirst, Shared.LocalizedStrings.SR.Error,
+				MessageBox.Show ( SR.App_Nameplate_SelectPhasesAndConfigurationFirst, CysaRo.LocalizedStrings.SR.Error,
 					MessageBoxButtons.OK, MessageBoxIcon.Error );
 
 				return;
@@ -216,7 +216,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if ( ( oHVWinding.WindingSubType == EWindingSubType.Invalid ) ||
 					  ( oHVWinding.TerminalRotation == ETerminalRotation.Invalid ) )
 				{
-					MessageBox.Show ( SR.App_Nameplate_HVMustBeConfiguredFirst, Shared.LocalizedStrings.SR.Error,
+					MessageBox.Show ( SR.App_Nameplate_HVMustBeConfiguredFirst, CysaRo.LocalizedStrings.SR.Error,
 						MessageBoxButtons.OK, MessageBoxIcon.Error );
 
 					return;

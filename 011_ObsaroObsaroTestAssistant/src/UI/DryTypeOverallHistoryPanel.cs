@@ -9,7 +9,6 @@ using Syncfusion.Windows.Forms.Grid;
 
 using ArrayList = System.Collections.ArrayList;
 
-using Obsaro.ObsaroTestAssistant.Utility;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.SFRA6DataModel;

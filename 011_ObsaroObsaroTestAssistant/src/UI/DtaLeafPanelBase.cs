@@ -14,7 +14,6 @@ using Syncfusion.Windows.Forms.Grid;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.ObsaroTestAssistant.util;
-using Obsaro.ObsaroTestAssistant.UI.DataNavigators;
 using Obsaro.ObsaroTestAssistant.UI.leaf_panels.preferences;
 using Obsaro.Infrastructure;
 using Obsaro.IO;

@@ -4,17 +4,12 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using Obsaro.IO;
-using BelreLio.Localization;
-using Obsaro.Chart.Cursors;
 using Obsaro.Licensing;
-using Solvonex.Instrumentation.WinForms;
-using Obsaro.UI.ISHelpers;
 using Obsaro.UI.Grid;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.OuterTabPanels;
 using Obsaro.UI.Shared;
 using Obsaro.ObsaroTestAssistant.Test;
-using Obsaro.Licensing.Utils;
 using SR = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR;
 
 #endregion

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Obsaro.ObsaroTestAssistant.DataModel;
 using Obsaro.SFRA6DataModel;
 using Obsaro.Preferences;
 

@@ -8,7 +8,6 @@ using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.Dta.Reporting.Services;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SfraCommon.GlobalServicesLib;
 
 using Syncfusion.Windows.Forms.Grid;
 

@@ -1,18 +1,13 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Obsaro.Datastore;
-using Obsaro.Domain;
 using CysaRo;
 using BelreLio;
 using Obsaro.IO;
 using Obsaro.UI;
 using Obsaro.UI.OuterTabPanels;
-using Obsaro.UI.XtraTabPanels;
-using Obsaro.UI.XtraTabPanels.FrequencyResponseTab;
 using Obsaro.UI.Shared;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.UI.Forms.DisplayPanels;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -91,7 +86,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             base.OnActivated();
 
             if (DtaDispatcher.Model != null)
-                DisplayHints(CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType));
+                DisplayHints(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType));
         }
         #endregion
     }

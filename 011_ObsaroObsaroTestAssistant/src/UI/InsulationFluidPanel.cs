@@ -11,7 +11,6 @@ using CysaRo;
 using Obsaro.SFRA6DataModel;
 using Obsaro.DtaCommon;
 
-using Obsaro.ObsaroTestAssistant.Common;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;

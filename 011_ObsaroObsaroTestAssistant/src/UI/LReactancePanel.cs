@@ -11,32 +11,20 @@ using log4net;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Drawing;
 
-using CysaRo.Localization;
-using Obsaro.Services;
 using Obsaro.UI.Grid;
-using Obsaro.UI.SelectLib;
 using Obsaro.UI.LeafPanels;
-using Obsaro.Report;
 using Obsaro.Preferences;
-using Obsaro.Hardware;
-using Obsaro.Hardware.Services;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.kb;
 using Obsaro.SFRA6DataModel.util;
 using Obsaro.DtaCommon;
 
-using Dta;
 using Obsaro.ObsaroTestAssistant.UI;
-using Obsaro.ObsaroTestAssistant.UI.HighLevelControls;
-using Obsaro.ObsaroTestAssistant.Services;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.Test.TTRHelpers;
-using Obsaro.ObsaroTestAssistant.Test.Testplans;
-using Obsaro.ObsaroTestAssistant.Test.Testplans.InnerTestrunSteps;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
-using DtaCommon.Constants;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

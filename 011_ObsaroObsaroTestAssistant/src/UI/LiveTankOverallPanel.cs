@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.kb;
-using Obsaro.UI.Configuration;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.Test;
@@ -662,7 +661,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // The reported number is grid row - 2, the row's 1-based display number given
                     // RFIRST of 3.
-                    System.Windows.Forms.MessageBox.Show(string.Format(ObsaroTestAssistant.LocalizedStrings.SR.Breaker_Overall_noKv, ObsaroTestAssistant.LocalizedStrings.SR.Common_TestkV, ixSelectedRow - 2), Shared.LocalizedStrings.SR.Error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show(string.Format(ObsaroTestAssistant.LocalizedStrings.SR.Breaker_Overall_noKv, ObsaroTestAssistant.LocalizedStrings.SR.Common_TestkV, ixSelectedRow - 2), CysaRo.LocalizedStrings.SR.Error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                     bValidToRun = false;
                 }
                 // Stops at the first invalid row, so at most one message is shown.

@@ -9,7 +9,6 @@ using Syncfusion.Windows.Forms.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.UI.Grid;
-using Obsaro.UI.Utility;
 using Obsaro.DtaCommon;
 using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.UI;
@@ -879,7 +878,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void ShowMessage(string sMsg)
         {
-            MessageBox.Show(sMsg, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(sMsg, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>

@@ -3,15 +3,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.DtaInstrument;
-using Obsaro.DtaReporting;
-using Obsaro.CysaRo.Reporting;
 using Obsaro.ObsaroTestAssistant.Test;
-using Obsaro.ObsaroTestAssistant.Config;
-using Obsaro.ObsaroTestAssistant.Logger;
 using Obsaro.ObsaroTestAssistant.Properties;
-using Obsaro.DtaCommon.History;
-using Obsaro.CysaRo.Diagnostics;
-using Obsaro_ObsaroTestAssistant.Properties;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

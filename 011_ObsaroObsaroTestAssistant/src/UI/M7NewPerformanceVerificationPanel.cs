@@ -2,18 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Obsaro.DtaCommon.History;
 using Obsaro.DtaInstrument;
-using Obsaro.DtaReporting;
-using Obsaro.CysaRo.Reporting;
-using Obsaro.ObsaroTestAssistant.Config;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Logger;
 using Obsaro.ObsaroTestAssistant.Properties;
 using Obsaro.ObsaroTestAssistant.Test;
-using Obsaro.CysaRo.Diagnostics;
 
-using Obsaro_ObsaroTestAssistant.Properties;
 
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -19,8 +19,6 @@ using Obsaro.UI.Shared;
 using CysaRo;
 using Obsaro.Infrastructure;
 
-using ObsaroPlot;
-using Obsaro.Plot;
 using Obsaro.ObsaroTestAssistant.Instrument;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI;
@@ -966,7 +964,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         instrument.StandarizedLineFrequency = Dta.SessionPreferences.LineFrequency;
                         if (rowIndex <= grid1.RowCount)  // if within range
                         {
-                            string frequencyLabel = Shared.CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
+                            string frequencyLabel = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
                             grid1[rowIndex, CLINEFREQUENCY].Text = frequencyLabel;
                         }
                     }
@@ -1047,7 +1045,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if ((instrument.StandarizedLineFrequency == ELineFrequency.Freq50) ||
                     (instrument.StandarizedLineFrequency == ELineFrequency.Freq60))
                 {
-                    sLineFrequency = CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
+                    sLineFrequency = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
                 }
 
                 grid1[row, CLINEFREQUENCY].Text = sLineFrequency;

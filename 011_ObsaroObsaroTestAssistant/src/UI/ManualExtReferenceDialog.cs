@@ -352,8 +352,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeDialogLiterals()
         {
             Text = LocalizedStrings.SR.ManualDataDlg_ExtRefBanner;
-            btnOK.Text = Shared.LocalizedStrings.SR.BtnOK;
-            btnCancel.Text = Shared.LocalizedStrings.SR.BtnCancel;
+            btnOK.Text = CysaRo.LocalizedStrings.SR.BtnOK;
+            btnCancel.Text = CysaRo.LocalizedStrings.SR.BtnCancel;
         }
 
         private void InitializeTestResults()
@@ -457,7 +457,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 sMsg += sFields;
 
-                MessageBox.Show(this, sMsg, Shared.LocalizedStrings.SR.Warning,
+                MessageBox.Show(this, sMsg, CysaRo.LocalizedStrings.SR.Warning,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.UI.TestItems;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.UI;
 using Syncfusion.Windows.Forms.Grid;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using BelreLio;
-using Obsaro.SFRA6DataModel.InterModuleIfc;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.SFRA6DataModel;
 

@@ -179,7 +179,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			string sUnits=Dta7DataModelLib.Localizer.EnumString(typeof(EVAUnits), eUnits);
 			if (Va0>dMax || Va1>dMax || Va2>dMax || Va3>dMax)
 			{
-				MessageBox.Show(string.Format(LocalizedStrings.SR.App_Nameplate_MVAKVAUnitsCannotBeChanged, dMax.ToString(), sUnits), Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(string.Format(LocalizedStrings.SR.App_Nameplate_MVAKVAUnitsCannotBeChanged, dMax.ToString(), sUnits), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return true;
 			}
 			return false;
@@ -231,7 +231,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (bValid==false) 
 			{
-				MessageBox.Show(string.Format(LocalizedStrings.SR.App_Nameplate_InvalidValue, sErr), Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(string.Format(LocalizedStrings.SR.App_Nameplate_InvalidValue, sErr), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			return bValid;
 		}// ValidateKVWithinLimits

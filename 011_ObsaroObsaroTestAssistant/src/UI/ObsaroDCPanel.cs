@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Obsaro.UI.Grid;
-using BelreLio.Localization;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.SFRA6DataModel;
 using CysaRo;

@@ -12,8 +12,6 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.kb;
 using Obsaro.DtaCommon;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.UI.Dialogs;
-using Obsaro.ObsaroTestAssistant.UI.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

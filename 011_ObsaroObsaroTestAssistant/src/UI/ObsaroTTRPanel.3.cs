@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 
-using Obsaro.ObsaroTestAssistant.Controls;
-using Obsaro.ObsaroTestAssistant.Enums;
-using Obsaro.ObsaroTestAssistant.Interfaces;
-using Obsaro.ObsaroTestAssistant.Instruments;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.IO;
@@ -14,7 +10,6 @@ using CysaRo;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.kb;
 using Obsaro.UI.Grid;
-using Obsaro.Utilities;
 
 using Syncfusion.Windows.Forms.Grid;
 
@@ -547,7 +542,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (!bIsValidSummary)
             {
-                MessageBox.Show(SR.TestPlanDR_TestkVMissing, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(SR.TestPlanDR_TestkVMissing, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return bIsValidSummary;

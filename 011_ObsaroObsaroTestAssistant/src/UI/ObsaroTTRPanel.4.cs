@@ -106,7 +106,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             cBuilder.Append(SR.TestPlanDR_SameTapChangerSettings).Append("\n");
             cBuilder.Append(MessageFormatter.PleaseCorrectRows(cProblemRows)).Append("\n\n");
-            MessageBox.Show(cBuilder.ToString(), Shared.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(cBuilder.ToString(), CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Error);
          }
 
          return bValid;
@@ -289,7 +289,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                cBuilder.Append(SR.TestPlanDR_Continue);
                eMessageBoxButtons = MessageBoxButtons.YesNo;
             }
-            DialogResult eDialogResult = MessageBox.Show(cBuilder.ToString(), Shared.LocalizedStrings.SR.Information,
+            DialogResult eDialogResult = MessageBox.Show(cBuilder.ToString(), CysaRo.LocalizedStrings.SR.Information,
                eMessageBoxButtons, MessageBoxIcon.Information);
 
             // OK appears only in the blocking case and No means the user declined, so only Yes

@@ -7,8 +7,6 @@ using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.Test.TTRHelpers;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
-using Obsaro.ObsaroTestAssistant.UI.Extensions;
-using Obsaro.Reporting.Services.Reports;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Obsaro.SFRA6DataModel.kb;
@@ -19,7 +17,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.DtaCommon;
-using CysaRo.Extensions;
 using Dta = Obsaro.ObsaroTestAssistant.UI.DtaDispatcher;
 using System.Collections.Generic;
 
@@ -344,7 +341,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (strMsg.Length > 0)
 			{
-				MessageBox.Show(strMsg, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(strMsg, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				DtaDispatcher.MainForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Nameplate, eApparatusTab, true);
 				return;
 			}
@@ -356,7 +353,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// Must select a RowSelection
 				if (0 == trueCapGrid.SelectedRows.Count)
 				{
-					MessageBox.Show(Form.ActiveForm, SR.F2Dialog_GimmeData, Shared.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(Form.ActiveForm, SR.F2Dialog_GimmeData, CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					SetRunButtonEnabled(trueCapGrid);
 					return;
 				}
@@ -387,7 +384,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// Must select a RowSelection
 				if (0 == grid1.SelectedRows.Count)
 				{
-					MessageBox.Show(Form.ActiveForm, SR.F2Dialog_GimmeData, Shared.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(Form.ActiveForm, SR.F2Dialog_GimmeData, CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					SetRunButtonEnabled(grid1);
 					return;
 				}
@@ -398,7 +395,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				if (!ValidWindingLines(eHVWindingLine, eLVWindingLine))
 				{
-					MessageBox.Show(SR.TestPlanDR_MustSpecifyNameplateWindings, Shared.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(SR.TestPlanDR_MustSpecifyNameplateWindings, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					DtaDispatcher.MainForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Nameplate, eApparatusTab, true);
 					return;
 				}

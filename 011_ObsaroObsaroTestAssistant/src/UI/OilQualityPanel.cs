@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
-using Obsaro.UI.Grid.Cell;
 
 using Syncfusion.Windows.Forms.Grid;
 using System.Collections;

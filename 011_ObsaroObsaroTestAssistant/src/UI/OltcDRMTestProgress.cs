@@ -1,7 +1,6 @@
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.DtaInstrument;
-using Obsaro.UI.Forms;
 using Obsaro.UI.Grid;
 using CysaRo;
 using Obsaro.SFRA6DataModel;
@@ -279,7 +278,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (!IsOLTCCableInserted())
             {
                 MessageBox.Show(LocalizedStrings.SR.TestProgress_Oltc_CableRequired,
-                    Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Obsaro.IO;
 using Obsaro.UI.Grid;
-using Obsaro.ApplicationStartup;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.SFRA6DataModel;

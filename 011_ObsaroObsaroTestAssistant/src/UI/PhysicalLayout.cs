@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using Syncfusion.Windows.Forms.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.UI.Grid;
-using Obsaro.UI.GridStyles;
 using BelreLio;
 using Obsaro.SFRA6DataModel;
 

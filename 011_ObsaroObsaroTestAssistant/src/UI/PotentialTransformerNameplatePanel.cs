@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Forms;
-using DtaLib.Util;
 using Obsaro.UI.Grid;
 using BelreLio;
 using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.SFRA6DataModel.util;
 using Obsaro.ObsaroTestAssistant.Test;
-using Obsaro.ObsaroTestAssistant.Core.LocalizedStrings;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI

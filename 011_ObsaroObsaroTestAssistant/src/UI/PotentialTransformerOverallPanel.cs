@@ -10,11 +10,7 @@ using Obsaro.UI.Grid;
 using Syncfusion.Windows.Forms.Grid;
 using Obsaro.IO;
 using Obsaro.DtaCommon;
-using Obsaro.SFRA6DataModel.Validation;
 using Obsaro.SFRA6DataModel.kb;
-using Obsaro.ObsaroTestAssistant.Settings;
-using Obsaro.ObsaroTestAssistant.Reporting;
-using Obsaro.ObsaroTestAssistant.Chart;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

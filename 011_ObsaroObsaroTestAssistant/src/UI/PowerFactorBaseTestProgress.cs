@@ -8,7 +8,6 @@ using Obsaro.DtaInstrument;
 using Syncfusion.Windows.Forms.Tools;
 using System.Windows.Forms;
 using log4net;
-using Obsaro.DtaLib.Properties;
 using GridRow = Obsaro.ObsaroTestAssistant.Test.GridRow;
 using GridRowList = Obsaro.ObsaroTestAssistant.Test.GridRowList;
 using SR = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR;

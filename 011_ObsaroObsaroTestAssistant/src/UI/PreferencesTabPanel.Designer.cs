@@ -2,11 +2,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Obsaro.UI.OuterTabPanels;
-using Obsaro.UI.XtraTabPanels;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.UI.Shared;
-using Obsaro.Datastore;
-using ObsaroTestAssistant;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -87,6 +84,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
                 case EBuildType.ObsaroDTA_SFRA:
                 case EBuildType.SFRA_Doctor:
+                case EBuildType.SFRA_Pro:
+                case EBuildType.SFRA_Viewer:
                     AddInnerTabPanel(new SFRA_ConfigurationPanel(), SR.PrefsTab_Config, EDtaPreferenceTabs.SFRA_Config);
                     AddInnerTabPanel( new DtaWebPreferencesPanel() , SR.PrefsTab_DtaWeb_Wrap, EDtaPreferenceTabs.DtaWeb);
                     break;

@@ -8,18 +8,12 @@ using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.DtaCommon;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
-using Obsaro.UI.Widget;
-using Obsaro.Dta.Reporting.Services.DataModel;
 using log4net;
 using Obsaro.SFRA6DataModel.kb;
 using Obsaro.ObsaroTestAssistant.UI;
-using Obsaro.ObsaroTestAssistant.QuickHelp;
-using BelreLio.Units;
-using SFRA6.Instrument;
 using System.Text;
 using System.Globalization;
 using Syncfusion.Windows.Forms.Grid;
-using Obsaro.UI.NoduETools;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -4,14 +4,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
    using System.Windows.Forms;
    using System.ComponentModel;
 
-   using Obsaro.Utilities;
    using Obsaro.UI.Grid;
-   using Obsaro.DataModel.BusinessObjects;
    using Obsaro.SFRA6DataModel;
    using BelreLio;
    using Obsaro.ObsaroTestAssistant.LocalizedStrings;
    using Obsaro.ObsaroTestAssistant.Test;
-   using Obsaro.DataModel.BusinessObjects.Lookups;
 
 
    public class RMWindingResistancePanel : DtaInnerTestRunPanelBase, ICellChangeListener

@@ -6,8 +6,6 @@ using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.Reporting.Services;
 using Obsaro.UI.Shared;
 using Obsaro.IO;
-using ObsaroTestAssistant.Shared;
-using Obsaro.ObsaroTestAssistant.Lib;
 using System.ComponentModel;
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -7,7 +7,6 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.DtaCommon;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.PowerSuppliesM4100;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -157,7 +156,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (MInstrumentPanel.InstrumentDiagnosticInProgress)
             {
-                MessageBox.Show(this, SR.Diagnostic_AnotherDiagnosticInProgress, Shared.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, SR.Diagnostic_AnotherDiagnosticInProgress, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 SetRunButtonEnabled(true);
                 return;
             }

@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using ObsaroTestAssistant.Shared;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.UI.Shared;
 using Obsaro.IO;
 using CysaRo;
 using BelreLio;
-using Obsaro.X.Shared.Common.UI;
 using System.ComponentModel;
 
 namespace Obsaro.ObsaroTestAssistant.UI
@@ -34,7 +32,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (DtaDispatcher.Model != null)
             {
                 HintText = String.Format(SR.SummaryPanel_Hint,
-                    CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType)); 
+                    CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType)); 
             }
         }
         #endregion

@@ -75,7 +75,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             cmbApparatus.Items.Add(SR.SFRA_Force_Select_Apparatus);
             for (int i = 0; i < m_cApparatusArray.Length; i++)
             {
-                string sTemp = CysaRo.Localizer.EnumString(typeof(EApparatus), m_cApparatusArray[i]);
+                string sTemp = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), m_cApparatusArray[i]);
                 cmbApparatus.Items.Add(sTemp);
             }
             cmbApparatus.SelectedIndex = 0;

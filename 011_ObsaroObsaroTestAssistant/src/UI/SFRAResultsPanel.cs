@@ -2,25 +2,17 @@
 
 using System;
 
-using Obsaro.ObsaroTestAssistant.Enums;
-using Obsaro.ObsaroTestAssistant.Model;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 
 using BelreLio;
-using Obsaro.Data;
 using Obsaro.IO;
 using CysaRo;
-using CysaRo.Transducer;
 using Obsaro.SFRA6DataModel;
 using Obsaro.Reporting;
-using Obsaro.SFRA;
 
 using Obsaro.UI.Shared;
-using Obsaro.UI.Shared.Plot;
-using Obsaro.UI.Shared.TCEdit;
 
 using Solvonex.Instrumentation;
-using Solvonex.Instrumentation.WF;
 
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
@@ -50,7 +42,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          // With no model loaded the hint text is left at its default rather than reading an
          // apparatus type from a null model.
          if (DtaDispatcher.Model != null)
-            this.HintText = Shared.CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType);
+            this.HintText = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType);
       }
 
       private void BuildUI()
@@ -74,7 +66,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          // The only hint control is a close button wired to hintButton_Clicked.
          HintControls = new Control[]
          {
-            new HintPanelButton(Shared.LocalizedStrings.SR.HintBtn_Close, new EventHandler(hintButton_Clicked), EButtonHint.Close)
+            new HintPanelButton(CysaRo.LocalizedStrings.SR.HintBtn_Close, new EventHandler(hintButton_Clicked), EButtonHint.Close)
          };
       }
 

@@ -4,18 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Tools;
-using Obsaro.ObsaroTestAssistant.Pages;
 using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.Shared;
-using Obsaro.UI.Shared.Grids;
 using Obsaro.Plotting;
 using Obsaro.Plotting.Preferences;
 using Obsaro.SFRA6DataModel;
-using Obsaro.SFRA6DataModel.Dta7DataModelLib;
+using static Obsaro.SFRA6DataModel.Dta7DataModelLib;
 using CysaRo;
 using Obsaro.Preferences;
-using Obsaro.Infrastructure.Filters;
 using Obsaro.Infrastructure;
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -1,9 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Obsaro.ObsaroTestAssistant.Pages;
 using Obsaro.UI;
-using Obsaro.UI.Shared.Grids;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

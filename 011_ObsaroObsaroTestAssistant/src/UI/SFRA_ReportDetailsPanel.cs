@@ -14,7 +14,6 @@ using CysaRo;
 using Obsaro.Infrastructure;
 using Obsaro.IO;
 using Obsaro.Reporting.Services;
-using Obsaro.Reporting.Services.ReportTypes;
 using Obsaro.Reporting.Services.UI;
 using Obsaro.Sfra.Reporting.Services;
 using Obsaro.Sfra.Reporting.Services.ReportTypes;

@@ -1,6 +1,5 @@
 using Obsaro.ObsaroTestAssistant.Instrument;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Reports;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.DtaInstrument;

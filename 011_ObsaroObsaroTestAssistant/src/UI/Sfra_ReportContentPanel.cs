@@ -11,7 +11,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Obsaro.Preferences;
 using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.UI.Private;
 
 using Obsaro.SFRA6DataModel;
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using DtaForms;
 using log4net;
 using Syncfusion.GridHelperClasses.Windows;
 using Syncfusion.Windows.Forms.Grid;

@@ -7,31 +7,10 @@ using System.Windows.Forms;
 using log4net;
 
 using Obsaro;
-using Obsaro.Ats.Interfaces.Hosting;
-using Obsaro.Ats.Interfaces.Hosting.UI;
-using Obsaro.Ats.Common.VersioningTree;
-using Obsaro.Ats.Common.Resources.ClientLibrary;
-using Obsaro.Ats.Common.Diagnostics;
-using Obsaro.CommonArea.UI.Grid;
-using Obsaro.CommonArea.UI.Grid.Model;
-using Obsaro.DTA;
-using Obsaro.Common;
-using Obsaro.Common.UI;
-using Obsaro.Common.Data;
-using Obsaro.Common.Reporting.Services;
-using Obsaro.Common.Microsoft.Win32;
-using Obsaro.Common.UI.Controls;
-using Obsaro.Common.Resources.ClientLibrary;
-using Obsaro.Common.Compensation;
-using Obsaro.Common.Compensation.Ratiometric;
-using Obsaro.Common.PowerFactor;
-using Obsaro.Common.UI.Plot;
-using Obsaro.Helios.Common;
 using ObsaroUI = Obsaro.UI;
 
 using DataModel = Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.UI;
-using Obsaro.ComponentModel.Configuration;
 
 using LocalizedStrings = Obsaro.ObsaroTestAssistant.LocalizedStrings;
 

@@ -5,7 +5,6 @@ using Obsaro.UI.Grid;
 using Syncfusion.Windows.Forms;
 
 using Obsaro.SFRA6DataModel;
-using Obsaro.ObsaroTestAssistant.ModelHelper;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using System.ComponentModel;
 

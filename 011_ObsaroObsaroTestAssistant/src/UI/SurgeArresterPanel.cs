@@ -1,6 +1,5 @@
 using BelreLio;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Reporting;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.SFRA6DataModel;
@@ -819,7 +818,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // An empty selection gets an information message instead of an error.
             if (this.grid1.SelectedRows.Count == 0)
             {
-                MessageBox.Show(Form.ActiveForm, SR.F2Dialog_GimmeData, Shared.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Form.ActiveForm, SR.F2Dialog_GimmeData, CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 this.SetRunButtonEnabled(this.grid1);
 
@@ -882,7 +881,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						sMessage = String.Format(SR.TestPlanArrest_MultipleInvalid, sb.ToString());
 					}
 				
-					MessageBox.Show(sMessage, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK,  MessageBoxIcon.Hand );
+					MessageBox.Show(sMessage, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK,  MessageBoxIcon.Hand );
 				}
 			
 				return bValid;
@@ -927,7 +926,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						sMessage = String.Format(SR.TestPlanArrestSO_MultipleInvalid, sb.ToString());
 					}
 				
-					MessageBox.Show(sMessage, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK,  MessageBoxIcon.Hand );
+					MessageBox.Show(sMessage, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK,  MessageBoxIcon.Hand );
 				}
 			
 				return bValid;
@@ -986,7 +985,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						sb.Append(MessageFormatter.PleaseCorrectRows(cInvalidTestedVoltages)).Append("\n\n");
 					}
 
-					MessageBox.Show(sb.ToString(), Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show(sb.ToString(), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
 				}
 			
@@ -1030,7 +1029,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         sMessage = String.Format(SR.TestPlanOverall_MultipleInvalidTestMode, sb.ToString());
                     }
 
-                    MessageBox.Show(sMessage, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(sMessage, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                 }
 

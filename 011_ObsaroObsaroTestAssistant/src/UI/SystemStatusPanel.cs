@@ -4,7 +4,6 @@ using Obsaro.UI;
 using Obsaro.DtaInstrument;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.Test;
-using CysaRo.UI.Grid;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
@@ -212,7 +211,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Make sure the instrument is not performing any other diagnostics before starting the test.
             if (MInstrumentPanel.InstrumentDiagnosticInProgress)
             {
-                MessageBox.Show(this, LocalizedStrings.SR.Diagnostic_AnotherDiagnosticInProgress, Shared.LocalizedStrings.SR.Warning,
+                MessageBox.Show(this, LocalizedStrings.SR.Diagnostic_AnotherDiagnosticInProgress, CysaRo.LocalizedStrings.SR.Warning,
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 SetRunButtonEnabled(true);
                 return;

@@ -13,28 +13,16 @@ using Syncfusion.Windows.Forms.Tools;
 
 using BelreLio;
 using CysaRo;
-using CysaRo.Forms;
-using CysaRo.UI;
-using CysaRo.UI.Drawing;
 using Obsaro.IO;
 using Obsaro.DtaCommon;
-using Obsaro.DtaCommon.IEEE_C_57_13_1993;
-using Obsaro.DtaCommon.Ini;
-using Obsaro.DtaCommon.UI.Drawing;
 using Obsaro.DtaInstrument;
-using Obsaro.Transformers;
 using Obsaro.SFRA6DataModel;
-using CysaRo.UI.Error;
 
 using Obsaro.UI;
 using Obsaro.UI.Controls;
-using Obsaro.UI.Ini;
-using Obsaro.UI.Forms;
-using Obsaro.UI.Fields;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Help;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -1,5 +1,4 @@
 using System;
-using Obsaro.ObsaroTestAssistant.Enums;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.DtaCommon;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.model;
-using DtaQuickHelpViewer;
 using BelreLio;
 using Obsaro.UI;
 using Obsaro.UI.Grid;

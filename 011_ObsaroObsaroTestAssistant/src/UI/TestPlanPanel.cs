@@ -411,7 +411,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // The cast assumes the shared localizer is an EnumLocalizer; any other localizer
                 // throws InvalidCastException here.
-                strAppName = ((EnumLocalizer)CysaRo.Localizer).EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType);
+                strAppName = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType);
             }
             DisplayHints(strAppName);
         }

@@ -195,7 +195,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Check that no other diagnostics are being executed.
             if (MInstrumentPanel.InstrumentDiagnosticInProgress)
             {
-                MessageBox.Show(this, SR.Diagnostic_AnotherDiagnosticInProgress, Shared.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, SR.Diagnostic_AnotherDiagnosticInProgress, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 SetRunButtonEnabled(true);
                 return;
             }
@@ -209,7 +209,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (Test.DTAInstrument.SelectedInstrument is M4100Instrument == false)
             {
                 UpdateStatusLine(SR.TestProgress_NoInstrumentConnected);
-                MessageBox.Show(SR.TestProgress_NoInstrumentConnected, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(SR.TestProgress_NoInstrumentConnected, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 SetRunButtonEnabled(true);
                 return;
             }

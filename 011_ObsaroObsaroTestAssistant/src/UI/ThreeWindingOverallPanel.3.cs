@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Syncfusion.Windows.Forms.Grid;
 using System.Windows.Forms;
 
-using Obsaro.Dta.Utility;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Obsaro.SFRA6DataModel.kb;

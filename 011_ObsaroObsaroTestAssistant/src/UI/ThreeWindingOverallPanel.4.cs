@@ -4,15 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.OuterApp;
 using Obsaro.ObsaroTestAssistant.Properties;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.Reporting.Services;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 
-using Edit3WGridSetup;
-using SFRACommon;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

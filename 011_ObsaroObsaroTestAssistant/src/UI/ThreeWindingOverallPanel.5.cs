@@ -1,14 +1,8 @@
 using System.Windows.Forms;
 using Obsaro.UI.Grid;
 using Obsaro.SFRA6DataModel;
-using Obsaro.Instrument;
-using Obsaro.Dta.UI;
-using Obsaro.SFRA6.Instrument;
 using log4net;
 using Obsaro.SFRA6DataModel.kb;
-using Obsaro.Dta.Services;
-using Obsaro.Dta.Services.Events;
-using Obsaro.SFRA6DataModel.Sweep;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

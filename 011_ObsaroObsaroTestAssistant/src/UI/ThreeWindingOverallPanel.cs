@@ -2,23 +2,14 @@
 
 using System.Windows.Forms;
 
-using Obsaro.ReportingServices;
 using Obsaro.UI.Grid;
 using Obsaro.DtaCommon;
-using Obsaro.ObsaroTestAssistant.Central;
-using Obsaro.ObsaroTestAssistant.Settings;
-using Obsaro.ObsaroTestAssistant.ATLO;
 using Obsaro.ObsaroTestAssistant.UI;
 
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.kb;
-using Obsaro.SFRA.Data.kb;
 using Solvonex.Instrumentation;
 
-using Obsaro.ObsaroTestAssistant.Reporting.DataSet;
-using Obsaro.ObsaroTestAssistant.UI.Dialogs;
-using Obsaro.ObsaroTestAssistant.ATLO.Database;
-using Obsaro.TestHarnessData;
 #endregion
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -7,13 +7,10 @@ using System.Text;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
 using BelreLio;
-using Obsaro.ObsaroTestAssistant.fDiags;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Obsaro.ObsaroTestAssistant.Reports;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.ObsaroTestAssistant.util;
-using Obsaro.Shader;
 using Obsaro.UI.Grid;
 using Obsaro.Util;
 using Syncfusion.Windows.Forms.Grid;
@@ -242,7 +239,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (vflrSetupGrid.SelectedRows.Count == 0)
 			{
 				MessageBox.Show(Form.ActiveForm, SR.F2Dialog_GimmeData, 
-					Shared.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
 
@@ -343,7 +340,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// to the matching nameplate tab instead.
 						if (m_eNumPhases == ENumPhases.eNone)
 						{
-							MessageBox.Show(SR.TestPlanLReact_MissingConfigOrNumPhases, Shared.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+							MessageBox.Show(SR.TestPlanLReact_MissingConfigOrNumPhases, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
 							DtaDispatcher.MainForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Nameplate, selected_tab, true);
 							return;

@@ -10,7 +10,6 @@ using System.Xml.Serialization;
 using Obsaro.Plotting.Model;
 using Obsaro.SFRA6DataModel;
 using Obsaro.Plotting.UI.Legend;
-using Obsaro.Plotting.PlotUtil;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.Infrastructure;
 using Obsaro.Interfaces;

@@ -209,7 +209,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (VFPFSetupGrid.SelectedRows.Count == 0)
             {
                 MessageBox.Show(Form.ActiveForm, LocalizedStrings.SR.F2Dialog_GimmeData,
-                                Shared.LocalizedStrings.SR.Information,
+                                CysaRo.LocalizedStrings.SR.Information,
                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -740,7 +740,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void PopulateMeasurementAtLineFrequency(int ix60HzRow, int ixLastCol, FdsTest oVFPFTest, ELineFrequency eLineFrequency)
         {
             string label = string.Format(LocalizedStrings.SR.TestDFR_InterpolatedPFLabel,
-                Shared.CysaRo.Localizer.EnumString(typeof(ELineFrequency), eLineFrequency));
+                CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), eLineFrequency));
 
             double pf = GetInterpolatedPFAtLineFrequency(oVFPFTest, eLineFrequency);
 
@@ -1074,7 +1074,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         
         private void ShowMessage(string sMsg)
         {
-            MessageBox.Show(sMsg, Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(sMsg, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         
         /// <summary>

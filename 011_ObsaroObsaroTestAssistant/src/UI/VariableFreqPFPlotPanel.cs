@@ -409,7 +409,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // add in the serial number and app code
                 EApparatus eAppType = oModel.ApparatusType;
-                string sAppCode = CysaRo.Localizer.EnumString(typeof(EApparatus), eAppType, "AppCode");
+                string sAppCode = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), eAppType, "AppCode");
                 // For example, serial "SN1" gives "SN1" followed by the apparatus code in
                 // parentheses.
                 sText = string.Format("{0} ({1})", oSessionNameplate.SerialNumber, sAppCode);

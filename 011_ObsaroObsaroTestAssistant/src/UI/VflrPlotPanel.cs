@@ -466,7 +466,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (!string.IsNullOrEmpty(oNameplate.SerialNumber))
             {
                 EApparatus eApparatusType = oModel.ApparatusType;
-                string sAppType = CysaRo.Localizer.EnumString(typeof(EApparatus), eApparatusType, "AppCode");
+                string sAppType = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), eApparatusType, "AppCode");
                 sApparatus = string.Format("{0} ({1})", oNameplate.SerialNumber, sAppType);
             }
 

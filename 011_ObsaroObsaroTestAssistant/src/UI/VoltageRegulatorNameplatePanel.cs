@@ -18,7 +18,6 @@ using Obsaro.SFRA6DataModel.util;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 
 using Obsaro.UI.Grid;
-using Obsaro.UI.Drawing;
 
 
 namespace Obsaro.ObsaroTestAssistant.UI

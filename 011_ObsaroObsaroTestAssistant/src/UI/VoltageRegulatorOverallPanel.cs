@@ -11,18 +11,12 @@ using CysaRo;
 using CysaRo.LocalizedStrings;
 using Obsaro.DtaCommon;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
+using SR = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR;
 using Obsaro.UI.Grid;
 using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.Test;
-using Obsaro.ObsaroTestAssistant.Reporting.TestData;
-using Obsaro.ObsaroTestAssistant.UI.TestResult;
-using Obsaro.ObsaroTestAssistant.UI.InstrumentSetup;
-using Obsaro.ObsaroTestAssistant.UI.MainPanel;
-using Obsaro.ObsaroTestAssistant.UI.DataBrowser;
-using Obsaro.ObsaroTestAssistant.UI.GridSupport;
 using Obsaro.SFRA6DataModel.kb;
 using Obsaro.SFRA6DataModel.util;
-using Obsaro.ObsaroTestAssistant.UI.KbSupport;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -328,8 +328,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			rb_Left.Text = SR.WindingConfigWizard_LeftLabel;
 			rb_Right.Text = SR.WindingConfigWizard_RightLabel;
 
-			btn_OK.Text = Shared.LocalizedStrings.SR.BtnOK;
-			btn_Cancel.Text = Shared.LocalizedStrings.SR.BtnCancel;
+			btn_OK.Text = CysaRo.LocalizedStrings.SR.BtnOK;
+			btn_Cancel.Text = CysaRo.LocalizedStrings.SR.BtnCancel;
 
 			lblVectorOrientation.Text = SR.WindingConfigWizard_VectorOrientation;
 			lbl_SelectDesignator.Text = SR.WindingConfigWizard_SelectImage;

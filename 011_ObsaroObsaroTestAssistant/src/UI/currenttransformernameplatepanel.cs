@@ -452,7 +452,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if (i != ixTerminal && oNameplate.CurrentRatiosTerminal.GetCRTerminal(i).Trim().Equals(sTerminalWithLeadingAndTrailingSpacesRemoved))
 				{
 					// notify user that duplicate is invalid and reset to the old value
-					MessageBox.Show(TopLevelControl, string.Format("Terminal {0} has already been defined.", sTerminalWithLeadingAndTrailingSpacesRemoved), Shared.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(TopLevelControl, string.Format("Terminal {0} has already been defined.", sTerminalWithLeadingAndTrailingSpacesRemoved), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					// The old value is written back here, and a message is shown, before the
 					// caller learns of the duplicate.
 					oNameplate.CurrentRatiosTerminal.SetCRTerminal(ixTerminal, sOldValue);

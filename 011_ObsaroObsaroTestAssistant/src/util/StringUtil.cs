@@ -62,7 +62,7 @@ namespace Obsaro.ObsaroTestAssistant.util
             {
                 // A failed value shows an error dialog as a side effect, so this method is not
                 // silent.
-                MessageBox.Show( String.Format( SR.RMOverallTest_NotANumber,sValue), Shared.LocalizedStrings.SR.Error,MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show( String.Format( SR.RMOverallTest_NotANumber,sValue), CysaRo.LocalizedStrings.SR.Error,MessageBoxButtons.OK, MessageBoxIcon.Error);
                 bRetVal = false;
             }
             return bRetVal;

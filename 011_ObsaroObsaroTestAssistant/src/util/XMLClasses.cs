@@ -139,4 +139,84 @@ namespace Obsaro.ObsaroTestAssistant.util
 
 		#endregion
 	}
+
+	/// <summary>
+	/// Used to serialize a CompanyTable to XML (company.xml): the company picklist of the
+	/// nameplates, one COMPANY element a name under the TABLE root.
+	/// </summary>
+	[XmlRoot( "TABLE" )]
+	public class CompanyTable
+	{
+		[XmlElement("COMPANY")]
+		public StringCollection Companies
+		{
+			get { return m_cCompanyInfo; }
+			set { m_cCompanyInfo = value; }
+		}
+
+		private StringCollection m_cCompanyInfo= new StringCollection();
+
+		public static XMLModelSerializer<CompanyTable> Serializer
+			= new XMLModelSerializer<CompanyTable>();
+
+		public void AddCompany( string sCompany )
+		{
+			m_cCompanyInfo.Add( sCompany );
+			ArrayList.Adapter( m_cCompanyInfo ).Sort();
+		}
+	}
+
+
+	/// <summary>
+	/// The default bushing designations (BushingDesignations.XML): one DESIGNATION element a name
+	/// under the TABLE root.
+	/// </summary>
+	[XmlRoot( "TABLE" )]
+	public class BushingDesignations
+	{
+		[XmlElement( "DESIGNATION" )]
+		public List<string> Designations
+		{
+			get { return m_cDesignations; }
+			set { m_cDesignations = value; }
+		}
+
+		private List<string> m_cDesignations = new List<string>( );
+
+		public static BushingDesignations Deserialize( string sFilePath )
+		{
+			XmlSerializer x = new XmlSerializer( typeof( BushingDesignations ) );
+			using ( FileStream f = new FileStream( sFilePath, FileMode.Open, FileAccess.Read ) )
+			{
+				return (BushingDesignations)x.Deserialize( f );
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// The breakers' interrupting ratings (MVAKA.XML): one RATING element a rating under the TABLE
+	/// root.
+	/// </summary>
+	[XmlRoot( "TABLE" )]
+	public class BreakerInterruptingRatingTable
+	{
+		[XmlElement( "RATING" )]
+		public StringCollection BreakerInterruptingRatings
+		{
+			get { return m_cRatings; }
+			set { m_cRatings = value; }
+		}
+
+		private StringCollection m_cRatings = new StringCollection( );
+
+		public static BreakerInterruptingRatingTable Deserialize( string sFilePath )
+		{
+			XmlSerializer x = new XmlSerializer( typeof( BreakerInterruptingRatingTable ) );
+			using ( FileStream f = new FileStream( sFilePath, FileMode.Open, FileAccess.Read ) )
+			{
+				return (BreakerInterruptingRatingTable)x.Deserialize( f );
+			}
+		}
+	}
 }

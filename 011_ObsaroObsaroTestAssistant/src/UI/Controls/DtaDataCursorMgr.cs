@@ -1,4 +1,3 @@
-using Obsaro.Plotting.Interfaces;
 using Obsaro.Plotting.Model;
 using Obsaro.Plotting.UI;
 using Solvonex.Classes;
