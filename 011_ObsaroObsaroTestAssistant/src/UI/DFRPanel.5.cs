@@ -1,7 +1,6 @@
 using Obsaro.Dta.Reporting.Services;
 using Obsaro.UI.Grid;
 using Solvonex.Instrumentation;
-using Solvonex.Instrumentation.Plots;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using System.Windows.Forms;
