@@ -2,7 +2,6 @@ using Obsaro.Dta.Reporting.Services;
 using Obsaro.UI.Grid;
 using Solvonex.Instrumentation;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 using System.Windows.Forms;
 
 namespace Obsaro.ObsaroTestAssistant.UI

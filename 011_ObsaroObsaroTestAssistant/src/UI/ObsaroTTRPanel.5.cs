@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Syncfusion.Grid;
-using Syncfusion.Grid.Grouping;
 using Syncfusion.Windows.Forms.Grid;
 using Obsaro.SFRA6DataModel.kb;
 using Obsaro.UI.Grid;

@@ -11,7 +11,6 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using log4net;
-using Syncfusion.GridHelperClasses.Windows;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI
