@@ -8,6 +8,8 @@ namespace Obsaro.Plotting.Model
     public enum EPlotColorScheme
     {
         Default,
-        Custom
+        Custom,
+        Personal = Custom,
+        Black
     }
 }

@@ -8,12 +8,8 @@ using Solvonex.Instrumentation.Plotting;
 using PlotXAxis = Solvonex.Classes.PlotXAxis;
 using Obsaro.Preferences;
 using Obsaro.Plotting.Preferences;
-using ColorPalette = Obsaro.Plotting.ColorPalette;
-using Obsaro.Plotting.Utilities;
 using Obsaro.Plotting.UI;
-using Obsaro.Utilities;
 using Obsaro.Infrastructure;
-using Obsaro.Plotting.Factories;
 using Obsaro.Plotting.LocalizedStrings;
 
 namespace Obsaro.Plotting.Model
@@ -485,7 +481,7 @@ namespace Obsaro.Plotting.Model
 			return oInfo;
 		}
 
-		public double FindXValueNearestX(double dfTargetX, int iDirection)
+		public double FindXValueNearestX(double dfTargetX, int iDirection = 0)
 		{
 			double dfXValue = dfTargetX;
 			double dfMinDifference = double.MaxValue;

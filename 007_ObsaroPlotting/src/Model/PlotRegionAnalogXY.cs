@@ -1,6 +1,5 @@
 using System;
 using Solvonex.Classes;
-using Obsaro.Plotting.ClassModel;
 
 namespace Obsaro.Plotting.Model
 {

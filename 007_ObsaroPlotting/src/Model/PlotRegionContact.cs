@@ -281,7 +281,7 @@ namespace Obsaro.Plotting.Model
 			for (int ix = 0; ix < 3; ix++)
 			{
 				ScaleTickMajor oTick = oScaleDisplay.AddTickMajor(ix, true);
-				oTick.Font = Preferences.StylePreferences.PlotAxisTicksFont;
+				oTick.Font = Obsaro.Preferences.StylePreferences.PlotAxisTicksFont;
 				oTick.Text = m_asStateLabels[ix];
 			}
 		}

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Solvonex.Classes;
 using Solvonex.Instrumentation.Plotting;
+using Solvonex.Types;
 
 using Obsaro.Plotting.UI;
 

@@ -7,6 +7,10 @@ namespace Obsaro.Plotting.Model
     {
         Show,
         Empty,
-        Null
+        Null,
+        // Zeros are plotted as data, as with Show.
+        ForceDatum = Show,
+        Zero = Show,
+        YesNull = Show
     }
 }

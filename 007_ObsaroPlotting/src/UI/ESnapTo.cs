@@ -1,5 +1,4 @@
 using Obsaro.Plotting.LocalizedStrings;
-using Obsaro.Resources.LocalizedStrings;
 
 namespace Obsaro.Plotting.UI
 {

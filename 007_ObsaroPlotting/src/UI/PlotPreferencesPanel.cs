@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Obsaro.Plotting.Model;
 using CysaRo;
-using Obsaro.DSP;
 using Obsaro.Plotting;
 using Obsaro.Plotting.Preferences;
 using Obsaro.Plotting.LocalizedStrings;
 using Obsaro.Preferences;
 using Obsaro.UI.LeafPanels;
-using Obsaro.Plotting.Controllers;
 
 
 namespace Obsaro.Plotting.UI
@@ -94,7 +92,7 @@ namespace Obsaro.Plotting.UI
 				s_oDownArrowIcon.MakeTransparent(System.Drawing.Color.Magenta);
 			}
 
-			DalvaZa.Localizer.FillFromEnum(
+			CysaRo.CysaRo.Localizer.FillFromEnum(
 				this.cmbDrawYOrigin, typeof(EDrawYOrigin));
 
 			// Controls are filled from the preferences before any change handlers are attached

@@ -14,7 +14,7 @@ namespace Obsaro.Plotting.UI
     using Obsaro.Plotting.LocalizedStrings;
     using Obsaro.Plotting.UI.Legend;
     using System.Drawing.Printing;
-    using CysaRo.CysaRo;
+    using static CysaRo.CysaRo;
     using Obsaro.Preferences;
     using Obsaro.Infrastructure;
     using Obsaro.Interfaces;
@@ -1021,17 +1021,17 @@ namespace Obsaro.Plotting.UI
                     }
                 case EYAxisMenu.Manual:
                     var oYAxis = oRegionInfo.YAxis;
-                    var oDialog = new ManualAxisScaleDialog(false);
-                    oDialog.AxisMin = oYAxis.Min;
-                    oDialog.AxisMax = oYAxis.Max;
+                    var oDialog = new ManualAxesScaleDialog(false, 0, 0, oYAxis.Min, oYAxis.Max);
+                    oDialog.YMin = oYAxis.Min;
+                    oDialog.YMax = oYAxis.Max;
                     oDialog.Location = m_oRecentAxisMenuLocation;
 
                     // The dialog values are applied only on OK, and doing so switches the region
                     // to manual scale.
                     if (DialogResult.OK == oDialog.ShowDialog(plot1))
                     {
-                        oYAxis.Min = oDialog.AxisMin;
-                        oYAxis.Span = oDialog.AxisMax - oDialog.AxisMin;
+                        oYAxis.Min = oDialog.YMin;
+                        oYAxis.Span = oDialog.YMax - oDialog.YMin;
                         oRegionInfo.UseManualYScale = true;
                         oRegionInfo.ForceAutoYScale = false;
                     }

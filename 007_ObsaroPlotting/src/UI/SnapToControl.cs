@@ -150,9 +150,9 @@ namespace Obsaro.Plotting.UI
             // Read only here, so set EnableSnapToStateBoundaries before PrepareToShow for it to
             // take effect.
             if (m_bEnableSnapToStateBoundaries)
-                DalvaZa.Localizer.FillFromEnum(cmbSnapTo, typeof(ESnapTo) );
+                CysaRo.CysaRo.Localizer.FillFromEnum(cmbSnapTo, typeof(ESnapTo) );
             else
-                DalvaZa.Localizer.FillFromEnum(cmbSnapTo, typeof(ESnapTo), ESnapTo.StateBoundary);
+                CysaRo.CysaRo.Localizer.FillFromEnum(cmbSnapTo, typeof(ESnapTo), ESnapTo.StateBoundary);
             #endregion Fill Features Combo
 
             // The signal list starts out filled for ZeroCrossing, which lists analog signals.

@@ -849,7 +849,7 @@ namespace Obsaro.Plotting.UI.Legend
                     {
                         if (i == 0)
                         {
-                            grid1.SetCellValue(ixRow, UNITS_COL, CysaRo.Localizer.EnumString(typeof(EDisplayUnitsTime), PlotModel.PlotPreferences.UnitsTime, "SYMBOL"));
+                            grid1.SetCellValue(ixRow, UNITS_COL, CysaRo.CysaRo.Localizer.EnumString(typeof(EDisplayUnitsTime), PlotModel.PlotPreferences.UnitsTime, "SYMBOL"));
                         }
 
                         int ox = s_ixColFirst + i * s_icColsPer;
@@ -1128,7 +1128,7 @@ namespace Obsaro.Plotting.UI.Legend
                         string strUnitsSymbol = oAxisInfo.UnitsSymbol;
                         if (oAxisInfo.IsTimeSamples)
                         {
-                            strUnitsSymbol = CysaRo.Localizer.EnumString(typeof(EDisplayUnitsTime), PlotModel.PlotPreferences.UnitsTime, "SYMBOL");
+                            strUnitsSymbol = CysaRo.CysaRo.Localizer.EnumString(typeof(EDisplayUnitsTime), PlotModel.PlotPreferences.UnitsTime, "SYMBOL");
                         }
 
                         grid1.SetCellValue(ixRow, UNITS_COL, strUnitsSymbol);

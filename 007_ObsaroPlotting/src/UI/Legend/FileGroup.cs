@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Obsaro.Plotting.Model;
-using BelreLio.Collections;
 
 namespace Obsaro.Plotting.UI.Legend
 {

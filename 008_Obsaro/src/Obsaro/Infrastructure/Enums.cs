@@ -97,7 +97,8 @@ namespace Obsaro.Infrastructure
     {
         Milliseconds = 0,
         Cycles = 1,
-        Seconds = 2
+        Seconds = 2,
+        Samples = 3
     }
 
     public enum EDisplayUnitsVoltage : int

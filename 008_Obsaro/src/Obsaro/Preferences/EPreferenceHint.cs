@@ -8,6 +8,7 @@ namespace Obsaro.Preferences
         Units,
         General,
         Plot,
-        AdvancedStyling
+        AdvancedStyling,
+        PreferenceChanged
     }
 }

@@ -19,6 +19,7 @@ namespace Obsaro.Preferences
         NominalVoltage = 11,
         NominalVoltageOrientation = 12,
         NominalCurrent = 13,
-        ComplianceInit = 14
+        ComplianceInit = 14,
+        TimeDisplayUnits = TimeUnits
     }
 }

@@ -87,7 +87,10 @@ namespace Obsaro.UI.Grid
         Checkbox = 33,
         Spin = 34,
         DecimalSpin = 35,
-        NumericEntry = 36
+        NumericEntry = 36,
+        SquareCell = 37,
+        Button = 38,
+        ColorSwatch = 39
     }
 
     /// <summary>
@@ -97,7 +100,9 @@ namespace Obsaro.UI.Grid
     {
         Disabled = 0,
         Single = 1,
-        Multiple = 2
+        Multiple = 2,
+        None = Disabled,
+        SingleRow = Single
     }
 
 }
