@@ -100,9 +100,7 @@ namespace Obsaro.UI.Grid
     {
         Disabled = 0,
         Single = 1,
-        Multiple = 2,
-        None = Disabled,
-        SingleRow = Single
+        Multiple = 2
     }
 
 }
