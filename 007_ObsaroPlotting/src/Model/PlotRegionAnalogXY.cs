@@ -183,10 +183,10 @@ namespace Obsaro.Plotting.Model
 		{
 			int i = 0;
 			for (; i < adfXValues.Length; i++)
-				if (dfTarget <= adfXValues[i])
+				if (dfTarget < adfXValues[i])
 					break;
-			// Returns Length when every value is below the target.
-			return i;		//return the one at the target
+			// Returns Length when no value is above the target.
+			return i;		//return the first one after the target
 		}		
 		private int FindLastXIndexBeforeXValueDescending(double[] adfXValues, double dfTarget)
 		{
