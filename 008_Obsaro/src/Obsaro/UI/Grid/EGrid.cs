@@ -87,7 +87,10 @@ namespace Obsaro.UI.Grid
         Checkbox = 33,
         Spin = 34,
         DecimalSpin = 35,
-        NumericEntry = 36
+        NumericEntry = 36,
+        SquareCell = 37,
+        Button = 38,
+        ColorSwatch = 39
     }
 
     /// <summary>

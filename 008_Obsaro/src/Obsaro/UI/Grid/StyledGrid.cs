@@ -1655,6 +1655,12 @@ namespace Obsaro.UI.Grid
           return "Spin";
         case EGridBaseStyle.DecimalSpin:
           return "DecimalSpin";
+        case EGridBaseStyle.SquareCell:
+          return "SquareCell";
+        case EGridBaseStyle.Button:
+          return "Button";
+        case EGridBaseStyle.ColorSwatch:
+          return "ColorSwatch";
         default:
           return (string) null;
       }
@@ -2032,6 +2038,22 @@ namespace Obsaro.UI.Grid
         gridBaseStyle38.StyleInfo.CellType = DecimalUpDownCellModel.CELL_TYPE;
         gridBaseStyle38.StyleInfo.CellValueType = typeof (float);
         this.BaseStylesMap.Add(gridBaseStyle38);
+        // Cursor readouts: plain cells with solid borders, push buttons and color swatches.
+        GridBaseStyle gridBaseStyle39 = new GridBaseStyle();
+        gridBaseStyle39.Name = "SquareCell";
+        gridBaseStyle39.StyleInfo.BaseStyle = "Standard";
+        gridBaseStyle39.StyleInfo.CellType = "Static";
+        gridBaseStyle39.StyleInfo.Borders.All = StyledGrid.s_oStdBorder;
+        this.BaseStylesMap.Add(gridBaseStyle39);
+        GridBaseStyle gridBaseStyle40 = new GridBaseStyle();
+        gridBaseStyle40.Name = "Button";
+        gridBaseStyle40.StyleInfo.BaseStyle = "Standard";
+        gridBaseStyle40.StyleInfo.CellType = "PushButton";
+        this.BaseStylesMap.Add(gridBaseStyle40);
+        GridBaseStyle gridBaseStyle41 = new GridBaseStyle();
+        gridBaseStyle41.Name = "ColorSwatch";
+        gridBaseStyle41.StyleInfo.BaseStyle = "SquareCell";
+        this.BaseStylesMap.Add(gridBaseStyle41);
         // These sizes apply to rows and columns that have no size of their own.
         this.DefaultColWidth = 120;
         this.DefaultRowHeight = 27;
