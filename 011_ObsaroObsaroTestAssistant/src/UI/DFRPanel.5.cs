@@ -1,13 +1,7 @@
 using Obsaro.Dta.Reporting.Services;
-using Obsaro.ObsaroTestAssistant.Data;
-using Obsaro.ObsaroTestAssistant.DTO;
-using Obsaro.ObsaroTestAssistant.Services;
-using CysaRo.Services.Notifications;
-using Obsaro.UI.Control.Style;
 using Obsaro.UI.Grid;
 using Solvonex.Instrumentation;
 using Syncfusion.Windows.Forms.Grid;
-using SystemLibrary;
 using System.Windows.Forms;
 
 namespace Obsaro.ObsaroTestAssistant.UI
