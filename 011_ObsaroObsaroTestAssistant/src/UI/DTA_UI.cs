@@ -573,6 +573,7 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
     /// </summary>
     public enum EConnectStatus
     {
+        Disconnected,
         Connected,
         Testing
     }
