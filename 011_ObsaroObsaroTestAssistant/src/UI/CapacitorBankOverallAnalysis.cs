@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 
-using Dta = Obsaro.ObsaroTestAssistant.DtaEngine;
 using Obsaro.UI.Grid;
 using Syncfusion.Windows.Forms.Grid;
 

@@ -21,7 +21,6 @@ using Obsaro.Dta.Reporting.Services;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
-	using Dta = global::Dta;
 
 	/// <summary>
 	/// Nameplate panel for a live-tank breaker's current transformer. Cell edits come back through

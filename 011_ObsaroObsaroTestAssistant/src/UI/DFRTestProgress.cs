@@ -32,7 +32,6 @@ using log4net;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 
-using TestPlanBase = Obsaro.SFRA6DataModel.TestPlanBase;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -9,7 +9,6 @@ using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.ObsaroTestAssistant.UI.Controls;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
-using Dta = Obsaro.ObsaroTestAssistant.UI.Controls.DtaPreferences;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;

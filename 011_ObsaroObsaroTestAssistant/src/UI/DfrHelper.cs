@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Dta = Obsaro.ObsaroTestAssistant.Application.Dta;
 
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.util;

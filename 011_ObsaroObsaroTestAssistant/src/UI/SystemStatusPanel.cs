@@ -10,7 +10,6 @@ using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Drawing;
 using System.Drawing;
 
-using Range = CysaRo.Ranges.Range;
 using Obsaro.UI.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -6,7 +6,6 @@ using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.SFRA6DataModel;
 using System.Windows.Forms;
 using Obsaro.UI.Grid;
-using DURATION_WR = Obsaro.DtaInstrument.DURATION_WR;
 using SR = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR;
 
 namespace Obsaro.ObsaroTestAssistant.UI
