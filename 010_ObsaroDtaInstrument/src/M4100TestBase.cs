@@ -1,6 +1,4 @@
 using System;
-using BelreLio.MathLib;
-using InTheHand.Net.Bluetooth.Factory;
 using log4net;
 using Obsaro.DtaCommon;
 using Exception = System.Exception;
@@ -341,8 +339,8 @@ namespace Obsaro.DtaInstrument
                     b.PowerFactor = CalculateM4100PowerFactor(oResults.m_oTestData.fWatts, oResults.m_oTestData.fAmpsMeasured1);
                     b.InputMilliAmps = oResults.m_oThermalData.fAmpInputCurrent * 1000.0f;
                     b.OutputMilliAmps = oResults.m_oThermalData.fXfmrCurrent * 1000.0f;
-                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
-                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
+                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
+                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
 
                     // Readings are marked RANGING while adjusting, so they are not taken as
                     // settled values.
@@ -884,8 +882,8 @@ namespace Obsaro.DtaInstrument
                     b.PowerFactor = CalculateM4100PowerFactor(oResults.m_oTestData.fWatts, oResults.m_oTestData.fAmpsMeasured1);
                     b.InputMilliAmps = oResults.m_oThermalData.fAmpInputCurrent * 1000.0f;
                     b.OutputMilliAmps = oResults.m_oThermalData.fXfmrCurrent * 1000.0f;
-                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
-                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == SERIES_PARALLEL.SERIES ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
+                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
+                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
 
                     if (bRanging || state == PFManTestState.VoltageAdjust)
                         b.Status = TEST_STATUS.RANGING;
@@ -1058,25 +1056,25 @@ namespace Obsaro.DtaInstrument
             EModeLatch2 m_lMode = EModeLatch2.ML2_NONE;
             switch (cd)
             {
-                case ECircuitDescription.GST_GND_RED_BLUE:
+                case ECircuitDescription.CIRC_GND_RB:
                     m_lMode = EModeLatch2.ML2_GST_GND_RED_BLUE;
                     break;
-                case ECircuitDescription.GST_GAR_RED_BLUE:
+                case ECircuitDescription.CIRC_GAR_RB:
                     m_lMode = EModeLatch2.ML2_GST_GAR_RED_BLUE;
                     break;
-                case ECircuitDescription.GST_GAR_RED:
+                case ECircuitDescription.CIRC_GAR_R:
                     m_lMode = EModeLatch2.ML2_GST_GAR_RED;
                     break;
-                case ECircuitDescription.GST_GAR_BLUE:
+                case ECircuitDescription.CIRC_GAR_B:
                     m_lMode = EModeLatch2.ML2_GST_GAR_BLUE;
                     break;
-                case ECircuitDescription.UST_RED_BLUE:
+                case ECircuitDescription.CIRC_UST_RB:
                     m_lMode = EModeLatch2.ML2_UST_RED_BLUE;
                     break;
-                case ECircuitDescription.UST_RED:
+                case ECircuitDescription.CIRC_UST_R:
                     m_lMode = EModeLatch2.ML2_UST_RED;
                     break;
-                case ECircuitDescription.UST_BLUE:
+                case ECircuitDescription.CIRC_UST_B:
                     m_lMode = EModeLatch2.ML2_UST_BLUE;
                     break;
                 // Unmapped circuit descriptions stop the test here, before any command is sent.
@@ -1144,8 +1142,8 @@ namespace Obsaro.DtaInstrument
             oTestResults.PowerFactor = oTestData.fPowerFactor;
             oTestResults.InputMilliAmps = 1000.0f * oThermalData.fAmpInputCurrent;
             oTestResults.OutputMilliAmps = 1000.0f * oThermalData.fXfmrCurrent;
-            oTestResults.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == SERIES_PARALLEL.SERIES ? (double)oTestData.fSeriesCap : oTestData.fParallelCap;
-            oTestResults.Inductance = m_oInstrument.ConfigParams.InductanceModel == SERIES_PARALLEL.SERIES ? (double)oTestData.fSeriesInd : oTestData.fParallelInd;
+            oTestResults.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oTestData.fSeriesCap : oTestData.fParallelCap;
+            oTestResults.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oTestData.fSeriesInd : oTestData.fParallelInd;
         }
 
         /// <summary>
@@ -1223,6 +1221,19 @@ namespace Obsaro.DtaInstrument
         }
 
         /// <summary>
+        /// Tells the form that the test of the given row starts.
+        /// </summary>
+        protected void ReportTestStarting(int iTestParameterIdx)
+        {
+            c = new TapChangerTestResults();
+            c.Status = TEST_STATUS.WARN;
+            c.Message = EM4kMsg.TestStarting;
+            c.TestParameterIdx = iTestParameterIdx;
+            m_oMsgSeq.Message = c;
+            m_oRunner.ReportProgress(0, m_oMsgSeq);
+        }
+
+        /// <summary>
         /// Stp test.
         /// </summary>
         protected void StopTest()
@@ -1290,9 +1301,9 @@ namespace Obsaro.DtaInstrument
                 return;
             }
 
-            // Only circuit descriptions ordered at or before GST_GAR_BLUE get the adjustment. This
+            // Only circuit descriptions ordered at or before CIRC_GAR_B get the adjustment. This
             // depends on the enum order of ECircuitDescription.
-            if (eCircDesc > ECircuitDescription.GST_GAR_BLUE)
+            if (eCircDesc > ECircuitDescription.CIRC_GAR_B)
             {
                 return;
             }
@@ -1427,10 +1438,10 @@ namespace Obsaro.DtaInstrument
             oTestResults.kVoltsMeasured1 = CalcResult(oTestData[0].fkVoltageMeasured1, oTestData[1].fkVoltageMeasured1);
             oTestResults.kVoltsForMeters = CalcResult(oTestData[0].fkVoltageForMeters, oTestData[1].fkVoltageForMeters);
             oTestResults.PowerFactor = CalcResult(oTestData[0].fPowerFactor, oTestData[1].fPowerFactor);
-            oTestResults.Capacitance = oConfig.CapacitanceModel == SERIES_PARALLEL.SERIES
+            oTestResults.Capacitance = oConfig.CapacitanceModel == ECalculation.SERIES_MODEL
                 ? CalcResult(oTestData[0].fSeriesCap, oTestData[1].fSeriesCap)
                 : CalcResult(oTestData[0].fParallelCap, oTestData[1].fParallelCap);
-            oTestResults.Inductance = oConfig.InductanceModel == SERIES_PARALLEL.SERIES
+            oTestResults.Inductance = oConfig.InductanceModel == ECalculation.SERIES_MODEL
                 ? CalcResult(oTestData[0].fSeriesInd, oTestData[1].fSeriesInd)
                 : CalcResult(oTestData[0].fParallelInd, oTestData[1].fParallelInd);
 

@@ -100,16 +100,16 @@ namespace Obsaro.DtaInstrument
 
 				    // Power factor, watts, capacitance and inductance are shown only while data is
 				    // valid. Otherwise they show 0 rather than partial values.
-				    if (m_oTestData.eDataState ==  DATA_STATE.DataValid)
+				    if (m_oTestData.eDataState ==  DATA_STATE.Valid)
 				    {
 					    m_oIntermediateResults.PowerFactor = m_oTestData.fPowerFactor;
 					    m_oIntermediateResults.Watts = m_oTestData.fWatts;
-					    if (m_oInstrument.ConfigParams.CapacitanceModel == ESeriesOrParallelModel.SERIES)
+					    if (m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
 						    m_oIntermediateResults.Capacitance = m_oTestData.fSeriesCap;
 					    else
 						    m_oIntermediateResults.Capacitance = m_oTestData.fParallelCap;
 
-					    if (m_oInstrument.ConfigParams.InductanceModel == ESeriesOrParallelModel.SERIES)			
+					    if (m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL)			
 						    m_oIntermediateResults.Inductance = m_oTestData.fSeriesInd;
 					    else
 						    m_oIntermediateResults.Inductance = m_oTestData.fParallelInd;
@@ -203,7 +203,7 @@ namespace Obsaro.DtaInstrument
 		    oLocalTestResults.RequestedFrequency = oTestParams.Frequency;
 		    oLocalTestResults.InitializingInstrument = oTestParams.InitializingInstrument;
 		    oLocalTestResults.Resistance = m_oTestData.fSeriesRes;
-		    if(m_oInstrument.ConfigParams.CapacitanceModel == ESeriesOrParallelModel.SERIES)
+		    if(m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL)
 			    oLocalTestResults.Capacitance = m_oTestData.fSeriesCap;
 		    else
 			    oLocalTestResults.Capacitance = m_oTestData.fParallelCap;
