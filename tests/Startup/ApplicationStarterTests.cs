@@ -27,17 +27,17 @@ namespace SFRA.Tests.Startup
             oStarter.AddForm(oFirst);
             oStarter.AddForm(oSecond);
 
-            oFirst.Show(); oFirst.Close();
+            oFirst.Show(); oFirst.Close(); Application.DoEvents();
             Assert.Equal(0, oManager.Asked);          // another form is still open
 
-            oSecond.Show(); oSecond.Close();
+            oSecond.Show(); oSecond.Close(); Application.DoEvents();
             Assert.Equal(1, oManager.Asked);          // OK keeps the program running
             Assert.Null(oManager.CleanedUpAfter);
 
             var oThird = new Form();
             oManager.Answer = DialogResult.Cancel;
             oStarter.AddForm(oThird);
-            oThird.Show(); oThird.Close();
+            oThird.Show(); oThird.Close(); Application.DoEvents();
             Assert.Equal(2, oManager.Asked);
             Assert.Same(oThird, oManager.CleanedUpAfter);
             Assert.Empty(oStarter.Forms);
