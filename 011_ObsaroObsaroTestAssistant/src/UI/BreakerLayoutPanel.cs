@@ -13,7 +13,6 @@ using Syncfusion.Windows.Forms.Grid;
 
 using Obsaro.SFRA6DataModel;
 using BelreLio;
-using BelreLio.Assessment;
 using CysaRo;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.UI.Grid;

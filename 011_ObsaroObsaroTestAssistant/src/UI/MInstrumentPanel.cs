@@ -19,8 +19,6 @@ using Obsaro.UI.Shared;
 using CysaRo;
 using Obsaro.Infrastructure;
 
-using ObsaroPlot;
-using Obsaro.Plot;
 using Obsaro.ObsaroTestAssistant.Instrument;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI;
@@ -260,7 +258,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening Serial");
                                             oSerialChannel.Open();
                                         }
-                                        if (oSerialChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oSerialChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, Serial recovered");
                                         }
@@ -283,7 +281,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening Network");
                                             oNetworkChannel.Open();
                                         }
-                                        if (oNetworkChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oNetworkChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, Network recovered");
                                         }
@@ -309,7 +307,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening USB");
                                             oUsbChannel.Open();
                                         }
-                                        if (oUsbChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oUsbChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, USB recovered");
                                         }
@@ -333,7 +331,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                             s_oLog.Debug($"!!!! PingDaemon, opening Bluetooth");
                                             oBTChannel.Open();
                                         }
-                                        if (oBTChannel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                                        if (oBTChannel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, Bluetooth recovered");
                                         }
@@ -966,7 +964,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         instrument.StandarizedLineFrequency = Dta.SessionPreferences.LineFrequency;
                         if (rowIndex <= grid1.RowCount)  // if within range
                         {
-                            string frequencyLabel = Shared.CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
+                            string frequencyLabel = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
                             grid1[rowIndex, CLINEFREQUENCY].Text = frequencyLabel;
                         }
                     }
@@ -1047,7 +1045,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if ((instrument.StandarizedLineFrequency == ELineFrequency.Freq50) ||
                     (instrument.StandarizedLineFrequency == ELineFrequency.Freq60))
                 {
-                    sLineFrequency = CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
+                    sLineFrequency = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
                 }
 
                 grid1[row, CLINEFREQUENCY].Text = sLineFrequency;
@@ -1915,7 +1913,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     if (!DTAInstrument.SelectedInstrument.IsSimulated)
                     {
-                        if (DTAInstrument.SelectedInstrument.Channel.CurrentChannelState == MChannelBase.ChannelState.Open)
+                        if (DTAInstrument.SelectedInstrument.Channel.CurrentChannelState == MChannelBase.ChannelState.Opened)
                         {
                             DTAInstrument.SelectedInstrument.Channel.Close();
                         }
