@@ -24,7 +24,7 @@ namespace Obsaro.SfraInstrument
 
         private static readonly ILog log = LogManager.GetLogger(typeof(Port80Support));
 
-        public int Timeout { get; set; } = 20000;
+        private const int TIMEOUT = 20000;
 
         /// <summary>
         /// The reply of one command, with its argument when given; null when the instrument does
@@ -35,7 +35,7 @@ namespace Obsaro.SfraInstrument
             try
             {
                 HttpWebRequest oRequest = (HttpWebRequest)WebRequest.Create(Url(sAddress, sScript, sArgument));
-                oRequest.Timeout = Timeout;
+                oRequest.Timeout = TIMEOUT;
                 using (WebResponse oResponse = oRequest.GetResponse())
                 using (StreamReader oReader = new StreamReader(oResponse.GetResponseStream()))
                 {
