@@ -72,6 +72,12 @@ namespace InTheHand.Net.Sockets
             throw new InvalidOperationException("No Bluetooth radio is present on this machine.");
         }
 
+        /// <summary>No radio: no device is ever in range.</summary>
+        public BluetoothDeviceInfo[] DiscoverDevices()
+        {
+            return new BluetoothDeviceInfo[0];
+        }
+
         public NetworkStream GetStream()
         {
             throw new InvalidOperationException("The Bluetooth client is not connected.");
