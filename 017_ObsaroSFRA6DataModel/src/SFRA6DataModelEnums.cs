@@ -23,7 +23,43 @@ namespace Obsaro.SFRA6DataModel
     /// after it.
     /// </summary>
     public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2};
-    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
+    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC,
+    // names the callers of 017 use
+    AN,
+    BN,
+    CN,
+    Get,
+    H1,
+    H2,
+    H3,
+    HA,
+    HB,
+    PHASE_A_OR_THE_PHASE,
+    Phase_X1_To_X2___None_To_Neutral,
+    SinglePhaseNoPhasing,
+    SinglePhaseOperation,
+    A = PhaseA,
+    A_PHASE = PhaseA,
+    B = PhaseB,
+    B_PHASE = PhaseB,
+    C = PhaseC,
+    C_PHASE = PhaseC,
+    NONE = Undefined,
+    None = Undefined,
+    PHASE_B = PhaseB,
+    PHASE_C = PhaseC,
+    Phase1 = PhaseA,
+    Phase2 = PhaseB,
+    Phase3 = PhaseC,
+    Phase_A = PhaseA,
+    Phase_B = PhaseB,
+    Phase_C = PhaseC,
+    ePhaseA = PhaseA,
+    ePhaseB = PhaseB,
+    ePhaseC = PhaseC,
+    eUnspecified = Undefined,
+    none = Undefined
+};
     public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
     public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
     public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
@@ -49,20 +85,63 @@ namespace Obsaro.SFRA6DataModel
     public enum ELossFactorDisplay { PF, DF, Q, TD }
     public enum ELengthUnits {Undefined, Inch, FT, MI, MM, CM, MT, KM};
     public enum EPressureUnits {Undefined, PoundsPerSquareInch, PoundsPerSquareFoot, KilogramsPerSquareCentimeter, KilogramsPerSquareMeter, Atmospheres,
-                                Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other};
+                                Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other,
+                                // names the callers of 017 use
+                                PSI = PoundsPerSquareInch
+};
     public enum EFlowRateUnits { Undefined, GallonsPerMinute, LitersPerMinute, Other};
     public enum EOilVolUnits { Undefined, L, UG, IG, KG, LB, TN}
     public enum ECoreType { C3Legged, C4Legged, C5Legged, C3Single, Shell, Other, Unknown }
     public enum EM4K_CapIndUnits {Undefined, pF, uF, H, MH}
     public enum EInsulationType { Undefined, OilFilled, Epoxy, ButylR, Rubber, Compound, PolyU, Dry, Askarel, SF6, Other}
     public enum ECoolants {Undefined, Oil, OilWater, AirOpen, AirEncapsulated, Silicone, Gas, Askarel, RTemp, FR3, BioTemp, EnviroTemp200, Midel7131, NaturalEsters, SynthEsters, Other};
-    public enum EAtmosphereForTest { Undefined, Air, CO2, Hydrogen, Nitrogen, Other};
+    public enum EAtmosphereForTest { Undefined, Air, CO2, Hydrogen, Nitrogen, Other,
+    // names the callers of 017 use
+    No_Atmosphere
+};
 
     // EATS et al
     public enum ENumPhases { Undefined, Single, Three }
     public enum ENumSecondaries { Undefined, One, Two, Three }
     public enum EPhaseConfiguration { Undefined, InternallyConnected, HV_LV_Isolated, HV_Isolated, LV_Isolated, HVGrounded_LVInternallyConnected, HVInternallyConnected_LVGrounded, HV_LV_Grounded, HV_LV_InternallyConnected_TVGrounded,
-                                        HV_TV_InternallyConnected_LVGrounded, HVGrounded_LV_TV_InternallyConnected, HV_TV_Grounded_LV_InternallyConnected,HV_LVGrounded_TV_InternallyConnected, HV_LV_TV_Grounded, HV_InternallyConnected_LV_TVGrounded, Single}
+                                        HV_TV_InternallyConnected_LVGrounded, HVGrounded_LV_TV_InternallyConnected, HV_TV_Grounded_LV_InternallyConnected,HV_LVGrounded_TV_InternallyConnected, HV_LV_TV_Grounded, HV_InternallyConnected_LV_TVGrounded, Single,
+                                        // names the callers of 017 use
+                                        AUTO_TRANSFORMER_LG,
+                                        AUTO_TRANSFORMER_LL,
+                                        DeltaDelta,
+                                        DeltaReactor,
+                                        DeltaWye,
+                                        ReactorDelta,
+                                        ReactorWye,
+                                        SingleInput,
+                                        SingleInput_HighLow,
+                                        SingleInput_Twelve,
+                                        SinglePhase,
+                                        TWO_WINDING_TRANSFORMER_B_SERIES_HVLV,
+                                        TWO_WINDING_TRANSFORMER_B_SERIES_LG,
+                                        TWO_WINDING_TRANSFORMER_B_SERIES_LL,
+                                        TWO_WINDING_TRANSFORMER_LG,
+                                        TWO_WINDING_TRANSFORMER_LL,
+                                        TWO_WINDING_WYE_AUTOTRANSFORMER_COMMON,
+                                        ThreePhaseDelta_HighLow,
+                                        ThreePhaseDelta_ThreePhasWye,
+                                        ThreePhaseDelta_ThreePhaseDelta,
+                                        ThreePhaseDelta_ThreePhaseWye,
+                                        ThreePhaseWye_HighLow,
+                                        ThreePhaseWye_ThreePhaseDelta,
+                                        ThreePhaseWye_ThreePhaseWye,
+                                        UNKNOWN,
+                                        Unknown,
+                                        V_V_Y,
+                                        V_Y_V,
+                                        V_Y_Y,
+                                        WyeDelta,
+                                        WyeReactor,
+                                        Y_V_V,
+                                        Y_V_Y,
+                                        Y_Y_V,
+                                        Y_Y_Y
+}
     public enum EInsulation { Undefined, CH_CHL, CH, CHL, CHL_UST, CL_CHL, CL, CL_CLT, CLT, CLT_UST, CT_CHT, CT, CHT, CHT_UST, CH_CL_CT, H1_H2_H3_PRIME, L1_L2_L3_PRIME,
                                 CH_C1, CL_C1, CT_C1, CH_PRIME, CL_PRIME, CT_PRIME, CH_CHT,
                                 C2_CAR_POT, C1_1_B1_POT, C1_2_B2_B1, C1_3_B3_B2, C1_4_B4_B3, C1_5_B5_B4, C1_6_B6_B5, C2_SER_C1_1, CAR_BUSH, POT_BUSH,
@@ -71,10 +150,85 @@ namespace Obsaro.SFRA6DataModel
     public enum ECoreRemanenceEvent { Unknown, TypicalNoEvent, AfterResistanceTest, AfterSwitchingImpulseTest, DeliberatelyDemagnitized, SeeNotes }
 
     // Bushing
-    public enum EBushingInsulation { Undefined, C1, C2, C1_PLUS_C2, C1_INV, C1C2_MINUS_C1C2, C1_MINUS_C1_INV, OVERALL }
+    public enum EBushingInsulation { Undefined, C1, C2, C1_PLUS_C2, C1_INV, C1C2_MINUS_C1C2, C1_MINUS_C1_INV, OVERALL,
+    // names the callers of 017 use
+    ALL,
+    C1MC2,
+    C1PC2,
+    C1_GSU,
+    C3,
+    C4,
+    C5,
+    C6,
+    CChem,
+    Capacitance_Tap,
+    DiffNeutral,
+    Hot_Collar,
+    Lower,
+    Obsaro_Bushing_Tap,
+    Other,
+    Power_Factor_Tap,
+    Sum,
+    UST,
+    Upper
+}
 
     // IEC Vector
-    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11 }
+    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11,
+    // names the callers of 017 use
+    Ia0,
+    Ia1,
+    Ia2,
+    Ia3,
+    Ib0,
+    Ib1,
+    Ib2,
+    Ib3,
+    Ihm0,
+    Ihm1,
+    Ihm2,
+    Ihm3,
+    Invalid,
+    VECTOR_0_AUTOTRANSFORMER,
+    VECTOR_0_DELTA,
+    VECTOR_0_WYE,
+    VECTOR_30_AUTOTRANSFORMER,
+    VECTOR_30_DELTA,
+    VECTOR_30_WYE,
+    VECTOR_60_AUTOTRANSFORMER,
+    VECTOR_60_DELTA,
+    VECTOR_60_WYE,
+    VECTOR_90_AUTOTRANSFORMER,
+    VECTOR_90_DELTA,
+    VECTOR_90_WYE,
+    EmptyLiteral = Undefined,
+    None = Undefined,
+    NotDefined = Undefined,
+    UNDEFINED = Undefined,
+    V120 = V4,
+    V150 = V5,
+    V180 = V6,
+    V210 = V7,
+    V240 = V8,
+    V270 = V9,
+    V30 = V1,
+    V300 = V10,
+    V330 = V11,
+    V60 = V2,
+    V90 = V3,
+    v0 = V0,
+    v120 = V4,
+    v150 = V5,
+    v180 = V6,
+    v210 = V7,
+    v240 = V8,
+    v270 = V9,
+    v30 = V1,
+    v300 = V10,
+    v330 = V11,
+    v60 = V2,
+    v90 = V3
+}
     /// <summary>
     /// Members run in two blocks of 62, CW_ first and CC_ second, each with the same order; code
     /// that moves between a CW_ group and its CC_ match by offset depends on both blocks keeping
@@ -109,7 +263,10 @@ namespace Obsaro.SFRA6DataModel
     public enum EDryTypeInsulationMaterial { Undefined, Paper, Asbestos, Nomex, EpoxyMica, PolyesterMica, Other }
     public enum EDryTypeTankType { Undefined, Ventilated, NonVentilated, Sealed }
     public enum EDryTypeWindingInsulation { Undefined, OpenWound, VacuumPressureImpregnation, VacuumPressureEncapsulated, Encapsulated, CastCoil }
-    public enum EDuty { Undefined, Regular, High, Low, ShortTimeDuty, Standby, Other}
+    public enum EDuty { Undefined, Regular, High, Low, ShortTimeDuty, Standby, Other,
+    // names the callers of 017 use
+    Not_Specified = Undefined
+}
 
     // Control Cabinet
     public enum EOhmUnits { Undefined, MicroOhms, MilliOhms, Ohms, MegOhms, NanoOhms, PicoOhms, KiloOhms, GigaOhms }
@@ -127,14 +284,29 @@ namespace Obsaro.SFRA6DataModel
 
     // Bushing
     public enum EBushingStatus { Undefined, InService, Replaced}
-    public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT}
+    public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT,
+    // names the callers of 017 use
+    H = High,
+    HV = High,
+    HighVoltage = High,
+    LV = Low,
+    LowVoltage = Low,
+    TERTIARY = Tertiary,
+    TV = Tertiary,
+    TertiaryVoltage = Tertiary,
+    Unknown = Undefined,
+    X = Low
+}
 
     // Capacitor
     public enum ECapacitorStatus { Undefined, InService, Replaced}
     public enum ECapacitorType { Undefined, Ceramic, Oil, Porcelain, PCBFilled, Other}
     public enum ECapBankConfiguration { Undefined, Y_Grounded, Y_Ungrounded, Double_Y_Grounded, Double_Y_Ungrounded, TwoDouble_Y_Grounded, TwoDouble_Y_Ungrounded }
     public enum ECapBankConnectionType { Undefined, Parallel, ParallelSerial, String }
-    public enum ECapBankType { Undefined, ExternallyFused, InternallyFused, Fuseless }
+    public enum ECapBankType { Undefined, ExternallyFused, InternallyFused, Fuseless,
+    // names the callers of 017 use
+    None = Undefined
+}
 
     // Fluids
     public enum EOilLevel { Undefined, Empty, Full, Partial, NotApplicable}
@@ -178,7 +350,39 @@ namespace Obsaro.SFRA6DataModel
     public enum ELayoutPosition { Undefined, Top, Middle, Bottom }
     public enum ELineConfiguration {LineFreq_Ref10kV_60Hz, LineFreq_Ref10kV_50Hz, LineSync_Ref10kV_Reversal, LineFreq_Actual_60Hz, LineFreq_Actual_50Hz, LineSync_Actual_Reversal, LineSync_Actual, LineSync_Ref10kV,
                                     LineSync_Ref10kV_WithResonator, LineSync_Actual_WithResonator, LineSync_Ref10kV_Reversal_WithResonator, LineSync_Actual_Reversal_WithResonator,
-                                    LineFreq_Ref10kV_WithResonator_60Hz, LineFreq_Ref10kV_WithResonator_50Hz, LineFreq_Actual_WithResonator_60Hz, LineFreq_Actual_WithResonator_50Hz };
+                                    LineFreq_Ref10kV_WithResonator_60Hz, LineFreq_Ref10kV_WithResonator_50Hz, LineFreq_Actual_WithResonator_60Hz, LineFreq_Actual_WithResonator_50Hz,
+                                    // names the callers of 017 use
+                                    ActualValues,
+                                    ActualValuesNoResonator,
+                                    BackgroundNoise,
+                                    Both25Hz,
+                                    Both25Hz10kV,
+                                    Both25Hz10kVRes,
+                                    Both25HzRes,
+                                    Both60Hz,
+                                    Both60Hz10kV,
+                                    Both60Hz10kVRes,
+                                    Both60HzRes,
+                                    GSTGPlus,
+                                    GSTGPlusRes,
+                                    GSTGSTPlus,
+                                    GSTGSTPlusRes,
+                                    Grounded,
+                                    HighQ,
+                                    HighVoltageBackground,
+                                    M4100Mode,
+                                    M7ActualValues,
+                                    M7ActualValuesNoResonator,
+                                    M7Modulation,
+                                    M7ModulationNoResonator,
+                                    ModulationNoResonator,
+                                    ModulationWithResonator,
+                                    UnGrounded,
+                                    UngroundedSpecimen,
+                                    UngroundedSpecimen50,
+                                    UngroundedSpecimen50Res,
+                                    UngroundedSpecimenRes
+};
     public enum EDfrOilEntity {OilPF, OilDF};
 
     // DTA
@@ -216,7 +420,10 @@ namespace Obsaro.SFRA6DataModel
     public enum EFdsSampling { Freq_10Hz, Freq_30Hz, Freq_50Hz, Freq_100Hz, Freq_300Hz, Freq_500Hz };
 
     //Breaker
-    public enum EOutageConditions { Undefined, Closed, OpenToAtmosphere, ProtectedNoHeat, ProtectedWithHeat, Other }
+    public enum EOutageConditions { Undefined, Closed, OpenToAtmosphere, ProtectedNoHeat, ProtectedWithHeat, Other,
+    // names the callers of 017 use
+    NA = Undefined
+}
     /// <summary>
     /// The trailing comma after Single is allowed in C# and adds no member.
     /// </summary>
@@ -228,7 +435,10 @@ namespace Obsaro.SFRA6DataModel
     public enum ELVTTRLeadConfig { Undefined, Clockwise_L_N, CounterClockwise_L_N, Clockwise_L_L, CounterClockwise_L_L}
 
     //RIV
-    public enum ERIVUnits { Undefined, pC, nC, mV, uV}
+    public enum ERIVUnits { Undefined, pC, nC, mV, uV,
+    // names the callers of 017 use
+    NONE = Undefined
+}
 
     /// <summary>
     /// The numbers follow the winding number, so W2 is 2, and None is 0 as the default.

@@ -40,7 +40,15 @@ namespace Obsaro.SFRA6DataModel
         /// plot options.
         /// </summary>
         SFRA_ResultPlot,
-        SFRA_Comparison
+        SFRA_Comparison,
+        // names the callers of 017 use
+        CapBankPhaseVoltCurrent,
+        ExcitingCurrent,
+        ImpedanceCurrent,
+        LTC,
+        ResistanceCurrent,
+        SFRADifference,
+        SFRAResponse
     }
 
 }

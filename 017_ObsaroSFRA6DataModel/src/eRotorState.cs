@@ -7,6 +7,8 @@ namespace Obsaro.SFRA6DataModel
     {
         Undefined,
         In,
-        Removed
+        Removed,
+        // names the callers of 017 use
+        None = Undefined
       }
 }

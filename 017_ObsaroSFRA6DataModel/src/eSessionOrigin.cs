@@ -14,6 +14,9 @@ namespace Obsaro.SFRA6DataModel
         VANGUARD_XML,
         VANGUARD_JSON,
         IEC_XML,
-        CIGRE
+        CIGRE,
+        // names the callers of 017 use
+        LEGACY_CSV = SFRA_1_2_CSV,
+        LEGACY_SFRA = SFRA_3_5_XML
     }
 }

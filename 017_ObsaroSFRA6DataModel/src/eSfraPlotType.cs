@@ -9,6 +9,12 @@ namespace Obsaro.SFRA6DataModel
         Magnitude,
         Phase,
         Diff,
-        RatioMag
+        RatioMag,
+        // names the callers of 017 use
+        Comparison,
+        DifferenceDecibels,
+        Ratio,
+        Scatter,
+        Simple
     }
 }

@@ -7,6 +7,16 @@ namespace Obsaro.SFRA6DataModel
     {
         Undefined,
         DETC,
-        LTC
+        LTC,
+        // names the callers of 017 use
+        Secondary,
+        Tertiary,
+        eDeEnergized,
+        DETCTapChanger = DETC,
+        Detc = DETC,
+        Loltc = LTC,
+        NotSet = Undefined,
+        OLTC = LTC,
+        OLTCTapChanger = LTC
       }
 }

@@ -43,7 +43,16 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Error in instrument communication
         /// </summary>
-        InstrumentError
+        InstrumentError,
+        // names the callers of 017 use
+        Failed,
+        Initializing,
+        PerformTest,
+        SetupTest,
+        StatusText,
+        TestComplete,
+        TestFail,
+        TestWarning
       }
 
 }

@@ -38,6 +38,26 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Ignore, but include in report
         /// </summary>
-        Ignore
+        Ignore,
+        // names the callers of 017 use
+        E1_GOOD,
+        GoodFrequencyResponse,
+        Gray,
+        Invalid,
+        KT_SELECTWIPINGLOW,
+        MARKED,
+        MTMView,
+        NoExpertRun,
+        NotApplicable,
+        NotRated,
+        NotRun,
+        NotTested,
+        NotTestedYet,
+        Outdated,
+        Skip,
+        System,
+        TechnicianChoice,
+        UnsatisfactoryOverride,
+        Unspecified
       }
 }

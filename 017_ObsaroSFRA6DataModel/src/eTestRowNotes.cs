@@ -7,6 +7,8 @@ namespace Obsaro.SFRA6DataModel
     {
         InTestRowsOnly,
         InSessionNotesAndTestRows,
-        InSessionNotesOnly
+        InSessionNotesOnly,
+        // names the callers of 017 use
+        Undefined
       }
 }

@@ -7,6 +7,10 @@ namespace Obsaro.SFRA6DataModel
     {
         Undefined,
         Min,
-        Sec
+        Sec,
+        // names the callers of 017 use
+        MINUTES = Min,
+        SECONDS = Sec,
+        UNKNOWN = Undefined
       }
 }

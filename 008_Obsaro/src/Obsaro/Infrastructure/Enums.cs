@@ -140,7 +140,12 @@ namespace Obsaro.Infrastructure
         Hertz60 = 0,
         Hertz50 = 1,
         Hertz25 = 2,
-        Custom = 3 
+        Custom = 3,
+        // names the callers of 017 use
+        Default = Hertz60,
+        F50HZ = Hertz50,
+        Hz50 = Hertz50,
+        Hz60 = Hertz60
     }
 
     /// <summary>
@@ -154,7 +159,9 @@ namespace Obsaro.Infrastructure
         Pass = 1,
         Warning = 2,
         NotRun = 3,
-        Fail = 4
+        Fail = 4,
+        // names the callers of 017 use
+        PassFailUndefined = Undefined
     }
 
     /// <summary>
