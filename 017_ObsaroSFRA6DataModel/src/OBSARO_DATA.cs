@@ -43,6 +43,8 @@ namespace Obsaro.SFRA6DataModel
         // Constants
         // ***********************************
         private const int NumInvalidOLTCs = 10;
+        // A double not present in the legacy file.
+        public const double DOUBLENULL = DataModel.NO_VALUE_DOUBLE;
 
         // The following values are in the exact order that they appear
         // in the arrary created in UpdateTCStats
