@@ -68,8 +68,6 @@ namespace Obsaro.IO
         AxialShuntReactor,
         BBK,
         Breaker,
-        Breaker_LiveTankPll,
-        Breaker_SF6Dcb,
         CABLE,
         CAPACITOR,
         CBK,
@@ -128,8 +126,6 @@ namespace Obsaro.IO
         ThreeWindingSecondaryTransformer,
         ThreeWinding_2TerminalGroups,
         Transformer,
-        Transformer4Winding,
-        Transformer5Winding,
         TwoWindingDT,
         TwoWinding_1TerminalGroup,
         TwoWinding_2TerminalGroups,
@@ -183,6 +179,10 @@ namespace Obsaro.IO
         VacuumCircuitBreaker = VacuumBreaker,
         eReactor = Reactor,
         eRegulator = VoltageRegulator,
-        iDryTypeTransformer = DryTypeTransformer
+        iDryTypeTransformer = DryTypeTransformer,
+        Breaker_SF6Dcb = SF6DeadTankBreaker,
+        Breaker_LiveTankPll = LiveTankBreaker,
+        Transformer4Winding = AutotransformerWithoutTertiary,
+        Transformer5Winding = AutotransformerWithTertiary
     }
 }

@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using Obsaro.DtaCommon;
+using Obsaro.IO;
+using Obsaro.SFRA6DataModel.LocalizedStrings;
+
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// Autotransformer without tertiary winding (element "autotransformer-without-tertiary"):
+    /// one winding, so one overall row.
+    /// </summary>
+    public class AutoTransformerWithoutTertiary : Transformer
+    {
+        /// <summary>
+        /// The single overall row tests the winding to ground.
+        /// </summary>
+        public static EInsulation[] AutoTranformerWithoutTertiaryInsulationDefs =
+        {
+            EInsulation.CH
+        };
+
+        public AutoTransformerWithoutTertiary()
+            : base()
+        {
+            InitCircuits();
+        }
+
+        /// <summary>
+        /// A copy of this transformer for oModel, with its results when bIncludeResults is set.
+        /// </summary>
+        public AutoTransformerWithoutTertiary Copy(DataModel oModel, bool bIncludeResults)
+        {
+            AutoTransformerWithoutTertiary oNew = new AutoTransformerWithoutTertiary();
+            CopyTransformer(oNew, oModel, bIncludeResults);
+            return oNew;
+        }
+
+        public override void InitializeTestLists()
+        {
+            base.InitializeTestLists();
+            BuildOverallTestList();
+            BuildManualDataConnections();
+        }
+
+        /// <summary>
+        /// Replaces the overall rows with one empty row per insulation definition, LineId "1"
+        /// upwards.
+        /// </summary>
+        public void BuildOverallTestList()
+        {
+            m_cOverallTest = new List<OverallTest>();
+            for (int i = 0; i < AutoTranformerWithoutTertiaryInsulationDefs.Length; i++)
+            {
+                OverallTest oTest = new OverallTest();
+                oTest.LineId = (i + 1).ToString();
+                oTest.Insulation = AutoTranformerWithoutTertiaryInsulationDefs[i];
+                m_cOverallTest.Add(oTest);
+            }
+        }
+
+        private void InitCircuits()
+        {
+            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithoutTertiary, ETest.Overall, EHVMode.M4100);
+            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithoutTertiary, ETest.Overall, EHVMode.Single);
+            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithoutTertiary, ETest.Overall, EHVMode.Dual);
+        }
+    }
+}

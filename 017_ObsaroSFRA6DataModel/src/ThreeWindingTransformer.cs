@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+using Obsaro.DtaCommon;
+using Obsaro.IO;
+using Obsaro.SFRA6DataModel.LocalizedStrings;
+
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// Three winding power transformer (element "three-winding-transformer").
+    /// </summary>
+    public class ThreeWindingTransformer : Transformer
+    {
+        /// <summary>
+        /// Insulation of the 34 overall rows by position: the twelve high/low/tertiary rows and the all-windings row of the legacy layout (rows 1 to 13), then the added rows 14 to 34, which repeat the twelve-row block.
+        /// </summary>
+        public static EInsulation[] ThreeWindingTranformerInsulationDefs =
+        {
+            EInsulation.CH_CHL,
+            EInsulation.CH,
+            EInsulation.CHL_UST,
+            EInsulation.CHL,
+            EInsulation.CL_CLT,
+            EInsulation.CL,
+            EInsulation.CLT_UST,
+            EInsulation.CLT,
+            EInsulation.CT_CHT,
+            EInsulation.CT,
+            EInsulation.CHT_UST,
+            EInsulation.CHT,
+            EInsulation.CH_CL_CT,
+            EInsulation.CH_CHL,
+            EInsulation.CH,
+            EInsulation.CHL_UST,
+            EInsulation.CHL,
+            EInsulation.CL_CLT,
+            EInsulation.CL,
+            EInsulation.CLT_UST,
+            EInsulation.CLT,
+            EInsulation.CT_CHT,
+            EInsulation.CT,
+            EInsulation.CHT_UST,
+            EInsulation.CHT,
+            EInsulation.CH_CHL,
+            EInsulation.CH,
+            EInsulation.CHL_UST,
+            EInsulation.CHL,
+            EInsulation.CL_CLT,
+            EInsulation.CL,
+            EInsulation.CLT_UST,
+            EInsulation.CLT,
+            EInsulation.CT_CHT
+        };
+
+        public ThreeWindingTransformer()
+            : base()
+        {
+            InitCircuits();
+        }
+
+        /// <summary>
+        /// A copy of this transformer for oModel, with its results when bIncludeResults is set.
+        /// </summary>
+        public ThreeWindingTransformer Copy(DataModel oModel, bool bIncludeResults)
+        {
+            ThreeWindingTransformer oNew = new ThreeWindingTransformer();
+            CopyTransformer(oNew, oModel, bIncludeResults);
+            return oNew;
+        }
+
+        public override void InitializeTestLists()
+        {
+            base.InitializeTestLists();
+            BuildOverallTestList();
+            BuildManualDataConnections();
+        }
+
+        /// <summary>
+        /// Replaces the overall rows with one empty row per insulation definition, LineId "1"
+        /// upwards.
+        /// </summary>
+        public void BuildOverallTestList()
+        {
+            m_cOverallTest = new List<OverallTest>();
+            for (int i = 0; i < ThreeWindingTranformerInsulationDefs.Length; i++)
+            {
+                OverallTest oTest = new OverallTest();
+                oTest.LineId = (i + 1).ToString();
+                oTest.Insulation = ThreeWindingTranformerInsulationDefs[i];
+                m_cOverallTest.Add(oTest);
+            }
+        }
+
+        /// <summary>
+        /// The overall rows a report shows for this nameplate: every row that has a LineId.
+        /// </summary>
+        public List<OverallTest> ActiveOverallTestRows(Nameplate oNameplate)
+        {
+            return OverallTests.Where(oTest => !string.IsNullOrEmpty(oTest.LineId)).ToList();
+        }
+
+        /// <summary>
+        /// The leads of each overall row, keyed by LineId: rows that energize the high side
+        /// (the first half of each block of rows) have the high voltage lead on the high winding
+        /// and the measuring lead on the other; the rest are reversed.
+        /// </summary>
+        public Dictionary<string, string[]> OverallTestConnections(EHVMode eHVMode)
+        {
+            Dictionary<string, string[]> cConnections = new Dictionary<string, string[]>();
+            int iBlock = 12;
+            for (int i = 0; i < OverallTests.Count; i++)
+            {
+                string[] asLeads = new string[2];
+                if ((i % iBlock) < iBlock / 2)
+                {
+                    asLeads[0] = SR.Connection_HV1;
+                    asLeads[1] = SR.Connection_M1;
+                }
+                else
+                {
+                    asLeads[0] = SR.Connection_M1;
+                    asLeads[1] = SR.Connection_HV1;
+                }
+                cConnections[OverallTests[i].LineId] = asLeads;
+            }
+            return cConnections;
+        }
+
+        private void InitCircuits()
+        {
+            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.M4100);
+            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.Single);
+            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.Dual);
+        }
+    }
+}

@@ -1,0 +1,291 @@
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace Obsaro.SFRA6DataModel
+{
+    /// <summary>
+    /// Base of the power transformer apparatus (two and three winding, autotransformers with and
+    /// without tertiary, dry type) and of the reactor: the tests they share. The ratio, leakage
+    /// reactance and VFLR sets come once per winding pair: high-low without suffix, high-tertiary
+    /// (HT) and low-tertiary (LT); a transformer without tertiary leaves the HT and LT sets empty.
+    /// </summary>
+    public class Transformer : Apparatus
+    {
+        protected List<OverallTest> m_cOverallTest = new List<OverallTest>();
+        private ExcitingConnections m_oExcitingConnections = new ExcitingConnections();
+        private ObsaroRatioCapWindings m_oDRCapWindings = new ObsaroRatioCapWindings();
+        private ObsaroRatioCapWindings m_oDRCapWindingsHT = new ObsaroRatioCapWindings();
+        private ObsaroRatioCapWindings m_oDRCapWindingsLT = new ObsaroRatioCapWindings();
+        private ObsaroRatioConnections m_oDRConnections = new ObsaroRatioConnections();
+        private ObsaroRatioConnections m_oDRConnectionsHT = new ObsaroRatioConnections();
+        private ObsaroRatioConnections m_oDRConnectionsLT = new ObsaroRatioConnections();
+        private List<ObsaroRatioTest> m_oObsaroRatioTest = new List<ObsaroRatioTest>();
+        private List<ObsaroRatioTest> m_oObsaroRatioTestHT = new List<ObsaroRatioTest>();
+        private List<ObsaroRatioTest> m_oObsaroRatioTestLT = new List<ObsaroRatioTest>();
+        private List<LV_TTRatioTest> m_oLVTTRatioTest = new List<LV_TTRatioTest>();
+        private List<LV_TTRatioTest> m_oLVTTRatioTestHT = new List<LV_TTRatioTest>();
+        private List<LV_TTRatioTest> m_oLVTTRatioTestLT = new List<LV_TTRatioTest>();
+        private ObsaroRatioConnections m_oLVTTRatioConnections = new ObsaroRatioConnections();
+        private ObsaroRatioConnections m_oLVTTRatioConnectionsHT = new ObsaroRatioConnections();
+        private ObsaroRatioConnections m_oLVTTRatioConnectionsLT = new ObsaroRatioConnections();
+        private List<TurnsRatioTest> m_oTurnsRatioTestHT = new List<TurnsRatioTest>();
+        private List<TurnsRatioTest> m_oTurnsRatioTestLT = new List<TurnsRatioTest>();
+        private TurnsRatioConnections m_oTurnsRatioConnectionsHT = new TurnsRatioConnections();
+        private TurnsRatioConnections m_oTurnsRatioConnectionsLT = new TurnsRatioConnections();
+        private TurnsRatioNameplate m_oTurnsRatioNameplateHT = new TurnsRatioNameplate();
+        private TurnsRatioNameplate m_oTurnsRatioNameplateLT = new TurnsRatioNameplate();
+        private List<LR3PhaseEquiv> m_oLR3PhaseEquiv = new List<LR3PhaseEquiv>();
+        private List<LR3PhaseEquiv> m_oLR3PhaseEquivHT = new List<LR3PhaseEquiv>();
+        private List<LR3PhaseEquiv> m_oLR3PhaseEquivLT = new List<LR3PhaseEquiv>();
+        private List<LRPerPhase> m_oLRPerPhaseHi = new List<LRPerPhase>();
+        private List<LRPerPhase> m_oLRPerPhaseHiHT = new List<LRPerPhase>();
+        private List<LRPerPhase> m_oLRPerPhaseHiLT = new List<LRPerPhase>();
+        private List<LRPerPhase> m_oLRPerPhaseLo = new List<LRPerPhase>();
+        private List<LRPerPhase> m_oLRPerPhaseLoHT = new List<LRPerPhase>();
+        private List<LRPerPhase> m_oLRPerPhaseLoLT = new List<LRPerPhase>();
+        private List<LRSinglePhase> m_oLRSinglePhase = new List<LRSinglePhase>();
+        private List<LRSinglePhase> m_oLRSinglePhaseHT = new List<LRSinglePhase>();
+        private List<LRSinglePhase> m_oLRSinglePhaseLT = new List<LRSinglePhase>();
+        private List<VflrTest> m_oVflrTestsHT = new List<VflrTest>();
+        private List<VflrTest> m_oVflrTestsLT = new List<VflrTest>();
+        private GasSpaceTest m_oGasSpaceTest = new GasSpaceTest();
+        private TransformerLayout m_oTransformerLayout = new TransformerLayout();
+
+        public Transformer()
+            : base()
+        {
+            this.m_cBushingLists = new List<Bushing>();
+            this.m_cArresterLists = new List<Arrester>();
+            this.m_cBushingTests = new List<BushingTest>();
+            this.m_cM7BushingTests = new List<M7BushingTestGroup>();
+            this.m_cHotCollarTests = new List<HotCollarTest>();
+            this.m_cSurgeArresterTests = new List<SurgeArresterTest>();
+            this.m_cExcitingTests = new List<ExcitingTest>();
+            this.m_cTurnsRatioTests = new List<TurnsRatioTest>();
+            this.m_oTurnsRatioConnections = new TurnsRatioConnections();
+            this.m_oTurnsRatioNameplate = new TurnsRatioNameplate();
+            this.m_cVflrTest = new List<VflrTest>();
+            this.m_oManualTest = new ManualTest();
+        }
+
+        [XmlArray("overall-test-set")]
+        [XmlArrayItem("overall-test")]
+        public override List<OverallTest> OverallTests
+        {
+            get { return m_cOverallTest; }
+            set { m_cOverallTest = value; }
+        }
+
+        [XmlElement("exciting-current-connections")]
+        public ExcitingConnections ExcitingConnections { get { return m_oExcitingConnections; } set { m_oExcitingConnections = value; } }
+
+        [XmlElement("obsaro-ratio-cap-windings")]
+        public ObsaroRatioCapWindings DRCapWindings { get { return m_oDRCapWindings; } set { m_oDRCapWindings = value; } }
+
+        [XmlElement("obsaro-ratio-cap-windings-ht")]
+        public ObsaroRatioCapWindings DRCapWindingsHT { get { return m_oDRCapWindingsHT; } set { m_oDRCapWindingsHT = value; } }
+
+        [XmlElement("obsaro-ratio-cap-windings-lt")]
+        public ObsaroRatioCapWindings DRCapWindingsLT { get { return m_oDRCapWindingsLT; } set { m_oDRCapWindingsLT = value; } }
+
+        [XmlElement("obsaro-ratio-connections")]
+        public ObsaroRatioConnections DRConnections { get { return m_oDRConnections; } set { m_oDRConnections = value; } }
+
+        [XmlElement("obsaro-ratio-connections-ht")]
+        public ObsaroRatioConnections DRConnectionsHT { get { return m_oDRConnectionsHT; } set { m_oDRConnectionsHT = value; } }
+
+        [XmlElement("obsaro-ratio-connections-lt")]
+        public ObsaroRatioConnections DRConnectionsLT { get { return m_oDRConnectionsLT; } set { m_oDRConnectionsLT = value; } }
+
+        [XmlArray("obsaro-ratio-test-set")]
+        [XmlArrayItem("obsaro-ratio-test")]
+        public List<ObsaroRatioTest> ObsaroRatioTest { get { return m_oObsaroRatioTest; } set { m_oObsaroRatioTest = value; } }
+
+        [XmlArray("obsaro-ratio-test-set-ht")]
+        [XmlArrayItem("obsaro-ratio-test")]
+        public List<ObsaroRatioTest> ObsaroRatioTestHT { get { return m_oObsaroRatioTestHT; } set { m_oObsaroRatioTestHT = value; } }
+
+        [XmlArray("obsaro-ratio-test-set-lt")]
+        [XmlArrayItem("obsaro-ratio-test")]
+        public List<ObsaroRatioTest> ObsaroRatioTestLT { get { return m_oObsaroRatioTestLT; } set { m_oObsaroRatioTestLT = value; } }
+
+        [XmlArray("lvttratio-test-set")]
+        [XmlArrayItem("lvttratio-test")]
+        public List<LV_TTRatioTest> LVTTRatioTest { get { return m_oLVTTRatioTest; } set { m_oLVTTRatioTest = value; } }
+
+        [XmlArray("lvttratio-test-set-ht")]
+        [XmlArrayItem("lvttratio-test")]
+        public List<LV_TTRatioTest> LVTTRatioTestHT { get { return m_oLVTTRatioTestHT; } set { m_oLVTTRatioTestHT = value; } }
+
+        [XmlArray("lvttratio-test-set-lt")]
+        [XmlArrayItem("lvttratio-test")]
+        public List<LV_TTRatioTest> LVTTRatioTestLT { get { return m_oLVTTRatioTestLT; } set { m_oLVTTRatioTestLT = value; } }
+
+        [XmlElement("lvttratio-connections")]
+        public ObsaroRatioConnections LVTTRatioConnections { get { return m_oLVTTRatioConnections; } set { m_oLVTTRatioConnections = value; } }
+
+        [XmlElement("lvttratio-connections-ht")]
+        public ObsaroRatioConnections LVTTRatioConnectionsHT { get { return m_oLVTTRatioConnectionsHT; } set { m_oLVTTRatioConnectionsHT = value; } }
+
+        [XmlElement("lvttratio-connections-lt")]
+        public ObsaroRatioConnections LVTTRatioConnectionsLT { get { return m_oLVTTRatioConnectionsLT; } set { m_oLVTTRatioConnectionsLT = value; } }
+
+        [XmlArray("turns-ratio-test-set-ht")]
+        [XmlArrayItem("turns-ratio-test")]
+        public List<TurnsRatioTest> TurnsRatioTestHT { get { return m_oTurnsRatioTestHT; } set { m_oTurnsRatioTestHT = value; } }
+
+        [XmlArray("turns-ratio-test-set-lt")]
+        [XmlArrayItem("turns-ratio-test")]
+        public List<TurnsRatioTest> TurnsRatioTestLT { get { return m_oTurnsRatioTestLT; } set { m_oTurnsRatioTestLT = value; } }
+
+        [XmlElement("turns-ratio-connections-ht")]
+        public TurnsRatioConnections TurnsRatioConnectionsHT { get { return m_oTurnsRatioConnectionsHT; } set { m_oTurnsRatioConnectionsHT = value; } }
+
+        [XmlElement("turns-ratio-connections-lt")]
+        public TurnsRatioConnections TurnsRatioConnectionsLT { get { return m_oTurnsRatioConnectionsLT; } set { m_oTurnsRatioConnectionsLT = value; } }
+
+        [XmlElement("turns-ratio-nameplate-ht")]
+        public TurnsRatioNameplate TurnsRatioNameplateHT { get { return m_oTurnsRatioNameplateHT; } set { m_oTurnsRatioNameplateHT = value; } }
+
+        [XmlElement("turns-ratio-nameplate-lt")]
+        public TurnsRatioNameplate TurnsRatioNameplateLT { get { return m_oTurnsRatioNameplateLT; } set { m_oTurnsRatioNameplateLT = value; } }
+
+        [XmlArray("lr-3phase-equiv-test-set")]
+        [XmlArrayItem("lr-3phase-equiv-test")]
+        public List<LR3PhaseEquiv> LR3PhaseEquiv { get { return m_oLR3PhaseEquiv; } set { m_oLR3PhaseEquiv = value; } }
+
+        [XmlArray("lr-3phase-equiv-test-set-ht")]
+        [XmlArrayItem("lr-3phase-equiv-test")]
+        public List<LR3PhaseEquiv> LR3PhaseEquivHT { get { return m_oLR3PhaseEquivHT; } set { m_oLR3PhaseEquivHT = value; } }
+
+        [XmlArray("lr-3phase-equiv-test-set-lt")]
+        [XmlArrayItem("lr-3phase-equiv-test")]
+        public List<LR3PhaseEquiv> LR3PhaseEquivLT { get { return m_oLR3PhaseEquivLT; } set { m_oLR3PhaseEquivLT = value; } }
+
+        [XmlArray("lr-perphase-hi-test-set")]
+        [XmlArrayItem("lr-perphase-test")]
+        public List<LRPerPhase> LRPerPhaseHi { get { return m_oLRPerPhaseHi; } set { m_oLRPerPhaseHi = value; } }
+
+        [XmlArray("lr-perphase-hi-test-set-ht")]
+        [XmlArrayItem("lr-perphase-test")]
+        public List<LRPerPhase> LRPerPhaseHiHT { get { return m_oLRPerPhaseHiHT; } set { m_oLRPerPhaseHiHT = value; } }
+
+        [XmlArray("lr-perphase-hi-test-set-lt")]
+        [XmlArrayItem("lr-perphase-test")]
+        public List<LRPerPhase> LRPerPhaseHiLT { get { return m_oLRPerPhaseHiLT; } set { m_oLRPerPhaseHiLT = value; } }
+
+        [XmlArray("lr-perphase-lo-test-set")]
+        [XmlArrayItem("lr-perphase-test")]
+        public List<LRPerPhase> LRPerPhaseLo { get { return m_oLRPerPhaseLo; } set { m_oLRPerPhaseLo = value; } }
+
+        [XmlArray("lr-perphase-lo-test-set-ht")]
+        [XmlArrayItem("lr-perphase-test")]
+        public List<LRPerPhase> LRPerPhaseLoHT { get { return m_oLRPerPhaseLoHT; } set { m_oLRPerPhaseLoHT = value; } }
+
+        [XmlArray("lr-perphase-lo-test-set-lt")]
+        [XmlArrayItem("lr-perphase-test")]
+        public List<LRPerPhase> LRPerPhaseLoLT { get { return m_oLRPerPhaseLoLT; } set { m_oLRPerPhaseLoLT = value; } }
+
+        [XmlArray("lr-singlephase-test-set")]
+        [XmlArrayItem("lr-singlephase-test")]
+        public List<LRSinglePhase> LRSinglePhase { get { return m_oLRSinglePhase; } set { m_oLRSinglePhase = value; } }
+
+        [XmlArray("lr-singlephase-test-set-ht")]
+        [XmlArrayItem("lr-singlephase-test")]
+        public List<LRSinglePhase> LRSinglePhaseHT { get { return m_oLRSinglePhaseHT; } set { m_oLRSinglePhaseHT = value; } }
+
+        [XmlArray("lr-singlephase-test-set-lt")]
+        [XmlArrayItem("lr-singlephase-test")]
+        public List<LRSinglePhase> LRSinglePhaseLT { get { return m_oLRSinglePhaseLT; } set { m_oLRSinglePhaseLT = value; } }
+
+        [XmlArray("vflr-test-set-ht")]
+        [XmlArrayItem("vflr-test")]
+        public List<VflrTest> VflrTestsHT { get { return m_oVflrTestsHT; } set { m_oVflrTestsHT = value; } }
+
+        [XmlArray("vflr-test-set-lt")]
+        [XmlArrayItem("vflr-test")]
+        public List<VflrTest> VflrTestsLT { get { return m_oVflrTestsLT; } set { m_oVflrTestsLT = value; } }
+
+        [XmlElement("gas-space")]
+        public GasSpaceTest GasSpaceTest { get { return m_oGasSpaceTest; } set { m_oGasSpaceTest = value; } }
+
+        [XmlElement("transformer-layout")]
+        public TransformerLayout TransformerLayout { get { return m_oTransformerLayout; } set { m_oTransformerLayout = value; } }
+
+        /// <summary>
+        /// Builds the manual test connections, source and core to earth, the same as the voltage
+        /// regulator; the list is stored on the manual test and returned.
+        /// </summary>
+        public List<ManualConnection> BuildManualDataConnections()
+        {
+            List<ManualConnection> cConnections = new List<ManualConnection>();
+            ManualConnection oConnection = new ManualConnection();
+            oConnection.Fields.Connection = EInsResConnection.SrcToEarth;
+            cConnections.Add(oConnection);
+            oConnection = new ManualConnection();
+            oConnection.Fields.Connection = EInsResConnection.CoreToEarth;
+            cConnections.Add(oConnection);
+            m_oManualTest.ManualConnection = cConnections;
+            return cConnections;
+        }
+
+        /// <summary>
+        /// Copies the shared apparatus data and every test set of this class into oNew; a
+        /// subclass Copy then copies what it adds.
+        /// </summary>
+        public void CopyTransformer(Transformer oNew, DataModel oModel, bool bIncludeResults)
+        {
+            CopyApparatus(oNew, oModel, bIncludeResults);
+
+            oNew.OverallTests = DataModel.CopyApparatusList<OverallTest>(this.OverallTests, oModel, bIncludeResults);
+            oNew.Bushings = DataModel.CopyApparatusList<Bushing>(this.Bushings, oModel, bIncludeResults);
+            oNew.Arresters = DataModel.CopyApparatusList<Arrester>(this.Arresters, oModel, bIncludeResults);
+            oNew.BushingTests = DataModel.CopyApparatusList<BushingTest>(this.BushingTests, oModel, bIncludeResults);
+            oNew.M7BushingTests = DataModel.CopyApparatusList<M7BushingTestGroup>(this.M7BushingTests, oModel, bIncludeResults);
+            oNew.HotCollarTests = DataModel.CopyApparatusList<HotCollarTest>(this.HotCollarTests, oModel, bIncludeResults);
+            oNew.SurgeArresterTests = DataModel.CopyApparatusList<SurgeArresterTest>(this.SurgeArresterTests, oModel, bIncludeResults);
+            oNew.ExcitingTests = DataModel.CopyApparatusList<ExcitingTest>(this.ExcitingTests, oModel, bIncludeResults);
+            oNew.TurnsRatioTests = DataModel.CopyApparatusList<TurnsRatioTest>(this.TurnsRatioTests, oModel, bIncludeResults);
+            oNew.TurnsRatioConnections = this.TurnsRatioConnections.Copy(oModel, bIncludeResults);
+            oNew.TurnsRatioNameplate = this.TurnsRatioNameplate.Copy(oModel, bIncludeResults);
+            oNew.ExcitingConnections = this.ExcitingConnections.Copy(oModel, bIncludeResults);
+            oNew.DRCapWindings = this.DRCapWindings.Copy(oModel, bIncludeResults);
+            oNew.DRCapWindingsHT = this.DRCapWindingsHT.Copy(oModel, bIncludeResults);
+            oNew.DRCapWindingsLT = this.DRCapWindingsLT.Copy(oModel, bIncludeResults);
+            oNew.DRConnections = this.DRConnections.Copy(oModel, bIncludeResults);
+            oNew.DRConnectionsHT = this.DRConnectionsHT.Copy(oModel, bIncludeResults);
+            oNew.DRConnectionsLT = this.DRConnectionsLT.Copy(oModel, bIncludeResults);
+            oNew.ObsaroRatioTest = DataModel.CopyApparatusList<ObsaroRatioTest>(this.ObsaroRatioTest, oModel, bIncludeResults);
+            oNew.ObsaroRatioTestHT = DataModel.CopyApparatusList<ObsaroRatioTest>(this.ObsaroRatioTestHT, oModel, bIncludeResults);
+            oNew.ObsaroRatioTestLT = DataModel.CopyApparatusList<ObsaroRatioTest>(this.ObsaroRatioTestLT, oModel, bIncludeResults);
+            oNew.LVTTRatioTest = DataModel.CopyApparatusList<LV_TTRatioTest>(this.LVTTRatioTest, oModel, bIncludeResults);
+            oNew.LVTTRatioTestHT = DataModel.CopyApparatusList<LV_TTRatioTest>(this.LVTTRatioTestHT, oModel, bIncludeResults);
+            oNew.LVTTRatioTestLT = DataModel.CopyApparatusList<LV_TTRatioTest>(this.LVTTRatioTestLT, oModel, bIncludeResults);
+            oNew.LVTTRatioConnections = this.LVTTRatioConnections.Copy(oModel, bIncludeResults);
+            oNew.LVTTRatioConnectionsHT = this.LVTTRatioConnectionsHT.Copy(oModel, bIncludeResults);
+            oNew.LVTTRatioConnectionsLT = this.LVTTRatioConnectionsLT.Copy(oModel, bIncludeResults);
+            oNew.TurnsRatioTestHT = DataModel.CopyApparatusList<TurnsRatioTest>(this.TurnsRatioTestHT, oModel, bIncludeResults);
+            oNew.TurnsRatioTestLT = DataModel.CopyApparatusList<TurnsRatioTest>(this.TurnsRatioTestLT, oModel, bIncludeResults);
+            oNew.TurnsRatioConnectionsHT = this.TurnsRatioConnectionsHT.Copy(oModel, bIncludeResults);
+            oNew.TurnsRatioConnectionsLT = this.TurnsRatioConnectionsLT.Copy(oModel, bIncludeResults);
+            oNew.TurnsRatioNameplateHT = this.TurnsRatioNameplateHT.Copy(oModel, bIncludeResults);
+            oNew.TurnsRatioNameplateLT = this.TurnsRatioNameplateLT.Copy(oModel, bIncludeResults);
+            oNew.LR3PhaseEquiv = DataModel.CopyApparatusList<LR3PhaseEquiv>(this.LR3PhaseEquiv, oModel, bIncludeResults);
+            oNew.LR3PhaseEquivHT = DataModel.CopyApparatusList<LR3PhaseEquiv>(this.LR3PhaseEquivHT, oModel, bIncludeResults);
+            oNew.LR3PhaseEquivLT = DataModel.CopyApparatusList<LR3PhaseEquiv>(this.LR3PhaseEquivLT, oModel, bIncludeResults);
+            oNew.LRPerPhaseHi = DataModel.CopyApparatusList<LRPerPhase>(this.LRPerPhaseHi, oModel, bIncludeResults);
+            oNew.LRPerPhaseHiHT = DataModel.CopyApparatusList<LRPerPhase>(this.LRPerPhaseHiHT, oModel, bIncludeResults);
+            oNew.LRPerPhaseHiLT = DataModel.CopyApparatusList<LRPerPhase>(this.LRPerPhaseHiLT, oModel, bIncludeResults);
+            oNew.LRPerPhaseLo = DataModel.CopyApparatusList<LRPerPhase>(this.LRPerPhaseLo, oModel, bIncludeResults);
+            oNew.LRPerPhaseLoHT = DataModel.CopyApparatusList<LRPerPhase>(this.LRPerPhaseLoHT, oModel, bIncludeResults);
+            oNew.LRPerPhaseLoLT = DataModel.CopyApparatusList<LRPerPhase>(this.LRPerPhaseLoLT, oModel, bIncludeResults);
+            oNew.LRSinglePhase = DataModel.CopyApparatusList<LRSinglePhase>(this.LRSinglePhase, oModel, bIncludeResults);
+            oNew.LRSinglePhaseHT = DataModel.CopyApparatusList<LRSinglePhase>(this.LRSinglePhaseHT, oModel, bIncludeResults);
+            oNew.LRSinglePhaseLT = DataModel.CopyApparatusList<LRSinglePhase>(this.LRSinglePhaseLT, oModel, bIncludeResults);
+            oNew.VflrTestsHT = DataModel.CopyApparatusList<VflrTest>(this.VflrTestsHT, oModel, bIncludeResults);
+            oNew.VflrTestsLT = DataModel.CopyApparatusList<VflrTest>(this.VflrTestsLT, oModel, bIncludeResults);
+            oNew.GasSpaceTest = this.GasSpaceTest.Copy(oModel, bIncludeResults);
+            oNew.TransformerLayout = this.TransformerLayout.Copy(oModel, bIncludeResults);
+        }
+    }
+}
