@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 using Obsaro.DtaCommon;
 using Obsaro.IO;
-using Obsaro.SFRA6DataModel.LocalizedStrings.SR;
+using static Obsaro.SFRA6DataModel.LocalizedStrings.SR;
 
 namespace Obsaro.SFRA6DataModel
 {

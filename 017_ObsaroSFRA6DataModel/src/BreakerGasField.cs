@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml;
-using DataModelException=Obsaro.SFRA6DataModel.ModelException;
 using Obsaro.Infrastructure;
 using System.ComponentModel;
 

@@ -4,7 +4,6 @@ using System.Xml;
 using Obsaro.DtaCommon;
 using Obsaro.Infrastructure;
 using System.ComponentModel;
-using ClassExtensions;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml;
-using ClassExtensions;
 using Obsaro.DtaCommon;
 using Obsaro.Infrastructure;
-using AC=Obsaro.SFRA6DataModel.ApparatusCommon;
 
 namespace Obsaro.SFRA6DataModel
 {

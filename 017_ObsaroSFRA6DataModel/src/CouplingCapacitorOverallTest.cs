@@ -1,4 +1,3 @@
-using DtaCommon.Validators;
 using Obsaro.IO;
 using System;
 using System.Xml.Serialization;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Xml;
 
-using Obsaro.ODSystem.Shared.Common;
-using Obsaro.ODSystem.Shared.Common.XMLAttributeOverridesComposer;
 
 
 namespace Obsaro.SFRA6DataModel

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Obsaro.CoordinateSystem;
 using Obsaro.DtaCommon;
-using Obsaro.Electrical;
 using Obsaro.IO;
 using Obsaro.Units;
 using log4net;
 using log4net.Config;
-using Obsaro.Mechanical;
 
 namespace Obsaro.SFRA6DataModel
 {

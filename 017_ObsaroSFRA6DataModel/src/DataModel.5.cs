@@ -1,4 +1,3 @@
-using Obsaro.SFRA6DataModel.CustomExceptions;
 using Obsaro.SFRA6DataModel.model;
 using Obsaro.SFRA6DataModel.model.Tests;
 using System;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using log4net;
-using Obsaro.SFRA6DataModel.Helpers;
 using Obsaro.IO;
 
 

@@ -4,16 +4,12 @@ using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
 using Obsaro.IO;
-using Obsaro.ApplicationProperties;
-using ObsaroPlot;
-using Obsaro.SFRADataModel;
 using System.Collections.Generic;
 using BelreLio;
 using Obsaro.DtaCommon;
 using System.Drawing;
 using System.Collections;
 using Obsaro.Util;
-using System.Xml.Serialization.ExtendedObjects;
 using System.Collections.Specialized;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 

@@ -485,10 +485,10 @@ namespace Obsaro.SFRA6DataModel
             foreach (DtaSession oSession in oModel.DtaSession)
             {
  
-                List<Obsaro.SFRA6DataModel.model.Tests.FdsTest> cVFPFTests = oSession.Apparatus.FdsTests;
+                List<Obsaro.SFRA6DataModel.FdsTest> cVFPFTests = oSession.Apparatus.FdsTests;
                 if (cVFPFTests != null && cVFPFTests.Count > 0)
                 {
-                    foreach (Obsaro.SFRA6DataModel.model.Tests.FdsTest oVFPFTest in cVFPFTests)
+                    foreach (Obsaro.SFRA6DataModel.FdsTest oVFPFTest in cVFPFTests)
                     {
                         if (oVFPFTest.StartFrequency > 400d)
                         {

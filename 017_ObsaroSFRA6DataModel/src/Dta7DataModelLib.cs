@@ -1,9 +1,8 @@
 using System.Text;
 
-using Obsaro.SFRA6DataModel.LocalizedStrings.SR;
+using static Obsaro.SFRA6DataModel.LocalizedStrings.SR;
 using Obsaro.Util;
 using Obsaro.IO;
-using Obsaro.Bushing;
 using BelreLio;
 
 namespace Obsaro.SFRA6DataModel

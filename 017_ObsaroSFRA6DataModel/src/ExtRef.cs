@@ -5,7 +5,6 @@ using Obsaro.DtaCommon;
 using System.Xml.Serialization;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 using log4net;
-using CysaRo.Math;
 
 namespace Obsaro.SFRA6DataModel
 {

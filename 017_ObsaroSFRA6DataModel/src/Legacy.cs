@@ -1,5 +1,3 @@
-using Obsaro.Converters;
-using Obsaro.Ratings;
 using System;
 
 namespace Obsaro.SFRA6DataModel

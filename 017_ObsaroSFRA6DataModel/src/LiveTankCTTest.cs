@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml;
-using AC=Obsaro.SFRA6DataModel.ApparatusCommon;
 using Obsaro.DtaCommon;
 using Obsaro.Infrastructure;
 

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using DataModelException=Obsaro.SFRA6DataModel.ModelException;
 using Obsaro.Infrastructure;
 
 namespace Obsaro.SFRA6DataModel

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Obsaro.DTA.Common.v5;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,6 +1,4 @@
 using System.Xml.Serialization;
-using Obsaro.DTA.Common.v5;
-using Obsaro.DTA.Extended.v5;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Obsaro.DTA.Common.v5;
-using Obsaro.DTA.Extended.v5;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,4 +1,3 @@
-using DtaCommon.Validators;
 using Obsaro.DtaCommon;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel.LocalizedStrings;

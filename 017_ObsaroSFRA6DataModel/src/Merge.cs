@@ -3,29 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Obsaro.IO;
 using System.Windows.Forms;
-using Obsaro.SFRA6DataModel.AutoTransformerHelpers;
-using Obsaro.SFRA6DataModel.AutoTransformerWithTertiaryHelpers;
-using Obsaro.SFRA6DataModel.AirBlastBreakerHelpers;
-using Obsaro.SFRA6DataModel.TwoWindingTransformerHelpers;
-using Obsaro.SFRA6DataModel.RotatingMachineryHelpers;
-using Obsaro.SFRA6DataModel.RecloserHelpers;
-using Obsaro.SFRA6DataModel.CapacitorBankHelpers;
-using Obsaro.SFRA6DataModel.ThreeWindingTransformerHelpers;
-using Obsaro.SFRA6DataModel.DryTypeTransformerHelpers;
-using Obsaro.SFRA6DataModel.AirMagneticBreakerHelpers;
-using Obsaro.SFRA6DataModel.CablesAndTerminationsHelpers;
-using Obsaro.SFRA6DataModel.CouplingCapacitorHelpers;
-using Obsaro.SFRA6DataModel.CurrentTransformerHelpers;
-using Obsaro.SFRA6DataModel.LiveTankBreakerHelpers;
-using Obsaro.SFRA6DataModel.MiscellaneousHelpers;
-using Obsaro.SFRA6DataModel.OilCircuitBreakerHelpers;
-using Obsaro.SFRA6DataModel.PotentialTransformerHelpers;
-using Obsaro.SFRA6DataModel.ReactorHelpers;
-using Obsaro.SFRA6DataModel.SpareBushingHelpers;
-using Obsaro.SFRA6DataModel.SurgeArresterHelpers;
-using Obsaro.SFRA6DataModel.VacuumBreakerHelpers;
-using Obsaro.SFRA6DataModel.SF6BreakerHelpers;
-using Obsaro.SFRA6DataModel.VoltageRegulatorHelpers;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 using CysaRo;
 using Obsaro.Preferences;
@@ -929,8 +906,8 @@ namespace Obsaro.SFRA6DataModel
                     oCandidateB = MergeCandidateList[j].Model;
                     if (oCandidateA.ApparatusType != oCandidateB.ApparatusType)
                     {
-                        String sTypeA = ((BelreLio.EnumLocalizer)Shared.CysaRo.Localizer).EnumString(typeof(EApparatus), oCandidateA.ApparatusType);
-                        String sTypeB = ((BelreLio.EnumLocalizer)Shared.CysaRo.Localizer).EnumString(typeof(EApparatus), oCandidateB.ApparatusType);
+                        String sTypeA = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oCandidateA.ApparatusType);
+                        String sTypeB = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oCandidateB.ApparatusType);
 
                         cMergeAnalysis.Add(String.Format(SR.Merge_DifferentApparatusTypesCannotBeMerged, MergeCandidateList[i].FileName, sTypeA, MergeCandidateList[j].FileName, sTypeB));
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Obsaro.Hardware;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using System.Windows.Forms;

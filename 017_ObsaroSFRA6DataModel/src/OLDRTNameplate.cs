@@ -2,7 +2,6 @@ using System;
 
 using System.Xml.Serialization;
 using Obsaro.DtaCommon;
-using Obsaro.SFRA.Database.DataModels;
 
 namespace Obsaro.SFRA6DataModel
 {

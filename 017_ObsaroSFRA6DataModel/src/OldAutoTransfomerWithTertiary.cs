@@ -1,4 +1,3 @@
-using DtaCommon.SfraDomain;
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;

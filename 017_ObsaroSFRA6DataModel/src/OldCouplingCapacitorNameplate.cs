@@ -2,8 +2,6 @@ using System;
 using System.Xml;
 using System.Xml.Serialization;
 using Obsaro.DtaCommon;
-using Obsaro.Common;
-using Obsaro.Logger;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-using ObsaroDataAccess;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Obsaro.DtaCommon.Enums;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using Obsaro.DTA.BLL;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Obsaro.DtaCommon;
-using BelreLioUtility;
 
 namespace Obsaro.SFRA6DataModel {
 	/// <summary>

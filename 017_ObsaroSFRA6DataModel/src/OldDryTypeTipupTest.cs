@@ -1,4 +1,3 @@
-using Obsaro.DTA.BLL;
 using System;
 using System.Xml.Serialization;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 
-using ObsaroDataAccess;
 
 namespace Obsaro.SFRA6DataModel
 {

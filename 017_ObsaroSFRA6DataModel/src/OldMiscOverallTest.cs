@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Obsaro.DtaCommon;
-using BelreLioUtility;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 namespace Obsaro.SFRA6DataModel {
 	/// <summary>

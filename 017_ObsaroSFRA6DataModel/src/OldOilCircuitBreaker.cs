@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-using ObsaroInterProcess;
 namespace Obsaro.SFRA6DataModel
 {
     #region COilCircuit (OCB)

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Obsaro.DTA.BLL;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -5,7 +5,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-using ObsaroInterProcess;
 
 
 namespace Obsaro.SFRA6DataModel

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using ObsaroLibrary;
-using ObsaroLibrary.Sda;
-using SFRA6DataModel;
 
 namespace Obsaro.SFRA6DataModel
 {

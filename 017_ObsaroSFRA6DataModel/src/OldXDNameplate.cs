@@ -1,8 +1,6 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using Obsaro.Common;
-using Obsaro.Logger;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Obsaro.DtaCommon.Enums;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Xml;
 using Obsaro.DtaCommon;
-using DataModelException=Obsaro.SFRA6DataModel.ModelException;
 using Obsaro.Infrastructure;
 using System.ComponentModel;
 

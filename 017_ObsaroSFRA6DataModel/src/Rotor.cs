@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Obsaro.SFRA.NetCommon;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;

@@ -2,7 +2,6 @@ using Obsaro.DtaCommon;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel.model.Tests;
 using System.Xml.Serialization;
-using Obsaro.DtaCommon.Utilities;
 
 namespace Obsaro.SFRA6DataModel
 {

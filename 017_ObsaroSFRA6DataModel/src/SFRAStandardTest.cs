@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 using Obsaro.IO;
-using ObsaroPlot;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -5,12 +5,8 @@ using System.Linq;
 using System.Drawing;
 using Obsaro.Plotting.Model;
 using System.Xml.Serialization;
-using CysaRo.Math;
-using ObsaroDataAccess;
-using BelreLio.MathFunctions;
 
 using Obsaro.Interfaces;
-using ObsaroDataAccess.domain;
 
 
 

@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using Obsaro.Infrastructure;
 using Obsaro.DtaCommon;
 using Obsaro.Plotting.Preferences;
-using Obsaro.Plotting.Viewer;
 
 namespace Obsaro.SFRA6DataModel
 {

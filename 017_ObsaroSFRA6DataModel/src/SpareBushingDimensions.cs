@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Obsaro.SFRA.NetCommon;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 

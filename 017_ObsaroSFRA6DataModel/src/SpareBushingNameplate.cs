@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using log4net;
-using Obsaro.SFRA.NetCommon;
-using Obsaro.SFRA.Shared;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 

@@ -1,13 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Obsaro.DtaCommon;
-using Obsaro.Files.EquipmentData;
-using Obsaro.Files.ATT;
-using Obsaro.Files.ATTTD;
-using Obsaro.Files.EXC;
-using Obsaro.Files.EXCBD;
-using Obsaro.Files.DLTP2D;
-using Obsaro.Files.QTC;
 
 namespace Obsaro.SFRA6DataModel
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using DataModelException=Obsaro.SFRA6DataModel.ModelException;
 using Obsaro.Infrastructure;
 
 namespace Obsaro.SFRA6DataModel

@@ -1,3 +1,4 @@
+using Obsaro.IO;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 
 using Obsaro.IO;
-using Obsaro.Ratings.Domain;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.Data;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
-using Obsaro.DTA.Common.v5;
-using Obsaro.DTA.M4000SFRA.v4;
 using Obsaro.IO;
 using Obsaro.Util;
 using log4net;

@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Xml.Serialization;
 
-using Obsaro.DTA.Common.v5;
-using Obsaro.DTA.Extended.v5;
 using Obsaro.IO;
 using Obsaro.Util;
 using log4net;

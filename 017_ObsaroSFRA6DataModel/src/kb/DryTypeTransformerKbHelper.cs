@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using System.Threading;
-using Obsaro.DtaCommon.kb;
 using BelreLio;
 
 namespace Obsaro.SFRA6DataModel.kb

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Obsaro.DtaCommon.kb;
 using BelreLio;
 using Obsaro.DtaCommon;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Obsaro.IO;
-using Obsaro.SFRA6DataModel.TanDelta;
 
 
 namespace Obsaro.SFRA6DataModel.model

@@ -1,6 +1,4 @@
 using Obsaro.SFRA6DataModel.model;
-using Obsaro.SFRA6DataModel.model.OldSFRANamespace;
-using Obsaro.SFRA6DataModel.utils;
 using log4net;
 using System;
 using System.Collections.Generic;

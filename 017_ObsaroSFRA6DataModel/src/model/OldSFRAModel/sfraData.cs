@@ -14,6 +14,7 @@ using Obsaro.SFRA6DataModel.model;
 
 namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
 {
+    using TransformerNameplate = Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels.TransformerNameplate;
     /// <summary>
     /// One older-format frequency response record. The header objects serialize as XML elements,
     /// and the trace arrays travel through DataList as comma-separated text.

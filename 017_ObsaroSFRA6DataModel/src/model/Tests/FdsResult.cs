@@ -1,11 +1,8 @@
 using System.Xml;
 using System.Xml.Serialization;  
 
-using Obsaro.SFRA6DataModel.Util;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 
-using ObsaroPlot;
-using Syncfusion.Windows.Forms.Grid;
 
 namespace Obsaro.SFRA6DataModel.model.Tests
 {
@@ -27,7 +24,7 @@ namespace Obsaro.SFRA6DataModel.model.Tests
         /// The frequency is always copied, even when bIncludeResults is false. The other values are
         /// copied only when results are requested.
         /// </summary>
-        public void BasicCopy(FdsResult oNewResult, Obsaro.SFRA6DataModel.model.DataModel oModel, bool bIncludeResults)
+        public void BasicCopy(FdsResult oNewResult, Obsaro.SFRA6DataModel.DataModel oModel, bool bIncludeResults)
 		{
 			oNewResult.Frequency = m_dFrequency;
 

@@ -1,11 +1,8 @@
 using System.Xml;
 using System.Xml.Serialization;  
 
-using Obsaro.SFRA6DataModel.Util;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 
-using ObsaroPlot;
-using Syncfusion.Windows.Forms.Grid;
 
 namespace Obsaro.SFRA6DataModel.model.Tests
 {

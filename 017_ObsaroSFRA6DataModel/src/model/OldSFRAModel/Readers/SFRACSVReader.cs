@@ -1,5 +1,6 @@
 namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 {
+    using TransformerNameplate = Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels.TransformerNameplate;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -8,7 +9,6 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
     using System.Text;
 
     using Obsaro.IO;
-    using Obsaro.SFRA6DataModel.documentConversion;
     using Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels;
     using Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels;
     using Obsaro.SFRA6DataModel.model.OldSFRAModel.ConversionUI;

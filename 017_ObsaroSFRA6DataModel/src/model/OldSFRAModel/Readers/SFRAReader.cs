@@ -7,6 +7,7 @@ using Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers;
 
 namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 {
+    using TransformerNameplate = Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels.TransformerNameplate;
     /// <summary>
     /// This class reads an SFRA XML file and parses the data parameters for display
     /// </summary>

@@ -20,6 +20,7 @@ using Obsaro.SFRA6DataModel.model.OldSFRAModel.Data;
 
 namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 {
+    using Nameplate = Obsaro.SFRA6DataModel.model.OldSFRAModel.Data.Nameplate;
     /// <summary>
     /// This class wraps up all the data used in the CSV format
     /// </summary>

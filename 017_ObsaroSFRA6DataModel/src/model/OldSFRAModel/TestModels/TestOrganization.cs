@@ -1,7 +1,6 @@
 using System;
 using System.Xml;
 using System.Xml.Serialization;
-using Obsaro.SFRA.Common;
 using log4net;
 
 namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels

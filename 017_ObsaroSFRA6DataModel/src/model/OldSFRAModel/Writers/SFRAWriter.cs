@@ -1,5 +1,4 @@
 using Obsaro.SFRA6DataModel.model;
-using Obsaro.SFRA6DataModel.model.OldSFRANamespace;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel;
 using System;
 using System.Text;
@@ -7,6 +6,7 @@ using System.Xml;
 
 namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Writers
 {
+    using TransformerNameplate = Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels.TransformerNameplate;
     public class SFRAWriter
     {
         public string FileName { get; set; }

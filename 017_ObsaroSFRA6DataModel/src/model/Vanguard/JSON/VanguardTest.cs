@@ -136,7 +136,7 @@ namespace Obsaro.SFRA6DataModel.model.Vanguard.JSON
         /// Builds one instrument result per sample, with indexes counting up from 0 in file order.
         /// The values are passed as frequency, then ref, sig and imp amplitude and phase pairs.
         /// </summary>
-        public static Obsaro.SFRA6DataModel.model.InstrumentResultCollection ConvertToSFRAInstrumentCollection(
+        public static Obsaro.SFRA6DataModel.InstrumentResultCollection ConvertToSFRAInstrumentCollection(
             Sweep oSweepTest)
         {
             InstrumentResultCollectionM5500 oResultCollection = new InstrumentResultCollectionM5500();

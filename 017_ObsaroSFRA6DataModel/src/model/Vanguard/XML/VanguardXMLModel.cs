@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
-using Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
+using static Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
 using System.Windows.Forms;
 
 namespace Obsaro.SFRA6DataModel.model.Vanguard.XML

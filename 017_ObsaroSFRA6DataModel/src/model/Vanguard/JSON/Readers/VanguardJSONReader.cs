@@ -1,5 +1,5 @@
 using Obsaro.IO;
-using Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
+using static Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
 using System.Collections.Generic;
 using System.IO;
 using System.Web.Script.Serialization;

@@ -1,4 +1,4 @@
-using Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
+using static Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Obsaro.IO;
