@@ -14,15 +14,6 @@ namespace Obsaro.DtaCommon
         M1      = 0x40,
         M2      = 0x80,
         M3      = 0x100,
-        MG      = 0x200,
-        // names the callers of 017 use
-        M0 = 0x400,
-        M4 = 0x800,
-        M5 = 0x1000,
-        M6 = 0x2000,
-        M7 = 0x4000,
-        M8 = 0x8000,
-        M9 = 0x10000,
-        MGUARD = 0x20000
+        MG      = 0x200
     }
 }

@@ -73,5 +73,16 @@ namespace Obsaro.SFRA6DataModel
             m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithTertiary, ETest.Overall, EHVMode.Single);
             m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithTertiary, ETest.Overall, EHVMode.Dual);
         }
+
+        /// <summary>
+        /// The common winding against the tertiary, each way with and without guard, and the core.
+        /// </summary>
+        protected override EInsResConnection[] ManualDataConnectionDefs
+        {
+            get
+            {
+                return new EInsResConnection[] { EInsResConnection.HiToTertEarth, EInsResConnection.HiToEarthGuardTert, EInsResConnection.TertToHiEarth, EInsResConnection.TertToEarthGuardHi, EInsResConnection.HiToTertGuardEarth, EInsResConnection.CoreToEarth };
+            }
+        }
     }
 }

@@ -61,7 +61,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 foreach (EWindingPairs eWindingPair in oWindingList)
                 {
-                    if (eWindingPair == EWindingPairs.UnDefinedPair)
+                    if (eWindingPair == EWindingPairs.Undefined)
                         continue;
 
                     foreach (LR3PhaseEquiv oLR in GetLR3PhaseEquivList(oDtaSession, eWindingPair))
@@ -112,7 +112,7 @@ namespace Obsaro.SFRA6DataModel
             List<EWindingPairs> oWindingPairList = new List<EWindingPairs>();
             foreach (EWindingPairs eWindingPair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (eWindingPair == EWindingPairs.UnDefinedPair)
+                if (eWindingPair == EWindingPairs.Undefined)
                     continue;
                 oWindingPairList.Add(eWindingPair);
             }
@@ -686,7 +686,7 @@ namespace Obsaro.SFRA6DataModel
             //WR Winding Settings
             foreach (EWindingPairs eWindingPair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (eWindingPair == EWindingPairs.UnDefinedPair)
+                if (eWindingPair == EWindingPairs.Undefined)
                     continue;
 
                 // Each winding skips the one pair that does not contain it. For example, a High
@@ -824,7 +824,7 @@ namespace Obsaro.SFRA6DataModel
             //WR Winding Settings
             foreach (EWindingPairs eWindingPair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (eWindingPair == EWindingPairs.UnDefinedPair)
+                if (eWindingPair == EWindingPairs.Undefined)
                     continue;
 
                 // Each defined pair is cleared, whatever the tap changer's own winding, because
@@ -881,7 +881,7 @@ namespace Obsaro.SFRA6DataModel
         {
             // The pair argument is not used to select tests below; every SFRA standard and custom
             // test in each session is cleared whenever the pair is defined.
-            if (eWindingPair == EWindingPairs.UnDefinedPair)
+            if (eWindingPair == EWindingPairs.Undefined)
             {
                 return;
             }

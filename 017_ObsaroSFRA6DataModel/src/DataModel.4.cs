@@ -271,7 +271,7 @@ namespace Obsaro.SFRA6DataModel
                         {
                             if (oLRated != null)
                             {
-                                TapChangerRatedFields oTCRatedFields = oLRated.TapChangers.Find(oTapChangerGuid);
+                                TapChangerRefFields oTCRatedFields = oLRated.TapChangers.Find(oTapChangerGuid);
                                 // Any rated entry found counts; there is no Position check here,
                                 // unlike the test references.
                                 if (oTCRatedFields != null) { iCount++; }

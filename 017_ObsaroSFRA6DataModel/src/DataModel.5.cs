@@ -920,11 +920,11 @@ namespace Obsaro.SFRA6DataModel
         {
             int iObsaroRatioTestCount = 0;
 
-            // Every winding pair except NA is checked in turn, and the counts from all pairs are
+            // Every winding pair except Undefined is checked in turn, and the counts from all pairs are
             // summed.
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<ObsaroRatioTest> lstObsaroRatioTest = GetObsaroRatioTestList(oSession, ePair);
 
@@ -956,7 +956,7 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<LV_TTRatioTest> lstLTttrTests = GetLVTTRatioTestList(oSession, ePair);
 
@@ -988,7 +988,7 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<TurnsRatioTest> lstTurnsRatioTest = GetTurnsRatioTestList(oSession, ePair);
 
@@ -1010,7 +1010,7 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// The sum over every winding pair except NA of the per-pair counts.
+        /// The sum over every winding pair except Undefined of the per-pair counts.
         /// </summary>
         public int GetVflrTestCount(DtaSession oSession)
         {
@@ -1018,7 +1018,7 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 iVflrTestCount += GetVflrTestCount(oSession, ePair);
             }
@@ -1077,7 +1077,7 @@ namespace Obsaro.SFRA6DataModel
             // voltage holds data.
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<LR3PhaseEquiv> lstLReactanceTests = GetLR3PhaseEquivList(oSession, ePair);
 

@@ -523,7 +523,7 @@ namespace Obsaro.SFRA6DataModel
             ETapChangerType[] eTypes = (ETapChangerType[])Enum.GetValues(typeof(ETapChangerType));
 			foreach (ETapChangerType eType in eTypes)
 			{
-				if (eType == ETapChangerType.NotSet)
+				if (eType == ETapChangerType.Undefined)
 					continue;
 
 				int iCount = 0;

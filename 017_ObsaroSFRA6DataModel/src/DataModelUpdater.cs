@@ -620,17 +620,17 @@ namespace Obsaro.SFRA6DataModel
                     case EWindingConfiguration.Delta:
                         oWindingDetails.WindingType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingType.Delta : EWindingType.DeltaClosedCore;
                         oWindingDetails.WindingSubType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingSubType.Delta_Standard : EWindingSubType.Undefined;
-                        oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.EmptyLiteral;
+                        oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.Undefined;
                         return;
                     case EWindingConfiguration.Wye:
                         oWindingDetails.WindingType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingType.Wye : EWindingType.WyeClosedCore;
                         oWindingDetails.WindingSubType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingSubType.Wye_InaccessibleNeutral : EWindingSubType.Undefined;
-                        oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.EmptyLiteral;
+                        oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.Undefined;
                         return;
                     case EWindingConfiguration.Single:
                         oWindingDetails.WindingType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingType.Single : EWindingType.SingleClosedCore;
                         oWindingDetails.WindingSubType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingSubType.Single_Standard : EWindingSubType.Undefined;
-                        oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.EmptyLiteral;
+                        oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.Undefined;
                         return;
                     case EWindingConfiguration.ZigZag:
                     // Zig-zag and Scott-tee configurations produce no details here, and the image
@@ -646,7 +646,7 @@ namespace Obsaro.SFRA6DataModel
                             case EWindingImage.DeltaRight:
                                 oWindingDetails.WindingType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingType.Delta : EWindingType.DeltaClosedCore;
                                 oWindingDetails.WindingSubType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingSubType.Delta_Standard : EWindingSubType.Undefined;
-                                oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.EmptyLiteral;
+                                oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.Undefined;
                                 break;
                             case EWindingImage.WyeUp:
                             case EWindingImage.WyeDown:
@@ -658,13 +658,13 @@ namespace Obsaro.SFRA6DataModel
                             case EWindingImage.WyeRightWithNeutral:
                                 oWindingDetails.WindingType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingType.Wye : EWindingType.WyeClosedCore;
                                 oWindingDetails.WindingSubType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingSubType.Wye_InaccessibleNeutral : EWindingSubType.Undefined;
-                                oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.EmptyLiteral;
+                                oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.Undefined;
                                 break;
                             case EWindingImage.Single:
                                 {
                                     oWindingDetails.WindingType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingType.Single : EWindingType.SingleClosedCore;
                                     oWindingDetails.WindingSubType = (oWindingDetails.Winding == EWinding.Tertiary) ? EWindingSubType.Single_Standard : EWindingSubType.Undefined;
-                                    oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.EmptyLiteral;
+                                    oWindingDetails.IECVector = (oWindingDetails.Winding == EWinding.Tertiary) ? EIECVector.V0 : EIECVector.Undefined;
                                     break;
                                 }
                         }

@@ -970,7 +970,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 foreach (var results in DfrTestResults)
                 {
-                    if (!results.InitializingInstrument && results.ResultStatus != ETestResults.NotRun)
+                    if (!results.InitializingInstrument && results.ResultStatus != EDFRResultStatus.NoResults)
                     {
                         numResults++;
                     }

@@ -345,7 +345,7 @@ namespace Obsaro.SFRA6DataModel
             this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = circuitDescription.CableStateDictionary[Obsaro.DtaCommon.ECables10.M1];
             this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = circuitDescription.CableStateDictionary[Obsaro.DtaCommon.ECables10.M2];
             this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = circuitDescription.CableStateDictionary[Obsaro.DtaCommon.ECables10.M3];
-            this.M7DualCableStates.MG = this.M7SingleCableStates.MG = circuitDescription.CableStateDictionary[Obsaro.DtaCommon.ECables10.MGUARD];
+            this.M7DualCableStates.MG = this.M7SingleCableStates.MG = circuitDescription.CableStateDictionary[Obsaro.DtaCommon.ECables10.MG];
         }
     }
 }

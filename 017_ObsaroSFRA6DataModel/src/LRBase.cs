@@ -72,7 +72,7 @@ namespace Obsaro.SFRA6DataModel
             // Pairs not listed leave the winding Undefined.
             switch (eWindingPair)
             {
-                case EWindingPairs.HighLow:
+                case EWindingPairs.HighToLow:
                 case EWindingPairs.HighToTertiary:
                     EWindingPairtoConsider = eHVWinding;
                     break;

@@ -34,7 +34,7 @@ namespace Obsaro.SFRA6DataModel
             MiscellaneousNameplate oMiscellaneousNameplate = new MiscellaneousNameplate();
             // These results are discarded; the root converts administration and conditions
             // separately for the apparatus.
-            Obsaro.DTA.Common.v5.AdminData oAdminData = M4kAdministration.ConvertObject();
+            AdminData oAdminData = M4kAdministration.ConvertObject();
             TestConditions oTestConditions = M4kExtAndLRTestConditions.ConvertObject();
             oMiscellaneousNameplate.Apparatus_Type = "miscellaneous";
             oMiscellaneousNameplate.Mfr = m_sManufacturer;

@@ -113,27 +113,25 @@ namespace Obsaro.SFRA6DataModel
         private ECableStates m_eMG = ECableStates.Not_Connected;
 
         /// <summary>
-        /// Maps the named leads onto the numbered cable slots in the order HV1, HV2, LV1, LV2, LV3,
-        /// LVN, M1, M2, M3, MG, which become M1 to M9 and then M0.
+        /// Puts each lead's state under the cable of the same name, so the circuit description
+        /// reads them back the way DiagnosticTest maps a description onto the leads.
         /// </summary>
         public ECircuitDescription GetECircuitDescriptionFromLeads()
         {
-            // The slot mapping is positional, not by name: lead M1 goes to slot M7 and MG goes to
-            // slot M0. Reordering these entries changes the derived circuit description.
             ECircuitDescription eCircuitDescription = new CircuitDescription()
             {
                 CableStateDictionary =
                 {
-                    [ECables10.M1] = HV1,
-                    [ECables10.M2] = HV2,
-                    [ECables10.M3] = LV1,
-                    [ECables10.M4] = LV2,
-                    [ECables10.M5] = LV3,
-                    [ECables10.M6] = LVN,
-                    [ECables10.M7] = M1,
-                    [ECables10.M8] = M2,
-                    [ECables10.M9] = M3,
-                    [ECables10.M0] = MG
+                    [ECables10.HV1] = HV1,
+                    [ECables10.HV2] = HV2,
+                    [ECables10.LV1] = LV1,
+                    [ECables10.LV2] = LV2,
+                    [ECables10.LV3] = LV3,
+                    [ECables10.LVN] = LVN,
+                    [ECables10.M1] = M1,
+                    [ECables10.M2] = M2,
+                    [ECables10.M3] = M3,
+                    [ECables10.MG] = MG
                 }
             }.ToECircuitDescription();
             return eCircuitDescription;

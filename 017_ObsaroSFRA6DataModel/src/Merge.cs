@@ -489,7 +489,7 @@ namespace Obsaro.SFRA6DataModel
         {
             DataModel oMaster = MergeCandidateList[0].Model;
             List<TapChangerNameplate> cNameplateTapChanger = null;
-            TapChangerNameplate.EReason eReason = TapChangerNameplate.EReason.Success;
+            TapChangerNameplate.EReason eReason = TapChangerNameplate.EReason.Undefined;
             // Voltage regulators and miscellaneous apparatus keep their tap-changer list on their
             // own nameplate types. Among the other types, only a TransformerNameplate has one, so
             // everything else returns before validation.
@@ -1421,7 +1421,7 @@ namespace Obsaro.SFRA6DataModel
             }
             foreach (MergedGUIDs oFixup in cGuidFixup)
             {
-                if (oFixup.Type == MergedGUIDs.NameplateType.SurgeArrester)
+                if (oFixup.Type == MergedGUIDs.NameplateType.Arrester)
                 {
                     foreach (Arrester oArrester in cArrester)
                     {
@@ -1442,7 +1442,7 @@ namespace Obsaro.SFRA6DataModel
             }
             foreach (MergedGUIDs oFixup in cGuidFixup)
             {
-                if (oFixup.Type == MergedGUIDs.NameplateType.SurgeArrester)
+                if (oFixup.Type == MergedGUIDs.NameplateType.Arrester)
                 {
                     foreach (SurgeArresterTest oArresterTest in cArresterTest)
                     {

@@ -500,7 +500,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     // Invalid is a member of the enum but is not a real winding pair, so it is
                     // skipped.
-                    if (eWindingPair != Obsaro.DtaCommon.Transformers.EWindingPairs.Invalid)
+                    if (eWindingPair != EWindingPairs.Undefined)
                     {
                         List<ObsaroRatioTest> ratioTestList = oNew.GetObsaroRatioTestList(DS, eWindingPair);
 
@@ -2061,7 +2061,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNameplatePerPhaseLo(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LRPerPhase> cLRPPtests = oNew.GetLRPerPhaseLoList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);
@@ -2102,7 +2102,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNameplatePerPhaseHi(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LRPerPhase> cLRPPtests = oNew.GetLRPerPhaseHiList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);
@@ -2141,7 +2141,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNamplateLR3Phase(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LR3PhaseEquiv> cLR3PhaseEquiv = oNew.GetLR3PhaseEquivList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);
@@ -2180,7 +2180,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNameplateSinglePhase(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LRSinglePhase> cLRSinglePhase = oNew.GetLRSinglePhaseList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);

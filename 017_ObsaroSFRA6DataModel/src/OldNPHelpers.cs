@@ -41,16 +41,16 @@ namespace Obsaro.SFRA6DataModel {
         }
 
         /// <summary>
-        /// The legacy files give the phase count as 1 or 3, or as the member name.
+        /// The legacy files give the phase count as a number: 1 or 3.
         /// </summary>
-        public static ENumPhases ConvertToNumPhases(string sValue) {
-            switch ((sValue == null) ? string.Empty : sValue.Trim()) {
-                case "1":
+        public static ENumPhases ConvertToNumPhases(int iPhases) {
+            switch (iPhases) {
+                case 1:
                     return ENumPhases.Single;
-                case "3":
+                case 3:
                     return ENumPhases.Three;
             }
-            return ConvertToEnum<ENumPhases>(sValue);
+            return ENumPhases.Undefined;
         }
 
         public static EClasses ConvertToClass(string sValue) {

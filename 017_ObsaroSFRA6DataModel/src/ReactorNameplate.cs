@@ -146,7 +146,7 @@ namespace Obsaro.SFRA6DataModel
 			// A reactor also needs a class. The base checks run first, and NoClass is added to
 			// their list.
 			List<ENameplateExceptions> cExceptions = base.CheckValidNameplate(oModel);
-			if (ClassName == ETransformerClass.Undefined)
+			if (ClassName == EClasses.Undefined)
 				cExceptions.Add(ENameplateExceptions.NoClass);
 
 			return cExceptions;

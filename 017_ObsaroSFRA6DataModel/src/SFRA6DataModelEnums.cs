@@ -23,43 +23,7 @@ namespace Obsaro.SFRA6DataModel
     /// after it.
     /// </summary>
     public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2};
-    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC,
-    // names the callers of 017 use
-    AN,
-    BN,
-    CN,
-    Get,
-    H1,
-    H2,
-    H3,
-    HA,
-    HB,
-    PHASE_A_OR_THE_PHASE,
-    Phase_X1_To_X2___None_To_Neutral,
-    SinglePhaseNoPhasing,
-    SinglePhaseOperation,
-    A = PhaseA,
-    A_PHASE = PhaseA,
-    B = PhaseB,
-    B_PHASE = PhaseB,
-    C = PhaseC,
-    C_PHASE = PhaseC,
-    NONE = Undefined,
-    None = Undefined,
-    PHASE_B = PhaseB,
-    PHASE_C = PhaseC,
-    Phase1 = PhaseA,
-    Phase2 = PhaseB,
-    Phase3 = PhaseC,
-    Phase_A = PhaseA,
-    Phase_B = PhaseB,
-    Phase_C = PhaseC,
-    ePhaseA = PhaseA,
-    ePhaseB = PhaseB,
-    ePhaseC = PhaseC,
-    eUnspecified = Undefined,
-    none = Undefined
-};
+    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
     public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
     public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
     public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
@@ -174,61 +138,7 @@ namespace Obsaro.SFRA6DataModel
 }
 
     // IEC Vector
-    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11,
-    // names the callers of 017 use
-    Ia0,
-    Ia1,
-    Ia2,
-    Ia3,
-    Ib0,
-    Ib1,
-    Ib2,
-    Ib3,
-    Ihm0,
-    Ihm1,
-    Ihm2,
-    Ihm3,
-    Invalid,
-    VECTOR_0_AUTOTRANSFORMER,
-    VECTOR_0_DELTA,
-    VECTOR_0_WYE,
-    VECTOR_30_AUTOTRANSFORMER,
-    VECTOR_30_DELTA,
-    VECTOR_30_WYE,
-    VECTOR_60_AUTOTRANSFORMER,
-    VECTOR_60_DELTA,
-    VECTOR_60_WYE,
-    VECTOR_90_AUTOTRANSFORMER,
-    VECTOR_90_DELTA,
-    VECTOR_90_WYE,
-    EmptyLiteral = Undefined,
-    None = Undefined,
-    NotDefined = Undefined,
-    UNDEFINED = Undefined,
-    V120 = V4,
-    V150 = V5,
-    V180 = V6,
-    V210 = V7,
-    V240 = V8,
-    V270 = V9,
-    V30 = V1,
-    V300 = V10,
-    V330 = V11,
-    V60 = V2,
-    V90 = V3,
-    v0 = V0,
-    v120 = V4,
-    v150 = V5,
-    v180 = V6,
-    v210 = V7,
-    v240 = V8,
-    v270 = V9,
-    v30 = V1,
-    v300 = V10,
-    v330 = V11,
-    v60 = V2,
-    v90 = V3
-}
+    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11 }
     /// <summary>
     /// Members run in two blocks of 62, CW_ first and CC_ second, each with the same order; code
     /// that moves between a CW_ group and its CC_ match by offset depends on both blocks keeping

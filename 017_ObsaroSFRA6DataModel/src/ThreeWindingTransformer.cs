@@ -133,5 +133,16 @@ namespace Obsaro.SFRA6DataModel
             m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.Single);
             m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.Dual);
         }
+
+        /// <summary>
+        /// High, low and tertiary windings against each other, each way with and without guard, and the core.
+        /// </summary>
+        protected override EInsResConnection[] ManualDataConnectionDefs
+        {
+            get
+            {
+                return new EInsResConnection[] { EInsResConnection.HiToLoEarth, EInsResConnection.HiToEarthGuardLo, EInsResConnection.LoToHiEarth, EInsResConnection.LoToEarthGuardHi, EInsResConnection.HiToLoGuardEarth, EInsResConnection.HiToTertEarth, EInsResConnection.HiToEarthGuardTert, EInsResConnection.TertToHiEarth, EInsResConnection.TertToEarthGuardHi, EInsResConnection.HiToTertGuardEarth, EInsResConnection.LoToTertEarth, EInsResConnection.LoToEarthGuardTert, EInsResConnection.TertToLoEarth, EInsResConnection.LoToTertGuardEarth, EInsResConnection.TertToEarthGuardLo, EInsResConnection.CoreToEarth };
+            }
+        }
     }
 }

@@ -213,19 +213,38 @@ namespace Obsaro.SFRA6DataModel
         public TransformerLayout TransformerLayout { get { return m_oTransformerLayout; } set { m_oTransformerLayout = value; } }
 
         /// <summary>
-        /// Builds the manual test connections, source and core to earth, the same as the voltage
-        /// regulator; the list is stored on the manual test and returned.
+        /// The insulation resistance connections of the manual test; source and core to earth
+        /// unless the transformer has windings to test against each other.
+        /// </summary>
+        protected virtual EInsResConnection[] ManualDataConnectionDefs
+        {
+            get { return new EInsResConnection[] { EInsResConnection.SrcToEarth, EInsResConnection.CoreToEarth }; }
+        }
+
+        /// <summary>
+        /// Builds one manual connection per ManualDataConnectionDefs entry; the list is stored on
+        /// the manual test and returned.
         /// </summary>
         public List<ManualConnection> BuildManualDataConnections()
         {
+            return BuildManualDataConnections(true);
+        }
+
+        /// <summary>
+        /// As BuildManualDataConnections(), but the list is stored on the manual test only when
+        /// bStore is set, so a caller can compare it with what a session holds.
+        /// </summary>
+        public List<ManualConnection> BuildManualDataConnections(bool bStore)
+        {
             List<ManualConnection> cConnections = new List<ManualConnection>();
-            ManualConnection oConnection = new ManualConnection();
-            oConnection.Fields.Connection = EInsResConnection.SrcToEarth;
-            cConnections.Add(oConnection);
-            oConnection = new ManualConnection();
-            oConnection.Fields.Connection = EInsResConnection.CoreToEarth;
-            cConnections.Add(oConnection);
-            m_oManualTest.ManualConnection = cConnections;
+            foreach (EInsResConnection eConnection in ManualDataConnectionDefs)
+            {
+                ManualConnection oConnection = new ManualConnection();
+                oConnection.Fields.Connection = eConnection;
+                cConnections.Add(oConnection);
+            }
+            if (bStore)
+                m_oManualTest.ManualConnection = cConnections;
             return cConnections;
         }
 
@@ -246,28 +265,28 @@ namespace Obsaro.SFRA6DataModel
             oNew.SurgeArresterTests = DataModel.CopyApparatusList<SurgeArresterTest>(this.SurgeArresterTests, oModel, bIncludeResults);
             oNew.ExcitingTests = DataModel.CopyApparatusList<ExcitingTest>(this.ExcitingTests, oModel, bIncludeResults);
             oNew.TurnsRatioTests = DataModel.CopyApparatusList<TurnsRatioTest>(this.TurnsRatioTests, oModel, bIncludeResults);
-            oNew.TurnsRatioConnections = this.TurnsRatioConnections.Copy(oModel, bIncludeResults);
+            oNew.TurnsRatioConnections = this.TurnsRatioConnections.Copy(oModel);
             oNew.TurnsRatioNameplate = this.TurnsRatioNameplate.Copy(oModel, bIncludeResults);
-            oNew.ExcitingConnections = this.ExcitingConnections.Copy(oModel, bIncludeResults);
+            oNew.ExcitingConnections = this.ExcitingConnections.Copy(oModel);
             oNew.DRCapWindings = this.DRCapWindings.Copy(oModel, bIncludeResults);
             oNew.DRCapWindingsHT = this.DRCapWindingsHT.Copy(oModel, bIncludeResults);
             oNew.DRCapWindingsLT = this.DRCapWindingsLT.Copy(oModel, bIncludeResults);
-            oNew.DRConnections = this.DRConnections.Copy(oModel, bIncludeResults);
-            oNew.DRConnectionsHT = this.DRConnectionsHT.Copy(oModel, bIncludeResults);
-            oNew.DRConnectionsLT = this.DRConnectionsLT.Copy(oModel, bIncludeResults);
+            oNew.DRConnections = this.DRConnections.Copy(oModel);
+            oNew.DRConnectionsHT = this.DRConnectionsHT.Copy(oModel);
+            oNew.DRConnectionsLT = this.DRConnectionsLT.Copy(oModel);
             oNew.ObsaroRatioTest = DataModel.CopyApparatusList<ObsaroRatioTest>(this.ObsaroRatioTest, oModel, bIncludeResults);
             oNew.ObsaroRatioTestHT = DataModel.CopyApparatusList<ObsaroRatioTest>(this.ObsaroRatioTestHT, oModel, bIncludeResults);
             oNew.ObsaroRatioTestLT = DataModel.CopyApparatusList<ObsaroRatioTest>(this.ObsaroRatioTestLT, oModel, bIncludeResults);
             oNew.LVTTRatioTest = DataModel.CopyApparatusList<LV_TTRatioTest>(this.LVTTRatioTest, oModel, bIncludeResults);
             oNew.LVTTRatioTestHT = DataModel.CopyApparatusList<LV_TTRatioTest>(this.LVTTRatioTestHT, oModel, bIncludeResults);
             oNew.LVTTRatioTestLT = DataModel.CopyApparatusList<LV_TTRatioTest>(this.LVTTRatioTestLT, oModel, bIncludeResults);
-            oNew.LVTTRatioConnections = this.LVTTRatioConnections.Copy(oModel, bIncludeResults);
-            oNew.LVTTRatioConnectionsHT = this.LVTTRatioConnectionsHT.Copy(oModel, bIncludeResults);
-            oNew.LVTTRatioConnectionsLT = this.LVTTRatioConnectionsLT.Copy(oModel, bIncludeResults);
+            oNew.LVTTRatioConnections = this.LVTTRatioConnections.Copy(oModel);
+            oNew.LVTTRatioConnectionsHT = this.LVTTRatioConnectionsHT.Copy(oModel);
+            oNew.LVTTRatioConnectionsLT = this.LVTTRatioConnectionsLT.Copy(oModel);
             oNew.TurnsRatioTestHT = DataModel.CopyApparatusList<TurnsRatioTest>(this.TurnsRatioTestHT, oModel, bIncludeResults);
             oNew.TurnsRatioTestLT = DataModel.CopyApparatusList<TurnsRatioTest>(this.TurnsRatioTestLT, oModel, bIncludeResults);
-            oNew.TurnsRatioConnectionsHT = this.TurnsRatioConnectionsHT.Copy(oModel, bIncludeResults);
-            oNew.TurnsRatioConnectionsLT = this.TurnsRatioConnectionsLT.Copy(oModel, bIncludeResults);
+            oNew.TurnsRatioConnectionsHT = this.TurnsRatioConnectionsHT.Copy(oModel);
+            oNew.TurnsRatioConnectionsLT = this.TurnsRatioConnectionsLT.Copy(oModel);
             oNew.TurnsRatioNameplateHT = this.TurnsRatioNameplateHT.Copy(oModel, bIncludeResults);
             oNew.TurnsRatioNameplateLT = this.TurnsRatioNameplateLT.Copy(oModel, bIncludeResults);
             oNew.LR3PhaseEquiv = DataModel.CopyApparatusList<LR3PhaseEquiv>(this.LR3PhaseEquiv, oModel, bIncludeResults);
@@ -285,7 +304,7 @@ namespace Obsaro.SFRA6DataModel
             oNew.VflrTestsHT = DataModel.CopyApparatusList<VflrTest>(this.VflrTestsHT, oModel, bIncludeResults);
             oNew.VflrTestsLT = DataModel.CopyApparatusList<VflrTest>(this.VflrTestsLT, oModel, bIncludeResults);
             oNew.GasSpaceTest = this.GasSpaceTest.Copy(oModel, bIncludeResults);
-            oNew.TransformerLayout = this.TransformerLayout.Copy(oModel, bIncludeResults);
+            oNew.TransformerLayout = this.TransformerLayout.Copy(oModel);
         }
     }
 }

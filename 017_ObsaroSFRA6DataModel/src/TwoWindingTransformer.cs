@@ -127,5 +127,16 @@ namespace Obsaro.SFRA6DataModel
             m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.TwoWindingTransformer, ETest.Overall, EHVMode.Single);
             m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.TwoWindingTransformer, ETest.Overall, EHVMode.Dual);
         }
+
+        /// <summary>
+        /// High against low winding, each way with and without guard, and the core.
+        /// </summary>
+        protected override EInsResConnection[] ManualDataConnectionDefs
+        {
+            get
+            {
+                return new EInsResConnection[] { EInsResConnection.HiToLoEarth, EInsResConnection.HiToEarthGuardLo, EInsResConnection.LoToHiEarth, EInsResConnection.LoToEarthGuardHi, EInsResConnection.HiToLoGuardEarth, EInsResConnection.CoreToEarth };
+            }
+        }
     }
 }

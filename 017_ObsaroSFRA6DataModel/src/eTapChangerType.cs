@@ -7,16 +7,6 @@ namespace Obsaro.SFRA6DataModel
     {
         Undefined,
         DETC,
-        LTC,
-        // names the callers of 017 use
-        Secondary,
-        Tertiary,
-        eDeEnergized,
-        DETCTapChanger = DETC,
-        Detc = DETC,
-        Loltc = LTC,
-        NotSet = Undefined,
-        OLTC = LTC,
-        OLTCTapChanger = LTC
+        LTC
       }
 }
