@@ -30,9 +30,7 @@ namespace Obsaro.DtaCommon {
       LV2,
       LV3,
       LVN,
-      Undefined,
-      // names the callers of 017 use
-      None = Undefined
+      Undefined
    }
 
    /// <summary>
@@ -68,10 +66,7 @@ namespace Obsaro.DtaCommon {
       PULSE_4465_ms = 13,
       PULSE_8929_ms = 14,
       PULSE_17859_ms = 15,
-      PULSE_35717_ms = 16,
-      // names the callers of 017 use
-      Pulse1000ms,
-      PulseInfinite
+      PULSE_35717_ms = 16
    };
 
    /// <summary>
@@ -86,33 +81,6 @@ namespace Obsaro.DtaCommon {
       SixTerminals = 2, // RM1H, three-phase
       Watercooled = 3, // RM1S with 6 terminal connections
       TwelveTerminals = 4, // RM1H, three-phase with 12 terminal connections
-      // names the callers of 017 use
-      ClosedStar,
-      Configuration_3_Terminal,
-      Configuration_3_Winding,
-      Configuration_9_Terminal,
-      DELTA,
-      Delta,
-      Hydro,
-      OpenDelta,
-      OpenStar,
-      STAR_WYE,
-      Star,
-      Static,
-      UNDEFINED_SIX_TERMINAL,
-      Configuration_12_Terminal = TwelveTerminals,
-      Configuration_6_Terminal = SixTerminals,
-      NONE = Undefined,
-      Single = Singlephase,
-      SinglePhase = Singlephase,
-      Single_Phase = Singlephase,
-      TWELVE_TERMNIAL = TwelveTerminals,
-      Three_Phase_12_Term = TwelveTerminals,
-      Three_Phase_3_4_Term = FourTerminals,
-      Three_Phase_6_Term = SixTerminals,
-      Three_Phase_6_Term_WaterCooled = Watercooled,
-      Unkown = Undefined,
-      _12Terminal = TwelveTerminals
    }
 
    /// <summary>
@@ -161,10 +129,7 @@ namespace Obsaro.DtaCommon {
       DFR_INTERFERENCE_SUBTEST, //DfrSubT
       OLTC_DRM, //DRM
       FAST_DFR, //FastDfr
-      NONE,
-      // names the callers of 017 use
-      Collection,
-      Continuity
+      NONE
    }
 
 
@@ -378,49 +343,7 @@ namespace Obsaro.DtaCommon {
       SINGLEM4,
       M5400,
       M5500,
-      M5SIM,
-      // names the callers of 017 use
-      Breaker,
-      C1,
-      C2,
-      CH,
-      Channels4_AutoFrequency1_100,
-      Channels4_AutoFrequency1_1000,
-      Combined,
-      DUALLEAD,
-      Dual,
-      GSTGroundedM4,
-      GSTM7,
-      GroundSwitch,
-      H,
-      M,
-      M4100,
-      Manual,
-      ModeI,
-      ModeII,
-      None,
-      NormalCTHV1,
-      Regular,
-      SINGLE,
-      SINGLELEAD,
-      Single,
-      SinglePP,
-      SingleReverseGSTG,
-      SingleSource,
-      SwappedHVCT,
-      Undefined,
-      X,
-      eHV_LV,
-      eHV_LVLV2,
-      eHV_LV_TV,
-      eM2H,
-      eM404Obsaro,
-      eObsaro,
-      m4100HV,
-      m7DualBushingHV,
-      m7SingleBushingHV,
-      M7Dual = DUALM7,
-      M7Single = SINGLEM7
+      M5SIM
    }
 
    /// <summary>
@@ -429,11 +352,7 @@ namespace Obsaro.DtaCommon {
    public enum EHotCollarTestType {
       StandardUST,
       LegacyGST,
-      LegacyGRD,
-      // names the callers of 017 use
-      GAR = LegacyGRD,
-      GST = LegacyGST,
-      UST = StandardUST
+      LegacyGRD
    }
 
    /// <summary>
@@ -598,24 +517,6 @@ namespace Obsaro.DtaCommon {
       LVTTR_ATYn_YnZn_6_CW,
       LVTTR_ATYn_YZ_0_CW,
       LVTTR_ATYn_YZ_6_CW,
-      SFRA,
-      // names the callers of 017 use
-      CATOverallTest,
-      GSTGARInsulTest,
-      GSTGARTest,
-      LRMeasurementEquivP,
-      LRMeasurementGP,
-      LRMeasurementNP,
-      LRMeasurementQP,
-      Regulator,
-      WindingResistanceWithNeutral,
-      BushingTest = BUSHING,
-      CurrentTransformerKneepoint = KNEEPOINT,
-      Demagnetization = DEMAGNETIZATION,
-      Overall = OVERALL,
-      OverallTest = OVERALL,
-      VFLR = VFLEAKAGEREACTANCE,
-      WindingResistance = WINDINGRESISTANCE,
-      WindingResistanceSingle = WINDINGRESISTANCE_SINGLE
+      SFRA
    }
 }
