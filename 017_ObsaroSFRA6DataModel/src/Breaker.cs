@@ -121,6 +121,24 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
+        /// The label and connection of each contact resistance field, keyed by field index: the
+        /// pole's phase and the pair of bushing terminals measured across the closed contact
+        /// (1 and 2, 3 and 4, 5 and 6).
+        /// </summary>
+        public Dictionary<int, string[]> ContactResistanceConnections()
+        {
+            EPhaseDesignations[] aePhases = { EPhaseDesignations.PhaseA, EPhaseDesignations.PhaseB, EPhaseDesignations.PhaseC };
+            Dictionary<int, string[]> cConnections = new Dictionary<int, string[]>();
+            for (int i = 0; i < CONTACT_RESISTANCE_FIELDS; i++)
+            {
+                cConnections.Add(i, new string[] {
+                    SessionDtaPreferences.Current.GetPhaseText(aePhases[i]),
+                    string.Format(LocalizedStrings.SR.Breaker_Overall_nOrn, (2 * i + 1).ToString(), (2 * i + 2).ToString()) });
+            }
+            return cConnections;
+        }
+
+        /// <summary>
         /// Copies what all breakers share into oNew; the subclass Copy then copies its own lists.
         /// </summary>
         public void CopyBreaker(Breaker oNew, DataModel oModel, bool bIncludeResults)

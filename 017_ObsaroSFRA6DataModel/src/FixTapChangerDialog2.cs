@@ -35,9 +35,9 @@ namespace Obsaro.SFRA6DataModel
             m_oGrid.AllowUserToDeleteRows = false;
             m_oGrid.Columns.Add("session", SR.TapChgPositionConverter_Session.Replace("{0}", string.Empty).Trim());
             m_oGrid.Columns.Add("detc", SR.ETapChangerType_DETC);
-            m_oGrid.Columns.Add("detcnew", SR.DTAV5_Conversion_TapChngrLog_ChangedDETC);
+            m_oGrid.Columns.Add("detcnew", SR.ETapChangerType_DETC);
             m_oGrid.Columns.Add("oltc", SR.ETapChangerType_LTC);
-            m_oGrid.Columns.Add("oltcnew", SR.DTAV5_Conversion_TapChngrLog_ChangedOLTC);
+            m_oGrid.Columns.Add("oltcnew", SR.ETapChangerType_LTC);
             m_oGrid.Columns[COL_SESSION].ReadOnly = true;
             m_oGrid.Columns[COL_DETC].ReadOnly = true;
             m_oGrid.Columns[COL_OLTC].ReadOnly = true;
