@@ -760,11 +760,13 @@ namespace Obsaro.SFRA6DataModel
                     return;
                 case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.AutotransformerWithTertiary:
+                case EApparatus.TwoWinding_1TerminalGroup:
                     {
                         Nameplate = new AutoTransformerNameplate();
                         break;
                     }
                 case EApparatus.TwoWindingTransformer:
+                case EApparatus.SplitPhaseTransformer:
                     {
                         Nameplate = new TwoWindingNameplate();
                         break;

@@ -314,6 +314,7 @@ namespace Obsaro.SFRA6DataModel
             switch (eApparatus)
             {
                 case EApparatus.Transformer2Winding:
+                case EApparatus.SplitPhaseTransformer:
                     m_oApparatus = new TwoWindingTransformer();
 
                     break;
@@ -347,6 +348,7 @@ namespace Obsaro.SFRA6DataModel
                 // The names do not match here: 4-winding maps to the autotransformer without
                 // tertiary, and 5-winding maps to the one with tertiary.
                 case EApparatus.Transformer4Winding:
+                case EApparatus.TwoWinding_1TerminalGroup:
                     m_oApparatus = new AutoTransformerWithoutTertiary();
                     break;
                 case EApparatus.Transformer5Winding:
