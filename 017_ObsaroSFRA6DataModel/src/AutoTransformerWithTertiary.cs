@@ -31,6 +31,7 @@ namespace Obsaro.SFRA6DataModel
         public AutoTransformerWithTertiary()
             : base()
         {
+            m_oM7WRTestsWinding3 = new M7WRTestAndConnections() { Winding = EWinding.Tertiary };
             InitCircuits();
         }
 

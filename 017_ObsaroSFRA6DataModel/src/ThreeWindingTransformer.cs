@@ -56,6 +56,7 @@ namespace Obsaro.SFRA6DataModel
         public ThreeWindingTransformer()
             : base()
         {
+            m_oM7WRTestsWinding3 = new M7WRTestAndConnections() { Winding = EWinding.Tertiary };
             InitCircuits();
         }
 

@@ -65,7 +65,21 @@ namespace Obsaro.SFRA6DataModel
             this.m_oTurnsRatioConnections = new TurnsRatioConnections();
             this.m_oTurnsRatioNameplate = new TurnsRatioNameplate();
             this.m_cVflrTest = new List<VflrTest>();
+            this.m_cFdsTest = new List<FdsTest>();
+            this.m_cTapChangers = new List<TapChanger>();
+            this.m_cInsulatingFluidTests = new List<InsulatingFluidTest>();
+            this.m_cInsulatingFluidOilQuality = new List<InsulatingFluidOilQuality>();
+            this.m_cDissolvedGas = new List<DissolvedGas>();
+            this.m_oWaterContentTest = new WaterContentTest();
             this.m_oManualTest = new ManualTest();
+            this.m_oDfrTestSet = new DfrTestSet();
+            this.m_oDemagTests = new DemagnetizationTest();
+            this.m_oSFRAStandardTestList = new List<SFRAStandardTest>();
+            this.m_oSFRACustomTestList = new List<SFRACustomTest>();
+            // One winding resistance set for each winding: high and low here, tertiary where the
+            // subclass has one.
+            this.m_oM7WRTestsWinding1 = new M7WRTestAndConnections() { Winding = EWinding.High };
+            this.m_oM7WRTestsWinding2 = new M7WRTestAndConnections() { Winding = EWinding.Low };
         }
 
         [XmlArray("overall-test-set")]
@@ -267,6 +281,12 @@ namespace Obsaro.SFRA6DataModel
             oNew.TurnsRatioTests = DataModel.CopyApparatusList<TurnsRatioTest>(this.TurnsRatioTests, oModel, bIncludeResults);
             oNew.TurnsRatioConnections = this.TurnsRatioConnections.Copy(oModel);
             oNew.TurnsRatioNameplate = this.TurnsRatioNameplate.Copy(oModel, bIncludeResults);
+            oNew.InsulatingFluidTests = DataModel.CopyApparatusList<InsulatingFluidTest>(this.InsulatingFluidTests, oModel, bIncludeResults);
+            oNew.InsulatingFluidOilQuality = DataModel.CopyApparatusList<InsulatingFluidOilQuality>(this.InsulatingFluidOilQuality, oModel, bIncludeResults);
+            oNew.DissolvedGas = DataModel.CopyApparatusList<DissolvedGas>(this.DissolvedGas, oModel, bIncludeResults);
+            oNew.WaterContentTest = this.WaterContentTest.Copy(oModel, bIncludeResults);
+            oNew.ManualTest = this.ManualTest.Copy(oModel, bIncludeResults);
+            oNew.TapChangers = DataModel.CopyApparatusList<TapChanger>(this.TapChangers, oModel, bIncludeResults);
             oNew.ExcitingConnections = this.ExcitingConnections.Copy(oModel);
             oNew.DRCapWindings = this.DRCapWindings.Copy(oModel, bIncludeResults);
             oNew.DRCapWindingsHT = this.DRCapWindingsHT.Copy(oModel, bIncludeResults);
