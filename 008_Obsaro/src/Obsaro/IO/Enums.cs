@@ -106,11 +106,9 @@ namespace Obsaro.IO
         PHASE_SHIFTING_TRANSFORMER,
         PhaseShiftingTransformer,
         PowerCable,
-        ReactorOnly,
         SFK,
         SFRA,
         STATION_TRANSFORMER,
-        SingleWinding,
         SpareSurgeArrestor,
         SplitPhaseTransformer,
         Switchgear,
@@ -120,7 +118,6 @@ namespace Obsaro.IO
         Terminations,
         ThreeWindingPrimaryTransformer,
         ThreeWindingSecondaryTransformer,
-        Transformer,
         TwoWindingDT,
         TwoWinding_1TerminalGroup,
         VCK,
@@ -183,6 +180,9 @@ namespace Obsaro.IO
         AutoTransformer = AutotransformerWithoutTertiary,
         OilCircuitBreakerLiveTank = OilCircuitBreaker,
         CurrentTransformerBushing = CurrentTransformer,
-        DryTypeDistributionTransformer = DryTypeTransformer
+        DryTypeDistributionTransformer = DryTypeTransformer,
+        Transformer = TwoWindingTransformer,
+        ReactorOnly = Reactor,
+        SingleWinding = Reactor
     }
 }

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Obsaro.IO;
+using Obsaro.SFRA6DataModel;
+using Obsaro.SFRA6DataModel.model;
+using Obsaro.SFRA6DataModel.model.FRAXModel;
+using Obsaro.SFRA6DataModel.model.FRAXModel.Reader;
+using Obsaro.SFRA6DataModel.model.IECFraModel;
+using Obsaro.SFRA6DataModel.model.IECFraModel.Reader;
+using Obsaro.SFRA6DataModel.model.OldXFRAModel;
+using Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader;
+using Obsaro.SFRA6DataModel.model.Omicron;
+using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV;
+using Obsaro.SFRA6DataModel.model.Omicron.Readers;
+using Obsaro.SFRA6DataModel.model.Vanguard.JSON;
+using Obsaro.SFRA6DataModel.model.Vanguard.JSON.Readers;
+using Obsaro.SFRA6DataModel.model.Vanguard.XML;
+using Obsaro.SFRA6DataModel.model.Vanguard.XML.Readers;
+using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV.Reader;
+using Xunit;
+
+namespace SFRA.Tests.SFRA6DataModel
+{
+    /// <summary>
+    /// Each foreign file format: a small file written here, read by its reader and turned into an
+    /// SFRA model by its converter.
+    /// </summary>
+    public class ForeignReaderTests : IDisposable
+    {
+        private readonly string m_sDir = Path.Combine(Path.GetTempPath(), "sfra017-" + Guid.NewGuid().ToString("N"));
+
+        public ForeignReaderTests() { Directory.CreateDirectory(m_sDir); }
+        public void Dispose() { Directory.Delete(m_sDir, true); }
+
+        private string Write(string sName, string sText)
+        {
+            string sPath = Path.Combine(m_sDir, sName);
+            File.WriteAllText(sPath, sText);
+            return sPath;
+        }
+
+        /// <summary>
+        /// The converted model holds one session with the file's traces as custom tests.
+        /// </summary>
+        private static SFRACustomTest SingleTest(SFRADataModel oModel, ESessionOrigin eOrigin)
+        {
+            Assert.NotNull(oModel);
+            Assert.Equal(eOrigin, oModel.CurrentSessionApparatus.AdminData.SessionOrigin);
+            return Assert.Single(oModel.CurrentSessionApparatus.SFRACustomTestList);
+        }
+
+        private static string[] Points(SFRACustomTest oTest)
+        {
+            return Assert.Single(oTest.SFRATestResults).SFRARawTestResultData.Split('\n');
+        }
+
+        [Fact]
+        public void XfraFileConverted()
+        {
+            string sFile = Write("trace.xfra",
+                "identifier: H1-H2 open\ndate: 2020-05-01\ntime: 10h15\ntransformer manufacturer: ACME\n" +
+                "transformer serial number: SN-X1\nresponse terminal: H2\nreference terminal: H1\n" +
+                "shorted terminals: none\ngrounded terminals: none\ntap position: 3\ntest instrument: FRA-1\ntested by: JD\ncomments: routine\n" +
+                "frequency\tmagnitude\tphase\n20\t-10.5\t45\n100\t-12\t30\n1000\t-20\t-10\n");
+
+            XFRAModel oRead = (XFRAModel)new XFRAReader(sFile).Read();
+            SFRADataModel oModel = SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> { oRead }, EApparatus.TwoWinding_2TerminalGroups);
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.CIGRE);
+            Assert.Equal("SN-X1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1-H2 open", oTest.TestIdentifier);
+            Assert.Equal(20, oTest.StartFrequency);
+            Assert.Equal(1000, oTest.StopFrequency);
+            Assert.Equal(3, Points(oTest).Length);
+        }
+
+        [Fact]
+        public void OmicronPtmCsvFileConverted()
+        {
+            string sFile = Write("trace.csv",
+                "[Format]\nFileVersion;SoftwareVersion\n4.3;2.0\n\n" +
+                "[Transformer]\nSerialNumber;Manufacturer;TransformerType;AutoTransformer;AdditionalInfo;TransformerLocation;VectorGroup;ManufactureYear;MVA;HighV;LowV;TertiaryV;phases\n" +
+                "SN-P1;ACME;Power;false;none;Yard;Dyn11;1999;25;138;13.8;0;3\n\n" +
+                "[Test]\nTestName;TestDate;Location;Tester;Temperature;Notes;StartFrequency;StopFrequency\nT1;2021-03-04;Yard;JD;20;0;20;2000\n\n" +
+                "[Traces]\nIndex;Color;SweepName;Date;Comment;RedChannel;BlueChannel\n1;#FF0000;H1-H2;2021-03-04;first;H2;H1\n\n" +
+                "[Data]\nIndex;Frequency;Magnitude;Phase\n1;20;-10;45\n1;200;-12;30\n1;2000;-20;-10\n\n");
+
+            OmicronPTMCSV oRead = new OmicronPTMCSVReader(sFile).ReadOmicronPTMCSVModel();
+            SFRADataModel oModel = SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(oRead, EApparatus.TwoWinding_2TerminalGroups);
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.OMICRON_PTM_43);
+            Assert.Equal("SN-P1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1-H2", oTest.TestIdentifier);
+            Assert.Equal(2000, oTest.StopFrequency);
+            Assert.Equal(3, Points(oTest).Length);
+        }
+
+        [Fact]
+        public void IecXmlFileConverted()
+        {
+            string sFile = Write("trace.xml",
+                "<?xml version=\"1.0\"?>\n<IECFraFile version=\"1\">" +
+                "<Transformer identifier=\"T1\"><Date>2021-03-04</Date><Time>10:00</Time><Manufacturer>ACME</Manufacturer>" +
+                "<YearManufactured>1999</YearManufactured><SerialNumber>SN-I1</SerialNumber><Phases>3</Phases></Transformer>" +
+                "<MeasurementSetup><TestIdentifier>H1-H2</TestIdentifier><ReferenceTerminal>H1</ReferenceTerminal>" +
+                "<ResponseTerminal>H2</ResponseTerminal><Comments>routine</Comments></MeasurementSetup>" +
+                "<MeasurementResult><Point frequency=\"20\" amplitude=\"-10\" phase=\"45\"/><Point frequency=\"200\" amplitude=\"-12\" phase=\"30\"/>" +
+                "<Point frequency=\"2000\" amplitude=\"-20\" phase=\"-10\"/></MeasurementResult></IECFraFile>");
+
+            IECFraModel.IECFraFile oRead = (IECFraModel.IECFraFile)new IECFraReader(sFile).Read();
+            SFRADataModel oModel = SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile> { oRead }, EApparatus.TwoWinding_2TerminalGroups);
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.IEC_XML);
+            Assert.Equal("SN-I1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1-H2", oTest.TestIdentifier);
+            Assert.Equal("H1", oTest.RedLead);
+            Assert.Equal(3, Points(oTest).Length);
+        }
+
+        [Fact]
+        public void FraxFileConverted()
+        {
+            // Points: frequency, source and measured amplitude, source and measured phase,
+            // impedance, signal phase in radians.
+            string sFile = Write("trace.frax",
+                "<?xml version=\"1.0\"?>\n<Frameworx><Nameplate version=\"1\"><Company>Utility</Company><Location>Yard</Location>" +
+                "<Manufacturer>ACME</Manufacturer><SerialNumber>SN-F1</SerialNumber><Year>2001</Year><Phase>3</Phase>" +
+                "<KV1>138</KV1><KV2>13.8</KV2><KV3>0</KV3><MVA1>25</MVA1><MVA2>25</MVA2><MVA3>0</MVA3><NLTCPos>5</NLTCPos><LTCPos>33</LTCPos>" +
+                "<Tester>JD</Tester><Notes>routine</Notes><Impedance>50</Impedance></Nameplate>" +
+                "<Frax><TestRecord><Date>03/04/2021</Date><Time>10:00:00</Time>" +
+                "<Sweep><Name>Short circuit</Name><Date>03/04/2021</Date><Time>10:00:00</Time></Sweep>" +
+                "<Sweep><Name>H1-H2</Name><Date>03/04/2021</Date><Time>10:05:00</Time><Color>#FF0000</Color>" +
+                "<BandSettings inverted=\"false\"><Band><StartFreq>20</StartFreq><StopFreq>2000</StopFreq></Band></BandSettings>" +
+                "<System><Serial>F-1</Serial></System>" +
+                "<Data>20,1,0.1,0,0,50,0.5;200,1,0.05,0,0,50,0.2;2000,1,0.01,0,0,50,-0.1;</Data></Sweep>" +
+                "</TestRecord></Frax></Frameworx>");
+
+            FraxDataModel.Frameworx oRead = (FraxDataModel.Frameworx)new FraxReader(sFile).Read();
+            SFRADataModel oModel = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(oRead, EApparatus.TwoWinding_2TerminalGroups);
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.MEGGER_XML);
+            Assert.Equal("SN-F1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1", oTest.RedLead);
+            Assert.Equal("H2", oTest.BlackLead);
+            Assert.Equal(2000, oTest.StopFrequency);
+            InstrumentResult oFirst = Assert.Single(oTest.SFRATestResults).InstrumentResults.InstrumentResults[0];
+            Assert.Equal(-20, oFirst.Magnitude, 6);
+        }
+
+        [Fact]
+        public void OmicronFraFileConverted()
+        {
+            string sNs = "http://www.omicron.at/FRAnalyzer/DsTransformersTests.xsd";
+            string sPoints = "";
+            foreach (string[] a in new[] { new[] { "1", "20", "-10", "45" }, new[] { "2", "200", "-12", "30" }, new[] { "3", "2000", "-20", "-10" } })
+                sPoints += "<ResultPoints><ResultPointID>" + a[0] + "</ResultPointID><TraceID>7</TraceID><Freq>" + a[1] + "</Freq><AbsDB>" + a[2] + "</AbsDB><ArgGrad>" + a[3] + "</ArgGrad></ResultPoints>";
+            string sFile = Write("trace.fra",
+                "<?xml version=\"1.0\"?>\n<DsTransformersTests xmlns=\"" + sNs + "\">" +
+                "<Traces><TraceID>7</TraceID><Name>H1-H2</Name><Red>H1</Red><Blue>H2</Blue><TapSetting>5</TapSetting>" +
+                "<ColorR>255</ColorR><ColorG>0</ColorG><ColorB>0</ColorB><DevSerialNumber>O-1</DevSerialNumber><Date>2021-03-04</Date></Traces>" +
+                sPoints +
+                "<Transformers><TransformerID>1</TransformerID><SerialNumber>SN-O1</SerialNumber><Manufacturer>ACME</Manufacturer><Phases>3</Phases></Transformers>" +
+                "<Tests><TestID>1</TestID><TestName>Routine</TestName><Tester>JD</Tester><Date>2021-03-04</Date><StartFreq>20</StartFreq><StopFreq>2000</StopFreq></Tests>" +
+                "</DsTransformersTests>");
+
+            OmicronFra.OmicronFRAXMLModel oRead = (OmicronFra.OmicronFRAXMLModel)new OmicronFraReader(sFile).Read();
+            SFRADataModel oModel = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oRead, EApparatus.TwoWinding_2TerminalGroups);
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.OMICRON_FRAX_XML);
+            Assert.Equal("SN-O1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H2", oTest.BlackLead);
+            Assert.Equal("JD", oModel.CurrentSessionApparatus.AdminData.Tester);
+            Assert.Equal(3, Points(oTest).Length);
+        }
+
+        [Fact]
+        public void VanguardXmlFileConverted()
+        {
+            string sFile = Write("trace.xml",
+                "<?xml version=\"1.0\"?>\n<Vanguard><TestPlan version=\"2.1\"><Mfr>ACME</Mfr><sn>SN-V1</sn>" +
+                "<kV1>138</kV1><kV2>13.8</kV2><kV3>0</kV3><MVA1>25</MVA1><MVA2>25</MVA2><MVA3>0</MVA3>" +
+                "<TestDate>03/04/2021 10:00:00</TestDate><Notes>routine</Notes></TestPlan>" +
+                "<TestRecord><Sweep><Name>H1-H2</Name><Color>#FF0000</Color>" +
+                "<Data>20,1,0,0.1,0.5,50,0;200,1,0,0.05,0.2,50,0;2000,1,0,0.01,-0.1,50,0;</Data></Sweep></TestRecord></Vanguard>");
+
+            VanguardXMLModel oRead = (VanguardXMLModel)new VanguardXMLReader(sFile).Read();
+            SFRADataModel oModel = SFRADataModel.ConvertVanguardXMLToSFRA(oRead, EApparatus.TwoWinding_2TerminalGroups);
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.VANGUARD_XML);
+            Assert.Equal("SN-V1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1-H2", oTest.TestIdentifier);
+            Assert.Equal(2000, oTest.StopFrequency);
+            Assert.Equal(3, Assert.Single(oTest.SFRATestResults).InstrumentResults.InstrumentResults.Count);
+        }
+
+        [Fact]
+        public void VanguardJsonFileConverted()
+        {
+            string sSamples = string.Join(",", new[] { 20, 200, 2000 }.Select(f =>
+                "{\"FFreq\":" + f + ",\"FRefAmp\":1,\"FRefPhase\":0,\"FSigAmp\":0.1,\"FSigPhase\":0.5,\"FImpAmp\":50,\"FImpPhase\":0}"));
+            string sFile = Write("trace.vfratest",
+                "{\"AppName\":\"Vanguard\",\"AppVersion\":\"1\",\"FileVersion\":\"1\"," +
+                "\"TestPlan\":{\"Mfr\":\"ACME\",\"Sn\":\"SN-J1\",\"Mva1\":\"25\",\"Mva2\":\"25\",\"Mva3\":\"0\",\"KV1\":\"138\",\"KV2\":\"13.8\",\"KV3\":\"0\"," +
+                "\"TestDate\":\"2021-03-04\",\"Notes\":\"routine\"}," +
+                "\"Sweep\":[{\"Name\":\"H1-H2\",\"ReferenceTerminalInput\":\"H1\",\"ResponseTerminalOutput\":\"H2\",\"TapPosition\":\"3\"," +
+                "\"Date\":\"2021-03-04 10:00:00\",\"Color\":\"#FF0000\",\"Sample\":[" + sSamples + "]}]}");
+
+            VanguardTest.VanguardJSONModel oRead = (VanguardTest.VanguardJSONModel)new VanguardJSONReader(sFile).Read();
+            SFRADataModel oModel = SFRADataModel.ConvertVanguardJSONToSFRA(oRead, EApparatus.TwoWinding_2TerminalGroups);
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.VANGUARD_JSON);
+            Assert.Equal("SN-J1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1", oTest.RedLead);
+            Assert.Equal(2000, oTest.StopFrequency);
+            Assert.Equal(3, Assert.Single(oTest.SFRATestResults).InstrumentResults.InstrumentResults.Count);
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.IO;
+using System.Linq;
+using Obsaro.IO;
+using Obsaro.SFRA6DataModel;
+using Xunit;
+
+namespace SFRA.Tests.SFRA6DataModel
+{
+    public class ModelFileTests : IDisposable
+    {
+        private readonly string m_sDir = Path.Combine(Path.GetTempPath(), "sfra017-" + Guid.NewGuid().ToString("N"));
+
+        public ModelFileTests() { Directory.CreateDirectory(m_sDir); }
+        public void Dispose() { Directory.Delete(m_sDir, true); }
+
+        [Fact]
+        public void SfraModelSavedAndLoadedBack()
+        {
+            SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
+            oModel.Nameplate.SerialNumber = "SN-2W-1";
+            oModel.CurrentSessionApparatus.SFRACustomTestList.Add(new SFRACustomTest() { TestIdentifier = "H1-H2", RedLead = "H1", BlackLead = "H2" });
+            string sFile = Path.Combine(m_sDir, "model.sfrx");
+
+            Assert.True(oModel.Serialize(sFile));
+            SFRADataModel oLoaded = SFRADataModel.DeserializeFull(sFile);
+
+            Assert.Equal(EApparatus.TwoWindingTransformer, oLoaded.ApparatusType);
+            Assert.Equal("SN-2W-1", oLoaded.Nameplate.SerialNumber);
+            Assert.IsType<TwoWindingTransformer>(oLoaded.CurrentSessionApparatus);
+            Assert.Equal("H1-H2", oLoaded.CurrentSessionApparatus.SFRACustomTestList.Single().TestIdentifier);
+        }
+
+        [Fact]
+        public void DtaModelSavedAndLoadedBack()
+        {
+            DataModel oModel = DataModel.NewModel(EApparatus.OilCircuitBreaker);
+            OilCircuitBreaker oBreaker = (OilCircuitBreaker)oModel.CurrentSessionApparatus;
+            oBreaker.InitializeTestLists();
+            oBreaker.ContactResistanceTest.CRFields[1].MicroOhms = 42.5;
+            string sFile = Path.Combine(m_sDir, "model.dtax");
+
+            Assert.True(oModel.Serialize(sFile));
+            DataModel oLoaded = DataModel.Deserialize(sFile);
+
+            OilCircuitBreaker oLoadedBreaker = Assert.IsType<OilCircuitBreaker>(oLoaded.CurrentSessionApparatus);
+            Assert.Equal(42.5, oLoadedBreaker.ContactResistanceTest.CRFields[1].MicroOhms);
+            Assert.Equal(12, oLoadedBreaker.InsulationTest.IRFields.Count);
+            Assert.Equal(9, oLoadedBreaker.BreakerOverallTests.Count);
+            Assert.False(oLoaded.IsImportedFromOlderDataModelVersion);
+        }
+
+        [Fact]
+        public void DtaModelLoadRefusesNewerAndMalformedFilesAndAcceptsTheOldRoot()
+        {
+            string sXml = DataModel.SerializeToString(DataModel.NewModel(EApparatus.TwoWindingTransformer));
+            string sVersion = "xml-version=\"" + DataModel.CURRENT_XML_VERSION + "\"";
+            Assert.Contains(sVersion, sXml);
+
+            Assert.Null(DataModel.DeserializeFromString(sXml.Replace(sVersion, "xml-version=\"" + (DataModel.CURRENT_XML_VERSION + 1) + "\"")));
+            Assert.Null(DataModel.DeserializeFromString(sXml.Substring(0, sXml.Length / 2)));
+
+            DataModel oOld = DataModel.DeserializeFromString(sXml.Replace("DataModel-R2", "DataModel"));
+            Assert.True(oOld.IsImportedFromOlderDataModelVersion);
+            Assert.IsType<TwoWindingTransformer>(oOld.CurrentSessionApparatus);
+        }
+    }
+}
