@@ -8,7 +8,8 @@ namespace Obsaro.SFRA6DataModel
         InTestRowsOnly,
         InSessionNotesAndTestRows,
         InSessionNotesOnly,
-        // names the callers of 017 use
-        Undefined
+        // Files from before the setting existed read as the default, which the model updater
+        // treats as not yet set.
+        Undefined = InTestRowsOnly
       }
 }

@@ -11,6 +11,10 @@ using Obsaro.SFRA6DataModel.model.IECFraModel;
 using Obsaro.SFRA6DataModel.model.IECFraModel.Reader;
 using Obsaro.SFRA6DataModel.model.OldXFRAModel;
 using Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader;
+using Obsaro.SFRA6DataModel.model.OldSFRAModel;
+using Obsaro.SFRA6DataModel.model.OldSFRAModel.Data;
+using Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers;
+using Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels;
 using Obsaro.SFRA6DataModel.model.Omicron;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV;
 using Obsaro.SFRA6DataModel.model.Omicron.Readers;
@@ -215,6 +219,80 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal("H1", oTest.RedLead);
             Assert.Equal(2000, oTest.StopFrequency);
             Assert.Equal(3, Assert.Single(oTest.SFRATestResults).InstrumentResults.InstrumentResults.Count);
+        }
+
+        [Fact]
+        public void OldSfraFileConverted()
+        {
+            SfraData oOld = new SfraData();
+            oOld.Transformer.SerialNumber = "SN-S1";
+            oOld.Transformer.WindingCount = 2;
+            oOld.Transformer.HV = 138;
+            oOld.Transformer.LV1 = 13.8;
+            oOld.TestSetup.TraceName = "H1-H2";
+            oOld.TestSetup.TestSetting = new TestSetting("H1", "H2");
+            oOld.TestSetup.TimeStamp = new DateTime(2021, 3, 4, 10, 0, 0);
+            oOld.TestSetup.TestDate = oOld.TestSetup.TimeStamp;
+            oOld.Initialize(3);
+            oOld.SetSingleResult(new SingleFrequencyResult(0, 20, -10, 45));
+            oOld.SetSingleResult(new SingleFrequencyResult(1, 200, -12, 30));
+            oOld.SetSingleResult(new SingleFrequencyResult(2, 2000, -20, -10));
+            string sFile = Write("trace.sfra", SfraData.SerializeToString(oOld));
+
+            SfraData oRead = (SfraData)new SFRAReader(sFile).Read();
+            EApparatus eType = SFRADataModel.DetermineApparatusTypeFromLegacy(oRead);
+            SFRADataModel oModel = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData> { oRead }, eType);
+
+            Assert.Equal(EApparatus.TwoWindingTransformer, eType);
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.LEGACY_SFRA);
+            Assert.Equal("SN-S1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1", oTest.RedLead);
+            Assert.Equal(3, Points(oTest).Length);
+        }
+
+        [Fact]
+        public void OldSfraCsvFileConverted()
+        {
+            SfraCsvData oCsv = new SfraCsvData();
+            oCsv.Nameplate.SerialNumber = "SN-C1";
+            oCsv.Nameplate.Manufacturer = "ACME";
+            oCsv.Nameplate.TestDate = "03/04/2021";
+            oCsv.Nameplate.TestTime = "10:00:00";
+            oCsv.Nameplate.WindingCount = "2";
+            oCsv.Nameplate.PhaseCount = "3";
+            SfraWaveform oTrace = new SfraWaveform() { Tracename = "H1H2" };
+            foreach (double[] a in new[] { new[] { 20.0, -10, 45 }, new[] { 200.0, -12, 30 }, new[] { 2000.0, -20, -10 } })
+            {
+                oTrace.Frequency.Add(a[0]);
+                oTrace.MagnitudeRms.Add(a[1]);
+                oTrace.MagnitudePeak.Add(a[1]);
+                oTrace.Phase.Add(a[2]);
+            }
+            oCsv.Waveforms.Add(oTrace);
+            string sFile = Path.Combine(m_sDir, "trace.csv");
+            oCsv.Save(sFile);
+
+            bool bConfirm = false;
+            SfraData[] aRead = SFRACSVReader.ImportCsv(sFile, out bool bSuccess, out string sMessage, ref bConfirm, out bool bSkipOne, out bool bSkipAll);
+            SFRADataModel oModel = SFRADataModel.ConvertSFRAObjectFactory(aRead.ToList(), SFRADataModel.DetermineApparatusTypeFromLegacy(aRead[0]));
+
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.LEGACY_CSV);
+            Assert.Equal("SN-C1", oModel.Nameplate.SerialNumber);
+            Assert.Equal("H1", oTest.RedLead);
+            Assert.Equal("H2", oTest.BlackLead);
+            Assert.Equal(3, Points(oTest).Length);
+        }
+
+        [Fact]
+        public void MalformedForeignFilesReadAsNothing()
+        {
+            string sBroken = Write("broken.xml", "<IECFraFile version=\"1\"><Transformer>");
+            Assert.Null(new IECFraReader(sBroken).Read());
+            Assert.Null(new FraxReader(sBroken).Read());
+            Assert.Null(new OmicronFraReader(sBroken).Read());
+            Assert.Null(new VanguardXMLReader(sBroken).Read());
+            Assert.Null(new OmicronPTMCSVReader(Write("broken.csv", "[Transformer]\nSerialNumber\nSN\n")).ReadOmicronPTMCSVModel());
+            Assert.Null(SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile>(), EApparatus.TwoWinding_2TerminalGroups));
         }
     }
 }
