@@ -19,35 +19,35 @@ namespace Obsaro.SFRA6DataModel
         private ObsaroRatioConnections m_oDRConnections = new ObsaroRatioConnections();
         private ObsaroRatioConnections m_oDRConnectionsHT = new ObsaroRatioConnections();
         private ObsaroRatioConnections m_oDRConnectionsLT = new ObsaroRatioConnections();
-        private List<ObsaroRatioTest> m_oObsaroRatioTest = new List<ObsaroRatioTest>();
-        private List<ObsaroRatioTest> m_oObsaroRatioTestHT = new List<ObsaroRatioTest>();
-        private List<ObsaroRatioTest> m_oObsaroRatioTestLT = new List<ObsaroRatioTest>();
-        private List<LV_TTRatioTest> m_oLVTTRatioTest = new List<LV_TTRatioTest>();
-        private List<LV_TTRatioTest> m_oLVTTRatioTestHT = new List<LV_TTRatioTest>();
-        private List<LV_TTRatioTest> m_oLVTTRatioTestLT = new List<LV_TTRatioTest>();
+        private List<ObsaroRatioTest> m_cObsaroRatioTest = new List<ObsaroRatioTest>();
+        private List<ObsaroRatioTest> m_cObsaroRatioTestHT = new List<ObsaroRatioTest>();
+        private List<ObsaroRatioTest> m_cObsaroRatioTestLT = new List<ObsaroRatioTest>();
+        private List<LV_TTRatioTest> m_cLVTTRatioTest = new List<LV_TTRatioTest>();
+        private List<LV_TTRatioTest> m_cLVTTRatioTestHT = new List<LV_TTRatioTest>();
+        private List<LV_TTRatioTest> m_cLVTTRatioTestLT = new List<LV_TTRatioTest>();
         private ObsaroRatioConnections m_oLVTTRatioConnections = new ObsaroRatioConnections();
         private ObsaroRatioConnections m_oLVTTRatioConnectionsHT = new ObsaroRatioConnections();
         private ObsaroRatioConnections m_oLVTTRatioConnectionsLT = new ObsaroRatioConnections();
-        private List<TurnsRatioTest> m_oTurnsRatioTestHT = new List<TurnsRatioTest>();
-        private List<TurnsRatioTest> m_oTurnsRatioTestLT = new List<TurnsRatioTest>();
+        private List<TurnsRatioTest> m_cTurnsRatioTestHT = new List<TurnsRatioTest>();
+        private List<TurnsRatioTest> m_cTurnsRatioTestLT = new List<TurnsRatioTest>();
         private TurnsRatioConnections m_oTurnsRatioConnectionsHT = new TurnsRatioConnections();
         private TurnsRatioConnections m_oTurnsRatioConnectionsLT = new TurnsRatioConnections();
         private TurnsRatioNameplate m_oTurnsRatioNameplateHT = new TurnsRatioNameplate();
         private TurnsRatioNameplate m_oTurnsRatioNameplateLT = new TurnsRatioNameplate();
-        private List<LR3PhaseEquiv> m_oLR3PhaseEquiv = new List<LR3PhaseEquiv>();
-        private List<LR3PhaseEquiv> m_oLR3PhaseEquivHT = new List<LR3PhaseEquiv>();
-        private List<LR3PhaseEquiv> m_oLR3PhaseEquivLT = new List<LR3PhaseEquiv>();
-        private List<LRPerPhase> m_oLRPerPhaseHi = new List<LRPerPhase>();
-        private List<LRPerPhase> m_oLRPerPhaseHiHT = new List<LRPerPhase>();
-        private List<LRPerPhase> m_oLRPerPhaseHiLT = new List<LRPerPhase>();
-        private List<LRPerPhase> m_oLRPerPhaseLo = new List<LRPerPhase>();
-        private List<LRPerPhase> m_oLRPerPhaseLoHT = new List<LRPerPhase>();
-        private List<LRPerPhase> m_oLRPerPhaseLoLT = new List<LRPerPhase>();
-        private List<LRSinglePhase> m_oLRSinglePhase = new List<LRSinglePhase>();
-        private List<LRSinglePhase> m_oLRSinglePhaseHT = new List<LRSinglePhase>();
-        private List<LRSinglePhase> m_oLRSinglePhaseLT = new List<LRSinglePhase>();
-        private List<VflrTest> m_oVflrTestsHT = new List<VflrTest>();
-        private List<VflrTest> m_oVflrTestsLT = new List<VflrTest>();
+        private List<LR3PhaseEquiv> m_cLR3PhaseEquiv = new List<LR3PhaseEquiv>();
+        private List<LR3PhaseEquiv> m_cLR3PhaseEquivHT = new List<LR3PhaseEquiv>();
+        private List<LR3PhaseEquiv> m_cLR3PhaseEquivLT = new List<LR3PhaseEquiv>();
+        private List<LRPerPhase> m_cLRPerPhaseHi = new List<LRPerPhase>();
+        private List<LRPerPhase> m_cLRPerPhaseHiHT = new List<LRPerPhase>();
+        private List<LRPerPhase> m_cLRPerPhaseHiLT = new List<LRPerPhase>();
+        private List<LRPerPhase> m_cLRPerPhaseLo = new List<LRPerPhase>();
+        private List<LRPerPhase> m_cLRPerPhaseLoHT = new List<LRPerPhase>();
+        private List<LRPerPhase> m_cLRPerPhaseLoLT = new List<LRPerPhase>();
+        private List<LRSinglePhase> m_cLRSinglePhase = new List<LRSinglePhase>();
+        private List<LRSinglePhase> m_cLRSinglePhaseHT = new List<LRSinglePhase>();
+        private List<LRSinglePhase> m_cLRSinglePhaseLT = new List<LRSinglePhase>();
+        private List<VflrTest> m_cVflrTestsHT = new List<VflrTest>();
+        private List<VflrTest> m_cVflrTestsLT = new List<VflrTest>();
         private GasSpaceTest m_oGasSpaceTest = new GasSpaceTest();
         private TransformerLayout m_oTransformerLayout = new TransformerLayout();
 
@@ -113,27 +113,27 @@ namespace Obsaro.SFRA6DataModel
 
         [XmlArray("obsaro-ratio-test-set")]
         [XmlArrayItem("obsaro-ratio-test")]
-        public List<ObsaroRatioTest> ObsaroRatioTest { get { return m_oObsaroRatioTest; } set { m_oObsaroRatioTest = value; } }
+        public List<ObsaroRatioTest> ObsaroRatioTest { get { return m_cObsaroRatioTest; } set { m_cObsaroRatioTest = value; } }
 
         [XmlArray("obsaro-ratio-test-set-ht")]
         [XmlArrayItem("obsaro-ratio-test")]
-        public List<ObsaroRatioTest> ObsaroRatioTestHT { get { return m_oObsaroRatioTestHT; } set { m_oObsaroRatioTestHT = value; } }
+        public List<ObsaroRatioTest> ObsaroRatioTestHT { get { return m_cObsaroRatioTestHT; } set { m_cObsaroRatioTestHT = value; } }
 
         [XmlArray("obsaro-ratio-test-set-lt")]
         [XmlArrayItem("obsaro-ratio-test")]
-        public List<ObsaroRatioTest> ObsaroRatioTestLT { get { return m_oObsaroRatioTestLT; } set { m_oObsaroRatioTestLT = value; } }
+        public List<ObsaroRatioTest> ObsaroRatioTestLT { get { return m_cObsaroRatioTestLT; } set { m_cObsaroRatioTestLT = value; } }
 
         [XmlArray("lvttratio-test-set")]
         [XmlArrayItem("lvttratio-test")]
-        public List<LV_TTRatioTest> LVTTRatioTest { get { return m_oLVTTRatioTest; } set { m_oLVTTRatioTest = value; } }
+        public List<LV_TTRatioTest> LVTTRatioTest { get { return m_cLVTTRatioTest; } set { m_cLVTTRatioTest = value; } }
 
         [XmlArray("lvttratio-test-set-ht")]
         [XmlArrayItem("lvttratio-test")]
-        public List<LV_TTRatioTest> LVTTRatioTestHT { get { return m_oLVTTRatioTestHT; } set { m_oLVTTRatioTestHT = value; } }
+        public List<LV_TTRatioTest> LVTTRatioTestHT { get { return m_cLVTTRatioTestHT; } set { m_cLVTTRatioTestHT = value; } }
 
         [XmlArray("lvttratio-test-set-lt")]
         [XmlArrayItem("lvttratio-test")]
-        public List<LV_TTRatioTest> LVTTRatioTestLT { get { return m_oLVTTRatioTestLT; } set { m_oLVTTRatioTestLT = value; } }
+        public List<LV_TTRatioTest> LVTTRatioTestLT { get { return m_cLVTTRatioTestLT; } set { m_cLVTTRatioTestLT = value; } }
 
         [XmlElement("lvttratio-connections")]
         public ObsaroRatioConnections LVTTRatioConnections { get { return m_oLVTTRatioConnections; } set { m_oLVTTRatioConnections = value; } }
@@ -146,11 +146,11 @@ namespace Obsaro.SFRA6DataModel
 
         [XmlArray("turns-ratio-test-set-ht")]
         [XmlArrayItem("turns-ratio-test")]
-        public List<TurnsRatioTest> TurnsRatioTestHT { get { return m_oTurnsRatioTestHT; } set { m_oTurnsRatioTestHT = value; } }
+        public List<TurnsRatioTest> TurnsRatioTestHT { get { return m_cTurnsRatioTestHT; } set { m_cTurnsRatioTestHT = value; } }
 
         [XmlArray("turns-ratio-test-set-lt")]
         [XmlArrayItem("turns-ratio-test")]
-        public List<TurnsRatioTest> TurnsRatioTestLT { get { return m_oTurnsRatioTestLT; } set { m_oTurnsRatioTestLT = value; } }
+        public List<TurnsRatioTest> TurnsRatioTestLT { get { return m_cTurnsRatioTestLT; } set { m_cTurnsRatioTestLT = value; } }
 
         [XmlElement("turns-ratio-connections-ht")]
         public TurnsRatioConnections TurnsRatioConnectionsHT { get { return m_oTurnsRatioConnectionsHT; } set { m_oTurnsRatioConnectionsHT = value; } }
@@ -166,59 +166,59 @@ namespace Obsaro.SFRA6DataModel
 
         [XmlArray("lr-3phase-equiv-test-set")]
         [XmlArrayItem("lr-3phase-equiv-test")]
-        public List<LR3PhaseEquiv> LR3PhaseEquiv { get { return m_oLR3PhaseEquiv; } set { m_oLR3PhaseEquiv = value; } }
+        public List<LR3PhaseEquiv> LR3PhaseEquiv { get { return m_cLR3PhaseEquiv; } set { m_cLR3PhaseEquiv = value; } }
 
         [XmlArray("lr-3phase-equiv-test-set-ht")]
         [XmlArrayItem("lr-3phase-equiv-test")]
-        public List<LR3PhaseEquiv> LR3PhaseEquivHT { get { return m_oLR3PhaseEquivHT; } set { m_oLR3PhaseEquivHT = value; } }
+        public List<LR3PhaseEquiv> LR3PhaseEquivHT { get { return m_cLR3PhaseEquivHT; } set { m_cLR3PhaseEquivHT = value; } }
 
         [XmlArray("lr-3phase-equiv-test-set-lt")]
         [XmlArrayItem("lr-3phase-equiv-test")]
-        public List<LR3PhaseEquiv> LR3PhaseEquivLT { get { return m_oLR3PhaseEquivLT; } set { m_oLR3PhaseEquivLT = value; } }
+        public List<LR3PhaseEquiv> LR3PhaseEquivLT { get { return m_cLR3PhaseEquivLT; } set { m_cLR3PhaseEquivLT = value; } }
 
         [XmlArray("lr-perphase-hi-test-set")]
         [XmlArrayItem("lr-perphase-test")]
-        public List<LRPerPhase> LRPerPhaseHi { get { return m_oLRPerPhaseHi; } set { m_oLRPerPhaseHi = value; } }
+        public List<LRPerPhase> LRPerPhaseHi { get { return m_cLRPerPhaseHi; } set { m_cLRPerPhaseHi = value; } }
 
         [XmlArray("lr-perphase-hi-test-set-ht")]
         [XmlArrayItem("lr-perphase-test")]
-        public List<LRPerPhase> LRPerPhaseHiHT { get { return m_oLRPerPhaseHiHT; } set { m_oLRPerPhaseHiHT = value; } }
+        public List<LRPerPhase> LRPerPhaseHiHT { get { return m_cLRPerPhaseHiHT; } set { m_cLRPerPhaseHiHT = value; } }
 
         [XmlArray("lr-perphase-hi-test-set-lt")]
         [XmlArrayItem("lr-perphase-test")]
-        public List<LRPerPhase> LRPerPhaseHiLT { get { return m_oLRPerPhaseHiLT; } set { m_oLRPerPhaseHiLT = value; } }
+        public List<LRPerPhase> LRPerPhaseHiLT { get { return m_cLRPerPhaseHiLT; } set { m_cLRPerPhaseHiLT = value; } }
 
         [XmlArray("lr-perphase-lo-test-set")]
         [XmlArrayItem("lr-perphase-test")]
-        public List<LRPerPhase> LRPerPhaseLo { get { return m_oLRPerPhaseLo; } set { m_oLRPerPhaseLo = value; } }
+        public List<LRPerPhase> LRPerPhaseLo { get { return m_cLRPerPhaseLo; } set { m_cLRPerPhaseLo = value; } }
 
         [XmlArray("lr-perphase-lo-test-set-ht")]
         [XmlArrayItem("lr-perphase-test")]
-        public List<LRPerPhase> LRPerPhaseLoHT { get { return m_oLRPerPhaseLoHT; } set { m_oLRPerPhaseLoHT = value; } }
+        public List<LRPerPhase> LRPerPhaseLoHT { get { return m_cLRPerPhaseLoHT; } set { m_cLRPerPhaseLoHT = value; } }
 
         [XmlArray("lr-perphase-lo-test-set-lt")]
         [XmlArrayItem("lr-perphase-test")]
-        public List<LRPerPhase> LRPerPhaseLoLT { get { return m_oLRPerPhaseLoLT; } set { m_oLRPerPhaseLoLT = value; } }
+        public List<LRPerPhase> LRPerPhaseLoLT { get { return m_cLRPerPhaseLoLT; } set { m_cLRPerPhaseLoLT = value; } }
 
         [XmlArray("lr-singlephase-test-set")]
         [XmlArrayItem("lr-singlephase-test")]
-        public List<LRSinglePhase> LRSinglePhase { get { return m_oLRSinglePhase; } set { m_oLRSinglePhase = value; } }
+        public List<LRSinglePhase> LRSinglePhase { get { return m_cLRSinglePhase; } set { m_cLRSinglePhase = value; } }
 
         [XmlArray("lr-singlephase-test-set-ht")]
         [XmlArrayItem("lr-singlephase-test")]
-        public List<LRSinglePhase> LRSinglePhaseHT { get { return m_oLRSinglePhaseHT; } set { m_oLRSinglePhaseHT = value; } }
+        public List<LRSinglePhase> LRSinglePhaseHT { get { return m_cLRSinglePhaseHT; } set { m_cLRSinglePhaseHT = value; } }
 
         [XmlArray("lr-singlephase-test-set-lt")]
         [XmlArrayItem("lr-singlephase-test")]
-        public List<LRSinglePhase> LRSinglePhaseLT { get { return m_oLRSinglePhaseLT; } set { m_oLRSinglePhaseLT = value; } }
+        public List<LRSinglePhase> LRSinglePhaseLT { get { return m_cLRSinglePhaseLT; } set { m_cLRSinglePhaseLT = value; } }
 
         [XmlArray("vflr-test-set-ht")]
         [XmlArrayItem("vflr-test")]
-        public List<VflrTest> VflrTestsHT { get { return m_oVflrTestsHT; } set { m_oVflrTestsHT = value; } }
+        public List<VflrTest> VflrTestsHT { get { return m_cVflrTestsHT; } set { m_cVflrTestsHT = value; } }
 
         [XmlArray("vflr-test-set-lt")]
         [XmlArrayItem("vflr-test")]
-        public List<VflrTest> VflrTestsLT { get { return m_oVflrTestsLT; } set { m_oVflrTestsLT = value; } }
+        public List<VflrTest> VflrTestsLT { get { return m_cVflrTestsLT; } set { m_cVflrTestsLT = value; } }
 
         [XmlElement("gas-space")]
         public GasSpaceTest GasSpaceTest { get { return m_oGasSpaceTest; } set { m_oGasSpaceTest = value; } }
