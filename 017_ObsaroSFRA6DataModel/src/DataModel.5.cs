@@ -1,4 +1,3 @@
-using Obsaro.SFRA6DataModel.CustomExceptions;
 using Obsaro.SFRA6DataModel.model;
 using Obsaro.SFRA6DataModel.model.Tests;
 using System;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using log4net;
-using Obsaro.SFRA6DataModel.Helpers;
 using Obsaro.IO;
 
 
@@ -922,11 +920,11 @@ namespace Obsaro.SFRA6DataModel
         {
             int iObsaroRatioTestCount = 0;
 
-            // Every winding pair except NA is checked in turn, and the counts from all pairs are
+            // Every winding pair except Undefined is checked in turn, and the counts from all pairs are
             // summed.
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<ObsaroRatioTest> lstObsaroRatioTest = GetObsaroRatioTestList(oSession, ePair);
 
@@ -958,7 +956,7 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<LV_TTRatioTest> lstLTttrTests = GetLVTTRatioTestList(oSession, ePair);
 
@@ -990,7 +988,7 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<TurnsRatioTest> lstTurnsRatioTest = GetTurnsRatioTestList(oSession, ePair);
 
@@ -1012,7 +1010,7 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// The sum over every winding pair except NA of the per-pair counts.
+        /// The sum over every winding pair except Undefined of the per-pair counts.
         /// </summary>
         public int GetVflrTestCount(DtaSession oSession)
         {
@@ -1020,7 +1018,7 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 iVflrTestCount += GetVflrTestCount(oSession, ePair);
             }
@@ -1079,7 +1077,7 @@ namespace Obsaro.SFRA6DataModel
             // voltage holds data.
             foreach (EWindingPairs ePair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                if (ePair == EWindingPairs.NA) { continue; }
+                if (ePair == EWindingPairs.Undefined) { continue; }
 
                 List<LR3PhaseEquiv> lstLReactanceTests = GetLR3PhaseEquivList(oSession, ePair);
 
