@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Obsaro.CoordinateSystem;
 using Obsaro.DtaCommon;
-using Obsaro.Electrical;
 using Obsaro.IO;
 using Obsaro.Units;
 using log4net;
 using log4net.Config;
-using Obsaro.Mechanical;
 
 namespace Obsaro.SFRA6DataModel
 {
@@ -274,7 +271,7 @@ namespace Obsaro.SFRA6DataModel
                         {
                             if (oLRated != null)
                             {
-                                TapChangerRatedFields oTCRatedFields = oLRated.TapChangers.Find(oTapChangerGuid);
+                                TapChangerRefFields oTCRatedFields = oLRated.TapChangers.Find(oTapChangerGuid);
                                 // Any rated entry found counts; there is no Position check here,
                                 // unlike the test references.
                                 if (oTCRatedFields != null) { iCount++; }

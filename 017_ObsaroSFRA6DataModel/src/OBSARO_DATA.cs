@@ -5,16 +5,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Dta7DataModelLib;
 using Obsaro.DtaCommon;
 using BelreLio;
 using Obsaro.IO;
-using Obsaro.DtaCommon.Transformers;
 using Obsaro.Util;
-using Syncfusion.Windows.Forms.Grid;
 using System.Globalization;
 using System.Reflection;
-using Obsaro.DtaCommon.Preferences;
 using System.Text;
 using Obsaro.SFRA6DataModel.LocalizedStrings;
 using Obsaro.Preferences;
@@ -43,6 +39,8 @@ namespace Obsaro.SFRA6DataModel
         // Constants
         // ***********************************
         private const int NumInvalidOLTCs = 10;
+        // A double not present in the legacy file.
+        public const double DOUBLENULL = DataModel.NO_VALUE_DOUBLE;
 
         // The following values are in the exact order that they appear
         // in the arrary created in UpdateTCStats
@@ -502,7 +500,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     // Invalid is a member of the enum but is not a real winding pair, so it is
                     // skipped.
-                    if (eWindingPair != Obsaro.DtaCommon.Transformers.EWindingPairs.Invalid)
+                    if (eWindingPair != EWindingPairs.Undefined)
                     {
                         List<ObsaroRatioTest> ratioTestList = oNew.GetObsaroRatioTestList(DS, eWindingPair);
 
@@ -2063,7 +2061,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNameplatePerPhaseLo(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LRPerPhase> cLRPPtests = oNew.GetLRPerPhaseLoList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);
@@ -2104,7 +2102,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNameplatePerPhaseHi(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LRPerPhase> cLRPPtests = oNew.GetLRPerPhaseHiList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);
@@ -2143,7 +2141,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNamplateLR3Phase(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LR3PhaseEquiv> cLR3PhaseEquiv = oNew.GetLR3PhaseEquivList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);
@@ -2182,7 +2180,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="eWindingPair"></param>
         private void SetLRNameplateSinglePhase(DataModel oNew, int i, EWindingPairs eWindingPair)
         {
-            if (eWindingPair != EWindingPairs.Invalid)
+            if (eWindingPair != EWindingPairs.Undefined)
             {
                 List<LRSinglePhase> cLRSinglePhase = oNew.GetLRSinglePhaseList(oNew.DtaSession[i], eWindingPair);
                 List<LReactanceNameplate> cLRNameplates = oNew.GetLRNameplateList(eWindingPair);
