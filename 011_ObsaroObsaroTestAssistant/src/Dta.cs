@@ -11,6 +11,8 @@ using Obsaro.Preferences;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.kb;
 using Obsaro.Startup;
+using Obsaro.Util;
+using Obsaro.Licensing;
 using log4net;
 
 namespace Obsaro.ObsaroTestAssistant

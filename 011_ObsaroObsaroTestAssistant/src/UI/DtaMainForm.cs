@@ -10,6 +10,7 @@ using Obsaro.UI.LeafPanels;
 using Obsaro.UI.OuterTabPanels;
 using Obsaro.UI.Shared;
 using Obsaro.ObsaroTestAssistant.Test;
+using Obsaro.SFRA6DataModel;
 using SR = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR;
 
 #endregion
