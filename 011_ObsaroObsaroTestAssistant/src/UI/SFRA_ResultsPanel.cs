@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Obsaro.ObsaroTestAssistant.Test;
+using Obsaro.SFRA6DataModel;
+using Obsaro.SfraInstrument;
+using Solvonex.Classes;
+
+namespace Obsaro.ObsaroTestAssistant.UI
+{
+    /// <summary>
+    /// The SFRA results view: the traces of the open file in a checked list beside their plot.
+    /// Simple shows the current session's traces, Overlay those of every session and the foreign
+    /// traces added to the file. F2 sweeps the test of the selected trace on the selected SFRA
+    /// instrument; its points are plotted as they come, and at the end the progress panel offers
+    /// to save or discard them.
+    /// </summary>
+    public class SFRA_ResultsPanel : DtaLeafPanelBase
+    {
+        private EPanelUsage m_eUsage;
+        private CheckedListBox lstTraces;
+        private SFRA_ResultsPlotControl m_oPlot;
+        private List<SFRATestResult> m_cResults = new List<SFRATestResult>();
+        private bool m_bResyncing;
+
+        private SfraTestRunner m_oRunner;
+        private SFRATestBase m_oRunningTest;
+
+        public SFRA_ResultsPanel(EPanelUsage eUsage)
+        {
+            m_eUsage = eUsage;
+
+            m_oPlot = new SFRA_ResultsPlotControl();
+            m_oPlot.Dock = DockStyle.Fill;
+            lstTraces = new CheckedListBox();
+            lstTraces.Dock = DockStyle.Left;
+            lstTraces.Width = 280;
+            lstTraces.CheckOnClick = true;
+            lstTraces.ItemCheck += new ItemCheckEventHandler(lstTraces_ItemCheck);
+            Controls.Add(m_oPlot);
+            Controls.Add(lstTraces);
+        }
+
+        /// <summary>
+        /// The traces this view lists: the current session's, or for Overlay every session's with
+        /// the foreign ones.
+        /// </summary>
+        private List<SFRATestResult> GetResults(SFRADataModel oModel)
+        {
+            if (m_eUsage == EPanelUsage.Overlay)
+            {
+                return oModel.GetAllSFRATestResults(true);
+            }
+            return oModel.GetAllSFRATestResults(oModel.CurrentDtaSession, false);
+        }
+
+        protected override void ResyncToModel()
+        {
+            SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
+            m_bResyncing = true;
+            lstTraces.BeginUpdate();
+            lstTraces.Items.Clear();
+            m_cResults = (oModel != null) ? GetResults(oModel) : new List<SFRATestResult>();
+            foreach (SFRATestResult oResult in m_cResults)
+            {
+                lstTraces.Items.Add(oResult.ShortDesription, oResult.TraceVisible);
+            }
+            lstTraces.EndUpdate();
+            m_bResyncing = false;
+            RebuildPlot();
+        }
+
+        private void lstTraces_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (m_bResyncing)
+            {
+                return;
+            }
+            m_cResults[e.Index].TraceVisible = (e.NewValue == CheckState.Checked);
+            BeginInvoke(new MethodInvoker(RebuildPlot));
+        }
+
+        /// <summary>
+        /// Plots the checked traces.
+        /// </summary>
+        private void RebuildPlot()
+        {
+            if (DtaDispatcher.Model == null || m_oPlot.NeedsInitialization)
+            {
+                return;
+            }
+            m_oPlot.BuildPlot(DtaDispatcher.Model, m_cResults.FindAll(r => r.TraceVisible), ESfraPlotType.Magnitude);
+        }
+
+        #region Sweep
+
+        /// <summary>
+        /// Sweeps the test of the selected trace on the selected SFRA instrument.
+        /// </summary>
+        public override void F2RunTest()
+        {
+            MSfraInstrument oInstrument = DTAInstrument.SelectedInstrument as MSfraInstrument;
+            int ixSelected = lstTraces.SelectedIndex;
+            if (oInstrument == null || oInstrument.TestRunner == null || ixSelected < 0 || m_cResults[ixSelected].TestReference == null)
+            {
+                return;
+            }
+
+            m_oRunner = oInstrument.TestRunner;
+            m_oRunningTest = m_cResults[ixSelected].TestReference;
+            m_oPlot.SetupForTestResults(DtaDispatcher.Model, new List<SFRATestBase> { m_oRunningTest });
+            m_oRunner.StartTest(m_oRunningTest, new TestProgressEventHandler(runner_TestProgress));
+        }
+
+        /// <summary>
+        /// The runner's reports, from its results thread: each new point is plotted; the end of
+        /// the sweep asks to save or discard the results.
+        /// </summary>
+        private void runner_TestProgress(object oSender, TestProgressEventArgs e)
+        {
+            DtaMainForm oMainForm = DtaDispatcher.DtaMainForm;
+            switch (e.TestStatus)
+            {
+                case ETestProgress.UpdateStatus:
+                    PlotChannelTraceXY oChannel = m_oRunner.CurrentTestResult?.SignalInfo?.PlotChannel as PlotChannelTraceXY;
+                    if (e.Results != null && oChannel != null)
+                    {
+                        foreach (InstrumentResult oResult in e.Results)
+                        {
+                            m_oPlot.AddSinglePointTestResult(m_oRunningTest, oChannel, oResult);
+                        }
+                    }
+                    oMainForm.SetProgress(e.ResultStatus);
+                    break;
+
+                case ETestProgress.Finished:
+                    oMainForm.StopProgressTimer();
+                    oMainForm.AddTestResultsUi(new DtaMainForm.SaveTestResultsDelegate(SaveTestResults));
+                    break;
+
+                case ETestProgress.Aborted:
+                case ETestProgress.Failed:
+                case ETestProgress.InstrumentError:
+                    oMainForm.StopProgressTimer();
+                    oMainForm.SetProgress(e.TestResultMessage ?? Dta7DataModelLib.Localizer.EnumString(typeof(ETestProgress), e.TestStatus));
+                    DiscardRunningResults();
+                    break;
+
+                default:
+                    oMainForm.SetProgress(Dta7DataModelLib.Localizer.EnumString(typeof(ETestProgress), e.TestStatus));
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The save or discard button of the progress panel: saved results stay in the model
+        /// (and are autosaved), discarded ones are dropped.
+        /// </summary>
+        private void SaveTestResults(bool bSave)
+        {
+            DtaMainForm oMainForm = DtaDispatcher.DtaMainForm;
+            oMainForm.RemoveTestResultsUi();
+            oMainForm.HideProgressPanel();
+            if (bSave)
+            {
+                m_oPlot.TearDownTestResults(m_oRunningTest);
+                DtaDispatcher.TestCompleted();
+            }
+            else
+            {
+                DiscardRunningResults();
+            }
+            m_oRunningTest = null;
+            NotifyModelChanged(true);
+        }
+
+        private void DiscardRunningResults()
+        {
+            if (m_oRunner != null && m_oRunner.CurrentTestResult != null)
+            {
+                m_oRunner.CurrentTestResult.InstrumentResults.InstrumentResults.Clear();
+            }
+            if (m_oRunningTest != null)
+            {
+                m_oPlot.TearDownTestResults(m_oRunningTest);
+            }
+        }
+
+        #endregion
+    }
+}
