@@ -362,6 +362,53 @@ namespace Obsaro.ObsaroTestAssistant
     public static string SUPPRESS_LANGUAGE_DIALOG_KEY = "SuppressLanguageDialog";
     public static string LANGUAGE_CULTURE_KEY = "LanguageCulture";
 
+    /// <summary>
+    /// Puts the user interface in the language stored under LANGUAGE_CULTURE_KEY. With doDialog
+    /// the user first picks it from the languages the program ships (the exe's satellite folders,
+    /// and en-US); true when the pick changed the stored language, which takes full effect at the
+    /// next start.
+    /// </summary>
+    public static bool SetupLocale(bool doDialog)
+    {
+      string sCulture = Application.UserAppDataRegistry.GetValue(LANGUAGE_CULTURE_KEY) as string;
+      bool bChanged = false;
+      if (doDialog)
+      {
+        System.Collections.Generic.List<string> cCultures = new System.Collections.Generic.List<string> { "en-US" };
+        string sResourceName = Path.GetFileNameWithoutExtension(Application.ExecutablePath) + ".resources.dll";
+        foreach (string sFolder in Directory.GetDirectories(Path.GetDirectoryName(Application.ExecutablePath)))
+        {
+          if (File.Exists(Path.Combine(sFolder, sResourceName)) && !cCultures.Contains(Path.GetFileName(sFolder)))
+            cCultures.Add(Path.GetFileName(sFolder));
+        }
+        using (Form oForm = new Form())
+        {
+          ComboBox cmbLanguage = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
+          foreach (string sName in cCultures)
+            cmbLanguage.Items.Add(new System.Globalization.CultureInfo(sName).NativeName);
+          int ixCurrent = cCultures.IndexOf(sCulture ?? System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+          cmbLanguage.SelectedIndex = ixCurrent >= 0 ? ixCurrent : 0;
+          Button btnOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+          oForm.Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.PrefGen_Language;
+          oForm.FormBorderStyle = FormBorderStyle.FixedDialog;
+          oForm.StartPosition = FormStartPosition.CenterParent;
+          oForm.ClientSize = new Size(300, 60);
+          oForm.Controls.Add(cmbLanguage);
+          oForm.Controls.Add(btnOk);
+          oForm.AcceptButton = btnOk;
+          if (oForm.ShowDialog() != DialogResult.OK)
+            return false;
+          string sPicked = cCultures[cmbLanguage.SelectedIndex];
+          bChanged = (sPicked != sCulture);
+          sCulture = sPicked;
+          Application.UserAppDataRegistry.SetValue(LANGUAGE_CULTURE_KEY, sCulture);
+        }
+      }
+      if (!string.IsNullOrEmpty(sCulture))
+        System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(sCulture);
+      return bChanged;
+    }
+
     private void FixupSessionPreferences()
     {
       if (SessionDtaPreferences.Current.IsFirstRunThisVersion)
