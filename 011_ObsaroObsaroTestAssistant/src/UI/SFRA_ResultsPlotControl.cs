@@ -329,6 +329,30 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oDefaultCursor.Y = oDefaultCursor.YAxis.Min + (oDefaultCursor.YAxis.Span / 15);
         }
 
+        /// <summary>
+        /// Builds the plot of every result of the tests in cTests.
+        /// </summary>
+        public void BuildPlot(DataModel oModel, List<SFRATestBase> cTests, ESfraPlotType eSfraPlotType, bool bRetainXandYSpans = false)
+        {
+            BuildPlot(oModel, cTests.SelectMany(oTest => oTest.SFRATestResults).ToList(), eSfraPlotType, bRetainXandYSpans);
+        }
+
+        /// <summary>
+        /// The scatter plot of the first two results: their dB difference point by point, each
+        /// point coloured by how far it lies outside cDifferentialLimits (marginal, out of range).
+        /// Nothing is plotted when the two traces cannot be aligned.
+        /// </summary>
+        private void BuildScatterPlot(DataModel oModel, List<SFRATestResult> cResults, List<double> cDifferentialLimits)
+        {
+            m_aoDdBDeltaPoints = (cResults.Count >= 2) ? GetDifferentialTrace(cResults, cDifferentialLimits) : null;
+            if (m_aoDdBDeltaPoints == null)
+            {
+                return;
+            }
+            BuildPlot(oModel, cResults.GetRange(0, 1), ESfraPlotType.Scatter);
+            ColorizeScatterTraceMarkers(SignalControl.PlotModel);
+        }
+
         public void SetupForTestResults(DataModel oModel, List<SFRATestBase> cTests)
         {
             foreach (var oTest in cTests)
