@@ -39,6 +39,7 @@ using Obsaro.Util;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
+    using EquipmentModels = Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels;
     public class DtaDispatcher : DispatcherBase, ITestProgressHandler, IMergeFileHandler, IFileHandler, IReportFileHandler, IFileListChangedHandler, ICopyMoveFileHandler, ICloneFileHandler, IWebServicesFileHandler, IDTAWebUploadHandler
     {
         protected delegate void OperationCompleteDelegate(object sender, EventArgs e);
