@@ -18,8 +18,8 @@ using Obsaro.ObsaroTestAssistant.Test.TTRHelpers;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
-    // Inside the namespace, so that Dta here names 017 rather than the class Dta.
-    using Dta=Obsaro.SFRA6DataModel;
+  // Inside the namespace, so that Dta here names 017 rather than the class Dta.
+  using Dta=Obsaro.SFRA6DataModel;
   /// <summary>
   /// Nameplate panel for Transformer2W, Transformer3W, Autotransformer and AutotransformerPSB. Grid
   /// edits arrive through CellChanged as an ICellChangeListener.
