@@ -21,7 +21,7 @@ using ThreadState = System.Threading.ThreadState;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
-    public class SfraInstrumentPanel : DtaLeafPanelBase, UI.Grid.ICellChangeListener
+    public class SfraInstrumentPanel : DtaLeafPanelBase, Obsaro.UI.Grid.ICellChangeListener
     {
         /// <summary>
         /// Grid layout: row 0 is hidden, row RBANNER (1) holds the banner and row RHDR2 (2) the
@@ -42,8 +42,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private const int CSTATUS = 7;
         
 		private BoundGrid grid1;
-        private UI.Shared.HintPanelButton btnVerify;
-        private UI.Shared.HintPanelButton btnDiscover;
+        private Obsaro.UI.Shared.HintPanelButton btnVerify;
+        private Obsaro.UI.Shared.HintPanelButton btnDiscover;
         private Label lblChecking;
         private Label lblSearching;
         private Label lblNothing;
@@ -109,7 +109,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             chkDiscoverLan.CheckedChanged += discoveryQualifier_CheckedChanged;
             chkResetNetwork.CheckedChanged += discoveryQualifier_CheckedChanged;
             chkDiscoverBluetooth.CheckedChanged += discoveryQualifier_CheckedChanged;
-            var ports = Core.SerialPortHelper.GetPortNames().ToList();
+            var ports = BelreLio.SerialPortHelper.GetPortNames().ToList();
             cbSerialPort.Items.Clear();
 
             foreach (var p in ports)
@@ -842,7 +842,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 Test.DTAInstrument.FirmwareStatus status = Test.DTAInstrument.IsFirmwareCompatibleWithDTA(oInstrument);
                 // Firmware is flagged orange when it is older than the minimum or newer than the
                 // preferred version.
-                if (status == Test.DTAInstrument.FirmwareStatus.OlderThanMinimum || status == Test.DTAInstrument.FirmwareStatus.NewerThanPreferredVersion)
+                if (status == Test.DTAInstrument.FirmwareStatus.OlderThanPreferredVersion || status == Test.DTAInstrument.FirmwareStatus.NewerThanPreferredVersion)
                 {
                     oBackColor = Color.Orange;
                     oTextColor = Color.Black;
