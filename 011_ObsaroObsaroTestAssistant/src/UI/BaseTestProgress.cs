@@ -12,6 +12,7 @@ using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using log4net;
 using Obsaro.UI.Grid;
 using System.Drawing;
+using Core = BelreLio;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -8,6 +8,7 @@ using Obsaro.ObsaroTestAssistant.Test.TTRHelpers;
 using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
+using Core = BelreLio;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
