@@ -1266,7 +1266,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // this method is for "file association" SFRA file opening
         public void OpenSFRALegacyFileFromCommandLine(IFileDescriptor oDescriptor)
         {
-            OpenFiles(new IFileDescriptor[] { oDescriptor }, EFileOpenType.Primary, true, true);
+            OpenFiles(new IFileDescriptor[] { oDescriptor }, EFileOpenType.UseDefault, true, true);
         }
         #endregion Command Line File Open
 
@@ -4368,7 +4368,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     return;
                 }
 
-                OpenFile(oDescriptor, EFileOpenType.Primary);
+                OpenFile(oDescriptor, EFileOpenType.UseDefault);
             }
         }
         #endregion Command Line File Open
