@@ -145,6 +145,11 @@ namespace Obsaro.Infrastructure
         Hertz50 = 1,
         Hertz25 = 2,
         Custom = 3,
+        // names the callers of 017 use
+        Default = Hertz60,
+        F50HZ = Hertz50,
+        Hz50 = Hertz50,
+        Hz60 = Hertz60,
         Unknown = -1,
         Freq60 = Hertz60,
         Freq50 = Hertz50,
@@ -162,7 +167,9 @@ namespace Obsaro.Infrastructure
         Pass = 1,
         Warning = 2,
         NotRun = 3,
-        Fail = 4
+        Fail = 4,
+        // names the callers of 017 use
+        PassFailUndefined = Undefined
     }
 
     /// <summary>
