@@ -18,7 +18,7 @@ using Obsaro.ObsaroTestAssistant.Test.TTRHelpers;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
-  // Inside the namespace, so that Dta here names 017 rather than the class Dta.
+  // Inside the namespace, so that Dta names the data model here, not the Dta start class.
   using Dta=Obsaro.SFRA6DataModel;
   /// <summary>
   /// Nameplate panel for Transformer2W, Transformer3W, Autotransformer and AutotransformerPSB. Grid
