@@ -158,7 +158,7 @@ namespace Obsaro.Dta.Reporting.Services
                 case EApparatus.VSICLG:
                 case EApparatus.CVT:
                 case EApparatus.Starter:
-                case EApparatus.RotatingMachine:
+                case EApparatus.RotatingMachinery:
                 case EApparatus.Cable:
                 case EApparatus.Other:
 					// These types are read through the base apparatus, so only a null apparatus

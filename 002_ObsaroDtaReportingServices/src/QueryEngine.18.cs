@@ -450,7 +450,7 @@ namespace Obsaro.Dta.Reporting.Services
                         data.MainNameplateItemsDictionary.Add(item.Id, withmagneticairbreakerList);
                     }
                     break;
-                case IO.EApparatus.OilCircuit:
+                case IO.EApparatus.OilCircuitBreaker:
                     if (dtaModel.Nameplate is OilCircuitBreakerNameplate oilcircuitbreakernameplate)
                     {
                         item.Header = SR.DtaReport_MainNameplate_HeaderOilCircuitBreakerNameplate;

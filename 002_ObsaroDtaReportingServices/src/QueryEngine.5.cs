@@ -109,7 +109,7 @@ namespace Obsaro.Dta.Reporting.Services
                         break;
                     }
                 // autotransformer, induction regulator
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.InductionRegulator:
                     {
                         // The pair is shown in the header, so each winding pair of an

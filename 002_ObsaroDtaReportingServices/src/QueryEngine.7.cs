@@ -32,7 +32,7 @@ namespace Obsaro.Dta.Reporting.Services
                     item.ItemType = "LeakageReactanceTests";
                     item.Header = string.Format(SR.DtaReport_LeakageReactanceTestsPerPhase);
                     break;
-                case EApparatus.REACTOR:
+                case EApparatus.Reactor:
                 default:
                     item.ItemType = "LeakageReactanceTests";
                     // Reactors and any other apparatus type put the winding into the header,

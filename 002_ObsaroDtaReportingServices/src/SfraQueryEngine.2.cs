@@ -119,7 +119,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListThreeWinding);
                     break;
-                case IO.EApparatus.AutoTransformerWithoutTertiary:
+                case IO.EApparatus.AutotransformerWithoutTertiary:
                     AutoTransformerNameplate autoTransformerNameplate = dtaModel.Nameplate as AutoTransformerNameplate;
                     if (autoTransformerNameplate is null)
                     {
@@ -152,7 +152,7 @@ namespace Obsaro.Dta.Reporting.Services
                     break;
                 // This case uses the same nameplate type as the case without a tertiary and lists
                 // only KV0 and KV1, so the rows match that case except for the header.
-                case IO.EApparatus.AutoTransformerWithTertiary:
+                case IO.EApparatus.AutotransformerWithTertiary:
                     // If the nameplate is not an AutoTransformerNameplate, the cast gives null and
                     // the break leaves the item with no header and no rows.
                     AutoTransformerNameplate autotransformerNameplateWithTertiary = dtaModel.Nameplate as AutoTransformerNameplate;
@@ -288,7 +288,7 @@ namespace Obsaro.Dta.Reporting.Services
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListCapacitorTransformer);
                     break;
                 // Dry-type units use the generic nameplate header, not a type-specific one.
-                case IO.EApparatus.DryType:
+                case IO.EApparatus.DryTypeTransformer:
                     DryTypeNameplate dryTypeNameplate = dtaModel.Nameplate as DryTypeNameplate;
                     if (dryTypeNameplate is null)
                     {

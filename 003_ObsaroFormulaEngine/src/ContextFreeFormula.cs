@@ -585,7 +585,7 @@ namespace Obsaro.FormulaEngine
 
             try
             {
-                if (oStatus.Code == EFormulaStatus.FormulaIsValid)
+                if (oStatus.Code == EFormulaStatus.OK)
                 {
                     var sResult = CleanupResult(DynamicCodeConnector.Calculate(ParsedFormula));
                     oStatus.CheckResult(ref sResult);

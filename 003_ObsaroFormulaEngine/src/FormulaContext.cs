@@ -930,7 +930,7 @@ namespace Obsaro.FormulaEngine
 				switch (m_oContext.FindFormulaUC(sSymbol, !bSearchContext, out oFormula))
 				{
 					case FindSymbolResult.None:
-						oStatus.AddSymbolError(sSymbol, (bSearchContext ? EFormulaStatus.DefinitionAfterReference : EFormulaStatus.ContainsAnUnresolvedSymbol));
+						oStatus.AddSymbolError(sSymbol, (bSearchContext ? EFormulaStatus.DefinitionAfterReference : EFormulaStatus.ContainsAnUnknownSymbol));
 						return null;
 					case FindSymbolResult.More:
 						oStatus.AddSymbolError(sSymbol, EFormulaStatus.ContainsAnAmbiguousSymbol);

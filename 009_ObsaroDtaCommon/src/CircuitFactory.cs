@@ -950,8 +950,8 @@ namespace Obsaro.DtaCommon
                     {
                         // Two- and three-winding transformers share these nine rows in M4 and
                         // single M7. Dual M7 lists them separately but with identical rows.
-                        case EApparatus.TRANSFORMER_2WIND:
-                        case EApparatus.TRANSFORMER_3WIND:
+                        case EApparatus.TwoWindingTransformer:
+                        case EApparatus.ThreeWindingTransformer:
                             eList.Add(ECircuitDescription.CIRC_GND_RB);
                             eList.Add(ECircuitDescription.CIRC_GND_RB);
                             eList.Add(ECircuitDescription.CIRC_GND_RB);
@@ -964,7 +964,7 @@ namespace Obsaro.DtaCommon
                             eCircType = eList.ToArray();
                             break;
 
-                        case EApparatus.REACTOR:
+                        case EApparatus.Reactor:
                             eList.Add(ECircuitDescription.CIRC_GAR_RB);
                             eList.Add(ECircuitDescription.CIRC_GAR_RB);
                             eList.Add(ECircuitDescription.CIRC_GAR_RB);
@@ -1201,8 +1201,8 @@ namespace Obsaro.DtaCommon
                 case EHVMode.SINGLEM7:
                     switch (apparatusType)
                     {
-                        case EApparatus.TRANSFORMER_2WIND:
-                        case EApparatus.TRANSFORMER_3WIND:
+                        case EApparatus.TwoWindingTransformer:
+                        case EApparatus.ThreeWindingTransformer:
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG);
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG);
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG);
@@ -1215,7 +1215,7 @@ namespace Obsaro.DtaCommon
                             eCircType = eList.ToArray();
                             break;
 
-                        case EApparatus.REACTOR:
+                        case EApparatus.Reactor:
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_M1);
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_M1);
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_M1);
@@ -1446,7 +1446,7 @@ namespace Obsaro.DtaCommon
                 case EHVMode.DUALM7:
                     switch (apparatusType)
                     {
-                        case EApparatus.TRANSFORMER_2WIND:
+                        case EApparatus.TwoWindingTransformer:
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_HV2);
                             eList.Add(ECircuitDescription.EV_HV2__MC_MG__EG_HV1);
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_HV2);
@@ -1458,7 +1458,7 @@ namespace Obsaro.DtaCommon
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG);
                             eCircType = eList.ToArray();
                             break;
-                        case EApparatus.TRANSFORMER_3WIND:
+                        case EApparatus.ThreeWindingTransformer:
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_HV2);
                             eList.Add(ECircuitDescription.EV_HV2__MC_MG__EG_HV1);
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_HV2);
@@ -1472,7 +1472,7 @@ namespace Obsaro.DtaCommon
                             break;
                     
 
-                        case EApparatus.REACTOR:
+                        case EApparatus.Reactor:
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_HV2);
                             eList.Add(ECircuitDescription.EV_HV2__MC_MG__EG_HV1);
                             eList.Add(ECircuitDescription.EV_HV1__MC_MG__EG_HV2);

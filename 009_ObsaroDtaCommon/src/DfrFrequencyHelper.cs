@@ -222,15 +222,15 @@ namespace Obsaro.DtaCommon
             // Line frequencies other than the three listed leave 0 here.
             switch(eLineFrequency)
             {
-                case ELineFrequency.Freq60:
+                case ELineFrequency.Hertz60:
                     dLineFrequency = 60.0;
                     break;
 
-                case ELineFrequency.Freq50:
+                case ELineFrequency.Hertz50:
                     dLineFrequency = 50.0;
                     break;
 
-                case ELineFrequency.Freq25:
+                case ELineFrequency.Hertz25:
                     dLineFrequency = 25.0;
                     break;
             }

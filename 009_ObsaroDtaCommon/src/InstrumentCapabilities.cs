@@ -412,13 +412,6 @@ namespace Obsaro.DtaCommon
             M5500,
             M420,
             M5300,
-            // Other names the instruments and the application use for the presets above.
-            M4100SERIES = M4100,
-            M7200_100 = M7200,
-            M7220_100 = M7200,
-            MAX_M7100M = M7100,
-            Ultra = M5400,
-            None = Undefined,
         };
     }
 }

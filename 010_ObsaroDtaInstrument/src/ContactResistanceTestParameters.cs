@@ -26,7 +26,7 @@ namespace Obsaro.DtaInstrument
         /// </summary>
         public ContactResistanceTestParameters()
         {
-            TestType = ETest.eContactResistance;
+            TestType = ETest.CONTACTRESISTANCE;
             // Instrument only...
             IsLowVoltageTest = true;
         }
@@ -37,7 +37,7 @@ namespace Obsaro.DtaInstrument
         /// </summary>
         public ContactResistanceTestParameters(double dRequestedTestAmps, ECircuitDescription eCircDesc, EBaseFrequency eBaseFrequency)
         {
-            TestType = ETest.eContactResistance;
+            TestType = ETest.CONTACTRESISTANCE;
             RequestedTestAmps = dRequestedTestAmps;
             CircuitDescription = eCircDesc;
             BaseFrequency = eBaseFrequency;

@@ -19,7 +19,7 @@ namespace Obsaro.DtaInstrument
 
         public ContactResistanceTestResults()
         {
-            TestType = ETest.eContactResistance;
+            TestType = ETest.CONTACTRESISTANCE;
         }
 
         /// <summary>

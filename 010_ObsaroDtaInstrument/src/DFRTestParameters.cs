@@ -71,7 +71,7 @@ namespace Obsaro.DtaInstrument
         /// </summary>
         public DFRTestParameters() 
         {
-            TestType = ETest.IMPEDANCEFREQANALYSIS;
+            TestType = ETest.DFR;
             ReferenceTo10kV = false;
             TestMode = EInstrumentTestMode.FREQANALYSIS_CEVMS;
             IsLowVoltageTest = true;
@@ -86,7 +86,7 @@ namespace Obsaro.DtaInstrument
             float fFrequency, Int32 iSettlingTimeSeconds, Int32 iVLFSettlingTimeCycleCounter, double dTimeEstimateInSeconds,
             Boolean bContinueForFullCycle, Boolean bRetryFrequency) 
         {
-            TestType = ETest.IMPEDANCEFREQANALYSIS;
+            TestType = ETest.DFR;
             ReferenceTo10kV = false;
             TestMode                                            = eTestMode;
             RequestedTestkV                                     = dRequestedTestkV;            
@@ -107,7 +107,7 @@ namespace Obsaro.DtaInstrument
         public DFRTestParameters(double dRequestedTestkV, ECircuitDescription eCircDesc,
             float fFrequency) 
         {
-            TestType = ETest.IMPEDANCEFREQANALYSIS;
+            TestType = ETest.DFR;
             ReferenceTo10kV = false;
             RequestedTestkV         = dRequestedTestkV;
             CircuitDescription      = eCircDesc;

@@ -128,7 +128,7 @@ namespace Obsaro.DtaInstrument
    
         public DFRTestResults()
         {
-            TestType = ETest.IMPEDANCEFREQANALYSIS;
+            TestType = ETest.DFR;
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace Obsaro.DtaInstrument
         /// </summary>
         public DFRTestResults(double dFrequency, Int32 iDFRTestParamIdx)
         {
-            TestType = ETest.IMPEDANCEFREQANALYSIS;
+            TestType = ETest.DFR;
             RequestedFrequency = dFrequency;
             SEVMSTestParametersIdx = iDFRTestParamIdx;          
         }

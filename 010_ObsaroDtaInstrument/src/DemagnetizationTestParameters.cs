@@ -47,7 +47,7 @@ namespace Obsaro.DtaInstrument
 
         public DemagnetizationTestParameters()
         {
-            base.TestType = ETest.eDemagnetization;
+            base.TestType = ETest.DEMAGNETIZATION;
             IsLowVoltageTest = true;
         }
 

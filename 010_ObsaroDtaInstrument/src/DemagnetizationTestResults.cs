@@ -35,7 +35,7 @@ namespace Obsaro.DtaInstrument
 
         public DemagnetizationTestResults()
         {
-            base.TestType = ETest.eDemagnetization;
+            base.TestType = ETest.DEMAGNETIZATION;
         }
 
         /// <summary>

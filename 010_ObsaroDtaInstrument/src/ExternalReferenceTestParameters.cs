@@ -92,7 +92,7 @@ namespace Obsaro.DtaInstrument
 		
 		public ExternalReferenceTestParameters()
 		{
-				TestType = ETest.EXTERNAL_REFERENCE;
+				TestType = ETest.EXTREF;
 		}
 
 
@@ -103,7 +103,7 @@ namespace Obsaro.DtaInstrument
 		public ExternalReferenceTestParameters(string sTestLabel, double dMaxKVolts, double dRefCap, double dRefPf, double dRefRes, int iCurrentAtten, 
 			int iTestMode, ECircuitDescription eCircDesc)
 		{
-			TestType = ETest.EXTERNAL_REFERENCE;
+			TestType = ETest.EXTREF;
 
 			TestLabel = sTestLabel;
 			MaxKVolts = dMaxKVolts;

@@ -36,7 +36,7 @@ namespace Obsaro.DtaInstrument
 		
 		public ExternalReferenceTestResults()
 		{
-				TestType = ETest.EXTERNAL_REFERENCE;
+				TestType = ETest.EXTREF;
 		}
 		
 

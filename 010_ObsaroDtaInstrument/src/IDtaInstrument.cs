@@ -706,9 +706,6 @@ namespace Obsaro.DtaInstrument
         /// Undefined readback from the instrument
         /// </summary>
         Undefined = 0xFFFF,
-        DATA_STATE_INVALID_DC_OFFSET = DeterminingDCOffset,
-        DCOFFSET = DeterminingDCOffset,
-        STATE_DC_OFFSET_DETECTED = DeterminingDCOffset,
     }
 
     /// <summary>

@@ -24,7 +24,7 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		public KneepointTestParameters(double dRequestedTestkV, ECircuitDescription eCircDesc, EBaseFrequency eBaseFrequency)
 		{
-			this.TestType = ETest.Knee;
+			this.TestType = ETest.KNEEPOINT;
 
 			this.ReferenceTo10kV = false;
 

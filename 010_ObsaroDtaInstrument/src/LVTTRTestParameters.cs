@@ -9,7 +9,7 @@ namespace Obsaro.DtaInstrument
 	{
 		public LVTTRTestParameters()
 		{
-			TestType = ETest.TestLVTTR;
+			TestType = ETest.LVTTR;
 		}
 
 		public LVTTRTestParameters(double dRequestedTestkV, ECircuitDescription eCircDesc, EInstrumentTestMode eTestMode,

@@ -30,12 +30,12 @@ namespace Obsaro.DtaInstrument
 
         public LVTTRTestResults()
         {
-            TestType = ETest.TEST_TAP_CHNG_LV;
+            TestType = ETest.LVTTR;
         }
 
         public LVTTRTestResults(int iPhaseNumber)
         {
-            TestType = ETest.TEST_TAP_CHNG_LV;
+            TestType = ETest.LVTTR;
             m_iPhase = iPhaseNumber;
         }
 

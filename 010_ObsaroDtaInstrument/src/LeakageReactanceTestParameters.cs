@@ -120,7 +120,7 @@ namespace Obsaro.DtaInstrument
 
 		public LeakageReactanceTestParameters()
 		{
-			TestType = ETest.LEAKAGE_REACTANCE;
+			TestType = ETest.LEAKAGEREACTANCE;
 			IsLowVoltageTest = true;
 		}
 
@@ -165,7 +165,7 @@ namespace Obsaro.DtaInstrument
 			TestMode		= EInstrumentTestMode.BUSHING;
 
 			// NOTE: duplicated info in TestType & in NV
-			TestType = ETest.LEAKAGE_REACTANCE;
+			TestType = ETest.LEAKAGEREACTANCE;
 			IsLowVoltageTest = true;
 		}
 	}

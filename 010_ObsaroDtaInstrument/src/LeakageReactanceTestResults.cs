@@ -79,7 +79,7 @@ namespace Obsaro.DtaInstrument
 
 		public LeakageReactanceTestResults()
 		{
-			TestType = ETest.LEAKAGE_REACTANCE;
+			TestType = ETest.LEAKAGEREACTANCE;
 		}
 
 		/// <summary>

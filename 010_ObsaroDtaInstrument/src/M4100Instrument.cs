@@ -677,7 +677,7 @@ namespace Obsaro.DtaInstrument
 
         public override Obsaro.DtaCommon.InstrumentCapabilities GetInstrumentCapabilities()
         {
-            return new Obsaro.DtaCommon.InstrumentCapabilities(Obsaro.DtaCommon.InstrumentCapabilities.DefaultCapacilities.M4100SERIES);
+            return new Obsaro.DtaCommon.InstrumentCapabilities(Obsaro.DtaCommon.InstrumentCapabilities.DefaultCapacilities.M4100);
         }
 
         //---------------------------------------- RunM4100Test -----------------------------------------
@@ -709,12 +709,12 @@ namespace Obsaro.DtaInstrument
 
             switch (oTestResults.TestType)
             {
-                case ETest.POWER_FACTOR:
+                case ETest.POWERFACTOR:
                     {
                         oResults = new PowerFactorTestResults();
                         break;
                     }
-                case ETest.LEAKAGE_REACTANCE:
+                case ETest.LEAKAGEREACTANCE:
                     {
                         oResults = new LeakageReactanceTestResults();
                         break;
@@ -724,8 +724,8 @@ namespace Obsaro.DtaInstrument
                         oResults = new CalibrationTestResults();
                         break;
                     }
-                case ETest.CAP_BANK_PF:
-                case ETest.EXT_REF:
+                case ETest.CAPBANK_EXTREF:
+                case ETest.EXTREF:
                     {
                         oResults = new ExternalReferenceTestResults();
                         break;
@@ -779,7 +779,7 @@ namespace Obsaro.DtaInstrument
 
                 switch (oTestParms.TestType)
                 {
-                    case ETest.POWER_FACTOR:
+                    case ETest.POWERFACTOR:
                         {
                             M4PowerFactorTest oTest = new M4PowerFactorTest(this, Channel, (PowerFactorTestParameters)oTestParms);
 
@@ -795,7 +795,7 @@ namespace Obsaro.DtaInstrument
                         }
                         break;
 
-                    case ETest.CAP_BANK_PF:
+                    case ETest.CAPBANK_EXTREF:
                         {
                             ExternalReferenceTest oTest = new ExternalReferenceTest(this, m_oChannel, (ExternalReferenceTestParameters)oTestParms);
 
@@ -811,7 +811,7 @@ namespace Obsaro.DtaInstrument
                         }
                         break;
 
-                    case ETest.LEAKAGE_REACTANCE:
+                    case ETest.LEAKAGEREACTANCE:
                         {
                             M4LeakageReactanceTest oTest = new M4LeakageReactanceTest(this, m_oChannel, (LeakageReactanceTestParameters)oTestParms);
 
@@ -843,7 +843,7 @@ namespace Obsaro.DtaInstrument
                         }
                         break;
 
-                    case ETest.EXT_REF:
+                    case ETest.EXTREF:
                         {
                             ExternalReferenceTest oTest = new ExternalReferenceTest(this, m_oChannel, (ExternalReferenceTestParameters)oTestParms);
 
@@ -859,7 +859,7 @@ namespace Obsaro.DtaInstrument
                         }
                         break;
 
-                    case ETest.UNDETERMINED:
+                    case ETest.UNDEFINED:
                     default:
                         //Unknown Tests are not handled
                         break;
@@ -940,7 +940,7 @@ namespace Obsaro.DtaInstrument
 
                 switch (cTestParms[0].TestType)
                 {
-                    case ETest.SINGLE_FREQ_EXCITATION:
+                    case ETest.EXCITATION:
                         {
                              oResults = new ExcitationTestResults();
                              M4ExcitationTest oTest = new M4ExcitationTest(this, Channel, (ExcitationTestParameters[])cTestParms, (ExcitationTestResults[])cTestResults);
@@ -955,7 +955,7 @@ namespace Obsaro.DtaInstrument
                         }
                         break;
 
-                    case ETest.OBSARO_TTR:
+                    case ETest.ObsaroTtr:
                         {
                             oResults = new ObsaroTTRTestResults();
                             M4ObsaroTTRTest oTest = new M4ObsaroTTRTest(this, Channel, (ObsaroTTRTestParameters[])cTestParms, (ObsaroTTRTestResults[])cTestResults);
@@ -970,7 +970,7 @@ namespace Obsaro.DtaInstrument
                         }
                         break;
 
-                    case ETest.POWER_FACTOR:
+                    case ETest.POWERFACTOR:
                         {
                             oResults = new PowerFactorTestResults();
                             M4PowerFactorNewTest oTest = new M4PowerFactorNewTest(this, Channel, 
@@ -986,7 +986,7 @@ namespace Obsaro.DtaInstrument
                         }
                         break;
 
-                    case ETest.UNDETERMINED:
+                    case ETest.UNDEFINED:
 
                         //Unknown Tests are not handled
                         break;

@@ -751,7 +751,7 @@ namespace Obsaro.DtaInstrument
 
             M4InitializeTest oInit = new M4InitializeTest();
             // for Thermal Monitoring,  Set test type to zero 
-            oInit.iTestType = (int)ETest.TEST_INITIALIZE;
+            oInit.iTestType = (int)ETest.UNDEFINED;
             oInit.iVoltageSource = 0;
             oInit.iBeeperEnable = (int)BeeperEnable.DISABLE;
             oInit.iStrobeEnforce = (int)StrobeEnforce.IGNORE;

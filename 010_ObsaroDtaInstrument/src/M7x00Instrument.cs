@@ -50,7 +50,7 @@ namespace Obsaro.DtaInstrument
         int m_nPauseMsgCount;
         bool m_bSendStopMessage;
         int m_nStopMsgCount;
-        EInstrumentTestMode m_eResonatorTuningTestType = EInstrumentTestMode.CommandMode4Latch1CommandValue15;
+        EInstrumentTestMode m_eResonatorTuningTestType = EInstrumentTestMode.RESONATOR_TUNING;
         bool m_bRebootMessageDisplayed;
         bool m_bRebootRequired;
 
@@ -490,8 +490,8 @@ namespace Obsaro.DtaInstrument
                 bool bSimScriptIsForCurrentTest = false;
                 switch (oTestParms.TestType)
                 {
-                    case ETest.TestPowerFactor: if (SimScriptFilename.Contains("Power Factor") && oConfigParams.RampingMode == EVoltageRampingMode.AUTOMATIC) { bSimScriptIsForCurrentTest = true; } break;
-                    case ETest.TestLeakageReactance: if (SimScriptFilename.Contains("Leakage Reactance")) { bSimScriptIsForCurrentTest = true; } break;
+                    case ETest.POWERFACTOR: if (SimScriptFilename.Contains("Power Factor") && oConfigParams.RampingMode == EVoltageRampingMode.AUTOMATIC) { bSimScriptIsForCurrentTest = true; } break;
+                    case ETest.LEAKAGEREACTANCE: if (SimScriptFilename.Contains("Leakage Reactance")) { bSimScriptIsForCurrentTest = true; } break;
                 }
                 if (bSimScriptIsForCurrentTest)
                 {
@@ -538,11 +538,11 @@ namespace Obsaro.DtaInstrument
             TestResults oExceptionResults = null;
             switch (oTestResults.TestType)
             {
-                case ETest.TestPowerFactor:
+                case ETest.POWERFACTOR:
                     oExceptionResults = new PowerFactorTestResults(); break;
-                case ETest.TestLeakageReactance:
+                case ETest.LEAKAGEREACTANCE:
                     oExceptionResults = new LeakageReactanceTestResults(); break;
-                case ETest.TestResistance:
+                case ETest.CONTACTRESISTANCE:
                     oExceptionResults = new ContactResistanceTestResults(); break;
             }
 
@@ -592,7 +592,7 @@ namespace Obsaro.DtaInstrument
 
                 switch (oTestParms.TestType)
                 {
-                    case ETest.TestPowerFactor:
+                    case ETest.POWERFACTOR:
                         M7PowerFactorTest oTest = new M7PowerFactorTest(this, Channel, (PowerFactorTestParameters)oTestParms);
                         s_oLog.Info("Power Factor Test Requested");
                         TestRunning = true;
@@ -602,7 +602,7 @@ namespace Obsaro.DtaInstrument
                         bCommandSequenceCompleted = true;
                         s_oLog.Info("Power Factor Test Succeeded");
                         break;
-                    case ETest.TestLeakageReactance:
+                    case ETest.LEAKAGEREACTANCE:
                         M7LeakageReactanceTest oLRTest = new M7LeakageReactanceTest(this, m_oChannel, (LeakageReactanceTestParameters)oTestParms);
                         s_oLog.Info("Leakage Reactance Test Requested");
                         TestRunning = true;
@@ -612,7 +612,7 @@ namespace Obsaro.DtaInstrument
                         bCommandSequenceCompleted = true;
                         s_oLog.Info("Leakage Reactance Test Succeeded");
                         break;
-                    case ETest.TestResistance:
+                    case ETest.CONTACTRESISTANCE:
                         M7ContactResistanceTest oCRTest = new M7ContactResistanceTest(this, m_oChannel, (ContactResistanceTestParameters)oTestParms);
                         s_oLog.Info("Contact Resistance Test Requested");
                         TestRunning = true;
@@ -781,7 +781,7 @@ namespace Obsaro.DtaInstrument
 
                 switch (cTestParms[0].TestType)
                 {
-                    case ETest.TestDFR:
+                    case ETest.DFR:
                         {
                             oUniversalResult = new DFRTestResults();
                             DFRTest oNewTest = new DFRTest(this, Channel, (DFRTestParameters[])cTestParms, (DFRTestResults[])cTestResults);
@@ -794,7 +794,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("DFR Test Succeeded");
                             break;
                         }
-                    case ETest.TestLVTTR:
+                    case ETest.LVTTR:
                         {
                             oUniversalResult = new LVTTRTestResults();
                             LVTTRTest oNewTest = new LVTTRTest(this, m_oChannel, (LVTTRTestParameters[])cTestParms, (LVTTRTestResults[])cTestResults);
@@ -807,7 +807,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Low Voltage TTR Test Succeeded");
                             break;
                         }
-                    case ETest.TestExcitation:
+                    case ETest.EXCITATION:
                         {
                             oUniversalResult = new ExcitationTestResults();
                             M7ExcitationTest oNewTest = new M7ExcitationTest(this, m_oChannel, (ExcitationTestParameters[])cTestParms, (ExcitationTestResults[])cTestResults);
@@ -820,7 +820,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Excitation Test Succeeded");
                             break;
                         }
-                    case ETest.TestObsaroTTR:
+                    case ETest.ObsaroTtr:
                         {
                             oUniversalResult = new ObsaroTTRTestResults();
                             M7ObsaroTTRTest oObsaroTTRTest = new M7ObsaroTTRTest(this, m_oChannel, (ObsaroTTRTestParameters[])cTestParms, (ObsaroTTRTestResults[])cTestResults);
@@ -833,7 +833,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Obsaro TTR Test Succeeded");
                             break;
                         }
-                    case ETest.TestCapBank:
+                    case ETest.eCapBankOverall:
                         {
                             oUniversalResult = new TapChangerTestResults();
                             CapBankTest oCBTest = new CapBankTest(this, m_oChannel, (CapBankOverallM7TestParameters[])cTestParms, (TapChangerTestResults[])cTestResults);
@@ -846,7 +846,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Cap Bank Test Succeeded");
                             break;
                         }
-                    case ETest.TestKneepoint:
+                    case ETest.KNEEPOINT:
                         {
                             oUniversalResult = new KneepointTestResults();
                             KneepointTest oNewTest = new KneepointTest(this, m_oChannel, (KneepointTestParameters[])cTestParms, (KneepointTestResults[])cTestResults);
@@ -859,7 +859,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Kneepoint Test Succeeded");
                             break;
                         }
-                    case ETest.TestVFPF:
+                    case ETest.VFPF:
                         {
                             oUniversalResult = new VFPFTestResults();
                             VFPFTest oNewTest = new VFPFTest(this, m_oChannel, (VFPFTestParameters[])cTestParms, (VFPFTestResults[])cTestResults);
@@ -872,7 +872,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("VFPF Test Succeeded");
                             break;
                         }
-                    case ETest.TestWindingResistance: // Winding Resistance
+                    case ETest.WINDINGRESISTANCE: // Winding Resistance
                         {
                             oUniversalResult = new WindingResistanceTestResults();
                             WindingResistanceTest oNewTest = new WindingResistanceTest(this, m_oChannel, (WindingResistanceTestParameters[])cTestParms, ((WindingResistanceTestResults[])cTestResults));
@@ -885,7 +885,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Winding Resistance Test Succeeded");
                             break;
                         }
-                    case ETest.TestVFLR:
+                    case ETest.VFLEAKAGEREACTANCE:
                         {
                             oUniversalResult = new VflrTestResults();
                             M7VflrTest oNewTest = new M7VflrTest(this, Channel, (VflrTestParameters[])cTestParms, (VflrTestResults[])cTestResults);
@@ -898,7 +898,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Vflr Test Succeeded");
                             break;
                         }
-                    case ETest.TestDemagnetization:
+                    case ETest.DEMAGNETIZATION:
                         {
                             oUniversalResult = new TestResults();
                             M7DemagnetizationTest oNewTest = new M7DemagnetizationTest(this, m_oChannel, (DemagnetizationTestParameters[])cTestParms, (DemagnetizationTestResults[])cTestResults);
@@ -911,7 +911,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Demagnetization Test Succeeded");
                             break;
                         }
-                    case ETest.TestDRM:
+                    case ETest.OLTC_DRM:
                         {
                             oUniversalResult = new TestResults();
                             M7OltcDRMTest oNewTest = new M7OltcDRMTest(this, m_oChannel, (OltcDRMTestParameters[])cTestParms, (OltcDRMTestResults[])cTestResults);
@@ -928,7 +928,7 @@ namespace Obsaro.DtaInstrument
                             s_oLog.Info("Oltc DRM Test Succeeded");
                             break;
                         }
-                    case ETest.TestPowerFactor:
+                    case ETest.POWERFACTOR:
                         {
                             oUniversalResult = new PowerFactorTestResults();
                             M7PowerFactorNewTest oNewTest = new M7PowerFactorNewTest(this, m_oChannel, (PowerFactorTestParameters[])cTestParms, (PowerFactorTestResults[])cTestResults);
@@ -1118,7 +1118,7 @@ namespace Obsaro.DtaInstrument
             TestResults oTestReports;
             Exception eFailOccurred = null;
 
-            if (eTestType == ETest.TestResistance)
+            if (eTestType == ETest.CONTACTRESISTANCE)
             {
                 oTestReports = new ContactResistanceTestResults();
             }
@@ -1133,7 +1133,7 @@ namespace Obsaro.DtaInstrument
 
             int iMaxTicksBetweenActivity = 15;
 
-            if (eTestType == ETest.TestWindingResistance)
+            if (eTestType == ETest.WINDINGRESISTANCE)
             {
                 iMaxTicksBetweenActivity = 60;
             }
@@ -1256,7 +1256,7 @@ namespace Obsaro.DtaInstrument
                         oTestReports.MilliAmpsForMeters = oRequestMessageRequestResults.m_oTestData.fAmpsForMeters * 1000;
                         oTestReports.Watts = oRequestMessageRequestResults.m_oTestData.fWatts;
 
-                        if (eTestType == ETest.TestResistance)
+                        if (eTestType == ETest.CONTACTRESISTANCE)
                         {
                             oTestReports.Resistance = oRequestMessageRequestResults.m_oTestData.fSeriesRes;
                         }
@@ -2267,7 +2267,7 @@ namespace Obsaro.DtaInstrument
         {
             // If the capabilities query fails, the built-in defaults are kept rather than failing
             // the connection.
-            InstrumentCapabilities oCapabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.MAX_M7100M);    
+            InstrumentCapabilities oCapabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7100);    
 
             // query and replace the instrument resource map if this is a newer M7
             M7Capabilities oMsgCapabilities = new M7Capabilities();

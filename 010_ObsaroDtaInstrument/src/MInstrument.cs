@@ -127,7 +127,7 @@ namespace Obsaro.DtaInstrument
         /// </summary>
         private int m_iLTCPosition = -1; // -1: instrument is unable to move the tap
         private InstrumentCapabilities m_oInstrumentCapabilities = 
-                                            new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.None);
+                                            new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.Undefined);
 
         /// <summary>
         /// A static mutex, so one lock is shared by every instrument instance in the process. Only

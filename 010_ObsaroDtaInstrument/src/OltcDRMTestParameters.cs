@@ -109,7 +109,7 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		public OltcDRMTestParameters()
 		{
-			TestType = ETest.OltcDRM;
+			TestType = ETest.OLTC_DRM;
 
 			IsLowVoltageTest = true;
 		}

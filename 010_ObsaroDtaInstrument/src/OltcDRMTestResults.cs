@@ -192,7 +192,7 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		public OltcDRMTestResults() : base()
 		{
-			TestType = DtaCommon.ETest.OltcDRM;
+			TestType = DtaCommon.ETest.OLTC_DRM;
 		}
 
 		/// <summary>
@@ -203,7 +203,7 @@ namespace Obsaro.DtaInstrument
 		/// <param name="iEndingTapPosition">Ending tap position for the test.</param>
 		public OltcDRMTestResults(ETestPhase ePhaseTested, int iStartingTapPosition, int iEndingTapPosition) : base()
 		{
-			TestType = DtaCommon.ETest.OltcDRM;
+			TestType = DtaCommon.ETest.OLTC_DRM;
 			this.PhaseTested = ePhaseTested;
 			this.StartingTapPosition = iStartingTapPosition;
 			this.EndingTapPosition = iEndingTapPosition;

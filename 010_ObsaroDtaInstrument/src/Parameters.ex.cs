@@ -38,14 +38,14 @@ namespace Obsaro.DtaInstrument
     public CalibrationTestParameters()
       : base()
     {
-      TestType = ETest.TST_UNKNOWN;
+      TestType = ETest.UNDEFINED;
     }
 
     public CalibrationTestParameters(ECalibration eCalibrationType,
       ECalibration eCalibrationTest)
       : base()
     {
-      TestType = ETest.TST_UNKNOWN;
+      TestType = ETest.UNDEFINED;
       CalibrationType = eCalibrationType;
       CalibrationTest = eCalibrationTest;
     }
@@ -172,13 +172,13 @@ namespace Obsaro.DtaInstrument
     public CalibrationTestResults()
       : base()
     {
-      TestType = ETest.TST_UNKNOWN;
+      TestType = ETest.UNDEFINED;
     }
 
     public CalibrationTestResults(ECalibration eCalibrationType)
       : base()
     {
-      TestType = ETest.TST_UNKNOWN;
+      TestType = ETest.UNDEFINED;
       CalibrationType = eCalibrationType;
     }
 

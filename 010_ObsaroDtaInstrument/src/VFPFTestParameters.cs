@@ -26,7 +26,7 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		public VFPFTestParameters() : base()
 		{
-			TestType = ETest.SEVMS_VFPF;
+			TestType = ETest.VFPF;
 
 			ReferenceTo10kV = false;
 
@@ -41,7 +41,7 @@ namespace Obsaro.DtaInstrument
 		/// <param name="fFrequency">Test frequency.</param>
 		public VFPFTestParameters(double dRequestedTestkV, ECircuitDescription eCircDesc, float fFrequency) : base()
 		{
-			TestType = ETest.SEVMS_VFPF;
+			TestType = ETest.VFPF;
 
 			ReferenceTo10kV = false;
 

@@ -39,7 +39,7 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		public VFPFTestResults() : base()
 		{
-			TestType = ETest.SEVMS_VFPF;
+			TestType = ETest.VFPF;
 		}
 		/// <summary>
 		/// Fully-qualified constructor.
@@ -48,7 +48,7 @@ namespace Obsaro.DtaInstrument
 		/// <param name="iVFPFTestParamIdx">The index of the test parameters that were used for this test.</param>
 		public VFPFTestResults(double dFrequency, int iVFPFTestParamIdx) : base()
 		{
-			TestType = ETest.SEVMS_VFPF;
+			TestType = ETest.VFPF;
 
 			this.RequestedFrequency = dFrequency;
 			this.SEVMSTestParametersIdx = iVFPFTestParamIdx;

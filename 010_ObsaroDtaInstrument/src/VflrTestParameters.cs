@@ -9,7 +9,7 @@ namespace Obsaro.DtaInstrument
 	{
 		public VflrTestParameters() : base()
 		{
-			TestType = ETest.VFLR;
+			TestType = ETest.VFLEAKAGEREACTANCE;
 			TestMode = EInstrumentTestMode.Short_Circuit;
 
 			this.IsLowVoltageTest = (bool)true;
@@ -21,7 +21,7 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		public VflrTestParameters(double dRequestedTestkV, ECircuitDescription eCircDesc, float fFrequency) : base(dRequestedTestkV, eCircDesc, fFrequency)
 		{
-			TestType = ETest.VFLR;
+			TestType = ETest.VFLEAKAGEREACTANCE;
 			TestMode = EInstrumentTestMode.Short_Circuit;
 
 			this.IsLowVoltageTest = (bool)true;

@@ -21,12 +21,12 @@ namespace Obsaro.DtaInstrument
 
 		public VflrTestResults() : base()
 		{
-			TestType = DtaCommon.ETest.VFLR;
+			TestType = DtaCommon.ETest.VFLEAKAGEREACTANCE;
 		}
 
 		public VflrTestResults(double dFrequency, int iDFRTestParamIdx) : base(dFrequency, iDFRTestParamIdx)
 		{
-			TestType = DtaCommon.ETest.VFLR;
+			TestType = DtaCommon.ETest.VFLEAKAGEREACTANCE;
 		}
 
 		/// <summary>

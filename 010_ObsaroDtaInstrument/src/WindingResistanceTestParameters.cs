@@ -42,7 +42,7 @@ namespace Obsaro.DtaInstrument
 		/// </summary>
 		public WindingResistanceTestParameters()
 		{
-			TestType = ETest.WindingResistance;
+			TestType = ETest.WINDINGRESISTANCE;
 
 			IsLowVoltageTest = true;
 		}

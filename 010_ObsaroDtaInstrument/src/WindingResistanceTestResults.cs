@@ -51,12 +51,12 @@ namespace Obsaro.DtaInstrument
 
 		public WindingResistanceTestResults() : base()
 		{
-			TestType = DtaCommon.ETest.WindingResistance;
+			TestType = DtaCommon.ETest.WINDINGRESISTANCE;
 		}
 
 		public WindingResistanceTestResults(int iPhaseNumber) : base()
 		{
-			TestType = DtaCommon.ETest.WindingResistance;
+			TestType = DtaCommon.ETest.WINDINGRESISTANCE;
 
 			this.PhaseNumber = iPhaseNumber;
 		}

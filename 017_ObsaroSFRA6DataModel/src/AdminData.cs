@@ -72,7 +72,7 @@ namespace Obsaro.SFRA6DataModel
 
         private string m_sResonatorCounter =  string.Empty;
 
-        ELineFrequency m_eLineFrequency = ELineFrequency.Default;
+        ELineFrequency m_eLineFrequency = ELineFrequency.Hertz60;
 
         private string m_sFirmwareVersion = string.Empty;
         private string m_sDTAVersion = string.Empty;

@@ -98,7 +98,7 @@ namespace Obsaro.SFRA6DataModel
 
             // The leakage reactance lists are compared only when the other model's apparatus is a
             // plain transformer, the same condition MergeNameplate uses to merge them.
-            if (oModel2.ApparatusType == EApparatus.Transformer)
+            if (oModel2.ApparatusType == EApparatus.TwoWindingTransformer)
             {
                 // Each side's tap changer list goes in with its reactance list, so the reactance
                 // entries are checked against their own tap positions.
@@ -131,7 +131,7 @@ namespace Obsaro.SFRA6DataModel
 
             // The condition here must match the one in MergeCriteriaCheck; otherwise lists that
             // were never checked would be merged.
-            if (oModel2.ApparatusType == EApparatus.Transformer)
+            if (oModel2.ApparatusType == EApparatus.TwoWindingTransformer)
             {
                 LReactanceNameplate.Merge(LReactanceHTNameplate, oNameplate2.LReactanceHTNameplate,
                     TapChangerNameplateList, oNameplate2.TapChangerNameplateList, cGuidFixup);
@@ -153,7 +153,7 @@ namespace Obsaro.SFRA6DataModel
 
             // Only the plain transformer apparatus type keeps a tertiary winding; for any other
             // type the tertiary is set to Undefined and its details stay unchanged.
-            if (eApparatusType == EApparatus.Transformer)
+            if (eApparatusType == EApparatus.TwoWindingTransformer)
                 ConfigureWindingDetails(TVWindingDetails, TransformerNameplate.GetTVConfiguration(eConfiguration));
             else
                 TertiaryWinding = EWindingConfiguration.Undefined;

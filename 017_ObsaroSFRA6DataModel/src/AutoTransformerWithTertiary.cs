@@ -70,9 +70,9 @@ namespace Obsaro.SFRA6DataModel
 
         private void InitCircuits()
         {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithTertiary, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithTertiary, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithTertiary, ETest.Overall, EHVMode.Dual);
+            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithTertiary, ETest.Overall, EHVMode.M4100);
+            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithTertiary, ETest.Overall, EHVMode.Single);
+            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithTertiary, ETest.Overall, EHVMode.Dual);
         }
 
         /// <summary>

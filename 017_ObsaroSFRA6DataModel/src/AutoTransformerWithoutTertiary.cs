@@ -62,9 +62,9 @@ namespace Obsaro.SFRA6DataModel
 
         private void InitCircuits()
         {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithoutTertiary, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithoutTertiary, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutoTransformerWithoutTertiary, ETest.Overall, EHVMode.Dual);
+            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithoutTertiary, ETest.Overall, EHVMode.M4100);
+            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithoutTertiary, ETest.Overall, EHVMode.Single);
+            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithoutTertiary, ETest.Overall, EHVMode.Dual);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Obsaro.SFRA6DataModel
         /// recently. SetApparatusType sets it. ConvertManualEntry and ConvertLiveTankOverallTest
         /// read it, so it must be set before either of them runs.
         /// </summary>
-        public static EApparatus ApparatusType = EApparatus.Undefined;
+        public static EApparatus ApparatusType = EApparatus.Unknown;
 
         #endregion
         #region XML Classes
@@ -86,7 +86,7 @@ namespace Obsaro.SFRA6DataModel
         public override DataModel ConvertObject(string sExeFolder)
         {
             
-            DataModel oNew = new DataModel(EApparatus.Undefined);
+            DataModel oNew = new DataModel(EApparatus.Unknown);
             SetApparatusType(oNew);
             oNew.Nameplate = Nameplate.ConvertObject(sExeFolder);
             // Old and new sessions are paired by position. Index i of the new list is assumed to
@@ -156,8 +156,8 @@ namespace Obsaro.SFRA6DataModel
             switch (oApparatus)
             {
                 case "air_magnetic_breaker":
-                    oNew.ApparatusType = EApparatus.AirMagBreaker;
-                    ApparatusType = EApparatus.AirMagBreaker;
+                    oNew.ApparatusType = EApparatus.AirMagneticBreaker;
+                    ApparatusType = EApparatus.AirMagneticBreaker;
                     break;
                 case "live_tank_breaker":
                     oNew.ApparatusType = EApparatus.LiveTankBreaker;
@@ -174,16 +174,16 @@ namespace Obsaro.SFRA6DataModel
                     ApparatusType = EApparatus.AirBlastBreaker;
                     break;
                 case "oil_circuit_breaker":
-                    oNew.ApparatusType = EApparatus.OilCircuit;
-                    ApparatusType = EApparatus.OilCircuit;
+                    oNew.ApparatusType = EApparatus.OilCircuitBreaker;
+                    ApparatusType = EApparatus.OilCircuitBreaker;
                     break;
                 case "vacuum_breaker":
                     oNew.ApparatusType = EApparatus.VacuumBreaker;
                     ApparatusType = EApparatus.VacuumBreaker;
                     break;
                 case "SF6_dead_tank_breaker":
-                    oNew.ApparatusType = EApparatus.SF6Breaker;
-                    ApparatusType = EApparatus.SF6Breaker;
+                    oNew.ApparatusType = EApparatus.SF6DeadTankBreaker;
+                    ApparatusType = EApparatus.SF6DeadTankBreaker;
                     break;
             }
 
@@ -195,7 +195,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override DataModel ConvertObject()
         {
-            return new DataModel(EApparatus.Undefined);
+            return new DataModel(EApparatus.Unknown);
         }
 
         /// <summary>
@@ -209,11 +209,11 @@ namespace Obsaro.SFRA6DataModel
                 OldBreakerDtaData oOldSession = cOldSessions[i];
                 switch (ApparatusType)
                 {
-                    case EApparatus.SF6Breaker:
+                    case EApparatus.SF6DeadTankBreaker:
                         OldMI2BTest oOld2B = oOldSession.OldSF6Breaker.MI2BTest;
                         ConvertMI2bTest(oOld2B, cNewSessions[i]);
                         break;
-                    case EApparatus.OilCircuit:
+                    case EApparatus.OilCircuitBreaker:
                         OldMI21Test oOld21 = oOldSession.OldOilCircuit.MI21Test;
                         ConvertMI21Test(oOld21, cNewSessions[i]);
                         break;
@@ -225,7 +225,7 @@ namespace Obsaro.SFRA6DataModel
                         OldMI26Test oOld26 = oOldSession.OldAirBlastBreaker.MI26Test;
                         ConvertMI26Test(oOld26, cNewSessions[i]);
                         break;
-                    case EApparatus.AirMagBreaker:
+                    case EApparatus.AirMagneticBreaker:
                         OldMI25Test oOld25 = oOldSession.OldAirMagneticBreaker.MI25Test;
                         ConvertMI25Test(oOld25, cNewSessions[i]);
                         break;
@@ -471,7 +471,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         private EPassFail ConvertPassFail(string sValue)
         {
-            EPassFail ePassFail = EPassFail.PassFailUndefined;
+            EPassFail ePassFail = EPassFail.Undefined;
 
             switch (sValue.ToLower())
             {

@@ -147,14 +147,14 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_EHV1
         {
-            get { return M7DualCableStates.HV1 == ECableStates.M7EHV; }
+            get { return M7DualCableStates.HV1 == ECableStates.EV; }
             // The single cable state is set to the same value, so both states stay in step for
             // EHV1. M4100CircuitDescription is then derived again from the dual states.
             set
             {
                 // MapToM4Circuit writes the backing field straight, not the
                 // M4100CircuitDescription setter, so the cable states are not mapped back again.
-                M7DualCableStates.HV1 = M7SingleCableStates.HV1 = value ? ECableStates.M7EHV : ECableStates.None;
+                M7DualCableStates.HV1 = M7SingleCableStates.HV1 = value ? ECableStates.EV : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -166,11 +166,11 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_EHV2
         {
-            get { return M7DualCableStates.HV2 == ECableStates.M7EHV; }
+            get { return M7DualCableStates.HV2 == ECableStates.EV; }
             // Only the dual state has HV2 here. The single state is left unchanged.
             set
             {
-                M7DualCableStates.HV2 = value ? ECableStates.M7EHV : ECableStates.None;
+                M7DualCableStates.HV2 = value ? ECableStates.EV : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -183,11 +183,11 @@ namespace Obsaro.SFRA6DataModel
         public bool M7Dual_MHV1
         {
             // The getter compares against 128 as a number, while the setter writes
-            // ECableStates.M7Mono. This works only if M7Mono has the value 128.
+            // ECableStates.MC. This works only if MC has the value 128.
             get { return (int)M7DualCableStates.HV1 == 128; }
             set
             {
-                M7DualCableStates.HV1 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.HV1 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -202,7 +202,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7DualCableStates.HV2 == 128; }
             set
             {
-                M7DualCableStates.HV2 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.HV2 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -217,7 +217,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7DualCableStates.M1 == 128; }
             set
             {
-                M7DualCableStates.M1 = M7SingleCableStates.M1 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.M1 = M7SingleCableStates.M1 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -232,7 +232,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7DualCableStates.M2 == 128; }
             set
             {
-                M7DualCableStates.M2 = M7SingleCableStates.M2 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.M2 = M7SingleCableStates.M2 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -247,7 +247,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7DualCableStates.M3 == 128; }
             set
             {
-                M7DualCableStates.M3 = M7SingleCableStates.M3 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.M3 = M7SingleCableStates.M3 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -262,7 +262,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7DualCableStates.MG == 128; }
             set
             {
-                M7DualCableStates.MG = M7SingleCableStates.MG = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.MG = M7SingleCableStates.MG = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7DualCableStates);
             }
         }
@@ -274,12 +274,12 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_EHV1
         {
-            get { return M7SingleCableStates.HV1 == ECableStates.M7EHV; }
+            get { return M7SingleCableStates.HV1 == ECableStates.EV; }
             // This is the single cable counterpart: both states change, but the M4 circuit is
             // derived from the single states.
             set
             {
-                M7DualCableStates.HV1 = M7SingleCableStates.HV1 = value ? ECableStates.M7EHV : ECableStates.None;
+                M7DualCableStates.HV1 = M7SingleCableStates.HV1 = value ? ECableStates.EV : ECableStates.IG;
                 MapToM4Circuit(M7SingleCableStates);
             }
         }
@@ -295,7 +295,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7SingleCableStates.M1 == 128; }
             set
             {
-                M7DualCableStates.M1 = M7SingleCableStates.M1 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.M1 = M7SingleCableStates.M1 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7SingleCableStates);
             }
         }
@@ -310,7 +310,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7SingleCableStates.M2 == 128; }
             set
             {
-                M7DualCableStates.M2 = M7SingleCableStates.M2 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.M2 = M7SingleCableStates.M2 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7SingleCableStates);
             }
         }
@@ -326,7 +326,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7SingleCableStates.M3 == 128; }
             set
             {
-                M7DualCableStates.M3 = M7SingleCableStates.M3 = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.M3 = M7SingleCableStates.M3 = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7SingleCableStates);
             }
         }
@@ -342,7 +342,7 @@ namespace Obsaro.SFRA6DataModel
             get { return (int)M7SingleCableStates.MG == 128; }
             set
             {
-                M7DualCableStates.MG = M7SingleCableStates.MG = value ? ECableStates.M7Mono : ECableStates.None;
+                M7DualCableStates.MG = M7SingleCableStates.MG = value ? ECableStates.MC : ECableStates.IG;
                 MapToM4Circuit(M7SingleCableStates);
             }
         }

@@ -173,7 +173,7 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return CableStates.LV1 == ECableStates.EnergizeHV;
+                return CableStates.LV1 == ECableStates.EDC;
             }
             // Clearing every energize lead first lets only one of LV1 to LV3 be energized at a
             // time. Setting false also resets this lead to Connected even if it was measuring.
@@ -182,11 +182,11 @@ namespace Obsaro.SFRA6DataModel
                 ResetEnergizeCables();
                 if (value)
                 {
-                    CableStates.LV1 = ECableStates.EnergizeHV;
+                    CableStates.LV1 = ECableStates.EDC;
                 }
                 else
                 {
-                    CableStates.LV1 = ECableStates.Connected;
+                    CableStates.LV1 = ECableStates.FLT;
                 }
             }
         }
@@ -197,18 +197,18 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return CableStates.LV2 == ECableStates.EnergizeHV;
+                return CableStates.LV2 == ECableStates.EDC;
             }
             set
             {
                 ResetEnergizeCables();
                 if (value)
                 {
-                    CableStates.LV2 = ECableStates.EnergizeHV;
+                    CableStates.LV2 = ECableStates.EDC;
                 }
                 else
                 {
-                    CableStates.LV2 = ECableStates.Connected;
+                    CableStates.LV2 = ECableStates.FLT;
                 }
             }
         }
@@ -219,18 +219,18 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return CableStates.LV3 == ECableStates.EnergizeHV;
+                return CableStates.LV3 == ECableStates.EDC;
             }
             set
             {
                 ResetEnergizeCables();
                 if (value)
                 {
-                    CableStates.LV3 = ECableStates.EnergizeHV;
+                    CableStates.LV3 = ECableStates.EDC;
                 }
                 else
                 {
-                    CableStates.LV3 = ECableStates.Connected;
+                    CableStates.LV3 = ECableStates.FLT;
                 }
             }
         }
@@ -243,17 +243,17 @@ namespace Obsaro.SFRA6DataModel
             {
                 // ELVN shows whether the neutral is disconnected, not energized; its setter does
                 // not clear the other leads.
-                return CableStates.LVN == ECableStates.Disconnect;
+                return CableStates.LVN == ECableStates.IG;
             }
             set
             {
                 if (value)
                 {
-                    CableStates.LVN = ECableStates.Disconnect;
+                    CableStates.LVN = ECableStates.IG;
                 }
                 else
                 {
-                    CableStates.LVN = ECableStates.Connected;
+                    CableStates.LVN = ECableStates.FLT;
                 }
             }
         }
@@ -264,7 +264,7 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return CableStates.LV1 == ECableStates.MeasureLV;
+                return CableStates.LV1 == ECableStates.MDVG;
             }
             // Clearing every measure lead first allows only one LV measure lead at a time,
             // including LVN.
@@ -273,11 +273,11 @@ namespace Obsaro.SFRA6DataModel
                 ResetLVMeasureCables();
                 if (value)
                 {
-                    CableStates.LV1 = ECableStates.MeasureLV;
+                    CableStates.LV1 = ECableStates.MDVG;
                 }
                 else
                 {
-                    CableStates.LV1 = ECableStates.Connected;
+                    CableStates.LV1 = ECableStates.FLT;
                 }
             }
         }
@@ -288,18 +288,18 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return CableStates.LV2 == ECableStates.MeasureLV;
+                return CableStates.LV2 == ECableStates.MDVG;
             }
             set
             {
                 ResetLVMeasureCables();
                 if (value)
                 {
-                    CableStates.LV2 = ECableStates.MeasureLV;
+                    CableStates.LV2 = ECableStates.MDVG;
                 }
                 else
                 {
-                    CableStates.LV2 = ECableStates.Connected;
+                    CableStates.LV2 = ECableStates.FLT;
                 }
             }
         }
@@ -310,18 +310,18 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return CableStates.LV3 == ECableStates.MeasureLV;
+                return CableStates.LV3 == ECableStates.MDVG;
             }
             set
             {
                 ResetLVMeasureCables();
                 if (value)
                 {
-                    CableStates.LV3 = ECableStates.MeasureLV;
+                    CableStates.LV3 = ECableStates.MDVG;
                 }
                 else
                 {
-                    CableStates.LV3 = ECableStates.Connected;
+                    CableStates.LV3 = ECableStates.FLT;
                 }
             }
         }
@@ -332,18 +332,18 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return CableStates.LVN == ECableStates.MeasureLV;
+                return CableStates.LVN == ECableStates.MDVG;
             }
             set
             {
                 ResetLVMeasureCables();
                 if (value)
                 {
-                    CableStates.LVN = ECableStates.MeasureLV;
+                    CableStates.LVN = ECableStates.MDVG;
                 }
                 else
                 {
-                    CableStates.LVN = ECableStates.Connected;
+                    CableStates.LVN = ECableStates.FLT;
                 }
             }
         }
@@ -407,29 +407,29 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// Only leads in EnergizeHV are reset; leads in MeasureLV or other states are left as they
+        /// Only leads in EDC are reset; leads in MDVG or other states are left as they
         /// are.
         /// </summary>
         private void ResetEnergizeCables()
         {
-            if (CableStates.LV1 == ECableStates.EnergizeHV)
+            if (CableStates.LV1 == ECableStates.EDC)
             {
-                CableStates.LV1 = ECableStates.Connected;
+                CableStates.LV1 = ECableStates.FLT;
             }
 
-            if (CableStates.LV2 == ECableStates.EnergizeHV)
+            if (CableStates.LV2 == ECableStates.EDC)
             {
-                CableStates.LV2 = ECableStates.Connected;
+                CableStates.LV2 = ECableStates.FLT;
             }
 
-            if (CableStates.LV3 == ECableStates.EnergizeHV)
+            if (CableStates.LV3 == ECableStates.EDC)
             {
-                CableStates.LV3 = ECableStates.Connected;
+                CableStates.LV3 = ECableStates.FLT;
             }
 
-            if (CableStates.LVN == ECableStates.EnergizeHV)
+            if (CableStates.LVN == ECableStates.EDC)
             {
-                CableStates.LVN = ECableStates.Connected;
+                CableStates.LVN = ECableStates.FLT;
             }
         }
 
@@ -438,38 +438,38 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         private void ResetMeasureCables()
         {
-            CableStates.M1 = CableStates.M2 = CableStates.M3 = ECableStates.Connected;
+            CableStates.M1 = CableStates.M2 = CableStates.M3 = ECableStates.FLT;
             ResetLVMeasureCables();
         }
 
         private void ResetMeasureGround()
         {
-            CableStates.MG = ECableStates.Connected;
+            CableStates.MG = ECableStates.FLT;
         }
 
         /// <summary>
-        /// Only leads in MeasureLV are reset, so an energized lead keeps its state.
+        /// Only leads in MDVG are reset, so an energized lead keeps its state.
         /// </summary>
         private void ResetLVMeasureCables()
         {
-            if (CableStates.LV1 == ECableStates.MeasureLV)
+            if (CableStates.LV1 == ECableStates.MDVG)
             {
-                CableStates.LV1 = ECableStates.Connected;
+                CableStates.LV1 = ECableStates.FLT;
             }
 
-            if (CableStates.LV2 == ECableStates.MeasureLV)
+            if (CableStates.LV2 == ECableStates.MDVG)
             {
-                CableStates.LV2 = ECableStates.Connected;
+                CableStates.LV2 = ECableStates.FLT;
             }
 
-            if (CableStates.LV3 == ECableStates.MeasureLV)
+            if (CableStates.LV3 == ECableStates.MDVG)
             {
-                CableStates.LV3 = ECableStates.Connected;
+                CableStates.LV3 = ECableStates.FLT;
             }
 
-            if (CableStates.LVN == ECableStates.MeasureLV)
+            if (CableStates.LVN == ECableStates.MDVG)
             {
-                CableStates.LVN = ECableStates.Connected;
+                CableStates.LVN = ECableStates.FLT;
             }
         }
 

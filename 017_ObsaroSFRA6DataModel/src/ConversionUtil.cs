@@ -1070,7 +1070,7 @@ namespace Obsaro.SFRA6DataModel {
                     break;
 
             }
-            return EApparatus.Undefined;
+            return EApparatus.Unknown;
         }
         /// <summary>
         /// For example, 212 °F gives 100 °C and 98.6 °F gives 37. The result is rounded to 2

@@ -120,7 +120,7 @@ namespace Obsaro.SFRA6DataModel
             switch (ApparatusType)
             {
                 case IO.EApparatus.TwoWindingTransformer:
-                case IO.EApparatus.AutoTransformer:
+                case IO.EApparatus.AutotransformerWithoutTertiary:
                 case IO.EApparatus.PhaseShiftingTransformer:
                     oWindingPairList.Remove(EWindingPairs.HighToTertiary);
                     oWindingPairList.Remove(EWindingPairs.LowToTertiary);
@@ -602,7 +602,7 @@ namespace Obsaro.SFRA6DataModel
                     break;
                 case IO.EApparatus.TwoWindingTransformer:
                 case IO.EApparatus.ThreeWindingTransformer:
-                case IO.EApparatus.AutoTransformer:
+                case IO.EApparatus.AutotransformerWithoutTertiary:
                 case IO.EApparatus.GeneralPurposeTransformer:
                 case IO.EApparatus.PhaseShiftingTransformer:
                     ((TransformerNameplate)this.Nameplate).AddTapChanger(oTCNP);

@@ -1297,7 +1297,7 @@ namespace Obsaro.SFRA6DataModel
             // add one for each entry that holds data.
             switch (this.ApparatusType)
             {
-                case EApparatus.Transformer:
+                case EApparatus.TwoWindingTransformer:
                     {
                         iManualTestCount = ManualTestResultsExist(oSession) ? 1 : 0;
                         iManualTestCount += GetInsulatingFluidOilQualityTestCount(oSession);

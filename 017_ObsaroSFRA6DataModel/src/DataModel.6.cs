@@ -150,7 +150,7 @@ namespace Obsaro.SFRA6DataModel {
 		public int GetTapChangerCount() {
 			int nCount = 0;
 			switch (this.ApparatusType) {
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 					VoltageRegulatorNameplate vrNP = this.Nameplate as VoltageRegulatorNameplate;
 					nCount = vrNP.TapChangerNameplateList.Count;
 					break;
@@ -182,9 +182,9 @@ namespace Obsaro.SFRA6DataModel {
 					// and tertiary autotransformer types, and any type not listed here, check
 					// every winding.
 					switch (this.ApparatusType) {
-						case EApparatus.IAutotransformerWithoutTertiary:
+						case EApparatus.AutotransformerWithoutTertiary:
 						case EApparatus.IPowerTransformer:
-						case EApparatus.iDryTypeTransformer:
+						case EApparatus.DryTypeTransformer:
 							if (eWinding == EWinding.Tertiary) {
 								continue;
 							}
@@ -196,7 +196,7 @@ namespace Obsaro.SFRA6DataModel {
 							}
 
 							break;
-						case EApparatus.Regulator:
+						case EApparatus.VoltageRegulator:
 							if (eWinding == EWinding.Tertiary) {
 								continue;
 							}
@@ -208,8 +208,8 @@ namespace Obsaro.SFRA6DataModel {
 							}
 
 							break;
-						case EApparatus.IAutotransformerWithTertiary:
-						case EApparatus.I3WindingTransformer:
+						case EApparatus.AutotransformerWithTertiary:
+						case EApparatus.ThreeWindingTransformer:
 							break;
 					}
 
@@ -626,13 +626,13 @@ namespace Obsaro.SFRA6DataModel {
 
 					}
 					break;
-				case EApparatus.iDryTypeTransformer:
+				case EApparatus.DryTypeTransformer:
 					DryTypeTransformer oDWT = (DryTypeTransformer)oSession.Apparatus;
 					if (eWindingPair == EWindingPairs.HighToLow) {
 						oObsaroConnections = oDWT.DRConnections;
 					}
 					break;
-				case EApparatus.I3WindingTransformer:
+				case EApparatus.ThreeWindingTransformer:
 					ThreeWindingTransformer oTT = (ThreeWindingTransformer)oSession.Apparatus;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -657,11 +657,11 @@ namespace Obsaro.SFRA6DataModel {
 					InstrumentTransformer oCPT = (InstrumentTransformer)oSession.Apparatus;
 					oObsaroConnections = oCPT.DRConnections;
 					break;
-				case EApparatus.IAutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 					AutoTransformerWithoutTertiary oATW = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					oObsaroConnections = oATW.DRConnections;
 					break;
-				case EApparatus.IAutotransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 					AutoTransformerWithTertiary oAT = (AutoTransformerWithTertiary)oSession.Apparatus;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -675,15 +675,15 @@ namespace Obsaro.SFRA6DataModel {
 							break;
 					}
 					break;
-				case EApparatus.ICouplingCapacitor:
+				case EApparatus.CouplingCapacitor:
 					CouplingCapacitor oCC = (CouplingCapacitor)oSession.Apparatus;
 					oObsaroConnections = oCC.DRConnections;
 					break;
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 					VoltageRegulator oVR = (VoltageRegulator)oSession.Apparatus;
 					oObsaroConnections = oVR.DRConnections;
 					break;
-				case EApparatus.I3PhaseCapacitorBank:
+				case EApparatus.CapacitorBank:
 				case EApparatus.CapacitorBankUnit:
 				case EApparatus.IInductor:
 				case EApparatus.Reactor:
@@ -721,13 +721,13 @@ namespace Obsaro.SFRA6DataModel {
 						oTurnsConnections = oTWT.TurnsRatioConnections;
 					}
 					break;
-				case EApparatus.iDryTypeTransformer:
+				case EApparatus.DryTypeTransformer:
 					DryTypeTransformer oDWT = (DryTypeTransformer)oSession.Apparatus;
 					if (eWindingPair == EWindingPairs.HighToLow) {
 						oTurnsConnections = oDWT.TurnsRatioConnections;
 					}
 					break;
-				case EApparatus.I3WindingTransformer:
+				case EApparatus.ThreeWindingTransformer:
 					ThreeWindingTransformer oTT = (ThreeWindingTransformer)oSession.Apparatus;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -752,11 +752,11 @@ namespace Obsaro.SFRA6DataModel {
 					InstrumentTransformer oCPT = (InstrumentTransformer)oSession.Apparatus;
 					oTurnsConnections = oCPT.TurnsRatioConnections;
 					break;
-				case EApparatus.IAutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 					AutoTransformerWithoutTertiary oATW = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					oTurnsConnections = oATW.TurnsRatioConnections;
 					break;
-				case EApparatus.IAutotransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 					AutoTransformerWithTertiary oAT = (AutoTransformerWithTertiary)oSession.Apparatus;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -770,15 +770,15 @@ namespace Obsaro.SFRA6DataModel {
 							break;
 					}
 					break;
-				case EApparatus.ICouplingCapacitor:
+				case EApparatus.CouplingCapacitor:
 					CouplingCapacitor oCC = (CouplingCapacitor)oSession.Apparatus;
 					oTurnsConnections = oCC.TurnsRatioConnections;
 					break;
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 					VoltageRegulator oVR = (VoltageRegulator)oSession.Apparatus;
 					oTurnsConnections = oVR.TurnsRatioConnections;
 					break;
-				case EApparatus.I3PhaseCapacitorBank:
+				case EApparatus.CapacitorBank:
 				case EApparatus.CapacitorBankUnit:
 				case EApparatus.IInductor:
 				case EApparatus.Reactor:
@@ -811,16 +811,16 @@ namespace Obsaro.SFRA6DataModel {
 			ObsaroRatioConnections oObsaroConnections = null;
 			switch (this.ApparatusType) {
 				case EApparatus.IPowerTransformer:
-				case EApparatus.IAutotransformerWithoutTertiary:
-				case EApparatus.iDryTypeTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.DryTypeTransformer:
 					Transformer oXFMR = (Transformer)oSession.Apparatus;
 					oObsaroConnections = oXFMR.LVTTRatioConnections;
 					break;
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 					VoltageRegulator oVR = (VoltageRegulator)oSession.Apparatus;
 					oObsaroConnections = oVR.LVTTRatioConnections;
 					break;
-				case EApparatus.I3WindingTransformer:
+				case EApparatus.ThreeWindingTransformer:
 					ThreeWindingTransformer oTT = (ThreeWindingTransformer)oSession.Apparatus;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -834,7 +834,7 @@ namespace Obsaro.SFRA6DataModel {
 							break;
 					}
 					break;
-				case EApparatus.IAutotransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 					AutoTransformerWithTertiary oAT = (AutoTransformerWithTertiary)oSession.Apparatus;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -865,10 +865,10 @@ namespace Obsaro.SFRA6DataModel {
 		/// </summary>
 		public EWindingLine GetHVWindingLine(EWindingPairs eWindingPair) {
 			switch (this.ApparatusType) {
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 				case EApparatus.IBreaker:
 				case EApparatus.CurrentTransformer:
-				case EApparatus.ICouplingCapacitor:
+				case EApparatus.CouplingCapacitor:
 				case EApparatus.VoltageDivider:
 					return EWindingLine.Undefined;
 				case EApparatus.PotentialTransformer:
@@ -900,10 +900,10 @@ namespace Obsaro.SFRA6DataModel {
 		/// </summary>
 		public EWindingLine GetLVWindingLine(EWindingPairs eWindingPair) {
 			switch (this.ApparatusType) {
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 				case EApparatus.IBreaker:
 				case EApparatus.CurrentTransformer:
-				case EApparatus.ICouplingCapacitor:
+				case EApparatus.CouplingCapacitor:
 				case EApparatus.VoltageDivider:
 					return EWindingLine.Undefined;
 				case EApparatus.PotentialTransformer:
@@ -939,10 +939,10 @@ namespace Obsaro.SFRA6DataModel {
 		public WindingDetails GetHVWindingDetails(EWindingPairs eWindingPair) {
 			switch (this.ApparatusType) {
 				case EApparatus.IPowerTransformer:
-				case EApparatus.iDryTypeTransformer:
-				case EApparatus.IAutotransformerWithoutTertiary:
-				case EApparatus.IAutotransformerWithTertiary:
-				case EApparatus.I3WindingTransformer:
+				case EApparatus.DryTypeTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithTertiary:
+				case EApparatus.ThreeWindingTransformer:
 					TransformerNameplate xfmrNP = this.Nameplate as TransformerNameplate;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -952,7 +952,7 @@ namespace Obsaro.SFRA6DataModel {
 							return xfmrNP.LVWindingDetails;
 					}
 					break;
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 					VoltageRegulatorNameplate vrNP = this.Nameplate as VoltageRegulatorNameplate;
 					WindingDetails oVRWinding = new WindingDetails(EWinding.High);
 					// A single-phase regulator is modelled as a single autotransformer. Any other
@@ -980,10 +980,10 @@ namespace Obsaro.SFRA6DataModel {
 		public WindingDetails GetLVWindingDetails(EWindingPairs eWindingPair) {
 			switch (this.ApparatusType) {
 				case EApparatus.IPowerTransformer:
-				case EApparatus.iDryTypeTransformer:
-				case EApparatus.IAutotransformerWithoutTertiary:
-				case EApparatus.IAutotransformerWithTertiary:
-				case EApparatus.I3WindingTransformer:
+				case EApparatus.DryTypeTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithTertiary:
+				case EApparatus.ThreeWindingTransformer:
 					TransformerNameplate xfmrNP = this.Nameplate as TransformerNameplate;
 					switch (eWindingPair) {
 						case EWindingPairs.HighToLow:
@@ -993,7 +993,7 @@ namespace Obsaro.SFRA6DataModel {
 							return xfmrNP.TVWindingDetails;
 					}
 					break;
-				case EApparatus.Regulator:
+				case EApparatus.VoltageRegulator:
 					VoltageRegulatorNameplate vrNP = this.Nameplate as VoltageRegulatorNameplate;
 					WindingDetails oVRWinding = new WindingDetails(EWinding.Low);
 					if (vrNP.Phases == ENumPhases.Single) {

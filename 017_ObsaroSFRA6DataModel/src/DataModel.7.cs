@@ -68,7 +68,7 @@ namespace Obsaro.SFRA6DataModel
 					oDRCapWindings = oActiveApparatus.DRCapWindings;
 					break;
 				}
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					// The winding pair is not checked for this type, so any pair, including
 					// tertiary pairs, returns DRCapWindings.
@@ -76,7 +76,7 @@ namespace Obsaro.SFRA6DataModel
 					oDRCapWindings = oActiveApparatus.DRCapWindings;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					if( EWindingPairs.HighToLow == eWindingPair )
@@ -147,7 +147,7 @@ namespace Obsaro.SFRA6DataModel
 						lstObsaro = oActiveApparatus.ObsaroRatioTestLT;
 					break;
 				}
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					AutoTransformerWithoutTertiary oActiveApparatus = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					// The winding pair selects within this type only through HighToLow. Other
@@ -157,7 +157,7 @@ namespace Obsaro.SFRA6DataModel
 						lstObsaro = oActiveApparatus.ObsaroRatioTest;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					if( EWindingPairs.HighToLow == eWindingPair )
@@ -211,7 +211,7 @@ namespace Obsaro.SFRA6DataModel
 			List<LV_TTRatioTest> lstLVTT = null;
 			switch( ApparatusType )
 			{
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				case EApparatus.TwoWindingTransformer:
 				case EApparatus.DryTypeTransformer:
 				{
@@ -238,7 +238,7 @@ namespace Obsaro.SFRA6DataModel
 				}
 				// Miscellaneous apparatus has LV TT ratio tests but no Obsaro ratio tests in
 				// GetObsaroRatioTestList.
-				case EApparatus.MiscellaneousApparatus:
+				case EApparatus.Miscellaneous:
 				{
 					if( EWindingPairs.HighToLow == eWindingPair )
 					{
@@ -260,7 +260,7 @@ namespace Obsaro.SFRA6DataModel
 						lstLVTT = oActiveApparatus.LVTTRatioTestLT;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					if( EWindingPairs.HighToLow == eWindingPair )
@@ -332,8 +332,8 @@ namespace Obsaro.SFRA6DataModel
 			switch( ApparatusType )
 			{
 				// All five transformer kinds are read through the Transformer base class.
-				case EApparatus.AutoTransformerWithoutTertiary:
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				case EApparatus.TwoWindingTransformer:
 				case EApparatus.ThreeWindingTransformer:
 				case EApparatus.DryTypeTransformer:
@@ -446,13 +446,13 @@ namespace Obsaro.SFRA6DataModel
 				}
 				// For this type and for miscellaneous apparatus the pair is ignored, so a tertiary
 				// pair returns the HighToLow list.
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					AutoTransformerWithoutTertiary oActiveApparatus = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					ltrHi = oActiveApparatus.LRPerPhaseHi;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					if( EWindingPairs.HighToLow == eWindingPair )
@@ -463,7 +463,7 @@ namespace Obsaro.SFRA6DataModel
 						ltrHi = oActiveApparatus.LRPerPhaseHiLT;
 					break;
 				}
-				case EApparatus.MiscellaneousApparatus:
+				case EApparatus.Miscellaneous:
 				{
 					MiscellaneousApparatus oActiveApparatus = (MiscellaneousApparatus)oSession.Apparatus;
 					ltrHi = oActiveApparatus.LRPerPhaseHi;
@@ -510,13 +510,13 @@ namespace Obsaro.SFRA6DataModel
 						ltrLo = oActiveApparatus.LRPerPhaseLoLT;
 					break;
 				}
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					AutoTransformerWithoutTertiary oActiveApparatus = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					ltrLo = oActiveApparatus.LRPerPhaseLo;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					if( EWindingPairs.HighToLow == eWindingPair )
@@ -527,7 +527,7 @@ namespace Obsaro.SFRA6DataModel
 						ltrLo = oActiveApparatus.LRPerPhaseLoLT;
 					break;
 				}
-				case EApparatus.MiscellaneousApparatus:
+				case EApparatus.Miscellaneous:
 				{
 					MiscellaneousApparatus oActiveApparatus = (MiscellaneousApparatus)oSession.Apparatus;
 					ltrLo = oActiveApparatus.LRPerPhaseLo;
@@ -575,13 +575,13 @@ namespace Obsaro.SFRA6DataModel
 						lr3PhaseEquiv = oActiveApparatus.LR3PhaseEquivLT;
 					break;
 				}
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					AutoTransformerWithoutTertiary oActiveApparatus = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					lr3PhaseEquiv = oActiveApparatus.LR3PhaseEquiv;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					if( EWindingPairs.HighToLow == eWindingPair )
@@ -592,7 +592,7 @@ namespace Obsaro.SFRA6DataModel
 						lr3PhaseEquiv = oActiveApparatus.LR3PhaseEquivLT;
 					break;
 				}
-				case EApparatus.MiscellaneousApparatus:
+				case EApparatus.Miscellaneous:
 				{
 					MiscellaneousApparatus oActiveApparatus = (MiscellaneousApparatus)oSession.Apparatus;
 					lr3PhaseEquiv = oActiveApparatus.LR3PhaseEquiv;
@@ -629,13 +629,13 @@ namespace Obsaro.SFRA6DataModel
 						lr1Phase = oActiveApparatus.LRSinglePhase;
 					break;
 				}
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					AutoTransformerWithoutTertiary oActiveApparatus = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					lr1Phase = oActiveApparatus.LRSinglePhase;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					switch( eWindingPair )
@@ -669,7 +669,7 @@ namespace Obsaro.SFRA6DataModel
 					}
 					break;
 				}
-				case EApparatus.MiscellaneousApparatus:
+				case EApparatus.Miscellaneous:
 				{
 					MiscellaneousApparatus oActiveApparatus = (MiscellaneousApparatus)oSession.Apparatus;
 					lr1Phase = oActiveApparatus.LRSinglePhase;
@@ -717,13 +717,13 @@ namespace Obsaro.SFRA6DataModel
 						lstVflrTests = oActiveApparatus.VflrTestsLT;
 					break;
 				}
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					AutoTransformerWithoutTertiary oActiveApparatus = (AutoTransformerWithoutTertiary)oSession.Apparatus;
 					lstVflrTests = oActiveApparatus.VflrTests;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oActiveApparatus = (AutoTransformerWithTertiary)oSession.Apparatus;
 					if( EWindingPairs.HighToLow == eWindingPair )
@@ -734,7 +734,7 @@ namespace Obsaro.SFRA6DataModel
 						lstVflrTests = oActiveApparatus.VflrTestsLT;
 					break;
 				}
-				case EApparatus.MiscellaneousApparatus:
+				case EApparatus.Miscellaneous:
 				{
 					MiscellaneousApparatus oActiveApparatus = (MiscellaneousApparatus)oSession.Apparatus;
 					lstVflrTests = oActiveApparatus.VflrTests;
@@ -757,8 +757,8 @@ namespace Obsaro.SFRA6DataModel
 			GasSpaceTest oGasSpaceTest = null;
 			switch( ApparatusType )
 			{
-				case EApparatus.AutoTransformerWithoutTertiary:
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				case EApparatus.TwoWindingTransformer:
 				case EApparatus.ThreeWindingTransformer:
 				{
@@ -851,8 +851,8 @@ namespace Obsaro.SFRA6DataModel
 			TransformerLayout oLayout = null;
 			switch( ApparatusType )
 			{
-				case EApparatus.AutoTransformerWithoutTertiary:
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				case EApparatus.TwoWindingTransformer:
 				case EApparatus.ThreeWindingTransformer:
 				case EApparatus.DryTypeTransformer:

@@ -48,7 +48,7 @@ namespace Obsaro.SFRA6DataModel
 						cTurnsRatioTests = oXfmr.TurnsRatioTests;
 					break;
 				}
-				case EApparatus.DryType:
+				case EApparatus.DryTypeTransformer:
 				{
 					DryTypeTransformer oXfmr = oSession.Apparatus as DryTypeTransformer;
 					if ( eWindingPair == EWindingPairs.HighToLow )    // default to high to low test
@@ -76,7 +76,7 @@ namespace Obsaro.SFRA6DataModel
 					}
 					break;
 				}
-				case EApparatus.CircuitBreakerLiveTank:
+				case EApparatus.LiveTankBreaker:
 				{
 					LiveTankBreaker oBreaker = oSession.Apparatus as LiveTankBreaker;
 					// Breakers, instrument transformers, coupling capacitors and regulators ignore
@@ -91,14 +91,14 @@ namespace Obsaro.SFRA6DataModel
 					cTurnsRatioTests = oInstrument.TurnsRatioTests;
 					break;
 				}
-				case EApparatus.AutoTransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
 				{
 					AutoTransformerWithoutTertiary oXfmr = oSession.Apparatus as AutoTransformerWithoutTertiary;
 					if ( eWindingPair == EWindingPairs.HighToLow ) // default to high to low test
 						cTurnsRatioTests = oXfmr.TurnsRatioTests;
 					break;
 				}
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				{
 					AutoTransformerWithTertiary oXfmr = oSession.Apparatus as AutoTransformerWithTertiary;
 					switch ( eWindingPair )
@@ -174,10 +174,10 @@ namespace Obsaro.SFRA6DataModel
 			switch (ApparatusType)
 			{
 				case EApparatus.TwoWindingTransformer:
-				case EApparatus.AutoTransformerWithoutTertiary:
-				case EApparatus.AutoTransformerWithTertiary:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.AutotransformerWithTertiary:
 				case EApparatus.ThreeWindingTransformer:
-				case EApparatus.DryType:
+				case EApparatus.DryTypeTransformer:
 				{
 					if (eHVWindingLine == EWindingLine.Undefined || eLVWindingLine == EWindingLine.Undefined)
 						bVALID = false;

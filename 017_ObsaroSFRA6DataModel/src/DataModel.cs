@@ -612,14 +612,14 @@ namespace Obsaro.SFRA6DataModel
                         oSession.Apparatus = oReactor.Copy(this, false);
                         break;
                     }
-                case EApparatus.OilCircuitBreakerLiveTank:
+                case EApparatus.OilCircuitBreaker:
                     {
                         OilCircuitBreaker oBreaker =
                             (OilCircuitBreaker)oCurrentSession.Apparatus;
                         oSession.Apparatus = oBreaker.Copy(this, false);
                         break;
                     }
-                case EApparatus.VacuumCircuitBreaker:
+                case EApparatus.VacuumBreaker:
                     {
                         VacuumBreaker oBreaker =
                             (VacuumBreaker)oCurrentSession.Apparatus;
@@ -640,7 +640,7 @@ namespace Obsaro.SFRA6DataModel
                         oSession.Apparatus = oBreaker.Copy(this, false);
                         break;
                     }
-                case EApparatus.SF6Breaker:
+                case EApparatus.SF6DeadTankBreaker:
                     {
                         SF6Breaker oBreaker =
                             (SF6Breaker)oCurrentSession.Apparatus;
@@ -668,7 +668,7 @@ namespace Obsaro.SFRA6DataModel
                         oSession.Apparatus = oTransformer.Copy(this, false);
                         break;
                     }
-                case EApparatus.CurrentTransformerBushing:
+                case EApparatus.CurrentTransformer:
                     {
                         CurrentTransformer oTransformer =
                             (CurrentTransformer)oCurrentSession.Apparatus;
@@ -717,7 +717,7 @@ namespace Obsaro.SFRA6DataModel
                         oSession.Apparatus = oRM.Copy(this, false);
                         break;
                     }
-                case EApparatus.DryTypeDistributionTransformer:
+                case EApparatus.DryTypeTransformer:
                     {
                         DryTypeTransformer oDTT = (DryTypeTransformer)oCurrentSession.Apparatus;
                         oSession.Apparatus = oDTT.Copy(this, false);
@@ -786,12 +786,12 @@ namespace Obsaro.SFRA6DataModel
                         Nameplate = new ReactorNameplate();
                         break;
                     }
-                case EApparatus.OilCircuitBreakerLiveTank:
+                case EApparatus.OilCircuitBreaker:
                     {
                         Nameplate = new OilCircuitBreakerNameplate();
                         break;
                     }
-                case EApparatus.VacuumCircuitBreaker:
+                case EApparatus.VacuumBreaker:
                     {
                         Nameplate = new VacuumBreakerNameplate();
                         break;
@@ -806,7 +806,7 @@ namespace Obsaro.SFRA6DataModel
                         Nameplate = new AirMagneticBreakerNameplate();
                         break;
                     }
-                case EApparatus.SF6Breaker:
+                case EApparatus.SF6DeadTankBreaker:
                     {
                         Nameplate = new SF6BreakerNameplate();
                         break;
@@ -822,7 +822,7 @@ namespace Obsaro.SFRA6DataModel
                         break;
                     }
                 // A current transformer nameplate needs InitializeCTNameplate before use.
-                case EApparatus.CurrentTransformerBushing:
+                case EApparatus.CurrentTransformer:
                     {
                         Nameplate = new CurrentTransformerNameplate();
                         ((CurrentTransformerNameplate)Nameplate).InitializeCTNameplate();
@@ -874,7 +874,7 @@ namespace Obsaro.SFRA6DataModel
                         Nameplate = new CapacitorBankNameplate();
                         break;
                     }
-                case EApparatus.DryTypeDistributionTransformer:
+                case EApparatus.DryTypeTransformer:
                     {
                         Nameplate = new DryTypeNameplate();
                         break;

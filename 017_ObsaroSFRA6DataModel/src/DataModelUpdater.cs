@@ -138,7 +138,7 @@ namespace Obsaro.SFRA6DataModel
                 // already records a notes state is not copied again, so notes are never appended
                 // twice.
                 ETestRowNotes eDesiredTestRowNotesState = ETestRowNotes.InSessionNotesAndTestRows;
-                if (m_oModel.TestRowNotes == ETestRowNotes.Undefined)
+                if (m_oModel.TestRowNotes == ETestRowNotes.InTestRowsOnly)
                 {
                     MoveTestRowNotesToSessionNotes(m_oModel, eDesiredTestRowNotesState);
                     // Recorded right after the copy, so a second upgrade pass skips the move.
@@ -155,7 +155,7 @@ namespace Obsaro.SFRA6DataModel
                     case EApparatus.VacuumBreaker:
                     case EApparatus.AirBlastBreaker:
                     case EApparatus.AirMagneticBreaker:
-                    case EApparatus.SF6Breaker:
+                    case EApparatus.SF6DeadTankBreaker:
                     case EApparatus.OilMinSFBreaker:
                     case EApparatus.LiveTankBreaker:
                         MoveBreakerLayoutToNameplate(m_oModel);
@@ -272,7 +272,7 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.VacuumBreaker:
                 case EApparatus.AirBlastBreaker:
                 case EApparatus.AirMagneticBreaker:
-                case EApparatus.SF6Breaker:
+                case EApparatus.SF6DeadTankBreaker:
                 case EApparatus.OilMinSFBreaker:
                 case EApparatus.LiveTankBreaker:
                     // Breaker types other than live tank get bushing nameplates.
@@ -4169,7 +4169,7 @@ namespace Obsaro.SFRA6DataModel
                     case EApparatus.LiveTankBreaker:
                     case EApparatus.OilCircuitBreaker:
                     case EApparatus.OilMinSFBreaker:
-                    case EApparatus.SF6Breaker:
+                    case EApparatus.SF6DeadTankBreaker:
                     case EApparatus.VacuumBreaker:
                         {
                             Breaker oBreaker = (Breaker)oSession.Apparatus;
@@ -4261,7 +4261,7 @@ namespace Obsaro.SFRA6DataModel
                                         ConvertObsaroRatioNotes(oRTF, cLineNotes, oLTBreaker.ObsaroRatioTest, eDesiredTestRowNotesState);
                                     }
                                     break;
-                                case EApparatus.SF6Breaker:
+                                case EApparatus.SF6DeadTankBreaker:
                                     {
                                         SF6Breaker oSF6Breaker = (SF6Breaker)oSession.Apparatus;
                                         if (oSF6Breaker.CapacitorTest != null)

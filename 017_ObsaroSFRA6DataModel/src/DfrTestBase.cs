@@ -498,11 +498,11 @@ namespace Obsaro.SFRA6DataModel
             {
                 // Checked in the order LV1, LV2, LV3. LVN is never reported here, and an empty
                 // string means none of the three is energized.
-                if (M7CableStates.LV1 == ECableStates.Energize)
+                if (M7CableStates.LV1 == ECableStates.EV)
                     return "LV1";
-                if (M7CableStates.LV2 == ECableStates.Energize)
+                if (M7CableStates.LV2 == ECableStates.EV)
                     return "LV2";
-                if (M7CableStates.LV3 == ECableStates.Energize)
+                if (M7CableStates.LV3 == ECableStates.EV)
                     return "LV3";
                 return "";
             }
@@ -514,11 +514,11 @@ namespace Obsaro.SFRA6DataModel
                 ResetEnergizeCables ();
 
                 if (value == "LV1")
-                    M7CableStates.LV1 = ECableStates.Energize;
+                    M7CableStates.LV1 = ECableStates.EV;
                 if (value == "LV2")
-                    M7CableStates.LV2 = ECableStates.Energize;
+                    M7CableStates.LV2 = ECableStates.EV;
                 if (value == "LV3")
-                    M7CableStates.LV3 = ECableStates.Energize;
+                    M7CableStates.LV3 = ECableStates.EV;
 
             }
         }
@@ -528,11 +528,11 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                if (M7CableStates.M1 == ECableStates.Measure)
+                if (M7CableStates.M1 == ECableStates.MC)
                     return "M1";
-                if (M7CableStates.M2 == ECableStates.Measure)
+                if (M7CableStates.M2 == ECableStates.MC)
                     return "M2";
-                if (M7CableStates.M3 == ECableStates.Measure)
+                if (M7CableStates.M3 == ECableStates.MC)
                     return "M3";
                 return "";
             }
@@ -544,11 +544,11 @@ namespace Obsaro.SFRA6DataModel
                 ResetMeasureCables ();
 
                 if (value == "M1")
-                    M7CableStates.M1 = ECableStates.Measure;
+                    M7CableStates.M1 = ECableStates.MC;
                 if (value == "M2")
-                    M7CableStates.M2 = ECableStates.Measure;
+                    M7CableStates.M2 = ECableStates.MC;
                 if (value == "M3")
-                    M7CableStates.M3 = ECableStates.Measure;
+                    M7CableStates.M3 = ECableStates.MC;
 
             }
         }
@@ -558,7 +558,7 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LV1 == ECableStates.Energize);
+                return (M7CableStates.LV1 == ECableStates.EV);
             }
             set
             {
@@ -566,9 +566,9 @@ namespace Obsaro.SFRA6DataModel
                 // floats LV1 even if LV1 was in some other state.
                 ResetEnergizeCables ();
                 if (value)
-                    M7CableStates.LV1 = ECableStates.Energize;
+                    M7CableStates.LV1 = ECableStates.EV;
                 else
-                    M7CableStates.LV1 = ECableStates.Float;
+                    M7CableStates.LV1 = ECableStates.FLT;
             }
         }
 
@@ -577,15 +577,15 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LV2 == ECableStates.Energize);
+                return (M7CableStates.LV2 == ECableStates.EV);
             }
             set
             {
                 ResetEnergizeCables ();
                 if (value)
-                    M7CableStates.LV2 = ECableStates.Energize;
+                    M7CableStates.LV2 = ECableStates.EV;
                 else
-                    M7CableStates.LV2 = ECableStates.Float;
+                    M7CableStates.LV2 = ECableStates.FLT;
             }
         }
 
@@ -594,15 +594,15 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LV3 == ECableStates.Energize);
+                return (M7CableStates.LV3 == ECableStates.EV);
             }
             set
             {
                 ResetEnergizeCables ();
                 if (value)
-                    M7CableStates.LV3 = ECableStates.Energize;
+                    M7CableStates.LV3 = ECableStates.EV;
                 else
-                    M7CableStates.LV3 = ECableStates.Float;
+                    M7CableStates.LV3 = ECableStates.FLT;
             }
         }
 
@@ -611,15 +611,15 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LVN == ECableStates.Energize);
+                return (M7CableStates.LVN == ECableStates.EV);
             }
             set
             {
                 ResetEnergizeCables ();
                 if (value)
-                    M7CableStates.LVN = ECableStates.Energize;
+                    M7CableStates.LVN = ECableStates.EV;
                 else
-                    M7CableStates.LVN = ECableStates.Float;
+                    M7CableStates.LVN = ECableStates.FLT;
             }
         }
 
@@ -628,7 +628,7 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LV1 == ECableStates.Measure);
+                return (M7CableStates.LV1 == ECableStates.MC);
             }
             set
             {
@@ -636,9 +636,9 @@ namespace Obsaro.SFRA6DataModel
                 // Measuring on an LV lead also floats the MG lead, unlike the M1–M3 setters.
                 ResetMeasureGround ();
                 if (value)
-                    M7CableStates.LV1 = ECableStates.Measure;
+                    M7CableStates.LV1 = ECableStates.MC;
                 else
-                    M7CableStates.LV1 = ECableStates.Float;
+                    M7CableStates.LV1 = ECableStates.FLT;
             }
         }
 
@@ -647,16 +647,16 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LV2 == ECableStates.Measure);
+                return (M7CableStates.LV2 == ECableStates.MC);
             }
             set
             {
                 ResetMeasureCables ();
                 ResetMeasureGround ();
                 if (value)
-                    M7CableStates.LV2 = ECableStates.Measure;
+                    M7CableStates.LV2 = ECableStates.MC;
                 else
-                    M7CableStates.LV2 = ECableStates.Float;
+                    M7CableStates.LV2 = ECableStates.FLT;
             }
         }
 
@@ -665,16 +665,16 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LV3 == ECableStates.Measure);
+                return (M7CableStates.LV3 == ECableStates.MC);
             }
             set
             {
                 ResetMeasureCables ();
                 ResetMeasureGround ();
                 if (value)
-                    M7CableStates.LV3 = ECableStates.Measure;
+                    M7CableStates.LV3 = ECableStates.MC;
                 else
-                    M7CableStates.LV3 = ECableStates.Float;
+                    M7CableStates.LV3 = ECableStates.FLT;
             }
         }
 
@@ -683,16 +683,16 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.LVN == ECableStates.Measure);
+                return (M7CableStates.LVN == ECableStates.MC);
             }
             set
             {
                 ResetMeasureCables ();
                 ResetMeasureGround ();
                 if (value)
-                    M7CableStates.LVN = ECableStates.Measure;
+                    M7CableStates.LVN = ECableStates.MC;
                 else
-                    M7CableStates.LVN = ECableStates.Float;
+                    M7CableStates.LVN = ECableStates.FLT;
             }
         }
 
@@ -701,7 +701,7 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.M1 == ECableStates.Measure);
+                return (M7CableStates.M1 == ECableStates.MC);
             }
             set
             {
@@ -709,9 +709,9 @@ namespace Obsaro.SFRA6DataModel
                 // alongside one M lead.
                 ResetMeasureCables ();
                 if (value)
-                    M7CableStates.M1 = ECableStates.Measure;
+                    M7CableStates.M1 = ECableStates.MC;
                 else
-                    M7CableStates.M1 = ECableStates.Float;
+                    M7CableStates.M1 = ECableStates.FLT;
             }
         }
 
@@ -720,15 +720,15 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.M2 == ECableStates.Measure);
+                return (M7CableStates.M2 == ECableStates.MC);
             }
             set
             {
                 ResetMeasureCables ();
                 if (value)
-                    M7CableStates.M2 = ECableStates.Measure;
+                    M7CableStates.M2 = ECableStates.MC;
                 else
-                    M7CableStates.M2 = ECableStates.Float;
+                    M7CableStates.M2 = ECableStates.FLT;
             }
         }
 
@@ -737,15 +737,15 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.M3 == ECableStates.Measure);
+                return (M7CableStates.M3 == ECableStates.MC);
             }
             set
             {
                 ResetMeasureCables ();
                 if (value)
-                    M7CableStates.M3 = ECableStates.Measure;
+                    M7CableStates.M3 = ECableStates.MC;
                 else
-                    M7CableStates.M3 = ECableStates.Float;
+                    M7CableStates.M3 = ECableStates.FLT;
             }
         }
 
@@ -754,16 +754,16 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return (M7CableStates.MG == ECableStates.Measure);
+                return (M7CableStates.MG == ECableStates.MC);
             }
             set
             {
                 // This frees only the LV measure states. M1–M3 keep their state.
                 ResetLVMeasureCables ();
                 if (value)
-                    M7CableStates.MG = ECableStates.Measure;
+                    M7CableStates.MG = ECableStates.MC;
                 else
-                    M7CableStates.MG = ECableStates.Float;
+                    M7CableStates.MG = ECableStates.FLT;
             }
         }
 
@@ -773,44 +773,44 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         private void ResetEnergizeCables ()
         {
-            if (M7CableStates.LV1 == ECableStates.Energize)
-                M7CableStates.LV1 = ECableStates.Float;
+            if (M7CableStates.LV1 == ECableStates.EV)
+                M7CableStates.LV1 = ECableStates.FLT;
 
-            if (M7CableStates.LV2 == ECableStates.Energize)
-                M7CableStates.LV2 = ECableStates.Float;
+            if (M7CableStates.LV2 == ECableStates.EV)
+                M7CableStates.LV2 = ECableStates.FLT;
 
-            if (M7CableStates.LV3 == ECableStates.Energize)
-                M7CableStates.LV3 = ECableStates.Float;
+            if (M7CableStates.LV3 == ECableStates.EV)
+                M7CableStates.LV3 = ECableStates.FLT;
 
-            if (M7CableStates.LVN == ECableStates.Energize)
-                M7CableStates.LVN = ECableStates.Float;
+            if (M7CableStates.LVN == ECableStates.EV)
+                M7CableStates.LVN = ECableStates.FLT;
         }
 
         private void ResetMeasureCables ()
         {
             // M1–M3 are forced to Float whatever their state was, and are not only cleared from
             // Measure.
-            M7CableStates.M1 = M7CableStates.M2 = M7CableStates.M3 = ECableStates.Float;
+            M7CableStates.M1 = M7CableStates.M2 = M7CableStates.M3 = ECableStates.FLT;
 
             ResetLVMeasureCables ();
         }
         private void ResetMeasureGround ()
         {
-            M7CableStates.MG = ECableStates.Float;
+            M7CableStates.MG = ECableStates.FLT;
         }
         private void ResetLVMeasureCables ()
         {
-            if (M7CableStates.LV1 == ECableStates.Measure)
-                M7CableStates.LV1 = ECableStates.Float;
+            if (M7CableStates.LV1 == ECableStates.MC)
+                M7CableStates.LV1 = ECableStates.FLT;
 
-            if (M7CableStates.LV2 == ECableStates.Measure)
-                M7CableStates.LV2 = ECableStates.Float;
+            if (M7CableStates.LV2 == ECableStates.MC)
+                M7CableStates.LV2 = ECableStates.FLT;
 
-            if (M7CableStates.LV3 == ECableStates.Measure)
-                M7CableStates.LV3 = ECableStates.Float;
+            if (M7CableStates.LV3 == ECableStates.MC)
+                M7CableStates.LV3 = ECableStates.FLT;
 
-            if (M7CableStates.LVN == ECableStates.Measure)
-                M7CableStates.LVN = ECableStates.Float;
+            if (M7CableStates.LVN == ECableStates.MC)
+                M7CableStates.LVN = ECableStates.FLT;
         }
 
         /// <summary>

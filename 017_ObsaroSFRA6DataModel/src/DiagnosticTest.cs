@@ -63,16 +63,16 @@ namespace Obsaro.SFRA6DataModel
         {
             // Reads the dual set only. HV1 is mirrored into the single set by every HV1 setter, so
             // the two sets agree on it.
-            get => this.M7DualCableStates.HV1 == Obsaro.DtaCommon.ECableStates.EHIGHVOLTAGE;
+            get => this.M7DualCableStates.HV1 == Obsaro.DtaCommon.ECableStates.EV;
             // Clearing this flag disconnects HV1 even when HV1 currently holds a different state,
-            // such as MHIGHVOLTAGE. Each setter then re-derives the circuit description from the
+            // such as MC. Each setter then re-derives the circuit description from the
             // dual set.
             set
             {
                 if (value)
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.EHIGHVOLTAGE;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.EV;
                 else
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -80,15 +80,15 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_EHV2
         {
-            get => this.M7DualCableStates.HV2 == Obsaro.DtaCommon.ECableStates.EHIGHVOLTAGE;
+            get => this.M7DualCableStates.HV2 == Obsaro.DtaCommon.ECableStates.EV;
             set
             {
                 // HV2 is written to the dual set only, which leaves the single set's HV2
                 // untouched.
                 if (value)
-                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.EHIGHVOLTAGE;
+                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.EV;
                 else
-                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -96,13 +96,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MHV1
         {
-            get => this.M7DualCableStates.HV1 == Obsaro.DtaCommon.ECableStates.MHIGHVOLTAGE;
+            get => this.M7DualCableStates.HV1 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.MHIGHVOLTAGE;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -110,14 +110,14 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MHV2
         {
-            get => this.M7DualCableStates.HV2 == Obsaro.DtaCommon.ECableStates.MHIGHVOLTAGE;
+            get => this.M7DualCableStates.HV2 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 // As with M7Dual_EHV2, only the dual set's HV2 changes here.
                 if (value)
-                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.MHIGHVOLTAGE;
+                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.HV2 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -125,13 +125,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MM1
         {
-            get => this.M7DualCableStates.M1 == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => this.M7DualCableStates.M1 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -139,13 +139,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MM2
         {
-            get => M7DualCableStates.M2 == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => M7DualCableStates.M2 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -153,13 +153,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MM3
         {
-            get => M7DualCableStates.M3 == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => M7DualCableStates.M3 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -167,13 +167,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MMG
         {
-            get => M7DualCableStates.MG == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => M7DualCableStates.MG == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7DualCableStates);
             }
         }
@@ -181,15 +181,15 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_EHV1
         {
-            get => this.M7SingleCableStates.HV1 == Obsaro.DtaCommon.ECableStates.EHIGHVOLTAGE;
+            get => this.M7SingleCableStates.HV1 == Obsaro.DtaCommon.ECableStates.EV;
             // Writes HV1 into both sets like the dual setters do, but derives the circuit
             // description from the single set instead.
             set
             {
                 if (value)
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.EHIGHVOLTAGE;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.EV;
                 else
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7SingleCableStates);
             }
         }
@@ -197,13 +197,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MHV1
         {
-            get => this.M7SingleCableStates.HV1 == Obsaro.DtaCommon.ECableStates.MHIGHVOLTAGE;
+            get => this.M7SingleCableStates.HV1 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.MHIGHVOLTAGE;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.HV1 = this.M7SingleCableStates.HV1 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7SingleCableStates);
             }
         }
@@ -211,13 +211,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MM1
         {
-            get => this.M7SingleCableStates.M1 == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => this.M7SingleCableStates.M1 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.M1 = this.M7SingleCableStates.M1 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7SingleCableStates);
             }
         }
@@ -225,13 +225,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MM2
         {
-            get => this.M7SingleCableStates.M2 == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => this.M7SingleCableStates.M2 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.M2 = this.M7SingleCableStates.M2 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7SingleCableStates);
             }
         }
@@ -239,13 +239,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MM3
         {
-            get => this.M7SingleCableStates.M3 == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => this.M7SingleCableStates.M3 == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.M3 = this.M7SingleCableStates.M3 = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7SingleCableStates);
             }
         }
@@ -253,13 +253,13 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MMG
         {
-            get => this.M7SingleCableStates.MG == Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+            get => this.M7SingleCableStates.MG == Obsaro.DtaCommon.ECableStates.MC;
             set
             {
                 if (value)
-                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.MMEASUREMENT;
+                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.MC;
                 else
-                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.DISCONNECTED;
+                    this.M7DualCableStates.MG = this.M7SingleCableStates.MG = Obsaro.DtaCommon.ECableStates.IG;
                 this.MapToM4Circuit(this.M7SingleCableStates);
             }
         }
@@ -298,7 +298,7 @@ namespace Obsaro.SFRA6DataModel
             // The line configuration is chosen from the current session preference, not from the
             // stored test. Only a 50 Hz line frequency gives Grounded; any other frequency gives
             // UnGrounded.
-            oTest.LineConfiguration = ((SessionPreferences)SessionDtaPreferences.Current).LineFrequency != ELineFrequency.F50HZ ? ELineConfiguration.UnGrounded : ELineConfiguration.Grounded;
+            oTest.LineConfiguration = ((SessionPreferences)SessionDtaPreferences.Current).LineFrequency != ELineFrequency.Hertz50 ? ELineConfiguration.UnGrounded : ELineConfiguration.Grounded;
             this.BasicCopy((PowerFactorTestBase)oTest, oModel, bIncludeResults);
             return oTest;
         }

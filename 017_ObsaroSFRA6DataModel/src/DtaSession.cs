@@ -313,45 +313,45 @@ namespace Obsaro.SFRA6DataModel
         {
             switch (eApparatus)
             {
-                case EApparatus.Transformer2Winding:
+                case EApparatus.TwoWindingTransformer:
                 case EApparatus.SplitPhaseTransformer:
                     m_oApparatus = new TwoWindingTransformer();
 
                     break;
-                case EApparatus.Transformer3Winding:
+                case EApparatus.ThreeWindingTransformer:
                     m_oApparatus = new ThreeWindingTransformer();
                     break;
                 case EApparatus.RotatingMachinery:
                     m_oApparatus = new RotatingMachinery();
                     break;
-                case EApparatus.Breaker_SF6Dcb:
+                case EApparatus.SF6DeadTankBreaker:
                     m_oApparatus = new SF6Breaker();
                     break;
-                case EApparatus.Breaker_OilCircuit:
+                case EApparatus.OilCircuitBreaker:
                     m_oApparatus = new OilCircuitBreaker();
                     break;
-                case EApparatus.Breaker_Vacuum:
+                case EApparatus.VacuumBreaker:
                     m_oApparatus = new VacuumBreaker();
                     break;
-                case EApparatus.Breaker_AirMagnetic:
+                case EApparatus.AirMagneticBreaker:
                     m_oApparatus = new AirMagneticBreaker();
                     break;
-                case EApparatus.Breaker_AirBlast:
+                case EApparatus.AirBlastBreaker:
                     m_oApparatus = new AirBlastBreaker();
                     break;
-                case EApparatus.Breaker_LiveTankPll:
+                case EApparatus.LiveTankBreaker:
                     m_oApparatus = new LiveTankBreaker();
                     break;
-                case EApparatus.Breaker_Recloser:
+                case EApparatus.Recloser:
                     m_oApparatus = new Recloser();
                     break;
                 // The names do not match here: 4-winding maps to the autotransformer without
                 // tertiary, and 5-winding maps to the one with tertiary.
-                case EApparatus.Transformer4Winding:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.TwoWinding_1TerminalGroup:
                     m_oApparatus = new AutoTransformerWithoutTertiary();
                     break;
-                case EApparatus.Transformer5Winding:
+                case EApparatus.AutotransformerWithTertiary:
                     m_oApparatus = new AutoTransformerWithTertiary();
                     break;
                 case EApparatus.CurrentTransformer:

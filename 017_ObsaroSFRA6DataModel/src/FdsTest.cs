@@ -143,14 +143,14 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_EHV1
         {
-            get { return M7DualCableStates.HV1 == ECableStates.Energize; }
-            // Clearing the flag sets NoTest even when HV1 was set to Measure.
+            get { return M7DualCableStates.HV1 == ECableStates.EV; }
+            // Clearing the flag sets IG even when HV1 was set to MC.
             set
             {
                 if (value)
-                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.Energize;
+                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.EV;
                 else
-                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.NoTest;
+                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.IG;
             }
         }
         /// <summary>
@@ -159,41 +159,41 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_EHV2
         {
-            get { return M7DualCableStates.HV2 == ECableStates.Energize; }
+            get { return M7DualCableStates.HV2 == ECableStates.EV; }
             set
             {
                 if (value)
-                    M7DualCableStates.HV2 = ECableStates.Energize;
+                    M7DualCableStates.HV2 = ECableStates.EV;
                 else
-                    M7DualCableStates.HV2 = ECableStates.NoTest;
+                    M7DualCableStates.HV2 = ECableStates.IG;
             }
         }
         /// <summary>
-        /// Measure on HV1 changes only the dual states; clearing it sets NoTest even when HV1 was
-        /// set to Energize.
+        /// MC on HV1 changes only the dual states; clearing it sets IG even when HV1 was
+        /// set to EV.
         /// </summary>
         [XmlIgnore]
         public bool M7Dual_MHV1
         {
-            get { return M7DualCableStates.HV1 == ECableStates.Measure; }
+            get { return M7DualCableStates.HV1 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.HV1 = ECableStates.Measure;
+                    M7DualCableStates.HV1 = ECableStates.MC;
                 else
-                    M7DualCableStates.HV1 = ECableStates.NoTest;
+                    M7DualCableStates.HV1 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Dual_MHV2
         {
-            get { return M7DualCableStates.HV2 == ECableStates.Measure; }
+            get { return M7DualCableStates.HV2 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.HV2 = ECableStates.Measure;
+                    M7DualCableStates.HV2 = ECableStates.MC;
                 else
-                    M7DualCableStates.HV2 = ECableStates.NoTest;
+                    M7DualCableStates.HV2 = ECableStates.IG;
             }
         }
         /// <summary>
@@ -203,49 +203,49 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MM1
         {
-            get { return M7DualCableStates.M1 == ECableStates.Measure; }
+            get { return M7DualCableStates.M1 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.Measure;
+                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.MC;
                 else
-                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.NoTest;
+                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Dual_MM2
         {
-            get { return M7DualCableStates.M2 == ECableStates.Measure; }
+            get { return M7DualCableStates.M2 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.Measure;
+                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.MC;
                 else
-                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.NoTest;
+                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Dual_MM3
         {
-            get { return M7DualCableStates.M3 == ECableStates.Measure; }
+            get { return M7DualCableStates.M3 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.Measure;
+                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.MC;
                 else
-                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.NoTest;
+                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Dual_MMG
         {
-            get { return M7DualCableStates.MG == ECableStates.Measure; }
+            get { return M7DualCableStates.MG == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.Measure;
+                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.MC;
                 else
-                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.NoTest;
+                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.IG;
             }
         }
         #endregion
@@ -257,61 +257,61 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_EHV1
         {
-            get { return M7SingleCableStates.HV1 == ECableStates.Energize; }
+            get { return M7SingleCableStates.HV1 == ECableStates.EV; }
             set
             {
                 if (value)
-                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.Energize;
+                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.EV;
                 else
-                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.NoTest;
+                    M7DualCableStates.HV1 = M7SingleCableStates.HV1 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Single_MM1
         {
-            get { return M7SingleCableStates.M1 == ECableStates.Measure; }
+            get { return M7SingleCableStates.M1 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.Measure;
+                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.MC;
                 else
-                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.NoTest;
+                    M7DualCableStates.M1 = M7SingleCableStates.M1 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Single_MM2
         {
-            get { return M7SingleCableStates.M2 == ECableStates.Measure; }
+            get { return M7SingleCableStates.M2 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.Measure;
+                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.MC;
                 else
-                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.NoTest;
+                    M7DualCableStates.M2 = M7SingleCableStates.M2 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Single_MM3
         {
-            get { return M7SingleCableStates.M3 == ECableStates.Measure; }
+            get { return M7SingleCableStates.M3 == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.Measure;
+                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.MC;
                 else
-                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.NoTest;
+                    M7DualCableStates.M3 = M7SingleCableStates.M3 = ECableStates.IG;
             }
         }
         [XmlIgnore]
         public bool M7Single_MMG
         {
-            get { return M7SingleCableStates.MG == ECableStates.Measure; }
+            get { return M7SingleCableStates.MG == ECableStates.MC; }
             set
             {
                 if (value)
-                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.Measure;
+                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.MC;
                 else
-                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.NoTest;
+                    M7DualCableStates.MG = M7SingleCableStates.MG = ECableStates.IG;
             }
         }
         #endregion

@@ -88,7 +88,7 @@ namespace Obsaro.SFRA6DataModel
             // Checked first so that regulators and reactors with wye or zigzag windings in an
             // equivalent test use GP instead of the equivalent circuits.
             if (bIs3PhaseEquivTest
-                && ((oModel.ApparatusType == EApparatus.eRegulator) || (oModel.ApparatusType == EApparatus.eReactor))
+                && ((oModel.ApparatusType == EApparatus.VoltageRegulator) || (oModel.ApparatusType == EApparatus.Reactor))
                 && (EWindingPairtoConsider == EWindingType.Wye || 
                     EWindingPairtoConsider == EWindingType.ZigZag || 
                     EWindingPairtoConsider == EWindingType.ZigZagLeft ||

@@ -55,42 +55,42 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool EV_LV1
         {
-            get { return CableStates.LV1 == ECableStates.Energize; }
+            get { return CableStates.LV1 == ECableStates.EV; }
             set
             {
                 ResetEnergizeCables();
                 if (value)
-                    CableStates.LV1 = ECableStates.Energize;
+                    CableStates.LV1 = ECableStates.EV;
                 else
-                    CableStates.LV1 = ECableStates.NoTest;
+                    CableStates.LV1 = ECableStates.IG;
             }
         }
 
         [XmlIgnore]
         public bool EV_LV2
         {
-            get { return CableStates.LV2 == ECableStates.Energize; }
+            get { return CableStates.LV2 == ECableStates.EV; }
             set
             {
                 ResetEnergizeCables();
                 if (value)
-                    CableStates.LV2 = ECableStates.Energize;
+                    CableStates.LV2 = ECableStates.EV;
                 else
-                    CableStates.LV2 = ECableStates.NoTest;
+                    CableStates.LV2 = ECableStates.IG;
             }
         }
 
         [XmlIgnore]
         public bool EV_LV3
         {
-            get { return CableStates.LV3 == ECableStates.Energize; }
+            get { return CableStates.LV3 == ECableStates.EV; }
             set
             {
                 ResetEnergizeCables();
                 if (value)
-                    CableStates.LV3 = ECableStates.Energize;
+                    CableStates.LV3 = ECableStates.EV;
                 else
-                    CableStates.LV3 = ECableStates.NoTest;
+                    CableStates.LV3 = ECableStates.IG;
             }
         }
 
@@ -101,7 +101,7 @@ namespace Obsaro.SFRA6DataModel
         public bool EV_LVN
         {
             get { return true; }
-            set { CableStates.LVN = ECableStates.Ground; }
+            set { CableStates.LVN = ECableStates.EG; }
         }
 
         /// <summary>
@@ -110,53 +110,53 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool MV_M1
         {
-            get { return CableStates.M1 == ECableStates.MeasureVoltage; }
+            get { return CableStates.M1 == ECableStates.MV; }
             set
             {
                 ResetMeasureCables();
                 if (value)
-                    CableStates.M1 = ECableStates.MeasureVoltage;
+                    CableStates.M1 = ECableStates.MV;
                 else
-                    CableStates.M1 = ECableStates.NoTest;
+                    CableStates.M1 = ECableStates.IG;
             }
         }
 
         [XmlIgnore]
         public bool MV_M2
         {
-            get { return CableStates.M2 == ECableStates.MeasureVoltage; }
+            get { return CableStates.M2 == ECableStates.MV; }
             set
             {
                 ResetMeasureCables();
                 if (value)
-                    CableStates.M2 = ECableStates.MeasureVoltage;
+                    CableStates.M2 = ECableStates.MV;
                 else
-                    CableStates.M2 = ECableStates.NoTest;
+                    CableStates.M2 = ECableStates.IG;
             }
         }
 
         [XmlIgnore]
         public bool MV_M3
         {
-            get { return CableStates.M3 == ECableStates.MeasureVoltage; }
+            get { return CableStates.M3 == ECableStates.MV; }
             set
             {
                 ResetMeasureCables();
                 if (value)
-                    CableStates.M3 = ECableStates.MeasureVoltage;
+                    CableStates.M3 = ECableStates.MV;
                 else
-                    CableStates.M3 = ECableStates.NoTest;
+                    CableStates.M3 = ECableStates.IG;
             }
         }
 
         /// <summary>
-        /// MG always reports true, while any assignment sets it to NoTest.
+        /// MG always reports true, while any assignment sets it to IG.
         /// </summary>
         [XmlIgnore]
         public bool MV_MG
         {
             get { return true; }
-            set { CableStates.MG = ECableStates.NoTest; }
+            set { CableStates.MG = ECableStates.IG; }
         }
         #endregion
 
@@ -167,18 +167,18 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public LV_TTRatioTest()
         {
-            CableStates.LVN = ECableStates.Ground;
+            CableStates.LVN = ECableStates.EG;
             this.LV_TTRatioFields.RequestedTestkV = 0.1;
         }
 
         void ResetEnergizeCables()
         {
-            CableStates.LV2 = CableStates.LV3 = CableStates.LV1 = ECableStates.NoTest;
+            CableStates.LV2 = CableStates.LV3 = CableStates.LV1 = ECableStates.IG;
         }
 
         void ResetMeasureCables()
         {
-            CableStates.M2 = CableStates.M3 = CableStates.M1 = ECableStates.NoTest;
+            CableStates.M2 = CableStates.M3 = CableStates.M1 = ECableStates.IG;
         }
 
         public LV_TTRatioTest Copy(DataModel oModel, bool bIncludeResults)

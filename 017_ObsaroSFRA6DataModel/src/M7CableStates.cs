@@ -3,7 +3,7 @@ using Obsaro.DtaCommon;
 namespace Obsaro.SFRA6DataModel
 {
     /// <summary>
-    /// Connection state of each of the ten measurement leads, all Not_Connected until set.
+    /// Connection state of each of the ten measurement leads, all IG until set.
     /// </summary>
     public class M7CableStates
     {
@@ -12,7 +12,7 @@ namespace Obsaro.SFRA6DataModel
 
         /// <summary>
         /// A field-by-field copy; any lead added to this class must also be added here or copies
-        /// will reset it to Not_Connected.
+        /// will reset it to IG.
         /// </summary>
         public M7CableStates Copy()
         {
@@ -101,16 +101,16 @@ namespace Obsaro.SFRA6DataModel
             set { m_eMG = value; }
         }
 
-        private ECableStates m_eHV1 = ECableStates.Not_Connected;
-        private ECableStates m_eHV2 = ECableStates.Not_Connected;
-        private ECableStates m_eLV1 = ECableStates.Not_Connected;
-        private ECableStates m_eLV2 = ECableStates.Not_Connected;
-        private ECableStates m_eLV3 = ECableStates.Not_Connected;
-        private ECableStates m_eLVN = ECableStates.Not_Connected;
-        private ECableStates m_eM1 = ECableStates.Not_Connected;
-        private ECableStates m_eM2 = ECableStates.Not_Connected;
-        private ECableStates m_eM3 = ECableStates.Not_Connected;
-        private ECableStates m_eMG = ECableStates.Not_Connected;
+        private ECableStates m_eHV1 = ECableStates.IG;
+        private ECableStates m_eHV2 = ECableStates.IG;
+        private ECableStates m_eLV1 = ECableStates.IG;
+        private ECableStates m_eLV2 = ECableStates.IG;
+        private ECableStates m_eLV3 = ECableStates.IG;
+        private ECableStates m_eLVN = ECableStates.IG;
+        private ECableStates m_eM1 = ECableStates.IG;
+        private ECableStates m_eM2 = ECableStates.IG;
+        private ECableStates m_eM3 = ECableStates.IG;
+        private ECableStates m_eMG = ECableStates.IG;
 
         /// <summary>
         /// Puts each lead's state under the cable of the same name, so the circuit description

@@ -163,7 +163,7 @@ namespace Obsaro.SFRA6DataModel
                     type = EWindingType.Wye;
             }
 
-            ETest etest = ETest.WindingResistance;
+            ETest etest = ETest.WINDINGRESISTANCE;
 
             // The single-phase check comes first, so a single or non-3-phase model never gets the
             // neutral circuit set.

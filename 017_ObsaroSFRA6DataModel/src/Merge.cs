@@ -368,7 +368,7 @@ namespace Obsaro.SFRA6DataModel
         {
             //look for Capacitor that are not used but that are InService on the Capacitor nameplate
             DataModel oMaster = MergeCandidateList[0].Model;
-            if (oMaster.ApparatusType != EApparatus.SF6Breaker)
+            if (oMaster.ApparatusType != EApparatus.SF6DeadTankBreaker)
             {
                 return;
             }
@@ -703,12 +703,12 @@ namespace Obsaro.SFRA6DataModel
                         ReconcileThreeWindingTransformerGUIDs(oSlave, cGuidFixup);
                         break;
 
-                    case EApparatus.AutoTransformerWithoutTertiary:
+                    case EApparatus.AutotransformerWithoutTertiary:
                         ((AutoTransformerNameplate)oMaster.Nameplate).MergeNameplate(oSlave, cGuidFixup);
                         ReconcileAutoTransformerWithoutTertiaryGUIDs(oSlave, cGuidFixup);
                         break;
 
-                    case EApparatus.AutoTransformerWithTertiary:
+                    case EApparatus.AutotransformerWithTertiary:
                         ((AutoTransformerNameplate)oMaster.Nameplate).MergeNameplate(oSlave, cGuidFixup);
                         ReconcileAutoTransformerWithTertiaryGUIDs(oSlave, cGuidFixup);
                         break;
@@ -728,7 +728,7 @@ namespace Obsaro.SFRA6DataModel
                         ReconcileOilCircuitBreakerGUIDs(oSlave, cGuidFixup);
                         break;
 
-                    case EApparatus.SF6Breaker:
+                    case EApparatus.SF6DeadTankBreaker:
                         ((SF6BreakerNameplate)oMaster.Nameplate).MergeNameplate(oSlave, cGuidFixup);
                         ReconcileSF6DeadTankBreakerGUIDs(oSlave, cGuidFixup);
                         break;
@@ -949,8 +949,8 @@ namespace Obsaro.SFRA6DataModel
                             break;
 
                         // Both auto-transformer types share one nameplate class and so one check.
-                        case EApparatus.AutoTransformerWithoutTertiary:
-                        case EApparatus.AutoTransformerWithTertiary:
+                        case EApparatus.AutotransformerWithoutTertiary:
+                        case EApparatus.AutotransformerWithTertiary:
                             bMergeable = ((AutoTransformerNameplate)oCandidateA.Nameplate).MergeCriteriaCheck(oCandidateB, cMergeAnalysis);
                             break;
 
@@ -966,7 +966,7 @@ namespace Obsaro.SFRA6DataModel
                             bMergeable = ((OilCircuitBreakerNameplate)oCandidateA.Nameplate).MergeCriteriaCheck(oCandidateB, cMergeAnalysis);
                             break;
 
-                        case EApparatus.SF6Breaker:
+                        case EApparatus.SF6DeadTankBreaker:
                             bMergeable = ((SF6BreakerNameplate)oCandidateA.Nameplate).MergeCriteriaCheck(oCandidateB, cMergeAnalysis);
                             break;
                             

@@ -59,7 +59,7 @@ namespace Obsaro.SFRA6DataModel
         // ***********************************
         // Public member variables
         // ***********************************
-        public static Obsaro.IO.EApparatus ApparatusType = EApparatus.Undefined;
+        public static Obsaro.IO.EApparatus ApparatusType = EApparatus.Unknown;
         /// <summary>
         /// These are static, so they are shared by every instance and are reset at the start of
         /// each conversion.
@@ -95,7 +95,7 @@ namespace Obsaro.SFRA6DataModel
             // of tap changer are present.
             bHasDETCTapChanger = bHasLTCTapChanger = true;
 
-            DataModel oNewModel = new DataModel(EApparatus.Undefined);
+            DataModel oNewModel = new DataModel(EApparatus.Unknown);
             List<DateTime> cDateList = new List<DateTime>();
 
             // Set the appartus type first since it is needed for the rest of the conversions
@@ -138,10 +138,10 @@ namespace Obsaro.SFRA6DataModel
 
             switch (ApparatusType)
             {
-                case EApparatus.AutoTransformerWithoutTertiary:
-                case EApparatus.AutoTransformerWithTertiary:
-                case EApparatus.TwoWinding:
-                case EApparatus.ThreeWinding:
+                case EApparatus.AutotransformerWithoutTertiary:
+                case EApparatus.AutotransformerWithTertiary:
+                case EApparatus.TwoWindingTransformer:
+                case EApparatus.ThreeWindingTransformer:
                 case EApparatus.DryTypeTransformer:
                     //Convert/manipulate the tap changer database, get rid of duplicate DETC/OLTC records
                     if (ConvertTapChangers(oNewModel) == false)
@@ -163,7 +163,7 @@ namespace Obsaro.SFRA6DataModel
 
                     bool bUndefined = LRTapPositionsUndefined(oNewModel.LReactanceHLNameplates);
 
-                    if (ApparatusType == EApparatus.ThreeWinding)
+                    if (ApparatusType == EApparatus.ThreeWindingTransformer)
                     {
                         ThreeWindingNameplate oThreeWindingNameplate = (ThreeWindingNameplate)oNewModel.Nameplate;
                        
@@ -180,7 +180,7 @@ namespace Obsaro.SFRA6DataModel
                         bUndefined |= LRTapPositionsUndefined(oThreeWindingNameplate.LReactanceHTNameplate);
 
                     }
-                    else if (ApparatusType == EApparatus.AutoTransformerWithTertiary)
+                    else if (ApparatusType == EApparatus.AutotransformerWithTertiary)
                     {
                         AutoTransformerNameplate oATNameplate = (AutoTransformerNameplate)oNewModel.Nameplate;
 
@@ -214,17 +214,17 @@ namespace Obsaro.SFRA6DataModel
                     // Set the windings for the transformers
                     switch (ApparatusType)
                     {
-                        case EApparatus.TwoWinding:
+                        case EApparatus.TwoWindingTransformer:
                             SetTwoWindingTransformerWindings(oNewModel);
                             break;
-                        case EApparatus.ThreeWinding:
+                        case EApparatus.ThreeWindingTransformer:
                             SetThreeWindingTransformerWindings(oNewModel);
                             break;
-                        case EApparatus.AutoTransformerWithoutTertiary:
+                        case EApparatus.AutotransformerWithoutTertiary:
                             SetAutotransformerWithoutTertiaryWindings(oNewModel);
                             ConvertATWithoutTertiaryOverallTest(oNewModel, m_cDtaData);
                             break;
-                        case EApparatus.AutoTransformerWithTertiary:
+                        case EApparatus.AutotransformerWithTertiary:
                             SetAutotransformerWithTertiaryWindings(oNewModel);
                             ConvertATWithTertiaryOverallTest(oNewModel, m_cDtaData);
                             break;
@@ -254,7 +254,7 @@ namespace Obsaro.SFRA6DataModel
 
                     break;
 
-                case EApparatus.CablesTerminations:
+                case EApparatus.CablesAndTerminations:
                     SetBushingIds_Status(oNewModel);
                     SetBushingTestId(oNewModel);
                     ConversionUtil.SetHotCollarTestIds(oNewModel);
@@ -300,11 +300,11 @@ namespace Obsaro.SFRA6DataModel
             // Covert the IDs in LReactanceNameplate from Exciting Test Taps and Obsaro Ratio Tests
             switch (ApparatusType)
             {
-                case EApparatus.ThreeWinding:
+                case EApparatus.ThreeWindingTransformer:
                     Set3XLRNameplateIds(oNewModel);
                     break;
 
-                case EApparatus.AutoTransformerWithTertiary:
+                case EApparatus.AutotransformerWithTertiary:
                     SetATWithTertiaryLRNameplateIds(oNewModel);
                     break;
             }
@@ -340,7 +340,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override DataModel ConvertObject()
         {
-            return new DataModel(EApparatus.Undefined);
+            return new DataModel(EApparatus.Unknown);
         }
 
         public void SetApparatusType(DataModel oNew)
@@ -361,15 +361,15 @@ namespace Obsaro.SFRA6DataModel
             // leaves the model's nameplate as it was created.
             switch( ApparatusType )
             {
-                case EApparatus.Undefined:
+                case EApparatus.Unknown:
                     // Do nothing, for now
                     break;
 
-                case EApparatus.TwoWinding:
+                case EApparatus.TwoWindingTransformer:
                     oNew.Nameplate = (TwoWindingNameplate)this.Nameplate.ConvertObject(sExeFolder);
                     break;
 
-                case EApparatus.ThreeWinding:
+                case EApparatus.ThreeWindingTransformer:
                     oNew.Nameplate = (ThreeWindingNameplate)this.Nameplate.ConvertObject(sExeFolder);
                     break;
 
@@ -393,12 +393,12 @@ namespace Obsaro.SFRA6DataModel
                     oNew.Nameplate = (CouplingCapacitorNameplate)this.Nameplate.ConvertObject(sExeFolder);
                     break;
 
-                case EApparatus.AutoTransformerWithoutTertiary:
-                case EApparatus.AutoTransformerWithTertiary:
+                case EApparatus.AutotransformerWithoutTertiary:
+                case EApparatus.AutotransformerWithTertiary:
                     oNew.Nameplate = (AutoTransformerNameplate)this.Nameplate.ConvertObject(sExeFolder);
                     break;
 
-                case EApparatus.CablesTerminations:
+                case EApparatus.CablesAndTerminations:
                     oNew.Nameplate = (CATNameplate)this.Nameplate.ConvertObject(sExeFolder);
                     break;
 
@@ -875,7 +875,7 @@ namespace Obsaro.SFRA6DataModel
                 // NOTE! Tap changerless apparatus are not mentioned here.
                 switch (ApparatusType)
                 {
-                    case EApparatus.TwoWinding:
+                    case EApparatus.TwoWindingTransformer:
                         cOldTCNP = oDta.TwoWindingTransformer.TapChangerNameplate;
 
                         // Loop through the test sets
@@ -896,7 +896,7 @@ namespace Obsaro.SFRA6DataModel
 
                         break;
 
-                    case EApparatus.ThreeWinding:
+                    case EApparatus.ThreeWindingTransformer:
                         cOldTCNP = oDta.ThreeWindingTransformer.TapChangerNameplate;
 
                         // Loop through the test sets
@@ -961,7 +961,7 @@ namespace Obsaro.SFRA6DataModel
 
                         break;
 
-                    case EApparatus.AutoTransformerWithoutTertiary:
+                    case EApparatus.AutotransformerWithoutTertiary:
                         cOldTCNP = oDta.AutoTransformerNoTertiary.TapChangerNameplate;
 
                         // Loop through the test sets
@@ -981,7 +981,7 @@ namespace Obsaro.SFRA6DataModel
                         cLRNPHL = ((AutoTransformerNameplate)oNew.Nameplate).LReactanceHLNameplate;
                         break;
 
-                    case EApparatus.AutoTransformerWithTertiary:
+                    case EApparatus.AutotransformerWithTertiary:
                         cOldTCNP = oDta.AutoTransformerWithTertiary.TapChangerNameplate;
 
                         // Loop through the test sets
@@ -2433,15 +2433,15 @@ namespace Obsaro.SFRA6DataModel
 
                 switch (ApparatusType)
                 {
-                    case EApparatus.AutoTransformerWithTertiary:
+                    case EApparatus.AutotransformerWithTertiary:
                         oManualData = Item.AutoTransformerWithTertiary.ManualData;
                         break;
 
-                    case EApparatus.AutoTransformerWithoutTertiary:
+                    case EApparatus.AutotransformerWithoutTertiary:
                         oManualData = Item.AutoTransformerNoTertiary.ManualData;
                         break;
 
-                    case EApparatus.TwoWinding:
+                    case EApparatus.TwoWindingTransformer:
                         oManualData = Item.TwoWindingTransformer.ManualData;
                         break;
 
@@ -2449,7 +2449,7 @@ namespace Obsaro.SFRA6DataModel
                         oManualData = Item.DryTypeTransformer.ManualData;
                         break;
 
-                    case EApparatus.ThreeWinding:
+                    case EApparatus.ThreeWindingTransformer:
                         oManualData = Item.ThreeWindingTransformer.ManualData;
                         break;
                 }
@@ -2542,17 +2542,17 @@ namespace Obsaro.SFRA6DataModel
 
                 switch (ApparatusType)
                 {
-                    case EApparatus.AutoTransformerWithTertiary:
+                    case EApparatus.AutotransformerWithTertiary:
                         cNewMC = ((AutoTransformerWithTertiary)oSession.Apparatus).BuildManualDataConnections();
                         cOldMC = Item.AutoTransformerWithTertiary.ManualData.ManualConnection;
                         break;
 
-                    case EApparatus.AutoTransformerWithoutTertiary:
+                    case EApparatus.AutotransformerWithoutTertiary:
                         cNewMC = ((AutoTransformerWithoutTertiary)oSession.Apparatus).BuildManualDataConnections();
                         cOldMC = Item.AutoTransformerNoTertiary.ManualData.ManualConnection;
                         break;
 
-                    case EApparatus.TwoWinding:
+                    case EApparatus.TwoWindingTransformer:
                         cNewMC = ((TwoWindingTransformer)oSession.Apparatus).BuildManualDataConnections();
                         cOldMC = Item.TwoWindingTransformer.ManualData.ManualConnection;
                         break;
@@ -2564,7 +2564,7 @@ namespace Obsaro.SFRA6DataModel
 
                     // Three winding transformers build their connections with the true argument,
                     // unlike the other apparatus types.
-                    case EApparatus.ThreeWinding:
+                    case EApparatus.ThreeWindingTransformer:
                         cNewMC = ((ThreeWindingTransformer)oSession.Apparatus).BuildManualDataConnections(true);
                         cOldMC = Item.ThreeWindingTransformer.ManualData.ManualConnection;
                         break;
@@ -2591,10 +2591,10 @@ namespace Obsaro.SFRA6DataModel
 
                         //Arrester, Capacitor, Cable and Termination, Miscellaneous, Spare Bushing
                         //doesn't contains any manual connection
-                    case EApparatus.Undefined:
+                    case EApparatus.Unknown:
                     case EApparatus.SurgeArrester:
                     case EApparatus.Capacitor:
-                    case EApparatus.CablesTerminations:
+                    case EApparatus.CablesAndTerminations:
                     case EApparatus.Miscellaneous:
                     case EApparatus.SpareBushing:
                     default:

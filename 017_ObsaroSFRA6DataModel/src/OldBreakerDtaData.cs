@@ -64,37 +64,37 @@ namespace Obsaro.SFRA6DataModel
             {
                 // Every breaker field starts as a new object, so these calls never meet a null
                 // unless the deserializer or a caller sets one.
-                case IO.EApparatus.LEGACY_SF6_BREAKER:
+                case IO.EApparatus.SF6DeadTankBreaker:
                     oSession.Apparatus = m_oOldSF6Breaker.ConvertObject();
                     break;
 
-                case IO.EApparatus.LEGACY_OIL_BREAKER:
+                case IO.EApparatus.OilCircuitBreaker:
                     oSession.Apparatus = m_oOldOilCircuit.ConvertObject();
                     break;
 
-                case IO.EApparatus.LEGACY_VACUUM_BREAKER:
+                case IO.EApparatus.VacuumBreaker:
                     oSession.Apparatus = m_oOldVacuumBreaker.ConvertObject();
                     break;
 
-                case IO.EApparatus.LEGACY_AIR_BLAST_BREAKER:
+                case IO.EApparatus.AirBlastBreaker:
                     oSession.Apparatus = m_oOldAirBlastBreaker.ConvertObject();
                     break;
 
-                case IO.EApparatus.LEGACY_AIR_MAG_BREAKER:
+                case IO.EApparatus.AirMagneticBreaker:
                     oSession.Apparatus = m_oOldAirMagneticBreaker.ConvertObject();
                     break;
 
-                case IO.EApparatus.LEGACY_LIVE_TANK_BREAKER:
+                case IO.EApparatus.LiveTankBreaker:
                     oSession.Apparatus = m_oOldLiveTankBreaker.ConvertObject();
                     break;
 
-                case IO.EApparatus.LEGACY_RECLOSER:
+                case IO.EApparatus.Recloser:
                     oSession.Apparatus = m_oOldRecloser.ConvertObject();
                     break;
 
                 // Undefined and unknown types both fall through without touching
                 // oSession.Apparatus.
-                case IO.EApparatus.UNDEFINED_APPARATUS_TYPE:
+                case IO.EApparatus.Unknown:
                 default:
                     //do nothing here
                     break;

@@ -63,34 +63,34 @@ namespace Obsaro.SFRA6DataModel
             // XmlElement property and a backing field, or its records silently convert to null.
             switch (Breaker_obsaro_data.ApparatusType)
             {
-                case EApparatus.Breaker_SF6:
+                case EApparatus.SF6DeadTankBreaker:
                     oClass = new SF6BreakerNameplate();
                     // The child objects are never null unless the XML or a caller sets them to
                     // null, because each backing field starts with an instance. An absent element
                     // therefore converts from that instance's defaults.
                     m_oSF6Nameplate.ConvertObject(((SF6BreakerNameplate)oClass), sDefaultDataFolder);
                     break;
-                case EApparatus.Breaker_OilCircuit:
+                case EApparatus.OilCircuitBreaker:
                     oClass = new OilCircuitBreakerNameplate();
                     m_oOilCircuitNameplate.ConvertObject(((OilCircuitBreakerNameplate)oClass), sDefaultDataFolder);
                     break;
-                case EApparatus.Breaker_Vacuum:
+                case EApparatus.VacuumBreaker:
                     oClass = new VacuumBreakerNameplate();
                     m_oVBNameplate.ConvertObject(((VacuumBreakerNameplate)oClass), sDefaultDataFolder);
                     break;
-                case EApparatus.Breaker_AirBlast:
+                case EApparatus.AirBlastBreaker:
                     oClass = new AirBlastBreakerNameplate();
                     m_oAirBlastNameplate.ConvertObject(((AirBlastBreakerNameplate)oClass), sDefaultDataFolder);
                     break;
-                case EApparatus.Breaker_AirMagnetic:
+                case EApparatus.AirMagneticBreaker:
                     oClass = new AirMagneticBreakerNameplate();
                     m_oAirMagneticNameplate.ConvertObject(((AirMagneticBreakerNameplate)oClass), sDefaultDataFolder);
                     break;
-                case EApparatus.Breaker_LiveTank:
+                case EApparatus.LiveTankBreaker:
                     oClass = new LiveTankBreakerNameplate();
                     m_oLiveTankNameplate.ConvertObject(((LiveTankBreakerNameplate)oClass), sDefaultDataFolder);
                     break;
-                case EApparatus.Breaker_Recloser:
+                case EApparatus.Recloser:
                     oClass = new RecloserNameplate();
                     m_oRecloserNameplate.ConvertObject(((RecloserNameplate)oClass), sDefaultDataFolder);
                     break;

@@ -32,7 +32,7 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.SurgeArrester: session.Apparatus = SurgeArrester.ConvertObject(); break;
                 // The CCPD type maps to the coupling capacitor record.
                 case EApparatus.CCPD: session.Apparatus = CouplingCapacitor.ConvertObject(); break;
-                case EApparatus.AutotransformerNoTertiary: session.Apparatus = AutoTransformerNoTertiary.ConvertObject(); break;
+                case EApparatus.AutotransformerWithoutTertiary: session.Apparatus = AutoTransformerNoTertiary.ConvertObject(); break;
                 case EApparatus.AutotransformerWithTertiary: session.Apparatus = AutoTransformerWithTertiary.ConvertObject(); break;
                 case EApparatus.CablesAndTerminations: session.Apparatus = CablesAndTerminations.ConvertObject(); break;
                 case EApparatus.Miscellaneous: session.Apparatus = Miscellaneous.ConvertObject(); break;

@@ -236,7 +236,7 @@ namespace Obsaro.SFRA6DataModel
                     oTransformerNameplate.LReactanceHTNameplate = this.ConvertList<OldLReactanceHLNameplate, LReactanceNameplate>(m_cLRHTNameplate);
                     oTransformerNameplate.LReactanceLTNameplate = this.ConvertList<OldLReactanceHLNameplate, LReactanceNameplate>(m_cLRLTNameplate);
                     break;
-                case EApparatus.DryType:
+                case EApparatus.DryTypeTransformer:
                     DryTypeNameplate oDryTypeNameplate = new DryTypeNameplate();
                     XDNameplate.ConvertObject(ref oDryTypeNameplate, sExeFolder);
                     oTransformerNameplate = oDryTypeNameplate;
@@ -285,7 +285,7 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.ThreeWindingTransformer:
                 case EApparatus.XfrmrAutotransformer:
                 case EApparatus.Autotransformer:
-                case EApparatus.DryType:
+                case EApparatus.DryTypeTransformer:
                     // Winding images are built from the Configuration that the preceding
                     // ConvertObject call filled in, so this line needs the first switch to have
                     // run.
@@ -369,7 +369,7 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.ThreeWindingTransformer:
                 case EApparatus.XfrmrAutotransformer:
                 case EApparatus.Autotransformer:
-                case EApparatus.DryType:
+                case EApparatus.DryTypeTransformer:
                     return oTransformerNameplate;
                 case EApparatus.CurrentTransformer:
                     return oCTNameplate;

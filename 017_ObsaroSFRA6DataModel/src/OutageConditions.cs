@@ -19,7 +19,7 @@ namespace Obsaro.SFRA6DataModel
             set { m_eOutageCondition = value; }
         }
 
-        private ERotorState m_eRotorState = ERotorState.None;
+        private ERotorState m_eRotorState = ERotorState.Undefined;
         [XmlAttribute("rotor-state")]
         public ERotorState RotorState
         {

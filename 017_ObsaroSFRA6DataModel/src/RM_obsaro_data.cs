@@ -55,10 +55,10 @@ namespace Obsaro.SFRA6DataModel
         public override DataModel ConvertObject(string sExeFolder)
         {
             DataModel oNewModel = new DataModel(EApparatus.Unknown);
-            oNewModel.ApparatusType = EApparatus.RotatingMachine;
+            oNewModel.ApparatusType = EApparatus.RotatingMachinery;
             // The static fields below are set here as a side effect. Every instance shares them,
             // so converting a second file overwrites the values from the first.
-            ApparatusType = EApparatus.RotatingMachine;
+            ApparatusType = EApparatus.RotatingMachinery;
 
             oNewModel.Nameplate = (RMNameplate)Nameplate.ConvertObject(sExeFolder);
 

@@ -65,7 +65,7 @@ namespace Obsaro.SFRA6DataModel
             set { m_sTime = value; }
         }
 
-        private ETimeUnits m_eTimeUnits = ETimeUnits.MINUTES;
+        private ETimeUnits m_eTimeUnits = ETimeUnits.Min;
         public ETimeUnits TimeUnits
         {
             get { return m_eTimeUnits; }

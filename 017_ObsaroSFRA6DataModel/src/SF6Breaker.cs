@@ -329,9 +329,9 @@ namespace Obsaro.SFRA6DataModel
         {
             // The Dual, SingleSource and Undefined modes fill the M4100, M7Single and M7Dual
             // circuit fields respectively.
-            this.m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.SF6Breaker, ETest.OverallTest, EHVMode.Dual);
-            this.m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.SF6Breaker, ETest.OverallTest, EHVMode.SingleSource);
-            this.m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.SF6Breaker, ETest.OverallTest, EHVMode.Undefined);
+            this.m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.SF6DeadTankBreaker, ETest.OverallTest, EHVMode.Dual);
+            this.m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.SF6DeadTankBreaker, ETest.OverallTest, EHVMode.SingleSource);
+            this.m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.SF6DeadTankBreaker, ETest.OverallTest, EHVMode.Undefined);
         }
     }
 }

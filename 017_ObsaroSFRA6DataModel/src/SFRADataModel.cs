@@ -213,17 +213,17 @@ namespace Obsaro.SFRA6DataModel
             if (oModel.Transformer.WindingCount == 1 && oModel.Transformer.LV1 > 1)
                 return EApparatus.TwoWinding_1TerminalGroup;
             else if (oModel.Transformer.WindingCount == 1)
-                return EApparatus.SingleWinding;
+                return EApparatus.Reactor;
             else if (oModel.Transformer.WindingCount == 2 && oModel.Transformer.Tertiary > 0)
-                return EApparatus.AutoTransformer;
+                return EApparatus.AutotransformerWithoutTertiary;
             else if (oModel.Transformer.WindingCount == 2 && oModel.Transformer.Tertiary == 0)
-                return EApparatus.TwoWinding_2TerminalGroups;
+                return EApparatus.TwoWindingTransformer;
             else if (oModel.Transformer.WindingCount == 3)
-                return EApparatus.ThreeWinding_2TerminalGroups;
+                return EApparatus.ThreeWindingTransformer;
             else if (oModel.Transformer.WindingCount == 2 && (TransRatio > 0.95 && TransRatio < 1.05))
-                return EApparatus.ReactorOnly;
+                return EApparatus.Reactor;
             else
-                return EApparatus.Undefined;
+                return EApparatus.Unknown;
         }
 
         /// <summary>
@@ -356,9 +356,9 @@ namespace Obsaro.SFRA6DataModel
                 // This handles the nameplate for the app preview
                 //  Sets te NameplateObject with standard metadata concerns: datamodel, vanguard
                 if (
-                    eUserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                    eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                    eUserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+                    eUserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                    eUserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                    eUserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                     eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                     eUserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer)
                 {
@@ -405,10 +405,10 @@ namespace Obsaro.SFRA6DataModel
 
                     switch (eUserConfirmedDTAApparatusType)
                     {
-                        case EApparatus.TwoWinding_2TerminalGroups:
+                        case EApparatus.TwoWindingTransformer:
                             _ = (TwoWindingNameplate)SFRAModel.Nameplate;
                             break;
-                        case EApparatus.ThreeWinding_2TerminalGroups:
+                        case EApparatus.ThreeWindingTransformer:
                             _ = (ThreeWindingNameplate)SFRAModel.Nameplate;
                             break;
                     }
@@ -550,9 +550,9 @@ namespace Obsaro.SFRA6DataModel
                 LTC.StepsAsString = oTestPlan.DETCpos;
 
             // This handles the transformer nameplate information
-            if (eUserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                eUserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+            if (eUserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                eUserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                eUserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                 eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                 eUserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer)
             {
@@ -595,10 +595,10 @@ namespace Obsaro.SFRA6DataModel
 
                 switch (eUserConfirmedDTAApparatusType)
                 {
-                    case EApparatus.TwoWinding_2TerminalGroups:
+                    case EApparatus.TwoWindingTransformer:
                         _ = (TwoWindingNameplate)oModel.Nameplate;
                         break;
-                    case EApparatus.ThreeWinding_2TerminalGroups:
+                    case EApparatus.ThreeWindingTransformer:
                         _ = (ThreeWindingNameplate)oModel.Nameplate;
                         break;
                 }
@@ -688,9 +688,9 @@ namespace Obsaro.SFRA6DataModel
 
                 // This handles the transformer nameplate information
                 Nameplate oNamePlate = null;
-                if (eUserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                eUserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+                if (eUserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                eUserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                eUserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                 eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                 eUserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer)
                 {
@@ -745,10 +745,10 @@ namespace Obsaro.SFRA6DataModel
 
                     switch (eUserConfirmedDTAApparatusType)
                     {
-                        case EApparatus.TwoWinding_2TerminalGroups:
+                        case EApparatus.TwoWindingTransformer:
                             oNamePlate = (TwoWindingNameplate)oModel.Nameplate;
                             break;
-                        case EApparatus.ThreeWinding_2TerminalGroups:
+                        case EApparatus.ThreeWindingTransformer:
                             oNamePlate = (ThreeWindingNameplate)oModel.Nameplate;
                             break;
                     }
@@ -860,9 +860,9 @@ namespace Obsaro.SFRA6DataModel
                 oModel.AddTapChanger(ETapChangerType.DETC, EWinding.High);
 
                 // This handles the transformer nameplate information
-                if (eUserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                eUserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+                if (eUserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                eUserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                eUserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                 eUserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                 eUserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer)
                 {
@@ -885,10 +885,10 @@ namespace Obsaro.SFRA6DataModel
 
                     switch (eUserConfirmedDTAApparatusType)
                     {
-                        case EApparatus.TwoWinding_2TerminalGroups:
+                        case EApparatus.TwoWindingTransformer:
                             _ = (TwoWindingNameplate)oModel.Nameplate;
                             break;
-                        case EApparatus.ThreeWinding_2TerminalGroups:
+                        case EApparatus.ThreeWindingTransformer:
                             _ = (ThreeWindingNameplate)oModel.Nameplate;
                             break;
                     }
@@ -1016,9 +1016,9 @@ namespace Obsaro.SFRA6DataModel
 
                 // This handles the transformer nameplate information
                 Nameplate oNamePlate = null;
-                if (UserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                UserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                UserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+                if (UserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                UserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                UserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                 UserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                 UserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer)
                 {
@@ -1075,10 +1075,10 @@ namespace Obsaro.SFRA6DataModel
 
                     switch (UserConfirmedDTAApparatusType)
                     {
-                        case EApparatus.TwoWinding_2TerminalGroups:
+                        case EApparatus.TwoWindingTransformer:
                             oNamePlate = (TwoWindingNameplate)oModel.Nameplate;
                             break;
-                        case EApparatus.ThreeWinding_2TerminalGroups:
+                        case EApparatus.ThreeWindingTransformer:
                             oNamePlate = (ThreeWindingNameplate)oModel.Nameplate;
                             break;
                     }
@@ -1220,9 +1220,9 @@ namespace Obsaro.SFRA6DataModel
                 TapChangerNameplate DETC = oModel.AddTapChanger(ETapChangerType.DETC, Winding);
 
                 // This handles the transformer nameplate information
-                if (UserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                UserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                UserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+                if (UserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                UserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                UserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                 UserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                 UserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer)
                 {
@@ -1243,13 +1243,13 @@ namespace Obsaro.SFRA6DataModel
                         case EApparatus.TwoWinding_1TerminalGroup:
                             _ = (AutoTransformerNameplate)oModel.Nameplate;
                             break;
-                        case EApparatus.AutoTransformer:
+                        case EApparatus.AutotransformerWithoutTertiary:
                             _ = (AutoTransformerNameplate)oModel.Nameplate;
                             break;
-                        case EApparatus.TwoWinding_2TerminalGroups:
+                        case EApparatus.TwoWindingTransformer:
                             _ = (TwoWindingNameplate)oModel.Nameplate;
                             break;
-                        case EApparatus.ThreeWinding_2TerminalGroups:
+                        case EApparatus.ThreeWindingTransformer:
                             _ = (ThreeWindingNameplate)oModel.Nameplate;
                             break;
                     }
@@ -1347,9 +1347,9 @@ namespace Obsaro.SFRA6DataModel
 
                 // This handles the transformer nameplate information
                 Nameplate oNamePlate = null;
-                if (UserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                UserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                UserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+                if (UserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                UserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                UserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                 UserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                 UserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer)
                 {
@@ -1436,10 +1436,10 @@ namespace Obsaro.SFRA6DataModel
 
                     switch (UserConfirmedDTAApparatusType)
                     {
-                        case EApparatus.TwoWinding_2TerminalGroups:
+                        case EApparatus.TwoWindingTransformer:
                             oNamePlate = (TwoWindingNameplate)oModel.Nameplate;
                             break;
-                        case EApparatus.ThreeWinding_2TerminalGroups:
+                        case EApparatus.ThreeWindingTransformer:
                             oNamePlate = (ThreeWindingNameplate)oModel.Nameplate;
                             break;
                     }
@@ -1620,13 +1620,13 @@ namespace Obsaro.SFRA6DataModel
                     LTC = oModel.AddTapChanger(ETapChangerType.LTC, EWinding.High);
                     DETC = oModel.AddTapChanger(ETapChangerType.DETC, EWinding.High);
                     // This handles the transformer nameplate information
-                    if (UserConfirmedDTAApparatusType == EApparatus.ThreeWinding_2TerminalGroups ||
-                    UserConfirmedDTAApparatusType == EApparatus.TwoWinding_2TerminalGroups ||
-                    UserConfirmedDTAApparatusType == EApparatus.AutoTransformer ||
+                    if (UserConfirmedDTAApparatusType == EApparatus.ThreeWindingTransformer ||
+                    UserConfirmedDTAApparatusType == EApparatus.TwoWindingTransformer ||
+                    UserConfirmedDTAApparatusType == EApparatus.AutotransformerWithoutTertiary ||
                     UserConfirmedDTAApparatusType == EApparatus.TwoWinding_1TerminalGroup ||
                     UserConfirmedDTAApparatusType == EApparatus.SplitPhaseTransformer ||
-                    UserConfirmedDTAApparatusType == EApparatus.SingleWinding||
-                    UserConfirmedDTAApparatusType == EApparatus.ReactorOnly)
+                    UserConfirmedDTAApparatusType == EApparatus.Reactor||
+                    UserConfirmedDTAApparatusType == EApparatus.Reactor)
                     {
                         //This handles the nameplate for the app preview
                         oNamePlate = oModel.Nameplate as TransformerNameplate;
@@ -1719,16 +1719,16 @@ namespace Obsaro.SFRA6DataModel
                             ((TransformerNameplate)oNamePlate).KV0 = TemplateBase.HV;
                             ((TransformerNameplate)oNamePlate).KV1 = TemplateBase.LV1;
                             break;
-                        case EApparatus.AutoTransformer:
+                        case EApparatus.AutotransformerWithoutTertiary:
                             ((TransformerNameplate)oNamePlate).KV0 = TemplateBase.HV;
                             ((TransformerNameplate)oNamePlate).KV1 = TemplateBase.LV1;
                             ((TransformerNameplate)oNamePlate).KV2 = TemplateBase.Tertiary;
                             break;
-                        case EApparatus.TwoWinding_2TerminalGroups:
+                        case EApparatus.TwoWindingTransformer:
                             ((TransformerNameplate)oNamePlate).KV0 = TemplateBase.HV;
                             ((TransformerNameplate)oNamePlate).KV1 = TemplateBase.LV1;
                             break;
-                        case EApparatus.ThreeWinding_2TerminalGroups:
+                        case EApparatus.ThreeWindingTransformer:
                             ((TransformerNameplate)oNamePlate).KV0 = TemplateBase.HV;
                             ((TransformerNameplate)oNamePlate).KV1 = TemplateBase.LV1;
                             ((TransformerNameplate)oNamePlate).KV2 = TemplateBase.Tertiary;
@@ -1754,7 +1754,7 @@ namespace Obsaro.SFRA6DataModel
                     Enum.TryParse<ETestSessionReason>(sessionModel[0].TestSetup.Reason.ToString(), true, out eSessionReason);
 
                     oSession.Apparatus.AdminData.TestSessionReason = eSessionReason;
-                    oSession.Apparatus.AdminData.SessionOrigin = isCSVConversion ? ESessionOrigin.LEGACY_CSV : ESessionOrigin.LEGACY_SFRA;
+                    oSession.Apparatus.AdminData.SessionOrigin = isCSVConversion ? ESessionOrigin.SFRA_1_2_CSV : ESessionOrigin.SFRA_3_5_XML;
                     oModel.CreatedByVersion = null;
 
 

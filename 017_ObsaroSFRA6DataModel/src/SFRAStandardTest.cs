@@ -943,11 +943,11 @@ namespace Obsaro.SFRA6DataModel
 
             switch (oModel.ApparatusType)
             {
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                     eTransformerConfigGroup = ETransformerConfigGroup.AutoTransformer_WO_Tertiary;
 
                     break;
-                case EApparatus.AutoTransformer_WithTertiary:
+                case EApparatus.AutotransformerWithTertiary:
                     // The one-corner-accessible delta tertiary layout exists only for Y_Y_D. Any
                     // other tertiary sub-type or configuration falls back to the general tertiary
                     // group. This assumes the nameplate is an AutoTransformerNameplate; if it is

@@ -2042,15 +2042,15 @@ namespace Obsaro.SFRA6DataModel
                     }
 
                     // The old hive stored the line frequency as text, for example "50 hertz",
-                    // which maps to ELineFrequency.Hz50.
+                    // which maps to ELineFrequency.Hertz50.
                     switch ( (string)oKey.GetValue( "Frequency", string.Empty ) )
                     {
                         case "60 hertz":
-                            LineFrequency = ELineFrequency.Hz60;
+                            LineFrequency = ELineFrequency.Hertz60;
                             break;
 
                         case "50 hertz":
-                            LineFrequency = ELineFrequency.Hz50;
+                            LineFrequency = ELineFrequency.Hertz50;
                             break;
                     }
 

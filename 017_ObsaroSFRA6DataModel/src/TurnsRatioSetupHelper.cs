@@ -119,7 +119,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                     break;
 
-                case EApparatus.VOLTAGE_REGULATOR:
+                case EApparatus.VoltageRegulator:
                     {
                         VoltageRegulatorNameplate oRegNameplate = (VoltageRegulatorNameplate)m_oModel.Nameplate;
 
@@ -261,7 +261,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                     break;
 
-                case EApparatus.VOLTAGE_REGULATOR:
+                case EApparatus.VoltageRegulator:
                     {
                         VoltageRegulatorNameplate oRegNameplate = (VoltageRegulatorNameplate)m_oModel.Nameplate;
 

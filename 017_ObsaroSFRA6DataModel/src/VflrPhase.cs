@@ -127,7 +127,7 @@ namespace Obsaro.SFRA6DataModel
         public ECircuitDescription GetVlfrCircuitDescription(EHVMode eHVMode)
         {
             ECircuitDescription[] aeLRecircutis;
-            aeLRecircutis = CircuitFactory.GetCircuits(IO.EApparatus.SFRA, ETest.VFLR, eHVMode);
+            aeLRecircutis = CircuitFactory.GetCircuits(IO.EApparatus.SFRA, ETest.VFLEAKAGEREACTANCE, eHVMode);
             if (aeLRecircutis.Length > 1)
                 return aeLRecircutis[1];
             else

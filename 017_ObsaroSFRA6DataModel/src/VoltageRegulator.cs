@@ -143,9 +143,9 @@ namespace Obsaro.SFRA6DataModel
 		{
 			// Looks up the circuits for each supported high-voltage mode once, so every overall
 			// row for this apparatus uses the regulator circuit sets.
-			this.m_eM4100OverallTestRowCircuits = Obsaro.DtaCommon.CircuitFactory.GetCircuits(EApparatus.Regulator, ETest.Regulator, EHVMode.m4100HV);
-			this.m_eM7SingleOverallTestRowCircuits = Obsaro.DtaCommon.CircuitFactory.GetCircuits(EApparatus.Regulator, ETest.Regulator, EHVMode.m7SingleBushingHV);
-			this.m_eM7DualOverallTestRowCircuits = Obsaro.DtaCommon.CircuitFactory.GetCircuits(EApparatus.Regulator, ETest.Regulator, EHVMode.m7DualBushingHV);
+			this.m_eM4100OverallTestRowCircuits = Obsaro.DtaCommon.CircuitFactory.GetCircuits(EApparatus.VoltageRegulator, ETest.Regulator, EHVMode.m4100HV);
+			this.m_eM7SingleOverallTestRowCircuits = Obsaro.DtaCommon.CircuitFactory.GetCircuits(EApparatus.VoltageRegulator, ETest.Regulator, EHVMode.m7SingleBushingHV);
+			this.m_eM7DualOverallTestRowCircuits = Obsaro.DtaCommon.CircuitFactory.GetCircuits(EApparatus.VoltageRegulator, ETest.Regulator, EHVMode.m7DualBushingHV);
 
 		}
 

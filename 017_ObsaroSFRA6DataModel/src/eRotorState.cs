@@ -8,7 +8,5 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         In,
         Removed,
-        // names the callers of 017 use
-        None = Undefined
       }
 }

@@ -15,8 +15,5 @@ namespace Obsaro.SFRA6DataModel
         VANGUARD_JSON,
         IEC_XML,
         CIGRE,
-        // names the callers of 017 use
-        LEGACY_CSV = SFRA_1_2_CSV,
-        LEGACY_SFRA = SFRA_3_5_XML
     }
 }

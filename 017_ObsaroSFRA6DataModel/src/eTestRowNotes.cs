@@ -8,8 +8,5 @@ namespace Obsaro.SFRA6DataModel
         InTestRowsOnly,
         InSessionNotesAndTestRows,
         InSessionNotesOnly,
-        // Files from before the setting existed read as the default, which the model updater
-        // treats as not yet set.
-        Undefined = InTestRowsOnly
       }
 }

@@ -8,9 +8,5 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         Min,
         Sec,
-        // names the callers of 017 use
-        MINUTES = Min,
-        SECONDS = Sec,
-        UNKNOWN = Undefined
       }
 }

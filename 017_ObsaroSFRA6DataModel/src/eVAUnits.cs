@@ -8,12 +8,5 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         MVA,
         KVA,
-        // names the callers of 017 use
-        EVAUnits_KVA = KVA,
-        EVAUnits_MVA = MVA,
-        EVAUnits_Unknown = Undefined,
-        NULL = Undefined,
-        None = Undefined,
-        kVA = KVA
       }
 }

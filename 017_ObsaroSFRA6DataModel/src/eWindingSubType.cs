@@ -92,14 +92,5 @@ namespace Obsaro.SFRA6DataModel
         ZIGZAG_RIGHT_ACCESSIBLE,
         ZIGZAG_RIGHT_INACCESSIBLE,
         ZIGZAG_RIGHT_INTERNALLY,
-        DELTA_SEPARABLE = Delta_Separable,
-        DELTA_STANDARD = Delta_Standard,
-        NotDefined = Undefined,
-        UNDEFINED = Undefined,
-        Unknown = Undefined,
-        WYE_AUTOTRANSFORMER = Wye_Autotransformer,
-        WYE_SEPARABLE = Wye_Separable,
-        ZIGZAG_LEFT_SEPARABLE = ZigZagLeft_Separable,
-        ZIGZAG_RIGHT_SEPARABLE = ZigZagRight_Separable
       }
 }

@@ -49,10 +49,5 @@ namespace Obsaro.SFRA6DataModel
         Zigzag30Degree,
         Zigzag_AutoMulti,
         Zigzag_AutoSingle,
-        DELTA_AUTOTRANSFORMER = DeltaAutotransformer,
-        None = Undefined,
-        Null = Undefined,
-        WYE = Wye,
-        WYE_AUTOTRANSFORMER = WyeAutotransformer
       }
 }

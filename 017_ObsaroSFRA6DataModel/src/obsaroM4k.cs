@@ -95,8 +95,8 @@ namespace Obsaro.SFRA6DataModel
 
         public override DataModel ConvertObject(string sExeFolder)
         {
-            DataModel oDataModel = new DataModel(EApparatus.Undefined);
-            oDataModel.ApparatusType = EApparatus.MISCELLANEOUS;
+            DataModel oDataModel = new DataModel(EApparatus.Unknown);
+            oDataModel.ApparatusType = EApparatus.Miscellaneous;
             // The cast holds because M4kNameplate.ConvertObject(string) always builds a
             // MiscellaneousNameplate.
             oDataModel.Nameplate = (MiscellaneousNameplate)M4kNameplate.ConvertObject(sExeFolder);
@@ -107,7 +107,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 oMisc.ObsoleteOverallTest.Add(oM4kData.ConvertObject());
             }
-            DtaSession oSession = new DtaSession(EApparatus.MISCELLANEOUS);
+            DtaSession oSession = new DtaSession(EApparatus.Miscellaneous);
             oSession.Apparatus = oMisc;
             oSession.Company = M4kNameplate.Company;
             oSession.Location = M4kNameplate.Location;
@@ -126,7 +126,7 @@ namespace Obsaro.SFRA6DataModel
 
         public override DataModel ConvertObject()
         {
-            return new DataModel(EApparatus.Undefined);
+            return new DataModel(EApparatus.Unknown);
         }
 
         #endregion Public Methods

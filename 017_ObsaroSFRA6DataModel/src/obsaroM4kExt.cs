@@ -109,8 +109,8 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override DataModel ConvertObject(string sExeFolder)
         {
-            DataModel oDataModel = new DataModel(EApparatus.Undefined);
-            oDataModel.ApparatusType = EApparatus.MISCELLANEOUS;
+            DataModel oDataModel = new DataModel(EApparatus.Unknown);
+            oDataModel.ApparatusType = EApparatus.Miscellaneous;
             oDataModel.Nameplate = M4kExtNameplate.ConvertObject();
             MiscellaneousApparatus oMisc = new MiscellaneousApparatus();
             oMisc.AdminData = M4kExtNameplate.M4kAdministration.ConvertObject();
@@ -122,7 +122,7 @@ namespace Obsaro.SFRA6DataModel
                 if (oExtRefTestBase != null)
                     oMisc.ExtRefTest.ExtRefTestBase.Add(oExtRefTestBase);
             }
-            DtaSession oSession = new DtaSession(EApparatus.MISCELLANEOUS);
+            DtaSession oSession = new DtaSession(EApparatus.Miscellaneous);
             oSession.Apparatus = oMisc;
             oSession.Company = M4kExtNameplate.Company;
             oSession.Location = M4kExtNameplate.Location;
@@ -143,7 +143,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override DataModel ConvertObject()
         {
-            return new DataModel(EApparatus.Undefined);
+            return new DataModel(EApparatus.Unknown);
         }
 
         #endregion Public Methods

@@ -111,8 +111,8 @@ namespace Obsaro.SFRA6DataModel
         public override DataModel ConvertObject(string sExeFolder)
         {
             MiscellaneousNameplate oMiscellaneousNameplate = LrNameplate.ConvertObject();
-            DataModel oDataModel = new DataModel(EApparatus.Undefined);
-            oDataModel.ApparatusType = EApparatus.MISCELLANEOUS;
+            DataModel oDataModel = new DataModel(EApparatus.Unknown);
+            oDataModel.ApparatusType = EApparatus.Miscellaneous;
             oDataModel.Nameplate = oMiscellaneousNameplate;
             MiscellaneousApparatus oMisc = new MiscellaneousApparatus();
             oMisc.AdminData = LrNameplate.M4kAdministration.ConvertObject();
@@ -140,7 +140,7 @@ namespace Obsaro.SFRA6DataModel
                 foreach (M4kLr1 oM4kLr1Test in LrSinglePhase)
                     oM4kLr1Test.ConvertObject(oMiscellaneousNameplate, oMisc);
 
-            DtaSession oSession = new DtaSession(EApparatus.MISCELLANEOUS);
+            DtaSession oSession = new DtaSession(EApparatus.Miscellaneous);
             oSession.Apparatus = oMisc;
             oSession.Location = LrNameplate.Location;
             // All three session dates come from the file's single testDate.
@@ -158,7 +158,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override DataModel ConvertObject()
         {
-            return new DataModel(EApparatus.Undefined);
+            return new DataModel(EApparatus.Unknown);
         }
 
         #endregion Public Methods

@@ -55,7 +55,7 @@ namespace Obsaro.SfraInstrument
         {
             m_eInstrumentType = EInstrument.M5400;
             ConnectionType = EConnectionType.Serial;
-            Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.Ultra);
+            Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M5400);
         }
 
         public M5400Instrument(string sInstrumentAddress, string sInstrumentVersion) : this()
@@ -76,7 +76,7 @@ namespace Obsaro.SfraInstrument
 
         public override InstrumentCapabilities GetInstrumentCapabilities()
         {
-            return new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.Ultra);
+            return new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M5400);
         }
 
         public static IEnumerable<string> Ports

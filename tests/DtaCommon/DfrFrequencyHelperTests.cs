@@ -12,7 +12,7 @@ namespace SFRA.Tests.DtaCommon
         {
             // Two points a decade, the line-frequency decade replaced by 10, 20, 40 and 70 Hz at 60 Hz.
             Assert.Equal(new List<double> { 1000, 470, 220, 100, 70, 40, 20, 10 },
-                DfrFrequencyHelper.GetDfrFrequencies(1000, 10, 1000, 1, ELineFrequency.Freq60, null));
+                DfrFrequencyHelper.GetDfrFrequencies(1000, 10, 1000, 1, ELineFrequency.Hertz60, null));
         }
 
         [Fact]
@@ -24,7 +24,7 @@ namespace SFRA.Tests.DtaCommon
             Assert.Equal(new List<double> { 5 }, DfrFrequencyHelper.GeneratePoints(5, 5, 60, 2, 0.5, true));
             // User points outside the range are dropped and the list comes back descending.
             Assert.Equal(new List<double> { 50, 2 },
-                DfrFrequencyHelper.GetDfrFrequencies(100, 1, 1000, 1, ELineFrequency.Freq60, new double[] { 0.5, 2, 50, 200 }));
+                DfrFrequencyHelper.GetDfrFrequencies(100, 1, 1000, 1, ELineFrequency.Hertz60, new double[] { 0.5, 2, 50, 200 }));
         }
     }
 }

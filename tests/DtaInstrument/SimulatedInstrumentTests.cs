@@ -32,7 +32,7 @@ namespace SFRA.Tests.DtaInstrument
                 CircuitDescription = ECircuitDescription.EV_HV1__MC_M1,
                 TestMode = EInstrumentTestMode.EXCITATION_CURRENT,
                 BaseFrequency = EBaseFrequency.FREQ_60HZ,
-                TestType = ETest.TestExcitation,
+                TestType = ETest.EXCITATION,
             };
             var oResults = new ExcitationTestResults();
             var oRunner = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
@@ -54,7 +54,7 @@ namespace SFRA.Tests.DtaInstrument
             oInstrument.Channel.Open();
             Assert.True(oInstrument.CanConnect());
             var oConfig = new ConfigurationParameters { SettlingTime = 1, RampingMode = EVoltageRampingMode.AUTOMATIC, AutoVoltageStep = 1000 };
-            var oParams = new PowerFactorTestParameters(2.0, ECircuitDescription.CIRC_GAR_RB, EInstrumentTestMode.NORMAL, EBaseFrequency.FREQ_60HZ) { TestType = ETest.POWER_FACTOR };
+            var oParams = new PowerFactorTestParameters(2.0, ECircuitDescription.CIRC_GAR_RB, EInstrumentTestMode.NORMAL, EBaseFrequency.FREQ_60HZ) { TestType = ETest.POWERFACTOR };
             var oResults = new PowerFactorTestResults();
             var oRunner = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
 

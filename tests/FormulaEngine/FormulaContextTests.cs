@@ -40,7 +40,7 @@ namespace SFRA.Tests.FormulaEngine
             var oA = Holder(oContext, "A", 0);
 
             oA.Formula = "C+1";
-            Assert.Equal(EFormulaStatus.ContainsAnUnresolvedSymbol, oA.Status.Code);
+            Assert.Equal(EFormulaStatus.ContainsAnUnknownSymbol, oA.Status.Code);
             Assert.Equal("C", oA.Status.SymbolErrors[0].Symbol);
 
             oA.Formula = "NOSUCHFUNCTION(B)";

@@ -30,8 +30,8 @@ namespace SFRA.Tests.Obsaro
                 (oBack.LineFrequency, oBack.UnitsLength, oBack.UnitsTime, oBack.WebServiceUsername));
             // The time and length factors follow the preferences read back.
             Assert.Equal(50.0, oBack.CyclesReferenceFrequency);
-            Assert.Equal(25.4e3, oBack.UnitsConversionFactor(EUnitsType.Linear));
-            Assert.Equal(oBack.UnitsConversionFactor(EUnitsType.Length), oBack.UnitsConversionFactor(EUnitsType.Linear));
+            Assert.Equal(25.4e3, oBack.UnitsConversionFactor(EUnitsType.Length));
+            Assert.Equal(oBack.UnitsConversionFactor(EUnitsType.Length), oBack.UnitsConversionFactor(EUnitsType.Length));
             oBack.LineFrequency = eOld;
             // Closing the key records this version, so the next start is no first run.
             oBack.SaveAllRegistrySettings(true);

@@ -70,7 +70,7 @@ namespace SFRA.Tests.SFRA6DataModel
                 "frequency\tmagnitude\tphase\n20\t-10.5\t45\n100\t-12\t30\n1000\t-20\t-10\n");
 
             XFRAModel oRead = (XFRAModel)new XFRAReader(sFile).Read();
-            SFRADataModel oModel = SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> { oRead }, EApparatus.TwoWinding_2TerminalGroups);
+            SFRADataModel oModel = SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> { oRead }, EApparatus.TwoWindingTransformer);
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.CIGRE);
             Assert.Equal("SN-X1", oModel.Nameplate.SerialNumber);
@@ -92,7 +92,7 @@ namespace SFRA.Tests.SFRA6DataModel
                 "[Data]\nIndex;Frequency;Magnitude;Phase\n1;20;-10;45\n1;200;-12;30\n1;2000;-20;-10\n\n");
 
             OmicronPTMCSV oRead = new OmicronPTMCSVReader(sFile).ReadOmicronPTMCSVModel();
-            SFRADataModel oModel = SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(oRead, EApparatus.TwoWinding_2TerminalGroups);
+            SFRADataModel oModel = SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(oRead, EApparatus.TwoWindingTransformer);
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.OMICRON_PTM_43);
             Assert.Equal("SN-P1", oModel.Nameplate.SerialNumber);
@@ -114,7 +114,7 @@ namespace SFRA.Tests.SFRA6DataModel
                 "<Point frequency=\"2000\" amplitude=\"-20\" phase=\"-10\"/></MeasurementResult></IECFraFile>");
 
             IECFraModel.IECFraFile oRead = (IECFraModel.IECFraFile)new IECFraReader(sFile).Read();
-            SFRADataModel oModel = SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile> { oRead }, EApparatus.TwoWinding_2TerminalGroups);
+            SFRADataModel oModel = SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile> { oRead }, EApparatus.TwoWindingTransformer);
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.IEC_XML);
             Assert.Equal("SN-I1", oModel.Nameplate.SerialNumber);
@@ -142,7 +142,7 @@ namespace SFRA.Tests.SFRA6DataModel
                 "</TestRecord></Frax></Frameworx>");
 
             FraxDataModel.Frameworx oRead = (FraxDataModel.Frameworx)new FraxReader(sFile).Read();
-            SFRADataModel oModel = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(oRead, EApparatus.TwoWinding_2TerminalGroups);
+            SFRADataModel oModel = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(oRead, EApparatus.TwoWindingTransformer);
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.MEGGER_XML);
             Assert.Equal("SN-F1", oModel.Nameplate.SerialNumber);
@@ -170,7 +170,7 @@ namespace SFRA.Tests.SFRA6DataModel
                 "</DsTransformersTests>");
 
             OmicronFra.OmicronFRAXMLModel oRead = (OmicronFra.OmicronFRAXMLModel)new OmicronFraReader(sFile).Read();
-            SFRADataModel oModel = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oRead, EApparatus.TwoWinding_2TerminalGroups);
+            SFRADataModel oModel = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oRead, EApparatus.TwoWindingTransformer);
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.OMICRON_FRAX_XML);
             Assert.Equal("SN-O1", oModel.Nameplate.SerialNumber);
@@ -190,7 +190,7 @@ namespace SFRA.Tests.SFRA6DataModel
                 "<Data>20,1,0,0.1,0.5,50,0;200,1,0,0.05,0.2,50,0;2000,1,0,0.01,-0.1,50,0;</Data></Sweep></TestRecord></Vanguard>");
 
             VanguardXMLModel oRead = (VanguardXMLModel)new VanguardXMLReader(sFile).Read();
-            SFRADataModel oModel = SFRADataModel.ConvertVanguardXMLToSFRA(oRead, EApparatus.TwoWinding_2TerminalGroups);
+            SFRADataModel oModel = SFRADataModel.ConvertVanguardXMLToSFRA(oRead, EApparatus.TwoWindingTransformer);
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.VANGUARD_XML);
             Assert.Equal("SN-V1", oModel.Nameplate.SerialNumber);
@@ -212,7 +212,7 @@ namespace SFRA.Tests.SFRA6DataModel
                 "\"Date\":\"2021-03-04 10:00:00\",\"Color\":\"#FF0000\",\"Sample\":[" + sSamples + "]}]}");
 
             VanguardTest.VanguardJSONModel oRead = (VanguardTest.VanguardJSONModel)new VanguardJSONReader(sFile).Read();
-            SFRADataModel oModel = SFRADataModel.ConvertVanguardJSONToSFRA(oRead, EApparatus.TwoWinding_2TerminalGroups);
+            SFRADataModel oModel = SFRADataModel.ConvertVanguardJSONToSFRA(oRead, EApparatus.TwoWindingTransformer);
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.VANGUARD_JSON);
             Assert.Equal("SN-J1", oModel.Nameplate.SerialNumber);
@@ -244,7 +244,7 @@ namespace SFRA.Tests.SFRA6DataModel
             SFRADataModel oModel = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData> { oRead }, eType);
 
             Assert.Equal(EApparatus.TwoWindingTransformer, eType);
-            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.LEGACY_SFRA);
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.SFRA_3_5_XML);
             Assert.Equal("SN-S1", oModel.Nameplate.SerialNumber);
             Assert.Equal("H1", oTest.RedLead);
             Assert.Equal(3, Points(oTest).Length);
@@ -276,7 +276,7 @@ namespace SFRA.Tests.SFRA6DataModel
             SfraData[] aRead = SFRACSVReader.ImportCsv(sFile, out bool bSuccess, out string sMessage, ref bConfirm, out bool bSkipOne, out bool bSkipAll);
             SFRADataModel oModel = SFRADataModel.ConvertSFRAObjectFactory(aRead.ToList(), SFRADataModel.DetermineApparatusTypeFromLegacy(aRead[0]));
 
-            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.LEGACY_CSV);
+            SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.SFRA_1_2_CSV);
             Assert.Equal("SN-C1", oModel.Nameplate.SerialNumber);
             Assert.Equal("H1", oTest.RedLead);
             Assert.Equal("H2", oTest.BlackLead);
@@ -292,7 +292,7 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Null(new OmicronFraReader(sBroken).Read());
             Assert.Null(new VanguardXMLReader(sBroken).Read());
             Assert.Null(new OmicronPTMCSVReader(Write("broken.csv", "[Transformer]\nSerialNumber\nSN\n")).ReadOmicronPTMCSVModel());
-            Assert.Null(SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile>(), EApparatus.TwoWinding_2TerminalGroups));
+            Assert.Null(SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile>(), EApparatus.TwoWindingTransformer));
         }
     }
 }

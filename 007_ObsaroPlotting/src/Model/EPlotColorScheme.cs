@@ -9,7 +9,6 @@ namespace Obsaro.Plotting.Model
     {
         Default,
         Custom,
-        Personal = Custom,
         Black
     }
 }

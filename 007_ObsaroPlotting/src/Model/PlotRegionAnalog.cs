@@ -271,7 +271,7 @@ namespace Obsaro.Plotting.Model
 
 				// The point exactly at X = 0 (the trigger) is drawn as empty or null unless the
 				// signal forces a datum there.
-				if (dfCurrX == 0.0 && oInfo.YZeroEmptyFlag != Y0EmptyFlag.ForceDatum)
+				if (dfCurrX == 0.0 && oInfo.YZeroEmptyFlag != Y0EmptyFlag.Show)
 				{
 					if (oInfo.YZeroEmptyFlag == Y0EmptyFlag.Empty)
 					{

@@ -125,8 +125,8 @@ namespace Obsaro.Plotting.Model
 					dfYMin = dfYMax = dfYPrevMax;
 
 				// && binds tighter than ||, so a group counts as zero when either bound is zero,
-				// unless the flag is Zero.
-				if (dfYMin != 0 && dfYMax != 0 || oInfo.YZeroEmptyFlag == Y0EmptyFlag.Zero)
+				// unless the flag is Show.
+				if (dfYMin != 0 && dfYMax != 0 || oInfo.YZeroEmptyFlag == Y0EmptyFlag.Show)
 				{
 					oPlotChannel.AddXY(dfXValue, dfYMin);
 					if (dfYMin != dfYMax)

@@ -234,7 +234,7 @@ namespace Obsaro.Plotting.Model
 				double dfY = oInfo.RawData[i] * dfScale + dfOffset;
 
                 // Zero values are plotted, left empty or nulled depending on the signal's flag.
-                if (dfY != 0 || oInfo.YZeroEmptyFlag == Y0EmptyFlag.YesNull)
+                if (dfY != 0 || oInfo.YZeroEmptyFlag == Y0EmptyFlag.Show)
                     oChannel.AddXY(dfX, dfY);
                 else if (oInfo.YZeroEmptyFlag == Y0EmptyFlag.Empty)
                     oChannel.AddEmpty(dfY);

@@ -8,9 +8,5 @@ namespace Obsaro.Plotting.Model
         Show,
         Empty,
         Null,
-        // Zeros are plotted as data, as with Show.
-        ForceDatum = Show,
-        Zero = Show,
-        YesNull = Show
     }
 }

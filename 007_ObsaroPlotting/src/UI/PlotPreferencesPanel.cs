@@ -276,7 +276,7 @@ namespace Obsaro.Plotting.UI
 			// An unchecked box maps to Personal, so unchecking this option gives Personal rather
 			// than restoring an earlier scheme.
 			m_oPrefs.PlotColorScheme =
-				(chkDefaultColors.Checked ? EPlotColorScheme.Default : EPlotColorScheme.Personal);
+				(chkDefaultColors.Checked ? EPlotColorScheme.Default : EPlotColorScheme.Custom);
 			NotifyPreferencesChanges(
 				EPreferenceItemPlot.PlotColorScheme, m_oPrefs.PlotColorScheme);
 		}

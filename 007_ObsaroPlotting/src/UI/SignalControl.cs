@@ -431,7 +431,7 @@ namespace Obsaro.Plotting.UI
             if (TimebaseChanged != null)
             {
                 TimebaseChanged(this, new PreferencesChangedEventArgs(
-                    EPreferenceHint.PreferenceChanged, EPreferenceItem.TimeDisplayUnits, cmbTimebase.SelectedValue));
+                    EPreferenceHint.PreferenceChanged, EPreferenceItem.TimeUnits, cmbTimebase.SelectedValue));
             }
         }
 

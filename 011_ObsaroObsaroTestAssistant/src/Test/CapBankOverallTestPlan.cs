@@ -63,7 +63,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iPFParam = 0;
             // The frequency passed is the opposite of the session line frequency: a 50 Hz line
             // gives Hz60, anything else gives Hz50.
-            EBaseFrequency oFrequency = (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hz50)
+            EBaseFrequency oFrequency = (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz50)
                 ? EBaseFrequency.Hz60 : EBaseFrequency.Hz50;
 
             for (int r = 0; r < cTestRows.Count; r++)

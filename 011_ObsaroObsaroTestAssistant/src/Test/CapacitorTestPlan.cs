@@ -49,7 +49,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oPFTestParams[i++] = SetupPowerFactorTestParams(cCapacitorTestRows[n].RequestedTestkV,
                     Circuits[(int)cCapacitorTestRows[n].Phase],
                     EInstrumentTestMode.Standard,
-                    (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hz60) ? EBaseFrequency.Hz50 : EBaseFrequency.Hz60);
+                    (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.Hz50 : EBaseFrequency.Hz60);
             }
 
             // Check the HV range of the test points

@@ -39,7 +39,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 bool useResonatorFilter = false;
                 // These are the defaults for configurations not listed below: grounded, session
                 // frequency, referenced to 10 kV, reversal on, no resonator.
-                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
+                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
 
                 switch (cMiscOverallTestRows[iRow].LineConfiguration)
                 {

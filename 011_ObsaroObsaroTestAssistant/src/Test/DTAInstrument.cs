@@ -160,7 +160,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     // SessionInstrumentType relies on this lead count to tell them apart again.
                     SessionInstrument = new M7x00Instrument();
                     SessionInstrument.Capabilities = 
-                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200_100);
+                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200);
                     SessionInstrument.Capabilities.UserSpecifiedHVLeads = 2;
                     break;
                 }
@@ -168,7 +168,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 {
                     SessionInstrument = new M7x00Instrument();
                     SessionInstrument.Capabilities = 
-                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200_100);
+                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200);
                     SessionInstrument.Capabilities.UserSpecifiedHVLeads = 1;
                     break;
                 }
@@ -177,7 +177,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 {
                     SessionInstrument = new M7x00Instrument();
                     SessionInstrument.Capabilities = 
-                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7220_100);
+                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200);
                     SessionInstrument.Capabilities.UserSpecifiedHVLeads = 2;
                     break;
                 }
@@ -187,7 +187,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 {
                     SessionInstrument = new M7x00Instrument();
                     SessionInstrument.Capabilities = 
-                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7220_100);
+                        new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200);
                     SessionInstrument.Capabilities.UserSpecifiedHVLeads = 1;
                     break;
                 }
@@ -720,7 +720,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 case DtaInstrument.EInstrument.INSTR7200_100kV:
                     oInstrument = new M7x00Instrument();
-                    oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200_100);
+                    oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200);
                     // The lead count comes from the M7100HVSourceMode preference. SourceReturn
                     // gives 2 (100kV mapping), and anything else gives 1.
                     oInstrument.Capabilities.UserSpecifiedHVLeads = (SessionDtaPreferences.Current.M7100HVSourceMode == EHVMode.SourceReturn) ? 2 : 1;
@@ -736,7 +736,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // therefore reports the single-source M7220 types for it, not the M7200 types.
                 case DtaInstrument.EInstrument.INSTR7200_10kV:
                     oInstrument = new M7x00Instrument();
-                    oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7220_100);
+                    oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M7200);
                     oInstrument.Capabilities.UserSpecifiedHVLeads = (SessionDtaPreferences.Current.M7100HVSourceMode == EHVMode.SourceReturn) ? 2 : 1;
                     oInstrument.IsSimulated = true;
                     oInstrument.SimScriptFilename = SessionDtaPreferences.Current.SimulationScript;

@@ -178,7 +178,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // line correction is applied either.
             double dKV = 115.0;
             EWindingLine eLine = EWindingLine.None;
-            EWindingType eWindingType = EWindingType.None;
+            EWindingType eWindingType = EWindingType.Undefined;
             if (m_oModel.Nameplate is ReactorNameplate)
             {
                 ReactorNameplate oNameplate = m_oModel.Nameplate as ReactorNameplate;
@@ -201,7 +201,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             }
 
             // If line data is specified then calculate voltage (kV)
-            if (eLine != EWindingLine.None && eWindingType != EWindingType.None)
+            if (eLine != EWindingLine.None && eWindingType != EWindingType.Undefined)
             {
                 double dCorrection = 1.0;
                 switch (eWindingType)

@@ -86,7 +86,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iArray = 0;
             foreach (int iRow in iSelectedRows)
             {
-                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
+                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
                 // Every row is tested grounded-specimen at the session line frequency; only the kV
                 // and circuit vary per row.
                 cPFTestParams[iArray++] = SetupPowerFactorTestParams(cAllTestRows[iRow].RequestedTestkV, GetCircuitDescription(iRow), EInstrumentTestMode.GroundedSpecimen, eBaseFrequency);

@@ -317,7 +317,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 cTestParams.RequestedTestkV = oTest.LRResultsFields.VoltageOut / 1000.0;  // convert to kV
                 cTestParams.CircuitDescription = cCircuitDescriptions[ndx];
                 // A 50 Hz line maps to Reference2. Every other line frequency maps to Reference1.
-                cTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz50 ? EBaseFrequency.Reference2 : EBaseFrequency.Reference1;
+                cTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.Reference2 : EBaseFrequency.Reference1;
                 cPFTestParams[ndx] = cTestParams;
             }
         }

@@ -266,13 +266,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
             switch (oField)
             {
                 case EVoltageField.High:
-                    return TransformerNameplate.GetHVConfiguration(oNp.Configuration) == EWindingType.WYE;
+                    return TransformerNameplate.GetHVConfiguration(oNp.Configuration) == EWindingType.Wye;
 
                 case EVoltageField.Low:
-                    return TransformerNameplate.GetLVConfiguration(oNp.Configuration) == EWindingType.WYE;
+                    return TransformerNameplate.GetLVConfiguration(oNp.Configuration) == EWindingType.Wye;
 
                 case EVoltageField.Tertiary:
-                    return TransformerNameplate.GetTVConfiguration(oNp.Configuration) == EWindingType.WYE;
+                    return TransformerNameplate.GetTVConfiguration(oNp.Configuration) == EWindingType.Wye;
             }
             return false;
         }

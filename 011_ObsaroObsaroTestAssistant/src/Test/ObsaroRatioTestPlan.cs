@@ -270,7 +270,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 }
 
                 oTestParam.CircuitDescription = eCircuitDescription;
-                oTestParam.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz60
+                oTestParam.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60
                     ? EBaseFrequency.Hz60
                     : EBaseFrequency.Hz50;
                 // -1 stays when this row has no entry for the tracked tap changer.

@@ -126,7 +126,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 cPFTestParams[iIndex] = SetupPowerFactorTestParams(cAllTestRows[iRow].RequestedTestkV,
                                                                    GetCircuitDescription(iRow),
                                                                    EInstrumentTestMode.Auto,
-                                                                   (((Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Infrastructure.ELineFrequency.Hz60) ? EBaseFrequency.BaseFrequency60Hz : EBaseFrequency.BaseFrequency50Hz);
+                                                                   (((Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.BaseFrequency60Hz : EBaseFrequency.BaseFrequency50Hz);
                 if(cAllTestRows[iRow].Insulation !=  EInsulation.None )
                 {
                     cPFTestParams[iIndex].TestLabel = Dta7DataModelLib.Localizer.EnumString(typeof(EInsulation), cAllTestRows[iRow].Insulation);
@@ -489,7 +489,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// </summary>
         private void ConvertUnits()
         {
-            if (m_eNPUnits == EVAUnits.kVA && m_dNPkVA != double.MinValue)
+            if (m_eNPUnits == EVAUnits.KVA && m_dNPkVA != double.MinValue)
             {
                 m_dNPkVA *= 1000.0;
             }
@@ -501,7 +501,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <param name="oUnits"></param>
         private void GetVaUnits(EVAUnits oUnits)
         {
-            if (oUnits != EVAUnits.None)
+            if (oUnits != EVAUnits.Undefined)
             {
                 m_eNPUnits = oUnits;
             }

@@ -192,7 +192,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                             // read the file name and location
                             oSFRA.Filename = Path.GetFileName(sSelectedFilePath);
                             oSFRA.FilePath = Path.GetFullPath(sSelectedFilePath);
-                             SFRADataModel oModelSFRA = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData> {oSFRA}, Obsaro.IO.EApparatus.Transformer, true, iSessionCount+1);
+                             SFRADataModel oModelSFRA = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData> {oSFRA}, Obsaro.IO.EApparatus.TwoWindingTransformer, true, iSessionCount+1);
                             DataModel oDataModelOldSFRA =  oModelSFRA;
                             
                             if (oDataModelOldSFRA != null) {
@@ -210,7 +210,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                             if (cOldData == null) {
                                 break;
                             }
-                    SFRADataModel oSFRADataModelOldSFRACSV = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData>(cOldData), Obsaro.IO.EApparatus.Transformer, true, 0);
+                    SFRADataModel oSFRADataModelOldSFRACSV = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData>(cOldData), Obsaro.IO.EApparatus.TwoWindingTransformer, true, 0);
                             DataModel oDataModelOldSFRACSV = oSFRADataModelOldSFRACSV;
 
                             if (oDataModelOldSFRACSV != null) {
@@ -237,7 +237,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                     VanguardXMLModel oVanguardXMLModel = oModelReaderXML.Read(string.Empty) as VanguardXMLModel;
 
                     if ( oVanguardXMLModel != null ) {
-                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertVanguardXMLToSFRA(oVanguardXMLModel, Obsaro.IO.EApparatus.Transformer));
+                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertVanguardXMLToSFRA(oVanguardXMLModel, Obsaro.IO.EApparatus.TwoWindingTransformer));
                             }
 
                             break;
@@ -248,7 +248,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                     XFRAModel oModelXFRA = oModelReaderXFRA.Read(string.Empty) as XFRAModel;
 
                     if ( oModelXFRA != null ) {
-                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> {oModelXFRA}, Obsaro.IO.EApparatus.Transformer, iSessionCount + 1));
+                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> {oModelXFRA}, Obsaro.IO.EApparatus.TwoWindingTransformer, iSessionCount + 1));
                             }
 
                             break;
@@ -271,7 +271,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                                         OmicronFRAXMLModel oModelTFRA = oModelReaderTFRA.Read(string.Empty) as OmicronFRAXMLModel;
 
                                         if ( oModelTFRA != null ) {
-                                            oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oModelTFRA, Obsaro.IO.EApparatus.Transformer));
+                                            oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oModelTFRA, Obsaro.IO.EApparatus.TwoWindingTransformer));
                                         }
 
                                     }
@@ -285,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                             OmicronFRAXMLModel oModel = oModelReader.Read(string.Empty) as OmicronFRAXMLModel;
 
                     if ( oModel != null ) {
-                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oModel, Obsaro.IO.EApparatus.Transformer));
+                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oModel, Obsaro.IO.EApparatus.TwoWindingTransformer));
                             }
                             break;
 
@@ -295,7 +295,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 Frameworx oModelFRAX = oModelReaderFRAX.Read(string.Empty) as Frameworx;
 
                     if ( oModelFRAX != null ) {
-                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(oModelFRAX, Obsaro.IO.EApparatus.Transformer));
+                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(oModelFRAX, Obsaro.IO.EApparatus.TwoWindingTransformer));
                             }
                             break;
 
@@ -304,7 +304,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 OmicronPTMCSV oModelPTMCSV = oModelReaderPTMCSV.ReadOmicronPTMCSVModel();
 
                     if ( oModelPTMCSV != null ) {
-                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(oModelPTMCSV, Obsaro.IO.EApparatus.Transformer));
+                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(oModelPTMCSV, Obsaro.IO.EApparatus.TwoWindingTransformer));
                             }
                             break;
 
@@ -313,7 +313,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                             VanguardJSONModel oModelVFA = oModelReaderVFA.Read(string.Empty) as VanguardJSONModel;
 
                     if ( oModelVFA != null ) {
-                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertVanguardJSONToSFRA(oModelVFA, Obsaro.IO.EApparatus.Transformer));
+                                oProgress = new TraceTaskProgress(sSelectedFilePath, SFRADataModel.ConvertVanguardJSONToSFRA(oModelVFA, Obsaro.IO.EApparatus.TwoWindingTransformer));
                             }
                             break;
                     }

@@ -96,7 +96,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			boundGrid1.DropDownRowCount = 22;
 
 			// Special case for winding resistance tests, need to hide the request row
-			if (m_eTest == ETest.WindingResistance)
+			if (m_eTest == ETest.WINDINGRESISTANCE)
 			{
 				// The voltage is never set for this test. The OK enable check exempts it instead.
 				boundGrid1.HideRows[RVOLTAGE] = true;
@@ -324,7 +324,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// The OK button is only ever enabled here, so btn_OK_Click runs with a pivot
 				// chosen. Winding-resistance tests need no voltage because their voltage row is
 				// hidden.
-				if (this.m_eTest == ETest.WindingResistance || m_Requested_kV != double.MinValue)
+				if (this.m_eTest == ETest.WINDINGRESISTANCE || m_Requested_kV != double.MinValue)
 				{
 					button1.Enabled = true;
 					button1.BackColor = System.Drawing.Color.FromArgb(212, 228, 250);
@@ -381,7 +381,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     m_oModel.GetLVTTRatioTestList(this.m_eWindingPair).Clear();
 					break;
 
-				case ETest.WindingResistance:
+				case ETest.WINDINGRESISTANCE:
 					m_oModel.GetM7WindingResistanceTestList(this.m_eWindingView).Clear();
 					break;
 			}
@@ -403,7 +403,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						m_oModel.AddLVTTRatioTest(this.m_eWindingPair);
 						break;
 
-					case ETest.WindingResistance:
+					case ETest.WINDINGRESISTANCE:
 						M7WindingResistanceTest oNewTest = new M7WindingResistanceTest();
 						m_oModel.AddM7WindingResistanceTest(m_eWindingView, oNewTest);
                         break;
@@ -446,7 +446,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-				case ETest.WindingResistance:
+				case ETest.WINDINGRESISTANCE:
                     foreach (M7WindingResistanceTest oTest in m_oModel.GetM7WindingResistanceTestList(m_eWindingView))
                     {
                         List<TapChangerRefFields> cTapList = oTest.TapChangers.References;

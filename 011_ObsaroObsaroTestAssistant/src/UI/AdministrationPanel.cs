@@ -485,7 +485,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Line Frequency
             string sTestLineFreq = string.Empty;
             // Only 50 Hz and 60 Hz are shown. Any other value leaves the cell empty.
-            if (oAD.LineFrequency == ELineFrequency.Hz60 || oAD.LineFrequency == ELineFrequency.Hz50)
+            if (oAD.LineFrequency == ELineFrequency.Hertz60 || oAD.LineFrequency == ELineFrequency.Hertz50)
             {
                 sTestLineFreq = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), oAD.LineFrequency);
             }

@@ -36,7 +36,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.Transformer2W:
                     BuildUI(PanelLayoutDefinitions.cTwoWindingTransformerApparatusPanels);
                     break;
-                case EApparatus.DryType:
+                case EApparatus.DryTypeTransformer:
                     BuildUI(PanelLayoutDefinitions.cDryTypeTransformerApparatusPanels);
                     break;
                 case EApparatus.Transformer3W:
@@ -45,7 +45,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.RotatingMachinery:
                     BuildUI(PanelLayoutDefinitions.cRotatingMachineryApparatusPanels);
                     break;
-                case EApparatus.SF6Breaker:
+                case EApparatus.SF6DeadTankBreaker:
                     BuildUI(PanelLayoutDefinitions.cSF6BreakerApparatusPanels);
                     break;
                 case EApparatus.OilBreaker:
@@ -69,10 +69,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.CurrentTransformer:
                     BuildUI(PanelLayoutDefinitions.cCurrentTransformerApparatusPanels);
                     break;
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                     BuildUI(PanelLayoutDefinitions.cAutoTransformerWithoutTertiaryApparatusPanels);
                     break;
-                case EApparatus.AutoTransformerWithTertiary:
+                case EApparatus.AutotransformerWithTertiary:
                     BuildUI(PanelLayoutDefinitions.cAutoTransformerWithTertiaryApparatusPanels);
                     break;
                 case EApparatus.PotentialTransformer:

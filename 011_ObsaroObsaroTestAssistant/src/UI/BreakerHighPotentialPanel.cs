@@ -141,7 +141,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetDecimalBinding(RIDATA, CIVOLTS, this, null, oHpTest, "Volts", "0.00#");
                     oGrid.SetEnumBinding(RIDATA, CIVOLTSUNITS, this, null, oHpTest, "Current", Dta7DataModelLib.Localizer, typeof(ECurrent));
                     break;
-                case EApparatus.Breaker_Recloser:
+                case EApparatus.Recloser:
                     this.InitRecloserMfgGrid(oGrid);
                     oGrid.SetDecimalBinding(RIDATA, CIMINUTES, this, null, oHpTest, "Minutes", "0.00#");
                     oGrid.SetDecimalBinding(RIDATA, CIVOLTS, this, null, oHpTest, "Volts", "0.00#");
@@ -168,7 +168,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.Breaker_Oil:
                     InitAirBreaker(oGrid);
                     break;
-                case EApparatus.Breaker_Recloser:
+                case EApparatus.Recloser:
                     InitRecloser(oGrid);
                     break;
                 case EApparatus.Breaker_VacuumBreaker:
@@ -188,7 +188,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oGrid.SetDecimalBinding(r, CMAMPS, this, null, oHPField, "MicroAmps", "0.00");
                         this.SetupTesterRatingCells(oGrid, r, CRATINGS, oHPField);
                         break;
-                    case EApparatus.Breaker_Recloser:
+                    case EApparatus.Recloser:
                         oGrid.SetDecimalBinding(r, CMAMPS, this, null, oHPField, "MicroAmps", "0.00");
                         // The drop-down offers only NA, Fail and Pass, in that order, with an
                         // empty string passed alongside them.

@@ -322,7 +322,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 grid1.SetEnumBinding(G1_ROIL_OILVOLUMEUNITS, G1_CAIR_WEIGHTUNITS, this, null, oAirBlast, "WeightUnits", Dta7DataModelLib.Localizer, typeof(UNIT));
 				grid1.SetMinValidation(G1_ROIL_OILVOLUME, G1_CAIR_WEIGHT, LocalizedStrings.SR.App_Nameplate_Weight, "", 0.0);
 				break;
-			case EApparatus.CircuitBreakerLiveTank:
+			case EApparatus.LiveTankBreaker:
                 LiveTankBreakerNameplate oLiveTank = (LiveTankBreakerNameplate)oNameplate;
 				grid1.SetEnumBinding(G1_RLIVE_MECHDESIGN, G1_CLIVE_MECHDESIGN, this, null, oLiveTank, "MechDesign", Dta7DataModelLib.Localizer, typeof(EVBreakerMechDesign), null, m_cRemoveMechDesignEnums);
 				grid1.SetDecimalBinding(G1_RLIVE_WEIGHT, G1_CLIVE_WEIGHT, this, null, oLiveTank, "Weight", "0.0");
@@ -491,7 +491,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             case EApparatus.CircuitBreakerAirBlast:				
                 AddAirBreakerRows(DtaDispatcher.Model.ApparatusType);
 				break;
-            case EApparatus.CircuitBreakerLiveTank:
+            case EApparatus.LiveTankBreaker:
                 AddLiveTankBreakerRows();
 				break;
             case EApparatus.CircuitBreakerRecloser:
@@ -544,7 +544,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             case EApparatus.CircuitBreakerAirMagnetic:
                 InitializeAirMagneticLiterals();
 				return;
-            case EApparatus.CircuitBreakerLiveTank:
+            case EApparatus.LiveTankBreaker:
                 InitializeLiveTankBreakerLiterals();
 				return;
             case EApparatus.CircuitBreakerRecloser:
@@ -623,8 +623,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeLiveTankBreakerLiterals()
 		{
-            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerLiveTank));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerLiveTank));
+            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.LiveTankBreaker));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.LiveTankBreaker));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RLIVE_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
 			grid1[G1_RLIVE_WEIGHT, G1_CLABELS2].Text = LocalizedStrings.SR.App_Nameplate_Weight;

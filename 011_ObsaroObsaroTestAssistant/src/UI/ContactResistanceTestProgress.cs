@@ -267,7 +267,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       // While waiting for voltage with an invalid DC offset, only the offset warning is shown and
       // the meters are left untouched.
       if (oTestResults.Status == TEST_STATUS.WAITINGFORVOLTAGETORISE &&
-        this.CheckDataState(DATA_STATE.DATA_STATE_INVALID_DC_OFFSET, oTestResults.DataState))
+        this.CheckDataState(DATA_STATE.DeterminingDCOffset, oTestResults.DataState))
       {
         this.MiscellaneousLabelCtrl.Text = SR.TestProgress_DCOffset;
         return;

@@ -283,7 +283,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     case EApparatus.TwoWindingTransformer:
                     case EApparatus.ThreeWindingTransformer_WindingsHVLVTV:
                     case EApparatus.ThreeWindingTransformer_WindingsHVLVTert:
-                    case EApparatus.AutoTransformer:
+                    case EApparatus.AutotransformerWithoutTertiary:
                     case EApparatus.VoltageRegulator:
                     case EApparatus.Reactor:
                         {
@@ -755,7 +755,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.TwoWindingTransformer:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTV:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTert:
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.DryTypeTransformer:
                     {
                         result = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase;
@@ -1170,7 +1170,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.TwoWindingTransformer:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTV:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTert:
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.DryTypeTransformer:
                     {
                         // The designator text from the nameplate selects the lead lists ("Y", "Z",
@@ -1519,7 +1519,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.TwoWindingTransformer:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTV:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTert:
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.DryTypeTransformer:
                     {
                         dblRatedKVVoltsHV = ((TransformerNameplate)m_oModel.Nameplate).KV0;
@@ -1814,7 +1814,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.TwoWindingTransformer:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTV:
                 case EApparatus.ThreeWindingTransformer_WindingsHVLVTert:
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                     {
                         sConfig = ((TransformerNameplate)m_oModel.Nameplate).HelpConfigToString();
                     }

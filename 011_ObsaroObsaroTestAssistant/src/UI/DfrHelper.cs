@@ -351,7 +351,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oMathpackage.OilTanDelta = (cOilDF != null && !cOilDF.Derived) ? cOilDF.Value : 0;
             oMathpackage.OilPowerFactor = (cOilPF != null && !cOilPF.Derived) ? cOilPF.Value : 0;
             // Any line frequency other than 60 Hz is sent as 50.
-            oMathpackage.OilPFFrequency = (((SessionPreferences)Dta.SessionPreferences).LineFrequency == ELineFrequency.Hz60) ? 60 : 50;
+            oMathpackage.OilPFFrequency = (((SessionPreferences)Dta.SessionPreferences).LineFrequency == ELineFrequency.Hertz60) ? 60 : 50;
             oMathpackage.OilTemp = dTemperature;
             oMathpackage.AirVacuum = dAirVacuum;
             oMathpackage.LMWA = dLMWA;
@@ -561,7 +561,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if ((dFreq40 != 0) && (dFreq70 != 0))
             {
                 // Any value other than Hz50 is interpolated at 60 Hz.
-                if (ELineFrequency.Hz50 != eLineFrequency)
+                if (ELineFrequency.Hertz50 != eLineFrequency)
                     return CalculateDFRVariables.LinearInterpolationAt60Hz(dFreq40, dFreq70);
                 else
                     return CalculateDFRVariables.LinearInterpolationAt50Hz(dFreq40, dFreq70);

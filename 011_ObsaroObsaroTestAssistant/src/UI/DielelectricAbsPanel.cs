@@ -375,10 +375,10 @@ namespace Obsaro.ObsaroTestAssistant.UI {
         private string GetUnits(ETimeUnits oUnit) {
             string sReturn = string.Empty;
             switch(oUnit) {
-                case ETimeUnits.MINUTES:
+                case ETimeUnits.Min:
                    sReturn = SR.RMDielectricAbs_Minutes;
                     break;
-                case ETimeUnits.SECONDS:
+                case ETimeUnits.Sec:
                    sReturn = SR.RMDielectricAbs_Seconds;
                     break;
             }
@@ -469,12 +469,12 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                     this.m_dfDAkV = oRow.TestkV;
                 }
                 //Gather all the unique times.
-                if (oRow.Time != string.Empty && oRow.TimeUnits != ETimeUnits.UNKNOWN) {
-                    if (oRow.TimeUnits == ETimeUnits.MINUTES) {
+                if (oRow.Time != string.Empty && oRow.TimeUnits != ETimeUnits.Undefined) {
+                    if (oRow.TimeUnits == ETimeUnits.Min) {
                         if (!this.m_cDAMinutes.Contains(oRow.Time)) {
                             this.m_cDAMinutes.Add(oRow.Time);
                         }
-                    } else if (oRow.TimeUnits == ETimeUnits.SECONDS) {
+                    } else if (oRow.TimeUnits == ETimeUnits.Sec) {
                         if (!this.m_cDASeconds.Contains(oRow.Time)) {
                             this.m_cDASeconds.Add(oRow.Time);
                         }
@@ -513,12 +513,12 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                     this.m_dfRotorkV = oRow.TestkV;
                 }
                 //Gather all the unique times.
-                if (oRow.Time != string.Empty && oRow.TimeUnits != ETimeUnits.UNKNOWN) {
-                    if (oRow.TimeUnits == ETimeUnits.MINUTES) {
+                if (oRow.Time != string.Empty && oRow.TimeUnits != ETimeUnits.Undefined) {
+                    if (oRow.TimeUnits == ETimeUnits.Min) {
                         if (!this.m_cRotorMinutes.Contains(oRow.Time)) {
                             this.m_cRotorMinutes.Add(oRow.Time);
                         }
-                    } else if (oRow.TimeUnits == ETimeUnits.SECONDS) {
+                    } else if (oRow.TimeUnits == ETimeUnits.Sec) {
                         if (!this.m_cRotorSeconds.Contains(oRow.Time)) {
                             this.m_cRotorSeconds.Add(oRow.Time);
                         }
@@ -580,12 +580,12 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 foreach (string sTime in cSeconds) {
                     // Matching uses exact double equality on kV and exact text for the time, so
                     // "1" and "01" count as different times.
-                    var oExistingRow = this.HasRow(cWizardRows, dfTestkV, sTime, ETimeUnits.SECONDS);
+                    var oExistingRow = this.HasRow(cWizardRows, dfTestkV, sTime, ETimeUnits.Sec);
                     if (oExistingRow == null) {
                         DielectricAbsTestRow oRow = new DielectricAbsTestRow();
                         oRow.TestkV = dfTestkV;
                         oRow.Time = sTime;
-                        oRow.TimeUnits = ETimeUnits.SECONDS;
+                        oRow.TimeUnits = ETimeUnits.Sec;
                         cGroup.Add(oRow);
                     } else {
                         cGroup.Add(oExistingRow);
@@ -593,12 +593,12 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 }
 
                 foreach (string sTime in cMinutes) {
-                    var oExistingRow = this.HasRow(cWizardRows, dfTestkV, sTime, ETimeUnits.MINUTES);
+                    var oExistingRow = this.HasRow(cWizardRows, dfTestkV, sTime, ETimeUnits.Min);
                     if (oExistingRow == null) {
                         DielectricAbsTestRow oRow = new DielectricAbsTestRow();
                         oRow.TestkV = dfTestkV;
                         oRow.Time = sTime;
-                        oRow.TimeUnits = ETimeUnits.MINUTES;
+                        oRow.TimeUnits = ETimeUnits.Min;
                         cGroup.Add(oRow);
                     } else {
                         cGroup.Add(oExistingRow);

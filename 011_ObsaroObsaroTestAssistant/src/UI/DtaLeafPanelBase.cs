@@ -231,7 +231,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ///<note>Circuit breakers get hardcoded bushing designations</note>
                 for (int k = 1; k <= 6; ++k) result.Designations.Add(k.ToString());
             }
-            else if ((eApparatus == EApparatus.Recloser) || (eApparatus == EApparatus.SF6Breaker)
+            else if ((eApparatus == EApparatus.Recloser) || (eApparatus == EApparatus.SF6DeadTankBreaker)
                     || (eApparatus == EApparatus.AirMagneticBreaker) || (eApparatus == EApparatus.AirBlastBreaker) || (eApparatus == EApparatus.VacuumBreaker))
             {
                 ///<note>Make sure that if I see a Recloser or breaker that i'm not going to select other bushing designations options</note>
@@ -292,7 +292,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         return VacuumBreakerLimits.BaseLimits;
                     case EApparatus.Recloser:
                         return RecloserLimits.BaseLimits;
-                    case EApparatus.SF6Breaker:
+                    case EApparatus.SF6DeadTankBreaker:
                         return SF6BreakerLimits.BaseLimits;
                     // Non-breaker apparatus get null, so callers must check before using the
                     // limits.
@@ -1580,7 +1580,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.RotatingMachinery:
                     aTestNames = PanelLayoutDefinitions.cRotatingMachineryTestNames;
                     break;
-                case EApparatus.SF6Breaker:
+                case EApparatus.SF6DeadTankBreaker:
                     aTestNames = PanelLayoutDefinitions.cSF6BreakerTestNames;
                     break;
                 case EApparatus.OilCircuitBreaker:
@@ -1607,10 +1607,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.PotentialTransformer:
                     aTestNames = PanelLayoutDefinitions.cPotentialTransformerTestNames;
                     break;
-                case EApparatus.AutoTransformerWithoutTertiary:
+                case EApparatus.AutotransformerWithoutTertiary:
                     aTestNames = PanelLayoutDefinitions.cAutoTransformerWithoutTertiaryTestNames;
                     break;
-                case EApparatus.AutoTransformerWithTertiary:
+                case EApparatus.AutotransformerWithTertiary:
                     aTestNames = PanelLayoutDefinitions.cAutoTransformerWithTertiaryTestNames;
                     break;
                 case EApparatus.CablesAndTerminators:
@@ -2655,7 +2655,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // use the LV/LVR pair alone.
             switch (m_oModel.ApparatusType)
             {
-                case EApparatus.AutoTransformerWithTertiary:
+                case EApparatus.AutotransformerWithTertiary:
                 case EApparatus.ThreeWindingTransformer:
                     int iTCRPH = TapChangerRowsPerWindingPair(EWindingPairs.WindingHV_WindingLV);
                     int iTCRPT = TapChangerRowsPerWindingPair(EWindingPairs.WindingTV_WindingLV);

@@ -382,7 +382,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // checks, so the value the user edits is the one that gets validated.
                 string sDataMember = DTAInstrument.InstrumentConfiguration == EHVMode.SingleHV ? "TestMode" :
                                     DTAInstrument.InstrumentConfiguration == EHVMode.TwoM7_1 ? "SingleM7TestMode" : "DualM7TestMode";
-                ECircuitDescription[] circuits = CircuitFactory.GetCircuits(ETest.EXTERNAL_REFERENCE, DTAInstrument.InstrumentConfiguration);
+                ECircuitDescription[] circuits = CircuitFactory.GetCircuits(ETest.EXTREF, DTAInstrument.InstrumentConfiguration);
                 SetEnumBindingList(oGrid, iGridRow, CTESTMODE, this, null, oTest, sDataMember, Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, circuits);
 
                 oGrid.SetBaseStyle(iGridRow, CEXTRESUNITS, EGridBaseStyle.ReadOnly);

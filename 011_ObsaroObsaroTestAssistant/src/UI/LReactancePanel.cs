@@ -2344,7 +2344,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			string sTVVoltageLabel = string.Empty;
 			switch (m_oModel.ApparatusType)
 			{
-				case EApparatus.Transformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.Autotransformer:
 				case EApparatus.DryTypeTransformer:
 				case EApparatus.VoltageRegulator:
@@ -2359,7 +2359,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// the labels are joined. VoltageRegulator keeps all three.
 					switch (m_oModel.ApparatusType)
 					{
-						case EApparatus.Transformer:
+						case EApparatus.TwoWindingTransformer:
 							sLVVoltageLabel = string.Empty;
 							sTVVoltageLabel = string.Empty;
 							break;

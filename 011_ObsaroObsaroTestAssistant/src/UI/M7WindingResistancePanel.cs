@@ -1017,7 +1017,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.LV, eApparatus));
 					break;
-				case EApparatus.AutoTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.CSH:
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
@@ -1554,7 +1554,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
     bool bWrongConfig = true;
     switch (DtaDispatcher.Model.ApparatusType)
     {
-        case EApparatus.AutoTransformer:
+        case EApparatus.AutotransformerWithoutTertiary:
         case EApparatus.PowerTransformer:
         case EApparatus.GeneralPurposeTransformer:
         case EApparatus.InstrumentTransformer:
@@ -1661,7 +1661,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 			bool bSinglePhase = false;
 			switch (DtaDispatcher.Model.ApparatusType)
 			{
-				case EApparatus.AutoTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
 				case EApparatus.PowerTransformer:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:
@@ -1696,7 +1696,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 			string sHelpPinTV = null;
 			switch (m_oModel.ApparatusType)
 			{
-				case EApparatus.AutoTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
 				case EApparatus.PowerTransformer:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:

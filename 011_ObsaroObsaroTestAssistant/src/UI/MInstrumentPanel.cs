@@ -1042,8 +1042,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Line Frequency
                 string sLineFrequency = string.Empty;
                 // Only 50 and 60 Hz are shown. Any other value leaves the cell blank.
-                if ((instrument.StandarizedLineFrequency == ELineFrequency.Freq50) ||
-                    (instrument.StandarizedLineFrequency == ELineFrequency.Freq60))
+                if ((instrument.StandarizedLineFrequency == ELineFrequency.Hertz50) ||
+                    (instrument.StandarizedLineFrequency == ELineFrequency.Hertz60))
                 {
                     sLineFrequency = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), instrument.StandarizedLineFrequency);
                 }

@@ -594,7 +594,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if ( r_bSuccess )
 			{
-				if ( HVWindingDetails.WindingSubType == EWindingSubType.Unknown || LVWindingDetails.WindingSubType == EWindingSubType.Unknown
+				if ( HVWindingDetails.WindingSubType == EWindingSubType.Undefined || LVWindingDetails.WindingSubType == EWindingSubType.Undefined
 					|| HVWindingDetails.TerminalRotation == ETerminalRotation.Unknown || LVWindingDetails.TerminalRotation == ETerminalRotation.Unknown )
 				{
 					MessageBox.Show( SR.TestPlan_PhasorDiagramRequired, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );

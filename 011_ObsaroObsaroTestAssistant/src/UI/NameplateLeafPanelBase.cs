@@ -172,10 +172,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		protected virtual bool VAUnitConflict(EVAUnits eUnits, double Va0, double Va1, double Va2, double Va3)
 		{
-			if (EVAUnits.EVAUnits_Unknown==eUnits) return false;
+			if (EVAUnits.Undefined==eUnits) return false;
 
 			// Any known unit other than kVA is checked against the MVA limit.
-			double dMax=(EVAUnits.EVAUnits_KVA==eUnits) ? MAXKVA : MAXMVA;
+			double dMax=(EVAUnits.KVA==eUnits) ? MAXKVA : MAXMVA;
 			string sUnits=Dta7DataModelLib.Localizer.EnumString(typeof(EVAUnits), eUnits);
 			if (Va0>dMax || Va1>dMax || Va2>dMax || Va3>dMax)
 			{
@@ -208,13 +208,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				case EField.MVA_KVA:
 					double dMax=0.0;
 					// With unknown units there is no limit to check, so any value passes.
-					if (eUnits!=EVAUnits.EVAUnits_Unknown)
+					if (eUnits!=EVAUnits.Undefined)
 					{
-						if (eUnits==EVAUnits.EVAUnits_KVA)
+						if (eUnits==EVAUnits.KVA)
 						{
 							dMax=MAXKVA;
 						}
-						else if (eUnits==EVAUnits.EVAUnits_MVA)
+						else if (eUnits==EVAUnits.MVA)
 						{
 							dMax=MAXMVA;
 						}

@@ -493,7 +493,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // 5 tests in rows 4-8 and no second section. Any other type keeps every count at 0.
             switch (DtaDispatcher.Model.ApparatusType)
             {
-                case EApparatus.Transformer:
+                case EApparatus.TwoWindingTransformer:
                     m_iMaxTests = 8;
                     m_iGrid1Row1stTest = 4;
                     m_iSection1TestCnt = 6;
@@ -531,7 +531,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (DtaDispatcher.Model.ApparatusType)
             {
-                case EApparatus.Transformer:
+                case EApparatus.TwoWindingTransformer:
                     grid1.HideCols[CLV1] = grid1.HideCols[CLV2] = true;
                 break;
                 case EApparatus.PotentialTransformer:
@@ -569,7 +569,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1[RS1H2, CPPPI].Text     = LocalizedStrings.SR.TestPlanObsaroDC_PI;
             switch (DtaDispatcher.Model.ApparatusType)
             {
-                case EApparatus.Transformer:
+                case EApparatus.TwoWindingTransformer:
 	                grid1[RS1H2, CHV1].Text      = LocalizedStrings.SR.TestPlanObsaroDC_HVWinding;
 	                grid1[RS1H2, CHV2].Text      = LocalizedStrings.SR.TestPlanObsaroDC_LVWinding;
 
@@ -627,7 +627,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 	         switch (DtaDispatcher.Model.ApparatusType)
 	         {
-	             case EApparatus.Transformer:
+	             case EApparatus.TwoWindingTransformer:
                     for (int i = 0; i < m_iSection2TestCnt; i++)
                     {
                         ObsaroDCTest oTest1 = m_cCurrentTestList[iIdxList];
@@ -681,7 +681,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             switch (DtaDispatcher.Model.ApparatusType)
             {
-                case EApparatus.Transformer:
+                case EApparatus.TwoWindingTransformer:
                 if (Test.DTAInstrument.InstrumentConfiguration == DtaCommon.EHVMode.SingleLead)
                 {
                     FillSection1Data(SECTION1 + 0, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH2, EM7MeasureLead.NONE, EM7MeasureLead.NONE, EInsulation.CH);
@@ -829,9 +829,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch (m_oModel.ApparatusType)
 			{
-                case EApparatus.Transformer:
+                case EApparatus.TwoWindingTransformer:
                 case EApparatus.Autotransformer:
-                case EApparatus.Regulator:
+                case EApparatus.VoltageRegulator:
                 case EApparatus.PhaseShifter:
 
 					sReturn[1] = ((TransformerNameplate)m_oModel.Nameplate).HelpConfigToString();
@@ -845,7 +845,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				case EApparatus.Reactor:
 					sReturn[1] = ((ReactorNameplate)m_oModel.Nameplate).HelpConfigToString();
 					break;
-				case EApparatus.RotatingMachine:
+				case EApparatus.RotatingMachinery:
 					sReturn[3] = ((RMNameplate)m_oModel.Nameplate).HelpConfigToString();
 					break;
 				case EApparatus.SurgeArrester:

@@ -169,7 +169,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                case EApparatus.ReactorOneWindingWithTaps:
                case EApparatus.Ammeter:
                case EApparatus.Voltmeter:
-               case EApparatus.Transformer:
+               case EApparatus.TwoWindingTransformer:
                case EApparatus.ReactorZigZagwithTaps:
                case EApparatus.CapacitiveVoltageTransformer:
                case EApparatus.PhaseGroupShifter:
@@ -317,7 +317,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             case EApparatus.ReactorOneWindingWithTaps:
             case EApparatus.Ammeter:
             case EApparatus.Voltmeter:
-            case EApparatus.Transformer:
+            case EApparatus.TwoWindingTransformer:
             case EApparatus.ReactorZigZagwithTaps:
             case EApparatus.PhaseGroupShifter:
                if ( eHVWindingLine == EWindingLine.Neutral || eLVWindingLine == EWindingLine.Neutral )
@@ -498,7 +498,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
          switch ( m_oModel.ApparatusType )
          {
-            case EApparatus.Transformer:
+            case EApparatus.TwoWindingTransformer:
             case EApparatus.Ammeter:
             case EApparatus.Voltmeter:
             case EApparatus.ReactorOneWindingWithTaps:

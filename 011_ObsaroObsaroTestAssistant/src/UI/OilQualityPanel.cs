@@ -69,7 +69,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // SetEnumBinding reads to filter the sample location list.
             switch (m_oModel.ApparatusType)
             {
-                case EApparatus.Transformer:
+                case EApparatus.TwoWindingTransformer:
                 case EApparatus.SF6CircuitBreaker:
                     this.InitTransformer(oGrid);
                     break;

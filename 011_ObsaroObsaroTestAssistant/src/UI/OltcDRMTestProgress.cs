@@ -656,7 +656,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 MiscellaneousLabelCtrl.Text = string.Empty;
 
                 if ((oTestResults.Status == TEST_STATUS.RANGING) &&
-                    CheckDataState(DATA_STATE.DCOFFSET, oTestResults.DataState))
+                    CheckDataState(DATA_STATE.DeterminingDCOffset, oTestResults.DataState))
                 {
                     MiscellaneousLabelCtrl.Text = LocalizedStrings.SR.TestProgress_DCOffset;
                 }

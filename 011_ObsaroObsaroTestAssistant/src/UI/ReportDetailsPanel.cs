@@ -711,7 +711,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EReportPlotImage.ExcitingCurrent:
                     if (oModel.ApparatusType == EApparatus.CircuitBreaker ||
                         oModel.ApparatusType == EApparatus.ProtectiveRelay ||
-                        oModel.ApparatusType == EApparatus.Transformer ||
+                        oModel.ApparatusType == EApparatus.TwoWindingTransformer ||
                         oModel.ApparatusType == EApparatus.BushingTestTapState ||
                         oModel.ApparatusType == EApparatus.ExcitingCurrentMeasurement ||
                         oModel.ApparatusType == EApparatus.LoadTapChanger1 ||
@@ -768,7 +768,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     switch (oModel.ApparatusType)
                     {
                         case EApparatus.CircuitBreaker:
-                        case EApparatus.Transformer:
+                        case EApparatus.TwoWindingTransformer:
                         case EApparatus.BushingTestAndMeasurement:
                         case EApparatus.BushingTestTapState:
                         case EApparatus.VFTransformer:

@@ -250,7 +250,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case Obsaro.IO.EApparatus.CABLES_AND_TERMINATORS:
                     ResyncTestGrid(PanelLayoutDefinitions.cCablesAndTerminatorsTestNames);
                     break;
-                case Obsaro.IO.EApparatus.MISCELLANEOUS:
+                case Obsaro.IO.EApparatus.Miscellaneous:
                     ResyncTestGrid(PanelLayoutDefinitions.cMiscellaneousTestNames);
                     break;
                 case Obsaro.IO.EApparatus.SURGE_ARRESTER:
@@ -259,10 +259,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case Obsaro.IO.EApparatus.COUPLING_CAPACITOR:
                     ResyncTestGrid(PanelLayoutDefinitions.cCouplingCapacitorTestNames);
                     break;
-                case Obsaro.IO.EApparatus.REACTOR:
+                case Obsaro.IO.EApparatus.Reactor:
                     ResyncTestGrid(PanelLayoutDefinitions.cReactorTestNames);
                     break;
-                case Obsaro.IO.EApparatus.VOLTAGE_REGULATOR:
+                case Obsaro.IO.EApparatus.VoltageRegulator:
                     ResyncTestGrid(PanelLayoutDefinitions.cVoltageRegulatorTestNames);
                     break;
                 case Obsaro.IO.EApparatus.SPARE_BUSHING_COLLAR:

@@ -95,12 +95,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         HintText = "$Potential Transformer";
                         break;
                         
-                    case EApparatus.AutoTransformerWithoutTertiary:
+                    case EApparatus.AutotransformerWithoutTertiary:
                         BuildUI(PanelLayoutDefinitions.cAutoTransformerWithoutTertiaryMiscTestPanels);
                         HintText = "$Transformer Administration";
                         break;
                         
-                    case EApparatus.AutoTransformerWithTertiary:
+                    case EApparatus.AutotransformerWithTertiary:
                         BuildUI(PanelLayoutDefinitions.cAutoTransformerWithTertiaryMiscTestPanels);
                         HintText = "$Transformer Administration";
                         break;

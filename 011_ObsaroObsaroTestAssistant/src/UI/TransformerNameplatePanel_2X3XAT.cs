@@ -1369,7 +1369,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          oModel.ApparatusType == Obsaro.IO.EApparatus.Transformer3W ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.Autotransformer ||
 		     oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerPSB ||
-         oModel.ApparatusType == Obsaro.IO.EApparatus.Regulator ||
+         oModel.ApparatusType == Obsaro.IO.EApparatus.VoltageRegulator ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.VLTC)
       {
         // OverallTestPlan works on the selected session, so each session is selected in turn and
@@ -1401,7 +1401,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          oModel.ApparatusType != Obsaro.IO.EApparatus.Transformer3W &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.Autotransformer &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.AutotransformerPSB &&
-         oModel.ApparatusType != Obsaro.IO.EApparatus.Regulator &&
+         oModel.ApparatusType != Obsaro.IO.EApparatus.VoltageRegulator &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.VLTC)
       {
         return;

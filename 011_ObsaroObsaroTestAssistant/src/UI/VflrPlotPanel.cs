@@ -96,7 +96,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (oDataModel != null)
             {
                 // winding pair sub-menus only apply to these apparatus types
-                bool bIsRTCMOrBushing = (oDataModel.ApparatusType == EApparatus.RateTapChanger || oDataModel.ApparatusType == EApparatus.Transformer);
+                bool bIsRTCMOrBushing = (oDataModel.ApparatusType == EApparatus.RateTapChanger || oDataModel.ApparatusType == EApparatus.TwoWindingTransformer);
 
                 // Apparatus with winding pairs list winding pairs once a session is chosen;
                 // otherwise sessions are listed first.
@@ -478,7 +478,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             BarItems menus = new BarItems();
 
             // winding pair sub-menus only apply to these apparatus types
-            bool bIsRTCMOrBushing = (oModel.ApparatusType == EApparatus.Transformer || oModel.ApparatusType == EApparatus.RateTapChanger);
+            bool bIsRTCMOrBushing = (oModel.ApparatusType == EApparatus.TwoWindingTransformer || oModel.ApparatusType == EApparatus.RateTapChanger);
 
             // build all previous session items
             foreach (DtaSession oIteratorSession in oModel.DtaSession)
@@ -638,7 +638,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oXAxisInfo.MaxX = VflrTest.DEFAULT_STOP_FREQUENCY;
 
             // Marks the line frequency chosen in preferences on the log axis as a reference tick.
-            double dTickMark = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz50 ? 50.0 : 60.0);
+            double dTickMark = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? 50.0 : 60.0);
             oXAxisInfo.XAxis.ScaleDisplay.AddTickMid(dTickMark, true);
 
             return oXAxisInfo;
@@ -1116,7 +1116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private System.Windows.Forms.Button m_btnOverlay;
         private PopupMenu m_oOverlayMenu;
         private bool m_bPlotPrefChanged = false;
-        private ELineFrequency m_eLastLineConfiguration = ELineFrequency.Hz60;
+        private ELineFrequency m_eLastLineConfiguration = ELineFrequency.Hertz60;
         private DtaSession m_oLastSession = null;
         private Dictionary<string, DataModel> m_coLoadedDataModels = new Dictionary<string, DataModel>();
         private List<TraceItem> m_cOverlayPlots = new List<TraceItem>();

@@ -251,7 +251,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 
 			// Preselect SubType
-			if (oWindingDetails.WindingSubType != EWindingSubType.NotDefined)
+			if (oWindingDetails.WindingSubType != EWindingSubType.Undefined)
 			{
 				var windingSubTypeColIndex = 1;
 				foreach (var oWindingSubType in m_cWindingSubType)
@@ -522,7 +522,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			ClearSelectedCellHighlight(grid_Vectors, 1);
 			ClearSelectedCellHighlight(grid_Subtype, 1);
 			SelectedVector = EIECVector.NotDefined;
-			SelectedWindingSubType = EWindingSubType.NotDefined;
+			SelectedWindingSubType = EWindingSubType.Undefined;
 			btn_OK.Enabled = false;
 			SetGridVisibleState(grid_Subtype, false);
 			SetGridVisibleState(grid_NameplateImages, false);
@@ -610,7 +610,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void FillNameplateImagesView()
 		{
 			// Check if a winding sub-type and vector are defined -if not, hide the images and return
-			if (SelectedWindingSubType == EWindingSubType.NotDefined || SelectedVector == EIECVector.NotDefined)
+			if (SelectedWindingSubType == EWindingSubType.Undefined || SelectedVector == EIECVector.NotDefined)
 			{
 				SetGridVisibleState(grid_NameplateImages, false);
 				return;

@@ -118,7 +118,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 // A DC offset during ranging shows a notice and leaves all meters unchanged.
                 if (oTestResults.Status == TEST_STATUS.E_TEST_RANGING &&
-                               CheckDataState(DATA_STATE.STATE_DC_OFFSET_DETECTED, oTestResults.DataState))
+                               CheckDataState(DATA_STATE.DeterminingDCOffset, oTestResults.DataState))
                 {
                     MiscellaneousLabelCtrl.Text = LocalizedStrings.SR.TestProgress_DCOffset;
                 }

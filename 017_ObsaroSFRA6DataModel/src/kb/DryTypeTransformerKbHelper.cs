@@ -53,7 +53,7 @@ namespace Obsaro.SFRA6DataModel.kb
             KbInputHelper.AddKbVariable(cSb, "[%rh]",        oModel.CurrentSessionApparatus.TestConditions.Humidity);
             KbInputHelper.AddKbVariable(cSb, "[test_count]", icActiveTests);
             // An unset unit is sent as the literal "NULL" rather than the enum name.
-            KbInputHelper.AddKbVariable(cSb, "[kva_mva_choice_set_to]", cNameplate.VaUnits == EVAUnits.NULL ? "NULL" : cNameplate.VaUnits.ToString());
+            KbInputHelper.AddKbVariable(cSb, "[kva_mva_choice_set_to]", cNameplate.VaUnits == EVAUnits.Undefined ? "NULL" : cNameplate.VaUnits.ToString());
 
             // Capacitance of lines 1 through 8.
             for (int iLine = 1; iLine <= 8; iLine++)

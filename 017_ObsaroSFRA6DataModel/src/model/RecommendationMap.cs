@@ -102,7 +102,7 @@ namespace Obsaro.SFRA6DataModel.model
 
         public EApparatus FindApparatus(string sKey)
         {
-            EApparatus eApparatus = EApparatus.Undefined;
+            EApparatus eApparatus = EApparatus.Unknown;
             // TryGetValue sets the out value to default on a miss, so the Undefined set beforehand
             // is overwritten. The result is Undefined only if Undefined is the enum's zero value.
             // A null key throws.

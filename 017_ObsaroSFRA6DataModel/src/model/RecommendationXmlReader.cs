@@ -46,7 +46,7 @@ namespace Obsaro.SFRA6DataModel.model
                     EApparatus eApparatus = map.FindApparatus(sForApparatus);
                     // Element names the map does not know are skipped silently, and so is their
                     // whole subtree. The same holds at each level below.
-                    if (eApparatus != EApparatus.Undefined)
+                    if (eApparatus != EApparatus.Unknown)
                     {
                         ApparatusRecommendation oApparatus = r.AddApparatus(eApparatus);
 

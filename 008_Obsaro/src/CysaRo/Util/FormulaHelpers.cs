@@ -10,7 +10,7 @@ namespace CysaRo.Util
         /// </summary>
         public static string DescribeError(this FormulaStatus oStatus)
         {
-            if (oStatus.Code == EFormulaStatus.SyncfusionCalcError)
+            if (oStatus.Code == EFormulaStatus.ErrorInSyncFusionEngineDuringCalculation)
             {
                 return CysaRo.Localizer.EnumString(typeof(ESyncfusionCalcError), oStatus.SyncfusionCalcError);
             }
@@ -19,21 +19,21 @@ namespace CysaRo.Util
                 string sError = CysaRo.Localizer.EnumString(typeof(EFormulaStatus), oStatus.Code);
                 switch (oStatus.Code)
                 {
-                    case EFormulaStatus.BAD_SYMBOL_REF:
+                    case EFormulaStatus.ContainsAnUnknownSymbol:
                         // Only the first bad symbol and the first unknown function are shown, so
                         // the lists must be non-empty when these codes are set.
                         sError += ": " + oStatus.SymbolErrors[0].Symbol;
                         break;
-                    case EFormulaStatus.FUNCTION_NOT_FOUND:
+                    case EFormulaStatus.ContainsAnUnknownFunction:
                         sError += ": " + oStatus.UnknownFunctions[0];
                         break;
                     // The NaN and out-of-range cases replace the localized code name rather than
                     // adding to it.
-                    case EFormulaStatus.SET_TO_NOT_A_NUMBER:
+                    case EFormulaStatus.NaN:
                         return "NaN";
-                    case EFormulaStatus.SET_LOWER_THAN_LO_LIMIT:
+                    case EFormulaStatus.OutOfRangeLo:
                         return oStatus.OutOfRangeLoMessage;
-                    case EFormulaStatus.SET_HIGHER_THAN_HI_LIMIT:
+                    case EFormulaStatus.OutOfRangeHi:
                             return oStatus.OutOfRangeHiMessage;
                 }
 

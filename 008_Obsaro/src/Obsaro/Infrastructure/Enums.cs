@@ -146,14 +146,7 @@ namespace Obsaro.Infrastructure
         Hertz25 = 2,
         Custom = 3,
         // names the callers of 017 use
-        Default = Hertz60,
-        F50HZ = Hertz50,
-        Hz50 = Hertz50,
-        Hz60 = Hertz60,
         Unknown = -1,
-        Freq60 = Hertz60,
-        Freq50 = Hertz50,
-        Freq25 = Hertz25
     }
 
     /// <summary>
@@ -167,9 +160,7 @@ namespace Obsaro.Infrastructure
         Pass = 1,
         Warning = 2,
         NotRun = 3,
-        Fail = 4,
-        // names the callers of 017 use
-        PassFailUndefined = Undefined
+        Fail = 4
     }
 
     /// <summary>
@@ -253,11 +244,7 @@ namespace Obsaro.Infrastructure
         Capacitance = 7,
         Resistance = 8,
         Power = 9,
-        VoltsperHertz = 10,
-        Linear = Length,
-        Rotational = Rotation,
-        LinVelocity = LinearVelocity,
-        AngVelocity = AngularVelocity
+        VoltsperHertz = 10
     }
 
     public enum EVTConnect : int

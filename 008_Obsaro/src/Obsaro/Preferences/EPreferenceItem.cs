@@ -20,6 +20,5 @@ namespace Obsaro.Preferences
         NominalVoltageOrientation = 12,
         NominalCurrent = 13,
         ComplianceInit = 14,
-        TimeDisplayUnits = TimeUnits
     }
 }

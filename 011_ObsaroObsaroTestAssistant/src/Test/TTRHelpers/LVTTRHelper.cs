@@ -123,7 +123,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         private static Dictionary<EWindingSubType, EIECVectorType> WindingSubType_To_VectorType =
         new Dictionary<EWindingSubType, EIECVectorType>()
         {
-            {EWindingSubType.Unknown,           EIECVectorType.None},   // Low Wdg Configurtion is unknown, so assume 0 degrees
+            {EWindingSubType.Undefined,           EIECVectorType.None},   // Low Wdg Configurtion is unknown, so assume 0 degrees
             {EWindingSubType.DeltaA,            EIECVectorType.Lead_NonWYE_WithoutNeutralWire_30_Degrees},
             {EWindingSubType.DeltaB1,           EIECVectorType.Delta_6_Degrees},
             {EWindingSubType.DeltaB2,           EIECVectorType.None},
@@ -156,7 +156,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         new Dictionary<EWindingType, EIECVectorType>
         {
             {EWindingType.Delta,     EIECVectorType.Delta_6_Degrees},
-            {EWindingType.WYE,       EIECVectorType.Lead_WYE_WithNeutralWire_30_Degrees},
+            {EWindingType.Wye,       EIECVectorType.Lead_WYE_WithNeutralWire_30_Degrees},
             {EWindingType.ZigZag,    EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},
             {EWindingType.Center,    EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},  // Should never be used, go to default branch
             {EWindingType.Auto,      EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},  // Should never be used, go to default branch
@@ -318,7 +318,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
                 eApparatusType == EApparatus.StaticSourceTransformer ||
                 eApparatusType == EApparatus.M5000_SST)
             {
-                if (m_oHVWindingDetails.WindingSubType == EWindingSubType.Unknown || m_oHVWindingDetails.WindingSubType == EWindingSubType.Center)
+                if (m_oHVWindingDetails.WindingSubType == EWindingSubType.Undefined || m_oHVWindingDetails.WindingSubType == EWindingSubType.Center)
                 {
                     return false;
                 }
@@ -337,8 +337,8 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
                 eApparatusType == EApparatus.StaticSourceTransformer ||
                 eApparatusType == EApparatus.M5000_SST)
             {
-                if( m_oHVWindingDetails.WindingSubType == EWindingSubType.Unknown || 
-                    m_oLVWindingDetails.WindingSubType == EWindingSubType.Unknown || 
+                if( m_oHVWindingDetails.WindingSubType == EWindingSubType.Undefined || 
+                    m_oLVWindingDetails.WindingSubType == EWindingSubType.Undefined || 
                     m_oHVWindingDetails.TerminalRotation == ETerminalRotation.None || 
                     m_oLVWindingDetails.TerminalRotation == ETerminalRotation.None )
                 {
@@ -355,7 +355,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         {
             // Check for the valid vectors
             if( ( m_oLVWindingDetails.Winding == EWinding.Null ) ||
-                ( m_oLVWindingDetails.WindingType == EWindingType.Null ) )
+                ( m_oLVWindingDetails.WindingType == EWindingType.Undefined ) )
             {
                 return true;
             }

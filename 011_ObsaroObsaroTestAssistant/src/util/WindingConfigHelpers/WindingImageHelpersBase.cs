@@ -27,28 +27,28 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         /// </summary>
         public static Dictionary<EWindingSubType, WindingImageHelpersBase> WindingImageHelper = new Dictionary<EWindingSubType, WindingImageHelpersBase>()
         {
-            {EWindingSubType.UNDEFINED, new UndefinedWinding()},
+            {EWindingSubType.Undefined, new UndefinedWinding()},
             {EWindingSubType.WYE_STANDARD, new SingleStandard()},
             {EWindingSubType.WYE_AUTO, new SingleAutotransformer()},
-            {EWindingSubType.DELTA_STANDARD, new DeltaStandard()},
+            {EWindingSubType.Delta_Standard, new DeltaStandard()},
             {EWindingSubType.DELTA_INACCESSIBLE, new DeltaOneCornerAccessible()},
             {EWindingSubType.DELTA_ACCESSIBLE, new DeltaInaccessibleInternallyGrounded()},
-            {EWindingSubType.DELTA_SEPARABLE, new DeltaSeparable()},
+            {EWindingSubType.Delta_Separable, new DeltaSeparable()},
             {EWindingSubType.DELTA_AUTO_LVLEFT, new DeltaAutotransformerLVLeft()},
             {EWindingSubType.DELTA_AUTO_LVRIGHT, new DeltaAutotransformerLVRight()},
             {EWindingSubType.WYE_ACCESSIBLE, new WyeAccessibleNeutral()},
             {EWindingSubType.WYE_INACCESSIBLE, new WyeInaccessibleNeutral()},
             {EWindingSubType.WYE_INTERNALLY, new WyeInternallyGroundedNeutral()},
-            {EWindingSubType.WYE_SEPARABLE, new WyeSeparable()},
-            {EWindingSubType.WYE_AUTOTRANSFORMER, new WyeAutotransformer()},
+            {EWindingSubType.Wye_Separable, new WyeSeparable()},
+            {EWindingSubType.Wye_Autotransformer, new WyeAutotransformer()},
             {EWindingSubType.ZIGZAG_LEFT_ACCESSIBLE, new ZigZagLeftAccessibleNeutral()},
             {EWindingSubType.ZIGZAG_LEFT_INACCESSIBLE, new ZigZagLeftInaccessibleNeutral()},
             {EWindingSubType.ZIGZAG_LEFT_INTERNALLY, new ZigZagLeftInternallyGroundedNeutral()},
-            {EWindingSubType.ZIGZAG_LEFT_SEPARABLE, new ZigZagLeftSeparable()},
+            {EWindingSubType.ZigZagLeft_Separable, new ZigZagLeftSeparable()},
             {EWindingSubType.ZIGZAG_RIGHT_ACCESSIBLE, new ZigZagRightAccessibleNeutral()},
             {EWindingSubType.ZIGZAG_RIGHT_INACCESSIBLE, new ZigZagRightInaccessibleNeutral()},
             {EWindingSubType.ZIGZAG_RIGHT_INTERNALLY, new ZigZagRightInternallyGroundedNeutral()},
-            {EWindingSubType.ZIGZAG_RIGHT_SEPARABLE, new ZigZagRightSeparable()}
+            {EWindingSubType.ZigZagRight_Separable, new ZigZagRightSeparable()}
         };
 
         /// <summary>
@@ -57,13 +57,13 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         /// </summary>
         public static Dictionary<EWindingType, EWindingSubType> VectorDiagramByWindingType = new Dictionary<EWindingType, EWindingSubType>()
         {
-          {EWindingType.DELTA_D1 , EWindingSubType.DELTA_STANDARD},
+          {EWindingType.DELTA_D1 , EWindingSubType.Delta_Standard},
           {EWindingType.WYE_Y1,  EWindingSubType.WYE_INACCESSIBLE},
           {EWindingType.ZIGZAG_Z1,  EWindingSubType.ZIGZAG_LEFT_INACCESSIBLE},
           {EWindingType.ZIGZAG_Z2,  EWindingSubType.ZIGZAG_RIGHT_INACCESSIBLE},
           {EWindingType.SINGLE_S1,  EWindingSubType.WYE_STANDARD},
-          {EWindingType.DELTA_AUTOTRANSFORMER,  EWindingSubType.DELTA_STANDARD},
-          {EWindingType.WYE_AUTOTRANSFORMER,  EWindingSubType.WYE_INACCESSIBLE},
+          {EWindingType.DeltaAutotransformer,  EWindingSubType.Delta_Standard},
+          {EWindingType.WyeAutotransformer,  EWindingSubType.WYE_INACCESSIBLE},
           {EWindingType.AUTOTRANSFORMER,  EWindingSubType.WYE_AUTO},
         };
 
@@ -72,27 +72,27 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         /// </summary>
         private static Dictionary<EWindingSubType, EWindingType> SubTypesByWindingType = new Dictionary<EWindingSubType, EWindingType>()
         {
-            {EWindingSubType.UNDEFINED, EWindingType.Undefined},
+            {EWindingSubType.Undefined, EWindingType.Undefined},
             {EWindingSubType.WYE_STANDARD, EWindingType.SINGLE_S1},
-            {EWindingSubType.DELTA_STANDARD, EWindingType.DELTA_D1},
+            {EWindingSubType.Delta_Standard, EWindingType.DELTA_D1},
             {EWindingSubType.DELTA_ACCESSIBLE, EWindingType.DELTA_D1},
             {EWindingSubType.DELTA_INACCESSIBLE, EWindingType.DELTA_D1},
-            {EWindingSubType.DELTA_SEPARABLE, EWindingType.DELTA_D1},
+            {EWindingSubType.Delta_Separable, EWindingType.DELTA_D1},
             {EWindingSubType.WYE_ACCESSIBLE, EWindingType.WYE_Y1},
             {EWindingSubType.WYE_INACCESSIBLE, EWindingType.WYE_Y1},
             {EWindingSubType.WYE_INTERNALLY, EWindingType.WYE_Y1},
-            {EWindingSubType.WYE_SEPARABLE, EWindingType.WYE_Y1},
+            {EWindingSubType.Wye_Separable, EWindingType.WYE_Y1},
             {EWindingSubType.ZIGZAG_LEFT_ACCESSIBLE, EWindingType.ZIGZAG_Z1},
             {EWindingSubType.ZIGZAG_LEFT_INACCESSIBLE, EWindingType.ZIGZAG_Z1},
             {EWindingSubType.ZIGZAG_LEFT_INTERNALLY, EWindingType.ZIGZAG_Z1},
-            {EWindingSubType.ZIGZAG_LEFT_SEPARABLE, EWindingType.ZIGZAG_Z1},
+            {EWindingSubType.ZigZagLeft_Separable, EWindingType.ZIGZAG_Z1},
             {EWindingSubType.ZIGZAG_RIGHT_ACCESSIBLE, EWindingType.ZIGZAG_Z2},
             {EWindingSubType.ZIGZAG_RIGHT_INACCESSIBLE, EWindingType.ZIGZAG_Z2},
             {EWindingSubType.ZIGZAG_RIGHT_INTERNALLY, EWindingType.ZIGZAG_Z2},
-            {EWindingSubType.ZIGZAG_RIGHT_SEPARABLE, EWindingType.ZIGZAG_Z2},
-            {EWindingSubType.DELTA_AUTO_LVLEFT, EWindingType.DELTA_AUTOTRANSFORMER},
-            {EWindingSubType.DELTA_AUTO_LVRIGHT, EWindingType.DELTA_AUTOTRANSFORMER},
-            {EWindingSubType.WYE_AUTOTRANSFORMER, EWindingType.WYE_AUTOTRANSFORMER},
+            {EWindingSubType.ZigZagRight_Separable, EWindingType.ZIGZAG_Z2},
+            {EWindingSubType.DELTA_AUTO_LVLEFT, EWindingType.DeltaAutotransformer},
+            {EWindingSubType.DELTA_AUTO_LVRIGHT, EWindingType.DeltaAutotransformer},
+            {EWindingSubType.Wye_Autotransformer, EWindingType.WyeAutotransformer},
             {EWindingSubType.WYE_AUTO, EWindingType.AUTOTRANSFORMER}
         };
 

@@ -419,7 +419,7 @@ namespace Obsaro.UI.Grid
         public void SetTravelUnitsBinding( int ixRow, int ixColumn, ICellChangeListener oListener, object oTag,
             object oDataSource, string sDataMember, SessionPreferences oPreferences, bool bIsLinear)
         {
-            var dfFactor = oPreferences.UnitsConversionFactor( bIsLinear ? EUnitsType.Linear : EUnitsType.Rotational );
+            var dfFactor = oPreferences.UnitsConversionFactor( bIsLinear ? EUnitsType.Length : EUnitsType.Rotation );
             var sFormat = bIsLinear ? oPreferences.GridFormatStringLength : oPreferences.GridFormatStringRotation;
             SetScaledBinding( ixRow, ixColumn, oListener, oTag, oDataSource, sDataMember, sFormat, dfFactor );
         }
@@ -427,7 +427,7 @@ namespace Obsaro.UI.Grid
         public void SetVelocityUnitsBinding( int ixRow, int ixColumn, ICellChangeListener oListener, object oTag,
             object oDataSource, string sDataMember, SessionPreferences oPreferences, bool bIsLinear )
         {
-            var dfFactor = oPreferences.UnitsConversionFactor( bIsLinear ? EUnitsType.LinVelocity : EUnitsType.AngVelocity );
+            var dfFactor = oPreferences.UnitsConversionFactor( bIsLinear ? EUnitsType.LinearVelocity : EUnitsType.AngularVelocity );
             var sFormat = bIsLinear ? oPreferences.GridFormatStringLinVelocity : oPreferences.GridFormatStringAngVelocity;
             SetScaledBinding( ixRow, ixColumn, oListener, oTag, oDataSource, sDataMember, sFormat, dfFactor );
         }

@@ -35,7 +35,7 @@ namespace Obsaro.SFRA6DataModel.model.FRAXModel.Reader
 
         #region Methods
 
-        public SFRADataModel ConvertToSFRA(List<string>fileName = null, EApparatus eApparatus = EApparatus.Transformer)
+        public SFRADataModel ConvertToSFRA(List<string>fileName = null, EApparatus eApparatus = EApparatus.TwoWindingTransformer)
         {
             // Only the first name in the list is used.
             this.sFileName = fileName == null ? this.sFileName : fileName[0];

@@ -25,7 +25,7 @@ namespace Obsaro.SFRA6DataModel.model.IECFraModel.Reader
 
         #endregion
 
-        public SFRADataModel ConvertToSFRA(List<string> fileName = null, EApparatus eApparatus = EApparatus.Transformer)
+        public SFRADataModel ConvertToSFRA(List<string> fileName = null, EApparatus eApparatus = EApparatus.TwoWindingTransformer)
         {
             // When a list is passed, only its first entry is used.
             this.sFileName = fileName == null ? this.sFileName : fileName[0];

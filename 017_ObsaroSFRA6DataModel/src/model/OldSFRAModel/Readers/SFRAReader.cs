@@ -411,7 +411,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
         /// </summary>
         /// <param name="fileNames">The list of file names that constitute an SFRA test</param>
         /// <returns>Creates and returns the appropriate SFRADataModel object </returns>
-        public SFRADataModel ConvertToSFRA(List<string> fileNames = null, Obsaro.IO.EApparatus eApparatus = Obsaro.IO.EApparatus.Transformer)
+        public SFRADataModel ConvertToSFRA(List<string> fileNames = null, Obsaro.IO.EApparatus eApparatus = Obsaro.IO.EApparatus.TwoWindingTransformer)
         {
             List<SfraData> hoData = new List<SfraData>();
             // fileNames defaults to null, and a null list throws here; files that read back as
