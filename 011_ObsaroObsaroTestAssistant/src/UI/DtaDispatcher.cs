@@ -3396,34 +3396,34 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 StringBuilder strFName = new StringBuilder();
 
-                // Example with serial "123", special ID "B1" and CCT "L2": SerialPlusCCT gives
+                // Example with serial "123", special ID "B1" and CCT "L2": SerialNum_CCTDesignation gives
                 // "123_L2", SpecialIDPlusSerial gives "B1_123". Each part is cleaned first.
                 switch (Dta.SessionPreferences.FilenameBasis)
                 {
-                    case EFilenameBasis.None:
+                    case EFilenameBasis.SerialNum:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber));
                         break;
 
-                    case EFilenameBasis.SerialPlusCCT:
+                    case EFilenameBasis.SerialNum_CCTDesignation:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.CurrentDtaSession.CCTDesignation));
                         break;
 
-                    case EFilenameBasis.SerialPlusSpecialID:
+                    case EFilenameBasis.SerialNum_SpecialID:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId));
                         break;
 
-                    case EFilenameBasis.SpecialIDPlusSerial:
+                    case EFilenameBasis.SpecialID_SerialNum:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber));
                         break;
 
-                    case EFilenameBasis.SpecialIDOnly:
+                    case EFilenameBasis.SpecialID:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId));
                         break;
 
-                    case EFilenameBasis.SpecialIDPlusCCT:
+                    case EFilenameBasis.SpecialID_CCTDesignation:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.CurrentDtaSession.CCTDesignation));
                         break;
@@ -3452,7 +3452,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool bCCTDesignationPopulated = Model.CurrentDtaSession.CCTDesignation.Length != 0;
             switch (Dta.SessionPreferences.FilenameBasis)
             {
-                case EFilenameBasis.None:
+                case EFilenameBasis.SerialNum:
                     if (!bSerialNumberPopulated)
                     {
                         if (!bSilentValidation)
@@ -3461,7 +3461,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SerialPlusCCT:
+                case EFilenameBasis.SerialNum_CCTDesignation:
                     if (!bSerialNumberPopulated || !bCCTDesignationPopulated)
                     {
                         if (!bSilentValidation)
@@ -3470,8 +3470,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SerialPlusSpecialID:
-                case EFilenameBasis.SpecialIDPlusSerial:
+                case EFilenameBasis.SerialNum_SpecialID:
+                case EFilenameBasis.SpecialID_SerialNum:
                     if (!bSerialNumberPopulated || !bSpecialIdPopulated)
                     {
                         if (!bSilentValidation)
@@ -3480,7 +3480,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SpecialIDOnly:
+                case EFilenameBasis.SpecialID:
                     if (!bSpecialIdPopulated)
                     {
                         if (!bSilentValidation)
@@ -3489,7 +3489,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SpecialIDPlusCCT:
+                case EFilenameBasis.SpecialID_CCTDesignation:
                     if (!bSpecialIdPopulated || !bCCTDesignationPopulated)
                     {
                         if (!bSilentValidation)
