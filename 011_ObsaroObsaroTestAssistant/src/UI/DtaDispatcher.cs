@@ -3397,7 +3397,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 StringBuilder strFName = new StringBuilder();
 
                 // Example with serial "123", special ID "B1" and CCT "L2": SerialNum_CCTDesignation gives
-                // "123_L2", SpecialIDPlusSerial gives "B1_123". Each part is cleaned first.
+                // "123_L2", SpecialID_SerialNum gives "B1_123". Each part is cleaned first.
                 switch (Dta.SessionPreferences.FilenameBasis)
                 {
                     case EFilenameBasis.SerialNum:
