@@ -48,6 +48,7 @@ namespace Obsaro.SFRA6DataModel
         eTestSetM7200_10kV,
         eTestSetNone,
         eTestSetSingleSource_M7220_100kV,
-        eTestSetSingleSource_M7220_10kV
+        eTestSetSingleSource_M7220_10kV,
+        SFRA
     }
 }
