@@ -557,7 +557,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // The region choice is computed, but GetPlotRegionInstance always asks for the analog
             // region under one fixed name, so every plot type shares that region.
-            var eRegion = eSfraPlotType == ESfraPlotType.Scatter ? ERegion.YAxisScatter : ERegion.YAxisAnalog;
+            var eRegion = eSfraPlotType == ESfraPlotType.Scatter ? ERegion.AnalogXYScatter : ERegion.AnalogXY;
             var oYAxis = GetPlotRegionInstance(oPlotModel, eRegion);
 
             switch (eSfraPlotType)
@@ -929,17 +929,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             => new List<double>(dvalues).Aggregate((Min: double.MaxValue, Max: double.MinValue), 
                 (accumulator, o) => (Math.Min(o, accumulator.Min), o > accumulator.Max ? o : accumulator.Max));
 
-        private PlotRegionBase GetPlotRegionInstance(PlotModel oPlotModel, ERegion eRegion = ERegion.YAxisAnalog)
+        private PlotRegionBase GetPlotRegionInstance(PlotModel oPlotModel, ERegion eRegion = ERegion.AnalogXY)
         {
             double dYAxisSize = 1;
             string strPlotRegionName = "SFRAPlotRegion";
-            return oPlotModel.GetPlotRegion(ERegion.YAxisAnalog, strPlotRegionName, dYAxisSize);
+            return oPlotModel.GetPlotRegion(ERegion.AnalogXY, strPlotRegionName, dYAxisSize);
         }
 
         private SignalInfoXY CreateSignalInfo(PlotModel oPlotModel,
             OverlayInfo oOverlayInfo, SFRATestResult oRes, string sChannelLabel)
         {
-            var oPlotRegion = GetPlotRegionInstance(oPlotModel, ERegion.YAxisAnalog);
+            var oPlotRegion = GetPlotRegionInstance(oPlotModel, ERegion.AnalogXY);
             var oSignalInfo = new SignalInfoXY(oPlotRegion, LocalizedStrings.SR.TestSFRA_ResultPlotLegend, sChannelLabel);
 
             oSignalInfo.OverlayInfo = oOverlayInfo;
@@ -970,7 +970,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             oSignalInfo.ColorizableSource = oColorizableChannel;
-            oPlotRegion.AddSignal(oSignalInfo);
+            oPlotRegion.AddSignal(oSignalInfo, true);
             return oSignalInfo;
         }
         private int[] ConvertDoubleToScaledIntegerArray(double[] dYValues, double dScalefactor)
