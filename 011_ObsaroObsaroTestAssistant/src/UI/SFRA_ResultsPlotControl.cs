@@ -210,7 +210,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oSigInfo.TraceVisible = true;
                         // A full rebuild is needed after changing visibility, or the captured
                         // image can still show the previous trace.
-                        SignalControl.RebuildPlot(ERebuildHints.RebuildSignals, ERebuildHints.ForceFullRebuild);
+                        SignalControl.RebuildPlot(ERebuildHints.Data, ERebuildHints.Legend);
                         Image i = ImageHelper.GetPlotImageForReport(SignalControl.PlotControl);
                         // The trace is hidden again straight after capture so only the next one
                         // shows in the next image.
@@ -307,7 +307,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oPlotModel.Overlays[0].XAxisInfo.MaxX = 1 + (int)oPlotModel.Overlays[0].XAxisInfo.MaxX;
             }
 
-            SignalControl.RebuildPlot(ERebuildHints.ForceFullRebuild, ERebuildHints.PreserveAutoScale);
+            SignalControl.RebuildPlot(ERebuildHints.Data, ERebuildHints.YScaling, ERebuildHints.Legend);
 
             // if they wanted to retain xand Y spans then put back the spans they originally passed in
             if (bRetainXandYSpans)
