@@ -4055,7 +4055,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // convert
                 TwoWindingNameplate oTwoWindingNameplate = ((TwoWindingNameplate)oModel.Nameplate);
                 ECoolants eCoolants = oTwoWindingNameplate.Coolant;
-                if (eCoolants.Equals(ECoolants.AIF) || eCoolants.Equals(ECoolants.AIR))
+                if (eCoolants.Equals(ECoolants.AirOpen) || eCoolants.Equals(ECoolants.AirEncapsulated))
                 {
                     // create a new model by apparatus type, that will insure we get the right version
                     oNewModel = (oModel is SFRADataModel) ? new SFRADataModel(EApparatus.DryTypeTransformer) : new DataModel(EApparatus.DryTypeTransformer);
