@@ -141,7 +141,7 @@ namespace Obsaro.SFRA6DataModel
     {
       List<ENameplateExceptions> cExList = base.CheckValidNameplate(oModel);
       // Adds NoType on top of whatever the base check reports.
-      if (this.CapBankType == ECapBankType.None)
+      if (this.CapBankType == ECapBankType.Undefined)
       {
         cExList.Add(ENameplateExceptions.NoType);
       }

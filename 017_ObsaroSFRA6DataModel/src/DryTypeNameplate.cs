@@ -207,7 +207,7 @@ namespace Obsaro.SFRA6DataModel
                     // The first letter gives the voltage side: H designations are high voltage and
                     // all others are X.
                     oModel.GetNameplateBushing(oBushing.Id).Voltage =
-                        (cDesignation[0] == 'H' ? EBushingVoltage.H : EBushingVoltage.X);
+                        (cDesignation[0] == 'H' ? EBushingVoltage.High : EBushingVoltage.Low);
                 }
             }
         }

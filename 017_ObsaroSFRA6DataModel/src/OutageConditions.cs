@@ -11,7 +11,7 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public class OutageConditions : ICopyApparatus<OutageConditions>
     {
-        private EOutageConditions m_eOutageCondition = EOutageConditions.NA;
+        private EOutageConditions m_eOutageCondition = EOutageConditions.Undefined;
         [XmlAttribute("conditions")]
         public EOutageConditions Conditions
         {
@@ -36,7 +36,7 @@ namespace Obsaro.SFRA6DataModel
         }
 
 
-        private EPressureUnits m_ePressureUnit = EPressureUnits.PSI;
+        private EPressureUnits m_ePressureUnit = EPressureUnits.PoundsPerSquareInch;
         [XmlAttribute("pressure-units")]
         public EPressureUnits PressureUnits
         {
@@ -44,7 +44,7 @@ namespace Obsaro.SFRA6DataModel
             set { m_ePressureUnit = value; }
         }
 
-        private EDuty m_eDuty = EDuty.Not_Specified;
+        private EDuty m_eDuty = EDuty.Undefined;
         [XmlAttribute("duty")]
         public EDuty Duty
         {

@@ -64,7 +64,7 @@ namespace Obsaro.SFRA6DataModel
             return iCompare;
         };
 
-        private ERIVUnits m_oRIVUnits = ERIVUnits.NONE;
+        private ERIVUnits m_oRIVUnits = ERIVUnits.Undefined;
         [XmlAttribute("units")]
         public ERIVUnits Units
         {

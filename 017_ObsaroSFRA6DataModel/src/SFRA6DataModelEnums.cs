@@ -49,10 +49,7 @@ namespace Obsaro.SFRA6DataModel
     public enum ELossFactorDisplay { PF, DF, Q, TD }
     public enum ELengthUnits {Undefined, Inch, FT, MI, MM, CM, MT, KM};
     public enum EPressureUnits {Undefined, PoundsPerSquareInch, PoundsPerSquareFoot, KilogramsPerSquareCentimeter, KilogramsPerSquareMeter, Atmospheres,
-                                Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other,
-                                // names the callers of 017 use
-                                PSI = PoundsPerSquareInch
-};
+                                Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other};
     public enum EFlowRateUnits { Undefined, GallonsPerMinute, LitersPerMinute, Other};
     public enum EOilVolUnits { Undefined, L, UG, IG, KG, LB, TN}
     public enum ECoreType { C3Legged, C4Legged, C5Legged, C3Single, Shell, Other, Unknown }
@@ -173,10 +170,7 @@ namespace Obsaro.SFRA6DataModel
     public enum EDryTypeInsulationMaterial { Undefined, Paper, Asbestos, Nomex, EpoxyMica, PolyesterMica, Other }
     public enum EDryTypeTankType { Undefined, Ventilated, NonVentilated, Sealed }
     public enum EDryTypeWindingInsulation { Undefined, OpenWound, VacuumPressureImpregnation, VacuumPressureEncapsulated, Encapsulated, CastCoil }
-    public enum EDuty { Undefined, Regular, High, Low, ShortTimeDuty, Standby, Other,
-    // names the callers of 017 use
-    Not_Specified = Undefined
-}
+    public enum EDuty { Undefined, Regular, High, Low, ShortTimeDuty, Standby, Other}
 
     // Control Cabinet
     public enum EOhmUnits { Undefined, MicroOhms, MilliOhms, Ohms, MegOhms, NanoOhms, PicoOhms, KiloOhms, GigaOhms }
@@ -194,29 +188,14 @@ namespace Obsaro.SFRA6DataModel
 
     // Bushing
     public enum EBushingStatus { Undefined, InService, Replaced}
-    public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT,
-    // names the callers of 017 use
-    H = High,
-    HV = High,
-    HighVoltage = High,
-    LV = Low,
-    LowVoltage = Low,
-    TERTIARY = Tertiary,
-    TV = Tertiary,
-    TertiaryVoltage = Tertiary,
-    Unknown = Undefined,
-    X = Low
-}
+    public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT}
 
     // Capacitor
     public enum ECapacitorStatus { Undefined, InService, Replaced}
     public enum ECapacitorType { Undefined, Ceramic, Oil, Porcelain, PCBFilled, Other}
     public enum ECapBankConfiguration { Undefined, Y_Grounded, Y_Ungrounded, Double_Y_Grounded, Double_Y_Ungrounded, TwoDouble_Y_Grounded, TwoDouble_Y_Ungrounded }
     public enum ECapBankConnectionType { Undefined, Parallel, ParallelSerial, String }
-    public enum ECapBankType { Undefined, ExternallyFused, InternallyFused, Fuseless,
-    // names the callers of 017 use
-    None = Undefined
-}
+    public enum ECapBankType { Undefined, ExternallyFused, InternallyFused, Fuseless }
 
     // Fluids
     public enum EOilLevel { Undefined, Empty, Full, Partial, NotApplicable}
@@ -330,10 +309,7 @@ namespace Obsaro.SFRA6DataModel
     public enum EFdsSampling { Freq_10Hz, Freq_30Hz, Freq_50Hz, Freq_100Hz, Freq_300Hz, Freq_500Hz };
 
     //Breaker
-    public enum EOutageConditions { Undefined, Closed, OpenToAtmosphere, ProtectedNoHeat, ProtectedWithHeat, Other,
-    // names the callers of 017 use
-    NA = Undefined
-}
+    public enum EOutageConditions { Undefined, Closed, OpenToAtmosphere, ProtectedNoHeat, ProtectedWithHeat, Other }
     /// <summary>
     /// The trailing comma after Single is allowed in C# and adds no member.
     /// </summary>
@@ -345,10 +321,7 @@ namespace Obsaro.SFRA6DataModel
     public enum ELVTTRLeadConfig { Undefined, Clockwise_L_N, CounterClockwise_L_N, Clockwise_L_L, CounterClockwise_L_L}
 
     //RIV
-    public enum ERIVUnits { Undefined, pC, nC, mV, uV,
-    // names the callers of 017 use
-    NONE = Undefined
-}
+    public enum ERIVUnits { Undefined, pC, nC, mV, uV}
 
     /// <summary>
     /// The numbers follow the winding number, so W2 is 2, and None is 0 as the default.

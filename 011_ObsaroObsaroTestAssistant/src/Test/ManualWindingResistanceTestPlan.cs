@@ -45,15 +45,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             if (isDelta(oNp, EVoltageField.High))
             {
-                dCalculatedResistance = DeltaCalculatedResistance(oTest, EBushingVoltage.HV);
+                dCalculatedResistance = DeltaCalculatedResistance(oTest, EBushingVoltage.High);
             }
             else if (isWye(oNp, EVoltageField.High))
             {
-                dCalculatedResistance = WyeCalculatedResistance(oTest, EBushingVoltage.HV);
+                dCalculatedResistance = WyeCalculatedResistance(oTest, EBushingVoltage.High);
             }
             else if (isScottTeeOrWye(oNp, EVoltageField.High))
             {
-                dCalculatedResistance = ScottTeeOrWyeCalculatedResistance(oTest, EBushingVoltage.HV);
+                dCalculatedResistance = ScottTeeOrWyeCalculatedResistance(oTest, EBushingVoltage.High);
             }
             oTest.WindingResistanceBundle.CalculatedResistance1 = dCalculatedResistance;
 
@@ -61,15 +61,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             if (isDelta(oNp, EVoltageField.Low))
             {
-                dCalculatedResistance = DeltaCalculatedResistance(oTest, EBushingVoltage.LV);
+                dCalculatedResistance = DeltaCalculatedResistance(oTest, EBushingVoltage.Low);
             }
             else if (isWye(oNp, EVoltageField.Low))
             {
-                dCalculatedResistance = WyeCalculatedResistance(oTest, EBushingVoltage.LV);
+                dCalculatedResistance = WyeCalculatedResistance(oTest, EBushingVoltage.Low);
             }
             else if (isScottTeeOrWye(oNp, EVoltageField.Low))
             {
-                dCalculatedResistance = ScottTeeOrWyeCalculatedResistance(oTest, EBushingVoltage.LV);
+                dCalculatedResistance = ScottTeeOrWyeCalculatedResistance(oTest, EBushingVoltage.Low);
             }
             oTest.WindingResistanceBundle.CalculatedResistance2 = dCalculatedResistance;
 
@@ -82,15 +82,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 if (isDelta(oNp, EVoltageField.Tertiary))
                 {
-                    dCalculatedResistance = DeltaCalculatedResistance(oTest, EBushingVoltage.TV);
+                    dCalculatedResistance = DeltaCalculatedResistance(oTest, EBushingVoltage.Tertiary);
                 }
                 else if (isWye(oNp, EVoltageField.Tertiary))
                 {
-                    dCalculatedResistance = WyeCalculatedResistance(oTest, EBushingVoltage.TV);
+                    dCalculatedResistance = WyeCalculatedResistance(oTest, EBushingVoltage.Tertiary);
                 }
                 else if (isScottTeeOrWye(oNp, EVoltageField.Tertiary))
                 {
-                    dCalculatedResistance = ScottTeeOrWyeCalculatedResistance(oTest, EBushingVoltage.TV);
+                    dCalculatedResistance = ScottTeeOrWyeCalculatedResistance(oTest, EBushingVoltage.Tertiary);
                 }
                 oTest.WindingResistanceBundle.CalculatedResistance3 = dCalculatedResistance;
             }
@@ -139,17 +139,17 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             switch (oWinding)
             {
-                case EBushingVoltage.HV:
+                case EBushingVoltage.High:
                     dResistance = oFields.Resistance1;
                     eUnits = oFields.Units1;
                     break;
 
-                case EBushingVoltage.LV:
+                case EBushingVoltage.Low:
                     dResistance = oFields.Resistance2;
                     eUnits = oFields.Units2;
                     break;
 
-                case EBushingVoltage.TV:
+                case EBushingVoltage.Tertiary:
                     dResistance = oFields.Resistance3;
                     eUnits = oFields.Units3;
                     break;

@@ -353,13 +353,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
             TransformerNameplate oNP = (TransformerNameplate)m_oModel.Nameplate;
 
             // for HV
-            m_bHVTestsDone = BushingTestsDone(oNP, EBushingVoltage.HighVoltage);
+            m_bHVTestsDone = BushingTestsDone(oNP, EBushingVoltage.High);
 
             // If the winding rows have no results, the calculated row is left as it was.
             if (HaveResults(cTestList[ROW1], cTestList[ROW2]) && m_bHVTestsDone)
             {
                 // Subtract the HV bushing results from Row 2
-                WindingsWithOutBushings(EBushingVoltage.HighVoltage, cTestList[ROW2], cTestList[ROW_NP_HV_MINUS_HV_BUSHING]);
+                WindingsWithOutBushings(EBushingVoltage.High, cTestList[ROW2], cTestList[ROW_NP_HV_MINUS_HV_BUSHING]);
             }
             else if (HaveResults(cTestList[ROW1], cTestList[ROW2]) && !m_bHVTestsDone)
             {
@@ -369,12 +369,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
             }
 
             // for LV
-            m_bLVTestsDone = BushingTestsDone(oNP, EBushingVoltage.LowVoltage);
+            m_bLVTestsDone = BushingTestsDone(oNP, EBushingVoltage.Low);
 
             if (HaveResults(cTestList[ROW5], cTestList[ROW6]) && m_bLVTestsDone)
             {
                 // Subtract the LV bushing results from Row 6
-                WindingsWithOutBushings(EBushingVoltage.LowVoltage, cTestList[ROW6], cTestList[ROW_NP_LV_MINUS_LV_BUSHING]);
+                WindingsWithOutBushings(EBushingVoltage.Low, cTestList[ROW6], cTestList[ROW_NP_LV_MINUS_LV_BUSHING]);
             }
             else if (HaveResults(cTestList[ROW5], cTestList[ROW6]) && !m_bLVTestsDone)
             {
@@ -384,12 +384,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             if (m_oModel.ApparatusType == EApparatus.ThreeWindingTransformer)
             {
-                m_bTVTestsDone = BushingTestsDone(oNP, EBushingVoltage.TertiaryVoltage);
+                m_bTVTestsDone = BushingTestsDone(oNP, EBushingVoltage.Tertiary);
 
                 if (HaveResults(cTestList[ROW9], cTestList[ROW10]) && m_bTVTestsDone)
                 {
                     // Subtract the TV bushing results from Row 10
-                    WindingsWithOutBushings(EBushingVoltage.TertiaryVoltage, cTestList[ROW10], cTestList[ROW_NP_TV_MINUS_TV_BUSHING]);
+                    WindingsWithOutBushings(EBushingVoltage.Tertiary, cTestList[ROW10], cTestList[ROW_NP_TV_MINUS_TV_BUSHING]);
                 }
                 else if (HaveResults(cTestList[ROW9], cTestList[ROW10]) && !m_bTVTestsDone)
                 {
@@ -828,32 +828,32 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 BushingNameplate oBushingNP = m_oModel.GetNameplateBushing(oBushing.Id);
                 switch (eVoltage)
                 {
-                    case EBushingVoltage.HighVoltage:
-                        if (oBushingNP.Voltage == EBushingVoltage.HighVoltage)
+                    case EBushingVoltage.High:
+                        if (oBushingNP.Voltage == EBushingVoltage.High)
                         {
                             bCorrectVoltage = true;
                         }
-                        else if (oBushingNP.Voltage == EBushingVoltage.Unknown && (oBushing.Designation.Contains("H") == true))
-                        {
-                            bCorrectVoltage = true;
-                        }
-                        break;
-                    case EBushingVoltage.LowVoltage:
-                        if (oBushingNP.Voltage == EBushingVoltage.LowVoltage)
-                        {
-                            bCorrectVoltage = true;
-                        }
-                        else if (oBushingNP.Voltage == EBushingVoltage.Unknown && ((oBushing.Designation.Contains("X") == true) || (oBushing.Designation.Contains("L") == true)))
+                        else if (oBushingNP.Voltage == EBushingVoltage.Undefined && (oBushing.Designation.Contains("H") == true))
                         {
                             bCorrectVoltage = true;
                         }
                         break;
-                    case EBushingVoltage.TertiaryVoltage:
-                        if (oBushingNP.Voltage == EBushingVoltage.TertiaryVoltage)
+                    case EBushingVoltage.Low:
+                        if (oBushingNP.Voltage == EBushingVoltage.Low)
                         {
                             bCorrectVoltage = true;
                         }
-                        else if (oBushingNP.Voltage == EBushingVoltage.Unknown && (oBushing.Designation.Contains("Y") == true))
+                        else if (oBushingNP.Voltage == EBushingVoltage.Undefined && ((oBushing.Designation.Contains("X") == true) || (oBushing.Designation.Contains("L") == true)))
+                        {
+                            bCorrectVoltage = true;
+                        }
+                        break;
+                    case EBushingVoltage.Tertiary:
+                        if (oBushingNP.Voltage == EBushingVoltage.Tertiary)
+                        {
+                            bCorrectVoltage = true;
+                        }
+                        else if (oBushingNP.Voltage == EBushingVoltage.Undefined && (oBushing.Designation.Contains("Y") == true))
                         {
                             bCorrectVoltage = true;
                         }
@@ -920,13 +920,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
             WindingDetails oWindingDetails = null;
             switch (eVoltage)
             {
-                case EBushingVoltage.HighVoltage:
+                case EBushingVoltage.High:
                     oWindingDetails = oNP.HVWindingDetails;
                     break;
-                case EBushingVoltage.LowVoltage:
+                case EBushingVoltage.Low:
                     oWindingDetails = oNP.LVWindingDetails;
                     break;
-                case EBushingVoltage.TertiaryVoltage:
+                case EBushingVoltage.Tertiary:
                     oWindingDetails = oNP.TVWindingDetails;
                     break;
             }

@@ -667,7 +667,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                // TERTIARY is added only when the apparatus is neither a power nor an instrument
                // transformer.
                if (!ApparatusHasTertiaryWinding) {
-                  listAvailableVoltages.Add(EBushingVoltage.TERTIARY);
+                  listAvailableVoltages.Add(EBushingVoltage.Tertiary);
                }
 
                gridExpertSystemReq.SetEnumBinding(RXBSH_D, CXVOL_D, this, null, oBushingNameplate, "Voltage",
