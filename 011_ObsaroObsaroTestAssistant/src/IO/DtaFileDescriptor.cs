@@ -502,7 +502,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                 return false;
             // Basic builds do not list legacy DTA files. Returning false makes the scanner drop
             // them.
-            if (Dta.DtaBuildType == EBuildType.Basic && m_eFileType == EFileType.LegacyDta)
+            if (Dta.DtaBuildType == EBuildType.Basic && m_eFileType == EFileType.LegacyDTA5)
                 return false;
 
             // Assumed invalid until a reader succeeds. An extension that matches no case therefore

@@ -417,7 +417,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
         SFRA6 = 3,
         LegacySFRA = 4,
         IEC = 5,
-        LegacyDta = LegacyDTA5,
         Undermined,
         LegacySFRACSV,
         IECXML,
