@@ -198,13 +198,12 @@ namespace Obsaro.Dta.Reporting.Services
                                                     select new { test, testId = counter++ })
                                       select new
                                       {
-                                          // Looks up the nameplate capacitor description for the
-                                          // test's phase. It is null when no capacitor matches,
-                                          // and SingleOrDefault throws if more than one capacitor
-                                          // has that phase.
+                                          // Looks up the description of the nameplate capacitor
+                                          // the test names by its CapId. It is null when no
+                                          // capacitor matches.
                                           test,
                                           name = (from c in Capacitor.PhaseCapacitor
-                                                  where c.PhaseDesignations == test.test.CapPhaseDesignation
+                                                  where c.Id == test.test.CapId
                                                   select c.Description).SingleOrDefault()
                                       }).Select(a =>
                                               new OverallTestItem(item.Id)

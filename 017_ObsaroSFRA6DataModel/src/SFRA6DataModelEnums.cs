@@ -5,7 +5,7 @@ namespace Obsaro.SFRA6DataModel
 {
     // Operation options / modes
     public enum EDTANotesType {Undefined, Apparatus, Session};
-    public enum EDataEntryMode {Instrument, Manual};
+    public enum EDataEntryMode {Instrument, Manual, Actual_Measurements = Instrument, Manual_Entry = Manual};
     public enum ENameplateExceptions { Undefined, NoApparatus, NoSerialNumber, NoManufacturer, NoClass, NoType, OtherMfgRequiresNote };
     public enum EOnOff { Undefined, On, Off}
     public enum EExportType { IEC, CSV, CIGRE}
@@ -23,7 +23,9 @@ namespace Obsaro.SFRA6DataModel
     /// after it.
     /// </summary>
     public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2};
-    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
+    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC,
+    // names the callers of 002 use
+    None = Undefined, none = Undefined, SinglePhaseNoPhasing = Undefined, A = PhaseA, B = PhaseB, C = PhaseC, A_PHASE = PhaseA, B_PHASE = PhaseB, C_PHASE = PhaseC, HA = PhaseA, HB = PhaseB };
     public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
     public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
     public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
@@ -65,8 +67,13 @@ namespace Obsaro.SFRA6DataModel
 };
 
     // EATS et al
-    public enum ENumPhases { Undefined, Single, Three }
-    public enum ENumSecondaries { Undefined, One, Two, Three }
+    public enum ENumPhases { Undefined, Single, Three,
+    // names the callers of 002 use
+    None = Undefined, _1 = Single, _3 = Three }
+    public enum ENumSecondaries { Undefined, One, Two, Three,
+    // names the callers of 002 use
+    // IT (two secondaries, one of them a tertiary) is a count of its own beside II.
+    IT, IS = One, II = Two, III = Three }
     public enum EPhaseConfiguration { Undefined, InternallyConnected, HV_LV_Isolated, HV_Isolated, LV_Isolated, HVGrounded_LVInternallyConnected, HVInternallyConnected_LVGrounded, HV_LV_Grounded, HV_LV_InternallyConnected_TVGrounded,
                                         HV_TV_InternallyConnected_LVGrounded, HVGrounded_LV_TV_InternallyConnected, HV_TV_Grounded_LV_InternallyConnected,HV_LVGrounded_TV_InternallyConnected, HV_LV_TV_Grounded, HV_InternallyConnected_LV_TVGrounded, Single,
                                         // names the callers of 017 use
@@ -156,7 +163,9 @@ namespace Obsaro.SFRA6DataModel
     /// <summary>
     /// Undefined is -1, so x1 is 0 and x1000 is 3, one step for each factor of ten.
     /// </summary>
-    public enum ECurrentAttenuation { Undefined = -1, x1, x10, x100, x1000 }
+    public enum ECurrentAttenuation { Undefined = -1, x1, x10, x100, x1000,
+    // names the callers of 002 use
+    MilliVolts_Per_Amp }
 
     // Classes
     public enum EClasses {  Undefined, FA, FOA, KDAF, KDAN, KDWF, KFAF, KFAN, KFWF, KNAF, KNAN, KNAN_KFAF_KFAF, KNAN_KNAF, KNAN_KNAF_KFAF,
@@ -193,7 +202,9 @@ namespace Obsaro.SFRA6DataModel
     public enum EArresterStatus { Undefined, InService, Replaced}
 
     // Bushing
-    public enum EBushingStatus { Undefined, InService, Replaced}
+    public enum EBushingStatus { Undefined, InService, Replaced,
+    // names the callers of 002 use
+    Active = InService, Present = InService }
     public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT,
     // names the callers of 017 use
     H = High,
@@ -256,8 +267,12 @@ namespace Obsaro.SFRA6DataModel
     /// The numbers are set one by one, so a stored basis keeps its meaning if the members are
     /// reordered.
     /// </summary>
-    public enum EFilenameBasis { SerialNum=0, SpecialID=1, SerialNum_SpecialID=2, SpecialID_SerialNum=3, SerialNum_CCTDesignation=4, SpecialID_CCTDesignation=5}
-    public enum ELayoutPosition { Undefined, Top, Middle, Bottom }
+    public enum EFilenameBasis { SerialNum=0, SpecialID=1, SerialNum_SpecialID=2, SpecialID_SerialNum=3, SerialNum_CCTDesignation=4, SpecialID_CCTDesignation=5,
+    // names the callers of 002 use
+    Serial_Number = SerialNum, Special_Id = SpecialID, Serial_Number_Special_Id = SerialNum_SpecialID, Special_Id_Serial_Number = SpecialID_SerialNum, Serial_Number_Cct_Designations = SerialNum_CCTDesignation, Special_Id_Cct_Designations = SpecialID_CCTDesignation }
+    public enum ELayoutPosition { Undefined, Top, Middle, Bottom,
+    // names the callers of 002 use
+    Left = Top, Center = Middle, Right = Bottom }
     public enum ELineConfiguration {LineFreq_Ref10kV_60Hz, LineFreq_Ref10kV_50Hz, LineSync_Ref10kV_Reversal, LineFreq_Actual_60Hz, LineFreq_Actual_50Hz, LineSync_Actual_Reversal, LineSync_Actual, LineSync_Ref10kV,
                                     LineSync_Ref10kV_WithResonator, LineSync_Actual_WithResonator, LineSync_Ref10kV_Reversal_WithResonator, LineSync_Actual_Reversal_WithResonator,
                                     LineFreq_Ref10kV_WithResonator_60Hz, LineFreq_Ref10kV_WithResonator_50Hz, LineFreq_Actual_WithResonator_60Hz, LineFreq_Actual_WithResonator_50Hz,

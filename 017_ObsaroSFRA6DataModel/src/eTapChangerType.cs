@@ -7,6 +7,8 @@ namespace Obsaro.SFRA6DataModel
     {
         Undefined,
         DETC,
-        LTC
+        LTC,
+    // names the callers of 002 use
+        eDeEnergized = DETC
       }
 }

@@ -8,6 +8,8 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         High,
         Low,
-        Tertiary
+        Tertiary,
+    // names the callers of 002 use
+        H = High, X = Low, Y = Tertiary
       }
 }

@@ -8,6 +8,9 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         HighToLow,
         HighToTertiary,
-        LowToTertiary
+        LowToTertiary,
+    // names the callers of 002 use
+        HX = HighToLow, HY = HighToTertiary, XY = LowToTertiary, HL = HighToLow, HT = HighToTertiary, LT = LowToTertiary,
+        HV2LV = HighToLow, HV2TV = HighToTertiary, LV2TV = LowToTertiary, LV = HighToLow, P = HighToLow, PrimaryToSecondary = HighToLow, HighMedium = HighToLow
       }
 }

@@ -153,7 +153,9 @@ namespace Obsaro.Infrastructure
         Unknown = -1,
         Freq60 = Hertz60,
         Freq50 = Hertz50,
-        Freq25 = Hertz25
+        Freq25 = Hertz25,
+        Hz_60 = Hertz60,
+        Hz_50 = Hertz50
     }
 
     /// <summary>
