@@ -404,7 +404,7 @@ namespace Obsaro.Dta.Reporting.Services
                 var fi = new System.IO.FileInfo(fileSource.Filename);
                 if (fi.Exists)
                 {
-                    model = SFRA6DataModel.DataModel.Deserialize(fileSource.Filename);
+                    model = SFRA6DataModel.SFRADataModel.DeserializeFull(fileSource.Filename);
                     if (model == null) { throw new ArgumentException("File is not a valid DTA model."); }
                     // The index must be below the session count; a larger one throws instead of
                     // returning a null session.

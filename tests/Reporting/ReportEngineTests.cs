@@ -70,7 +70,7 @@ namespace SFRA.Tests.Reporting
             return oParms;
         }
 
-        private static string PdfText(string sFile)
+        internal static string PdfText(string sFile)
         {
             var oText = new StringBuilder();
             using (var oDocument = PdfReader.Open(sFile, PdfDocumentOpenMode.Import))

@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ClosedXML.Excel;
+using Obsaro.Dta.Reporting.Services;
+using Obsaro.Dta.Reporting.Services.Data;
+using Obsaro.Dta.Reporting.Services.ReportTypes;
+using Obsaro.IO;
+using Obsaro.Reporting.Services;
+using Obsaro.SFRA6DataModel;
+using Obsaro.Sfra.Reporting.Services;
+using Obsaro.Sfra.Reporting.Services.ReportTypes;
+using Obsaro.Util;
+using Xunit;
+
+namespace SFRA.Tests.Reporting
+{
+    /// <summary>002's reports: the query engines turn a model into report data, which the builders hand to 005's engine.</summary>
+    public class SfraReportTests : IDisposable
+    {
+        private readonly string m_sDir = Path.Combine(Path.GetTempPath(), "sfra002-" + Guid.NewGuid().ToString("N"));
+
+        public SfraReportTests() { Directory.CreateDirectory(m_sDir); }
+        public void Dispose() { Directory.Delete(m_sDir, true); }
+
+        /// <summary>A two-winding transformer T-01 with serial SN-R1 and (if asked) one trace T1, selected for the report.
+        /// In memory as the open model (object source), or saved to a file as an external process loads it.</summary>
+        private SFRAReportParameters Parameters(ReportType oType, bool bFileSource, bool bTrace = true)
+        {
+            SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
+            oModel.Nameplate.SerialNumber = "SN-R1";
+            var oResult = new SFRATestResult() { SFRARawTestResultData = "20,-10,45\n200,-12,30", DateTested_UTC = new DateTime(2021, 3, 4), TraceVisible = true };
+            var oTest = new SFRACustomTest() { TestIdentifier = "T1", RedLead = "H1", BlackLead = "H2", SFRATestResults = new List<SFRATestResult> { oResult } };
+            oResult.TestReference = oTest;
+            if (bTrace)
+                oModel.CurrentSessionApparatus.SFRACustomTestList.Add(oTest);
+
+            ReportSource oSource = new ReportObjectSource<DataModel, DtaSession> { Name = "T-01", Source = oModel, Reference = oModel.CurrentDtaSession };
+            if (bFileSource)
+            {
+                oSource = new ReportIndexedFileSource { Name = "T-01", Filename = Path.Combine(m_sDir, "T-01.sfrx"), Index = 0 };
+                oModel.Serialize(((ReportIndexedFileSource)oSource).Filename);
+            }
+            var oParms = new SFRAReportParameters { Type = oType, Contents = oType.GetContents() };
+            oParms.Sources.Add(oSource);
+            oParms.Selection.Add(new SelectedItem(oSource, oResult.TestResultId, null));
+            var oContents = (SfraReportContents)oParms.Contents;
+            oContents.MainNameplate.Include = true;
+            oContents.CompositePlot_Magnitude.Include = true;
+            return oParms;
+        }
+
+        private ReportData ExternalData(ReportParameters oParms, Type tParameters, out string sParamFile)
+        {
+            string sDataFile;
+            oParms.Type.GetBuilder().PrepareForExternalReportProcess(oParms, m_sDir, out sParamFile, out sDataFile);
+            return new XMLModelSerializer<ReportData>(new[] { tParameters }).Deserialize(sDataFile);
+        }
+
+        private static IEnumerable<string> NameplateValues(ReportData oData) =>
+            oData.MainNameplateItemsDictionary.Values.SelectMany(l => l).SelectMany(i => new[] { i.Column1, i.Column2 });
+
+        private string Render(SFRAReportParameters oParms, EReportOutput eOutput, ReportOutputToFile oOutput, string sExtension)
+        {
+            oOutput.Filename = Path.Combine(m_sDir, "report" + sExtension);
+            oParms.Output = oOutput;
+            oParms.ReportOutput = eOutput;
+            ReportEngine.DoReport(null, oParms);
+            return oOutput.Filename;
+        }
+
+        [Fact]
+        public void DetailReport_RenderedToPdfAndExcel_HoldsTheNameplateAndTraceRows()
+        {
+            string sPdf = Render(Parameters(new SfraDetailReportType(), false), EReportOutput.Pdf, new ReportOutputToPdf(), ".pdf");
+            string sXlsx = Render(Parameters(new SfraDetailReportType(), false), EReportOutput.XmlSpreadsheet, new ReportOutputToExcel(), ".xlsx");
+
+            string sText = ReportEngineTests.PdfText(sPdf);
+            Assert.Contains("SN-R1", sText);
+            Assert.Contains("TestIdentifier: T1", sText);
+            using (var oBook = new XLWorkbook(sXlsx))
+            {
+                string sCells = string.Join("\n", oBook.Worksheets.SelectMany(w => w.CellsUsed()).Select(c => c.GetString()));
+                Assert.Contains("SN-R1", sCells);
+                Assert.Contains("TestIdentifier: T1", sCells);
+            }
+        }
+
+        [Fact]
+        public void QuickReport_OneClickToPdf_HoldsTheNameplate()
+        {
+            string sPdf = Render(Parameters(new SfraQuickReportType(), false), EReportOutput.Pdf, new ReportOutputToPdf(), ".pdf");
+
+            Assert.Contains("SN-R1", ReportEngineTests.PdfText(sPdf));
+        }
+
+        [Fact]
+        public void DetailReport_ForAnExternalProcess_DataAndParametersReadBack()
+        {
+            var oParms = Parameters(new SfraDetailReportType(), true);
+            oParms.Style.TitleText = "Transformer T-01";
+
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(SFRAReportParameters), out sParamFile);
+            SFRAReportParameters oReadBack = SFRAReportParameters.Serializer.Deserialize(sParamFile);
+
+            Assert.Equal(new[] { "T-01" }, oData.Apparatuses.Select(a => a.Title));
+            Assert.Contains("SN-R1", NameplateValues(oData));
+            Assert.IsType<SfraDetailReportType>(oReadBack.XML_Type);
+            Assert.Equal("Transformer T-01", oReadBack.Style.TitleText);
+            Assert.True(((SfraReportContents)oReadBack.XML_Contents).MainNameplate.Include);
+        }
+
+        [Fact]
+        public void SfraReportData_ContentSwitchesAndAnEmptyModel()
+        {
+            // Nameplate switched off: the apparatus stays, its nameplate rows go.
+            var oParms = Parameters(new SfraDetailReportType(), true);
+            ((SfraReportContents)oParms.Contents).MainNameplate.Include = false;
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(SFRAReportParameters), out sParamFile);
+            Assert.Single(oData.Apparatuses);
+            Assert.Empty(oData.MainNameplateItemsDictionary);
+
+            // A model without traces: no trace rows in the rendered report.
+            string sPdf = Render(Parameters(new SfraDetailReportType(), false, false), EReportOutput.Pdf, new ReportOutputToPdf(), ".pdf");
+            string sText = ReportEngineTests.PdfText(sPdf);
+            Assert.Contains("SN-R1", sText);
+            Assert.DoesNotContain("TestIdentifier:", sText);
+        }
+
+        [Fact]
+        public void DtaReport_DataForADtaModel()
+        {
+            DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
+            oModel.Nameplate.SerialNumber = "SN-D1";
+            var oSource = new ReportIndexedFileSource { Name = "D-01", Filename = Path.Combine(m_sDir, "D-01.dta"), Index = 0 };
+            oModel.Serialize(oSource.Filename);
+            var oType = new DefaultDtaReportType();
+            var oParms = new DTAReportParameters { Type = oType, Contents = oType.GetContents() };
+            oParms.Sources.Add(oSource);
+            ((DefaultDtaReportContents)oParms.Contents).MainNameplate.Include = true;
+
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(DTAReportParameters), out sParamFile);
+
+            Assert.Equal(new[] { "D-01" }, oData.Apparatuses.Select(a => a.Title));
+            Assert.Contains("SN-D1", NameplateValues(oData));
+        }
+    }
+}
