@@ -66,9 +66,9 @@ namespace Obsaro.Dta.Reporting.Services
                     #region CapacitorBankBalancingAnalysisItem
                     var oAlist = new List<CapacitorBankBalancingAnalysisItem>();
                     // Create Items for the balancing analysis list
-                    GatherPhaseData(oItem, oAlist, EPhaseDesignations.A_PHASE, capacitorBankBatteryList);
-                    GatherPhaseData(oItem, oAlist, EPhaseDesignations.B_PHASE, capacitorBankBatteryList);
-                    GatherPhaseData(oItem, oAlist, EPhaseDesignations.C_PHASE, capacitorBankBatteryList);
+                    GatherPhaseData(oItem, oAlist, EPhaseDesignations.PhaseA, capacitorBankBatteryList);
+                    GatherPhaseData(oItem, oAlist, EPhaseDesignations.PhaseB, capacitorBankBatteryList);
+                    GatherPhaseData(oItem, oAlist, EPhaseDesignations.PhaseC, capacitorBankBatteryList);
 
                     data.CapacitorBankBalancingAnalysisItemsDictionary.Add(oItem.Id, oAlist);
                     #endregion CapacitorBankBalancingAnalysisItem
@@ -117,7 +117,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                 // Only the A phase creates rows; Number is the one-based row count at creation, so
                 // the first A test gives "1".
-                if (ePhase == EPhaseDesignations.A_PHASE)
+                if (ePhase == EPhaseDesignations.PhaseA)
                 {
                     oAList.Add(new CapacitorBankBalancingAnalysisItem(oItem.Id));
                     oBAItem = oAList[oAList.Count - 1];
@@ -167,15 +167,15 @@ namespace Obsaro.Dta.Reporting.Services
                 // Each phase fills only its own column pair on the shared row.
                 switch (test.Connections.PhaseDesignation)
                 {
-                    case EPhaseDesignations.A_PHASE:
+                    case EPhaseDesignations.PhaseA:
                         oBAItem.CapIndA = test.FormattedCapInd;
                         oBAItem.PCentDeltaCurrentA = sClientDeltaCapacitance;
                         break;
-                    case EPhaseDesignations.B_PHASE:
+                    case EPhaseDesignations.PhaseB:
                         oBAItem.CapIndB = test.FormattedCapInd;
                         oBAItem.PCentDeltaCurrentB = sClientDeltaCapacitance;
                         break;
-                    case EPhaseDesignations.C_PHASE:
+                    case EPhaseDesignations.PhaseC:
                         oBAItem.CapIndC = test.FormattedCapInd;
                         oBAItem.PCentDeltaCurrentC = sClientDeltaCapacitance;
                         break;

@@ -28,12 +28,12 @@ namespace Obsaro.Dta.Reporting.Services
         {
             Item l_Item = new Item(parent);
 
-            if ((dtaModel.ApparatusType == Apparatus.UNDEFINED) || (dtaModel.ApparatusType == Apparatus.TRANSFORMER_WIND_WIND))
+            if ((dtaModel.ApparatusType == Apparatus.Unknown) || (dtaModel.ApparatusType == Apparatus.TwoWindingTransformer))
             {
                 // For undefined or two-winding apparatus only the HighMedium pair is reported, and
                 // the header carries no winding label; other pairs return before anything is
                 // queried.
-                if (winding != EWindingPairs.HighMedium) return;
+                if (winding != EWindingPairs.HighToLow) return;
                 l_Item.ItemType = "LeakageReactanceTests";
                 l_Item.Header = string.Format(SR.DtaReport_LeakageReactanceTests3PhaseEquiv);
             }
@@ -198,13 +198,12 @@ namespace Obsaro.Dta.Reporting.Services
                                                     select new { test, testId = counter++ })
                                       select new
                                       {
-                                          // Looks up the nameplate capacitor description for the
-                                          // test's phase. It is null when no capacitor matches,
-                                          // and SingleOrDefault throws if more than one capacitor
-                                          // has that phase.
+                                          // Looks up the description of the nameplate capacitor
+                                          // the test names by its CapId. It is null when no
+                                          // capacitor matches.
                                           test,
                                           name = (from c in Capacitor.PhaseCapacitor
-                                                  where c.PhaseDesignations == test.test.CapPhaseDesignation
+                                                  where c.Id == test.test.CapId
                                                   select c.Description).SingleOrDefault()
                                       }).Select(a =>
                                               new OverallTestItem(item.Id)

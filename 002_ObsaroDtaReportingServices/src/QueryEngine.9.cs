@@ -23,15 +23,15 @@ namespace Obsaro.Dta.Reporting.Services
             switch (dtaModel.ApparatusType)
             {
                 case EApparatus.CurrentTransformer:
-                    if (winding != EWindingPairs.HL)
+                    if (winding != EWindingPairs.HighToLow)
                     {
                         return;
                     }
                     item.ItemType = "CurrentTransformerObsaroRatioTests";
                     item.Header = LocalizedStrings.SR.DtaReport_ObsaroRatioTests;
                     break;
-                case EApparatus.CircuitBreaker:
-                    if (winding != EWindingPairs.HL)
+                case EApparatus.Breaker:
+                    if (winding != EWindingPairs.HighToLow)
                     {
                         return;
                     }
@@ -39,8 +39,8 @@ namespace Obsaro.Dta.Reporting.Services
                     item.Header = LocalizedStrings.SR.DtaReport_ObsaroRatioTests;
                     break;
                 case EApparatus.PotentialTransformer:
-                case EApparatus.CapacitiveVoltageDivider:
-                    if (winding != EWindingPairs.HL)
+                case EApparatus.VoltageDivider:
+                    if (winding != EWindingPairs.HighToLow)
                     {
                         return;
                     }
@@ -55,7 +55,7 @@ namespace Obsaro.Dta.Reporting.Services
                     item.Header = string.Format(LocalizedStrings.SR.DtaReport_ObsaroRatioTestBracketedNumber, winding.Report());
                     break;
                 default:
-                    if (winding != EWindingPairs.HL)
+                    if (winding != EWindingPairs.HighToLow)
                     {
                         return;
                     }
@@ -84,7 +84,7 @@ namespace Obsaro.Dta.Reporting.Services
 
             switch (winding)
             {
-                case EWindingPairs.HL:
+                case EWindingPairs.HighToLow:
                     w1 = nameplate == null ? string.Empty : nameplate.HVWindingDetails.WindingType.Report();
                     w2 = nameplate == null ? string.Empty : nameplate.LVWindingDetails.WindingType.Report();
 
@@ -95,7 +95,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                     switch (dtaModel.ApparatusType)
                     {
-                        case EApparatus.CircuitBreaker:
+                        case EApparatus.Breaker:
                             np1Hdr = LocalizedStrings.SR.TTR_HVCurrentHeader;
                             np2Hdr = LocalizedStrings.SR.TTR_LVCurrentHeader;
                             break;
@@ -112,7 +112,7 @@ namespace Obsaro.Dta.Reporting.Services
                             break;
                     }
                     break;
-                case EWindingPairs.LT:
+                case EWindingPairs.LowToTertiary:
                     w1 = nameplate == null ? string.Empty : nameplate.LVWindingDetails.WindingType.Report();
                     w2 = nameplate == null ? string.Empty : nameplate.TVWindingDetails.WindingType.Report();
                     w1Hdr = LocalizedStrings.SR.DtaReport_ObsaroRatioTests_LVWinding;
@@ -121,7 +121,7 @@ namespace Obsaro.Dta.Reporting.Services
                     np2Hdr = LocalizedStrings.SR.TTR_TVVoltageHeader;
 
                     break;
-                case EWindingPairs.HT:
+                case EWindingPairs.HighToTertiary:
                     w1 = nameplate == null ? string.Empty : nameplate.HVWindingDetails.WindingType.Report();
                     w2 = nameplate == null ? string.Empty : nameplate.TVWindingDetails.WindingType.Report();
                     w1Hdr = LocalizedStrings.SR.DtaReport_ObsaroRatioTests_HVWinding;

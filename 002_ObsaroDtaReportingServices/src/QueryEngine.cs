@@ -203,9 +203,9 @@ namespace Obsaro.Dta.Reporting.Services
             if (Contents.NewWindingResistenceTests.Include)
             {
                 // Windings are appended H, then X, then Y.
-                AppendItemNewWindingResistanceTests(data, dtaModel, dtaSession, session, EWinding.H);
-                AppendItemNewWindingResistanceTests(data, dtaModel, dtaSession, session, EWinding.X);
-                AppendItemNewWindingResistanceTests(data, dtaModel, dtaSession, session, EWinding.Y);
+                AppendItemNewWindingResistanceTests(data, dtaModel, dtaSession, session, EWinding.High);
+                AppendItemNewWindingResistanceTests(data, dtaModel, dtaSession, session, EWinding.Low);
+                AppendItemNewWindingResistanceTests(data, dtaModel, dtaSession, session, EWinding.Tertiary);
             }
 
             if (Contents.WindingResistenceTests.Include)
@@ -230,9 +230,9 @@ namespace Obsaro.Dta.Reporting.Services
 
             if (Contents.ObsaroRatioTests.Include)
             {
-                AppendItemObsaroRatioTests(data, dtaModel, dtaSession, session, Contents.LSR_LFM_Details.Include, Contents.Notes.Include, EWindingPairs.HX);
-                AppendItemObsaroRatioTests(data, dtaModel, dtaSession, session, Contents.LSR_LFM_Details.Include, Contents.Notes.Include, EWindingPairs.HY);
-                AppendItemObsaroRatioTests(data, dtaModel, dtaSession, session, Contents.LSR_LFM_Details.Include, Contents.Notes.Include, EWindingPairs.XY);
+                AppendItemObsaroRatioTests(data, dtaModel, dtaSession, session, Contents.LSR_LFM_Details.Include, Contents.Notes.Include, EWindingPairs.HighToLow);
+                AppendItemObsaroRatioTests(data, dtaModel, dtaSession, session, Contents.LSR_LFM_Details.Include, Contents.Notes.Include, EWindingPairs.HighToTertiary);
+                AppendItemObsaroRatioTests(data, dtaModel, dtaSession, session, Contents.LSR_LFM_Details.Include, Contents.Notes.Include, EWindingPairs.LowToTertiary);
             }
                 
 
@@ -244,31 +244,31 @@ namespace Obsaro.Dta.Reporting.Services
                 if (dtaModel.Nameplate is TransformerNameplate && ((TransformerNameplate)dtaModel.Nameplate).Phases == ENumPhases.Single ||
                     dtaModel.Nameplate is MiscellaneousNameplate && ((MiscellaneousNameplate)dtaModel.Nameplate).Phases == ENumPhases.Single)
                 {
-                    AppendItemLeakageReactanceTestsSinglePhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HX);
-                    AppendItemLeakageReactanceTestsSinglePhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HY);
-                    AppendItemLeakageReactanceTestsSinglePhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.XY);
+                    AppendItemLeakageReactanceTestsSinglePhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToLow);
+                    AppendItemLeakageReactanceTestsSinglePhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToTertiary);
+                    AppendItemLeakageReactanceTestsSinglePhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.LowToTertiary);
                 }
                 else
                 {
-                    AppendItemLeakageReactanceTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HX);
-                    AppendItemLeakageReactanceTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HY);
-                    AppendItemLeakageReactanceTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.XY);
+                    AppendItemLeakageReactanceTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToLow);
+                    AppendItemLeakageReactanceTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToTertiary);
+                    AppendItemLeakageReactanceTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.LowToTertiary);
 
 
                     // The three-phase branch adds both the overall results and the per-phase
                     // results for each winding pair.
-                    AppendItemLeakageReactanceTestsPerPhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HX);
-                    AppendItemLeakageReactanceTestsPerPhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HY);
-                    AppendItemLeakageReactanceTestsPerPhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.XY);
+                    AppendItemLeakageReactanceTestsPerPhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToLow);
+                    AppendItemLeakageReactanceTestsPerPhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToTertiary);
+                    AppendItemLeakageReactanceTestsPerPhase(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.LowToTertiary);
                 }
             }
                 
 
             if (Contents.TurnsRatioTests.Include)
             {
-                AppendItemTurnsRatioTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HX);
-                AppendItemTurnsRatioTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HY);
-                AppendItemTurnsRatioTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.XY);
+                AppendItemTurnsRatioTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToLow);
+                AppendItemTurnsRatioTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.HighToTertiary);
+                AppendItemTurnsRatioTests(data, dtaModel, dtaSession, session, Contents.Notes.Include, EWindingPairs.LowToTertiary);
             }
 
             if (Contents.VisualInspection.Include)
@@ -430,7 +430,7 @@ namespace Obsaro.Dta.Reporting.Services
         {
             // This section applies only to current transformers. Any other apparatus adds nothing,
             // even when the user chose it.
-            if (dtaModel.ApparatusType != Obsaro.IO.EApparatus.CURRENT_TRANSFORMER)
+            if (dtaModel.ApparatusType != Obsaro.IO.EApparatus.CurrentTransformer)
                 return;
 
             List<LiveTankCTTest> items = dtaModel.GetLiveTankCurrentTransformerTestList(dtaSession);

@@ -516,7 +516,7 @@ namespace Obsaro.Dta.Reporting.Services
                     break;
                 // This and the other delegated cases leave itemMainNameplate as it is. The
                 // specialised builder gets data and parent and adds its own entries.
-                case IO.EApparatus.Sf6DeadTankBreaker:
+                case IO.EApparatus.SF6DeadTankBreaker:
                     // The query object is built with the same data, model, session and parent, so
                     // its items land in the same report tree.
                     var sf6DeadTankBreakerQuery = new QuerySF6DeadTankBreaker(data, dtaModel, dtaSession, parent);
@@ -547,7 +547,7 @@ namespace Obsaro.Dta.Reporting.Services
                     };
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListRecloser);
                     break;
-                case IO.EApparatus.BushingExternalCable:
+                case IO.EApparatus.CablesAndTerminations:
                     var bushOrCableQuery = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);
                     bushOrCableQuery.QueryMainNameplate();
                     break;
@@ -750,7 +750,7 @@ namespace Obsaro.Dta.Reporting.Services
                     };
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListVoltageRegulator);
                     break;
-                case IO.EApparatus.Motor:
+                case IO.EApparatus.RotatingMachinery:
                     var rotatingMachineryQuery = new QueryRotatingMachinery(data, dtaModel, dtaSession, parent);
                     rotatingMachineryQuery.QueryMainNameplate();
                     break;

@@ -63,7 +63,10 @@ namespace Obsaro.SFRA6DataModel
 
     // EATS et al
     public enum ENumPhases { Undefined, Single, Three }
-    public enum ENumSecondaries { Undefined, One, Two, Three }
+    public enum ENumSecondaries { Undefined, One, Two, Three,
+    // names the callers of 002 use
+    // IT (two secondaries, one of them a tertiary) is a count of its own beside II.
+    IT }
     public enum EPhaseConfiguration { Undefined, InternallyConnected, HV_LV_Isolated, HV_Isolated, LV_Isolated, HVGrounded_LVInternallyConnected, HVInternallyConnected_LVGrounded, HV_LV_Grounded, HV_LV_InternallyConnected_TVGrounded,
                                         HV_TV_InternallyConnected_LVGrounded, HVGrounded_LV_TV_InternallyConnected, HV_TV_Grounded_LV_InternallyConnected,HV_LVGrounded_TV_InternallyConnected, HV_LV_TV_Grounded, HV_InternallyConnected_LV_TVGrounded, Single,
                                         // names the callers of 017 use
@@ -153,7 +156,9 @@ namespace Obsaro.SFRA6DataModel
     /// <summary>
     /// Undefined is -1, so x1 is 0 and x1000 is 3, one step for each factor of ten.
     /// </summary>
-    public enum ECurrentAttenuation { Undefined = -1, x1, x10, x100, x1000 }
+    public enum ECurrentAttenuation { Undefined = -1, x1, x10, x100, x1000,
+    // names the callers of 002 use
+    MilliVolts_Per_Amp }
 
     // Classes
     public enum EClasses {  Undefined, FA, FOA, KDAF, KDAN, KDWF, KFAF, KFAN, KFWF, KNAF, KNAN, KNAN_KFAF_KFAF, KNAN_KNAF, KNAN_KNAF_KFAF,

@@ -7,6 +7,6 @@ namespace Obsaro.SFRA6DataModel
     {
         Undefined,
         DETC,
-        LTC
+        LTC,
       }
 }

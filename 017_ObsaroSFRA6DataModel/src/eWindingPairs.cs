@@ -8,6 +8,6 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         HighToLow,
         HighToTertiary,
-        LowToTertiary
+        LowToTertiary,
       }
 }

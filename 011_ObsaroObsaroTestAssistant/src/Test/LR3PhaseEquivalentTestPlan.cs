@@ -72,19 +72,19 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 case 0:
                     {
                         oLREqTest = oLR3PhaseEquiv.LREqTestA;
-                        eCircuitDescription = oLR3PhaseEquiv.GetLR3PhaseEquivCircuitDescription(m_eHVMode, EPhaseDesignations.A, Model, m_eWindingPair);
+                        eCircuitDescription = oLR3PhaseEquiv.GetLR3PhaseEquivCircuitDescription(m_eHVMode, EPhaseDesignations.PhaseA, Model, m_eWindingPair);
                         break;
                     }
                 case 1:
                     {
                         oLREqTest = oLR3PhaseEquiv.LREqTestB;
-                        eCircuitDescription = oLR3PhaseEquiv.GetLR3PhaseEquivCircuitDescription(m_eHVMode, EPhaseDesignations.B, Model, m_eWindingPair);
+                        eCircuitDescription = oLR3PhaseEquiv.GetLR3PhaseEquivCircuitDescription(m_eHVMode, EPhaseDesignations.PhaseB, Model, m_eWindingPair);
                         break;
                     }
                 case 2:
                     {
                         oLREqTest = oLR3PhaseEquiv.LREqTestC;
-                        eCircuitDescription = oLR3PhaseEquiv.GetLR3PhaseEquivCircuitDescription(m_eHVMode, EPhaseDesignations.C, Model, m_eWindingPair);
+                        eCircuitDescription = oLR3PhaseEquiv.GetLR3PhaseEquivCircuitDescription(m_eHVMode, EPhaseDesignations.PhaseC, Model, m_eWindingPair);
                         break;
                     }
                 }

@@ -350,15 +350,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
                int iPhaseNumber = 0;
                switch (ePhase)
                {
-                  case EPhaseDesignations.A:
+                  case EPhaseDesignations.PhaseA:
                      eCircuitDescription = oFields.CircuitDescription1;
                      iPhaseNumber = 1;
                      break;
-                  case EPhaseDesignations.B:
+                  case EPhaseDesignations.PhaseB:
                      eCircuitDescription = oFields.CircuitDescription2;
                      iPhaseNumber = 2;
                      break;
-                  case EPhaseDesignations.C:
+                  case EPhaseDesignations.PhaseC:
                      eCircuitDescription = oFields.CircuitDescription3;
                      iPhaseNumber = 3;
                      break;
@@ -441,15 +441,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
                int iPhaseNumber = 0;
                switch (ePhase)
                {
-                  case EPhaseDesignations.A:
+                  case EPhaseDesignations.PhaseA:
                      eCircuitDescription = oFields.CircuitDescription1;
                      iPhaseNumber = 1;
                      break;
-                  case EPhaseDesignations.B:
+                  case EPhaseDesignations.PhaseB:
                      eCircuitDescription = oFields.CircuitDescription2;
                      iPhaseNumber = 2;
                      break;
-                  case EPhaseDesignations.C:
+                  case EPhaseDesignations.PhaseC:
                      eCircuitDescription = oFields.CircuitDescription3;
                      iPhaseNumber = 3;
                      break;

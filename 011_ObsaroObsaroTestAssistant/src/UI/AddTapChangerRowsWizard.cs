@@ -136,11 +136,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						// Skip over the specific TC based on test, check for various eExcitingTestTypeWindingPairs 
 						// enumeration values 
-						if (m_eWindingPair == EWindingPairs.HY && tc.Winding == EWinding.Y)
+						if (m_eWindingPair == EWindingPairs.HighToTertiary && tc.Winding == EWinding.Tertiary)
 							continue;
-						if (m_eWindingPair == EWindingPairs.HX && tc.Winding == EWinding.X)
+						if (m_eWindingPair == EWindingPairs.HighToLow && tc.Winding == EWinding.Low)
 							continue;
-						if (m_eWindingPair == EWindingPairs.XY && tc.Winding == EWinding.H)
+						if (m_eWindingPair == EWindingPairs.LowToTertiary && tc.Winding == EWinding.High)
 							continue;
 
 						// Add a row for that TC

@@ -354,7 +354,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private EPhaseDesignations GetPhase(ContactResistanceTest oTest)
         {
-            EPhaseDesignations ePhase = EPhaseDesignations.None;
+            EPhaseDesignations ePhase = EPhaseDesignations.Undefined;
             Breaker oBreaker = m_oModel.CurrentSessionApparatus as Breaker;
             if (oBreaker != null)
             {

@@ -285,12 +285,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			gridTests[ RFIRST+4, CCONN].Text = SR.Breaker_IR_Bushing( 5);
 			gridTests[ RFIRST+5, CCONN].Text = SR.Breaker_IR_Bushing( 6);
 			// RFIRST+6 and RFIRST+7 are ROPENUST1 and ROPENUST2 (rows 9 and 10).
-			gridTests[ RFIRST+6, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.A));
-			gridTests[ RFIRST+7, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.B));
-			gridTests[ ROPENUST3, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.C));
-			gridTests[ RCLOSED1, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.A));
-			gridTests[ RCLOSED2, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.B));
-			gridTests[ RCLOSED3, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.C));
+			gridTests[ RFIRST+6, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.PhaseA));
+			gridTests[ RFIRST+7, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.PhaseB));
+			gridTests[ ROPENUST3, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.PhaseC));
+			gridTests[ RCLOSED1, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.PhaseA));
+			gridTests[ RCLOSED2, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.PhaseB));
+			gridTests[ RCLOSED3, CCONN].Text = SR.Breaker_IR_Phase( Dta.SessionPreferences.GetPhaseText( EPhaseDesignations.PhaseC));
 			gridTests[ RFIRST, CVERTICAL_LABEL].Text = SR.Breaker_IR_Open;
 			gridTests[ RCLOSED1, CVERTICAL_LABEL].Text = SR.Breaker_IR_Closed;
 		}

@@ -263,13 +263,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch (i)
             {
                 case 0:
-                    ePhase = EPhaseDesignations.A;
+                    ePhase = EPhaseDesignations.PhaseA;
                     break;
                 case 1:
-                    ePhase = EPhaseDesignations.B;
+                    ePhase = EPhaseDesignations.PhaseB;
                     break;
                 case 2:
-                    ePhase = EPhaseDesignations.C;
+                    ePhase = EPhaseDesignations.PhaseC;
                     break;
             }
             return ePhase;
@@ -604,9 +604,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private BoundGrid grid1;
         private ImageList OpenCircuitImg;
         private string sPositionA = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.Position1);
-        private string[] m_aPhaseStrings = new string[] { Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.A),
-													Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.B), 
-													Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.C) };
+        private string[] m_aPhaseStrings = new string[] { Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA),
+													Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB), 
+													Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC) };
 
         private StringCollection m_cPhaseStrings = new StringCollection();
     }

@@ -161,7 +161,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
       bool ApparatusHasTertiaryWinding {
          get {
             //This function is used when we're a transformer and we're not in the bushing summary grid
-            return (m_oModel != null && ((m_oModel.ApparatusType == EApparatus.POWER_TRANSFORMER) ||
+            return (m_oModel != null && ((m_oModel.ApparatusType == EApparatus.TwoWindingTransformer) ||
                                        (m_oModel.ApparatusType == EApparatus.INSTRUMENT_TRANSFORMER)));
          }
       }

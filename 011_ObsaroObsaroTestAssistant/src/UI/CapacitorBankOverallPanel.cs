@@ -182,9 +182,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (m_ePhaseDesignation)
             {
-            case EPhaseDesignations.A:
-            case EPhaseDesignations.B:
-            case EPhaseDesignations.C:
+            case EPhaseDesignations.PhaseA:
+            case EPhaseDesignations.PhaseB:
+            case EPhaseDesignations.PhaseC:
                 // Each group is tested for a phase
                 m_sPhaseDesignation = Dta.SessionPreferences.GetPhaseText(ePhaseDesignation);
                 break;

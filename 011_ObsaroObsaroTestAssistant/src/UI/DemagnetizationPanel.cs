@@ -773,7 +773,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
                 case EApparatus.CCVT:
                 case EApparatus.Circuit_Breaker:
-                case EApparatus.Motor:
+                case EApparatus.RotatingMachinery:
                 case EApparatus.Transformer_Bank:
                     {
                         result = false;

@@ -819,13 +819,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 EPhaseDesignations Phase = ieselect[ix];
                 switch( Phase )
                 {
-                    case EPhaseDesignations.A:
+                    case EPhaseDesignations.PhaseA:
                         displaytextlist.Add( Dta.SessionPreferences.PhaseA_Designation );
                         break; 
-                    case EPhaseDesignations.B:
+                    case EPhaseDesignations.PhaseB:
                         displaytextlist.Add( Dta.SessionPreferences.PhaseB_Designation );
                         break;
-                    case EPhaseDesignations.C:
+                    case EPhaseDesignations.PhaseC:
                         displaytextlist.Add( Dta.SessionPreferences.PhaseC_Designation );
                         break;
                     default:
@@ -934,9 +934,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             oGrid.BeginUpdate();
 
-            List<TapChangerNameplate> cTapChangersOnWinding_1 = m_oModel.GetTapChangerListByWinding( EWinding.H );
-            List<TapChangerNameplate> cTapChangersOnWinding_2 = m_oModel.GetTapChangerListByWinding( EWinding.X );
-            List<TapChangerNameplate> cTapChangersOnWinding_3 = m_oModel.GetTapChangerListByWinding( EWinding.Y );
+            List<TapChangerNameplate> cTapChangersOnWinding_1 = m_oModel.GetTapChangerListByWinding( EWinding.High );
+            List<TapChangerNameplate> cTapChangersOnWinding_2 = m_oModel.GetTapChangerListByWinding( EWinding.Low );
+            List<TapChangerNameplate> cTapChangersOnWinding_3 = m_oModel.GetTapChangerListByWinding( EWinding.Tertiary );
 
             // size the grid to only the number of tests that exist...
             oGrid.RowCount = RFIRSTDATA - 1;
@@ -1058,15 +1058,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // Winding 1
                         if( cTapChangersOnWinding_1.Count > 0 )
-                            PopulateTapChangerRows( oGrid, this, EWinding.H, oTest.TapChangers, ixFirstRowOfTest, CHVLABEL, CHVWINDING, "TCPosition" );
+                            PopulateTapChangerRows( oGrid, this, EWinding.High, oTest.TapChangers, ixFirstRowOfTest, CHVLABEL, CHVWINDING, "TCPosition" );
 
                         // Winding 2
                         if( cTapChangersOnWinding_2.Count > 0 )
-                            PopulateTapChangerRows( oGrid, this, EWinding.X, oTest.TapChangers, ixFirstRowOfTest, CLVLABEL, CLVWINDING, "TCPosition" );
+                            PopulateTapChangerRows( oGrid, this, EWinding.Low, oTest.TapChangers, ixFirstRowOfTest, CLVLABEL, CLVWINDING, "TCPosition" );
 
                         // Winding 3
                         if( cTapChangersOnWinding_3.Count > 0 )
-                            PopulateTapChangerRows( oGrid, this, EWinding.Y, oTest.TapChangers, ixFirstRowOfTest, CTVLABEL, CTVWINDING, "TCPosition" );
+                            PopulateTapChangerRows( oGrid, this, EWinding.Tertiary, oTest.TapChangers, ixFirstRowOfTest, CTVLABEL, CTVWINDING, "TCPosition" );
                     }
                     else
                     {
@@ -2039,13 +2039,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EPhaseDesignations[] arrPhases = new EPhaseDesignations[iCountPhases];
             int ixIndex = 0;
             if( m_oPhase1Control.IsChecked == true )
-                arrPhases[ixIndex++] = EPhaseDesignations.A;
+                arrPhases[ixIndex++] = EPhaseDesignations.PhaseA;
             if( bSinglePhase == false )
             {
                 if( m_oPhase2Control.IsChecked == true )
-                    arrPhases[ixIndex++] = EPhaseDesignations.B;
+                    arrPhases[ixIndex++] = EPhaseDesignations.PhaseB;
                 if( m_oPhase3Control.IsChecked == true )
-                    arrPhases[ixIndex++] = EPhaseDesignations.C;
+                    arrPhases[ixIndex++] = EPhaseDesignations.PhaseC;
             }
             return arrPhases;
         }
@@ -2134,7 +2134,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EWinding[] arrWindings_to_check = null;
             if( ePrimaryWinding == default( EWinding ) )
             {
-                arrWindings_to_check = new EWinding[] { EWinding.H, EWinding.X, EWinding.Y };
+                arrWindings_to_check = new EWinding[] { EWinding.High, EWinding.Low, EWinding.Tertiary };
             }
             else
             {
@@ -2142,9 +2142,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 int ix = 0;
                 // The primary's winding is the one stepped by the test (see RunButton_Clicked), so
                 // only the other two windings are compared.
-                if( ePrimaryWinding != EWinding.H ) arrWindings_to_check[ix++] = EWinding.H;
-                if( ePrimaryWinding != EWinding.X ) arrWindings_to_check[ix++] = EWinding.X;
-                if( ePrimaryWinding != EWinding.Y ) arrWindings_to_check[ix++] = EWinding.Y;
+                if( ePrimaryWinding != EWinding.High ) arrWindings_to_check[ix++] = EWinding.High;
+                if( ePrimaryWinding != EWinding.Low ) arrWindings_to_check[ix++] = EWinding.Low;
+                if( ePrimaryWinding != EWinding.Tertiary ) arrWindings_to_check[ix++] = EWinding.Tertiary;
             }
 
             // Go through each row verifying that the test tap changer information is identical for all other test tap changer information.
@@ -2405,9 +2405,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 this.grid1.HideCols[CPLOT] = true;
                 return;
             }
-            SetupTapChangerWindingHeaders( oGrid, EWinding.H, RHDR2, CHVLABEL, CHVWINDING );
-            SetupTapChangerWindingHeaders( oGrid, EWinding.X, RHDR2, CLVLABEL, CLVWINDING );
-            SetupTapChangerWindingHeaders( oGrid, EWinding.Y, RHDR2, CTVLABEL, CTVWINDING );
+            SetupTapChangerWindingHeaders( oGrid, EWinding.High, RHDR2, CHVLABEL, CHVWINDING );
+            SetupTapChangerWindingHeaders( oGrid, EWinding.Low, RHDR2, CLVLABEL, CLVWINDING );
+            SetupTapChangerWindingHeaders( oGrid, EWinding.Tertiary, RHDR2, CTVLABEL, CTVWINDING );
         }
 
         /// <summary>

@@ -1007,7 +1007,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			List<String> linkBarLabels = new List<String>();
 			switch (DtaDispatcher.Model.ApparatusType)
 			{
-				case EApparatus.PowerTransformer: 
+				case EApparatus.TwoWindingTransformer: 
 				case EApparatus.InstrumentTransformer:
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.LV, eApparatus));
@@ -1555,7 +1555,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
     switch (DtaDispatcher.Model.ApparatusType)
     {
         case EApparatus.AutotransformerWithoutTertiary:
-        case EApparatus.PowerTransformer:
+        case EApparatus.TwoWindingTransformer:
         case EApparatus.GeneralPurposeTransformer:
         case EApparatus.InstrumentTransformer:
         case EApparatus.CSH:
@@ -1662,7 +1662,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 			switch (DtaDispatcher.Model.ApparatusType)
 			{
 				case EApparatus.AutotransformerWithoutTertiary:
-				case EApparatus.PowerTransformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:
 				case EApparatus.CSH:
@@ -1697,7 +1697,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 			switch (m_oModel.ApparatusType)
 			{
 				case EApparatus.AutotransformerWithoutTertiary:
-				case EApparatus.PowerTransformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:
 				case EApparatus.CSH:

@@ -709,7 +709,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch (eImage)
             {
                 case EReportPlotImage.ExcitingCurrent:
-                    if (oModel.ApparatusType == EApparatus.CircuitBreaker ||
+                    if (oModel.ApparatusType == EApparatus.Breaker ||
                         oModel.ApparatusType == EApparatus.ProtectiveRelay ||
                         oModel.ApparatusType == EApparatus.TwoWindingTransformer ||
                         oModel.ApparatusType == EApparatus.BushingTestTapState ||
@@ -767,7 +767,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EReportPlotImage.ResistanceCurrent:
                     switch (oModel.ApparatusType)
                     {
-                        case EApparatus.CircuitBreaker:
+                        case EApparatus.Breaker:
                         case EApparatus.TwoWindingTransformer:
                         case EApparatus.BushingTestAndMeasurement:
                         case EApparatus.BushingTestTapState:

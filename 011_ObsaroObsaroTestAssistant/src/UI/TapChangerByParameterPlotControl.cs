@@ -451,12 +451,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 PlotItemCollection oPlotItemSet = oPlotData.GetPlotItemCollection(oKey);
 
-                if (HaveResults(oPlotItemSet, EPhaseDesignations.A))
-                    AddTraceToPlotModel(EPhaseDesignations.A, oPlotItemSet, oKey);
-                if (HaveResults(oPlotItemSet, EPhaseDesignations.B))
-                    AddTraceToPlotModel(EPhaseDesignations.B, oPlotItemSet, oKey);
-                if (HaveResults(oPlotItemSet, EPhaseDesignations.C))
-                    AddTraceToPlotModel(EPhaseDesignations.C, oPlotItemSet, oKey);
+                if (HaveResults(oPlotItemSet, EPhaseDesignations.PhaseA))
+                    AddTraceToPlotModel(EPhaseDesignations.PhaseA, oPlotItemSet, oKey);
+                if (HaveResults(oPlotItemSet, EPhaseDesignations.PhaseB))
+                    AddTraceToPlotModel(EPhaseDesignations.PhaseB, oPlotItemSet, oKey);
+                if (HaveResults(oPlotItemSet, EPhaseDesignations.PhaseC))
+                    AddTraceToPlotModel(EPhaseDesignations.PhaseC, oPlotItemSet, oKey);
             }
         }
 
@@ -750,9 +750,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 PlotItemCollection oPlotItemSet = oPlotData.GetPlotItemCollection(oKey);
 
                 //Only add our plot group if we have results on at least one of our phases
-                if (HaveResults(oPlotItemSet, EPhaseDesignations.A)
-                 || HaveResults(oPlotItemSet, EPhaseDesignations.B)
-                 || HaveResults(oPlotItemSet, EPhaseDesignations.C))
+                if (HaveResults(oPlotItemSet, EPhaseDesignations.PhaseA)
+                 || HaveResults(oPlotItemSet, EPhaseDesignations.PhaseB)
+                 || HaveResults(oPlotItemSet, EPhaseDesignations.PhaseC))
                 {
                     //First get our region from our plotmodel
                     PlotRegionBase oNewRegion = GetPlotRegionInstance(oPlotModel, (string)oKey);

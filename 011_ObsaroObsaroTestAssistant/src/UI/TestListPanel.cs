@@ -235,7 +235,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case Obsaro.IO.EApparatus.RECLOSER:
                     ResyncTestGrid(PanelLayoutDefinitions.cRecloserTestNames);
                     break;
-                case Obsaro.IO.EApparatus.CURRENT_TRANSFORMER:
+                case Obsaro.IO.EApparatus.CurrentTransformer:
                     ResyncTestGrid(PanelLayoutDefinitions.cCurrentTransformerTestNames);
                     break;
                 case Obsaro.IO.EApparatus.AUTO_WITHOUT_TERTIARY:

@@ -228,19 +228,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new LReactancePanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LeakageReactanceHT);
                         break;
                     case EMiscTestPanels.LeakageReactanceLT:
-                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.LV), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LeakageReactanceLT);
+                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LeakageReactanceLT);
                         break;
                     case EMiscTestPanels.VFLeakageReactanceHT:
                         AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.VFLeakageReactanceHT);
                         break;
                     case EMiscTestPanels.VFLeakageReactanceLT:
-                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.LV), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.VFLeakageReactanceLT);
+                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.VFLeakageReactanceLT);
                         break;
                     case EMiscTestPanels.ObsaroRatioHT:
                         AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.ObsaroRatioHT);
                         break;
                     case EMiscTestPanels.ObsaroRatioLT:
-                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.LV), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.ObsaroRatioLT);
+                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.ObsaroRatioLT);
                         break;
                     case EMiscTestPanels.TurnsRatioHL:
                         // HL and the manual turns ratio case both use AuxiliaryWinding but go to
@@ -251,7 +251,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.TurnsRatioHT);
                         break;
                     case EMiscTestPanels.TurnsRatioLT:
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.LV), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.TurnsRatioLT);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.TurnsRatioLT);
                         break;
                     // Rotating Machinery
                     case EMiscTestPanels.RMOverallHistory:
@@ -368,7 +368,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LVTTRatioHT);
                         break;
                     case EMiscTestPanels.LVTTRatioLT:
-                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.LV), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LVTTRatioLT);
+                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LVTTRatioLT);
                         break;
                     case EMiscTestPanels.M7WindingResistance:
                         AddInnerTabPanel(new M7WindingResistancePanel(), LocalizedStrings.SR.TestTab_M7WindingResistance, EDtaTestPlanTabs.M7WindingResistance);

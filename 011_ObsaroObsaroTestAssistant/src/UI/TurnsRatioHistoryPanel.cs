@@ -86,7 +86,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <summary>
         /// The winding pair that this panel applies to
         /// </summary>
-        private EWindingPairs m_eWindingPair = EWindingPairs.HT;
+        private EWindingPairs m_eWindingPair = EWindingPairs.HighToTertiary;
 
         /// <summary>
         /// Indicates if this is a voltage regulator test
@@ -374,7 +374,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // other winding pair stays on this panel.
                 switch (m_eWindingPair)
                 {
-                    case EWindingPairs.HT:
+                    case EWindingPairs.HighToTertiary:
                         if (m_oModel.ApparatusType == EApparatus.Zerg)
                         {
                             DtaDispatcher.TabSelector.SelectTab(ETestNames.HVTurnsRatioTest);
@@ -384,7 +384,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             DtaDispatcher.TabSelector.SelectTab(ETestNames.TurnsRatioTest);
                         }
                         break;
-                    case EWindingPairs.HX:
+                    case EWindingPairs.HighToLow:
                         DtaDispatcher.TabSelector.ShowTestPlanInnerTab(EDtaTestPlanTabs.TurnsRatioHT);
                         break;
                     case EWindingPairs.XT:

@@ -230,7 +230,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // per phase.
                 foreach (EPhaseDesignations ePhase in Enum.GetValues(typeof(EPhaseDesignations)))
                 {
-                    if (ePhase == EPhaseDesignations.None)
+                    if (ePhase == EPhaseDesignations.Undefined)
                     {
                         continue;
                     }

@@ -290,7 +290,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
             if (eApparatusType == EApparatus.Circuit ||
                 eApparatusType == EApparatus.Generator ||
                 eApparatusType == EApparatus.Line ||
-                eApparatusType == EApparatus.Motor)
+                eApparatusType == EApparatus.RotatingMachinery)
             {
                 // These apparatus types are allowed without checking any setup.
                 return true; // several of these have winding configuration
