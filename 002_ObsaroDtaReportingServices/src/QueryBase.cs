@@ -53,9 +53,9 @@ namespace Obsaro.Dta.Reporting.Services
 			// falls through and adds nothing.
 			switch( apparatusType )
 			{
-				case EApparatus.PowerTransformer:
-				case EApparatus.ShuntReactor:
-				case EApparatus.GeneratorStepUp:
+				case EApparatus.TwoWindingTransformer:
+				case EApparatus.etShuntReactor:
+				case EApparatus.GSU:
 				case EApparatus.PhaseShiftingTransformer:
 					var transformer = CurrentSession.Apparatus as Transformer;
 					if( transformer != null )
@@ -94,9 +94,9 @@ namespace Obsaro.Dta.Reporting.Services
 			var apparatusType = CurrentModel.ApparatusType;
 			switch( apparatusType )
 			{
-				case EApparatus.PowerTransformer:
-				case EApparatus.ShuntReactor:
-				case EApparatus.GeneratorStepUp:
+				case EApparatus.TwoWindingTransformer:
+				case EApparatus.etShuntReactor:
+				case EApparatus.GSU:
 				// Reactor is listed here but not in the frequency-response section, so a reactor
 				// gets administration details only.
 				case EApparatus.Reactor:
@@ -156,11 +156,11 @@ namespace Obsaro.Dta.Reporting.Services
                 case EApparatus.VSIRes:
                 case EApparatus.VSITD:
                 case EApparatus.VSICLG:
-                case EApparatus.CVT:
+                case EApparatus.CapacitiveVT:
                 case EApparatus.Starter:
-                case EApparatus.RotatingMachine:
+                case EApparatus.RotatingMachinery:
                 case EApparatus.Cable:
-                case EApparatus.Other:
+                case EApparatus.Miscellaneous:
 					// These types are read through the base apparatus, so only a null apparatus
 					// skips the section.
 					var apparatus = CurrentSession.Apparatus;
@@ -208,7 +208,7 @@ namespace Obsaro.Dta.Reporting.Services
 						Data.SessionInfoItemsDictionary.Add( sessionInfoItem.Id, sessionInfoItems );
 					}
 					break;
-				case EApparatus.PowerCircuitBreaker:
+				case EApparatus.Breaker:
 				case EApparatus.CSA:
 				case EApparatus.SingleCSA:
 				case EApparatus.Trap:
@@ -264,7 +264,7 @@ namespace Obsaro.Dta.Reporting.Services
 					break;
 				case EApparatus.CurrentTransformer:
 				case EApparatus.PotentialTransformer:
-				case EApparatus.CombinedInstrumentTransformer:
+				case EApparatus.InstrumentTransformer:
 					// The instrument-transformer types need the InstrumentTransformer cast; if it
 					// fails, no section is added.
 					var instrumentTransformer = CurrentSession.Apparatus as InstrumentTransformer;
@@ -452,7 +452,7 @@ namespace Obsaro.Dta.Reporting.Services
 				GetDescription getPhase = (x) => x.Get(CurrentModel);
 				switch( CurrentModel.ApparatusType )
 				{
-				case EApparatus.PowerCircuitBreaker:
+				case EApparatus.Breaker:
 					// Counting starts at 1 only for a power circuit breaker, so its rows read as
 					// pole 1, pole 2 and so on; every other type starts at 0 and passes that index
 					// to the default label.

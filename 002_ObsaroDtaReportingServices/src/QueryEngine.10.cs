@@ -87,7 +87,7 @@ namespace Obsaro.Dta.Reporting.Services
                         var detcList = dtaModel.GetDETCList();
                         // The return value is not used; only the full LTC list below feeds the
                         // report.
-                        dtaModel.GetLTCByWinding(EWinding.H);
+                        dtaModel.GetLTCByWinding(EWinding.High);
                         var ltcList = dtaModel.GetLTCList();
 
 

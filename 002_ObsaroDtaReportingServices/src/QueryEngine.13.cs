@@ -191,7 +191,7 @@ namespace Obsaro.Dta.Reporting.Services
 
         void AppendLVTTRTests(ReportData data, DataModel dtaModel, DtaSession dtaSession, Session parent, bool bIncludeNotes)
         {
-            List<LV_TTRatioTest> lTR = dtaModel.GetLVTTRatioTestList(dtaSession, EWindingPairs.LV);
+            List<LV_TTRatioTest> lTR = dtaModel.GetLVTTRatioTestList(dtaSession, EWindingPairs.HighToLow);
             if(lTR != null && lTR.Count > 0)
             {
                 Item item = new Item(parent) { Header = LocalizedStrings.SR.DtaReport_LVTTRTests, ItemType = "LV TTR Tests" };
@@ -209,7 +209,7 @@ namespace Obsaro.Dta.Reporting.Services
                     // test-level fields.
                     foreach(EPhaseDesignations ePd in Enum.GetValues(typeof(EPhaseDesignations)))
                     {
-                        if (ePd == EPhaseDesignations.None)
+                        if (ePd == EPhaseDesignations.Undefined)
                             continue;
 
                         LVTTRTestItem o = new LVTTRTestItem(item.Id);
@@ -226,9 +226,9 @@ namespace Obsaro.Dta.Reporting.Services
                         o.Phase = Dta7DataModelLib.Localizer.EnumString(typeof(EPhaseDesignations), ePd);
                         // HA maps to the first result set and HB to the second; every other phase
                         // falls through to the third.
-                        o.ResultsRatio = (ePd == EPhaseDesignations.HB ? test.LV_TTRatioFields.Ratio2.Report(3) : (ePd == EPhaseDesignations.HA ? test.LV_TTRatioFields.Ratio1.Report(3) : test.LV_TTRatioFields.Ratio3.Report(3)));
-                        o.ResultsDelta = (ePd == EPhaseDesignations.HB ? test.LV_TTRatioFields.Deviation2.Report(3) : (ePd == EPhaseDesignations.HA ? test.LV_TTRatioFields.Deviation1.Report(3) : test.LV_TTRatioFields.Deviation3.Report(3)));
-                        o.ResultsAngle = (ePd == EPhaseDesignations.HB ? test.LV_TTRatioFields.Angle2.Report(1) : (ePd == EPhaseDesignations.HA ? test.LV_TTRatioFields.Angle1.Report(1) : test.LV_TTRatioFields.Angle3.Report(1)));
+                        o.ResultsRatio = (ePd == EPhaseDesignations.PhaseB ? test.LV_TTRatioFields.Ratio2.Report(3) : (ePd == EPhaseDesignations.PhaseA ? test.LV_TTRatioFields.Ratio1.Report(3) : test.LV_TTRatioFields.Ratio3.Report(3)));
+                        o.ResultsDelta = (ePd == EPhaseDesignations.PhaseB ? test.LV_TTRatioFields.Deviation2.Report(3) : (ePd == EPhaseDesignations.PhaseA ? test.LV_TTRatioFields.Deviation1.Report(3) : test.LV_TTRatioFields.Deviation3.Report(3)));
+                        o.ResultsAngle = (ePd == EPhaseDesignations.PhaseB ? test.LV_TTRatioFields.Angle2.Report(1) : (ePd == EPhaseDesignations.PhaseA ? test.LV_TTRatioFields.Angle1.Report(1) : test.LV_TTRatioFields.Angle3.Report(1)));
                         o.IrAuto = test.LV_TTRatioFields.ExpertSystemRating.Report().Exclude(cUnrated);
                         o.IrManual = test.LV_TTRatioFields.TesterRating.Report().Exclude(cUnrated);
                         listTTR.Add(o);

@@ -295,7 +295,7 @@ namespace Obsaro.Dta.Reporting.Services
                         data.MainNameplateItemsDictionary.Add(item.Id, itemsMainNameplatePTList);
                     }
                     break;
-                case IO.EApparatus.DryTypeGround:
+                case IO.EApparatus.DryTypeTransformer:
                     if (dtaModel.Nameplate is DryTypeNameplate ground)
                     {
                         item.Header = SR.DtaReport_Nameplate;
@@ -400,7 +400,7 @@ namespace Obsaro.Dta.Reporting.Services
                         }
                     }
                     break;
-                case IO.EApparatus.AirBlast:
+                case IO.EApparatus.AirBlastBreaker:
                     if (dtaModel.Nameplate is AirBlastBreakerNameplate airblast)
                     {
                         item.Header = SR.DtaReport_MainNameplate_HeaderAirBlastBreakerNameplate;
@@ -425,7 +425,7 @@ namespace Obsaro.Dta.Reporting.Services
                         data.MainNameplateItemsDictionary.Add(item.Id, itemsAirBlastNameplateList);
                     }
                     break;
-                case IO.EApparatus.AirMagnetic:
+                case IO.EApparatus.AirMagneticBreaker:
                     if (dtaModel.Nameplate is AirMagneticBreakerNameplate withmagneticairbreakernameplate)
                     {
                         item.Header = SR.DtaReport_MainNameplate_HeaderAirMagneticBreakerNameplate;
@@ -450,7 +450,7 @@ namespace Obsaro.Dta.Reporting.Services
                         data.MainNameplateItemsDictionary.Add(item.Id, withmagneticairbreakerList);
                     }
                     break;
-                case IO.EApparatus.OilCircuit:
+                case IO.EApparatus.OilCircuitBreaker:
                     if (dtaModel.Nameplate is OilCircuitBreakerNameplate oilcircuitbreakernameplate)
                     {
                         item.Header = SR.DtaReport_MainNameplate_HeaderOilCircuitBreakerNameplate;
@@ -477,7 +477,7 @@ namespace Obsaro.Dta.Reporting.Services
                         data.MainNameplateItemsDictionary.Add(item.Id, itemsoilCircuitNameplateList);
                     }
                     break;
-                case IO.EApparatus.Vacuum:
+                case IO.EApparatus.VacuumBreaker:
                     if (dtaModel.Nameplate is VacuumBreakerNameplate vacuumbreakernameplate)
                     {
                         item.Header = SR.DtaReport_MainNameplate_HeaderVacuumBreaker;
@@ -505,7 +505,7 @@ namespace Obsaro.Dta.Reporting.Services
                         data.MainNameplateItemsDictionary.Add(item.Id, vacuumbreakernameplateListItems);
                     }
                     break;
-                case IO.EApparatus.Dead:
+                case IO.EApparatus.SF6DeadTankBreaker:
                     // Dead tank breakers build their nameplate through QuerySF6DeadTankBreaker.
                     // The item created above is left without a header or rows.
                     QuerySF6DeadTankBreaker querysf6DeadTankBreaker = new QuerySF6DeadTankBreaker(data, dtaModel, dtaSession, parent);
@@ -536,7 +536,7 @@ namespace Obsaro.Dta.Reporting.Services
                         data.MainNameplateItemsDictionary.Add(item.Id, recloserList);
                     }
                     break;
-                case IO.EApparatus.Cables:
+                case IO.EApparatus.CablesAndTerminations:
                             // Cables build their nameplate through QueryCablesAndTerminations. The
                             // item created above is left without a header or rows.
                             QueryCablesAndTerminations cablesAndTermination = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);

@@ -22,7 +22,7 @@ namespace Obsaro.Dta.Reporting.Services
         private void AppendItemBushingAdditionalDetailsNameplate(ReportData data, DataModel dtaModel, DtaSession dtaSession, Session parent)
         {
             // Bushing additional details are never reported for an LTC apparatus.
-            if (dtaModel.ApparatusType == EApparatus.LTC)
+            if (dtaModel.ApparatusType == EApparatus.TapChanger)
                 return;
 
             if (dtaModel.Nameplate != null && dtaModel.Nameplate.BushingNameplateList != null && dtaModel.Nameplate.BushingNameplateList.Count > 0)
@@ -30,7 +30,7 @@ namespace Obsaro.Dta.Reporting.Services
                 foreach (BushingNameplate bushingNameplate in dtaModel.Nameplate.BushingNameplateList)
                 {
                     // Only active bushings get a section; every other status is skipped.
-                    if (bushingNameplate.Status == EBushingStatus.Active)
+                    if (bushingNameplate.Status == EBushingStatus.InService)
                     {
                         Bushing bushing = dtaModel.FindBushingWithDesignation(bushingNameplate.Id);
                         // If no bushing matches the nameplate id, the designation is empty, so the
@@ -360,7 +360,7 @@ namespace Obsaro.Dta.Reporting.Services
             switch (dtaModel.ApparatusType)
             {
                 
-                case EApparatus.Motor:
+                case EApparatus.RotatingMachinery:
                     var queryEngineRotatingMachinery = new QueryRotatingMachinery(data, dtaModel, dtaSession, parent);
                     queryEngineRotatingMachinery.QueryDielectricAbsorptionTests(includeNotes);
                 break;
@@ -371,7 +371,7 @@ namespace Obsaro.Dta.Reporting.Services
         {
             switch (dtaModel.ApparatusType)
             {
-                case EApparatus.Motor:
+                case EApparatus.RotatingMachinery:
                     var queryEngineRotatingMachinery = new QueryRotatingMachinery(data, dtaModel, dtaSession, parent);
                     queryEngineRotatingMachinery.QueryOutageConditions();
                 break;
@@ -382,7 +382,7 @@ namespace Obsaro.Dta.Reporting.Services
         {
             switch (dtaModel.ApparatusType)
             {
-                case EApparatus.Motor:
+                case EApparatus.RotatingMachinery:
                     var queryEngineRotatingMachinery = new QueryRotatingMachinery(data, dtaModel, dtaSession, parent);
                     queryEngineRotatingMachinery.QueryCoolingDetail();
                 break;

@@ -58,14 +58,14 @@ namespace Obsaro.Dta.Reporting.Services
 
                 switch (dtaModel.ApparatusType)
                 {
-                    case EApparatus.DTA_BREAKER:
+                    case EApparatus.Breaker:
                         item.ItemType = "BreakerHiPotentialTests";
                         break;
                     case EApparatus.DTA_BREAKER_SETTINGS:
                     case EApparatus.DTA_BREAKER_MOTOR:
                     case EApparatus.DTA_BREAKER_MANUAL_MULTI:                        
                     case EApparatus.DTA_BREAKER_TRIP_CONTROL_CIRCUIT:
-                    case EApparatus.DTA_DEADTANK_BREAKER:                    
+                    case EApparatus.SF6DeadTankBreaker:                    
                         item.ItemType = "BreakerHiPotentialTests";
                         break;
                     default:
@@ -207,7 +207,7 @@ namespace Obsaro.Dta.Reporting.Services
         {
             // Dead-tank breakers are reported entirely by their own handler, so nothing below runs
             // for them.
-            if (dtaModel.ApparatusType == EApparatus.DTA_DEADTANK_BREAKER)
+            if (dtaModel.ApparatusType == EApparatus.SF6DeadTankBreaker)
             {
                 QuerySF6DeadTankBreaker handler = new QuerySF6DeadTankBreaker(data, dtaModel, dtaSession, parent);
                 handler.QueryContactResistanceTest();
@@ -228,7 +228,7 @@ namespace Obsaro.Dta.Reporting.Services
                 
                 switch (dtaModel.ApparatusType)
                 {
-                    case EApparatus.DTA_BREAKER:                        
+                    case EApparatus.Breaker:                        
                         // Plain breakers number their specimens as poles starting at 1. The other
                         // types keep the PhaseHelper labels starting at index 0.
                         i = 1;
@@ -240,7 +240,7 @@ namespace Obsaro.Dta.Reporting.Services
                     case EApparatus.DTA_BREAKER_MANUAL_MULTI:                        
                     case EApparatus.DTA_BREAKER_CLOSING_CONTROL_CIRCUIT:                        
                     case EApparatus.DTA_BREAKER_TRIP_CONTROL_CIRCUIT:
-                    case EApparatus.DTA_DEADTANK_BREAKER:                        
+                    case EApparatus.SF6DeadTankBreaker:                        
                     case EApparatus.DTA_DEADTANK_R0CURVE:                    
                         item.ItemType = "BreakerContactResistence";
                         break;

@@ -23,7 +23,7 @@ namespace Obsaro.Dta.Reporting.Services
             // Cable and termination apparatus build their oil quality section in
             // QueryCablesAndTerminations. They return here so the generic section below is not
             // added as well.
-            if (dtaModel.ApparatusType == EApparatus.CableAndTermination)
+            if (dtaModel.ApparatusType == EApparatus.CablesAndTerminations)
             {
                 var queryCablesAndTerminations = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);
                 queryCablesAndTerminations.QueryOilQualityTests();
@@ -76,7 +76,7 @@ namespace Obsaro.Dta.Reporting.Services
         /// build a section for pairs other than HV2LV; every other apparatus returns for those
         /// pairs. That lets callers loop over all pairs without producing duplicate sections.
         /// </summary>
-        private void AppendItemTurnsRatioTests(ReportData data, DataModel dtaModel, DtaSession dtaSession, Session parent, bool includeNotes, EWindingPairs windingPairs = EWindingPairs.HV2LV)
+        private void AppendItemTurnsRatioTests(ReportData data, DataModel dtaModel, DtaSession dtaSession, Session parent, bool includeNotes, EWindingPairs windingPairs = EWindingPairs.HighToLow)
         {
             var item = new Item(parent);
             switch (dtaModel.ApparatusType)
@@ -86,16 +86,16 @@ namespace Obsaro.Dta.Reporting.Services
                     {
                         // The early returns happen before AddItem, so the item created above stays
                         // unregistered.
-                        if (windingPairs != EWindingPairs.HV2LV) return;
+                        if (windingPairs != EWindingPairs.HighToLow) return;
                         item.ItemType = "BreakerTurnsRatioTests";
                         item.Header = SR.DtaReport_TurnsRatioTests;
                         break;
                     }
                 // potential transformer
                 case EApparatus.PotentialTransformerGround:
-                case EApparatus.PotentialTransformerLine:
+                case EApparatus.PotentialTransformer:
                     {
-                        if (windingPairs != EWindingPairs.HV2LV) return;
+                        if (windingPairs != EWindingPairs.HighToLow) return;
                         item.ItemType = "PotentialTransformerTurnsRatioTests";
                         item.Header = SR.DtaReport_TurnsRatioTests;
                         break;
@@ -103,13 +103,13 @@ namespace Obsaro.Dta.Reporting.Services
                 // breaker
                 case EApparatus.Breaker:
                     {
-                        if (windingPairs != EWindingPairs.HV2LV) return;
+                        if (windingPairs != EWindingPairs.HighToLow) return;
                         item.ItemType = "BreakerTurnsRatioTests";
                         item.Header = SR.DtaReport_TurnsRatioTests;
                         break;
                     }
                 // autotransformer, induction regulator
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.InductionRegulator:
                     {
                         // The pair is shown in the header, so each winding pair of an
@@ -121,7 +121,7 @@ namespace Obsaro.Dta.Reporting.Services
                     }
                 default:
                     {
-                        if (windingPairs != EWindingPairs.HV2LV) return;
+                        if (windingPairs != EWindingPairs.HighToLow) return;
                         item.ItemType = "TurnsRatioTests";
                         item.Header = SR.DtaReport_TurnsRatioTests;
                         break;
@@ -143,7 +143,7 @@ namespace Obsaro.Dta.Reporting.Services
             var np2Hdr = string.Empty;
             switch (windingPairs)
             {
-                case EWindingPairs.HV2LV:
+                case EWindingPairs.HighToLow:
                     {
                         w1 = trnsFrmrNmPlt == null ? string.Empty : trnsFrmrNmPlt.HVWindingDetails.WindingType.Report();
                         w2 = trnsFrmrNmPlt == null ? string.Empty : trnsFrmrNmPlt.LVWindingDetails.WindingType.Report();
@@ -177,7 +177,7 @@ namespace Obsaro.Dta.Reporting.Services
                         }
                         break;
                     }
-                case EWindingPairs.LV2TV:
+                case EWindingPairs.LowToTertiary:
                     {
                         w1 = trnsFrmrNmPlt == null ? string.Empty : trnsFrmrNmPlt.LVWindingDetails.WindingType.Report();
                         w2 = trnsFrmrNmPlt == null ? string.Empty : trnsFrmrNmPlt.TVWindingDetails.WindingType.Report();
@@ -187,7 +187,7 @@ namespace Obsaro.Dta.Reporting.Services
                         np2Hdr = SR.TTR_TVVoltageHeader;
                         break;
                     }
-                case EWindingPairs.HV2TV:
+                case EWindingPairs.HighToTertiary:
                     {
                         w1 = trnsFrmrNmPlt == null ? string.Empty : trnsFrmrNmPlt.HVWindingDetails.WindingType.Report();
                         w2 = trnsFrmrNmPlt == null ? string.Empty : trnsFrmrNmPlt.TVWindingDetails.WindingType.Report();

@@ -21,18 +21,18 @@ namespace Obsaro.Dta.Reporting.Services
             List<LRPerPhase> lrtPerPhaseList;
             switch (dtaModel.ApparatusType)
             {
-                case EApparatus.POWER_TRANSFORMER:
-                case EApparatus.AUTO_TRANSFORMER://Auto and power transformers only have primary windings.
+                case EApparatus.TwoWindingTransformer:
+                case EApparatus.AUTOTRANSFORMER://Auto and power transformers only have primary windings.
                     // For these apparatus types, only the primary winding produces a section. Any
                     // other winding exits before any data is read.
-                    if (winding != EWindingPairs.P)
+                    if (winding != EWindingPairs.HighToLow)
                     {                        
                         return;
                     }
                     item.ItemType = "LeakageReactanceTests";
                     item.Header = string.Format(SR.DtaReport_LeakageReactanceTestsPerPhase);
                     break;
-                case EApparatus.REACTOR:
+                case EApparatus.Reactor:
                 default:
                     item.ItemType = "LeakageReactanceTests";
                     // Reactors and any other apparatus type put the winding into the header,

@@ -28,12 +28,12 @@ namespace Obsaro.Dta.Reporting.Services
         {
             Item l_Item = new Item(parent);
 
-            if ((dtaModel.ApparatusType == Apparatus.UNDEFINED) || (dtaModel.ApparatusType == Apparatus.TRANSFORMER_WIND_WIND))
+            if ((dtaModel.ApparatusType == Apparatus.Unknown) || (dtaModel.ApparatusType == Apparatus.TwoWindingTransformer))
             {
                 // For undefined or two-winding apparatus only the HighMedium pair is reported, and
                 // the header carries no winding label; other pairs return before anything is
                 // queried.
-                if (winding != EWindingPairs.HighMedium) return;
+                if (winding != EWindingPairs.HighToLow) return;
                 l_Item.ItemType = "LeakageReactanceTests";
                 l_Item.Header = string.Format(SR.DtaReport_LeakageReactanceTests3PhaseEquiv);
             }

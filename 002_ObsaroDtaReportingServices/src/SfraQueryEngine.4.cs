@@ -55,7 +55,7 @@ namespace Obsaro.Dta.Reporting.Services
                 {
                     // Only bushings marked Present produce a detail item. Each one adds a separate
                     // item with its own header.
-                    if (bushingNameplate.Status == EBushingStatus.Present)
+                    if (bushingNameplate.Status == EBushingStatus.InService)
                     {
                         var bushingtest = dtaSession.Apparatus.Bushings;
                         Bushing bushing = dtaModel.FindBushingWithDesignation(bushingNameplate.Id);

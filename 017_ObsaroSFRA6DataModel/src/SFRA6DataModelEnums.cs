@@ -5,7 +5,7 @@ namespace Obsaro.SFRA6DataModel
 {
     // Operation options / modes
     public enum EDTANotesType {Undefined, Apparatus, Session};
-    public enum EDataEntryMode {Instrument, Manual, Actual_Measurements = Instrument, Manual_Entry = Manual};
+    public enum EDataEntryMode {Instrument, Manual};
     public enum ENameplateExceptions { Undefined, NoApparatus, NoSerialNumber, NoManufacturer, NoClass, NoType, OtherMfgRequiresNote };
     public enum EOnOff { Undefined, On, Off}
     public enum EExportType { IEC, CSV, CIGRE}
@@ -23,9 +23,7 @@ namespace Obsaro.SFRA6DataModel
     /// after it.
     /// </summary>
     public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2};
-    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC,
-    // names the callers of 002 use
-    None = Undefined, none = Undefined, SinglePhaseNoPhasing = Undefined, A = PhaseA, B = PhaseB, C = PhaseC, A_PHASE = PhaseA, B_PHASE = PhaseB, C_PHASE = PhaseC, HA = PhaseA, HB = PhaseB };
+    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
     public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
     public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
     public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
@@ -51,10 +49,7 @@ namespace Obsaro.SFRA6DataModel
     public enum ELossFactorDisplay { PF, DF, Q, TD }
     public enum ELengthUnits {Undefined, Inch, FT, MI, MM, CM, MT, KM};
     public enum EPressureUnits {Undefined, PoundsPerSquareInch, PoundsPerSquareFoot, KilogramsPerSquareCentimeter, KilogramsPerSquareMeter, Atmospheres,
-                                Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other,
-                                // names the callers of 017 use
-                                PSI = PoundsPerSquareInch
-};
+                                Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other};
     public enum EFlowRateUnits { Undefined, GallonsPerMinute, LitersPerMinute, Other};
     public enum EOilVolUnits { Undefined, L, UG, IG, KG, LB, TN}
     public enum ECoreType { C3Legged, C4Legged, C5Legged, C3Single, Shell, Other, Unknown }
@@ -67,13 +62,11 @@ namespace Obsaro.SFRA6DataModel
 };
 
     // EATS et al
-    public enum ENumPhases { Undefined, Single, Three,
-    // names the callers of 002 use
-    None = Undefined, _1 = Single, _3 = Three }
+    public enum ENumPhases { Undefined, Single, Three }
     public enum ENumSecondaries { Undefined, One, Two, Three,
     // names the callers of 002 use
     // IT (two secondaries, one of them a tertiary) is a count of its own beside II.
-    IT, IS = One, II = Two, III = Three }
+    IT }
     public enum EPhaseConfiguration { Undefined, InternallyConnected, HV_LV_Isolated, HV_Isolated, LV_Isolated, HVGrounded_LVInternallyConnected, HVInternallyConnected_LVGrounded, HV_LV_Grounded, HV_LV_InternallyConnected_TVGrounded,
                                         HV_TV_InternallyConnected_LVGrounded, HVGrounded_LV_TV_InternallyConnected, HV_TV_Grounded_LV_InternallyConnected,HV_LVGrounded_TV_InternallyConnected, HV_LV_TV_Grounded, HV_InternallyConnected_LV_TVGrounded, Single,
                                         // names the callers of 017 use
@@ -182,10 +175,7 @@ namespace Obsaro.SFRA6DataModel
     public enum EDryTypeInsulationMaterial { Undefined, Paper, Asbestos, Nomex, EpoxyMica, PolyesterMica, Other }
     public enum EDryTypeTankType { Undefined, Ventilated, NonVentilated, Sealed }
     public enum EDryTypeWindingInsulation { Undefined, OpenWound, VacuumPressureImpregnation, VacuumPressureEncapsulated, Encapsulated, CastCoil }
-    public enum EDuty { Undefined, Regular, High, Low, ShortTimeDuty, Standby, Other,
-    // names the callers of 017 use
-    Not_Specified = Undefined
-}
+    public enum EDuty { Undefined, Regular, High, Low, ShortTimeDuty, Standby, Other}
 
     // Control Cabinet
     public enum EOhmUnits { Undefined, MicroOhms, MilliOhms, Ohms, MegOhms, NanoOhms, PicoOhms, KiloOhms, GigaOhms }
@@ -202,32 +192,15 @@ namespace Obsaro.SFRA6DataModel
     public enum EArresterStatus { Undefined, InService, Replaced}
 
     // Bushing
-    public enum EBushingStatus { Undefined, InService, Replaced,
-    // names the callers of 002 use
-    Active = InService, Present = InService }
-    public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT,
-    // names the callers of 017 use
-    H = High,
-    HV = High,
-    HighVoltage = High,
-    LV = Low,
-    LowVoltage = Low,
-    TERTIARY = Tertiary,
-    TV = Tertiary,
-    TertiaryVoltage = Tertiary,
-    Unknown = Undefined,
-    X = Low
-}
+    public enum EBushingStatus { Undefined, InService, Replaced}
+    public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT}
 
     // Capacitor
     public enum ECapacitorStatus { Undefined, InService, Replaced}
     public enum ECapacitorType { Undefined, Ceramic, Oil, Porcelain, PCBFilled, Other}
     public enum ECapBankConfiguration { Undefined, Y_Grounded, Y_Ungrounded, Double_Y_Grounded, Double_Y_Ungrounded, TwoDouble_Y_Grounded, TwoDouble_Y_Ungrounded }
     public enum ECapBankConnectionType { Undefined, Parallel, ParallelSerial, String }
-    public enum ECapBankType { Undefined, ExternallyFused, InternallyFused, Fuseless,
-    // names the callers of 017 use
-    None = Undefined
-}
+    public enum ECapBankType { Undefined, ExternallyFused, InternallyFused, Fuseless }
 
     // Fluids
     public enum EOilLevel { Undefined, Empty, Full, Partial, NotApplicable}
@@ -267,12 +240,8 @@ namespace Obsaro.SFRA6DataModel
     /// The numbers are set one by one, so a stored basis keeps its meaning if the members are
     /// reordered.
     /// </summary>
-    public enum EFilenameBasis { SerialNum=0, SpecialID=1, SerialNum_SpecialID=2, SpecialID_SerialNum=3, SerialNum_CCTDesignation=4, SpecialID_CCTDesignation=5,
-    // names the callers of 002 use
-    Serial_Number = SerialNum, Special_Id = SpecialID, Serial_Number_Special_Id = SerialNum_SpecialID, Special_Id_Serial_Number = SpecialID_SerialNum, Serial_Number_Cct_Designations = SerialNum_CCTDesignation, Special_Id_Cct_Designations = SpecialID_CCTDesignation }
-    public enum ELayoutPosition { Undefined, Top, Middle, Bottom,
-    // names the callers of 002 use
-    Left = Top, Center = Middle, Right = Bottom }
+    public enum EFilenameBasis { SerialNum=0, SpecialID=1, SerialNum_SpecialID=2, SpecialID_SerialNum=3, SerialNum_CCTDesignation=4, SpecialID_CCTDesignation=5}
+    public enum ELayoutPosition { Undefined, Top, Middle, Bottom }
     public enum ELineConfiguration {LineFreq_Ref10kV_60Hz, LineFreq_Ref10kV_50Hz, LineSync_Ref10kV_Reversal, LineFreq_Actual_60Hz, LineFreq_Actual_50Hz, LineSync_Actual_Reversal, LineSync_Actual, LineSync_Ref10kV,
                                     LineSync_Ref10kV_WithResonator, LineSync_Actual_WithResonator, LineSync_Ref10kV_Reversal_WithResonator, LineSync_Actual_Reversal_WithResonator,
                                     LineFreq_Ref10kV_WithResonator_60Hz, LineFreq_Ref10kV_WithResonator_50Hz, LineFreq_Actual_WithResonator_60Hz, LineFreq_Actual_WithResonator_50Hz,
@@ -345,10 +314,7 @@ namespace Obsaro.SFRA6DataModel
     public enum EFdsSampling { Freq_10Hz, Freq_30Hz, Freq_50Hz, Freq_100Hz, Freq_300Hz, Freq_500Hz };
 
     //Breaker
-    public enum EOutageConditions { Undefined, Closed, OpenToAtmosphere, ProtectedNoHeat, ProtectedWithHeat, Other,
-    // names the callers of 017 use
-    NA = Undefined
-}
+    public enum EOutageConditions { Undefined, Closed, OpenToAtmosphere, ProtectedNoHeat, ProtectedWithHeat, Other }
     /// <summary>
     /// The trailing comma after Single is allowed in C# and adds no member.
     /// </summary>
@@ -360,10 +326,7 @@ namespace Obsaro.SFRA6DataModel
     public enum ELVTTRLeadConfig { Undefined, Clockwise_L_N, CounterClockwise_L_N, Clockwise_L_L, CounterClockwise_L_L}
 
     //RIV
-    public enum ERIVUnits { Undefined, pC, nC, mV, uV,
-    // names the callers of 017 use
-    NONE = Undefined
-}
+    public enum ERIVUnits { Undefined, pC, nC, mV, uV}
 
     /// <summary>
     /// The numbers follow the winding number, so W2 is 2, and None is 0 as the default.

@@ -8,7 +8,5 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         DETC,
         LTC,
-    // names the callers of 002 use
-        eDeEnergized = DETC
       }
 }

@@ -9,7 +9,5 @@ namespace Obsaro.SFRA6DataModel
         High,
         Low,
         Tertiary,
-    // names the callers of 002 use
-        H = High, X = Low, Y = Tertiary
       }
 }

@@ -405,9 +405,9 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         {
             switch (value)
             {
-                case ELayoutPosition.Left: return 1;
-                case ELayoutPosition.Center: return 2;
-                case ELayoutPosition.Right: return 3;
+                case ELayoutPosition.Top: return 1;
+                case ELayoutPosition.Middle: return 2;
+                case ELayoutPosition.Bottom: return 3;
                 // Any other value gives -1, so callers must treat a negative result as no
                 // position.
                 default: return -1;

@@ -61,7 +61,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 {
                     double dTeravolts = cTeravoltPoints[Indx];
                     KneepointTestParameters oParams = new KneepointTestParameters(dTeravolts, oCurrentTransformerKneepointTest.GetCircuitDescription(eHVMode),
-                        Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz_50 ? EBaseFrequency.BaseFrequency_50Hz :
+                        Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.BaseFrequency_50Hz :
                         EBaseFrequency.BaseFrequency_60Hz);
                     oParams.Source = oCurrentTransformerKneepointTest.Source;
                     oParams.MaxkV = oCurrentTransformerKneepointTest.MaxkV;

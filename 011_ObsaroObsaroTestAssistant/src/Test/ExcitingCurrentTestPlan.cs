@@ -313,17 +313,17 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     int iPhaseIdx = 0;
                     switch (ePhase)
                     {
-                        case EPhaseDesignations.A:
+                        case EPhaseDesignations.PhaseA:
                             // Assumes m_cECircuitDescriptions holds at least three entries, in the
                             // order A, B, C.
                             eCircuitDescripotion = m_cECircuitDescriptions[0];
                             iPhaseIdx = 1;
                             break;
-                        case EPhaseDesignations.B:
+                        case EPhaseDesignations.PhaseB:
                             eCircuitDescripotion = m_cECircuitDescriptions[1];
                             iPhaseIdx = 2;
                             break;
-                        case EPhaseDesignations.C:
+                        case EPhaseDesignations.PhaseC:
                             eCircuitDescripotion = m_cECircuitDescriptions[2];
                             iPhaseIdx = 3;
                             break;
@@ -413,15 +413,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     int iPhaseIdx = 0;
                     switch (ePhase)
                     {
-                        case EPhaseDesignations.A:
+                        case EPhaseDesignations.PhaseA:
                             eCircuitDescripotion = m_cECircuitDescriptions[0];
                             iPhaseIdx = 1;
                             break;
-                        case EPhaseDesignations.B:
+                        case EPhaseDesignations.PhaseB:
                             eCircuitDescripotion = m_cECircuitDescriptions[1];
                             iPhaseIdx = 2;
                             break;
-                        case EPhaseDesignations.C:
+                        case EPhaseDesignations.PhaseC:
                             eCircuitDescripotion = m_cECircuitDescriptions[2];
                             iPhaseIdx = 3;
                             break;

@@ -141,7 +141,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetDecimalBinding(RIDATA, CIVOLTS, this, null, oHpTest, "Volts", "0.00#");
                     oGrid.SetEnumBinding(RIDATA, CIVOLTSUNITS, this, null, oHpTest, "Current", Dta7DataModelLib.Localizer, typeof(ECurrent));
                     break;
-                case EApparatus.Breaker_Recloser:
+                case EApparatus.Recloser:
                     this.InitRecloserMfgGrid(oGrid);
                     oGrid.SetDecimalBinding(RIDATA, CIMINUTES, this, null, oHpTest, "Minutes", "0.00#");
                     oGrid.SetDecimalBinding(RIDATA, CIVOLTS, this, null, oHpTest, "Volts", "0.00#");
@@ -168,7 +168,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.Breaker_Oil:
                     InitAirBreaker(oGrid);
                     break;
-                case EApparatus.Breaker_Recloser:
+                case EApparatus.Recloser:
                     InitRecloser(oGrid);
                     break;
                 case EApparatus.Breaker_VacuumBreaker:
@@ -188,7 +188,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oGrid.SetDecimalBinding(r, CMAMPS, this, null, oHPField, "MicroAmps", "0.00");
                         this.SetupTesterRatingCells(oGrid, r, CRATINGS, oHPField);
                         break;
-                    case EApparatus.Breaker_Recloser:
+                    case EApparatus.Recloser:
                         oGrid.SetDecimalBinding(r, CMAMPS, this, null, oHPField, "MicroAmps", "0.00");
                         // The drop-down offers only NA, Fail and Pass, in that order, with an
                         // empty string passed alongside them.
@@ -320,9 +320,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.gridTests[RFIRST + 3, CCONN].Text = SR.Breaker_HP_Bushing(4);
             this.gridTests[RFIRST + 4, CCONN].Text = SR.Breaker_HP_Bushing(5);
             this.gridTests[RFIRST + 5, CCONN].Text = SR.Breaker_HP_Bushing(6);
-            this.gridTests[RFIRST + 6, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.A));
-            this.gridTests[RFIRST + 7, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.B));
-            this.gridTests[RFIRST + 8, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.C));
+            this.gridTests[RFIRST + 6, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
+            this.gridTests[RFIRST + 7, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
+            this.gridTests[RFIRST + 8, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
 
             // The Open label covers rows 3–8 and the Closed label covers rows 9–11. Moving either
             // label means changing the covered ranges too.

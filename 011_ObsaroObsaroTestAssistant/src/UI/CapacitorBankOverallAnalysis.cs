@@ -225,7 +225,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Only Phase A rows increment the number, so it restarts here for each resync.
                 m_iLastDisplayRowNumber = 0;
-                DisplayPhase(oGrid, EPhaseDesignations.A, oCapBanktestList, oRatings);
+                DisplayPhase(oGrid, EPhaseDesignations.PhaseA, oCapBanktestList, oRatings);
 
                 //Hide Phase B and C columns unless the cap bank is three-phase
                 CapacitorBankNameplate oCapNameplate = (CapacitorBankNameplate)DtaDispatcher.Model.Nameplate;
@@ -243,8 +243,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     return;
                 }
                 // B and C must run after A, since they write into rows the A pass created.
-                DisplayPhase(oGrid, EPhaseDesignations.B, oCapBanktestList, oRatings);
-                DisplayPhase(oGrid, EPhaseDesignations.C, oCapBanktestList, oRatings);
+                DisplayPhase(oGrid, EPhaseDesignations.PhaseB, oCapBanktestList, oRatings);
+                DisplayPhase(oGrid, EPhaseDesignations.PhaseC, oCapBanktestList, oRatings);
              }
         }
         #endregion
@@ -292,7 +292,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 if (cRow.Connections.PhaseDesignation == ePhaseDesignation)
                 {
-                    if (ePhaseDesignation == EPhaseDesignations.A)
+                    if (ePhaseDesignation == EPhaseDesignations.PhaseA)
                     {
                         //Phase A rows add the grid rows that Phase B and C fill in
                         oGrid.RowCount += 1;    //Creates a new row in grid where this data should appear
@@ -303,7 +303,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // section. A section that reappears later gets another spacer row.
                     if (iCurrentSection != cRow.Connections.SectionNumber)
                     {
-                        if (ePhaseDesignation == EPhaseDesignations.A)
+                        if (ePhaseDesignation == EPhaseDesignations.PhaseA)
                         {
                             //Add an additional row for violet background line between Sections
                             oGrid.SetBaseStyle(EGridBaseStyle.Empty, GridRangeInfo.Row(iRow));
@@ -351,7 +351,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EPhaseDesignations ePhaseDesignation = oTestRow.Connections.PhaseDesignation;
             switch (ePhaseDesignation)
             {
-                case EPhaseDesignations.A:
+                case EPhaseDesignations.PhaseA:
                     m_iLastDisplayRowNumber++;
                     oGrid.SetBaseStyle(iDataRow, CMARKER, EGridBaseStyle.Empty);
                     // Columns 6 and 13 are left out; they are the 5-pixel "Invisible" spacer
@@ -371,11 +371,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // through CellChanged.
                     oGrid.SetDecimalBinding(iDataRow, CPHASEA_DELTAC, this, null, oTestRow, "DeltaCapacitance", "0.00");
                     break;
-                case EPhaseDesignations.B:
+                case EPhaseDesignations.PhaseB:
                     oGrid.SetCellValue(iDataRow, CPHASEB_CAP, oTestRow.FormattedCapInd);
                     oGrid.SetDecimalBinding(iDataRow, CPHASEB_DELTAC, this, null, oTestRow, "DeltaCapacitance", "0.00");
                     break;
-                case EPhaseDesignations.C:
+                case EPhaseDesignations.PhaseC:
                     oGrid.SetCellValue(iDataRow, CPHASEC_CAP, oTestRow.FormattedCapInd);
                     oGrid.SetDecimalBinding(iDataRow, CPHASEC_DELTAC, this, null, oTestRow, "DeltaCapacitance", "0.00");
                     break;

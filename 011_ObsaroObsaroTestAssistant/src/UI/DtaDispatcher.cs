@@ -2162,7 +2162,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     case EApparatus.VoltageRegulator:
                     case EApparatus.Resistor:
                     case EApparatus.PotentialTransformer:
-                    case EApparatus.CapacitorVoltageTransformer:
+                    case EApparatus.CapacitiveVT:
                     case EApparatus.CurrentTransformer:
                     case EApparatus.SurgeArrester:
                     case EApparatus.Surge_Arrester:
@@ -3558,7 +3558,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oApparatusExtension.Append("CC"); //"Transformer";
                     break;
 
-                case EApparatus.CapacitorVoltageTransformer:
+                case EApparatus.CapacitiveVT:
                     oApparatusExtension.Append("CT"); //"Transformer";
                     break;
 

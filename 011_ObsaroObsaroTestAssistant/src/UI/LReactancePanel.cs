@@ -763,7 +763,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			bool bModelHasChanged = false;
 			bool bNewTestAdded = false;
 			Guid oId = Guid.Empty;
-			ENumPhases eNumPhases = ENumPhases.None;
+			ENumPhases eNumPhases = ENumPhases.Undefined;
 
 			switch( sDataMember )
 			{
@@ -797,7 +797,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							eWhichNameplateTab = EDtaApparatusTabs.MiscellaneousNameplate;
 						}
 
-						if ((eNumPhases == ENumPhases.None) || (eConfig == EConfiguration.None))
+						if ((eNumPhases == ENumPhases.Undefined) || (eConfig == EConfiguration.None))
 						{
 							MessageBox.Show(SR.TestPlanLReact_MissingConfigOrNumPhases, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -1941,11 +1941,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 					// History keys match those built in KbBuildHistory. Phases B and C are looked
 					// up only for layouts that have them.
-					cPreviousLrBaseItems.TryGetValue(NameplateIdToName(oLrBaseCurrent.LRNameplateId) + "_" + EPhaseDesignations.A.ToString(), out oPreviousLRBase_PhaseA);
+					cPreviousLrBaseItems.TryGetValue(NameplateIdToName(oLrBaseCurrent.LRNameplateId) + "_" + EPhaseDesignations.PhaseA.ToString(), out oPreviousLRBase_PhaseA);
 					if (bIsPer || bIs3Phase)
 					{
-						cPreviousLrBaseItems.TryGetValue(NameplateIdToName(oLrBaseCurrent.LRNameplateId) + "_" + EPhaseDesignations.B.ToString(), out oPreviousLRBase_PhaseB);
-						cPreviousLrBaseItems.TryGetValue(NameplateIdToName(oLrBaseCurrent.LRNameplateId) + "_" + EPhaseDesignations.C.ToString(), out oPreviousLRBase_PhaseC);
+						cPreviousLrBaseItems.TryGetValue(NameplateIdToName(oLrBaseCurrent.LRNameplateId) + "_" + EPhaseDesignations.PhaseB.ToString(), out oPreviousLRBase_PhaseB);
+						cPreviousLrBaseItems.TryGetValue(NameplateIdToName(oLrBaseCurrent.LRNameplateId) + "_" + EPhaseDesignations.PhaseC.ToString(), out oPreviousLRBase_PhaseC);
 					}
 
 
@@ -2134,7 +2134,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					string sLookup = NameplateIdToName(oLrReection.LRNameplateId);
 					foreach (EPhaseDesignations ePhase in Enum.GetValues(typeof(EPhaseDesignations)))
 					{
-						if (ePhase != EPhaseDesignations.None)
+						if (ePhase != EPhaseDesignations.Undefined)
 						{
 							string sKey = sLookup + "_" + ePhase.ToString();
 							if (cNames.Contains(sLookup) && retVal.ContainsKey(sKey) == false && HasLRTestResults(oLrReection, ePhase) == true)
@@ -2158,13 +2158,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				LR3PhaseEquiv o3PhaseEquiv = (LR3PhaseEquiv)oLRItem;
 				switch (ePhase)
 				{
-					case EPhaseDesignations.A:
+					case EPhaseDesignations.PhaseA:
 						dCurrent = o3PhaseEquiv.LREqTestA.LRResultsFields.Current;
 						break;
-					case EPhaseDesignations.B:
+					case EPhaseDesignations.PhaseB:
 						dCurrent = o3PhaseEquiv.LREqTestB.LRResultsFields.Current;
 						break;
-					case EPhaseDesignations.C:
+					case EPhaseDesignations.PhaseC:
 						dCurrent = o3PhaseEquiv.LREqTestC.LRResultsFields.Current;
 						break;
 				}
@@ -2178,17 +2178,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				LRPerPhase oPerPhase = (LRPerPhase)oLRItem;
 				switch (ePhase)
 				{
-					case EPhaseDesignations.A:
+					case EPhaseDesignations.PhaseA:
 						dCurrent = oPerPhase.LRTestA.LRResultsFields.Current;
 						bIsMissingRating = oPerPhase.LRTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
 
 						break;
-					case EPhaseDesignations.B:
+					case EPhaseDesignations.PhaseB:
 						dCurrent = oPerPhase.LRTestB.LRResultsFields.Current;
 						bIsMissingRating = oPerPhase.LRTestB.TesterRating == ETestRatings.GoodFrequencyResponse;
 
 						break;
-					case EPhaseDesignations.C:
+					case EPhaseDesignations.PhaseC:
 						dCurrent = oPerPhase.LRTestC.LRResultsFields.Current;
 						bIsMissingRating = oPerPhase.LRTestC.TesterRating == ETestRatings.GoodFrequencyResponse; 
 
@@ -2344,11 +2344,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			string sTVVoltageLabel = string.Empty;
 			switch (m_oModel.ApparatusType)
 			{
-				case EApparatus.Transformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.Autotransformer:
 				case EApparatus.DryTypeTransformer:
 				case EApparatus.VoltageRegulator:
-				case EApparatus.ShuntReactor:
+				case EApparatus.etShuntReactor:
 					sConfiguration = ((TransformerNameplate)m_oModel.Nameplate).HelpConfigToString();
 					TransformerNameplate oTransformerNameplate = (TransformerNameplate)m_oModel.Nameplate;
 					sHVVoltageLabel = oTransformerNameplate.HVWindingDetails.WindingLabel(oTransformerNameplate.HVWindingDetails.IECVector);
@@ -2359,7 +2359,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// the labels are joined. VoltageRegulator keeps all three.
 					switch (m_oModel.ApparatusType)
 					{
-						case EApparatus.Transformer:
+						case EApparatus.TwoWindingTransformer:
 							sLVVoltageLabel = string.Empty;
 							sTVVoltageLabel = string.Empty;
 							break;
@@ -2372,7 +2372,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							break;
 
 						case EApparatus.DryTypeTransformer:
-						case EApparatus.ShuntReactor:
+						case EApparatus.etShuntReactor:
 							sTVVoltageLabel = string.Empty;
 							break;
 

@@ -171,7 +171,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Any other winding pair selects no tab.
 			switch ( eWindingPair )
 			{
-				case EWindingPairs.PrimaryToSecondary:
+				case EWindingPairs.HighToLow:
 					DtaDispatcher.TabSelector.SelectTab( ETestNames.tnLVTurnRatio );
 					break;
 

@@ -1007,7 +1007,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			List<String> linkBarLabels = new List<String>();
 			switch (DtaDispatcher.Model.ApparatusType)
 			{
-				case EApparatus.PowerTransformer: 
+				case EApparatus.TwoWindingTransformer: 
 				case EApparatus.InstrumentTransformer:
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.LV, eApparatus));
@@ -1017,7 +1017,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.LV, eApparatus));
 					break;
-				case EApparatus.AutoTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.CSH:
 					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
@@ -1554,8 +1554,8 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
     bool bWrongConfig = true;
     switch (DtaDispatcher.Model.ApparatusType)
     {
-        case EApparatus.AutoTransformer:
-        case EApparatus.PowerTransformer:
+        case EApparatus.AutotransformerWithoutTertiary:
+        case EApparatus.TwoWindingTransformer:
         case EApparatus.GeneralPurposeTransformer:
         case EApparatus.InstrumentTransformer:
         case EApparatus.CSH:
@@ -1661,8 +1661,8 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 			bool bSinglePhase = false;
 			switch (DtaDispatcher.Model.ApparatusType)
 			{
-				case EApparatus.AutoTransformer:
-				case EApparatus.PowerTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:
 				case EApparatus.CSH:
@@ -1696,8 +1696,8 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 			string sHelpPinTV = null;
 			switch (m_oModel.ApparatusType)
 			{
-				case EApparatus.AutoTransformer:
-				case EApparatus.PowerTransformer:
+				case EApparatus.AutotransformerWithoutTertiary:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:
 				case EApparatus.CSH:

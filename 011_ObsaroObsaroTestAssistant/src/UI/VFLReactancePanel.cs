@@ -650,19 +650,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					foreach (EPhaseDesignations phase in Enum.GetValues(typeof(EPhaseDesignations)))
 					{
-						if (phase != EPhaseDesignations.None)
+						if (phase != EPhaseDesignations.Undefined)
 						{
 
 							VflrPhase oTest = null;
 							switch (phase)
 							{
-								case EPhaseDesignations.A:
+								case EPhaseDesignations.PhaseA:
 									oTest = vflrTest.PhaseA;
 									break;
-								case EPhaseDesignations.B:
+								case EPhaseDesignations.PhaseB:
 									oTest = vflrTest.PhaseB;
 									break;
-								case EPhaseDesignations.C:
+								case EPhaseDesignations.PhaseC:
 									oTest = vflrTest.PhaseC;
 									break;
 							}

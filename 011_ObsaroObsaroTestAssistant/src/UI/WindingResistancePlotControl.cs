@@ -50,7 +50,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     continue;
 
                 // this is an unconnected 'H SIDE' test on an M4000 Transformer or GSU so skip it
-                if(oModel.ApparatusType == EApparatus.M4000 && winding == EWinding.H && RMLabels.GroupsPerTerminalConfiguration(oModel) != RMLabels.iTwelveTerminalCount)
+                if(oModel.ApparatusType == EApparatus.M4000 && winding == EWinding.High && RMLabels.GroupsPerTerminalConfiguration(oModel) != RMLabels.iTwelveTerminalCount)
                 {
                     continue;
                 }
