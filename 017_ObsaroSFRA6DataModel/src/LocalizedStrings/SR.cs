@@ -2338,6 +2338,97 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             return Keys_SR.GetString(Keys_SR.Unground, new object[] { s });
         }
 
+        // Strings 011 reads from this table.
+        public static string AppCTTapAndRatio_Capacitance {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_Capacitance);
+            }
+        }
+
+        public static string AppCTTapAndRatio_HasTaps {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_HasTaps);
+            }
+        }
+
+        public static string AppCTTapAndRatio_PercentPF {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_PercentPF);
+            }
+        }
+
+        public static string AppCTTapAndRatio_Tap {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_Tap);
+            }
+        }
+
+        public static string AppCTTapAndRatio_TapValuesHeader {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_TapValuesHeader);
+            }
+        }
+
+        public static string EFluidLocations_Conservator {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_Conservator);
+            }
+        }
+
+        public static string EFluidLocations_LTC1 {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_LTC1);
+            }
+        }
+
+        public static string EFluidLocations_LTC2 {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_LTC2);
+            }
+        }
+
+        public static string EFluidLocations_MainTank {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_MainTank);
+            }
+        }
+
+        public static string EFluidLocations_Miscellaneous {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_Miscellaneous);
+            }
+        }
+
+        public static string RMNameplate_ChangeConfiguration {
+            get {
+                return Keys_SR.GetString(Keys_SR.RMNameplate_ChangeConfiguration);
+            }
+        }
+
+        public static string HVCables_DualHV {
+            get {
+                return Keys_SR.GetString(Keys_SR.HVCables_DualHV);
+            }
+        }
+
+        public static string HVCables_SingleHV {
+            get {
+                return Keys_SR.GetString(Keys_SR.HVCables_SingleHV);
+            }
+        }
+
+        public static string ETestSetType_M4000 {
+            get {
+                return Keys_SR.GetString(Keys_SR.ETestSetType_M4000);
+            }
+        }
+
+        public static string ExtRef_4DigitsPicoF {
+            get {
+                return Keys_SR.GetString(Keys_SR.ExtRef_4DigitsPicoF);
+            }
+        }
+
         internal partial class Keys_SR {
             
             public const string App_Nameplate_Amps = "App_Nameplate_Amps";
@@ -3117,6 +3208,36 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             public const string UnsupFile = "UnsupFile";
             
             public const string WindingCountSetTo = "WindingCountSetTo";
+
+            public const string AppCTTapAndRatio_Capacitance = "AppCTTapAndRatio_Capacitance";
+
+            public const string AppCTTapAndRatio_HasTaps = "AppCTTapAndRatio_HasTaps";
+
+            public const string AppCTTapAndRatio_PercentPF = "AppCTTapAndRatio_PercentPF";
+
+            public const string AppCTTapAndRatio_Tap = "AppCTTapAndRatio_Tap";
+
+            public const string AppCTTapAndRatio_TapValuesHeader = "AppCTTapAndRatio_TapValuesHeader";
+
+            public const string EFluidLocations_Conservator = "EFluidLocations_Conservator";
+
+            public const string EFluidLocations_LTC1 = "EFluidLocations_LTC1";
+
+            public const string EFluidLocations_LTC2 = "EFluidLocations_LTC2";
+
+            public const string EFluidLocations_MainTank = "EFluidLocations_MainTank";
+
+            public const string EFluidLocations_Miscellaneous = "EFluidLocations_Miscellaneous";
+
+            public const string RMNameplate_ChangeConfiguration = "RMNameplate_ChangeConfiguration";
+
+            public const string HVCables_DualHV = "HVCables_DualHV";
+
+            public const string HVCables_SingleHV = "HVCables_SingleHV";
+
+            public const string ETestSetType_M4000 = "ETestSetType_M4000";
+
+            public const string ExtRef_4DigitsPicoF = "ExtRef_4DigitsPicoF";
         }
     }
 }
