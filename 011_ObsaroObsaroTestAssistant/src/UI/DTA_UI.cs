@@ -407,7 +407,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// <summary>
     /// File type codes of the file browsers and descriptors. The codes of each browser's types
     /// follow the order of its FileTypesInfo; the web helpers give SFRA 6 files 3 and SFRA 5 files 4.
-    /// LegacyDta is the legacy DTA type under its other name.
     /// </summary>
     public enum EFileType
     {
