@@ -8,7 +8,8 @@ namespace SFRA.Tests.Helpers
     /// <summary>
     /// Answers the modal dialogs that the code under test shows: a timer on the test's thread
     /// (it ticks inside their message loops) hands each showing of a dialog to the test's answer,
-    /// and records the dialogs' types and titles.
+    /// and records the dialogs' types and titles. Only dialogs of the test's thread that show
+    /// after the driver starts are its own: a box left showing by another thread or test is not.
     /// </summary>
     public sealed class DialogDriver : IDisposable
     {
@@ -18,12 +19,13 @@ namespace SFRA.Tests.Helpers
 
         public DialogDriver(Action<Form> oAnswer)
         {
+            m_cSeen.UnionWith(Application.OpenForms.Cast<Form>().Where(oForm => oForm.Visible));
             m_oTimer.Tick += (s, e) =>
             {
                 m_cSeen.RemoveWhere(oForm => !oForm.Visible);       // a dialog may be shown again
                 foreach (Form oForm in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (oForm.Visible && oForm.Modal && m_cSeen.Add(oForm))
+                    if (oForm.Visible && oForm.Modal && !oForm.InvokeRequired && m_cSeen.Add(oForm))
                     {
                         Titles.Add(oForm.GetType().Name + ": " + oForm.Text);
                         oAnswer(oForm);

@@ -14,7 +14,10 @@ namespace SFRA.Tests.Obsaro.UI
 {
     public class FileBrowserTests
     {
-        private const string REGISTRY_SUBKEY = "SFRA.Tests.FileBrowser";
+        // The browser keeps its folder in the user's registry, which every Mono program of this
+        // user shares (~/.mono/registry): each test keeps its own key, so that no other run's
+        // folder (deleted by then) is read.
+        private readonly string REGISTRY_SUBKEY = "SFRA.Tests.FileBrowser-" + Guid.NewGuid().ToString("N");
 
         private class Host : IFileHandler
         {
@@ -83,6 +86,7 @@ namespace SFRA.Tests.Obsaro.UI
             finally
             {
                 Directory.Delete(sFolder, true);
+                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
             }
         }
 
@@ -126,6 +130,7 @@ namespace SFRA.Tests.Obsaro.UI
             finally
             {
                 Directory.Delete(sFolder, true);
+                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
             }
         }
     }
