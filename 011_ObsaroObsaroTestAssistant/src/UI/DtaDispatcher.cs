@@ -19,14 +19,14 @@ using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.Shared;
 using Obsaro.SFRA6DataModel;
-using static Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
+using Obsaro.SFRA6DataModel.model.FRAXModel;
 using Obsaro.SFRA6DataModel.model.FRAXModel.Reader;
-using static Obsaro.SFRA6DataModel.model.IECFraModel.IECFraModel;
+using IECFraFile = Obsaro.SFRA6DataModel.model.IECFraModel.IECFraModel.IECFraFile;
 using Obsaro.SFRA6DataModel.model.IECFraModel.Reader;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers;
 using Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader;
-using static Obsaro.SFRA6DataModel.model.OldXFRAModel.XFRAModel;
+using Obsaro.SFRA6DataModel.model.OldXFRAModel;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV.Reader;
 using static Obsaro.SFRA6DataModel.model.Omicron.OmicronFra;
@@ -39,6 +39,7 @@ using Obsaro.Util;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
+    using EquipmentModels = Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels;
     public class DtaDispatcher : DispatcherBase, ITestProgressHandler, IMergeFileHandler, IFileHandler, IReportFileHandler, IFileListChangedHandler, ICopyMoveFileHandler, ICloneFileHandler, IWebServicesFileHandler, IDTAWebUploadHandler
     {
         protected delegate void OperationCompleteDelegate(object sender, EventArgs e);
@@ -1265,7 +1266,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // this method is for "file association" SFRA file opening
         public void OpenSFRALegacyFileFromCommandLine(IFileDescriptor oDescriptor)
         {
-            OpenFiles(new IFileDescriptor[] { oDescriptor }, EFileOpenType.Primary, true, true);
+            OpenFiles(new IFileDescriptor[] { oDescriptor }, EFileOpenType.UseDefault, true, true);
         }
         #endregion Command Line File Open
 
@@ -3395,34 +3396,34 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 StringBuilder strFName = new StringBuilder();
 
-                // Example with serial "123", special ID "B1" and CCT "L2": SerialPlusCCT gives
-                // "123_L2", SpecialIDPlusSerial gives "B1_123". Each part is cleaned first.
+                // Example with serial "123", special ID "B1" and CCT "L2": SerialNum_CCTDesignation gives
+                // "123_L2", SpecialID_SerialNum gives "B1_123". Each part is cleaned first.
                 switch (Dta.SessionPreferences.FilenameBasis)
                 {
-                    case EFilenameBasis.None:
+                    case EFilenameBasis.SerialNum:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber));
                         break;
 
-                    case EFilenameBasis.SerialPlusCCT:
+                    case EFilenameBasis.SerialNum_CCTDesignation:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.CurrentDtaSession.CCTDesignation));
                         break;
 
-                    case EFilenameBasis.SerialPlusSpecialID:
+                    case EFilenameBasis.SerialNum_SpecialID:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId));
                         break;
 
-                    case EFilenameBasis.SpecialIDPlusSerial:
+                    case EFilenameBasis.SpecialID_SerialNum:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SerialNumber));
                         break;
 
-                    case EFilenameBasis.SpecialIDOnly:
+                    case EFilenameBasis.SpecialID:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId));
                         break;
 
-                    case EFilenameBasis.SpecialIDPlusCCT:
+                    case EFilenameBasis.SpecialID_CCTDesignation:
                         strFName.Append(CleanedUpFilename(Model.Nameplate.SpecialId)).Append("_");
                         strFName.Append(CleanedUpFilename(Model.CurrentDtaSession.CCTDesignation));
                         break;
@@ -3451,7 +3452,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool bCCTDesignationPopulated = Model.CurrentDtaSession.CCTDesignation.Length != 0;
             switch (Dta.SessionPreferences.FilenameBasis)
             {
-                case EFilenameBasis.None:
+                case EFilenameBasis.SerialNum:
                     if (!bSerialNumberPopulated)
                     {
                         if (!bSilentValidation)
@@ -3460,7 +3461,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SerialPlusCCT:
+                case EFilenameBasis.SerialNum_CCTDesignation:
                     if (!bSerialNumberPopulated || !bCCTDesignationPopulated)
                     {
                         if (!bSilentValidation)
@@ -3469,8 +3470,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SerialPlusSpecialID:
-                case EFilenameBasis.SpecialIDPlusSerial:
+                case EFilenameBasis.SerialNum_SpecialID:
+                case EFilenameBasis.SpecialID_SerialNum:
                     if (!bSerialNumberPopulated || !bSpecialIdPopulated)
                     {
                         if (!bSilentValidation)
@@ -3479,7 +3480,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SpecialIDOnly:
+                case EFilenameBasis.SpecialID:
                     if (!bSpecialIdPopulated)
                     {
                         if (!bSilentValidation)
@@ -3488,7 +3489,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EFilenameBasis.SpecialIDPlusCCT:
+                case EFilenameBasis.SpecialID_CCTDesignation:
                     if (!bSpecialIdPopulated || !bCCTDesignationPopulated)
                     {
                         if (!bSilentValidation)
@@ -4054,7 +4055,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // convert
                 TwoWindingNameplate oTwoWindingNameplate = ((TwoWindingNameplate)oModel.Nameplate);
                 ECoolants eCoolants = oTwoWindingNameplate.Coolant;
-                if (eCoolants.Equals(ECoolants.AIF) || eCoolants.Equals(ECoolants.AIR))
+                if (eCoolants.Equals(ECoolants.AirOpen) || eCoolants.Equals(ECoolants.AirEncapsulated))
                 {
                     // create a new model by apparatus type, that will insure we get the right version
                     oNewModel = (oModel is SFRADataModel) ? new SFRADataModel(EApparatus.DryTypeTransformer) : new DataModel(EApparatus.DryTypeTransformer);
@@ -4367,7 +4368,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     return;
                 }
 
-                OpenFile(oDescriptor, EFileOpenType.Primary);
+                OpenFile(oDescriptor, EFileOpenType.UseDefault);
             }
         }
         #endregion Command Line File Open

@@ -210,7 +210,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oSigInfo.TraceVisible = true;
                         // A full rebuild is needed after changing visibility, or the captured
                         // image can still show the previous trace.
-                        SignalControl.RebuildPlot(ERebuildHints.RebuildSignals, ERebuildHints.ForceFullRebuild);
+                        SignalControl.RebuildPlot(ERebuildHints.Data, ERebuildHints.Legend);
                         Image i = ImageHelper.GetPlotImageForReport(SignalControl.PlotControl);
                         // The trace is hidden again straight after capture so only the next one
                         // shows in the next image.
@@ -307,7 +307,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oPlotModel.Overlays[0].XAxisInfo.MaxX = 1 + (int)oPlotModel.Overlays[0].XAxisInfo.MaxX;
             }
 
-            SignalControl.RebuildPlot(ERebuildHints.ForceFullRebuild, ERebuildHints.PreserveAutoScale);
+            SignalControl.RebuildPlot(ERebuildHints.Data, ERebuildHints.YScaling, ERebuildHints.Legend);
 
             // if they wanted to retain xand Y spans then put back the spans they originally passed in
             if (bRetainXandYSpans)
@@ -327,6 +327,30 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Place the default cursor one fifteenth of the span above the bottom of the Y axis so
             // it sits just inside the visible range.
             oDefaultCursor.Y = oDefaultCursor.YAxis.Min + (oDefaultCursor.YAxis.Span / 15);
+        }
+
+        /// <summary>
+        /// Builds the plot of every result of the tests in cTests.
+        /// </summary>
+        public void BuildPlot(DataModel oModel, List<SFRATestBase> cTests, ESfraPlotType eSfraPlotType, bool bRetainXandYSpans = false)
+        {
+            BuildPlot(oModel, cTests.SelectMany(oTest => oTest.SFRATestResults).ToList(), eSfraPlotType, bRetainXandYSpans);
+        }
+
+        /// <summary>
+        /// The scatter plot of the first two results: their dB difference point by point, each
+        /// point coloured by how far it lies outside cDifferentialLimits (marginal, out of range).
+        /// Nothing is plotted when the two traces cannot be aligned.
+        /// </summary>
+        private void BuildScatterPlot(DataModel oModel, List<SFRATestResult> cResults, List<double> cDifferentialLimits)
+        {
+            m_aoDdBDeltaPoints = (cResults.Count >= 2) ? GetDifferentialTrace(cResults, cDifferentialLimits) : null;
+            if (m_aoDdBDeltaPoints == null)
+            {
+                return;
+            }
+            BuildPlot(oModel, cResults.GetRange(0, 1), ESfraPlotType.Scatter);
+            ColorizeScatterTraceMarkers(SignalControl.PlotModel);
         }
 
         public void SetupForTestResults(DataModel oModel, List<SFRATestBase> cTests)
@@ -533,7 +557,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // The region choice is computed, but GetPlotRegionInstance always asks for the analog
             // region under one fixed name, so every plot type shares that region.
-            var eRegion = eSfraPlotType == ESfraPlotType.Scatter ? ERegion.YAxisScatter : ERegion.YAxisAnalog;
+            var eRegion = eSfraPlotType == ESfraPlotType.Scatter ? ERegion.AnalogXYScatter : ERegion.AnalogXY;
             var oYAxis = GetPlotRegionInstance(oPlotModel, eRegion);
 
             switch (eSfraPlotType)
@@ -905,17 +929,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             => new List<double>(dvalues).Aggregate((Min: double.MaxValue, Max: double.MinValue), 
                 (accumulator, o) => (Math.Min(o, accumulator.Min), o > accumulator.Max ? o : accumulator.Max));
 
-        private PlotRegionBase GetPlotRegionInstance(PlotModel oPlotModel, ERegion eRegion = ERegion.YAxisAnalog)
+        private PlotRegionBase GetPlotRegionInstance(PlotModel oPlotModel, ERegion eRegion = ERegion.AnalogXY)
         {
             double dYAxisSize = 1;
             string strPlotRegionName = "SFRAPlotRegion";
-            return oPlotModel.GetPlotRegion(ERegion.YAxisAnalog, strPlotRegionName, dYAxisSize);
+            return oPlotModel.GetPlotRegion(ERegion.AnalogXY, strPlotRegionName, dYAxisSize);
         }
 
         private SignalInfoXY CreateSignalInfo(PlotModel oPlotModel,
             OverlayInfo oOverlayInfo, SFRATestResult oRes, string sChannelLabel)
         {
-            var oPlotRegion = GetPlotRegionInstance(oPlotModel, ERegion.YAxisAnalog);
+            var oPlotRegion = GetPlotRegionInstance(oPlotModel, ERegion.AnalogXY);
             var oSignalInfo = new SignalInfoXY(oPlotRegion, LocalizedStrings.SR.TestSFRA_ResultPlotLegend, sChannelLabel);
 
             oSignalInfo.OverlayInfo = oOverlayInfo;
@@ -946,7 +970,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             oSignalInfo.ColorizableSource = oColorizableChannel;
-            oPlotRegion.AddSignal(oSignalInfo);
+            oPlotRegion.AddSignal(oSignalInfo, true);
             return oSignalInfo;
         }
         private int[] ConvertDoubleToScaledIntegerArray(double[] dYValues, double dScalefactor)
