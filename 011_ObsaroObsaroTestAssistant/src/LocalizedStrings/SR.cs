@@ -8321,6 +8321,14 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             }
         }
 
+        internal static string InstM4000_DoSpecificSerial
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.InstM4000_DoSpecificSerial);
+            }
+        }
+
         internal static string InstM4000_DoUSB
         {
             get
@@ -24231,6 +24239,8 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             internal const string InstM4000_DoLan = "InstM4000_DoLan";
 
             internal const string InstM4000_DoSerial = "InstM4000_DoSerial";
+
+            internal const string InstM4000_DoSpecificSerial = "InstM4000_DoSpecificSerial";
 
             internal const string InstM4000_DoUSB = "InstM4000_DoUSB";
 

@@ -102,6 +102,12 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             }
         }
 
+        public static string AppCTTapAndRatio_Capacitance {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_Capacitance);
+            }
+        }
+
         public static string AppCTTapAndRatio_DefaultTap1Name {
             get {
                 return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_DefaultTap1Name);
@@ -111,6 +117,30 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
         public static string AppCTTapAndRatio_DefaultTap2Name {
             get {
                 return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_DefaultTap2Name);
+            }
+        }
+
+        public static string AppCTTapAndRatio_HasTaps {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_HasTaps);
+            }
+        }
+
+        public static string AppCTTapAndRatio_PercentPF {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_PercentPF);
+            }
+        }
+
+        public static string AppCTTapAndRatio_Tap {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_Tap);
+            }
+        }
+
+        public static string AppCTTapAndRatio_TapValuesHeader {
+            get {
+                return Keys_SR.GetString(Keys_SR.AppCTTapAndRatio_TapValuesHeader);
             }
         }
 
@@ -492,6 +522,36 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             }
         }
 
+        public static string EFluidLocations_Conservator {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_Conservator);
+            }
+        }
+
+        public static string EFluidLocations_LTC1 {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_LTC1);
+            }
+        }
+
+        public static string EFluidLocations_LTC2 {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_LTC2);
+            }
+        }
+
+        public static string EFluidLocations_MainTank {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_MainTank);
+            }
+        }
+
+        public static string EFluidLocations_Miscellaneous {
+            get {
+                return Keys_SR.GetString(Keys_SR.EFluidLocations_Miscellaneous);
+            }
+        }
+
         public static string EInsulationType_Fluid {
             get {
                 return Keys_SR.GetString(Keys_SR.EInsulationType_Fluid);
@@ -726,6 +786,12 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             }
         }
 
+        public static string ETestSetType_M4000 {
+            get {
+                return Keys_SR.GetString(Keys_SR.ETestSetType_M4000);
+            }
+        }
+
         public static string EWindingSubTypeAbbreviation_Delta_InaccessibleInternallyGrounded {
             get {
                 return Keys_SR.GetString(Keys_SR.EWindingSubTypeAbbreviation_Delta_InaccessibleInternallyGrounded);
@@ -750,6 +816,12 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             }
         }
 
+        public static string ExtRef_4DigitsPicoF {
+            get {
+                return Keys_SR.GetString(Keys_SR.ExtRef_4DigitsPicoF);
+            }
+        }
+
         public static string ExtRef_5DigitsMegaHenry {
             get {
                 return Keys_SR.GetString(Keys_SR.ExtRef_5DigitsMegaHenry);
@@ -759,6 +831,18 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
         public static string FileBrowser_TestDate {
             get {
                 return Keys_SR.GetString(Keys_SR.FileBrowser_TestDate);
+            }
+        }
+
+        public static string HVCables_DualHV {
+            get {
+                return Keys_SR.GetString(Keys_SR.HVCables_DualHV);
+            }
+        }
+
+        public static string HVCables_SingleHV {
+            get {
+                return Keys_SR.GetString(Keys_SR.HVCables_SingleHV);
             }
         }
 
@@ -1896,6 +1980,12 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             }
         }
 
+        public static string RMNameplate_ChangeConfiguration {
+            get {
+                return Keys_SR.GetString(Keys_SR.RMNameplate_ChangeConfiguration);
+            }
+        }
+
         public static string RMNameplate_Cooling {
             get {
                 return Keys_SR.GetString(Keys_SR.RMNameplate_Cooling);
@@ -2372,9 +2462,19 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             
             public const string AppBushing_StatusReplace = "AppBushing_StatusReplace";
             
+            public const string AppCTTapAndRatio_Capacitance = "AppCTTapAndRatio_Capacitance";
+            
             public const string AppCTTapAndRatio_DefaultTap1Name = "AppCTTapAndRatio_DefaultTap1Name";
             
             public const string AppCTTapAndRatio_DefaultTap2Name = "AppCTTapAndRatio_DefaultTap2Name";
+            
+            public const string AppCTTapAndRatio_HasTaps = "AppCTTapAndRatio_HasTaps";
+            
+            public const string AppCTTapAndRatio_PercentPF = "AppCTTapAndRatio_PercentPF";
+            
+            public const string AppCTTapAndRatio_Tap = "AppCTTapAndRatio_Tap";
+            
+            public const string AppCTTapAndRatio_TapValuesHeader = "AppCTTapAndRatio_TapValuesHeader";
             
             public const string AppTaps_DETCName = "AppTaps_DETCName";
             
@@ -2508,6 +2608,16 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             
             public const string ECoreType_Shell = "ECoreType_Shell";
             
+            public const string EFluidLocations_Conservator = "EFluidLocations_Conservator";
+            
+            public const string EFluidLocations_LTC1 = "EFluidLocations_LTC1";
+            
+            public const string EFluidLocations_LTC2 = "EFluidLocations_LTC2";
+            
+            public const string EFluidLocations_MainTank = "EFluidLocations_MainTank";
+            
+            public const string EFluidLocations_Miscellaneous = "EFluidLocations_Miscellaneous";
+            
             public const string EInsulationType_Fluid = "EInsulationType_Fluid";
             
             public const string EOhmUnits_GigaOhms_SYM = "EOhmUnits_GigaOhms_SYM";
@@ -2586,6 +2696,8 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             
             public const string ETestRatings_Unrated = "ETestRatings_Unrated";
             
+            public const string ETestSetType_M4000 = "ETestSetType_M4000";
+            
             public const string EWindingSubTypeAbbreviation_Delta_InaccessibleInternallyGrounded = "EWindingSubTypeAbbreviation_Delta_InaccessibleInternallyGrounded";
             
             public const string ExtRef_2DigitsHenry = "ExtRef_2DigitsHenry";
@@ -2594,9 +2706,15 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             
             public const string ExtRef_4DigitsMicroF = "ExtRef_4DigitsMicroF";
             
+            public const string ExtRef_4DigitsPicoF = "ExtRef_4DigitsPicoF";
+            
             public const string ExtRef_5DigitsMegaHenry = "ExtRef_5DigitsMegaHenry";
             
             public const string FileBrowser_TestDate = "FileBrowser_TestDate";
+            
+            public const string HVCables_DualHV = "HVCables_DualHV";
+            
+            public const string HVCables_SingleHV = "HVCables_SingleHV";
             
             public const string HVSetTo = "HVSetTo";
             
@@ -2977,6 +3095,8 @@ namespace Obsaro.SFRA6DataModel.LocalizedStrings {
             public const string PT_NP_LVTTR_Label_HY = "PT_NP_LVTTR_Label_HY";
             
             public const string RMHighPotential_Misc = "RMHighPotential_Misc";
+            
+            public const string RMNameplate_ChangeConfiguration = "RMNameplate_ChangeConfiguration";
             
             public const string RMNameplate_Cooling = "RMNameplate_Cooling";
             
