@@ -1627,7 +1627,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EApparatus SelectedApparatusType = EApparatus.Unknown;
             using (SFRADTAApparatusPicker pickerDialog = new SFRADTAApparatusPicker())
             {
-                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.Transformer2w;
+                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.UNKNOWN;
                 if (pickerDialog.ShowDialog() == DialogResult.OK)
                 {
                     SelectedApparatusType = SFRADTAApparatusPicker.SelectedApparatus;
@@ -1671,7 +1671,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EApparatus selectedApparatusType = EApparatus.Unknown;
             using (SFRADTAApparatusPicker pickerDialog = new SFRADTAApparatusPicker())
             {
-                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.Transformer2w;
+                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.UNKNOWN;
                 if (pickerDialog.ShowDialog() == DialogResult.OK)
                 {
                     selectedApparatusType = SFRADTAApparatusPicker.SelectedApparatus;
@@ -1771,7 +1771,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			EApparatus selectedApparatusType = EApparatus.Unknown;
 			using (SFRADTAApparatusPicker pickerDialog = new SFRADTAApparatusPicker())
 			{
-				SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.Transformer2w;
+				SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.UNKNOWN;
 				if (pickerDialog.ShowDialog() == DialogResult.OK)
 				{
 					selectedApparatusType = SFRADTAApparatusPicker.SelectedApparatus;
@@ -1801,7 +1801,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			EApparatus selectedApparatusType = EApparatus.Unknown;
 			using (SFRADTAApparatusPicker pickerDialog = new SFRADTAApparatusPicker())
 			{
-				SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.Transformer2w;
+				SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.UNKNOWN;
                 SFRADTAApparatusPicker.CompositeFileType = false;
 
                 if (pickerDialog.ShowDialog() == DialogResult.OK)
@@ -1835,7 +1835,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EApparatus SelectedApparatusType = EApparatus.Unknown;
             using (SFRADTAApparatusPicker pickerDialog = new SFRADTAApparatusPicker())
             {
-                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.Transformer2w;
+                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.UNKNOWN;
                 if (pickerDialog.ShowDialog() == DialogResult.OK)
                 {
                     SelectedApparatusType = SFRADTAApparatusPicker.SelectedApparatus;
@@ -1878,7 +1878,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EApparatus SelectedApparatusType = EApparatus.Unknown;
             using (SFRADTAApparatusPicker pickerDialog = new SFRADTAApparatusPicker())
             {
-                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.Transformer2w;
+                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.UNKNOWN;
                 if (pickerDialog.ShowDialog() == DialogResult.OK)
                 {
                     SelectedApparatusType = SFRADTAApparatusPicker.SelectedApparatus;
@@ -1965,7 +1965,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EApparatus SelectedApparatusType = EApparatus.Unknown;
             using (SFRADTAApparatusPicker pickerDialog = new SFRADTAApparatusPicker())
             {
-                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.Transformer2w;
+                SFRADTAApparatusPicker.SFRAApparatusType = EquipmentModels.TransformerType.UNKNOWN;
                 SFRADTAApparatusPicker.CompositeFileType = false;
 
                 if (pickerDialog.ShowDialog() == DialogResult.OK)
@@ -2111,7 +2111,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // read-error message.
                 switch (ConversionUtil.StringToEApparatus(oDtaModel.Nameplate.Apparatus_Type))
                 {
-                    case EApparatus.MutualReactor:
+                    case EApparatus.RotatingMachinery:
                         if (bStringIsFilePath)
                         {
                             oRMModel = RM_obsaro_data.Deserialize(sString);
@@ -2124,13 +2124,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oModel = oRMModel.ConvertObject(Dta.CommonDataFolder);
                         break;
 
-                    case EApparatus.MetalClad:
-                    case EApparatus.DeadTank:
-                    case EApparatus.Arrester:
+                    case EApparatus.OilCircuitBreaker:
+                    case EApparatus.SF6DeadTankBreaker:
+                    case EApparatus.AirMagneticBreaker:
                     case EApparatus.Bushing:
-                    case EApparatus.VacuumInterrupter:
+                    case EApparatus.VacuumBreaker:
                     case EApparatus.Reactor:
-                    case EApparatus.CircuitBreakerSinglePhase:
+                    case EApparatus.LiveTankBreaker:
                         if (bStringIsFilePath)
                         {
                             oBreakerModel = Breaker_obsaro_data.Deserialize(sString);
@@ -2144,9 +2144,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         break;
 
                     case EApparatus.Autotransformer:
-                    case EApparatus.Transformer2W:
-                    case EApparatus.Transformer2WBasic:
-                    case EApparatus.Transformer3W:
+                    case EApparatus.AutotransformerWithoutTertiary:
+                    case EApparatus.TwoWindingTransformer:
+                    case EApparatus.ThreeWindingTransformer:
                     case EApparatus.DryTypeTransformer:
 
                         oModel = oDtaModel.ConvertObject(Dta.CommonDataFolder);
@@ -2160,12 +2160,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 
                     case EApparatus.VoltageRegulator:
-                    case EApparatus.Resistor:
+                    case EApparatus.CablesAndPotHeads:
                     case EApparatus.PotentialTransformer:
-                    case EApparatus.CapacitorVoltageTransformer:
+                    case EApparatus.CouplingCapacitorPotentialDevice:
                     case EApparatus.CurrentTransformer:
                     case EApparatus.SurgeArrester:
-                    case EApparatus.Surge_Arrester:
+                    case EApparatus.SpareBushing:
                     case EApparatus.Capacitor:
                     case EApparatus.Miscellaneous:
                         oModel = oDtaModel.ConvertObject(Dta.CommonDataFolder);
@@ -3540,13 +3540,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.Bushing:
                     oApparatusExtension.Append("BL"); //"Bushing";
                     break;
-                case EApparatus.Arrester:
+                case EApparatus.AirMagneticBreaker:
                     oApparatusExtension.Append("BA"); //"Bushing";
                     break;
                 case EApparatus.Autotransformer:
                     oApparatusExtension.Append("XA");  //"Autotransformer";
                     break;
-                case EApparatus.Transformer2W:
+                case EApparatus.AutotransformerWithoutTertiary:
                     oApparatusExtension.Append("AT"); //"Transformer";
                     break;
 
@@ -3558,11 +3558,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oApparatusExtension.Append("CC"); //"Transformer";
                     break;
 
-                case EApparatus.CapacitorVoltageTransformer:
+                case EApparatus.CouplingCapacitorPotentialDevice:
                     oApparatusExtension.Append("CT"); //"Transformer";
                     break;
 
-                case EApparatus.DeadTank:
+                case EApparatus.SF6DeadTankBreaker:
                     oApparatusExtension.Append("BX"); //"BreakerXFMR";
                     break;
 
@@ -3570,7 +3570,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oApparatusExtension.Append("MS"); //"Miscellaneous";
                     break;
 
-                case EApparatus.MetalClad:
+                case EApparatus.OilCircuitBreaker:
                     oApparatusExtension.Append("BO"); //BreakerOilFilled";
                     break;
 
@@ -3578,7 +3578,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oApparatusExtension.Append("PT");  //"Transformer";
                     break;
 
-                case EApparatus.Resistor:
+                case EApparatus.CablesAndPotHeads:
                     oApparatusExtension.Append("RT");  //"Resistor";
                     break;
 
@@ -3586,15 +3586,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oApparatusExtension.Append("RC");  //"Reactor";
                     break;
 
-                case EApparatus.MutualReactor:
+                case EApparatus.RotatingMachinery:
                     oApparatusExtension.Append("RM");  //"Reactor";
                     break;
 
-                case EApparatus.CircuitBreakerSinglePhase:
+                case EApparatus.LiveTankBreaker:
                     oApparatusExtension.Append("BS");  //"Breaker";
                     break;
 
-                case EApparatus.Surge_Arrester:
+                case EApparatus.SpareBushing:
                     oApparatusExtension.Append("SB");  //"Surge_Arrester";
                     break;
 
@@ -3602,15 +3602,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oApparatusExtension.Append("SA");  //"Surge_Arrester";
                     break;
 
-                case EApparatus.Transformer3W:
+                case EApparatus.ThreeWindingTransformer:
                     oApparatusExtension.Append("X3");  //"3W_Transformer";
                     break;
 
-                case EApparatus.Transformer2WBasic: 
+                case EApparatus.TwoWindingTransformer: 
                     oApparatusExtension.Append("X2");  //"Transformer";
                     break;
 
-                case EApparatus.VacuumInterrupter:
+                case EApparatus.VacuumBreaker:
                     oApparatusExtension.Append("BV"); //BreakerVacuum";
                     break;
 
@@ -3618,7 +3618,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oApparatusExtension.Append("VR");  //"Transformer";
                     break;
 
-                case EApparatus.LineTrap:
+                case EApparatus.CapacitorBank:
                     oApparatusExtension.Append("CB");  //"Transformer";
                     break;
                 case EApparatus.DryTypeTransformer:
@@ -4046,7 +4046,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             DataModel oNewModel = null;
 
             // Pre-Production testing for DT...            
-            if (!oModel.ApparatusType.Equals(EApparatus.Transformer2WBasic))
+            if (!oModel.ApparatusType.Equals(EApparatus.TwoWindingTransformer))
                 return oModel;
 
             else

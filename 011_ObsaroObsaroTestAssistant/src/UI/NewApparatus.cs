@@ -39,6 +39,37 @@ namespace Obsaro.ObsaroTestAssistant.UI
       }
     }
 
+    /// <summary>
+    /// Lists the apparatus that PanelLayoutDefinitions lays out, in three groups, and selects
+    /// eInitialApparatus. With bEnableMiscOnly only Miscellaneous can be picked.
+    /// </summary>
+    public NewApparatus( EApparatus eInitialApparatus, bool bEnableMiscOnly )
+    {
+      InitializeComponent();
+      btnOK.Click                     += new System.EventHandler( btnOK_Click );
+      lvApparatus.DoubleClick         += new System.EventHandler( lvApparatus_DoubleClick );
+      lvApparatus.ItemSelectionChanged += new ListViewItemSelectionChangedEventHandler( lvApparatus_ItemSelectionChanged );
+
+      m_bEnableMiscOnly   = bEnableMiscOnly;
+      m_asGroups          = new string[] { "Transformers", "Circuit Breakers", "Other Apparatus" };
+      m_aaeApparatusList  = new EApparatus[][]
+      {
+        new EApparatus[] { EApparatus.TwoWindingTransformer, EApparatus.ThreeWindingTransformer,
+                           EApparatus.AutotransformerWithoutTertiary, EApparatus.AutotransformerWithTertiary,
+                           EApparatus.DryTypeTransformer, EApparatus.VoltageRegulator, EApparatus.Reactor,
+                           EApparatus.PotentialTransformer, EApparatus.CurrentTransformer },
+        new EApparatus[] { EApparatus.OilCircuitBreaker, EApparatus.LiveTankBreaker, EApparatus.AirMagneticBreaker,
+                           EApparatus.AirBlastBreaker, EApparatus.VacuumBreaker, EApparatus.Recloser,
+                           EApparatus.SF6DeadTankBreaker },
+        new EApparatus[] { EApparatus.CouplingCapacitor, EApparatus.SurgeArrester, EApparatus.RotatingMachinery,
+                           EApparatus.SpareBushing, EApparatus.CablesAndTerminations, EApparatus.CapacitorBank,
+                           EApparatus.Miscellaneous }
+      };
+
+      InitalizeLiterals();
+      InitalizeList( eInitialApparatus );
+    }
+
 	  private System.ComponentModel.IContainer components = null;
     private Syncfusion.Windows.Forms.Tools.GradientPanel gradientPanel1;
     private System.Windows.Forms.Button btnCancel;
@@ -61,7 +92,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
       // In Misc-only mode any other selection is undone and moved back to the Misc item.
       if ( m_bEnableMiscOnly == true                    &&
-           (EApparatus)e.Item.Tag != EApparatus.Misc   )
+           (EApparatus)e.Item.Tag != EApparatus.Miscellaneous   )
       {
         e.Item.Selected   = false;
         m_oMiscItem.Selected = true;
@@ -85,7 +116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
           ListViewItem oOneItem;
 
-          oOneItem = new ListViewItem( ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString( typeof(EApparatus), m_aaeApparatusList[g][i] ), -1, oOneGroup );
+          oOneItem = new ListViewItem( ((EnumLocalizer)CysaRo.Localizer).EnumString( typeof(EApparatus), m_aaeApparatusList[g][i] ), -1, oOneGroup );
 
           EApparatus eApparatus = m_aaeApparatusList[g][i];
 
@@ -93,7 +124,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
           lvApparatus.Items.Add( oOneItem );
 
-          if ( eApparatus == EApparatus.Misc )
+          if ( eApparatus == EApparatus.Miscellaneous )
           {
             m_oMiscItem = oOneItem;
           }
