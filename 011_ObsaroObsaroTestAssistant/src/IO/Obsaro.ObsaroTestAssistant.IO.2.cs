@@ -7,7 +7,77 @@ namespace Obsaro.ObsaroTestAssistant.IO {
     public partial class DtaWeb : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public AuthHeader AuthHeaderValue;
-                private System.Threading.SendOrPostCallback LimitCompareOperationCompleted;
+                [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/IsKeyValid", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool IsKeyValid() {
+            object[] results = this.Invoke("IsKeyValid", new object[] {});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/Login2", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Xml.XmlElement Login2(System.Xml.XmlElement user) {
+            object[] results = this.Invoke("Login2", new object[] {user});
+            return ((System.Xml.XmlElement)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/ExportDatabases", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public DatabaseInfo[] ExportDatabases() {
+            object[] results = this.Invoke("ExportDatabases", new object[] {});
+            return ((DatabaseInfo[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/ImportDatabases", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public DatabaseInfo[] ImportDatabases() {
+            object[] results = this.Invoke("ImportDatabases", new object[] {});
+            return ((DatabaseInfo[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/SfraDbApparatus", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public ApparatusTraceInfo[] SfraDbApparatus(object databaseID) {
+            object[] results = this.Invoke("SfraDbApparatus", new object[] {databaseID});
+            return ((ApparatusTraceInfo[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/QueryDbApparatusByVersion", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public ApparatusInfo[] QueryDbApparatusByVersion(object databaseID, int version) {
+            object[] results = this.Invoke("QueryDbApparatusByVersion", new object[] {databaseID, version});
+            return ((ApparatusInfo[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/SfraDownload", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public TestDownload[] SfraDownload(object apparatusID, object databaseID) {
+            object[] results = this.Invoke("SfraDownload", new object[] {apparatusID, databaseID});
+            return ((TestDownload[])(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/DtaDownload", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public TestDownload DtaDownload(object apparatusID, object databaseID) {
+            object[] results = this.Invoke("DtaDownload", new object[] {apparatusID, databaseID});
+            return ((TestDownload)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/SfraUpload", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public SfraUploadStatus SfraUpload(int databaseID, string xml, string filename, bool merge, bool replace) {
+            object[] results = this.Invoke("SfraUpload", new object[] {databaseID, xml, filename, merge, replace});
+            return ((SfraUploadStatus)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapHeaderAttribute("AuthHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.dtaweb.example/DtaUpload", RequestNamespace="http://www.dtaweb.example", ResponseNamespace="http://www.dtaweb.example", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public DtaUploadStatus DtaUpload(int databaseID, string xml, string filename, bool merge) {
+            object[] results = this.Invoke("DtaUpload", new object[] {databaseID, xml, filename, merge});
+            return ((DtaUploadStatus)(results[0]));
+        }
+        
+        private System.Threading.SendOrPostCallback LimitCompareOperationCompleted;
                 private System.Threading.SendOrPostCallback LimitCompareDbOperationCompleted;
                 private System.Threading.SendOrPostCallback LimitUpdateRangeOperationCompleted;
                 private System.Threading.SendOrPostCallback ChListImportOperationCompleted;
@@ -48,6 +118,61 @@ namespace Obsaro.ObsaroTestAssistant.IO {
                 public event PerformDeleteCompletedEventHandler PerformDeleteCompleted;
                 public event GetShareInfoCompletedEventHandler GetShareInfoCompleted;
             }
+    
+    public enum ItemUploadStatus {
+        Inserted,
+        Updated,
+        Unchanged,
+        Excluded,
+        Failed,
+        Restricted,
+        NewDb,
+    }
+    
+    public partial class DatabaseInfo {
+        public int DatabaseID;
+        public string DatabaseName;
+    }
+    
+    /// <summary>
+    /// One apparatus of an SFRA database, as the database list shows it.
+    /// </summary>
+    public partial class ApparatusTraceInfo {
+        public int ApparatusID;
+        public int TestCount;
+        public string Location;
+        public Obsaro.IO.EApparatus ApparatusType;
+        public string SerialNum;
+        public string SpecialID;
+        public string CctDesignation;
+        public string ClassOrType;
+        public string LatestTestDate;
+        public string XmlVersion;
+    }
+    
+    /// <summary>
+    /// One apparatus of a DTA database; Version is filled from XmlVersion when the server leaves it unset.
+    /// </summary>
+    public partial class ApparatusInfo : ApparatusTraceInfo {
+        public EFileVersion Version;
+    }
+    
+    public partial class TestDownload {
+        public System.Xml.XmlElement TestXML;
+    }
+    
+    public partial class TestUploadInfo {
+        public ItemUploadStatus TestStatus;
+    }
+    
+    public partial class DtaUploadStatus {
+        public string Error;
+        public ItemUploadStatus ApparatusStatus;
+        public TestUploadInfo[] Tests;
+    }
+    
+    public partial class SfraUploadStatus : DtaUploadStatus {
+    }
     
     /// <summary>
     /// The SOAP header carrying the signed-in user's key.
