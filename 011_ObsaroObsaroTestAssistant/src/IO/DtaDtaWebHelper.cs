@@ -569,7 +569,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                 List<IFileDescriptor> oFileDescriptorList = null;
                 // Any other FileDescriptorCache value skips the cache lookup. The server result is
                 // still added to the cache afterwards, so the entry is refreshed.
-                if (eCacheUsage == FileDescriptorCache.Use)
+                if (eCacheUsage == FileDescriptorCache.UseIfAvailable)
                 {
                     oFileDescriptorList = GetCachedDownloadFileDescriptors(iDatabaseID);
                     if (oFileDescriptorList != null)

@@ -208,9 +208,9 @@ namespace Obsaro.ObsaroTestAssistant.IO
 				object iDatabaseID = ((DatabaseInfo)oDatabase).DatabaseID;
                 //Do we have this cached?
                 List<IFileDescriptor> oFileDescriptorList = null;
-                // Unless the cache is set to Use, the server is queried and the cache entry is
+                // Unless the cache is set to UseIfAvailable, the server is queried and the cache entry is
                 // replaced.
-                if (eCacheUsage == FileDescriptorCache.Use)
+                if (eCacheUsage == FileDescriptorCache.UseIfAvailable)
                 {
                     oFileDescriptorList = GetCachedDownloadFileDescriptors(iDatabaseID);
                     if (oFileDescriptorList != null)

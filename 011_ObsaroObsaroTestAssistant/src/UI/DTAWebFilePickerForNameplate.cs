@@ -100,7 +100,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // fills. The list is then loaded once, from the server, by the next call.
                 m_bRefreshing = true;
                 m_oHelper.FillDatabaseTree(treeDatabases, true);
-                RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.RefetchFromServer);
+                RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.DontUseCache);
                 m_bRefreshing = false;
             }
         }
@@ -175,7 +175,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (eResult == DialogResult.OK)
             {
                 m_oHelper.FillDatabaseTree(treeDatabases, true);
-                RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.RefetchFromServer);
+                RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.DontUseCache);
                 m_bRefreshing = false;
             }
 
@@ -233,7 +233,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void lblRefresh_Click(Object sender, EventArgs e)      // "Refr"esh label handler
         {
-            RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.RefetchFromServer);
+            RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.DontUseCache);
         }
 
 
@@ -258,7 +258,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Switching databases reuses cached descriptors. Only Refresh, login and first
             // activation fetch again from the server.
-            RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.Cached);
+            RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.UseIfAvailable);
             m_oListView.List.Focus();
         }
 
@@ -318,7 +318,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (m_oHelper.FillDatabaseTree(treeDatabases, true))
                 {
                     DbInfo = m_oHelper.SelectedDownloadDB;
-                    RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.RefetchFromServer);
+                    RefreshWebDbFilesList(WebServicesHelper.FileDescriptorCache.DontUseCache);
                 }
                 m_bRefreshing = false;
             }

@@ -3665,7 +3665,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             WebServiceFileBrowser oBrowser = base.MainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files, EFilePanelTab.WebService) as WebServiceFileBrowser;
             if (oBrowser != null)
             {
-                oBrowser.RefreshList(WebServicesHelper.FileDescriptorCache.Server);
+                oBrowser.RefreshList(WebServicesHelper.FileDescriptorCache.DontUseCache);
             }
         }
 
