@@ -121,7 +121,7 @@ namespace Obsaro.Dta.Reporting.Services {
               // Only step voltage regulators and load tap changers fill the third resistance set;
               // for other types the TV fields stay at their defaults.
               var apparatusType = dtaModel.ApparatusType;
-              if (apparatusType == EApparatus.StepVoltageRegulator ||apparatusType ==  EApparatus.LoadTapChanger) {
+              if (apparatusType == EApparatus.VoltageRegulator ||apparatusType ==  EApparatus.TapChanger) {
                 item2.TVResistence = fields.Resistance3.Report();
                 item2.TVUnits = fields.Units3.Report();
                 item2.TVCalculatedResistence = wrBundle.CalculatedResistance3.Report();
@@ -185,15 +185,15 @@ namespace Obsaro.Dta.Reporting.Services {
       item.Header = LocalizedStrings.SR.DtaReport_WindingResistance;
       // Stays None for apparatus types not listed below, which yields a phase count of zero and
       // therefore no rows.
-      ENumPhases phases = ENumPhases.None;
+      ENumPhases phases = ENumPhases.Undefined;
       EApparatus appType = dtaModel.ApparatusType;
       switch (appType) {
-        case EApparatus.TwoWindingPowerTransformer:
-        case EApparatus.ThreeWindingPowerTransformer:
-        case EApparatus.LoadTapChanger:
-        case EApparatus.DistributionTransformer:
-        case EApparatus.ShuntReactor:
-        case EApparatus.StepVoltageRegulator:
+        case EApparatus.TwoWindingTransformer:
+        case EApparatus.ThreeWindingTransformer:
+        case EApparatus.TapChanger:
+        case EApparatus.DISTRIBUTION_TRANSFORMER:
+        case EApparatus.etShuntReactor:
+        case EApparatus.VoltageRegulator:
           phases = ((TransformerNameplate)dtaModel.Nameplate).Phases;
           break;
         // Capacitors read their phase count from a VoltageRegulatorNameplate, so the cast throws
@@ -211,11 +211,11 @@ namespace Obsaro.Dta.Reporting.Services {
               break;
 
             case DtaCommon.ERMConfiguration.SinglePhase:
-              phases = ENumPhases._1;
+              phases = ENumPhases.Single;
               break;
 
             default:  //thrend3phase and quandrend3phase are the same, for now; 
-              phases = ENumPhases._3;
+              phases = ENumPhases.Three;
               break;
           }
           break;
@@ -224,10 +224,10 @@ namespace Obsaro.Dta.Reporting.Services {
       // Only single and three phase map to a count; any other value gives zero, so each test
       // contributes no rows.
       switch (phases) {
-        case Obsaro.SFRA6DataModel.ENumPhases._1:
+        case Obsaro.SFRA6DataModel.ENumPhases.Single:
           phaseCount = 1;
           break;
-        case Obsaro.SFRA6DataModel.ENumPhases._3:
+        case Obsaro.SFRA6DataModel.ENumPhases.Three:
           phaseCount = 3;
           break;
       }
@@ -251,21 +251,21 @@ namespace Obsaro.Dta.Reporting.Services {
             double pctDev = Double.MinValue;
             switch (i) {
               case 0:
-                ePhaseDesignation = EPhaseDesignations.A;
+                ePhaseDesignation = EPhaseDesignations.PhaseA;
                 actualCurrent = m7.WindingResistanceFields.ActualAmps1;
                 calcResistance = m7.WindingResistanceFields.CalculatedResistance1;
                 corrResistance = m7.WindingResistanceFields.CorrectedResistance1;
                 pctDev = m7.WindingResistanceFields.PercentDeviation1;
                 break;
               case 1:
-                ePhaseDesignation = EPhaseDesignations.B;
+                ePhaseDesignation = EPhaseDesignations.PhaseB;
                 actualCurrent = m7.WindingResistanceFields.ActualAmps2;
                 calcResistance = m7.WindingResistanceFields.CalculatedResistance2;
                 corrResistance = m7.WindingResistanceFields.CorrectedResistance2;
                 pctDev = m7.WindingResistanceFields.PercentDeviation2;
                 break;
               case 2:
-                ePhaseDesignation = EPhaseDesignations.C;
+                ePhaseDesignation = EPhaseDesignations.PhaseC;
                 actualCurrent = m7.WindingResistanceFields.ActualAmps3;
                 calcResistance = m7.WindingResistanceFields.CalculatedResistance3;
                 corrResistance = m7.WindingResistanceFields.CorrectedResistance3;

@@ -31,7 +31,7 @@ namespace Obsaro.Dta.Reporting.Services
                 var query = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);
                 query.QueryInsulationResistence(includeNotes);
             }
-            else if (dtaModel.ApparatusType == EApparatus.Machine)
+            else if (dtaModel.ApparatusType == EApparatus.RotatingMachinery)
             {
                 var query = new QueryRotatingMachinery(data, dtaModel, dtaSession, parent);
                 query.QueryInsulationResistence(includeNotes);
@@ -95,13 +95,13 @@ namespace Obsaro.Dta.Reporting.Services
 
                         switch (dtaModel.ApparatusType)
                         {
-                            case EApparatus.CircuitBreaker:
+                            case EApparatus.Breaker:
                             case EApparatus.CircuitBreakerX17:
                                 bushings = 9;
                                 item.ItemType = "AirBreakerInsulationResistence";
                                 break;
 
-                            case EApparatus.CircuitBreakerSF6:
+                            case EApparatus.SF6DeadTankBreaker:
                             case EApparatus.CircuitBreakerSF6X18:
                                 bushings = 6;
                                 item.ItemType = "AirBreakerInsulationResistence";

@@ -106,7 +106,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                     AppendItemPotentialTransformerOverallTests(data, item, dtaModel, pt, includeIwc, includeNotes, idxPtBushing);
                     break;
-                case EApparatus.CapacitorVoltageTransformer:
+                case EApparatus.CapacitiveVT:
                     // This case and the capacitor graded bushing case read the tests from the
                     // session apparatus, not from the model.
                     List<OverallTest> overallTests = dtaSession.Apparatus.OverallTests;
@@ -498,7 +498,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                 // Regulating transformers and reactors share one layout. Only rows whose LineId
                 // parses to a number below 27 are shown, with no bushing table.
-                case EApparatus.RegulatingTransformer:
+                case EApparatus.VoltageRegulator:
                 case EApparatus.Reactor:
                     List<OverallTest> channels = dtaSession.Apparatus.OverallTests;
                     if (channels != null)
@@ -613,7 +613,7 @@ namespace Obsaro.Dta.Reporting.Services
                         }
                     }
                     break;
-                case EApparatus.DeadTankBreaker:
+                case EApparatus.DCB:
                     // Dead tank breakers use the shared breaker helper with one item.
                     AppendItemBreakerOverallTests(data, item, dtaSession.Breaker.BaseOverallTests, includeIwc, includeNotes);
                     break;
@@ -822,7 +822,7 @@ namespace Obsaro.Dta.Reporting.Services
                     // not used in this case.
                     foreach (var ePhase in (EPhaseDesignations[])Enum.GetValues(typeof(EPhaseDesignations)))
                     {
-                        if (ePhase != EPhaseDesignations.None)
+                        if (ePhase != EPhaseDesignations.Undefined)
                         {
                             AppendItemCapBankOverallTestsPerPhase(data, dtaModel, dtaSession, parent, ePhase);
                         }
@@ -889,7 +889,7 @@ namespace Obsaro.Dta.Reporting.Services
                         }
                     }
                     break;
-                case EApparatus.BatteryDischarge:
+                case EApparatus.StationBattery:
                     // Battery discharge has no overall tests, so nothing is added.
                     break;
                 case EApparatus.RotatingMachinery:

@@ -40,7 +40,7 @@ namespace Obsaro.Dta.Reporting.Services
             // projection.
             switch (nSecondaries)
             {
-                case Obsaro.SFRA6DataModel.ENumSecondaries.IS:
+                case Obsaro.SFRA6DataModel.ENumSecondaries.One:
                     {
                         csInsSystem = new string[] {
                         Obsaro.Dta.Reporting.Services.LocalizedStrings.SR.DtaReport_PTOverall_H1H2HX,
@@ -55,7 +55,7 @@ namespace Obsaro.Dta.Reporting.Services
                     }
                     break;
                 case Obsaro.SFRA6DataModel.ENumSecondaries.IT:
-                case Obsaro.SFRA6DataModel.ENumSecondaries.II:
+                case Obsaro.SFRA6DataModel.ENumSecondaries.Two:
                     {
                         csInsSystem = new string[] {
                         Obsaro.Dta.Reporting.Services.LocalizedStrings.SR.DtaReport_PTOverall_H1H2HXHY,
@@ -71,7 +71,7 @@ namespace Obsaro.Dta.Reporting.Services
                         Obsaro.Dta.Reporting.Services.LocalizedStrings.SR.DtaReport_PTOverall_H2};
                     }
                     break;
-                case Obsaro.SFRA6DataModel.ENumSecondaries.III:
+                case Obsaro.SFRA6DataModel.ENumSecondaries.Three:
                     {
                         csInsSystem = new string[] {
                         Obsaro.Dta.Reporting.Services.LocalizedStrings.SR.DtaReport_PTOverall_H1H2HXHYHZ,

@@ -29,10 +29,10 @@ namespace Obsaro.Dta.Reporting.Services
       var tapChangerType = dtaModel.ApparatusType;
       switch (tapChangerType)
       {
-        case EApparatus.PowerTransformer:
+        case EApparatus.TwoWindingTransformer:
           // Power transformers report leakage reactance only for the primary-to-secondary pair;
           // any other pair returns before anything is added to the report.
-          if (winding != EWindingPairs.PrimaryToSecondary) {
+          if (winding != EWindingPairs.HighToLow) {
             return;
           }
           item.ItemType = "LeakageReactanceTests";

@@ -119,7 +119,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListThreeWinding);
                     break;
-                case IO.EApparatus.AutoTransformerWithoutTertiary:
+                case IO.EApparatus.AutotransformerWithoutTertiary:
                     AutoTransformerNameplate autoTransformerNameplate = dtaModel.Nameplate as AutoTransformerNameplate;
                     if (autoTransformerNameplate is null)
                     {
@@ -152,7 +152,7 @@ namespace Obsaro.Dta.Reporting.Services
                     break;
                 // This case uses the same nameplate type as the case without a tertiary and lists
                 // only KV0 and KV1, so the rows match that case except for the header.
-                case IO.EApparatus.AutoTransformerWithTertiary:
+                case IO.EApparatus.AutotransformerWithTertiary:
                     // If the nameplate is not an AutoTransformerNameplate, the cast gives null and
                     // the break leaves the item with no header and no rows.
                     AutoTransformerNameplate autotransformerNameplateWithTertiary = dtaModel.Nameplate as AutoTransformerNameplate;
@@ -288,7 +288,7 @@ namespace Obsaro.Dta.Reporting.Services
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListCapacitorTransformer);
                     break;
                 // Dry-type units use the generic nameplate header, not a type-specific one.
-                case IO.EApparatus.DryType:
+                case IO.EApparatus.DryTypeTransformer:
                     DryTypeNameplate dryTypeNameplate = dtaModel.Nameplate as DryTypeNameplate;
                     if (dryTypeNameplate is null)
                     {
@@ -516,7 +516,7 @@ namespace Obsaro.Dta.Reporting.Services
                     break;
                 // This and the other delegated cases leave itemMainNameplate as it is. The
                 // specialised builder gets data and parent and adds its own entries.
-                case IO.EApparatus.Sf6DeadTankBreaker:
+                case IO.EApparatus.SF6DeadTankBreaker:
                     // The query object is built with the same data, model, session and parent, so
                     // its items land in the same report tree.
                     var sf6DeadTankBreakerQuery = new QuerySF6DeadTankBreaker(data, dtaModel, dtaSession, parent);
@@ -547,7 +547,7 @@ namespace Obsaro.Dta.Reporting.Services
                     };
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListRecloser);
                     break;
-                case IO.EApparatus.BushingExternalCable:
+                case IO.EApparatus.CablesAndTerminations:
                     var bushOrCableQuery = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);
                     bushOrCableQuery.QueryMainNameplate();
                     break;
@@ -750,7 +750,7 @@ namespace Obsaro.Dta.Reporting.Services
                     };
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListVoltageRegulator);
                     break;
-                case IO.EApparatus.Motor:
+                case IO.EApparatus.RotatingMachinery:
                     var rotatingMachineryQuery = new QueryRotatingMachinery(data, dtaModel, dtaSession, parent);
                     rotatingMachineryQuery.QueryMainNameplate();
                     break;

@@ -30,7 +30,7 @@ namespace Obsaro.Dta.Reporting.Services
 			foreach (var tap in dtaModel.GetTapChangerNameplateList())
 			{
 				string tapLabel = string.Empty;
-				if (tap.TapChangerType == ETapChangerType.eDeEnergized)
+				if (tap.TapChangerType == ETapChangerType.DETC)
 				{
 					// The counter is incremented before use, so the first label of each kind is
 					// numbered 1, not 0.
@@ -58,7 +58,7 @@ namespace Obsaro.Dta.Reporting.Services
 			
 			// Only spare bushings produce a general nameplate section. For any other apparatus, or
 			// when the nameplate is not a SpareBushingNameplate, nothing is added.
-			if (apparatus == EApparatus.eSpareBushing)
+			if (apparatus == EApparatus.SpareBushing)
 			{
 				var spareBushingNameplate = dtaModel.Nameplate as SpareBushingNameplate;
 				if (spareBushingNameplate != null)
@@ -96,7 +96,7 @@ namespace Obsaro.Dta.Reporting.Services
 
 			// This uses the same spare bushing check as the general section, so the two sections
 			// are added together or not at all.
-			if (apparatus == EApparatus.eSpareBushing)
+			if (apparatus == EApparatus.SpareBushing)
 			{
 				var spareBushingNameplate = dtaModel.Nameplate as SpareBushingNameplate;
 				if (spareBushingNameplate != null)
@@ -130,7 +130,7 @@ namespace Obsaro.Dta.Reporting.Services
 		{
 			// Cables and terminations build their own nameplate section, and the session bushing
 			// list is not read for them.
-			if (dtaModel.ApparatusType == EApparatus.eCableAndTerminations)
+			if (dtaModel.ApparatusType == EApparatus.CablesAndTerminations)
 			{
 				var qct = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);
 				qct.QueryTerminationNameplate();

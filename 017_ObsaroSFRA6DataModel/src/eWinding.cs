@@ -8,6 +8,6 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         High,
         Low,
-        Tertiary
+        Tertiary,
       }
 }

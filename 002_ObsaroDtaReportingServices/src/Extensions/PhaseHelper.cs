@@ -38,7 +38,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
                 // The nameplate must be a BreakerNameplate, or the cast yields null and
                 // dereferencing it throws.
                 BreakerLayout breakerLayout = (oModel.Nameplate as BreakerNameplate).BreakerLayout;
-                EPhaseDesignations layoutPhaseDesignation = EPhaseDesignations.SinglePhaseNoPhasing;
+                EPhaseDesignations layoutPhaseDesignation = EPhaseDesignations.Undefined;
 
                 switch (index)
                 {
@@ -80,7 +80,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
                 return string.Empty;
 
             BreakerLayout breakerLayout = (oModel.Nameplate as BreakerNameplate).BreakerLayout;
-            EPhaseDesignations layoutPhaseDesignation = EPhaseDesignations.SinglePhaseNoPhasing;
+            EPhaseDesignations layoutPhaseDesignation = EPhaseDesignations.Undefined;
 
             switch (index)
             {

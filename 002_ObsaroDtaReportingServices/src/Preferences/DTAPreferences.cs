@@ -425,19 +425,19 @@ namespace Obsaro.Dta.Reporting.Services.Preferences
                     switch ((string)regKey.GetValue("DataEntryMode", ""))
                     {
                         case "Instrument":
-                            DataEntryMode = EDataEntryMode.Actual_Measurements;
+                            DataEntryMode = EDataEntryMode.Instrument;
                             break;
                         case "Manual":
-                            DataEntryMode = EDataEntryMode.Manual_Entry;
+                            DataEntryMode = EDataEntryMode.Manual;
                             break;
                     }
                     switch ((string)regKey.GetValue("Frequency", ""))
                     {
                         case "60 hertz":
-                            Frequency = ELineFrequency.Hz_60;
+                            Frequency = ELineFrequency.Hertz60;
                             break;
                         case "50 hertz":
-                            Frequency = ELineFrequency.Hz_50;
+                            Frequency = ELineFrequency.Hertz50;
                             break;
                     }
                     switch ((string)regKey.GetValue("UseTempProbe", ""))
@@ -471,22 +471,22 @@ namespace Obsaro.Dta.Reporting.Services.Preferences
                     switch ((string)regKey.GetValue("FileNameBasedOn", ""))
                     {
                         case "Serial Num":
-                            FilenameBasis = EFilenameBasis.Serial_Number;
+                            FilenameBasis = EFilenameBasis.SerialNum;
                             break;
                         case "Special Id":
-                            FilenameBasis = EFilenameBasis.Special_Id;
+                            FilenameBasis = EFilenameBasis.SpecialID;
                             break;
                         case "Serial Num_Special Id":
-                            FilenameBasis = EFilenameBasis.Serial_Number_Special_Id;
+                            FilenameBasis = EFilenameBasis.SerialNum_SpecialID;
                             break;
                         case "Special Id_Serial Num":
-                            FilenameBasis = EFilenameBasis.Special_Id_Serial_Number;
+                            FilenameBasis = EFilenameBasis.SpecialID_SerialNum;
                             break;
                         case "Serial Num_CCT Designation":
-                            FilenameBasis = EFilenameBasis.Serial_Number_Cct_Designations;
+                            FilenameBasis = EFilenameBasis.SerialNum_CCTDesignation;
                             break;
                         case "Special Id_CCT Designation":
-                            FilenameBasis = EFilenameBasis.Special_Id_Cct_Designations;
+                            FilenameBasis = EFilenameBasis.SpecialID_CCTDesignation;
                             break;
                     }
                     TestkV = (double)RegistryRead(regKey, "TestkV", m_dTestkV);
@@ -574,13 +574,13 @@ namespace Obsaro.Dta.Reporting.Services.Preferences
 
             switch (eDesignation)
             {
-                case EPhaseDesignations.A:
+                case EPhaseDesignations.PhaseA:
                     sReturn = m_sPhaseA_Designation;
                     break;
-                case EPhaseDesignations.B:
+                case EPhaseDesignations.PhaseB:
                     sReturn = m_sPhaseB_Designation;
                     break;
-                case EPhaseDesignations.C:
+                case EPhaseDesignations.PhaseC:
                     sReturn = m_sPhaseC_Designation;
                     break;
             }
@@ -601,15 +601,15 @@ namespace Obsaro.Dta.Reporting.Services.Preferences
         /// </summary>
         public EPhaseDesignations GetPhaseDesignation(string sDesignation)
         {
-            var eReturn = EPhaseDesignations.none;
+            var eReturn = EPhaseDesignations.Undefined;
 
-            if (sDesignation.Equals(m_sPhaseA_Designation)) { eReturn = EPhaseDesignations.A; }
+            if (sDesignation.Equals(m_sPhaseA_Designation)) { eReturn = EPhaseDesignations.PhaseA; }
             else
             {
-                if (sDesignation.Equals(m_sPhaseB_Designation)) { eReturn = EPhaseDesignations.B; }
+                if (sDesignation.Equals(m_sPhaseB_Designation)) { eReturn = EPhaseDesignations.PhaseB; }
                 else
                 {
-                    if (sDesignation.Equals(m_sPhaseC_Designation)) { eReturn = EPhaseDesignations.C; }
+                    if (sDesignation.Equals(m_sPhaseC_Designation)) { eReturn = EPhaseDesignations.PhaseC; }
                 }
             }
             return eReturn;

@@ -158,6 +158,7 @@ namespace Obsaro.ObsaroTestAssistant.IO {
     }
     
     public partial class TestDownload {
+        public string FileName;
         public System.Xml.XmlElement TestXML;
     }
     

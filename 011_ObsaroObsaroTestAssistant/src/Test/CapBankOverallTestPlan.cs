@@ -63,7 +63,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iPFParam = 0;
             // The frequency passed is the opposite of the session line frequency: a 50 Hz line
             // gives Hz60, anything else gives Hz50.
-            EBaseFrequency oFrequency = (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hz50)
+            EBaseFrequency oFrequency = (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz50)
                 ? EBaseFrequency.Hz60 : EBaseFrequency.Hz50;
 
             for (int r = 0; r < cTestRows.Count; r++)
@@ -457,8 +457,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 return;
             }
-            EPhaseDesignations eStartPhase = EPhaseDesignations.A;
-            EPhaseDesignations eEndPhase = EPhaseDesignations.C;
+            EPhaseDesignations eStartPhase = EPhaseDesignations.PhaseA;
+            EPhaseDesignations eEndPhase = EPhaseDesignations.PhaseC;
 
             switch (oNameplate.Phases)
             {
@@ -467,7 +467,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 case ENumPhases.SinglePhase:
                     // A single-phase bank evaluates phase A only; an unknown phase count leaves
                     // the currents unchanged.
-                    eEndPhase = EPhaseDesignations.A;
+                    eEndPhase = EPhaseDesignations.PhaseA;
                     break;
                 case ENumPhases.Unknown:
                     return;
@@ -508,13 +508,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
                         dBalancingCurrent = dK * (oOverallTest.MeasuredCapacitance * .000000000001);
                         switch (ePhase)
                         {
-                            case EPhaseDesignations.A:
+                            case EPhaseDesignations.PhaseA:
                                 oBalancingCurrents.PhaseA_BalancingCurrent = dBalancingCurrent;
                                 break;
-                            case EPhaseDesignations.B:
+                            case EPhaseDesignations.PhaseB:
                                 oBalancingCurrents.PhaseB_BalancingCurrent = dBalancingCurrent;
                                 break;
-                            case EPhaseDesignations.C:
+                            case EPhaseDesignations.PhaseC:
                                 oBalancingCurrents.PhaseC_BalancingCurrent = dBalancingCurrent;
                                 break;
                             default:

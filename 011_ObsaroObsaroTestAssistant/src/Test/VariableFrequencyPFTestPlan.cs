@@ -98,7 +98,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 }
 
                 // Any line frequency other than 50 Hz is treated as 60 Hz.
-                double lineFreq = ELineFrequency.Hz_50 == Dta.SessionPreferences.LineFrequency ? 50 : 60;
+                double lineFreq = ELineFrequency.Hertz50 == Dta.SessionPreferences.LineFrequency ? 50 : 60;
                 foreach (double dFrequency in cPoints)
                 {
                     // The point equal to line frequency is never tested, so a row can yield fewer
@@ -216,11 +216,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // The extra points bracket the line frequency (for example 47 and 53 around 50 Hz).
             // Any line frequency other than 50 or 60 Hz adds no extra points.
             double[] specialPoints = null;
-            if (ELineFrequency.Hz_50 == Dta.SessionPreferences.LineFrequency)
+            if (ELineFrequency.Hertz50 == Dta.SessionPreferences.LineFrequency)
             {
                 specialPoints = new double[] { 40, 47, 53, 70 };
             }
-            else if (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz_60)
+            else if (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60)
             {
                 specialPoints = new double[] { 40, 57, 63, 70 };
             }

@@ -36,7 +36,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.Transformer2W:
                     BuildUI(PanelLayoutDefinitions.cTwoWindingTransformerApparatusPanels);
                     break;
-                case EApparatus.DryType:
+                case EApparatus.DryTypeTransformer:
                     BuildUI(PanelLayoutDefinitions.cDryTypeTransformerApparatusPanels);
                     break;
                 case EApparatus.Transformer3W:
@@ -45,7 +45,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.RotatingMachinery:
                     BuildUI(PanelLayoutDefinitions.cRotatingMachineryApparatusPanels);
                     break;
-                case EApparatus.SF6Breaker:
+                case EApparatus.SF6DeadTankBreaker:
                     BuildUI(PanelLayoutDefinitions.cSF6BreakerApparatusPanels);
                     break;
                 case EApparatus.OilBreaker:
@@ -69,10 +69,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.CurrentTransformer:
                     BuildUI(PanelLayoutDefinitions.cCurrentTransformerApparatusPanels);
                     break;
-                case EApparatus.AutoTransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                     BuildUI(PanelLayoutDefinitions.cAutoTransformerWithoutTertiaryApparatusPanels);
                     break;
-                case EApparatus.AutoTransformerWithTertiary:
+                case EApparatus.AutotransformerWithTertiary:
                     BuildUI(PanelLayoutDefinitions.cAutoTransformerWithTertiaryApparatusPanels);
                     break;
                 case EApparatus.PotentialTransformer:
@@ -132,16 +132,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new TapChangerPanel(), SR.AppTab_TapChanger_Wrap, EDtaApparatusTabs.TapChanger);
                         break;
                     case ENameplatePanels.LReactance:
-                        AddInnerTabPanel(new LReactanceNameplatePanel((EWindingPairs)(EWindingPairs.HV - EWindingPairs.LV + 1)), SR.AppTab_LReact, EDtaApparatusTabs.LReactance);
+                        AddInnerTabPanel(new LReactanceNameplatePanel((EWindingPairs)(EWindingPairs.HV - EWindingPairs.HighToLow + 1)), SR.AppTab_LReact, EDtaApparatusTabs.LReactance);
                         break;
                     case ENameplatePanels.LReactanceHL:
-                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.LV + 1)) , SR.TestTab_LeakageReactanceHL, EDtaApparatusTabs.LReactance);
+                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.HighToLow + 1)) , SR.TestTab_LeakageReactanceHL, EDtaApparatusTabs.LReactance);
                         break;
                     case ENameplatePanels.LReactanceHT:
-                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.HT + 1)) , SR.TestTab_HT, EDtaApparatusTabs.LReactanceHT);
+                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.HighToTertiary + 1)) , SR.TestTab_HT, EDtaApparatusTabs.LReactanceHT);
                         break;
                     case ENameplatePanels.LReactanceLT:
-                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.LT + 1)) , SR.TestTab_LT, EDtaApparatusTabs.LReactanceLT);
+                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.LowToTertiary + 1)) , SR.TestTab_LT, EDtaApparatusTabs.LReactanceLT);
                         break;
                     case ENameplatePanels.PhysicalLayout:
                         AddInnerTabPanel(new PhysicalLayout(), SR.AppTab_PhysLayout, EDtaApparatusTabs.PhysicalLayout);

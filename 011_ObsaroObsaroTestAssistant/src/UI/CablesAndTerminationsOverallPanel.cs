@@ -440,9 +440,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void UpdatePhaseHeaders(BoundGrid oTestGrid)
         {
-            oTestGrid[RHDR2, CPHASEA].Text = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.A);
-            oTestGrid[RHDR2, CPHASEB].Text = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.B);
-            oTestGrid[RHDR2, CPHASEC].Text = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.C);
+            oTestGrid[RHDR2, CPHASEA].Text = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseA);
+            oTestGrid[RHDR2, CPHASEB].Text = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseB);
+            oTestGrid[RHDR2, CPHASEC].Text = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseC);
         }
 
         #region ICellChangeListener

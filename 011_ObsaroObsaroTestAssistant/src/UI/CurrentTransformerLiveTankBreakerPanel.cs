@@ -118,9 +118,9 @@ namespace Obsaro.ObsaroTestAssistant.UI {
         private readonly HashSet<int> cMergedPhaseRows = new HashSet<int>();
 		// Our phase strings in an array for easy mapping to phase enums
         private readonly string[] m_aPhaseStrings = { 
-			SessionPreferences.GetPhaseText(EPhaseDesignations.A),
-			SessionPreferences.GetPhaseText(EPhaseDesignations.B),
-			SessionPreferences.GetPhaseText(EPhaseDesignations.C)
+			SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA),
+			SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB),
+			SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC)
 		};
 		// Our phase strings again in a StringCollection for easy insertion in comboboxes
         private readonly StringCollection m_cPhaseStrings = new StringCollection();
@@ -437,21 +437,21 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 				case ROW2:
 				case ROW3:
 				case ROW4:
-					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.A);
+					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
 					break;
 
 				case ROW5:
 				case ROW6:
 				case ROW7:
 				case ROW8:
-					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.B);
+					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
 					break;
 
 				case ROW9:
 				case ROW10:
 				case ROW11:
 				case ROW12:
-					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.C);
+					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
 					break;
 			}
 			return sReturn;
@@ -471,13 +471,13 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             // Set the equivalent enum  dependent on that index
             switch(ix) {
                 case 0:
-                    ePhase = EPhaseDesignations.A;
+                    ePhase = EPhaseDesignations.PhaseA;
                     break;
                 case 1:
-                    ePhase = EPhaseDesignations.B;
+                    ePhase = EPhaseDesignations.PhaseB;
                     break;
                 case 2:
-                    ePhase = EPhaseDesignations.C;
+                    ePhase = EPhaseDesignations.PhaseC;
                     break;
             }
             return ePhase;

@@ -179,9 +179,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1 [ RHEADER2, CPHASE_LABEL ].Text = ObsaroTestAssistant.LocalizedStrings.SR.HiPotVac_Phase;
             grid1 [ RHEADER2, CUAMPS_LABEL ].Text = ObsaroTestAssistant.LocalizedStrings.SR.HiPotVac_uAmps;
 
-            grid1 [ RPHASE1, CPHASE_LABEL ].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.A);
-            grid1 [ RPHASE2, CPHASE_LABEL ].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.B);
-            grid1 [ RPHASE3, CPHASE_LABEL ].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.C);
+            grid1 [ RPHASE1, CPHASE_LABEL ].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
+            grid1 [ RPHASE2, CPHASE_LABEL ].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
+            grid1 [ RPHASE3, CPHASE_LABEL ].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
         }
         #endregion
 

@@ -361,7 +361,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// CTAP3. A PT or double-bushing CT binds volts with its tap in CTAP2.
 					switch ( DtaDispatcher.Model.ApparatusType )
 					{
-						case EApparatus.PowerTransformer:
+						case EApparatus.TwoWindingTransformer:
 						case EApparatus.PowerTransformer3:
 						case EApparatus.PowerTransformer3Phase:
 						case EApparatus.PowerTransformer3PhaseBank:
@@ -442,7 +442,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// an empty choice list. Any other apparatus type leaves oList null.
 					oList = new StringCollection { "1", "2", "3", "4", "5", "6" };
 					break;
-				case EApparatus.PowerTransformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.PowerTransformer3:
 				case EApparatus.PowerTransformer3Phase:
 				case EApparatus.PowerTransformer3PhaseBank:
@@ -572,7 +572,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch ( m_oModel.ApparatusType )
 			{
-				case EApparatus.PowerTransformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.PowerTransformer3:
 				case EApparatus.PowerTransformer3Phase:
 				case EApparatus.PowerTransformer3PhaseBank:
@@ -594,7 +594,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if ( r_bSuccess )
 			{
-				if ( HVWindingDetails.WindingSubType == EWindingSubType.Unknown || LVWindingDetails.WindingSubType == EWindingSubType.Unknown
+				if ( HVWindingDetails.WindingSubType == EWindingSubType.Undefined || LVWindingDetails.WindingSubType == EWindingSubType.Undefined
 					|| HVWindingDetails.TerminalRotation == ETerminalRotation.Unknown || LVWindingDetails.TerminalRotation == ETerminalRotation.Unknown )
 				{
 					MessageBox.Show( SR.TestPlan_PhasorDiagramRequired, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
@@ -628,7 +628,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			EApparatus eApparatus = m_oModel.ApparatusType;
 
 			// 1 or 3 phase power transformers
-			if ( eApparatus == EApparatus.PowerTransformer || eApparatus == EApparatus.PowerTransformer3 ||
+			if ( eApparatus == EApparatus.TwoWindingTransformer || eApparatus == EApparatus.PowerTransformer3 ||
 				eApparatus == EApparatus.PowerTransformer3Phase || eApparatus == EApparatus.PowerTransformer3PhaseBank
 				|| eApparatus == EApparatus.DryTypeTransformer)
 			{
@@ -721,7 +721,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					m_cAccuracyDesignations.Add( SR.TestPlanDR_AccuracyZeroPointThree );
 					m_cAccuracyDesignations.Add( SR.TestPlanDR_AccuracyOnePointTwo );
 					break;
-				case EApparatus.PowerTransformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.PowerTransformer3:
 				case EApparatus.PowerTransformer3Phase:
 				case EApparatus.PowerTransformer3PhaseBank:
@@ -780,7 +780,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// add in the lines to be controlled
 			switch ( DtaDispatcher.Model.ApparatusType )
 			{
-				case EApparatus.PowerTransformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.PowerTransformer3:
 				case EApparatus.PowerTransformer3Phase:
 				case EApparatus.PowerTransformer3PhaseBank:
@@ -1000,7 +1000,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch ( m_oModel.ApparatusType )
 			{
-				case EApparatus.PowerTransformer:
+				case EApparatus.TwoWindingTransformer:
 				case EApparatus.PowerTransformer3:
 				case EApparatus.PowerTransformer3Phase:
 				case EApparatus.PowerTransformer3PhaseBank:

@@ -204,7 +204,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Configuration cannot be chosen until a phase count is set.
             ENumPhases eNewPhases = m_oMisNameplate.Phases;
-            if (eNewPhases == ENumPhases.None)
+            if (eNewPhases == ENumPhases.Undefined)
                 grid.SetCellDisabled(RCONFIG, CCONFIG, true);
             else
                 grid.SetCellDisabled(RCONFIG, CCONFIG, false);
@@ -278,7 +278,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // None and Three both give Waiting, so a three-phase unit needs a
                         // configuration picked by hand. Single gives YN_Y.
-                        var cfgDta7Value2 = ((ENumPhases)oNewValue) == ENumPhases.None
+                        var cfgDta7Value2 = ((ENumPhases)oNewValue) == ENumPhases.Undefined
                             ? EConfiguration.Waiting
                             : (((ENumPhases)oNewValue) == ENumPhases.Single)
                                 ? EConfiguration.YN_Y

@@ -324,7 +324,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				case EApparatus.PotentialTransformer: eApparatusTab = EDtaApparatusTabs.PotentialTransformerNameplate; break;
 				case EApparatus.CurrentTransformer: eApparatusTab = EDtaApparatusTabs.CurrentTransformerNameplate; break;
-				case EApparatus.PowerTransformer: eApparatusTab = EDtaApparatusTabs.DryTypeTransformerNameplate; break;
+				case EApparatus.TwoWindingTransformer: eApparatusTab = EDtaApparatusTabs.DryTypeTransformerNameplate; break;
 				default: break;
 			}
 

@@ -571,9 +571,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             Dictionary<int, string> cSectionHeaders = new Dictionary<int, string>();
             if (((RMNameplate)oModel.Nameplate).Configuration == ERMConfiguration.Twelve)
             {
-                string sA = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.A);
-                string sB = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.B);
-                string sC = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.C);
+                string sA = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseA);
+                string sB = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseB);
+                string sC = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseC);
                 cSectionHeaders.Add(0, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.RMOverallTest_GeneratorWithFirstTerminals);
                 cSectionHeaders.Add(7, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.RMOverallTest_GeneratorWithSecondaryTerminals);
                 cSectionHeaders.Add(14, string.Format(Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.RMOverallTest_GeneratorInterphaseGround, sB, sC));
@@ -589,13 +589,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private Dictionary<int, string[]> BuildPhaseConnectionHeaderLiterals(DataModel oModel)
         {
             Dictionary<int, string[]> cPhaseHeaders = new Dictionary<int, string[]>();
-            string sA       = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.A);
-            string sB     = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.B);
-            string sC      = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.C);
+            string sA       = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseA);
+            string sB     = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseB);
+            string sC      = SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseC);
 
-            string sAPrime  = string.Format("{0}'", SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.A));
-            string sBPrime = string.Format("{0}'", SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.B));
-            string sCPrime = string.Format("{0}'", SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.C));
+            string sAPrime  = string.Format("{0}'", SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseA));
+            string sBPrime = string.Format("{0}'", SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseB));
+            string sCPrime = string.Format("{0}'", SessionDtaPreferences.Current.GetPhaseText(EPhaseDesignations.PhaseC));
 
             if ( ((RMNameplate)oModel.Nameplate).Configuration == ERMConfiguration.Twelve)
             {

@@ -709,9 +709,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch (eImage)
             {
                 case EReportPlotImage.ExcitingCurrent:
-                    if (oModel.ApparatusType == EApparatus.CircuitBreaker ||
+                    if (oModel.ApparatusType == EApparatus.Breaker ||
                         oModel.ApparatusType == EApparatus.ProtectiveRelay ||
-                        oModel.ApparatusType == EApparatus.Transformer ||
+                        oModel.ApparatusType == EApparatus.TwoWindingTransformer ||
                         oModel.ApparatusType == EApparatus.BushingTestTapState ||
                         oModel.ApparatusType == EApparatus.ExcitingCurrentMeasurement ||
                         oModel.ApparatusType == EApparatus.LoadTapChanger1 ||
@@ -767,8 +767,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EReportPlotImage.ResistanceCurrent:
                     switch (oModel.ApparatusType)
                     {
-                        case EApparatus.CircuitBreaker:
-                        case EApparatus.Transformer:
+                        case EApparatus.Breaker:
+                        case EApparatus.TwoWindingTransformer:
                         case EApparatus.BushingTestAndMeasurement:
                         case EApparatus.BushingTestTapState:
                         case EApparatus.VFTransformer:

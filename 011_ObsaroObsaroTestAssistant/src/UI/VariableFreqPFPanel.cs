@@ -778,7 +778,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Every line frequency other than Hz_50, Hz_Unknown included, is interpolated to
                 // 60 Hz.
-                return eLineFrequency != ELineFrequency.Hz_50
+                return eLineFrequency != ELineFrequency.Hertz50
                            ? LinearInterpolationAt60Hz(paramAt47Hz, param53Hz)
                            : LinearInterpolationAt50Hz(paramAt47Hz, param53Hz);
             }
@@ -991,7 +991,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (currTest.FrequencyPoints != null)
                 {
                     // Any line frequency other than Hz_50 is checked against 60.
-                    double dValue = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz_50 ? 50 : 60;
+                    double dValue = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? 50 : 60;
                     foreach (double dFreqPoint in currTest.FrequencyPoints)
                     {
                         // A test is rejected if any of its extra points equals the line frequency
@@ -1369,9 +1369,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // The line frequency is left out of the choices. With Hz_Unknown nothing is
                     // removed.
-                    if (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz_50 && dValue == 50)
+                    if (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 && dValue == 50)
                         continue;
-                    if (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hz_60 && dValue == 60)
+                    if (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 && dValue == 60)
                         continue;
                     
                     if (!cPoints.Contains(dValue))
