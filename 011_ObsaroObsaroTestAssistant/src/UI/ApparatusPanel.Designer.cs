@@ -33,13 +33,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             
             switch (DtaDispatcher.Model.ApparatusType)
             {
-                case EApparatus.Transformer2W:
+                case EApparatus.TwoWindingTransformer:
                     BuildUI(PanelLayoutDefinitions.cTwoWindingTransformerApparatusPanels);
                     break;
                 case EApparatus.DryTypeTransformer:
                     BuildUI(PanelLayoutDefinitions.cDryTypeTransformerApparatusPanels);
                     break;
-                case EApparatus.Transformer3W:
+                case EApparatus.ThreeWindingTransformer:
                     BuildUI(PanelLayoutDefinitions.cThreeWindingTransformerApparatusPanels);
                     break;
                 case EApparatus.RotatingMachinery:
@@ -48,7 +48,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.SF6DeadTankBreaker:
                     BuildUI(PanelLayoutDefinitions.cSF6BreakerApparatusPanels);
                     break;
-                case EApparatus.OilBreaker:
+                case EApparatus.OilCircuitBreaker:
                     BuildUI(PanelLayoutDefinitions.cOilBreakerApparatusPanels);
                     break;
                 case EApparatus.VacuumBreaker:
