@@ -32,7 +32,7 @@ namespace Obsaro.SFRA6DataModel
             : base()
         {
             m_oM7WRTestsWinding3 = new M7WRTestAndConnections() { Winding = EWinding.Tertiary };
-            InitCircuits();
+            InitOverallTestRowCircuits(EApparatus.AutotransformerWithTertiary);
         }
 
         /// <summary>
@@ -58,21 +58,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public void BuildOverallTestList()
         {
-            m_cOverallTest = new List<OverallTest>();
-            for (int i = 0; i < AutoTranformerWithTertiaryInsulationDefs.Length; i++)
-            {
-                OverallTest oTest = new OverallTest();
-                oTest.LineId = (i + 1).ToString();
-                oTest.Insulation = AutoTranformerWithTertiaryInsulationDefs[i];
-                m_cOverallTest.Add(oTest);
-            }
-        }
-
-        private void InitCircuits()
-        {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithTertiary, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithTertiary, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithTertiary, ETest.Overall, EHVMode.Dual);
+            BuildOverallTestList(AutoTranformerWithTertiaryInsulationDefs);
         }
 
         /// <summary>

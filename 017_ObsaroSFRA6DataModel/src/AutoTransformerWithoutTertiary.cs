@@ -24,7 +24,7 @@ namespace Obsaro.SFRA6DataModel
         public AutoTransformerWithoutTertiary()
             : base()
         {
-            InitCircuits();
+            InitOverallTestRowCircuits(EApparatus.AutotransformerWithoutTertiary);
         }
 
         /// <summary>
@@ -50,21 +50,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public void BuildOverallTestList()
         {
-            m_cOverallTest = new List<OverallTest>();
-            for (int i = 0; i < AutoTranformerWithoutTertiaryInsulationDefs.Length; i++)
-            {
-                OverallTest oTest = new OverallTest();
-                oTest.LineId = (i + 1).ToString();
-                oTest.Insulation = AutoTranformerWithoutTertiaryInsulationDefs[i];
-                m_cOverallTest.Add(oTest);
-            }
-        }
-
-        private void InitCircuits()
-        {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithoutTertiary, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithoutTertiary, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.AutotransformerWithoutTertiary, ETest.Overall, EHVMode.Dual);
+            BuildOverallTestList(AutoTranformerWithoutTertiaryInsulationDefs);
         }
     }
 }

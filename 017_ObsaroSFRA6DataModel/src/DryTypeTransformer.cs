@@ -34,7 +34,7 @@ namespace Obsaro.SFRA6DataModel
         public DryTypeTransformer()
             : base()
         {
-            InitCircuits();
+            InitOverallTestRowCircuits(EApparatus.DryTypeTransformer);
         }
 
         [XmlArray("drytype-overall-test-set")]
@@ -115,13 +115,6 @@ namespace Obsaro.SFRA6DataModel
         public List<DryTypeOverallTest> ActiveDryTypeTipUpTestRows(Nameplate oNameplate)
         {
             return m_cDryTypeTipUpTest.Where(oTest => !string.IsNullOrEmpty(oTest.LineId)).ToList();
-        }
-
-        private void InitCircuits()
-        {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.DryTypeTransformer, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.DryTypeTransformer, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.DryTypeTransformer, ETest.Overall, EHVMode.Dual);
         }
 
         /// <summary>

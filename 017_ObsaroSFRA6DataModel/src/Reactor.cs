@@ -31,7 +31,7 @@ namespace Obsaro.SFRA6DataModel
         public Reactor()
             : base()
         {
-            InitCircuits();
+            InitOverallTestRowCircuits(EApparatus.Reactor);
         }
 
         public Reactor Copy(DataModel oModel, bool bIncludeResults)
@@ -54,16 +54,13 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public void BuildOverallTestList(EReactorConfig eConfig)
         {
-            m_cOverallTest = new List<OverallTest>();
             if (eConfig == EReactorConfig.Inseparable_Phases)
             {
+                m_cOverallTest = new List<OverallTest>();
                 m_cOverallTest.Add(new OverallTest() { LineId = "1", Insulation = ReactorInsulationDefs[ReactorInsulationDefs.Length - 1] });
                 return;
             }
-            for (int i = 0; i < ReactorInsulationDefs.Length; i++)
-            {
-                m_cOverallTest.Add(new OverallTest() { LineId = (i + 1).ToString(), Insulation = ReactorInsulationDefs[i] });
-            }
+            BuildOverallTestList(ReactorInsulationDefs);
         }
 
         /// <summary>
@@ -81,13 +78,6 @@ namespace Obsaro.SFRA6DataModel
                 cConnections[OverallTests[i].LineId] = asLeads;
             }
             return cConnections;
-        }
-
-        private void InitCircuits()
-        {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.Reactor, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.Reactor, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.Reactor, ETest.Overall, EHVMode.Dual);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace Obsaro.SFRA6DataModel
             : base()
         {
             m_oM7WRTestsWinding3 = new M7WRTestAndConnections() { Winding = EWinding.Tertiary };
-            InitCircuits();
+            InitOverallTestRowCircuits(EApparatus.ThreeWindingTransformer);
         }
 
         /// <summary>
@@ -83,14 +83,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public void BuildOverallTestList()
         {
-            m_cOverallTest = new List<OverallTest>();
-            for (int i = 0; i < ThreeWindingTranformerInsulationDefs.Length; i++)
-            {
-                OverallTest oTest = new OverallTest();
-                oTest.LineId = (i + 1).ToString();
-                oTest.Insulation = ThreeWindingTranformerInsulationDefs[i];
-                m_cOverallTest.Add(oTest);
-            }
+            BuildOverallTestList(ThreeWindingTranformerInsulationDefs);
         }
 
         /// <summary>
@@ -126,13 +119,6 @@ namespace Obsaro.SFRA6DataModel
                 cConnections[OverallTests[i].LineId] = asLeads;
             }
             return cConnections;
-        }
-
-        private void InitCircuits()
-        {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.ThreeWindingTransformer, ETest.Overall, EHVMode.Dual);
         }
 
         /// <summary>

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using Obsaro.DtaCommon;
+using Obsaro.IO;
 
 namespace Obsaro.SFRA6DataModel
 {
@@ -225,6 +227,30 @@ namespace Obsaro.SFRA6DataModel
 
         [XmlElement("transformer-layout")]
         public TransformerLayout TransformerLayout { get { return m_oTransformerLayout; } set { m_oTransformerLayout = value; } }
+
+        /// <summary>
+        /// Replaces the overall rows with one empty row per insulation definition, LineId "1"
+        /// upwards.
+        /// </summary>
+        protected void BuildOverallTestList(EInsulation[] aeInsulationDefs)
+        {
+            m_cOverallTest = new List<OverallTest>();
+            for (int i = 0; i < aeInsulationDefs.Length; i++)
+            {
+                m_cOverallTest.Add(new OverallTest() { LineId = (i + 1).ToString(), Insulation = aeInsulationDefs[i] });
+            }
+        }
+
+        /// <summary>
+        /// The overall test's row circuits of eApparatus, for the M4100 and for the M7 in single
+        /// and dual mode.
+        /// </summary>
+        protected void InitOverallTestRowCircuits(EApparatus eApparatus)
+        {
+            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(eApparatus, ETest.Overall, EHVMode.M4100);
+            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(eApparatus, ETest.Overall, EHVMode.Single);
+            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(eApparatus, ETest.Overall, EHVMode.Dual);
+        }
 
         /// <summary>
         /// The insulation resistance connections of the manual test; source and core to earth

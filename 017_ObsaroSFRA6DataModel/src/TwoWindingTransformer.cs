@@ -50,7 +50,7 @@ namespace Obsaro.SFRA6DataModel
         public TwoWindingTransformer()
             : base()
         {
-            InitCircuits();
+            InitOverallTestRowCircuits(EApparatus.TwoWindingTransformer);
         }
 
         /// <summary>
@@ -76,14 +76,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public void BuildOverallTestList()
         {
-            m_cOverallTest = new List<OverallTest>();
-            for (int i = 0; i < TwoWindingTranformerInsulationDefs.Length; i++)
-            {
-                OverallTest oTest = new OverallTest();
-                oTest.LineId = (i + 1).ToString();
-                oTest.Insulation = TwoWindingTranformerInsulationDefs[i];
-                m_cOverallTest.Add(oTest);
-            }
+            BuildOverallTestList(TwoWindingTranformerInsulationDefs);
         }
 
         /// <summary>
@@ -119,13 +112,6 @@ namespace Obsaro.SFRA6DataModel
                 cConnections[OverallTests[i].LineId] = asLeads;
             }
             return cConnections;
-        }
-
-        private void InitCircuits()
-        {
-            m_eM4100OverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.TwoWindingTransformer, ETest.Overall, EHVMode.M4100);
-            m_eM7SingleOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.TwoWindingTransformer, ETest.Overall, EHVMode.Single);
-            m_eM7DualOverallTestRowCircuits = CircuitFactory.GetCircuits(EApparatus.TwoWindingTransformer, ETest.Overall, EHVMode.Dual);
         }
 
         /// <summary>
