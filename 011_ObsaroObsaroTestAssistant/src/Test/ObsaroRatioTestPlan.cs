@@ -562,7 +562,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                         oFields.MaxLimit = oFields.CalculatedRatio * (1 + dPAcc);
                     }
                     break;
-                case EApparatus.CapacitiveVoltageTransformer:
+                case EApparatus.CapacitiveVT:
                 case EApparatus.VoltageSensor:
                     if (oFields.NPVolt1 != Double.MinValue && oFields.NPVolt2 != Double.MinValue)
                     {

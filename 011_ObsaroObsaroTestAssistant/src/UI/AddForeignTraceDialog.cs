@@ -9,6 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.Preferences;

@@ -764,7 +764,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 // Transformers, reactors and single-phase voltage regulators show the tap changer
                 // grid.
-                if (eApparatus == EApparatus.XFMR1Phase || eApparatus == EApparatus.XFMR3Phase ||
+                if (eApparatus == EApparatus.Transformer1Phase || eApparatus == EApparatus.Transformer3Phase ||
                     eApparatus == EApparatus.Reactor1Phase ||
                     eApparatus == EApparatus.Reactor3Phase ||
                     eApparatus == EApparatus.VoltageRegulator1Phase)

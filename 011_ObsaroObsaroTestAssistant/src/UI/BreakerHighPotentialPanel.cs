@@ -130,12 +130,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // number below.
             switch (this.m_oModel.ApparatusType)
             {
-                case EApparatus.Breaker_VacuumBreaker:
+                case EApparatus.VacuumBreaker:
                     this.InitVacuumBreakerMfgGrid(oGrid);
                     oGrid.SetDecimalBinding(RIDATA, CIMA, this, null, oHpTest, "Volts", "0.00");
                     break;
                 case EApparatus.Breaker_Air:
-                case EApparatus.Breaker_Oil:
+                case EApparatus.OilCircuitBreaker:
                     this.InitAirBreakerMfgGrid(oGrid);
                     oGrid.SetDecimalBinding(RIDATA, CIMINUTES, this, null, oHpTest, "Minutes", "0.00#");
                     oGrid.SetDecimalBinding(RIDATA, CIVOLTS, this, null, oHpTest, "Volts", "0.00#");
@@ -165,13 +165,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch (this.m_oModel.ApparatusType)
             {
                 case EApparatus.Breaker_Air:
-                case EApparatus.Breaker_Oil:
+                case EApparatus.OilCircuitBreaker:
                     InitAirBreaker(oGrid);
                     break;
                 case EApparatus.Recloser:
                     InitRecloser(oGrid);
                     break;
-                case EApparatus.Breaker_VacuumBreaker:
+                case EApparatus.VacuumBreaker:
                     InitVacuumBreaker(oGrid);
                     break;
             }
@@ -183,7 +183,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 switch (this.m_oModel.ApparatusType)
                 {
                     case EApparatus.Breaker_Air:
-                    case EApparatus.Breaker_Oil:
+                    case EApparatus.OilCircuitBreaker:
                         // == Monitored Current == //
                         oGrid.SetDecimalBinding(r, CMAMPS, this, null, oHPField, "MicroAmps", "0.00");
                         this.SetupTesterRatingCells(oGrid, r, CRATINGS, oHPField);
@@ -195,7 +195,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oGrid.SetEnumBinding(r, CPASSFAIL, this, null, oHPField, "PassFail", Dta7DataModelLib.Localizer, typeof(EPassFail), string.Empty, new object[] { EPassFail.NA, EPassFail.Fail, EPassFail.Pass });
                         this.SetupTesterRatingCells(oGrid, r, CRATINGS, oHPField);
                         break;
-                    case EApparatus.Breaker_VacuumBreaker:
+                    case EApparatus.VacuumBreaker:
                         oGrid.SetEnumBinding(r, CPASSFAIL, this, null, oHPField, "PassFail", Dta7DataModelLib.Localizer, typeof(EPassFail), string.Empty, new object[] { EPassFail.NA, EPassFail.Fail, EPassFail.Pass });
                         oGrid.SetDecimalBinding(r, CAC, this, null, oHPField, "AC", "0.00");
                         oGrid.SetDecimalBinding(r, CDC, this, null, oHPField, "DC", "0.00");

@@ -134,20 +134,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// type not listed here hides nothing.
 			switch( m_oModel.ApparatusType)
 			{
-				case EApparatus.BRK_AirBlast:
-				case EApparatus.BRK_AirMagnetic:
+				case EApparatus.AirBlastBreaker:
+				case EApparatus.AirMagneticBreaker:
 					InitAirBreaker( oGrid);
 					break;
-				case EApparatus.BRK_OilCircuit:
+				case EApparatus.OilCircuitBreaker:
 					InitOilCircuitBreaker( oGrid);
 					break;
-				case EApparatus.BRK_Recloser:
+				case EApparatus.Recloser:
 					InitRecloser( oGrid);
 					break;
-				case EApparatus.BRK_SF6:
+				case EApparatus.SF6DeadTankBreaker:
 					InitSF6Breaker( oGrid);
 					break;
-				case EApparatus.BRK_Vacuum:
+				case EApparatus.VacuumBreaker:
 					InitVacuumBreaker( oGrid);
 					break;
 			}
@@ -166,15 +166,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 					switch( m_oModel.ApparatusType)
 					{
-						case EApparatus.BRK_OilCircuit:
-						case EApparatus.BRK_SF6:
-						case EApparatus.BRK_Vacuum:
+						case EApparatus.OilCircuitBreaker:
+						case EApparatus.SF6DeadTankBreaker:
+						case EApparatus.VacuumBreaker:
 							break;
 
 						//let the user print a tester rating for these components...
-						case EApparatus.BRK_AirBlast:
-						case EApparatus.BRK_AirMagnetic:
-						case EApparatus.BRK_Recloser:
+						case EApparatus.AirBlastBreaker:
+						case EApparatus.AirMagneticBreaker:
+						case EApparatus.Recloser:
 							// Only these types get tester rating cells. They are also the types
 							// whose Init methods leave the rating columns visible.
 							SetupTesterRatingCells( oGrid, nModelRow, CRATINGS, oIRData);

@@ -612,9 +612,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     this.grid1[RHDR3, CLOCATION].Text = ObsaroLocalizedStrings.SR.TestBHC_Location;
                     break;
 
-                case EApparatus.GENERATOR:
+                case EApparatus.Generator:
                 case EApparatus.CAPACITOR:
-                case EApparatus.TRANSMISSION_LINE:
+                case EApparatus.TransmissionLine:
                 case EApparatus.MOTOR:
                 case EApparatus.OTHER_ASSET:
                 case EApparatus.BREAKER_SERIES_GROUNDING:

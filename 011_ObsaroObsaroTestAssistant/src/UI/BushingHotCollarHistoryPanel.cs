@@ -125,7 +125,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         // Current-transformer tests are matched by designation string alone, so no
                         // bushing id is tracked for them; for all other types the id comes from
                         // the first test matching the designation.
-                        if ( m_oModel.ApparatusType != EApparatus.CURRENTTRANS )
+                        if ( m_oModel.ApparatusType != EApparatus.CurrentTransformer )
                         {
                             HotCollarTest hcTest = FindHotCollarTestByDesignation(m_sCurrentDesignation);
                             // This assumes FindHotCollarTestByDesignation found a match; it
@@ -151,7 +151,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // session, so every row shows the same serial number or termination ID.
                 BushingNameplate nameplate = m_oModel.GetNameplateBushing(m_oCurrentBushingId);
                 List<HotCollarTest> hctests = new List<HotCollarTest>();
-                if (m_oModel.ApparatusType == EApparatus.CURRENTTRANS)
+                if (m_oModel.ApparatusType == EApparatus.CurrentTransformer)
                 {
                     hctests = GetTestsForCTDesignator(session, m_sCurrentDesignation);
                 }
@@ -227,13 +227,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     switch (m_oModel.ApparatusType)
                     {
-                        case EApparatus.CURRENTTRANS:
+                        case EApparatus.CurrentTransformer:
                             if (hcTest.Location.Equals(sDesignation))
                             {
                                 return hcTest;
                             }
                             break;
-                        case EApparatus.SPAREBUSHING:
+                        case EApparatus.SpareBushing:
                             if (hcTest.SkirtNumber.Equals(sDesignation))
                             {
                                 return hcTest;
@@ -304,7 +304,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // Stores the designation picked in the choice list; the resync below reloads
                     // the rows for it.
                     m_sCurrentDesignation = (string)oNewValue;
-                    if (m_oModel.ApparatusType != EApparatus.CURRENTTRANS)
+                    if (m_oModel.ApparatusType != EApparatus.CurrentTransformer)
                     {
                         HotCollarTest hcTest = FindHotCollarTestByDesignation(m_sCurrentDesignation);
                         // Same risk as in the resync: a designation with no matching test gives a
@@ -358,10 +358,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             StringCollection setStrings = new StringCollection();
             switch (DtaDispatcher.Model.ApparatusType)
             {
-                case EApparatus.CURRENTTRANS:
+                case EApparatus.CurrentTransformer:
                     setStrings = m_oModel.BuildCTHotCollarDesignations();
                     break;
-                case EApparatus.SPAREBUSHING:
+                case EApparatus.SpareBushing:
                     setStrings = BuildAllTestRows_SpareBushing();
                     break;
                 default:
@@ -414,17 +414,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     HistoryGrid[(int)EGridLabelRows.Second, CSNUM].Text = SR.TestPlanHist_ID;
                     SetupSelectionRow(CSELDESC, CSELCB, SR.TestPlanHist_Termination);
                     break;
-                case EApparatus.SPAREBUSHING:
+                case EApparatus.SpareBushing:
                     HistoryGrid.HideCols[CSNUM] = true;
                     SetupSelectionRow(CSELDESC, CSELCB, SR.TestPlanHist_Skirt );
                     break;
                 case EApparatus.HVBUSHING:
-                case EApparatus.SINGLEPHASETRANSFORMER:
-                case EApparatus.GENERATORTRANSFORMER:
+                case EApparatus.Transformer1Phase:
+                case EApparatus.GENERATOR_TRANSFORMER:
                 case EApparatus.GSU:
-                case EApparatus.CAPBANK:
+                case EApparatus.CapacitorBank:
                 case EApparatus.ALLOTHER:
-                case EApparatus.CIRCUITBREAKER:
+                case EApparatus.Breaker:
                     HistoryGrid[(int)EGridLabelRows.Second, CSNUM].Text = SR.TestPlanHist_SerNum;
                     SetupSelectionRow(CSELDESC, CSELCB, SR.Breaker_Overall_Pole);
                     break;

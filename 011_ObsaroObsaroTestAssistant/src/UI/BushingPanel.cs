@@ -162,7 +162,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          get {
             //This function is used when we're a transformer and we're not in the bushing summary grid
             return (m_oModel != null && ((m_oModel.ApparatusType == EApparatus.TwoWindingTransformer) ||
-                                       (m_oModel.ApparatusType == EApparatus.INSTRUMENT_TRANSFORMER)));
+                                       (m_oModel.ApparatusType == EApparatus.InstrumentTransformer)));
          }
       }
 

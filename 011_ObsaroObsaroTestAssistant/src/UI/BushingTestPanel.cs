@@ -1974,11 +1974,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EApparatus.TF:
                 case EApparatus.Reactor:
-                case EApparatus.Reactor1Ph:
-                case EApparatus.Reactor3Ph:
+                case EApparatus.Reactor1Phase:
+                case EApparatus.Reactor3Phase:
                     sConfig = ((TransformerNameplate)this.m_oModel.Nameplate).HelpConfigToString();
                     break;
-                case EApparatus.VR:
+                case EApparatus.VoltageRegulator:
                     sConfig = ((VoltageRegulatorNameplate)this.m_oModel.Nameplate).HelpConfigToString();
                     break;
                 case EApparatus.CReactor:

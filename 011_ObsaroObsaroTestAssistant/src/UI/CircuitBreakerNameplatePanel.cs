@@ -275,7 +275,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// have that runtime type, or the cast throws InvalidCastException.
 			switch (m_oModel.ApparatusType)
 			{
-			case EApparatus.CircuitBreakerSf6DeadTank:
+			case EApparatus.SF6DeadTankBreaker:
                 SF6BreakerNameplate oSF6Breaker = (SF6BreakerNameplate)oNameplate;
 				grid1.SetDecimalBinding(G1_RSF6_CONTROLVOLTS, G1_CSF6_CONTROLVOLTS, this, null, oSF6Breaker, "CtrlVolts", "0.0");
 				grid1.SetChoiceListBinding(G1_RSF6_NUMBERTANKS, G1_CSF6_NUMBERTANKS, this, null, oSF6Breaker, "ChoiceListTanks", m_cNumberOfTanks);
@@ -287,7 +287,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetMinValidation(G1_RSF6_VOLUME, G1_CSF6_VOLUME, LocalizedStrings.SR.SF6_Nameplate_SF6Volume, "", 0.0);
 				grid1.SetMinValidation(G1_RSF6_TOTALWEIGHT, G1_CSF6_TOTALWEIGHT, LocalizedStrings.SR.Breaker_Nameplate_TotalWeight, "", 0.0);
 				break;
-			case EApparatus.CircuitBreakerOil:
+			case EApparatus.OilCircuitBreaker:
                 OilCircuitBreakerNameplate oOil = (OilCircuitBreakerNameplate)oNameplate;
                 grid1.SetDecimalBinding(G1_ROIL_CONTROLVOLTS, G1_COIL_CONTROLVOLTS, this, null, oOil, "CtrlVolts", "0.0");
 				grid1.SetChoiceListBinding(G1_ROIL_NUMBERTANKS, G1_COIL_NUMBERTANKS, this, null, oOil, "ChoiceListTanks", m_cNumberOfTanks);
@@ -296,7 +296,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetMinValidation(G1_ROIL_CONTROLVOLTS, G1_COIL_CONTROLVOLTS, LocalizedStrings.SR.Breaker_Nameplate_ControlVolts, "", 0.0);
 				grid1.SetMinValidation(G1_ROIL_OILVOLUME, G1_COIL_VOLUME, LocalizedStrings.SR.Oil_Nameplate_OilVolume, "", 0.0);
 				break;
-			case EApparatus.CircuitBreakerVacuum:
+			case EApparatus.VacuumBreaker:
                 VacuumBreakerNameplate oVacuum = (VacuumBreakerNameplate)oNameplate;
 				grid1.SetEnumBinding(G1_RVAC_MECHDESIGN, G1_CVAC_MECHDESIGN, this, null, oVacuum, "MechDesign", Dta7DataModelLib.Localizer, typeof(EVBreakerMechDesign), null, m_cRemoveMechDesignEnums);
                 grid1.SetDecimalBinding(G1_ROIL_OILVOLUME, G1_CVAC_WEIGHT, this, null, oVacuum, "Weight", "0.0");
@@ -308,14 +308,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetMinValidation(G1_RVAC_TOTALWEIGHT, G1_CVAC_TOTALWEIGHT, LocalizedStrings.SR.Breaker_Nameplate_TotalWeight, "", 0.0);
 				grid1.SetMinValidation(G1_RVAC_CONTROLVOLTS, G1_CVAC_CONTROLVOLTS, LocalizedStrings.SR.Breaker_Nameplate_ControlVolts, "", 0.0);
 				break;
-			case EApparatus.CircuitBreakerAirMagnetic:
+			case EApparatus.AirMagneticBreaker:
                 AirMagneticBreakerNameplate oAirMag = (AirMagneticBreakerNameplate)oNameplate;
 				grid1.SetEnumBinding(G1_RAIR_MECHDESIGN, G1_CAIR_MECHDESIGN, this, null, oAirMag, "MechDesign", Dta7DataModelLib.Localizer, typeof(EVBreakerMechDesign), null, m_cRemoveMechDesignEnums);
                 grid1.SetDecimalBinding(G1_ROIL_OILVOLUME, G1_CAIR_WEIGHT, this, null, oAirMag, "Weight", "0.0");
                 grid1.SetEnumBinding(G1_ROIL_OILVOLUMEUNITS, G1_CAIR_WEIGHTUNITS, this, null, oAirMag, "WeightUnits", Dta7DataModelLib.Localizer, typeof(UNIT));
 				grid1.SetMinValidation(G1_ROIL_OILVOLUME, G1_CAIR_WEIGHT, LocalizedStrings.SR.App_Nameplate_Weight, "", 0.0);
 				break;
-			case EApparatus.CircuitBreakerAirBlast:
+			case EApparatus.AirBlastBreaker:
                 AirBlastBreakerNameplate oAirBlast = (AirBlastBreakerNameplate)oNameplate;
 				grid1.SetEnumBinding(G1_RAIR_MECHDESIGN, G1_CAIR_MECHDESIGN, this, null, oAirBlast, "MechDesign", Dta7DataModelLib.Localizer, typeof(EVBreakerMechDesign), null, m_cRemoveMechDesignEnums);
                 grid1.SetDecimalBinding(G1_ROIL_OILVOLUME, G1_CAIR_WEIGHT, this, null, oAirBlast, "Weight", "0.0");
@@ -339,7 +339,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetMinValidation(G1_RLIVE_TOTALWEIGHT, G1_CLIVE_TOTALWEIGHT, LocalizedStrings.SR.Breaker_Nameplate_TotalWeight, "", 0.0);
 				grid1.SetMinValidation(G1_RLIVE_TOTALWEIGHT, G1_CLIVE_CONTROLVOLTS, LocalizedStrings.SR.Breaker_Nameplate_ControlVolts, "", 0.0);				
 				break;
-			case EApparatus.CircuitBreakerRecloser:
+			case EApparatus.Recloser:
                 RecloserNameplate oRecloser = (RecloserNameplate)oNameplate;
 				grid1.SetDecimalBinding(G1_RRCLSR_WEIGHT, G1_CRCLSR_WEIGHT, this, null, oRecloser, "Weight", "0.0");
                 grid1.SetEnumBinding(G1_RRCLSR_WEIGHT, G1_CRCLSR_WEIGHTUNITS, this, null, oRecloser, "WeightUnits", Dta7DataModelLib.Localizer, typeof(UNIT));
@@ -478,23 +478,23 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// ResyncGridToModel. An apparatus type with no case gets only the twelve common rows.
 			switch (DtaDispatcher.Model.ApparatusType)
 			{
-			case EApparatus.CircuitBreakerSf6DeadTank:
+			case EApparatus.SF6DeadTankBreaker:
                 AddSF6DeadTankBreakerRows();
 				break;
-            case EApparatus.CircuitBreakerOil:
+            case EApparatus.OilCircuitBreaker:
                 AddOilBreakerRows();
 				break;
-            case EApparatus.CircuitBreakerVacuum:
+            case EApparatus.VacuumBreaker:
                 AddVacuumBreakerRows();
 				break;
-			case EApparatus.CircuitBreakerAirMagnetic:
-            case EApparatus.CircuitBreakerAirBlast:				
+			case EApparatus.AirMagneticBreaker:
+            case EApparatus.AirBlastBreaker:				
                 AddAirBreakerRows(DtaDispatcher.Model.ApparatusType);
 				break;
             case EApparatus.LiveTankBreaker:
                 AddLiveTankBreakerRows();
 				break;
-            case EApparatus.CircuitBreakerRecloser:
+            case EApparatus.Recloser:
                 AddRecloserRows();
                 break;
 			}
@@ -529,25 +529,25 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Types with no case keep only the common labels set above.
 			default:
 				return;
-			case EApparatus.CircuitBreakerSf6DeadTank:
+			case EApparatus.SF6DeadTankBreaker:
                 InitializeSF6DeadTankBreakerLiterals();
 				return;
-            case EApparatus.CircuitBreakerOil:
+            case EApparatus.OilCircuitBreaker:
                 InitializeOilBreakerLiterals();
 				return;
-            case EApparatus.CircuitBreakerVacuum:
+            case EApparatus.VacuumBreaker:
                 InitializeVacuumBreakerLiterals();
 				return;
-            case EApparatus.CircuitBreakerAirBlast:
+            case EApparatus.AirBlastBreaker:
                 InitializeAirBlastLiterals();
 				return;
-            case EApparatus.CircuitBreakerAirMagnetic:
+            case EApparatus.AirMagneticBreaker:
                 InitializeAirMagneticLiterals();
 				return;
             case EApparatus.LiveTankBreaker:
                 InitializeLiveTankBreakerLiterals();
 				return;
-            case EApparatus.CircuitBreakerRecloser:
+            case EApparatus.Recloser:
                 InitializeRecloserLiterals();
                 return;
 			}
@@ -558,8 +558,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeSF6DeadTankBreakerLiterals()
 		{
-			string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerSf6DeadTank));
-			sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerSf6DeadTank));
+			string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.SF6DeadTankBreaker));
+			sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.SF6DeadTankBreaker));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RSF6_CONTROLVOLTS, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_ControlVolts;
 			grid1[G1_RSF6_VOLUME, G1_CLABELS1].Text = LocalizedStrings.SR.SF6_Nameplate_SF6Volume;
@@ -572,8 +572,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeOilBreakerLiterals()
 		{
-            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerOil));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerOil));
+            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.OilCircuitBreaker));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.OilCircuitBreaker));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_ROIL_CONTROLVOLTS, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_ControlVolts;
 			grid1[G1_ROIL_OILVOLUME, G1_CLABELS1].Text = LocalizedStrings.SR.Oil_Nameplate_OilVolume;
@@ -585,8 +585,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeVacuumBreakerLiterals()
 		{
-            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerVacuum));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerVacuum));
+            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.VacuumBreaker));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.VacuumBreaker));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
             grid1[G1_RVAC_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
             grid1[G1_RVAC_WEIGHT, G1_CLABELS1].Text = LocalizedStrings.SR.App_Nameplate_Weight;
@@ -599,8 +599,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeAirBlastLiterals()
 		{
-            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirBlast));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirBlast));
+            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.AirBlastBreaker));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.AirBlastBreaker));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RAIR_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
 			grid1[G1_RAIR_WEIGHT, G1_CLABELS1].Text = LocalizedStrings.SR.App_Nameplate_Weight;
@@ -611,8 +611,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeAirMagneticLiterals()
 		{
-            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirMagnetic));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerAirMagnetic));
+            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.AirMagneticBreaker));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.AirMagneticBreaker));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RAIR_MECHDESIGN, G1_CLABELS2].Text = LocalizedStrings.SR.Breaker_Nameplate_MechDesign;
 			grid1[G1_RAIR_WEIGHT, G1_CLABELS1].Text = LocalizedStrings.SR.App_Nameplate_Weight;
@@ -639,8 +639,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeRecloserLiterals()
 		{
-            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerRecloser));
-            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.CircuitBreakerRecloser));
+            string sFullString = LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.Recloser));
+            sFullString = LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), EApparatus.Recloser));
 			grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sFullString;
 			grid1[G1_RRCLSR_WEIGHT, G1_CLABELS2].Text = LocalizedStrings.SR.App_Nameplate_Weight;
 			grid1[G1_RRCLSR_INTRRPTNGMEDIUM, G1_CLABELS1].Text = LocalizedStrings.SR.Breaker_Nameplate_InterruptingMedium;
@@ -726,11 +726,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_cRemoveMechDesignEnums.Add(EVBreakerMechDesign.Closed);
             m_cRemoveMechDesignEnums.Add(EVBreakerMechDesign.DeadTank);
             m_cRemoveMechDesignEnums.Add(EVBreakerMechDesign.Open);
-			if (eBreakerType == EApparatus.CircuitBreakerAirMagnetic)
+			if (eBreakerType == EApparatus.AirMagneticBreaker)
 			{
                 m_cRemoveMechDesignEnums.Add(EVBreakerMechDesign.Other);
 			}
-			else if (eBreakerType == EApparatus.CircuitBreakerAirBlast)
+			else if (eBreakerType == EApparatus.AirBlastBreaker)
 			{
                 m_cRemoveMechDesignEnums.Add(EVBreakerMechDesign.ClosedEnclosure);
                 m_cRemoveMechDesignEnums.Add(EVBreakerMechDesign.OpenEnclosure);

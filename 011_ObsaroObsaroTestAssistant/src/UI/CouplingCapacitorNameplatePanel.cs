@@ -295,7 +295,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void InitializeGrid1Literals()
         {
-            var sAppNameplate = ObsaroTestAssistant.LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.IO.EApparatus.eCouplingCapacitor));
+            var sAppNameplate = ObsaroTestAssistant.LocalizedStrings.SR.App_Nameplate_Nameplate(CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.IO.EApparatus.CouplingCapacitor));
             this.grid1[G1_RHEADER, G1_CLABELS1].Text = ObsaroTestAssistant.LocalizedStrings.SR.App_Nameplate_CompanyInfo;
 
             this.grid1[G1_RCOMPANY, G1_CLABELS1].Text = ObsaroTestAssistant.LocalizedStrings.SR.App_Nameplate_Company;
@@ -306,7 +306,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Coupling Capacitor Details
 
-            sAppNameplate = ObsaroTestAssistant.LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.IO.EApparatus.eCouplingCapacitor));
+            sAppNameplate = ObsaroTestAssistant.LocalizedStrings.SR.Breaker_Nameplate_DetailsHeader(CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.IO.EApparatus.CouplingCapacitor));
             this.grid1[G1_RDETAILSHEADER, G1_CLABELS1].Text = sAppNameplate;
 
             this.grid1[G1_RSERIALNUM, G1_CLABELS1].Text = ObsaroTestAssistant.LocalizedStrings.SR.App_Nameplate_SerialNumber;

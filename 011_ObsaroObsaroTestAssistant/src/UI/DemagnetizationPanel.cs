@@ -772,7 +772,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
                 case EApparatus.CCVT:
-                case EApparatus.Circuit_Breaker:
+                case EApparatus.Breaker:
                 case EApparatus.RotatingMachinery:
                 case EApparatus.Transformer_Bank:
                     {
@@ -943,7 +943,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EApparatus.VoltageRegulator:
                 case EApparatus.Reactor:
-                case EApparatus.Circuit_Breaker:
+                case EApparatus.Breaker:
                 case EApparatus.Wind_Generator:
                     {
                         return false;

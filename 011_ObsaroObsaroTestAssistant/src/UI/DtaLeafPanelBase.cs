@@ -1613,7 +1613,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.AutotransformerWithTertiary:
                     aTestNames = PanelLayoutDefinitions.cAutoTransformerWithTertiaryTestNames;
                     break;
-                case EApparatus.CablesAndTerminators:
+                case EApparatus.CablesAndTerminations:
                     aTestNames = PanelLayoutDefinitions.cCablesAndTerminatorsTestNames;
                     break;
                 case EApparatus.Miscellaneous:

@@ -1150,7 +1150,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EApparatus.VoltageRegulator:
                     bResult = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase; break;
-                case EApparatus.ThreePhaseTransformer:
+                case EApparatus.Transformer3Phase:
                 case EApparatus.ParadigmCustom1:
                 case EApparatus.ParadigmCustom2:
                 case EApparatus.ParadigmIEEE:
@@ -1175,7 +1175,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             EApparatus eApparatusModelType = DtaDispatcher.Model.ApparatusType;
             return
-                ( eApparatusModelType == EApparatus.ThreePhaseTransformer ||
+                ( eApparatusModelType == EApparatus.Transformer3Phase ||
                   eApparatusModelType == EApparatus.ParadigmCustom1 ||
                   eApparatusModelType == EApparatus.ParadigmCustom2 ||
                   eApparatusModelType == EApparatus.ParadigmIEEE ||
@@ -1200,7 +1200,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public static Boolean IsHighSideAccessibleNeutralWye()
         {
             EApparatus eApparatusModelType = DtaDispatcher.Model.ApparatusType;
-            if( ( eApparatusModelType == EApparatus.ThreePhaseTransformer ||
+            if( ( eApparatusModelType == EApparatus.Transformer3Phase ||
                   eApparatusModelType == EApparatus.ParadigmCustom1 ||
                   eApparatusModelType == EApparatus.ParadigmCustom2 ||
                   eApparatusModelType == EApparatus.ParadigmIEEE ||
@@ -1218,7 +1218,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public static Boolean IsHighSideInaccessibleNeutralWye()
         {
             EApparatus eApparatusModelType = DtaDispatcher.Model.ApparatusType;
-            if( ( eApparatusModelType == EApparatus.ThreePhaseTransformer ||
+            if( ( eApparatusModelType == EApparatus.Transformer3Phase ||
                   eApparatusModelType == EApparatus.ParadigmCustom1 ||
                   eApparatusModelType == EApparatus.ParadigmCustom2 ||
                   eApparatusModelType == EApparatus.ParadigmIEEE ||
@@ -1793,7 +1793,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string sWindingType = string.Empty;
             switch( m_oModel.ApparatusType )
             {
-                case EApparatus.ThreePhaseTransformer:
+                case EApparatus.Transformer3Phase:
                 case EApparatus.ParadigmCustom1:
                 case EApparatus.ParadigmCustom2:
                 case EApparatus.ParadigmIEEE:
@@ -2424,7 +2424,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EApparatus.VoltageRegulator:
                     sConfig = ((VoltageRegulatorNameplate)(this.m_oModel.Nameplate)).HelpConfigToString(); break;
-                case EApparatus.ThreePhaseTransformer:
+                case EApparatus.Transformer3Phase:
                 case EApparatus.ParadigmCustom1:
                 case EApparatus.ParadigmCustom2:
                 case EApparatus.ParadigmIEEE:

@@ -136,8 +136,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						break;
 					case EApparatus.eBCRT8A:
 						break;
-					case EApparatus.eM4000:
-					case EApparatus.eM4100:
+					case EApparatus.M4000:
+					case EApparatus.M4100:
 					case EApparatus.eM7100:
 						// Only these instrument types get tester-rating cells; for every other
 						// type the ratings columns stay empty.

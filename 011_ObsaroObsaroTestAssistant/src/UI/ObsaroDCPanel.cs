@@ -832,7 +832,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.TwoWindingTransformer:
                 case EApparatus.Autotransformer:
                 case EApparatus.VoltageRegulator:
-                case EApparatus.PhaseShifter:
+                case EApparatus.PhaseShiftingTransformer:
 
 					sReturn[1] = ((TransformerNameplate)m_oModel.Nameplate).HelpConfigToString();
 					break;

@@ -118,7 +118,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
                 // Three-phase transformers keep winding id, tap and current columns (4, 10, 7, 12)
                 // and hide the voltage columns 6 and 11, matching the bindings set for them.
-                case EApparatus.Three_Phase_Power_Transformer:
+                case EApparatus.PowerTransformer3Phase:
                     oGrid.HideCols[5] = true;
                     oGrid.HideCols[9] = true;
                     oGrid.HideCols[6] = true;
@@ -182,7 +182,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 default:
                     break;
 
-                case EApparatus.Three_Phase_Power_Transformer:
+                case EApparatus.PowerTransformer3Phase:
                 case EApparatus.Three_Phase_Text_Auto_Transformer:
                     oGrid.SetTextBinding(ixDataRow, 4, this, null, oRatioFields, sWindingId);
                     oGrid.SetTextBinding(ixDataRow, 10, this, null, oRatioFields, sWindingTap);

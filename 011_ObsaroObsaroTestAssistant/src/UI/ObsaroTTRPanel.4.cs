@@ -147,7 +147,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                   }
                   break;
 
-               case EApparatus.VoltRegulator:
+               case EApparatus.VoltageRegulator:
                   if (oTest.RatioFields.NPVolt2.Number.Equals(double.MinValue) || oTest.RatioFields.NPVolt2.Number.Equals(0.0))
                   {
                      /* The nameplate voltage is empty so setup a warning */
@@ -171,7 +171,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                case EApparatus.Voltmeter:
                case EApparatus.TwoWindingTransformer:
                case EApparatus.ReactorZigZagwithTaps:
-               case EApparatus.CapacitiveVoltageTransformer:
+               case EApparatus.CapacitiveVT:
                case EApparatus.PhaseGroupShifter:
                   if (!oTest.RatioFields.NPVolt1.Number.Equals(double.MinValue) && !oTest.RatioFields.NPVolt1.Number.Equals(0.0) &&
                      !oTest.RatioFields.NPVolt2.Number.Equals(double.MinValue) && !oTest.RatioFields.NPVolt2.Number.Equals(0.0))
@@ -241,7 +241,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                cBuilder.Append(SR.TestPlan_MustSpecifyOLTCPosition).Append("\n\n");
             }
 
-			if (m_oModel.ApparatusType != EApparatus.VoltRegulator)
+			if (m_oModel.ApparatusType != EApparatus.VoltageRegulator)
 			{
 				if (bNameplateVoltsMissing)
 				{
@@ -249,7 +249,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					cBuilder.Append(SR.TestPlanDR_NoVoltNoCalc).Append("\n\n");
 				}
 			}
-			else if (m_oModel.ApparatusType == EApparatus.VoltRegulator)
+			else if (m_oModel.ApparatusType == EApparatus.VoltageRegulator)
 			{
 				if (bNameplateVoltsMissing)
 				{
@@ -531,11 +531,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                cSuperKeys[5] = sWindingPairPrimaryView + sWindingPairSecondaryView + sWindingPairTertiaryView;
                break;
 
-            case EApparatus.VoltRegulator:
+            case EApparatus.VoltageRegulator:
                sHelpView = ((VoltageRegulatorNameplate)m_oModel.Nameplate).HelpConfigToString();
                break;
 
-            case EApparatus.CapacitiveVoltageTransformer:
+            case EApparatus.CapacitiveVT:
                sHelpView = ((CouplingCapacitorNameplate)m_oModel.Nameplate).HelpConfigToString();
                sHelpKVView = ((CouplingCapacitorNameplate)m_oModel.Nameplate).HelpLayoutToString();
                break;

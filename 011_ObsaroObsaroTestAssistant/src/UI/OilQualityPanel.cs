@@ -70,10 +70,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch (m_oModel.ApparatusType)
             {
                 case EApparatus.TwoWindingTransformer:
-                case EApparatus.SF6CircuitBreaker:
+                case EApparatus.SF6DeadTankBreaker:
                     this.InitTransformer(oGrid);
                     break;
-                case EApparatus.MineralOilCircuitBreaker:
+                case EApparatus.OilCircuitBreaker:
                 case EApparatus.MineralOilOltc:
                     this.InitBreaker(oGrid);
                     break;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using CysaRo;

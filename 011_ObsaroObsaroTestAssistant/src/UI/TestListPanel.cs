@@ -202,61 +202,61 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             switch (m_oModel.ApparatusType)
             {
-                case Obsaro.IO.EApparatus.TWO_WINDING:
+                case Obsaro.IO.EApparatus.TwoWindingTransformer:
                     ResyncTestGrid(PanelLayoutDefinitions.cTwoWindingTransformerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.DRY_TYPE_TRANSFORMER:
+                case Obsaro.IO.EApparatus.DryTypeTransformer:
                     ResyncTestGrid(PanelLayoutDefinitions.cDryTypeTransformerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.THREE_WINDING:
+                case Obsaro.IO.EApparatus.ThreeWindingTransformer:
                     ResyncTestGrid(PanelLayoutDefinitions.cThreeWindingTransformerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.ROTATING_MACHINERY:
+                case Obsaro.IO.EApparatus.RotatingMachinery:
                     ResyncTestGrid(PanelLayoutDefinitions.cRotatingMachineryTestNames);
                     break;
-                case Obsaro.IO.EApparatus.SF6_BREAKER:
+                case Obsaro.IO.EApparatus.SF6DeadTankBreaker:
                     ResyncTestGrid(PanelLayoutDefinitions.cSF6BreakerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.OIL_BREAKER:
+                case Obsaro.IO.EApparatus.OilCircuitBreaker:
                     ResyncTestGrid(PanelLayoutDefinitions.cOilBreakerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.VACUUM_BREAKER:
+                case Obsaro.IO.EApparatus.VacuumBreaker:
                     ResyncTestGrid(PanelLayoutDefinitions.cVacuumBreakerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.AIR_BLAST_BREAKER:
+                case Obsaro.IO.EApparatus.AirBlastBreaker:
                     ResyncTestGrid(PanelLayoutDefinitions.cAirBlastBreakerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.AIR_MAGNETIC_BREAKER:
+                case Obsaro.IO.EApparatus.AirMagneticBreaker:
                     ResyncTestGrid(PanelLayoutDefinitions.cAirMagneticBreakerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.LIVE_TANK_BREAKER:
+                case Obsaro.IO.EApparatus.LiveTankBreaker:
                     ResyncTestGrid(PanelLayoutDefinitions.cLiveTankBreakerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.RECLOSER:
+                case Obsaro.IO.EApparatus.Recloser:
                     ResyncTestGrid(PanelLayoutDefinitions.cRecloserTestNames);
                     break;
                 case Obsaro.IO.EApparatus.CurrentTransformer:
                     ResyncTestGrid(PanelLayoutDefinitions.cCurrentTransformerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.AUTO_WITHOUT_TERTIARY:
+                case Obsaro.IO.EApparatus.AutotransformerWithoutTertiary:
                     ResyncTestGrid(PanelLayoutDefinitions.cAutoTransformerWithoutTertiaryTestNames);
                     break;
-                case Obsaro.IO.EApparatus.AUTO_WITH_TERTIARY:
+                case Obsaro.IO.EApparatus.AutotransformerWithTertiary:
                     ResyncTestGrid(PanelLayoutDefinitions.cAutoTransformerWithTertiaryTestNames);
                     break;
-                case Obsaro.IO.EApparatus.POTENTIAL_TRANSFORMER:
+                case Obsaro.IO.EApparatus.PotentialTransformer:
                     ResyncTestGrid(PanelLayoutDefinitions.cPotentialTransformerTestNames);
                     break;
-                case Obsaro.IO.EApparatus.CABLES_AND_TERMINATORS:
+                case Obsaro.IO.EApparatus.CablesAndTerminations:
                     ResyncTestGrid(PanelLayoutDefinitions.cCablesAndTerminatorsTestNames);
                     break;
                 case Obsaro.IO.EApparatus.Miscellaneous:
                     ResyncTestGrid(PanelLayoutDefinitions.cMiscellaneousTestNames);
                     break;
-                case Obsaro.IO.EApparatus.SURGE_ARRESTER:
+                case Obsaro.IO.EApparatus.SurgeArrester:
                     ResyncTestGrid(PanelLayoutDefinitions.cSurgeArresterTestNames);
                     break;
-                case Obsaro.IO.EApparatus.COUPLING_CAPACITOR:
+                case Obsaro.IO.EApparatus.CouplingCapacitor:
                     ResyncTestGrid(PanelLayoutDefinitions.cCouplingCapacitorTestNames);
                     break;
                 case Obsaro.IO.EApparatus.Reactor:
@@ -265,10 +265,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case Obsaro.IO.EApparatus.VoltageRegulator:
                     ResyncTestGrid(PanelLayoutDefinitions.cVoltageRegulatorTestNames);
                     break;
-                case Obsaro.IO.EApparatus.SPARE_BUSHING_COLLAR:
+                case Obsaro.IO.EApparatus.SpareBushing:
                     ResyncTestGrid(PanelLayoutDefinitions.cSpareBushingTestNames);
                     break;
-                case Obsaro.IO.EApparatus.CAPACITORS:
+                case Obsaro.IO.EApparatus.CapacitorBank:
                     ResyncTestGrid(PanelLayoutDefinitions.cCapacitorBankTestNames);
                     break;
                 // An apparatus type without a test list here throws. That happens before the grid

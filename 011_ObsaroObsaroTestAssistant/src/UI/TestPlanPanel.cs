@@ -50,12 +50,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         HintText = "$Rotating Machinery Administration";
                         break;
 
-                    case EApparatus.GasInsulatedBreaker:
+                    case EApparatus.SF6DeadTankBreaker:
                         BuildUI(PanelLayoutDefinitions.cSF6BreakerMiscTestPanels);
                         HintText = "$SF6 Dead Tank Breaker";
                         break;
            
-                    case EApparatus.PowerOilBreaker:
+                    case EApparatus.OilCircuitBreaker:
                         BuildUI(PanelLayoutDefinitions.cOilBreakerMiscTestPanels);
                         HintText = "$Oil Circuit Breaker";
                         break;
@@ -75,7 +75,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         HintText = "$Air Magnetic Breaker";
                         break;
 
-                    case EApparatus.LiveTank:
+                    case EApparatus.LiveTankBreaker:
                         BuildUI(PanelLayoutDefinitions.cLiveTankBreakerMiscTestPanels);
                         HintText = "$LiveTank Magnetic Breaker";
                         break;
@@ -105,14 +105,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         HintText = "$Transformer Administration";
                         break;
 
-                    case EApparatus.CablesAndTerminators:
+                    case EApparatus.CablesAndTerminations:
                         BuildUI(PanelLayoutDefinitions.cCablesAndTerminatorsMiscTestPanels);
                         HintText = "$Cables and Terminations Administration";
                         break;
 
-                    // Metering and instrumentation uses the miscellaneous layout and hint rather
-                    // than a layout of its own.
-                    case EApparatus.MeteringAndInstrumentation:
+                    case EApparatus.Miscellaneous:
                         BuildUI(PanelLayoutDefinitions.cMiscellaneousMiscTestPanels);
                         HintText = "$Miscellaneous Administration";
                         break;

@@ -21,7 +21,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
   // Inside the namespace, so that Dta names the data model here, not the Dta start class.
   using Dta=Obsaro.SFRA6DataModel;
   /// <summary>
-  /// Nameplate panel for Transformer2W, Transformer3W, Autotransformer and AutotransformerPSB. Grid
+  /// Nameplate panel for TwoWindingTransformer, ThreeWindingTransformer, Autotransformer and AutotransformerWithTertiary. Grid
   /// edits arrive through CellChanged as an ICellChangeListener.
   /// </summary>
   public class TransformerNameplatePanel_2X3XAT : NameplateLeafPanelBase, ICellChangeListener
@@ -247,12 +247,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// </summary>
     ArrayList m_cRemoveEnums = new ArrayList();
 
-    private IO.EApparatus m_eApparatus;
+    private Obsaro.IO.EApparatus m_eApparatus;
     private IContainer components;
     private BoundGrid grid1;
 
     /// <summary>
-    /// Configurations offered for Transformer3W. Each list below is taken out of the hidden set by
+    /// Configurations offered for ThreeWindingTransformer. Each list below is taken out of the hidden set by
     /// InitializeRemovedEnums for its apparatus type.
     /// </summary>
     List<Dta.EConfiguration> cThreeWindingConfigs = new List<SFRA6DataModel.EConfiguration> { 
@@ -270,7 +270,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
     };
 
     /// <summary>
-    /// Configurations offered for Transformer2W when three phases are chosen.
+    /// Configurations offered for TwoWindingTransformer when three phases are chosen.
     /// </summary>
     List<Dta.EConfiguration> cTwoWindingConfigs = new List<SFRA6DataModel.EConfiguration> { 
       Dta.EConfiguration.SingleDd, 
@@ -285,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
     };
 
     /// <summary>
-    /// Configurations offered for AutotransformerPSB.
+    /// Configurations offered for AutotransformerWithTertiary.
     /// </summary>
     List<Dta.EConfiguration> cTertiaryConfigs = new List<SFRA6DataModel.EConfiguration> { 
       Dta.EConfiguration.DualD1d0,
@@ -390,9 +390,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
         case CLVIMAGE:
         {
-          // For AutotransformerPSB the second winding column shows the tertiary winding, matching
+          // For AutotransformerWithTertiary the second winding column shows the tertiary winding, matching
           // how ResyncGridToModel draws it and how ConfigureWindingFields labels that column TV.
-          if(eApparatusType == Obsaro.IO.EApparatus.AutotransformerPSB)
+          if(eApparatusType == Obsaro.IO.EApparatus.AutotransformerWithTertiary)
           {
             desiredWinding = plate.TVWindingDetails;
           }
@@ -404,9 +404,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
         case CTVIMAGE:
         {
-          // Only Transformer3W uses the third column; for every other apparatus a click there does
+          // Only ThreeWindingTransformer uses the third column; for every other apparatus a click there does
           // nothing.
-          if(eApparatusType == Obsaro.IO.EApparatus.Transformer3W)
+          if(eApparatusType == Obsaro.IO.EApparatus.ThreeWindingTransformer)
           {
             desiredWinding = plate.TVWindingDetails;
           }
@@ -466,7 +466,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
           if(desiredWinding.Winding == Dta.EWinding.HighVoltage)
           {
             // HIGH WINDING CONFIG HAVE BEEN CHANGED
-            if(m_oModel.ApparatusType == IO.EApparatus.Autotransformer || m_oModel.ApparatusType == IO.EApparatus.AutotransformerPSB)
+            if(m_oModel.ApparatusType == Obsaro.IO.EApparatus.Autotransformer || m_oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithTertiary)
             {
               plate.LVWindingDetails.WindingType = dlg.WindingType;
               plate.LVWindingDetails.WindingSubType = dlg.SelectedWindingSubType;
@@ -486,7 +486,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Only the apparatus types with a third winding have a tertiary to check against the
             // new HV settings.
-            if(m_oModel.ApparatusType == IO.EApparatus.Transformer3W || m_oModel.ApparatusType == IO.EApparatus.AutotransformerPSB)
+            if(m_oModel.ApparatusType == Obsaro.IO.EApparatus.ThreeWindingTransformer || m_oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithTertiary)
             {
               LVTTRHelper oTVHelper = new LVTTRHelper(desiredWinding, plate.TVWindingDetails);
 
@@ -616,7 +616,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         grid1[RHVIMAGE, CHVIMAGE].Tag = nameplate.HVWindingDetails.QA_Info();
 
         // LV Winding
-        if(m_eApparatus != IO.EApparatus.Autotransformer && m_eApparatus != IO.EApparatus.AutotransformerPSB)
+        if(m_eApparatus != Obsaro.IO.EApparatus.Autotransformer && m_eApparatus != Obsaro.IO.EApparatus.AutotransformerWithTertiary)
         {
           image = new util.WindingConfigImage(nameplate.LVWindingDetails);
           grid1.SetCellValue(RLVIMAGE, CLVIMAGE, image.GetImage());
@@ -625,7 +625,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
         // TV Winding
-        if(m_eApparatus == IO.EApparatus.AutotransformerPSB || m_eApparatus == IO.EApparatus.Transformer3W)
+        if(m_eApparatus == Obsaro.IO.EApparatus.AutotransformerWithTertiary || m_eApparatus == Obsaro.IO.EApparatus.ThreeWindingTransformer)
         {
           // Tertiary kV and tertiary winding line are bound only where a tertiary exists.
           // Otherwise ConfigureWindingFields has hidden those cells.
@@ -633,9 +633,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
           grid1.SetEnumBinding(RTVWINDING_VALUE, CTVWINDING_VALUE, this, null, nameplate, nameof(nameplate.TertiaryWindingLine), Dta.Dta7DataModelLib.Localizer, typeof(Dta.EWindingLine), null);
 
           image = new util.WindingConfigImage(nameplate.TVWindingDetails);
-          // Transformer3W draws the tertiary in its own column. AutotransformerPSB draws it in the
+          // ThreeWindingTransformer draws the tertiary in its own column. AutotransformerWithTertiary draws it in the
           // LV column, which that layout labels TV.
-          if(m_eApparatus == IO.EApparatus.Transformer3W)
+          if(m_eApparatus == Obsaro.IO.EApparatus.ThreeWindingTransformer)
           {
             // Tertiary is TV
             grid1.SetCellValue(RTVIMAGE, CTVIMAGE, image.GetImage());
@@ -1038,21 +1038,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
         // Fill list to remove based on apparatus type
-        IO.EApparatus eApparatusType = m_oModel.ApparatusType;
+        Obsaro.IO.EApparatus eApparatusType = m_oModel.ApparatusType;
         // An apparatus type outside these four leaves the list empty, so only Undefined stays
         // selectable.
         switch (eApparatusType)
         {
-          case IO.EApparatus.Transformer2W:
+          case Obsaro.IO.EApparatus.TwoWindingTransformer:
             eConfigurationList = cTwoWindingConfigs;
             break;
-          case IO.EApparatus.Transformer3W:
+          case Obsaro.IO.EApparatus.ThreeWindingTransformer:
             eConfigurationList = cThreeWindingConfigs;
             break;
-          case IO.EApparatus.Autotransformer:
+          case Obsaro.IO.EApparatus.Autotransformer:
             eConfigurationList = cWithoutTertiaryConfigs;
             break;
-          case IO.EApparatus.AutotransformerPSB:
+          case Obsaro.IO.EApparatus.AutotransformerWithTertiary:
             eConfigurationList = cTertiaryConfigs;
             break;
         }
@@ -1099,9 +1099,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         switch (eApparatusType)
         {
-          case Obsaro.IO.EApparatus.Transformer2W:
+          case Obsaro.IO.EApparatus.TwoWindingTransformer:
           {
-            // Transformer2W shows HV and LV columns and has no tertiary rating.
+            // TwoWindingTransformer shows HV and LV columns and has no tertiary rating.
             rowBannerEnd = 15;
             tv = string.Empty;
             tvButton = string.Empty;
@@ -1122,14 +1122,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bRatingTertiaryExists = false;
             break;
           }
-          case Obsaro.IO.EApparatus.Transformer3W:
+          case Obsaro.IO.EApparatus.ThreeWindingTransformer:
           {
             rowBannerEnd = 19;
             break;
           }
-          case Obsaro.IO.EApparatus.AutotransformerPSB:
+          case Obsaro.IO.EApparatus.AutotransformerWithTertiary:
           {
-            // AutotransformerPSB shows HV/LV plus a tertiary drawn in the LV column. The tertiary
+            // AutotransformerWithTertiary shows HV/LV plus a tertiary drawn in the LV column. The tertiary
             // rating stays, but the third column does not.
             rowBannerEnd = 15;
             hv = LocalizedStrings.SR.AppLayout_HVLV;
@@ -1365,10 +1365,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// <param name="oModel">The DtaLib DataModel object</param>
     public static void RecalculateOverallTests(Dta.DataModel oModel)
     {
-      if(oModel.ApparatusType == Obsaro.IO.EApparatus.Transformer2W ||
-         oModel.ApparatusType == Obsaro.IO.EApparatus.Transformer3W ||
+      if(oModel.ApparatusType == Obsaro.IO.EApparatus.TwoWindingTransformer ||
+         oModel.ApparatusType == Obsaro.IO.EApparatus.ThreeWindingTransformer ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.Autotransformer ||
-		     oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerPSB ||
+		     oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithTertiary ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.VoltageRegulator ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.VLTC)
       {
@@ -1397,10 +1397,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// <param name="oModel">The DtaLib DataModel object</param>
     public static void ResetTransformerExcitingCircuitDescriptions(Dta.DataModel oModel)
     {
-      if(oModel.ApparatusType != Obsaro.IO.EApparatus.Transformer2W &&
-         oModel.ApparatusType != Obsaro.IO.EApparatus.Transformer3W &&
+      if(oModel.ApparatusType != Obsaro.IO.EApparatus.TwoWindingTransformer &&
+         oModel.ApparatusType != Obsaro.IO.EApparatus.ThreeWindingTransformer &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.Autotransformer &&
-         oModel.ApparatusType != Obsaro.IO.EApparatus.AutotransformerPSB &&
+         oModel.ApparatusType != Obsaro.IO.EApparatus.AutotransformerWithTertiary &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.VoltageRegulator &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.VLTC)
       {

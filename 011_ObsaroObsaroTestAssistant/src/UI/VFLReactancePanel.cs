@@ -1246,7 +1246,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			string sId1ph = null;
 			string sId3ph = null;
 			EApparatus eAppType = m_oModel.ApparatusType;
-			if ((eAppType == EApparatus.BUSHING) || (eAppType == EApparatus.ARRESTER) ||
+			if ((eAppType == EApparatus.Bushing) || (eAppType == EApparatus.SurgeArrester) ||
 				(eAppType == EApparatus.STATIC_DISCHARGE_DEVICE) ||
 				(eAppType == EApparatus.Insulator) || (eAppType == EApparatus.ReactorShuntMiscellaneous))
 			{
