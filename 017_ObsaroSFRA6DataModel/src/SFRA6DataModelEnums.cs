@@ -26,7 +26,21 @@ namespace Obsaro.SFRA6DataModel
     public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
     public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
     public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
-    public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
+    public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye,
+        // names the callers of 011 use
+        A, AutoTransformer, AutoTransformerQBooster, AutoTransformerTertiary, AutoTransformerWithQBooster,
+        AutoTransformerWithTertiaryAndQBoosterConfiguration, AutotransformerNoTertiary, AutotransformerWithTertiary,
+        DYn, DZn, D_YN_D, D_YN_Y, DeltaGround, DualD1d0, DualD1d6, DualD1y0, DualD1y6, DualY1d0, DualY1d6, DualY1y0,
+        DualY1y6, DualZ1z0, GeneratorTransformer, GeneratorTransformerFrontYOr4, GeneratorTransformerRearYOr4,
+        GeneratorTransformerWithTertiaryReactor, NeutralGrounding, SLost, SineDoubleWinding, SingleA2a0, SingleAa,
+        SingleD1d1, SingleDd, SingleDy, SingleDz, SingleGroundingBank, SingleReactor, SingleRegulator,
+        SingleShuntReactor, SingleSingleWinding, SingleYd, SingleYy, SingleYz, SingleZ1z0, Tee, ThreePhaseAuto,
+        ThreePhaseAutoTertiary, ThreePhaseReactor, ThreePhaseRegulator, TwoWindingDelta,
+        TwoWindingDeltaWithTertiaryReactor, TwoWindingDeltaWithTertiaryReactorFrontYOr4,
+        TwoWindingDeltaWithTertiaryReactorRearYOr4, TwoWindingWye, TwoWindingWyeWithTertiaryReactor,
+        TwoWindingWyeWithTertiaryReactorFrontYOr4, TwoWindingWyeWithTertiaryReactorRearYOr4, Waiting, Wind1Wind3,
+        Wind1Wind3WyeNeutral, WyeGround, WyeNeutral, YN_Y, YN_YN_D, YN_YN_Y, YN_Y_D, YZn, YnD, YnY, YnYn, Za,
+        ZigZag1D0, ZigZag1Y0, _2WindingTransformerQBooster, barConnectedBreaker, nA, nY };
     /// <summary>
     /// Undefined is fixed at 0 so a value that was never set reads as Undefined.
     /// </summary>

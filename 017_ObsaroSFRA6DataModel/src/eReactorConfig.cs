@@ -7,6 +7,12 @@ namespace Obsaro.SFRA6DataModel
     {
         Undefined,
         Separable_Phases,
-        Inseparable_Phases
+        Inseparable_Phases,
+        // names the callers of 011 use
+        Multi,
+        NoReactors,
+        SingleInCore,
+        SinglePhase,
+        WyeWye
       }
 }

@@ -12,6 +12,9 @@ namespace Obsaro.SFRA6DataModel
         OPENCONSER,
         FREEBREATH,
         GAS_OIL_SEAL,
-        OTHER
+        OTHER,
+        // names the callers of 011 use
+        Cast,
+        SheetWound
       }
 }

@@ -12,6 +12,13 @@ namespace Obsaro.SFRA6DataModel
         Belleville,
         Solenoid,
         SpringChg,
-        Other
+        Other,
+        // names the callers of 011 use
+        Closed,
+        ClosedEnclosure,
+        DeadTank,
+        LiveTank,
+        Open,
+        OpenEnclosure
       }
 }

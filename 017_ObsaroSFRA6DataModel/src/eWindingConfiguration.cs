@@ -14,6 +14,9 @@ namespace Obsaro.SFRA6DataModel
         DeltaIsolated,
         WyeIsolated,
         WyeGrounded,
-        WyeNeutral
+        WyeNeutral,
+        // names the callers of 011 use
+        SinglePhaseEquivalentT3,
+        SinglePhaseEquivalentT4
       }
 }

@@ -248,10 +248,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
             case EConfiguration.nY:
             case EConfiguration.nA:
-            case EConfiguration.Y:
+            case EConfiguration.Wye:
             case EConfiguration.A:
             case EConfiguration.Za:
-            case EConfiguration.Zigzag:
+            case EConfiguration.ZIG_ZAG:
                 // Example: benchmark 10, base 100 kV, 50 MVA gives 20 * 10 * 10000 / 50000 = 40.0.
                 // That selects the 0.5 to 4 A band. If the base kV is 0 or double.MinValue the
                 // squared term stays 0, and the result is 0.
@@ -532,21 +532,21 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 {
                 case EConfiguration.nY:
                 case EConfiguration.nA:
-                case EConfiguration.Y:
+                case EConfiguration.Wye:
                 case EConfiguration.A:
-                case EConfiguration.Auto:
+                case EConfiguration.AutoTransformer:
                 case EConfiguration.YnYn:
                 case EConfiguration.YnD:
                 case EConfiguration.DYn:
-                case EConfiguration.YD:
-                case EConfiguration.DY:
-                case EConfiguration.YY:
-                case EConfiguration.DD:
+                case EConfiguration.Y_D:
+                case EConfiguration.D_Y:
+                case EConfiguration.Y_Y:
+                case EConfiguration.D_D:
                 case EConfiguration.YnY:
                 case EConfiguration.DZn:
                 case EConfiguration.YZn:
                 case EConfiguration.Za:
-                case EConfiguration.Zigzag:
+                case EConfiguration.ZIG_ZAG:
                 {
                     if (dBasekVSqrd > 0.0)
                         dPercentImpedance = dSum * nMVA / (dBasekVSqrd * nReferenceHertz);

@@ -659,10 +659,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     case EConfiguration.AutoTransformerTertiary:
                     case EConfiguration.SingleReactor:
                     case EConfiguration.SingleRegulator:
-                    case EConfiguration.DeltaDelta:
-                    case EConfiguration.DeltaWye:
-                    case EConfiguration.WyeDelta:
-                    case EConfiguration.WyeWye:
+                    case EConfiguration.D_D:
+                    case EConfiguration.D_Y:
+                    case EConfiguration.Y_D:
+                    case EConfiguration.Y_Y:
                     case EConfiguration.ThreePhaseAuto:
                     case EConfiguration.ThreePhaseAutoTertiary:
                     case EConfiguration.ThreePhaseReactor:

@@ -557,7 +557,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
           case EConfiguration.TwoWindingDeltaWithTertiaryReactor:
           case EConfiguration.TwoWindingDeltaWithTertiaryReactorFrontYOr4:
           case EConfiguration.TwoWindingDeltaWithTertiaryReactorRearYOr4:
-          case EConfiguration.Autotransformer:
+          case EConfiguration.AutoTransformer:
           case EConfiguration.AutotransformerNoTertiary:
           case EConfiguration.AutotransformerWithTertiary:
           case EConfiguration.GeneratorTransformer:

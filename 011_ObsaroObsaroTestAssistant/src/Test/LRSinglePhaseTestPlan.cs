@@ -204,8 +204,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             // Only these configurations produce a value; every other configuration returns the
             // sentinel.
-            if (EConfiguration.AutoTransformerConfiguration == eConfig ||
-                 EConfiguration.AutoTransformerWithTertiaryConfiguration == eConfig ||
+            if (EConfiguration.AutoTransformer == eConfig ||
+                 EConfiguration.AutotransformerWithTertiary == eConfig ||
                  eConfig == EConfiguration.AutoTransformerWithTertiaryAndQBoosterConfiguration ||
                  eConfig == EConfiguration._2WindingTransformerQBooster ||
                    EConfiguration.AutoTransformerQBooster == eConfig ||
@@ -448,8 +448,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 const double TEN_KV = 10.0;
                 EConfiguration eConfig = m_oModel.Configuration;
 
-                if (EConfiguration.AutoTransformerConfiguration == eConfig ||
-                     EConfiguration.AutoTransformerWithTertiaryConfiguration == eConfig ||
+                if (EConfiguration.AutoTransformer == eConfig ||
+                     EConfiguration.AutotransformerWithTertiary == eConfig ||
                      eConfig == EConfiguration.AutoTransformerWithTertiaryAndQBoosterConfiguration ||
                      eConfig == EConfiguration._2WindingTransformerQBooster ||
                        EConfiguration.AutoTransformerQBooster == eConfig ||

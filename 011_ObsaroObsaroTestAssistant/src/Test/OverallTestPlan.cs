@@ -537,7 +537,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <param name="oTankType"></param>
         private void GetTankType(ETankTypes oTankType)
         {
-            if (oTankType != ETankTypes.None)
+            if (oTankType != ETankTypes.Undefined)
             {
                 m_eTankType = oTankType;
             }

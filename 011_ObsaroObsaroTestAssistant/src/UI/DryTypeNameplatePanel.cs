@@ -125,12 +125,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		#region Private Data
 		/// <summary>
-		/// The configurations the drop-down may offer besides Invalid, and besides SinglePhase when
+		/// The configurations the drop-down may offer besides Undefined, and besides SINGLE when
 		/// the unit is not three-phase.
 		/// </summary>
 		List<EConfiguration> cTwoWindingConfigs = 
 			new List<EConfiguration> ( new [] { EConfiguration.Delta, EConfiguration.Wye, 
-																			EConfiguration.WyeNeutral, EConfiguration.Zigzag,
+																			EConfiguration.WyeNeutral, EConfiguration.ZIG_ZAG,
 																			EConfiguration.Tee, EConfiguration.Wind1Wind3,
 																			EConfiguration.Wind1Wind3WyeNeutral,
 																			EConfiguration.WyeGround, EConfiguration.DeltaGround } );
@@ -512,22 +512,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 					m_oModel.Nameplate.InitializeBushingNameplates ( m_oModel, false );
 					break;
-				// A phase change resets the configuration. One phase forces SinglePhase. Three
-				// phases or Invalid leave it Invalid, so the user must pick a configuration again.
+				// A phase change resets the configuration. One phase forces SINGLE. Three
+				// phases or Undefined leave it Undefined, so the user must pick a configuration again.
 				case "Phases":
 					if ( ConfirmPhaseChange ( (ENumPhases)oOldValue ) )
 					{
 						ENumPhases ePhases = (ENumPhases)oNewValue;
-						EConfiguration eConfig = EConfiguration.Invalid;
+						EConfiguration eConfig = EConfiguration.Undefined;
 
 						switch ( ePhases )
 						{
 							case ENumPhases.One:
-								eConfig = EConfiguration.SinglePhase;
+								eConfig = EConfiguration.SINGLE;
 								break;
 							case ENumPhases.Three:
 							case ENumPhases.Invalid:
-								eConfig = EConfiguration.Invalid;
+								eConfig = EConfiguration.Undefined;
 								break;
 						}
 
@@ -680,9 +680,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         #region Initialization stuff
         /// <summary>
         /// Builds the list of configurations hidden from the configuration drop-down. It starts as
-        /// every value except Invalid, then the two-winding configurations are taken back out. For
-        /// three phases SinglePhase is also hidden. Otherwise SinglePhase is shown, and ScottTee
-        /// and Tee are hidden. For a three-phase unit this leaves Invalid plus the nine entries of
+        /// every value except Undefined, then the two-winding configurations are taken back out. For
+        /// three phases SINGLE is also hidden. Otherwise SINGLE is shown, and SCOTT_TEE
+        /// and Tee are hidden. For a three-phase unit this leaves Undefined plus the nine entries of
         /// cTwoWindingConfigs.
         /// </summary>
         void InitializeRemovedEnums()
@@ -693,7 +693,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             foreach ( EConfiguration e in Enum.GetValues ( typeof ( EConfiguration ) ) )
             {
-                if ( e != EConfiguration.Invalid )
+                if ( e != EConfiguration.Undefined )
                 {
                     m_cRemoveEnums.Add(e);
                 }
@@ -708,12 +708,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if ( oNameplate.Phases == ENumPhases.Three )
             {
-                m_cRemoveEnums.Add(EConfiguration.SinglePhase);
+                m_cRemoveEnums.Add(EConfiguration.SINGLE);
             }
             else
             {
-                m_cRemoveEnums.Remove ( EConfiguration.SinglePhase );
-                m_cRemoveEnums.Add ( EConfiguration.ScottTee );
+                m_cRemoveEnums.Remove ( EConfiguration.SINGLE );
+                m_cRemoveEnums.Add ( EConfiguration.SCOTT_TEE );
                 m_cRemoveEnums.Add ( EConfiguration.Tee );
             }
         }

@@ -2706,8 +2706,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             foreach (TapChangerNameplate oTCNP in cTCNP)
             {
-                bHasDETC |= (oTCNP.TapChangerType == ETapChangerType.DETCTapChanger);
-                bHasOLTC |= (oTCNP.TapChangerType == ETapChangerType.OLTCTapChanger);
+                bHasDETC |= (oTCNP.TapChangerType == ETapChangerType.DETC);
+                bHasOLTC |= (oTCNP.TapChangerType == ETapChangerType.LTC);
             }
 
             return FormatTapChangerHeader(eApparatus, bHasDETC, bHasOLTC, eWinding, sSeparator);
@@ -2728,8 +2728,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             foreach (TapChangerRefFields oTC in cTapChangers)
             {
-                bHasDETC |= (oTC.TapChangerType == ETapChangerType.DETCTapChanger);
-                bHasOLTC |= (oTC.TapChangerType == ETapChangerType.OLTCTapChanger);
+                bHasDETC |= (oTC.TapChangerType == ETapChangerType.DETC);
+                bHasOLTC |= (oTC.TapChangerType == ETapChangerType.LTC);
             }
 
             return FormatTapChangerHeader(eApparatus, bHasDETC, bHasOLTC, eWinding, sSeparator);
@@ -2852,7 +2852,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Only OLTC references whose nameplate is found and has no neutral positions are
                 // listed. References without a nameplate are passed over.
-                if (oTCRef.TapChangerType == ETapChangerType.OLTCTapChanger)
+                if (oTCRef.TapChangerType == ETapChangerType.LTC)
                 {
                     TapChangerNameplate oTCNP = oModel.FindTapChanger(oTCRef.TCId);
                     if (oTCNP != null && oTCNP.NeutralPositions == 0)

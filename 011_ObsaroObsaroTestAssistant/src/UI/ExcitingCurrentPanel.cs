@@ -2082,7 +2082,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if( oTapChangerRef.TapChangerType == ETapChangerType.DETC &&
                             !cErrorRowsForHV_DETC.Contains( ixTest + 1 ) )
                             cErrorRowsForHV_DETC.Add( ixTest + 1 );
-                        if( oTapChangerRef.TapChangerType == ETapChangerType.OLTC &&
+                        if( oTapChangerRef.TapChangerType == ETapChangerType.LTC &&
                             !cErrorRowsForHV_OLTC.Contains( ixTest + 1 ) )
                             cErrorRowsForHV_OLTC.Add( ixTest + 1 );
                     }

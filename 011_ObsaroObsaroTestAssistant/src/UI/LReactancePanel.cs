@@ -776,7 +776,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					else
 					{
 						EDtaApparatusTabs eWhichNameplateTab = EDtaApparatusTabs.Nameplate;
-						EConfiguration eConfig = EConfiguration.None;
+						EConfiguration eConfig = EConfiguration.Undefined;
 						if (m_oModel.Nameplate is TransformerNameplate)
 						{
 							TransformerNameplate oTransformerNameplate = (TransformerNameplate)m_oModel.Nameplate;
@@ -797,7 +797,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							eWhichNameplateTab = EDtaApparatusTabs.MiscellaneousNameplate;
 						}
 
-						if ((eNumPhases == ENumPhases.Undefined) || (eConfig == EConfiguration.None))
+						if ((eNumPhases == ENumPhases.Undefined) || (eConfig == EConfiguration.Undefined))
 						{
 							MessageBox.Show(SR.TestPlanLReact_MissingConfigOrNumPhases, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 

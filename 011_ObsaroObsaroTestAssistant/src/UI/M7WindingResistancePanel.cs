@@ -1422,7 +1422,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							if (!cDETCProblemRows.Contains(i + 1))
 								cDETCProblemRows.Add(i + 1);
 						}
-						else if (oTC.TapChangerType == ETapChangerType.OLTC)
+						else if (oTC.TapChangerType == ETapChangerType.LTC)
 						{
 							if (!cOLTCProblemRows.Contains(i + 1))
 								cOLTCProblemRows.Add(i + 1);

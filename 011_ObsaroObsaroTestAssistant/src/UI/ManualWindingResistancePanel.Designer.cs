@@ -702,7 +702,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             sMsg = String.Empty;
 
             // 1. Check Connection
-            if (((TransformerNameplate)m_oModel.Nameplate).Configuration == EConfiguration.NotSet)
+            if (((TransformerNameplate)m_oModel.Nameplate).Configuration == EConfiguration.Undefined)
             {
                 sMsg = string.Format(LocalizedStrings.SR.TestWindingResistance_ValidateConfiguration, LocalizedStrings.SR.TestWindingResistance_Conf);
 
@@ -793,7 +793,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool bRet = false;
             sMsg = String.Empty;
 
-            if (((TransformerNameplate)m_oModel.Nameplate).Configuration == EConfiguration.SinglePhase)
+            if (((TransformerNameplate)m_oModel.Nameplate).Configuration == EConfiguration.SINGLE)
             {
                 sMsg = LocalizedStrings.SR.TestWindingResistance_SinglePhase;
                 bRet = true;

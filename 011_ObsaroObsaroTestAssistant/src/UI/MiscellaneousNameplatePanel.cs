@@ -124,15 +124,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 m_cRemoveEnums.Add( ePhaseEnum);
             }   
 
-            // Three phases hides YN_Y. Single or None hides Wye_Delta and Wye_Wye.
+            // Three phases hides YN_Y. Single or None hides Y_D and Y_Y.
             if (((MiscellaneousNameplate)m_oModel.Nameplate).Phases == ENumPhases.Three)
             {
                 m_cRemoveEnums.Add( EConfiguration.YN_Y);
             }
             else
             {
-                m_cRemoveEnums.Add( EConfiguration.Wye_Delta);
-                m_cRemoveEnums.Add(EConfiguration.Wye_Wye); 
+                m_cRemoveEnums.Add( EConfiguration.Y_D);
+                m_cRemoveEnums.Add(EConfiguration.Y_Y); 
             }
         }
 

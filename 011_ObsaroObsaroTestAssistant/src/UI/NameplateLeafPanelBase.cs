@@ -257,7 +257,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			string sPrompt=string.Format(LocalizedStrings.SR.App_Nameplate_ChangeConfiguration, LocalizedStrings.SR.App_Nameplate_Configuration);
 			// An unknown current setting means nothing is lost, so the change is accepted without
 			// asking.
-			if (eConfiguration!=EConfiguration.EConfiguration_Unknown && DialogResult.No==MessageBox.Show(sPrompt, CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.YesNo, MessageBoxIcon.Information))
+			if (eConfiguration!=EConfiguration.Undefined && DialogResult.No==MessageBox.Show(sPrompt, CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.YesNo, MessageBoxIcon.Information))
 			{
 				bConfirmed=false;
 			}

@@ -195,7 +195,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                // test are not examined.
                if (oTapChangerRefFields.Position == -1)
                {
-                  if (oTapChangerRefFields.TapChangerType == ETapChangerType.OLTC)
+                  if (oTapChangerRefFields.TapChangerType == ETapChangerType.LTC)
                   {
                      bMissingOLTCPosition = bTestHasProblem = true;
                   }

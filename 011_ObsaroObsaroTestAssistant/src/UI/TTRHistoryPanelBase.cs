@@ -553,15 +553,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
         /// <summary>
-        /// The tap changer type chooses the name. Types other than Detc and Loltc keep the DETC
+        /// The tap changer type chooses the name. Types other than DETC and LTC keep the DETC
         /// name.
         /// </summary>
         private string BuildWindingTapChangerHeader(SFRA6DataModel.TapChangerNameplate oTapChangerNameplate, SFRA6DataModel.EWinding eWinding)
         {
             string sHeader = SR.AppTaps_DETCName;
-            if (oTapChangerNameplate.TapChangerType == SFRA6DataModel.ETapChangerType.Detc)
+            if (oTapChangerNameplate.TapChangerType == SFRA6DataModel.ETapChangerType.DETC)
                 sHeader = SR.AppTaps_DETCName;
-            else if (oTapChangerNameplate.TapChangerType == SFRA6DataModel.ETapChangerType.Loltc)
+            else if (oTapChangerNameplate.TapChangerType == SFRA6DataModel.ETapChangerType.LTC)
                 sHeader = SR.AppTaps_OLTCName;
 
             sHeader += this.BuildWindingHeader(eWinding);
