@@ -31,6 +31,9 @@ namespace Obsaro.Plotting.Model
         UnitsVelocity = 0x00004000,
         UnitsRotation = 0x00008000,
         UnitsAngularVelocity = 0x00010000,
+        // Lines redraws grid lines and trace thickness; Layout re-fits both axes.
+        Lines = 0x00020000,
+        Layout = 0x00040000,
 
         PlotMarkerSize = 0x00003374
     }

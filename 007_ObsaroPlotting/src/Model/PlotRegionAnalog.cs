@@ -270,10 +270,10 @@ namespace Obsaro.Plotting.Model
 				}
 
 				// The point exactly at X = 0 (the trigger) is drawn as empty or null unless the
-				// signal forces a datum there.
-				if (dfCurrX == 0.0 && oInfo.YZeroEmptyFlag != Y0EmptyFlag.Show)
+				// signal forces a datum there; EmptyZeroAndNegative empties every point <= 0.
+				if (dfCurrX == 0.0 && oInfo.YZeroEmptyFlag != Y0EmptyFlag.Show || oInfo.YZeroEmptyFlag == Y0EmptyFlag.EmptyZeroAndNegative && dfVal <= 0.0)
 				{
-					if (oInfo.YZeroEmptyFlag == Y0EmptyFlag.Empty)
+					if (oInfo.YZeroEmptyFlag == Y0EmptyFlag.Empty || oInfo.YZeroEmptyFlag == Y0EmptyFlag.EmptyZeroAndNegative)
 					{
 						oChannel.AddEmpty(dfCurrX);
 					}

@@ -2145,7 +2145,7 @@ namespace Obsaro.Plotting.UI
             //                                                             //
             /////////////////////////////////////////////////////////////////
 
-            if (RebuildHintsInclude(ERebuildHints.XScaling))
+            if (RebuildHintsInclude(ERebuildHints.XScaling | ERebuildHints.Layout))
             {
                 SynchronizeAllXAxes();
             }
@@ -2170,7 +2170,7 @@ namespace Obsaro.Plotting.UI
                 PlotBackColor = oPlotPreferences.PlotBackColor;
             }
 
-            if (RebuildHintsInclude(ERebuildHints.GridLines))
+            if (RebuildHintsInclude(ERebuildHints.GridLines | ERebuildHints.Lines))
             {
                 //
                 // Rebuild plot grid lines - conditional on global settings
@@ -2179,7 +2179,7 @@ namespace Obsaro.Plotting.UI
                 ShowPlotGridLines = oPlotPreferences.ShowPlotGridLines;
             }
 
-            if (RebuildHintsInclude(ERebuildHints.LineThickness))
+            if (RebuildHintsInclude(ERebuildHints.LineThickness | ERebuildHints.Lines))
             {
                 SetLineThickness(oPlotPreferences.PlotLineThickness);
             }
@@ -2236,9 +2236,9 @@ namespace Obsaro.Plotting.UI
             // visible regions back.
             LayoutPlotRegions();
 
-            // Any of the three y-scaling bits triggers a rescale. This must come after layout so
+            // Any of the three y-scaling bits, or Layout, triggers a rescale. This must come after layout so
             // every axis exists and has its x range.
-            if (RebuildHintsInclude(ERebuildHints.YScaling | ERebuildHints.YVoltageScaling | ERebuildHints.YCurrentScaling))
+            if (RebuildHintsInclude(ERebuildHints.YScaling | ERebuildHints.YVoltageScaling | ERebuildHints.YCurrentScaling | ERebuildHints.Layout))
             {
                 // At this point, everything has an x-range. If the intent is to have an AutoY, then the Y-range will rescale to the x-limits
                 RescaleAllYAxes();

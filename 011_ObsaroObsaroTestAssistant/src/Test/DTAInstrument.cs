@@ -787,17 +787,17 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     break;
             }
             // Copies the preference line frequency. Any value other than 50 or 60 Hz becomes
-            // LINE50_AND_60_HZ.
+            // Freq50_60.
             switch (Dta.SessionPreferences.LineFrequency)
             {
-                case ELineFrequency.LINE50_HZ:
-                    oInstrument.StandarizedLineFrequency = ELineFrequency.LINE50_HZ;
+                case ELineFrequency.Hertz50:
+                    oInstrument.StandarizedLineFrequency = ELineFrequency.Hertz50;
                     break;
-                case ELineFrequency.LINE60_HZ:
-                    oInstrument.StandarizedLineFrequency = ELineFrequency.LINE60_HZ;
+                case ELineFrequency.Hertz60:
+                    oInstrument.StandarizedLineFrequency = ELineFrequency.Hertz60;
                     break;
                 default:
-                    oInstrument.StandarizedLineFrequency = ELineFrequency.LINE50_AND_60_HZ;
+                    oInstrument.StandarizedLineFrequency = ELineFrequency.Freq50_60;
                     break;
             }
             return oInstrument;

@@ -158,7 +158,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						boundGrid1.SetBaseStyle(EGridBaseStyle.Label, GridRangeInfo.Cell(row, 2));
 						boundGrid1.SetCellValue(row, CDESC, sTAP);
 
-						boundGrid1.SetBaseStyle(EGridBaseStyle.Combobox, GridRangeInfo.Cell(row, 3));
+						boundGrid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(row, 3));
 						boundGrid1.SetChoiceListBinding(row, 3, this, null, null, "STARTPOS", cFilteredList);
 						// StepsDown is used as an index into the filtered list, so that list needs
 						// at least StepsDown + 1 entries.
@@ -166,7 +166,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						m_TCStartDesc.Add(cFilteredList[tc.StepsDown]);
 						boundGrid1.SetCellValue(row, 3, cFilteredList[tc.StepsDown]);
 
-						boundGrid1.SetBaseStyle(EGridBaseStyle.Combobox, GridRangeInfo.Cell(row, 4));
+						boundGrid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(row, 4));
 						boundGrid1.SetChoiceListBinding(row, 4, this, null, null, "ENDPOS", cFilteredList);
 						m_TCEndPos.Add(tc.StepsDown);
 						boundGrid1.SetCellValue(row, 4, cFilteredList[tc.StepsDown]);

@@ -710,7 +710,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Only unit changes matter here. Among those, only temperature affects a cell on this
             // panel.
-            if (e.Hint != EPreferenceHint.Unit)
+            if (e.Hint != EPreferenceHint.Units)
                 return;
 
             if (!(e.Item is EPreferenceItem))
@@ -719,7 +719,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EPreferenceItem eCategory = (EPreferenceItem)e.Item;
 
             // Only the environment grid holds temperatures.
-            if (eCategory == EPreferenceItem.Temperature)
+            if (eCategory == EPreferenceItem.TemperatureUnits)
             {
                 ResyncEnvironmentGridToModel(gridEnvironment, true);
                 // After rebinding, listeners are told that the model view was refreshed.

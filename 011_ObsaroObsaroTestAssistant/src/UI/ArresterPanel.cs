@@ -470,7 +470,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Set grid row selection to multiple
             EGridRowSelectionMode tempRowSelectionMode = gridArresters.RowSelectionMode;
-            gridArresters.RowSelectionMode = EGridRowSelectionMode.MultiExtended;
+            gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
             // Add each item that will be cloned to the selections
             DtaLeafPanelBase.SetRowSelection(gridArresters, GridRangeInfo.Rows(iSelRow, iSelRow + (cSelArrestersNp.Count - 1)), true);
@@ -1223,7 +1223,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 // Set grid row selection to multiple
                 EGridRowSelectionMode tempRowSelectionMode = gridArresters.RowSelectionMode;
-                gridArresters.RowSelectionMode = EGridRowSelectionMode.MultiExtended;
+                gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
                 List<ArresterNameplate> cArresters = m_oModel.GetArresterStackByPhase(m_oModel.CurrentDtaSession, oArrester.Location);
                 foreach (ArresterNameplate arrestNp in cArresters)
@@ -1291,7 +1291,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridArresters.SetBaseStyle(EGridBaseStyle.RowHeader, GridRangeInfo.Col(DEL));
             gridArresters.Rows.FrozenCount = 3;
 
-            gridArresters.RowSelectionMode = EGridRowSelectionMode.SingleCell;
+            gridArresters.RowSelectionMode = EGridRowSelectionMode.Disabled;
             gridArresters.MarkerColumn = INS;
             gridArresters.HeaderRowCount = 3;
             gridArresters.VMargin = 65;
@@ -1671,7 +1671,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Need to select/unselect based on which errors exists
             // If critical errors exist always prompt user
             // if warnings exist ask the user if they want to exit with the errors
-            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.MultiExtended;
+            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
             // No by default, so the critical path always ends by moving the caret.
             DialogResult r = DialogResult.No;
             int rowToSelect = -1;
@@ -1714,7 +1714,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Back to SingleCell, the mode InitializeGrid sets, not to whatever mode was active
             // before.
-            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.SingleCell;
+            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             // if the user didnt choose to continue, find the user to selecet the correct cell
             if (r == DialogResult.No)

@@ -293,7 +293,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly,
                         GridRangeInfo.Cells(numUserRows + 1, CLV1, iNumRows, CLVN));
 
-                    oGrid.SetBaseStyle(EGridBaseStyle.EditableDropList,
+                    oGrid.SetBaseStyle(EGridBaseStyle.DropDownEditable,
                         GridRangeInfo.Cells(numUserRows + 1, CPHASE, iNumRows, CPHASE));
 
                     SetDeleteButtons(numUserRows + 1, iNumRows, CDEL, oGrid, ObsaroTestAssitantResources.TestPlan_DeleteTest, "DROP");
@@ -476,7 +476,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // the second header row.
             BuildAddaRowButton(RADDBTN, RADDBTN, CADDBUTTON, grid1, ObsaroTestAssitantResources.TestPlan_AddTest, new string[] { "ADD" });
 
-            grid1.RowSelectionMode = EGridRowSelectionMode.SingleRow;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Single;
             grid1.HeaderRowCount = 2;
             grid1.MarkerColumn = 1;
 

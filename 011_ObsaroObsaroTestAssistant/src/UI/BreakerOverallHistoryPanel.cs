@@ -189,7 +189,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				StringCollection csDesignations = AllTestRows();
 				if ((csDesignations != null) && (csDesignations.Count > 0)) 
 				{   
-					oGrid.SetBaseStyle(EGridBaseStyle.eDataValue, GridRangeInfo.Cells(2, 21, 2, 21));
+					oGrid.SetBaseStyle(EGridBaseStyle.DataValues, GridRangeInfo.Cells(2, 21, 2, 21));
 					oGrid.SetChoiceListBinding(2, 21, this, null, null, "Designation", csDesignations);    // lint -CommaExprAndCtor[Booleans]   
 
 					// Empty only after a model change or before anything was chosen; defaults to

@@ -318,7 +318,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Read only cells
             this.grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(RFIRSTDATA, CROWNUM, iLastNewRow, CROWNUM));
-            this.grid1.SetBaseStyle(EGridBaseStyle.Combobox, GridRangeInfo.Cells(RFIRSTDATA, CBUSHINGID, iLastNewRow, CBUSHINGID));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cells(RFIRSTDATA, CBUSHINGID, iLastNewRow, CBUSHINGID));
             // Only GST_WATTS leaves this column editable, because there it is bound to Location.
             if (this.m_oModel.ApparatusType != EApparatus.GST_WATTS)
             {

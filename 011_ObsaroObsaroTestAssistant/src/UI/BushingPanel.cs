@@ -1361,7 +1361,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          gridSummary.Rows.FrozenCount = 2;
 
          // The selected row is shown by the ">>" caret in column 1, not by grid row selection.
-         gridSummary.RowSelectionMode = EGridRowSelectionMode.None;
+         gridSummary.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
          //Configure blank banner at RowSelection column and Row Header 2s
 

@@ -124,7 +124,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
   
 				if (m_cTestSelection.Count > 0) 
 				{   
-					oGrid.SetBaseStyle(EGridBaseStyle.eDataValue, GridRangeInfo.Cells(2, 27, 2, 27));
+					oGrid.SetBaseStyle(EGridBaseStyle.DataValues, GridRangeInfo.Cells(2, 27, 2, 27));
 					oGrid.SetChoiceListBinding(2, 27, this, null, null, "Designation", m_cTestSelection);    // lint -CommaExprAndCtor[Booleans]   
 
 					if (m_sCurrentDesignation.Length == 0 ) 

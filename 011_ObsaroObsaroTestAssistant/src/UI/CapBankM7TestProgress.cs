@@ -215,7 +215,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // written into column 2 by UpdateTestResultsGrid.
             Grid2.RowCount = 3;
 
-            Grid2.SetBaseStyle(EGridBaseStyle.TitleCell, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(2, 1, 3, 1));
+            Grid2.SetBaseStyle(EGridBaseStyle.Title, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(2, 1, 3, 1));
             Grid2.SetBaseStyle(EGridBaseStyle.DataCell_AlignRight, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(2, 2, 3, 2));
 
             Grid2[2, 1].Text = SR.TestProgress_CurrentMilliamps;

@@ -573,7 +573,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Years are limited to 1900 through 2050 inclusive.
 			grid1.SetMinMaxValidation(G1_RMFGYEAR, G1_CMFGYEAR, SR.App_Nameplate_YearofMfr, string.Empty, 1900d, 2050d);
 
-			grid1.SetBaseStyle(G1_RTYPE, G1_CTYPE, EGridBaseStyle.Combo);
+			grid1.SetBaseStyle(G1_RTYPE, G1_CTYPE, EGridBaseStyle.ComboBox);
 
 			grid1.SetEnumBinding(G1_RTYPE, G1_CTYPE, this, null, oNP, "CapBankType", Dta7DataModelLib.Localizer, typeof(ECapBankType));
 			grid1.SetDecimalBinding(G1_RBIL, G1_CBIL, this, null, oNP, "BIL", "0.0");
@@ -584,12 +584,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.SetIntegerBinding(G1_RNUMUNITS, G1_CNUMUNITS, this, null, oNP, "Units", "0");
 			grid1.SetBaseStyle(G1_RMFG, G1_CMFG, EGridBaseStyle.ComboEdit);
             grid1.SetChoiceListBinding(G1_RMFG, G1_CMFG, this, null, oNP, "MfrForDisplay", m_cManufacturers);
-            grid1.SetBaseStyle(G1_RCAPCONFIGURATION, G1_CCAPCONFIGURATION, EGridBaseStyle.Combo);
+            grid1.SetBaseStyle(G1_RCAPCONFIGURATION, G1_CCAPCONFIGURATION, EGridBaseStyle.ComboBox);
 			grid1.SetEnumBinding(G1_RCAPCONFIGURATION, G1_CCAPCONFIGURATION, this, null, oNP, "Configuration", Dta7DataModelLib.Localizer, typeof(ECapBankConfiguration), null, m_cRemoveConfig);
 			grid1.SetDecimalBinding(G1_RMAXBIL, G1_CMAXBIL, this, null, oNP, "MaxRatedBIL", "0.0");
 			grid1.SetDecimalBinding(G1_RLINETOGROUND, G1_CLINETOGROUND, this, null, oNP, "LineToGnd", "0.0");
 			
-            grid1.SetBaseStyle(G1_RCONNECTIONTYPE, G1_CCONNECTIONTYPE, EGridBaseStyle.Combo);
+            grid1.SetBaseStyle(G1_RCONNECTIONTYPE, G1_CCONNECTIONTYPE, EGridBaseStyle.ComboBox);
             grid1.SetEnumBinding(G1_RCONNECTIONTYPE, G1_CCONNECTIONTYPE, this, null, oNP, "ConnectionType", Dta7DataModelLib.Localizer, typeof(ECapBankConnectionType), null, m_cRemoveType);
 			grid1.SetEnumBinding(G1_RPHASES, G1_CPHASES, this, null, oNP, "Phases", Dta7DataModelLib.Localizer, typeof(ENumPhases), null, m_cRemovePhase);
 		}

@@ -644,8 +644,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oGrid.SetBaseStyle(ixRow, CMARKER, EGridBaseStyle.SelectableRowHeader);
 
             // Calculated cells
-            oGrid.SetBaseStyle(EGridBaseStyle.CalculatedCell, GridRangeInfo.Cells(ixRow, CNUMS, ixRow, CUNIT));
-            oGrid.SetBaseStyle(EGridBaseStyle.CalculatedCell, GridRangeInfo.Cells(ixRow, CTESTKV, ixRow, CPCTDELTAC));
+            oGrid.SetBaseStyle(EGridBaseStyle.CalcCell, GridRangeInfo.Cells(ixRow, CNUMS, ixRow, CUNIT));
+            oGrid.SetBaseStyle(EGridBaseStyle.CalcCell, GridRangeInfo.Cells(ixRow, CTESTKV, ixRow, CPCTDELTAC));
 
             // Number
             oGrid[ixRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();  // Display row number

@@ -451,7 +451,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         int ixRowOccupiedByCapacitor = FindCapacitorRowNumber(oCapacitorToRenumber.Id);
                         // Range mode is needed to highlight both clashing rows at once. It is put
                         // back to Single once the prompt closes.
-                        gridCapacitors.RowSelectionMode = EGridRowSelectionMode.Range;
+                        gridCapacitors.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
                         gridCapacitors.SelectRow(ixRow); // Select current row
                         gridCapacitors.SelectRow(ixRowOccupiedByCapacitor); // Select other row

@@ -366,7 +366,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // add the Add button in the last header row
             BuildAddaRowButton(RHDR3, RHDR3, CADDBUTTON, grid1, SR.TestPlan_AddTest, new string[] { "ADD" });
 
-			grid1.RowSelectionMode = EGridRowSelectionMode.SingleRowMode;
+			grid1.RowSelectionMode = EGridRowSelectionMode.Single;
 			// Header rows end at RHDR3, one above RFIRST.
 			grid1.HeaderRowCount = RHDR3;	
 

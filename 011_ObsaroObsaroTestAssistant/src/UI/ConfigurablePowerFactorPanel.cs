@@ -248,8 +248,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // The result columns, Test kV through Cap./Ind. (19 to 23), are protected so the
                 // user cannot edit measured values.
                 grid1.SetBaseStyle(EGridBaseStyle.Protected, GridRangeInfo.Cells(iRow, CRSLT, iRow, CCAPIND));
-                grid1.SetBaseStyle(EGridBaseStyle.Combo, GridRangeInfo.Cell(iRow, CM4100MODE));
-                grid1.SetBaseStyle(EGridBaseStyle.Combo, GridRangeInfo.Cell(iRow, CRATINGS));
+                grid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(iRow, CM4100MODE));
+                grid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(iRow, CRATINGS));
 
 				// The checkbox style is applied to every lead column in every mode. Only the
 				// columns bound in the switch below are tied to model properties.
@@ -285,8 +285,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// Only circuits allowed for this test type in Advanced mode are offered as
 						// test modes.
 						ECircuitDescription[] allowableValues = CircuitFactory.GetCircuits (ETest.ConfigurablePF, EHVMode.Advanced);
-						SetEnumBindingList(oGrid, iRow, CM4100MODE, (ICellChangeListener) this, null, oConfigurablePowerFactorTest, "M4100CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), 
-							(Object)null, allowableValues);
+						oGrid.SetEnumBindingList(iRow, CM4100MODE, (ICellChangeListener) this, null, oConfigurablePowerFactorTest, "M4100CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), 
+							null, allowableValues);
 						break;
 				}
 				// The options offered in the line-configuration combo depend on the session line
@@ -442,7 +442,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// scroll.
 			grid1.Rows.FrozenCount = RFIRST-1;
 			BuildAddaRowButton(RADDBTN, RADDBTN, CADDBBTN, grid1, SR.TestPlan_AddTest, "ADD");
-			grid1.RowSelectionMode = EGridRowSelectionMode.Range;
+			grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
 			// All three header rows, including the add-button row, count as headers.
 			grid1.HeaderRowCount = RADDBTN;
 			grid1.MarkerColumn = CADDBBTN;

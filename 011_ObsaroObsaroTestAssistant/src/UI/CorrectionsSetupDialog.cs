@@ -162,13 +162,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetBaseStyle( EGridBaseStyle.TableHeaderMidTestPlan, 
 					GridRangeInfo.Rows(iTestDataIdx,iTestDataIdx+iNumResults-1));
 
-				grid1.SetBaseStyle( EGridBaseStyle.Editable,
+				grid1.SetBaseStyle( EGridBaseStyle.Edit,
 					GridRangeInfo.Cells(
 					iTestDataIdx, CGAP1,
 					iTestDataIdx + iNumResults - 1, CGAP1) );
 
 				if( iNumResults == 2 )
-					grid1.SetBaseStyle( EGridBaseStyle.Editable,
+					grid1.SetBaseStyle( EGridBaseStyle.Edit,
 						GridRangeInfo.Cells(
 						iTestDataIdx + 1, CTESTNUM,
 						grid1.RowCount, CTESTMODE) );
@@ -189,7 +189,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					iTestDataIdx++;
 				}		
 				// for the boundary gap
-				grid1.SetBaseStyle( EGridBaseStyle.Editable, GridRangeInfo.Row(iTestDataIdx) );
+				grid1.SetBaseStyle( EGridBaseStyle.Edit, GridRangeInfo.Row(iTestDataIdx) );
 				// The thin gap row separates tests. Advancing past it makes the next test start
 				// below the gap.
 				grid1.RowHeights[iTestDataIdx] = 5;

@@ -440,7 +440,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			grid1.SetEnumBinding(G1_RCAPARRAGNGEMENT, G1_CCAPARRANGEMENT, this, null, oNameplate, "CapArrangement", Obsaro.SFRA6DataModel.Dta7DataModelLib.Localizer, typeof(ECapArrangement), null, m_cRemoveConfig);
 
 			// The "LAYOUT" tag matches the case in CellChanged that opens the layout dialog.
-			grid1.SetButtonBinding(G1_RCAPARRAGNGEMENT, G1_CLIVE_LAYOUTBUTTON, this, G1_RCAPARRAGNGEMENT, null, null, ECustomCellModel.eStandardPushButton, null, new string[] { "LAYOUT" });
+			grid1.SetButtonBinding(G1_RCAPARRAGNGEMENT, G1_CLIVE_LAYOUTBUTTON, this, G1_RCAPARRAGNGEMENT, null, null, ECustomCellModel.PushButton, null, new string[] { "LAYOUT" });
 			grid1.SetBaseStyle(G1_RCAPARRAGNGEMENT, G1_CLIVE_LAYOUTBUTTON, EGridBaseStyle.eGraphicalOkCancel);
 
             return;

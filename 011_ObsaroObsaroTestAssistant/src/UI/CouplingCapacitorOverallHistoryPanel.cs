@@ -105,7 +105,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// and FindOverallTest then finds no test.
 				if (m_cTestSelection.Count > 0)
 				{
-					oGrid.SetBaseStyle(EGridBaseStyle.EditableText, GridRangeInfo.Cells(2, 29, 2, 29));
+					oGrid.SetBaseStyle(EGridBaseStyle.TextEdit, GridRangeInfo.Cells(2, 29, 2, 29));
 					oGrid.SetChoiceListBinding(2, 27, (ICellChangeListener)this, null, null, "Designation", m_cTestSelection);
 					if (m_sCurrentDesignation.Length == 0)
 					{
@@ -127,10 +127,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					DtaSession oSession = lSession[ixSession];
 					oGrid.SetCellValue(s_ixRow1st + ixSession, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
 
-					oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(columnSelected, 1, columnSelected, 1));
-					oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(columnSelected, 8, columnSelected, 8));
-					oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(columnSelected, 26, columnSelected, 26));
-					oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(columnSelected, 31, columnSelected, 31));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 1, columnSelected, 1));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 8, columnSelected, 8));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 26, columnSelected, 26));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 31, columnSelected, 31));
 
 					List<CouplingCapacitorOverallTest> lCouplingCapacitorOverallTest = m_oModel.GetCouplingCapacitorOverallTestList(oSession);
 

@@ -557,7 +557,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridTabulation.HideRows[0] = gridTabulation.HideCols[0] = true;
             gridTabulation.ForceVerticalFitToParent = true;
             gridTabulation.UseNewLayoutApproach = false;
-            gridTabulation.RowSelectionMode = EGridRowSelectionMode.None;
+            gridTabulation.RowSelectionMode = EGridRowSelectionMode.Disabled;
             // Freezes the source header and caption rows above the measured values.
             gridTabulation.Rows.FrozenCount = RTABCELLHDR;
             gridTabulation.EndUpdate( false );

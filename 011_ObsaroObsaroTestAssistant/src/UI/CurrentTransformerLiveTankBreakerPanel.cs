@@ -324,7 +324,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
             SetRunButtonEnabled(grid1);
             // Enabled Multiselect
-            oGrid.RowSelectionMode = EGridRowSelectionMode.Cell;
+            oGrid.RowSelectionMode = EGridRowSelectionMode.Disabled;
             // Even the multiselect is most actually single, because we limit this in a grouping per the grouping setup
             oRowSelectionMode = ERowSelectionMode.Multiple;
 

@@ -265,7 +265,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             ClearRowSelections(grid1);
             SetRunButtonEnabled(grid1);
 
-			oGrid.RowSelectionMode = EGridRowSelectionMode.IncludeEntireRows;
+			oGrid.RowSelectionMode = EGridRowSelectionMode.Multiple;
             SetTestLeadLabels();
             SetRowSelectionGrouping();
             

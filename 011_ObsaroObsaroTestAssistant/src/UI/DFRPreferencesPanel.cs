@@ -273,7 +273,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void NotifyPreferencesChanges(Preferences.EPreferenceItem eItem, object oValue)
         {
-            NotifyPreferencesChanged(Preferences.EPreferenceHint.HintPreferences, eItem, oValue);
+            NotifyPreferencesChanged(Preferences.EPreferenceHint.General, eItem, oValue);
         }
         #endregion
 
@@ -287,7 +287,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (m_bIgnoreEvents)
                 return;
             m_oPrefs.PlotLineThickness = (int)spinTraceThickness.Value;
-            NotifyPreferencesChanged(Preferences.EPreferenceHint.HintPreferences, EPreferenceItemPlot.eLineThickness, m_oPrefs.PlotLineThickness);
+            NotifyPreferencesChanged(Preferences.EPreferenceHint.General, EPreferenceItemPlot.PlotLineThickness, m_oPrefs.PlotLineThickness);
         }
 
         private void btnPlotBGColorPicker_ColorSelected(object sender, EventArgs e)
@@ -297,7 +297,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The picked colour goes to the swatch and the preferences in one step, so they cannot
             // disagree.
             m_oPrefs.PlotBackColor = txtSwatchPlotBG.BackColor = btnPlotBGColorPicker.SelectedColor;
-            NotifyPreferencesChanged(Preferences.EPreferenceHint.HintPreferences, EPreferenceItemPlot.ePlotBackColor, m_oPrefs.PlotBackColor);
+            NotifyPreferencesChanged(Preferences.EPreferenceHint.General, EPreferenceItemPlot.PlotBackColor, m_oPrefs.PlotBackColor);
         }
 
         private void btnPlotGridColorPicker_ColorSelected(object sender, EventArgs e)
@@ -305,7 +305,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (m_bIgnoreEvents)
                 return;
             m_oPrefs.PlotGridColor = txtSwatchPlotGridColor.BackColor = btnPlotGridColorPicker.SelectedColor;
-            NotifyPreferencesChanged(Preferences.EPreferenceHint.HintPreferences, EPreferenceItemPlot.ePlotGridColor, m_oPrefs.PlotGridColor);
+            NotifyPreferencesChanged(Preferences.EPreferenceHint.General, EPreferenceItemPlot.PlotGridColor, m_oPrefs.PlotGridColor);
         }
 
         private void chkShowPlotGridLines_CheckedChanged(object sender, EventArgs e)
@@ -313,7 +313,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (m_bIgnoreEvents)
                 return;
             m_oPrefs.ShowPlotGridLines = chkShowPlotGridLines.Checked;
-            NotifyPreferencesChanged(Preferences.EPreferenceHint.HintPreferences, EPreferenceItemPlot.eShowGridLines, m_oPrefs.ShowPlotGridLines);
+            NotifyPreferencesChanged(Preferences.EPreferenceHint.General, EPreferenceItemPlot.ShowPlotGridlines, m_oPrefs.ShowPlotGridLines);
         }
 
         private void chkSnapCursorToXAxis_CheckedChanged(object sender, EventArgs e)

@@ -983,7 +983,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //Don't normally scroll the header rows off the screen.
             this.grid1.Rows.FrozenCount = RFIRSTDATA - 1;
-            this.grid1.RowSelectionMode = EGridRowSelectionMode.MultipleRows;
+            this.grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             this.grid1.HeaderRowCount = RFIRSTDATA - 1;
             this.grid1.MarkerColumn = 1;
 

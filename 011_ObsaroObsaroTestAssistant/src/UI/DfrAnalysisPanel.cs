@@ -704,7 +704,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
       // Set rows / cols frozen
       modelInputsGrid.Rows.FrozenCount = RFROZEN;
-      modelInputsGrid.RowSelectionMode = EGridRowSelectionMode.RowsDisabled;
+      modelInputsGrid.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
       modelInputsGrid.HeaderRowCount = CTABLEHDR;
       modelInputsGrid.MarkerColumn = RHDR1;
@@ -745,7 +745,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       }
       EGridBaseStyle eStyle = oModelInput.GridStyle;
       oGrid.SetBaseStyle(ixRow, CDERIVE, eStyle);
-      if (eStyle == EGridBaseStyle.CheckBox)
+      if (eStyle == EGridBaseStyle.Checkbox)
       {
         oGrid.SetCheckBoxBinding(ixRow, CDERIVE, this, null, oModelInput, "Derived");
       }
@@ -769,7 +769,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       }
       EGridBaseStyle eStyle = oModelInput.GridStyle;
       oGrid.SetBaseStyle(ixRow, CDERIVE, eStyle);
-      if (eStyle == EGridBaseStyle.CheckBox)
+      if (eStyle == EGridBaseStyle.Checkbox)
       {
         oGrid.SetCheckBoxBinding(ixRow, CDERIVE, this, null, oModelInput, "Derived");
       }
@@ -840,11 +840,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Create the input objects
             // Geometry group
-            m_oInputModels.Create(EDfrInputModel.XBarrier, DEFAULT_XBARRIER, PCT_FMT, 1e-2, EGridBaseStyle.CheckBox, true);
-            m_oInputModels.Create(EDfrInputModel.YSpacers, DEFAULT_YSPACERS, PCT_FMT, 1e-2, EGridBaseStyle.CheckBox, true);
+            m_oInputModels.Create(EDfrInputModel.XBarrier, DEFAULT_XBARRIER, PCT_FMT, 1e-2, EGridBaseStyle.Checkbox, true);
+            m_oInputModels.Create(EDfrInputModel.YSpacers, DEFAULT_YSPACERS, PCT_FMT, 1e-2, EGridBaseStyle.Checkbox, true);
 
             // Solid insulation group
-            m_oInputModels.Create(EDfrInputModel.Moisture, DEFAULT_MOISTURE, PCT_FMT, 1.0, EGridBaseStyle.CheckBox, true);
+            m_oInputModels.Create(EDfrInputModel.Moisture, DEFAULT_MOISTURE, PCT_FMT, 1.0, EGridBaseStyle.Checkbox, true);
             m_oInputModels.Create(EDfrInputModel.Permitivity, DEFAULT_PERMITIVITY, PCT_FMT, 1.0, EGridBaseStyle.Text, false);
             // LMWA starts at 0.0 unless the current session apparatus has a DFR test set.
             m_oInputModels.Create(EDfrInputModel.LMWA, oTestLMWA, "0.000", 1.0, EGridBaseStyle.Text, false);
@@ -903,19 +903,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (EDfrInputModel.Conductivity == eFluidEntity)
             {
                 double conductivityValue = GetConductivityValue();
-                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.Conductivity, conductivityValue, PCT_FMT, 1e-12, EGridBaseStyle.CheckBox, false);
+                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.Conductivity, conductivityValue, PCT_FMT, 1e-12, EGridBaseStyle.Checkbox, false);
             }
             else if (EDfrInputModel.AirVacuum == eFluidEntity)
             {
-                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.AirVacuum, DEFAULT_AIRVACUUM, PCT_FMT, 1e-15, EGridBaseStyle.CheckBox, false);
+                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.AirVacuum, DEFAULT_AIRVACUUM, PCT_FMT, 1e-15, EGridBaseStyle.Checkbox, false);
             }
             else if (EDfrInputModel.OilDF == eFluidEntity)
             {
-                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.OilDF, DEFAULT_OILFACTOR, "0.0000", 1.0, EGridBaseStyle.CheckBox, false);
+                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.OilDF, DEFAULT_OILFACTOR, "0.0000", 1.0, EGridBaseStyle.Checkbox, false);
             }
             else if (EDfrInputModel.OilPF == eFluidEntity)
             {
-                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.OilPF, DEFAULT_OILFACTOR, "0.0000", 1.0, EGridBaseStyle.CheckBox, false);
+                oFluidEntityModel = m_oInputModels.Create(EDfrInputModel.OilPF, DEFAULT_OILFACTOR, "0.0000", 1.0, EGridBaseStyle.Checkbox, false);
             }
             oFluidEntityModel.Derived = bDerived;
         }

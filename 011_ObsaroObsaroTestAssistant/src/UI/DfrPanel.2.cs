@@ -62,7 +62,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 int ixStartingRow = oGrid.RowCount;
 
                 // Make all the tests read-only
-                oGrid.SetBaseStyle(EGridBaseStyle.DvReadOnly, GridRangeInfo.Cells(1, 1, ixStartingRow, 1));
+                oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(1, 1, ixStartingRow, 1));
 
                 // Make the test numbers read-only
                 oGrid.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cells(5, 2, ixStartingRow, 2));
@@ -71,9 +71,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 SetDeleteButtons(5, ixStartingRow, 20, oGrid, SR.TestPlan_DeleteTest, "DROP");
 
                 // Make the frequency cells read-only
-                oGrid.SetBaseStyle(EGridBaseStyle.DvReadOnly, GridRangeInfo.Cells(5, 5, ixStartingRow, 5));
+                oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(5, 5, ixStartingRow, 5));
 
-                oGrid.SetBaseStyle(EGridBaseStyle.DvReadOnly, GridRangeInfo.Cells(5, 16, ixStartingRow, 16));
+                oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(5, 16, ixStartingRow, 16));
 
                 // Populate grid for misc tests
                 PopulateTestRows(oGrid, DtaDispatcher.Model.GetDfrTestListMiscBase());
@@ -195,7 +195,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (oGrid == bushingGrid)
                     {
                         // Setup bushing designation choices and apply it.
-                        SetChoiceListBinding(oGrid, ixRow, 3, this, null, (DfrTestBushing)oDfrTest, "Bushing",
+                        oGrid.SetChoiceListBinding(ixRow, 3, this, null, (DfrTestBushing)oDfrTest, "Bushing",
                             aBushingDesigs, ((DfrTestBushing)oDfrTest).Bushing);
                     }
 
@@ -296,13 +296,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Setup energized lead choices and apply it.
             object[] aLeads = GetEnergizeLeads();
-            SetChoiceListBinding(oGrid, ixRow, ixEnergizedLeadColumn, this, null, oDfrTest, "EnergizeLead",
+            oGrid.SetChoiceListBinding(ixRow, ixEnergizedLeadColumn, this, null, oDfrTest, "EnergizeLead",
                 aLeads, oDfrTest.EnergizeLead);
 
             // Setup ME lead choices
             // Note this is same for all grids
             object[] aMELeads = GetMeasureLeads();
-            SetChoiceListBinding(oGrid, ixRow, ixMeasureLeadColumn, this, null, oDfrTest, "MeasureLead",
+            oGrid.SetChoiceListBinding(ixRow, ixMeasureLeadColumn, this, null, oDfrTest, "MeasureLead",
                 aMELeads, oDfrTest.MeasureLead);
 
             // Setup insulation types and value to test (all tests)
@@ -328,22 +328,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else
             {
-                SetChoiceListBinding(oGrid, ixRow, ixStartColumn, this, null, oDfrTest, "StartFrequency",
+                oGrid.SetChoiceListBinding(ixRow, ixStartColumn, this, null, oDfrTest, "StartFrequency",
                 aFrequencyChoices, oDfrTest.StartFrequency);
             }
 
-            SetChoiceListBinding(oGrid, ixRow, ixEndColumn, this, null, oDfrTest, "StopFrequency",
+            oGrid.SetChoiceListBinding(ixRow, ixEndColumn, this, null, oDfrTest, "StopFrequency",
                 aFrequencyChoices, oDfrTest.StopFrequency);
 
             // Frequency plan cell (all tests)
-            oGrid.SetBaseStyle(ixRow, ixFrequencyPlanColumn, EGridBaseStyle.DvReadOnly);
+            oGrid.SetBaseStyle(ixRow, ixFrequencyPlanColumn, EGridBaseStyle.ReadOnly);
 
             // Button to edit the frequency plan
-            oGrid.SetButtonBinding(ixRow, ixFrequencyPlanColumn, this, oDfrTest, ECustomCellModel.pEllipsisButtonCtrl, new string[] { ADD_FREQUENCY });
+            oGrid.SetButtonBinding(ixRow, ixFrequencyPlanColumn, this, oDfrTest, ECustomCellModel.EllipsisCellModel, new string[] { ADD_FREQUENCY });
             oGrid.SetCellTipText(ixRow, ixFrequencyPlanColumn, SR.TestDFR_InsertFrequencyTip);
 
             // Sweep Column is a checkbox (all tests)
-            oGrid.SetBaseStyle(ixRow, ixSweepColumn, EGridBaseStyle.DvCheckBox);
+            oGrid.SetBaseStyle(ixRow, ixSweepColumn, EGridBaseStyle.Checkbox);
             oGrid.SetCheckBoxBinding(ixRow, ixSweepColumn, this, oDfrTest, oDfrTest, "FastDFR");
 
             // Make sweep % editable (only when using sweep) (all tests)
@@ -429,8 +429,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Always unchecked and read-only.
                 oDfrTest.UseKnownGeometricCapacitance = false;
-                oGrid.SetBaseStyle(ixRow, ixUseGeomColumn, EGridBaseStyle.DvReadOnly);
-                oGrid.SetBaseStyle(ixRow, ixGeomCapColumn, EGridBaseStyle.DvReadOnly);
+                oGrid.SetBaseStyle(ixRow, ixUseGeomColumn, EGridBaseStyle.ReadOnly);
+                oGrid.SetBaseStyle(ixRow, ixGeomCapColumn, EGridBaseStyle.ReadOnly);
                 // For bushing rows, returning here skips the geometric capacitance value setup.
                 // The flag is forced false and both cells stay read-only.
                 return;
@@ -440,11 +440,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // If fluid test, always
                 // Checked and greyed.
                 oDfrTest.UseKnownGeometricCapacitance = true;
-                oGrid.SetBaseStyle(ixRow, ixUseGeomColumn, EGridBaseStyle.DvReadOnly);
+                oGrid.SetBaseStyle(ixRow, ixUseGeomColumn, EGridBaseStyle.ReadOnly);
             }
             else
             {
-                oGrid.SetBaseStyle(ixRow, ixUseGeomColumn, EGridBaseStyle.DvCheckBox);
+                oGrid.SetBaseStyle(ixRow, ixUseGeomColumn, EGridBaseStyle.Checkbox);
                 oGrid.SetCheckBoxBinding(ixRow, ixUseGeomColumn, this, null, oDfrTest, "UseKnownGeometricCapacitance");
                 oGrid.SetCellTipText(ixRow, ixUseGeomColumn, SR.TestDFR_GeomCapTip);
             }
@@ -617,7 +617,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             //	setup source content row
             this.gridTabulation.SetBaseStyle(ixRow,
                 2,
-                EGridBaseStyle.DvLabel);
+                EGridBaseStyle.Label);
 
             // The source text spans all visible columns from 2, so a long label is not clipped to
             // the frequency column.
@@ -670,7 +670,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int ixCol = 2;
 
             // Make parameter model header boldface, centered, wrap-text bkg grey...
-            this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvHeader,
+            this.gridTabulation.SetBaseStyle(EGridBaseStyle.Header,
                 GridRangeInfo.Cells(ixParamHdrRow, ixCol, ixParamHdrRow, ixLastCol));
 
             this.gridTabulation.RowHeights[ixParamHdrRow] = 32; /* row height adjusted for 2 line format */
@@ -690,7 +690,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Blank fill beyond last param
             if (ixCol <= ixLastCol)
             {
-                this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvReadOnly,
+                this.gridTabulation.SetBaseStyle(EGridBaseStyle.ReadOnly,
                     GridRangeInfo.Cells(ixParamHdrRow, ixCol, ixParamHdrRow, ixLastCol));
             }
         }
@@ -801,7 +801,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Blank fill beyond last param
             if (ixCol <= ixLastCol)
             {
-                this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvReadOnly,
+                this.gridTabulation.SetBaseStyle(EGridBaseStyle.ReadOnly,
                     GridRangeInfo.Cells(ixStartingDataRow, ixCol, ixThisRow, ixLastCol));
             }
         }
@@ -835,7 +835,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // The spacer is read-only across every parameter column, including hidden ones.
-            this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvReadOnly,
+            this.gridTabulation.SetBaseStyle(EGridBaseStyle.ReadOnly,
                 GridRangeInfo.Cells(ixRow, 2, ixRow, CLASTPARAM));
         }
 

@@ -45,7 +45,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 			// 5, which GetSelectedRowsForTest relies on.
 			bushingGrid.Rows.FrozenCount = 4;
 
-			bushingGrid.RowSelectionMode = EGridRowSelectionMode.Range;
+			bushingGrid.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
 			bushingGrid.HeaderRowCount = 4;
 			bushingGrid.MarkerColumn = 1;
@@ -73,7 +73,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 			miscGrid.UseNewLayoutApproach = false;
 			miscGrid.Rows.FrozenCount = 4;
 
-			miscGrid.RowSelectionMode = EGridRowSelectionMode.Range;
+			miscGrid.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
 			miscGrid.HeaderRowCount = 4;
 			miscGrid.MarkerColumn = 1;

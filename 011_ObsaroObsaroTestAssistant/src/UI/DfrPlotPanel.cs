@@ -798,7 +798,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dZoomIndex = 1;      //1.2 means that we will show 20% more space;  1 means we will fit exactly.
 
             string sName = "DfrPlotRegion";
-            var oPR = oPlotModel.GetPlotRegion(ERegion.ANALOG, sName, dZoomIndex, 0);
+            var oPR = oPlotModel.GetPlotRegion(ERegion.Analog, sName, dZoomIndex, 0);
 
             return oPR;
         }

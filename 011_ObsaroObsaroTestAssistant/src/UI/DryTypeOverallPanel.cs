@@ -861,7 +861,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             // Sections below grid row 12 start hidden until a resync chooses the layout.
             grid1.SetRowHidden(RSECTIONV1START, MAXROWNUM, true);
 
-            grid1.RowSelectionMode = EGridRowSelectionMode.MULTIPLE;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             grid1.HeaderRowCount = 2;
             grid1.FooterRowCount = 4;
 

@@ -182,7 +182,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                         // Show navigation link button
                         oGrid.SetBaseStyle      (ixLastConfiguredRow, 1, EGridBaseStyle.LinkButtonCell);
-                        oGrid.SetButtonBinding  (ixLastConfiguredRow, 1, this, ixSession, null, null, ECustomCellModel.EButton_Move, null, new string[] { "MOVE" });
+                        oGrid.SetButtonBinding  (ixLastConfiguredRow, 1, this, ixSession, null, null, ECustomCellModel.MoveButton, null, new string[] { "MOVE" });
                         oGrid.SetCellTipText    (ixLastConfiguredRow, 1, SR.TestPlanHist_ShowTestForDate);
                         oGrid.SetTextTrimming   (ixLastConfiguredRow, 1, StringTrimming.EllipsisCharacter);
 

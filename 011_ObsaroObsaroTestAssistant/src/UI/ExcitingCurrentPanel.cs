@@ -435,7 +435,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         public override void F2RunTest()
         {
-            using( RunTest oRunner = new RunTest( this.grid1, Dta.SessionPreferences.RampMode == Obsaro.SFRA6DataModel.ERampMode.Constant ? ERowSelectionMode.singlerow : ERowSelectionMode.multiplerows, m_ixSelectableDisplayRowToGridRowMapping, m_ixLastDisplayRowNumber ) )
+            using( RunTest oRunner = new RunTest( this.grid1, Dta.SessionPreferences.RampMode == Obsaro.SFRA6DataModel.ERampMode.Constant ? ERowSelectionMode.Single : ERowSelectionMode.Multiple, m_ixSelectableDisplayRowToGridRowMapping, m_ixLastDisplayRowNumber ) )
             {
                 DialogResult eResult = oRunner.ShowDialog();
                 if( eResult == DialogResult.OK )
@@ -909,7 +909,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oPhase3Control.AddConnection2Range( sBushDesignations );
 
             // Constant ramp mode selects whole rows; other modes allow a single row.
-            grid1.RowSelectionMode = Dta.SessionPreferences.RampMode == ERampMode.Constant ? EGridRowSelectionMode.fullrow : EGridRowSelectionMode.singlerow;
+            grid1.RowSelectionMode = Dta.SessionPreferences.RampMode == ERampMode.Constant ? EGridRowSelectionMode.Multiple : EGridRowSelectionMode.Single;
 
             // The lists are filled before the stored circuit is selected. SetTestModeSelection
             // returns at once on an empty list.
@@ -1037,8 +1037,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oGrid.SetBaseStyle( EGridBaseStyle.Control, GridRangeInfo.Cells( RFIRSTDATA, CPHASE3, ixLastDataRow, CPHASE3 + 3 ) );
                 oGrid.SetBaseStyle( EGridBaseStyle.Control, GridRangeInfo.Cells( RFIRSTDATA, CESYS, ixLastDataRow, CESYS ) );
 
-                oGrid.SetBaseStyle( EGridBaseStyle.CheckBox, GridRangeInfo.Cells( RFIRSTDATA, CPLOT, ixLastDataRow, CPLOT ) );
-                oGrid.SetBaseStyle( EGridBaseStyle.exButton, GridRangeInfo.Cells( RFIRSTDATA, CNOTESBTN, ixLastDataRow, CNOTESBTN ) );
+                oGrid.SetBaseStyle( EGridBaseStyle.Checkbox, GridRangeInfo.Cells( RFIRSTDATA, CPLOT, ixLastDataRow, CPLOT ) );
+                oGrid.SetBaseStyle( EGridBaseStyle.Button, GridRangeInfo.Cells( RFIRSTDATA, CNOTESBTN, ixLastDataRow, CNOTESBTN ) );
 
                 int iTestRow = 0;
                 foreach( ExcitingTest oTest in cTests )
@@ -1576,12 +1576,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Row 0 and column 0 are the grid's own header row and column; both stay hidden.
             this.grid1.HideRows[0] = this.grid1.HideCols[0] = true;
             this.grid1.UseNewLayoutApproach = true;
-            this.grid1.SetBaseStyle( EGridBaseStyle.CheckBox, GridRangeInfo.Cells( RREF10KV, CCHKREF10KV, RREF10KV, CCHKREF10KV ) );
+            this.grid1.SetBaseStyle( EGridBaseStyle.Checkbox, GridRangeInfo.Cells( RREF10KV, CCHKREF10KV, RREF10KV, CCHKREF10KV ) );
             this.BuildAddaRowButton( RHDR2, RHDR2, RHDR1, this.grid1, LocalizedStrings.SR.TestPlan_AddTest, new string[] { "ADD" } );
 
             this.grid1.Rows.FrozenCount = RFROZEN; // freeze down thru the results header.
             this.grid1.DropDownRowCount = DROPDOWNROWCOUNT;
-            this.grid1.RowSelectionMode = EGridRowSelectionMode.fullrow;
+            this.grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             // Rows down to RHDR2 (6) are header rows.
             this.grid1.HeaderRowCount = RHDR2;
             this.grid1.MarkerColumn = CADDBTN;

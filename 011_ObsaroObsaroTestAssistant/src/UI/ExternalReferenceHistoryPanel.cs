@@ -117,7 +117,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// filled.
 				if (cTestSelection != null && cTestSelection.Count > 0)
 				{
-					oGrid.SetBaseStyle(2, 16, EGridBaseStyle.EditableText);
+					oGrid.SetBaseStyle(2, 16, EGridBaseStyle.TextEdit);
 					oGrid.SetChoiceListBinding(2, 16, (ICellChangeListener)this, null, null, "Designation", cTestSelection);
 					// Defaults to the first entry of the sorted list; a designation kept from an
 					// earlier resync of the same model is left as it is.
@@ -132,10 +132,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.SetCellValue(2, 16, SR.TestHist_NoOverallTests);
 				}
 
-				oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(s_ixRow1st, 8, lastRow, 8));
-				oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(s_ixRow1st, 26, lastRow, 26));
-				oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(s_ixRow1st, 31, lastRow, 31));
-				oGrid.SetBaseStyle(EGridBaseStyle.NonEditableReadOnlyCell, GridRangeInfo.Cells(s_ixRow1st, 33, lastRow, 33));
+				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(s_ixRow1st, 8, lastRow, 8));
+				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(s_ixRow1st, 26, lastRow, 26));
+				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(s_ixRow1st, 31, lastRow, 31));
+				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(s_ixRow1st, 33, lastRow, 33));
 
 				for (int ixSession=0; ixSession<cSession; ixSession++)
 				{

@@ -1129,9 +1129,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// and 6 are 3-pixel spacers kept invisible.
 			++recalGrid1.RowCount;
 			int iRow = recalGrid1.RowCount;
-			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.INVISIBLE, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(iRow, C1_HIDDEN1));
-			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.INVISIBLE, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(iRow, C1_HIDDEN2));
-			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.READONLY, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(iRow));
+			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.Invisible, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(iRow, C1_HIDDEN1));
+			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.Invisible, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(iRow, C1_HIDDEN2));
+			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.ReadOnly, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(iRow));
 
 			recalGrid1[iRow, 1].Text = DtaLib.Localizer.EnumString(typeof(ECurrentRange), oResults.CurrentRange);
 			recalGrid1[iRow, 3].Text = SR.CalVerifyDiag_PlusMinusZeroPtFivePct;

@@ -153,7 +153,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // row 4, where the update method writes it.
                 Grid2.RowCount = 4;
                 Grid2.SetBaseStyle(EGridBaseStyle.TitleColumnCell, GridRangeInfo.Cells(2, 1, 4, 1));
-                Grid2.SetBaseStyle(EGridBaseStyle.NumberCell, GridRangeInfo.Cells(2, 2, 4, 2));
+                Grid2.SetBaseStyle(EGridBaseStyle.Number, GridRangeInfo.Cells(2, 2, 4, 2));
                 Grid2[2, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestProgress_CurrentMilliamps;
                 Grid2[3, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestProgress_LossWatts;
 
@@ -163,7 +163,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 Grid2.RowCount = 4;
                 Grid2.SetBaseStyle(EGridBaseStyle.TitleColumnCell, GridRangeInfo.Cells(2, 1, 4, 1));
-                Grid2.SetBaseStyle(EGridBaseStyle.NumberCell, GridRangeInfo.Cells(2, 2, 4, 2));
+                Grid2.SetBaseStyle(EGridBaseStyle.Number, GridRangeInfo.Cells(2, 2, 4, 2));
                 // On other instruments only the output current row is shown; rows 2 and 3 stay in
                 // the grid but are hidden.
                 Grid2.HideRows[2] = true;

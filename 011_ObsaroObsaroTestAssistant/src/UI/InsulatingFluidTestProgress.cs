@@ -196,7 +196,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // the cells the update method writes.
                 Grid2.RowCount = 4;
                 Grid2.SetBaseStyle(EGridBaseStyle.TitleColumnCell, GridRangeInfo.Cells(2, 1, 4, 1));
-                Grid2.SetBaseStyle(EGridBaseStyle.NumberCell, GridRangeInfo.Cells(2, 2, 4, 2));
+                Grid2.SetBaseStyle(EGridBaseStyle.Number, GridRangeInfo.Cells(2, 2, 4, 2));
                 Grid2[2, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestProgress_CurrentMilliamps;
                 Grid2[3, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestProgress_LossWatts;
 
@@ -206,7 +206,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 Grid2.RowCount = 4;
                 Grid2.SetBaseStyle(EGridBaseStyle.TitleColumnCell, GridRangeInfo.Cells(2, 1, 4, 1));
-                Grid2.SetBaseStyle(EGridBaseStyle.NumberCell, GridRangeInfo.Cells(2, 2, 4, 2));
+                Grid2.SetBaseStyle(EGridBaseStyle.Number, GridRangeInfo.Cells(2, 2, 4, 2));
                 // Unlike the collar test, only the current row is hidden here; watts stays visible
                 // on all instruments.
                 Grid2.HideRows[2] = true;

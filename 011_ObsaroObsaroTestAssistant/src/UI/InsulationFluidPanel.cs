@@ -373,7 +373,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             BuildAddaRowButton (RADDBUTTON, CSAMPLELOC, CADDBUTTON, grid1, LocalizedStrings.SR.TestPlan_AddTest, new string[] {"ADD" });
 
             // Options
-            grid1.RowSelectionMode = EGridRowSelectionMode.SelectCellRange;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
             grid1.HeaderRowCount = RFIRST - 1;
             grid1.MarkerColumn = CADDBUTTON;
 

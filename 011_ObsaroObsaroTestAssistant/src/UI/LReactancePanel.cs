@@ -720,7 +720,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (GetNumPhases() == ENumPhases.OnePhase || Array.IndexOf(m_eSinglePhaseConfigurations, GetHVWindingType()) != -1)
 			{
-				oGrid.RowSelectionMode = EGridRowSelectionMode.SingleRow;
+				oGrid.RowSelectionMode = EGridRowSelectionMode.Single;
 				DrawSinglePhaseGrid(oGrid);
 				m_eCurrentTestType = ELRTestType.SinglePhase;
 			}
@@ -737,14 +737,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					}
 					else
 					{	//taps are disabled outside LV mode so the user cannot select multiple rows of a three-phase equivalent test
-						oGrid.RowSelectionMode = EGridRowSelectionMode.SingleRow;
+						oGrid.RowSelectionMode = EGridRowSelectionMode.Single;
 					}
 					Draw3PhaseGrid(oGrid);
 					m_eCurrentTestType = ELRTestType.ThreePhase;
 				}
 				else if (m_eTestConfig == ELReactanceConfig.PerPhase)
 				{
-					oGrid.RowSelectionMode = EGridRowSelectionMode.SingleRow;
+					oGrid.RowSelectionMode = EGridRowSelectionMode.Single;
 					DrawPerPhaseHiGrid(oGrid);
 					m_eCurrentTestType = ELRTestType.PerPhaseHi;
 				}
@@ -999,10 +999,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly,
 						GridRangeInfo.Cells(iColA, CMEASVOLT, iColC, CDELTAAVG2));
 
-						oGrid.SetBaseStyle(EGridBaseStyle.ButtonCell,
+						oGrid.SetBaseStyle(EGridBaseStyle.Button,
 						GridRangeInfo.Cells(iColA, CGAP1, iColC, CGAP1));
 
-					oGrid.SetBaseStyle(EGridBaseStyle.ButtonCell,
+					oGrid.SetBaseStyle(EGridBaseStyle.Button,
 						GridRangeInfo.Cells(iColA, CGAP2, iColC, CGAP2));
 					
 					// A three-phase-equivalent test has a single set of reactance results
@@ -1018,7 +1018,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColC, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEditCell);
+						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
 						// The LRTestDetail tag is what CellChanged receives for "ChangeDropDown".
 						// It names the list and index whose LRNameplateId changes.
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLR3PhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
@@ -1042,7 +1042,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					SetupRatingCells(oGrid, iColA, CESYS, oLR3PhaseEquiv.LREqTestA);
 					// Ratings are set up on phase A only. Rows B and C get plain button-style
 					// cells in the rating columns.
-					oGrid.SetBaseStyle(EGridBaseStyle.ButtonCell, GridRangeInfo.Cells(iColB, CESYS, iColC, CTESTRICON));
+					oGrid.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Cells(iColB, CESYS, iColC, CTESTRICON));
 					
 					// The delete button sits on the test's first row, and its tag is the test
 					// index that CellChanged removes from the list.
@@ -1106,10 +1106,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly,
 						GridRangeInfo.Cells(iColA, CMEASVOLT, iColC, CDELTAAVG2));
 
-					oGrid.SetBaseStyle(EGridBaseStyle.ButtonCell,
+					oGrid.SetBaseStyle(EGridBaseStyle.Button,
 						GridRangeInfo.Cells(iColA, CGAP1, iColC, CGAP1));
 
-					oGrid.SetBaseStyle(EGridBaseStyle.ButtonCell,
+					oGrid.SetBaseStyle(EGridBaseStyle.Button,
 						GridRangeInfo.Cells(iColA, CGAP2, iColC, CGAP2));
 
 					// Tests drawn here are tagged PerPhaseLo, so drop-down changes go to the Lo
@@ -1119,7 +1119,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColC, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEditCell);
+						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
 						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(((LRPerPhase)oLRPerPhase).LRNameplateId));
 					}
@@ -1208,10 +1208,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly,
 						GridRangeInfo.Cells(iColA, CMEASVOLT, iColC, CDELTAAVG2));
 
-					oGrid.SetBaseStyle(EGridBaseStyle.ButtonCell,
+					oGrid.SetBaseStyle(EGridBaseStyle.Button,
 						GridRangeInfo.Cells(iColA, CGAP1, iColC, CGAP1));
 
-					oGrid.SetBaseStyle(EGridBaseStyle.ButtonCell,
+					oGrid.SetBaseStyle(EGridBaseStyle.Button,
 						GridRangeInfo.Cells(iColA, CGAP2, iColC, CGAP2));
 
 					LRTestDetail oLRPhaseTestDetail = new LRTestDetail(ELRTestType.PerPhaseHi, iTestIdx);
@@ -1219,7 +1219,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColC, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEditCell);
+						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
 						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(((LRPerPhase)oLRPerPhase).LRNameplateId));
 					}
@@ -1304,7 +1304,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColA, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEditCell);
+						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oSinglePhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
 						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(((LRSinglePhase)oLRSinglePhase).LRNameplateId));
 					}
@@ -1512,8 +1512,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			grid1.UseNewLayoutApproach = true;
 
-			grid1.SetBaseStyle(EGridBaseStyle.ButtonCell, GridRangeInfo.Col(CADDBUTTON));
-			grid1.SetBaseStyle(EGridBaseStyle.ButtonCell, GridRangeInfo.Col(CDELBUTTON));
+			grid1.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Col(CADDBUTTON));
+			grid1.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Col(CDELBUTTON));
 
 			// The two header rows stay fixed while scrolling. CBANNER also serves as the header
 			// row count.
@@ -1521,7 +1521,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			grid1.Cols.FrozenCount = CRESULTSHDR;
 			// The button columns share the standard button width from preferences.
 			grid1.ColWidths[CTESTRICON] = grid1.ColWidths[CNOTESBUTTON] = grid1.ColWidths[CEXBUTTON] = Obsaro.Preferences.StylePreferences.GridButtonCellWidth;
-			grid1.RowSelectionMode = EGridRowSelectionMode.SingleRow;
+			grid1.RowSelectionMode = EGridRowSelectionMode.Single;
 			grid1.HeaderRowCount = CBANNER;
 			grid1.MarkerColumn = CADDBUTTON;
 

@@ -435,7 +435,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.Rows.FrozenCount = 2;
 
             // Multiple rows can be selected, with the NoCovered variant of row selection.
-            grid1.RowSelectionMode = EGridRowSelectionMode.MultipleNoCovered;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             grid1.HeaderRowCount = 2;
 
             this.ConfigureRatingsColumns(grid1, RHDR2, CEXPSYS, true);

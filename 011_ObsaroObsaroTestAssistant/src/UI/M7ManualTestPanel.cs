@@ -615,37 +615,37 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 4, 11));
 
             // 10 kV equivalent checkbox
-            this.grid1.SetBaseStyle(iRowIdx + 6, 7, EGridBaseStyle.CheckBox);
+            this.grid1.SetBaseStyle(iRowIdx + 6, 7, EGridBaseStyle.Checkbox);
 
             // labels that agree with what we did on the other panels
-            this.grid1.SetBaseStyle(iRowIdx, 5, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx, 5, EGridBaseStyle.ColumnHeader);
             // Header rows fall at offsets 0, 3, 6 and 9, each directly above its value row.
-            this.grid1.SetBaseStyle(iRowIdx + 3, 5, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 6, 5, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 9, 5, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 3, 5, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 6, 5, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 9, 5, EGridBaseStyle.ColumnHeader);
 
-            this.grid1.SetBaseStyle(iRowIdx, 7, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 3, 7, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx, 7, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 3, 7, EGridBaseStyle.ColumnHeader);
 
-            this.grid1.SetBaseStyle(iRowIdx + 6, 8, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 6, 8, EGridBaseStyle.ColumnHeader);
 
-            this.grid1.SetBaseStyle(iRowIdx, 9, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx, 11, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 3, 11, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx, 9, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx, 11, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 3, 11, EGridBaseStyle.ColumnHeader);
 
             //Results headers
 
-            this.grid1.SetBaseStyle(iRowIdx, CACTUALKV, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 3, CACTUALKV, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 6, CACTUALKV, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx, CACTUALKV, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 3, CACTUALKV, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 6, CACTUALKV, EGridBaseStyle.ColumnHeader);
 
-            this.grid1.SetBaseStyle(iRowIdx, CMAMPS, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 3, CMAMPS, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 6, CMAMPS, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx, CMAMPS, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 3, CMAMPS, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 6, CMAMPS, EGridBaseStyle.ColumnHeader);
 
-            this.grid1.SetBaseStyle(iRowIdx, CWATTS, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 3, CWATTS, EGridBaseStyle.ColHeader);
-            this.grid1.SetBaseStyle(iRowIdx + 6, CWATTS, EGridBaseStyle.ColHeader);
+            this.grid1.SetBaseStyle(iRowIdx, CWATTS, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 3, CWATTS, EGridBaseStyle.ColumnHeader);
+            this.grid1.SetBaseStyle(iRowIdx + 6, CWATTS, EGridBaseStyle.ColumnHeader);
 
             // horizontal placement
             this.grid1[iRowIdx, COUTPUT].HorizontalAlignment = GridHorizontalAlignment.Center;

@@ -1125,7 +1125,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             diagResultsGrid.RowCount += iditionalRows;
 
             // Add a small height row between this set and the previous one. First compute it.
-            diagResultsGrid.SetBaseStyle(EGridBaseStyle.InvisibleRow, GridRangeInfo.Row(lastRow));
+            diagResultsGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Row(lastRow));
             diagResultsGrid.SetRowHeight(lastRow, lastRow, 5);
 
             // In this position, the row label

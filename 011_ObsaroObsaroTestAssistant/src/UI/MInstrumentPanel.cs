@@ -1170,7 +1170,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.HideRows[0] = grid1.HideCols[0] = true;
             grid1.UseNewLayoutApproach = true;
             grid1.RowCount = RHDR2; // The two row headers have to be put up or else things get funny.
-            grid1.RowSelectionMode = EGridRowSelectionMode.EntireRow;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Single;
             // Column 1 is the selection marker. Row 1 holds the banner, covered across columns 2
             // to 10, which is why CBANNER and CMODEL are both 2.
             grid1.MarkerColumn = CSELECTED;

@@ -324,7 +324,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The banner and header rows stay frozen and are treated as header rows.
             grid1.Rows.FrozenCount = RHDR;
 
-            grid1.RowSelectionMode = EGridRowSelectionMode.None;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             grid1.HeaderRowCount = RHDR;
 

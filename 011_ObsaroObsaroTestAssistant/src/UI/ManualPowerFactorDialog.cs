@@ -284,7 +284,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.Rows.FrozenCount = FixedGridRows;
 
             //Don't allow row selection
-            grid1.RowSelectionMode = EGridRowSelectionMode.None;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             grid1.HeaderRowCount = 2;
 

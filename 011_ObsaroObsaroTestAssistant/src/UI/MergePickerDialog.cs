@@ -168,7 +168,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			for ( int i = 0; i < m_aoFiles.Length; i ++ ) {
 				mergefilesGrid.RowCount++;
 				iRow++;
-				mergefilesGrid.SetBaseStyle( EGridBaseStyle.FormCheckbox, GridRangeInfo.Cell( iRow, CMERGE ) );
+				mergefilesGrid.SetBaseStyle( EGridBaseStyle.Checkbox, GridRangeInfo.Cell( iRow, CMERGE ) );
 				mergefilesGrid.SetBaseStyle( EGridBaseStyle.CanRuns, GridRangeInfo.Row( iRow ) );	// Same style as Report Manager
 
 				// Rows start ticked, so Merge starts enabled.

@@ -192,10 +192,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid.SetTextBinding(RCCTDESIGNATION, CCCTDESIGNATION, this, null, oDtaSession, "CCTDesignation", false);
 
             grid.SetTextBinding(RMFGLOC, CMFGLOC, this, null, m_oMisNameplate, "MfgLocation", false);
-            grid.SetBaseStyle(RMFG, CMFG, EGridBaseStyle.Exclusive);
+            grid.SetBaseStyle(RMFG, CMFG, EGridBaseStyle.ComboExclusive);
             grid.SetChoiceListBinding(RMFG, CMFG, this, null, m_oMisNameplate, "MfrForDisplay", m_cManufacturers);
 
-            grid.SetBaseStyle(RPHASES, CPHASES, EGridBaseStyle.Exclusive);
+            grid.SetBaseStyle(RPHASES, CPHASES, EGridBaseStyle.ComboExclusive);
             grid.SetEnumBinding(RPHASES, CPHASES, this, null, m_oMisNameplate, "Phases", Dta7DataModelLib.Localizer, typeof(ENumPhases));      // this listens for changes
 
             // Takes m_cRemoveEnums as its exclusion list, so that list must already reflect the
@@ -219,7 +219,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid.SetDecimalBinding(RBIL, CBIL, this, null, m_oMisNameplate, "BIL", "0.0");
             grid.SetDecimalBinding(RAMPS, CAMPS, this, null, m_oMisNameplate, "Amps", "0.0");
             grid.SetDecimalBinding(RMVAKVA, CMVAKVA_VALUE, this, null, m_oMisNameplate, "Va0", "0.0");
-            grid.SetBaseStyle(RMVAKVA, CMVAKVAUNITS_VALUE, EGridBaseStyle.Exclusive);
+            grid.SetBaseStyle(RMVAKVA, CMVAKVAUNITS_VALUE, EGridBaseStyle.ComboExclusive);
             grid.SetEnumBinding(RMVAKVA, CMVAKVAUNITS_VALUE, this, null, m_oMisNameplate, "VaUnits", Dta7DataModelLib.Localizer, typeof(EVAUnits));      // this listens for changes
             grid.SetTextBinding(RDESCRIPTION, CDESCRIPTION, this, null, m_oMisNameplate, "Description", false);
 

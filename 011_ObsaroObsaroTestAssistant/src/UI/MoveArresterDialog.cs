@@ -142,7 +142,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 arrestersGrid.RowCount += 1;
                 iExcelRow += 1;
 
-                arrestersGrid.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.DataCells, GridRangeInfo.Row(iExcelRow));
+                arrestersGrid.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.Data, GridRangeInfo.Row(iExcelRow));
                 arrestersGrid.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.DataCellsRequired, GridRangeInfo.Cell(iExcelRow, CCARET));
 
                 arrestersGrid[iExcelRow, CLOCATION].Text = strLocation;

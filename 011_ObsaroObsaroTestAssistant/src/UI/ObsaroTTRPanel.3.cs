@@ -143,7 +143,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.HideCols[6] = true;
 
             //turn off so users can't select, but NOT bold (for TFA), use new selections (TFA)
-            grid1.RowSelectionMode = EGridRowSelectionMode.CellSelect;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             //needed for TFA
             grid1.HeaderRowCount = 6;
@@ -200,7 +200,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             trueCapGrid.Rows.FrozenCount = 3;
 
             //TFA, use new selections (TFA)
-            trueCapGrid.RowSelectionMode = EGridRowSelectionMode.Cell;
+            trueCapGrid.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             //needed for TFA
             trueCapGrid.HeaderRowCount = 3;

@@ -246,7 +246,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					// A grid in single Row selection mode still lets the run dialog take multiple
 					// rows. A MultipleRow grid is run one row at a time.
-					ERowSelectionMode eRowMode = (grid1.RowSelectionMode == EGridRowSelectionMode.Row) ? ERowSelectionMode.Multiple : ERowSelectionMode.Single;
+					ERowSelectionMode eRowMode = (grid1.RowSelectionMode == EGridRowSelectionMode.Single) ? ERowSelectionMode.Multiple : ERowSelectionMode.Single;
 					// can't have multiple selections in ramp mode
 					if (Dta.SessionPreferences.RampMode == ERampMode.Ramp)
 						eRowMode = ERowSelectionMode.Single;
@@ -659,7 +659,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 
 			// Set Selection Mode
-			grid1.RowSelectionMode = (Dta.SessionPreferences.RampMode == ERampMode.Step) ? EGridRowSelectionMode.MultipleRow : EGridRowSelectionMode.Row;
+			grid1.RowSelectionMode = (Dta.SessionPreferences.RampMode == ERampMode.Step) ? EGridRowSelectionMode.Multiple : EGridRowSelectionMode.Single;
 
 			oCapFields = null;
 			switch (DtaDispatcher.Model.ApparatusType)

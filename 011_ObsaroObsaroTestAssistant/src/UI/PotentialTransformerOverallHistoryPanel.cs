@@ -141,10 +141,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     int ixLine = s_ixRow1st + ixSession;
                     oGrid.SetCellValue(ixLine, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
 
-                    oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cell(ixLine, 1));
-                    oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cell(ixLine, 8));
-                    oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cell(ixLine, 26));
-                    oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cell(ixLine, 31));
+                    oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cell(ixLine, 1));
+                    oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cell(ixLine, 8));
+                    oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cell(ixLine, 26));
+                    oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cell(ixLine, 31));
 
                     // A session with no tests leaves its row showing only the date.
                     if (m_oModel.GetPotentialTransformerOverallTestList(oSession).Count > 0)

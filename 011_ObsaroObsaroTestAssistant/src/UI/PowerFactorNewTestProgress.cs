@@ -4,6 +4,7 @@ using Syncfusion.Windows.Forms.Grid;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
+using Obsaro.UI.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
@@ -225,7 +226,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     Grid2.RowCount = 4;
                     Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(2, 1, 4, 1));
-                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyNumber, GridRangeInfo.Cells(2, 2, 4, 2));
+                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyFieldNumber, GridRangeInfo.Cells(2, 2, 4, 2));
 
                     Grid2[2, 1].Text = LocalizedStrings.SR.TestProgress_CurrentmA;
                     Grid2[3, 1].Text = LocalizedStrings.SR.TestProgress_LossWatts;
@@ -235,7 +236,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     Grid2.RowCount = 4;
                     Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(2, 1, 4, 1));
-                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyNumber, GridRangeInfo.Cells(2, 2, 4, 2));
+                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyFieldNumber, GridRangeInfo.Cells(2, 2, 4, 2));
 
                     Grid2[2, 1].Text = LocalizedStrings.SR.TestProgress_CurrentmA;
                     Grid2[3, 1].Text = LocalizedStrings.SR.TestProgress_LossWatts;
@@ -248,7 +249,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // UpdateTestResultsGrid writes values to match these row positions.
                     Grid2.RowCount = 4;
                     Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(2, 1, 4, 1));
-                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyNumber, GridRangeInfo.Cells(2, 2, 4, 2));
+                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyFieldNumber, GridRangeInfo.Cells(2, 2, 4, 2));
 
                     Grid2[2, 1].Text = GetPowerFactorLabel();
                     Grid2[3, 1].Text = LocalizedStrings.SR.TestProgress_LossWatts;

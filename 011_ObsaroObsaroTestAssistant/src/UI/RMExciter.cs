@@ -106,14 +106,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			oGrid.SetTextBinding(3,2,this,null,oExciter,"SerialNumber",false);	// col 2
 			// The Combobox style is set for the same two cells the designer marks as ComboBox,
 			// (4,2) and (5,5), before their enum bindings.
-			oGrid.SetBaseStyle(4,2,EGridBaseStyle.Combobox);
+			oGrid.SetBaseStyle(4,2,EGridBaseStyle.ComboBox);
 			oGrid.SetEnumBinding(4,2,this,null,oExciter,"Design", Dta7DataModelLib.Localizer,typeof(RMExciter_Design));
 			oGrid.SetDecimalBinding(5,2,this,null,oExciter,"OutVolts", "0.0");
 			oGrid.SetDecimalBinding(6,2,this,null,oExciter,"OutAmps", "0.0");
 			oGrid.SetDecimalBinding(2,5,this,null,oExciter,"Kw", "0.0");
 			oGrid.SetTextBinding(3,5,this,null,oExciter,"DrawingNum",false);	// col 5
 			oGrid.SetDecimalBinding(4,5,this,null,oExciter,"RPMs", "0.0");
-			oGrid.SetBaseStyle(5,5,EGridBaseStyle.Combobox);
+			oGrid.SetBaseStyle(5,5,EGridBaseStyle.ComboBox);
 			oGrid.SetEnumBinding(5,5,this,null,oExciter,"Type", Dta7DataModelLib.Localizer,typeof(RMExciter_Type));
 		}
 

@@ -98,7 +98,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oGrid.SetTextBinding(RMODEL, CMODEL, this, null, oMotor, "Model", false);
 
             // Each enum cell gets the combo base style before its enum binding.
-            oGrid.SetBaseStyle(RPHASE, CPHASE, Obsaro.UI.Grid.EGridBaseStyle.CtlComboBox);
+            oGrid.SetBaseStyle(RPHASE, CPHASE, Obsaro.UI.Grid.EGridBaseStyle.ComboBox);
             oGrid.SetEnumBinding(RPHASE, CPHASE, this, null, oMotor, "Phase", Dta7DataModelLib.Localizer, typeof(ENumPhases));
 
             // "0.000" shows three decimals, so 40 displays as 40.000.
@@ -108,15 +108,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             oGrid.SetTextBinding(RSVCFACTOR, CSVCFACTOR, this, null, oMotor, "ServiceFactor", false);
 
-            oGrid.SetBaseStyle(RDESIGN, CDESIGN, Obsaro.UI.Grid.EGridBaseStyle.CtlComboBox);
+            oGrid.SetBaseStyle(RDESIGN, CDESIGN, Obsaro.UI.Grid.EGridBaseStyle.ComboBox);
             oGrid.SetEnumBinding(RDESIGN, CDESIGN, this, null, oMotor, "NEMA", Dta7DataModelLib.Localizer, typeof(RMMotor_NEMA));
 
             oGrid.SetTextBinding(RFRAME, CFRAME, this, null, oMotor, "Frame", false);
 
-            oGrid.SetBaseStyle(RCODE, CCODE, Obsaro.UI.Grid.EGridBaseStyle.CtlComboBox);
+            oGrid.SetBaseStyle(RCODE, CCODE, Obsaro.UI.Grid.EGridBaseStyle.ComboBox);
             oGrid.SetEnumBinding(RCODE, CCODE, this, null, oMotor, "Code", Dta7DataModelLib.Localizer, typeof(RMMotor_Code));
 
-            oGrid.SetBaseStyle(RENCLOSURE, CENCLOSURE, Obsaro.UI.Grid.EGridBaseStyle.CtlComboBox);
+            oGrid.SetBaseStyle(RENCLOSURE, CENCLOSURE, Obsaro.UI.Grid.EGridBaseStyle.ComboBox);
             oGrid.SetEnumBinding(RENCLOSURE, CENCLOSURE, this, null, oMotor, "Enclosure", Dta7DataModelLib.Localizer, typeof(RMMotor_Enclosure));
         }
         public void CellChanged(

@@ -208,10 +208,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
 
                 //Grid specific constants
-                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 8, ixLastLine, 8));
-                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 26, ixLastLine, 26));
-                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 31, ixLastLine, 31));
-                oGrid.SetBaseStyle(EGridBaseStyle.CellDisabled, GridRangeInfo.Cells(s_ixRow1st, 33, ixLastLine, 33));
+                oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cells(s_ixRow1st, 8, ixLastLine, 8));
+                oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cells(s_ixRow1st, 26, ixLastLine, 26));
+                oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cells(s_ixRow1st, 31, ixLastLine, 31));
+                oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cells(s_ixRow1st, 33, ixLastLine, 33));
 
                 // Starts one row above the first data row because ixLine is incremented at the top
                 // of the loop.

@@ -1202,7 +1202,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.Rows.FrozenCount = RFROZEN;
             grid1.VMargin = 15;
             grid1.ForceVerticalFitToParent = true;
-            grid1.RowSelectionMode = EGridRowSelectionMode.MultipleCount;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             grid1.HeaderRowCount = 3;
             grid1.MarkerColumn = CMARKER;
 

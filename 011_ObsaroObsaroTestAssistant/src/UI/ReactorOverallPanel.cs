@@ -693,7 +693,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Freezing and the header count both use RHDR2, so rows 1 and 2 stay fixed and are not
             // treated as data rows.
             grid1.Rows.FrozenCount = RHDR2;
-            grid1.RowSelectionMode = EGridRowSelectionMode.GroupWise;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Group;
             grid1.HeaderRowCount = RHDR2;
 
             // cells

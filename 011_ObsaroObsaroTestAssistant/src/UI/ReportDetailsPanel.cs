@@ -437,10 +437,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (ePassFail)
             {
-                case EPassFail.NONEXIST: return (true);
-                case EPassFail.PASSED: iMask = PASS_FLAG; break;
-                case EPassFail.WARNING: iMask = WARN_FLAG; break;
-                case EPassFail.FAILED: iMask = FAIL_FLAG; break;
+                case EPassFail.Undefined: return (true);
+                case EPassFail.Pass: iMask = PASS_FLAG; break;
+                case EPassFail.Warning: iMask = WARN_FLAG; break;
+                case EPassFail.Fail: iMask = FAIL_FLAG; break;
             }
             return ((iMask & m_iPassFailMask) != 0);
         }

@@ -217,7 +217,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             ECircuitDescription[] eCircuits = DtaCommon.CircuitFactory.GetCircuits(ETest.Resonator_Tuning, ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration);
             // Overwriting to update resonator tuning type to show only supported circuits.
-            SetEnumBindingList(oGrid, RFIRST, CMODE, this, null, m_oResults, "CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, eCircuits);
+            oGrid.SetEnumBindingList(RFIRST, CMODE, this, null, m_oResults, "CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, eCircuits);
 
             // Defaulting the value to unknown to show the enum in grid, so the user can notice the change in circuits.
             if (!CircuitsContain(eCircuits, m_oResults.CircuitDescription))
@@ -298,7 +298,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.UseNewLayoutApproach = true;                  // Look & Feel Standard        
             // With RFIRST = 4 this freezes rows 1-3: the banner and both header rows.
             grid1.Rows.FrozenCount = RFIRST - 1;                // Freeze the headers on top
-            grid1.RowSelectionMode = EGridRowSelectionMode.None;      
+            grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;      
             grid1.HeaderRowCount = 3;                           // marker column plus loop number, loop...
             grid1.MarkerColumn = 1;                             // for the little row selection arrow...
             grid1.DropDownRowCount = 25;

@@ -150,7 +150,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				Obsaro.SFRA6DataModel.ESFRA_StdTestPlan.SFRA_StdTestPlan_Min);
 
 			CysaRo.CysaRo.Localizer.FillFromEnum(this.cmbTemperature, typeof(Obsaro.Infrastructure.EDisplayUnitsTemperature),
-				Obsaro.Infrastructure.EDisplayUnitsTemperature.Temp_Max);
+				Obsaro.Infrastructure.EDisplayUnitsTemperature.Temp_Max, Obsaro.Infrastructure.EDisplayUnitsTemperature.NA, Obsaro.Infrastructure.EDisplayUnitsTemperature.EnterDisplayUnits);
 			
 			Obsaro.SFRA6DataModel.Dta7DataModelLib.Localizer.FillFromEnum(this.cmbFilenameBasis, typeof(Obsaro.SFRA6DataModel.EFilenameBasis));
 
@@ -292,8 +292,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// Unlike the other general settings, temperature units are broadcast at once as a
 				// session hint. The others reach listeners only through NotifyModelChanged when
 				// the panel is left.
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Hint_Session,
-					Obsaro.Preferences.EPreferenceItem.Item_UnitsTemperature, Dta.SessionPreferences.UnitsTemperature);
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Session,
+					Obsaro.Preferences.EPreferenceItem.TemperatureUnits, Dta.SessionPreferences.UnitsTemperature);
 			}
 		}
 		/// <summary>
@@ -425,7 +425,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				Dta.SessionPreferences.PlotLineThickness = iThickness;
 				m_bRegistryUpdateRequired=true;
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Hint_Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.Item_LineThickness,
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.PlotLineThickness,
 					Dta.SessionPreferences.PlotLineThickness);
 			}
 		}
@@ -441,7 +441,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				Dta.SessionPreferences.ShowPlotGridLines = bShowLines;
 				m_bRegistryUpdateRequired=true;
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Hint_Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.Item_ShowLines,
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.ShowPlotGridlines,
 					Dta.SessionPreferences.ShowPlotGridLines);
 			}
 		}
@@ -468,7 +468,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				Dta.SessionPreferences.PlotBackColor = txtSwatchPlotBG.BackColor = clrBackground;
 				m_bRegistryUpdateRequired=true;
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Hint_Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.Item_BackgroundColor,
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.PlotBackColor,
 					Dta.SessionPreferences.PlotBackColor);
 			}
 		}
@@ -485,7 +485,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				Dta.SessionPreferences.PlotGridColor = txtSwatchPlotGridColor.BackColor = clrGrid;
 				m_bRegistryUpdateRequired=true;
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Hint_Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.Item_GridColor,
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.PlotGridColor,
 					Dta.SessionPreferences.PlotGridColor);
 			}
 		}
@@ -501,7 +501,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				Dta.SessionPreferences.SFRA_LiveTraceColor = txtSwatchLiveTraceColor.BackColor = clrBackground;
 				m_bRegistryUpdateRequired=true;
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Hint_Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.Item_GridColor,
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.PlotGridColor,
 					Dta.SessionPreferences.SFRA_LiveTraceColor);
 			}
 		}
@@ -512,7 +512,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// <param name="oValue"></param>
 		private void NotifyPreferencesChanges(Obsaro.Preferences.EPreferenceItem eItem, object oValue)
 		{
-			base.NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Hint_Plot, eItem, oValue);
+			base.NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, eItem, oValue);
 		}
 		/// <summary>
 		/// Sets autosave text box value based on a user entry.  Currently only works for

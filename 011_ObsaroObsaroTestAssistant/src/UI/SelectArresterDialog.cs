@@ -116,7 +116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			grid1.HideCols[0] = true;
 			grid1.Rows.FrozenCount = RHDR1;  // Make the header frozen
 			grid1.MaxRows = 15;
-			grid1.RowSelectionMode = Obsaro.UI.Grid.EGridRowSelectionMode.MultipleSelection;
+			grid1.RowSelectionMode = Obsaro.UI.Grid.EGridRowSelectionMode.Multiple;
 			grid1.HeaderRowCount = 1;
 
 			m_cSurgeArresterInfo = SurgeArresterTable.SingletonInstance.SurgeArresterCatalog;

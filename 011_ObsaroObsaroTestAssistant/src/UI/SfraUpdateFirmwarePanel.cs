@@ -790,7 +790,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             foreach (FirmwareFile oFirmwareFile in m_cFirmwareFiles)
             {
-                firmwareGrid.SetBaseStyle(iRow, CINSTALL, EGridBaseStyle.CheckBox);  // This must be set before setting column one to blank (will overwrite the next statement)
+                firmwareGrid.SetBaseStyle(iRow, CINSTALL, EGridBaseStyle.Checkbox);  // This must be set before setting column one to blank (will overwrite the next statement)
                 firmwareGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRow, CFIRMWARE_VERSION, iRow, CFIRMWARE_VERSION + 1)); // Covers column 3 and column 4 as one cell
                 firmwareGrid.SetBaseStyle(EGridBaseStyle.Label, GridRangeInfo.Cells(iRow, CFIRMWARE_TYPE, iRow, CFIRMWARE_VERSION)); // Set column 2 and 3 back to normal, they can accept version info
 

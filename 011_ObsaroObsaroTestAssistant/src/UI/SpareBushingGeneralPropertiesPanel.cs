@@ -132,11 +132,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The exclusive style is set before the enum binding so the cell becomes a pick-list
             // of ESpareBushingStatus values.
-            grid1.SetBaseStyle(RSTATUS, CSTATUS, EGridBaseStyle.Exclusive);// "ComboExclusive");
+            grid1.SetBaseStyle(RSTATUS, CSTATUS, EGridBaseStyle.ComboExclusive);// "ComboExclusive");
             grid1.SetEnumBinding(RSTATUS, CSTATUS, this, null, oDimensions, "Status",
                     (EnumLocalizer)Dta7DataModelLib.Localizer, typeof(ESpareBushingStatus));
 
-            grid1.SetBaseStyle(RSTDOFMEASURE, CSTDOFMEASURE, EGridBaseStyle.Exclusive);// "ComboExclusive");
+            grid1.SetBaseStyle(RSTDOFMEASURE, CSTDOFMEASURE, EGridBaseStyle.ComboExclusive);// "ComboExclusive");
             grid1.SetEnumBinding(RSTDOFMEASURE, CSTDOFMEASURE, this, null, oDimensions, "StdMeasurement", (EnumLocalizer)Dta7DataModelLib.Localizer, typeof(EMeasurmentStd));
             
             // Numbers are shown with two decimals, so 12.5 displays as 12.50.

@@ -220,7 +220,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // These are the cells beside Tap in row 17 that hold no field; the designer also
             // styles them Invisible.
-            grid1.SetBaseStyle(EGridBaseStyle.Exclusive,
+            grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive,
                 GridRangeInfo.Cells(RUNUSEDCELLSROW, CFIRSTUNUSEDCELL, RUNUSEDCELLSROW, CLASTUNUSEDCELL));
             // A drop-down list shows up to 40 entries before it scrolls.
             grid1.DropDownRowCount = 40;

@@ -424,8 +424,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						case EBushingInsulation.C4:
 						case EBushingInsulation.CChem:
 							grid1.SetCellValue(iNumFirstDataRow, CINSULATION, sInsulation);
-							grid1.SetBaseStyle(EGridBaseStyle.CellReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPPOWRFACTR));
-							grid1.SetBaseStyle(EGridBaseStyle.CellReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPCAPITANCE));
+							grid1.SetBaseStyle(EGridBaseStyle.ReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPPOWRFACTR));
+							grid1.SetBaseStyle(EGridBaseStyle.ReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPCAPITANCE));
 							break;
 
 						case EBushingInsulation.Sum:
@@ -442,8 +442,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 								SR.TestBC1C2_Row("3"));
 
 							grid1.SetCellValue(iNumFirstDataRow, CCONDUCTOR, sInsulation);
-							grid1.SetBaseStyle(EGridBaseStyle.CellReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPPOWRFACTR));
-							grid1.SetBaseStyle(EGridBaseStyle.CellReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPCAPITANCE));
+							grid1.SetBaseStyle(EGridBaseStyle.ReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPPOWRFACTR));
+							grid1.SetBaseStyle(EGridBaseStyle.ReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPCAPITANCE));
 
 							// Crosscheck rows have no test voltage of their own, so their kV cells
 							// are hidden below.
@@ -461,8 +461,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 								SR.TestBC1C2_Row("4"));
 
 							grid1.SetCellValue(iNumFirstDataRow, CCONDUCTOR, sInsulation);
-							grid1.SetBaseStyle(EGridBaseStyle.CellReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPPOWRFACTR));
-							grid1.SetBaseStyle(EGridBaseStyle.CellReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPCAPITANCE));
+							grid1.SetBaseStyle(EGridBaseStyle.ReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPPOWRFACTR));
+							grid1.SetBaseStyle(EGridBaseStyle.ReadOnly,  GridRangeInfo.Cell(iNumFirstDataRow, CNPCAPITANCE));
 
 							bTypical = false;
 

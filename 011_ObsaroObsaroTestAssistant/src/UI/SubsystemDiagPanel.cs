@@ -188,7 +188,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			subSystemGrid[RMAINREF, CLABELS].Text = SR.SubsysDiag_MainReferenceAssembly;
 			subSystemGrid[RCALREF, CLABELS].Text = SR.SubsysDiag_CalibrationReferenceProtection;
 			
-			progressGrid.SetBaseStyle(EGridBaseStyle.Banner, GridRangeInfo.Row(RTESTPROGRESS));
+			progressGrid.SetBaseStyle(EGridBaseStyle.TableBanner, GridRangeInfo.Row(RTESTPROGRESS));
 			progressGrid[RTESTPROGRESS, CLABELS].Text = SR.Diagnostic_ClickOnRunTest(SR.SysStatusDiag_SystemStatus);
 		}
 
@@ -372,7 +372,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			// The Banner style is applied again each time, so the status cell keeps its look
 			// whatever text it is given.
-			this.progressGrid.SetBaseStyle(EGridBaseStyle.Banner, GridRangeInfo.Row(RTESTPROGRESS));
+			this.progressGrid.SetBaseStyle(EGridBaseStyle.TableBanner, GridRangeInfo.Row(RTESTPROGRESS));
 			this.progressGrid[RTESTPROGRESS, CLABELS].Text = sMsg;
 		}
 

@@ -87,9 +87,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // to 8.
                 oGrid.RowCount = nLastRow = oGrid.RowCount + nSessions;
                 oGrid.SetBaseStyle(EGridBaseStyle.LeftAlignFmt, GridRangeInfo.Cells(s_ixRow1st, 2, nLastRow, 32));
-                oGrid.SetBaseStyle(EGridBaseStyle.PushButton, GridRangeInfo.Cells(s_ixRow1st, 8, nLastRow, 8));
-                oGrid.SetBaseStyle(EGridBaseStyle.PushButton, GridRangeInfo.Cells(s_ixRow1st, 26, nLastRow, 26));
-                oGrid.SetBaseStyle(EGridBaseStyle.PushButton, GridRangeInfo.Cells(s_ixRow1st, 31, nLastRow, 31));
+                oGrid.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Cells(s_ixRow1st, 8, nLastRow, 8));
+                oGrid.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Cells(s_ixRow1st, 26, nLastRow, 26));
+                oGrid.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Cells(s_ixRow1st, 31, nLastRow, 31));
 
                 // A new model object clears the chosen location, so a location from the previous
                 // model is never reused. The first location is then picked below.

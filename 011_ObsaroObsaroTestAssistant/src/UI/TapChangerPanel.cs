@@ -380,8 +380,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					grid1[row, CLABEL].Text = m_oModel.ConstructDETCLabel(row - 4);
 
 				// Make the Description and Naming Preference cells readonly
-					grid1.SetBaseStyle(row, 3, EGridBaseStyle.StandardReadOnlyCell);
-					grid1.SetBaseStyle(row, CNAM, EGridBaseStyle.StandardReadOnlyCell);
+					grid1.SetBaseStyle(row, 3, EGridBaseStyle.ReadOnly);
+					grid1.SetBaseStyle(row, CNAM, EGridBaseStyle.ReadOnly);
 
 					// DETC spin ranges are 0 to 10 for steps up, steps down and neutral positions.
 					// LTC rows below allow 0 to 33 for steps up and down.
@@ -401,7 +401,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetChoiceListBinding(row, CNAM, this, ctrlItem.Id, null, "NamingPreference", DETCNaming);
 						grid1.SetCellValue(row, CNAM, m_oModel.GetTapChangerNamingPreference(ctrlItem.NamingPreference));
 
-						grid1.SetBaseStyle(row, CMFG, EGridBaseStyle.StandardReadOnlyCell);
+						grid1.SetBaseStyle(row, CMFG, EGridBaseStyle.ReadOnly);
 				grid1.SetChoiceListBinding(row, CMFG, this, null, ctrlItem, "ManufacturerForDisplay", m_cManufacturers);
 					grid1.SetTextBinding(row, CTYP, this, null, ctrlItem, "Type", false);
 					grid1.SetTextBinding(row, CSERIALNUM, this, null, ctrlItem, "SerialNumber", false);
@@ -471,9 +471,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					grid1.SetBaseStyle(EGridBaseStyle.CalcCell, GridRangeInfo.Cell(row, CLABEL));
 				grid1[row, CLABEL].Text = m_oModel.ConstructOLTCLabel(i);
 				
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CTAP));
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CWINDING));
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CNAM));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CTAP));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CWINDING));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CNAM));
 
 				grid1.MakeSpinCell(row, CSTEPSUP, 0, 33, 0, 1, false);
 				grid1.SetMinMaxValidation(row, CSTEPSUP, SR.AppTaps_StepsUp, "", 0, 33);
@@ -491,7 +491,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetChoiceListBinding(row, CNAM, this, ctrlItem.Id, null, "NamingPreference", LTCNaming);
 					grid1.SetCellValue(row, CNAM, m_oModel.GetTapChangerNamingPreference(ctrlItem.NamingPreference));
 
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CMFG));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CMFG));
 				grid1.SetChoiceListBinding(row, CMFG, this, null, ctrlItem, "ManufacturerForDisplay", m_cManufacturers);
 					grid1.SetTextBinding(row, CTYP, this, null, ctrlItem, "Type", false);
 					grid1.SetTextBinding(row, CSERIALNUM, this, null, ctrlItem, "SerialNumber", false);
@@ -642,7 +642,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							// The position column is CCUST_TC1_POSITION + index. For example, the
 							// third tap changer (index 2) lands in column 4.
 							int iCol = CCUST_TC1_POSITION + ixFoundTCNP;
-							customTapsGrid.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(rowCount, iCol));
+							customTapsGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(rowCount, iCol));
 							customTapsGrid.SetChoiceListBinding(rowCount, iCol, this, oLoadTCRefs, null, "Position", AllPositionsOKData);
 
 							customTapsGrid.SetCellValue(rowCount, iCol, strPosition);

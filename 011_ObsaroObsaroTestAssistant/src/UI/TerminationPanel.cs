@@ -495,7 +495,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						int iOtherTerminationRow = this.FindTerminationRowNumber(oOtherSerialNumNameplate.Id);
 
 						// clear all selections and select the this
-						this.gridTerminations.RowSelectionMode = EGridRowSelectionMode.Extended;
+						this.gridTerminations.RowSelectionMode = EGridRowSelectionMode.Multiple;
 						// Two rows can be selected together only in Extended mode. Single mode is
 						// restored after the message.
 						this.gridTerminations.SelectRow(ixRow);

@@ -395,7 +395,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.HideRows[0] = grid1.HideCols[0] = true;
             grid1.UseNewLayoutApproach = true;
             grid1.Rows.FrozenCount = 2;
-            grid1.RowSelectionMode = EGridRowSelectionMode.eMultipleSelection;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
             grid1.HeaderRowCount = 2;
             grid1.FooterRowCount = 4;

@@ -215,7 +215,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return;
             }
 
-            oGrid.SetBaseStyle(CSELECTROW, CSELCB, EGridBaseStyle.Combo);
+            oGrid.SetBaseStyle(CSELECTROW, CSELCB, EGridBaseStyle.ComboBox);
             // This rebinding uses the member "Designation", which is the name CellChanged switches
             // on. The earlier binding in SetupSelectionRow uses an empty member and a collection
             // that has since been replaced.
@@ -576,7 +576,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             });
 
             gridHistory.SetBaseStyle(RSELECTROW, ixColSelDescStart, EGridBaseStyle.Label);
-            gridHistory.SetBaseStyle(EGridBaseStyle.ReadOnlyCombo, GridRangeInfo.Cells(RSELECTROW, ixColSelCBStart, RSELECTROW, ixColSelCBStart));
+            gridHistory.SetBaseStyle(EGridBaseStyle.ComboEditRO, GridRangeInfo.Cells(RSELECTROW, ixColSelCBStart, RSELECTROW, ixColSelCBStart));
 
             gridHistory.SetCellValue(RSELECTROW, CSELECTROW, SR.TestPlanHist_DisplayFor + " " + rowDescriptor);
 

@@ -1005,7 +1005,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          grid1.SetRowHidden(RSECTIONV1START, RSECTIONV2END, true);
 
          // We do not envision user-level adding/deleting of tests, only programmatic
-         grid1.RowSelectionMode = EGridRowSelectionMode.MultipleRange;
+         grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
 
          // Some constants

@@ -804,8 +804,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				oGrid.SetScaledBinding(ixRow, CVOLTAGE, this, oVflrPhase, oVflrPhase, "RequestedTestkV", "0", .001);
 				SetupAC_LV_MinMax(oGrid, ixRow, CVOLTAGE);
 
-				SetChoiceListBinding(oGrid, ixRow, CSTARTFREQ, this, oVflrPhase, oVflrPhase, "StartFrequency", freqArray, oVflrPhase.StartFrequency);
-				SetChoiceListBinding(oGrid, ixRow, CSTOPFREQ, this, oVflrPhase, oVflrPhase, "StopFrequency", freqArray, oVflrPhase.StopFrequency);
+				oGrid.SetChoiceListBinding(ixRow, CSTARTFREQ, this, oVflrPhase, oVflrPhase, "StartFrequency", freqArray, oVflrPhase.StartFrequency);
+				oGrid.SetChoiceListBinding(ixRow, CSTOPFREQ, this, oVflrPhase, oVflrPhase, "StopFrequency", freqArray, oVflrPhase.StopFrequency);
 				
 				// A completed phase shows a checkmark image. Otherwise the check box is bound but
 				// disabled, so users cannot toggle completion.
@@ -847,7 +847,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			vflrSetupGrid.Rows.FrozenCount = 2;
 
 			BuildAddaRowButton(RHDR2, CSETUPHDR, RHDR1, vflrSetupGrid, SR.TestPlan_AddTest, new[] { "ADD" });
-			vflrSetupGrid.RowSelectionMode = EGridRowSelectionMode.SingleRecord;
+			vflrSetupGrid.RowSelectionMode = EGridRowSelectionMode.Single;
 			vflrSetupGrid.HeaderRowCount = 2;
 
 			vflrSetupGrid.MarkerColumn		=	CADD_BUTTON;
@@ -863,7 +863,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			gridTabulation.ForceVerticalFitToParent = true;
 			gridTabulation.ForceGridToExactSize = true;
 			gridTabulation.RowCount = RTABFIRSTDATA - 1;
-			gridTabulation.RowSelectionMode	=	EGridRowSelectionMode.SingleRow;
+			gridTabulation.RowSelectionMode	=	EGridRowSelectionMode.Single;
 			gridTabulation.UseNewLayoutApproach = false;
 			// Freezes the header rows down to the column-heading row.
 			gridTabulation.Rows.FrozenCount = 4;

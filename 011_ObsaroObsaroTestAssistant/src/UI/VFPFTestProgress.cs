@@ -139,7 +139,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.Grid2.RowCount = 3; // Added Measured Frequency line
 
             this.Grid2.SetBaseStyle(EGridBaseStyle.GroupHeader, GridRangeInfo.Cells(2, 1, 3, 1));
-            this.Grid2.SetBaseStyle(EGridBaseStyle.DataCell, GridRangeInfo.Cells(2, 2, 3, 2));
+            this.Grid2.SetBaseStyle(EGridBaseStyle.Data, GridRangeInfo.Cells(2, 2, 3, 2));
 
             this.Grid2[2, 1].Text = SR.TestProgress_MeasuredFrequency;
             this.Grid2[3, 1].Text = SR.TestProgress_Milliwatts;

@@ -108,7 +108,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private List<object> m_cDefaultFrequencyPoints;
         private bool m_bInResync;
-        private ELineFrequency m_eLineFrequency = ELineFrequency.Hz_Unknown;
+        private ELineFrequency m_eLineFrequency = ELineFrequency.Unknown;
         private bool m_bCmbTestNeedsRefresh = true;
 
         /// <summary>
@@ -537,8 +537,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetDecimalBinding(ixRow, CTESTKV, this, null, oVFPFTest, "RequestedTestkV",
                                             "0.000");                    
                     object [] choices = GetFrequencyTestPoints(oVFPFTest).ToArray();
-                    SetChoiceListBinding(oGrid, ixRow, CSTARTFREQ, this, null, oVFPFTest, "StartFrequency", choices, oVFPFTest.StartFrequency);
-                    SetChoiceListBinding(oGrid, ixRow, CSTOPFREQ, this, null, oVFPFTest, "StopFrequency", choices, oVFPFTest.StopFrequency);
+                    oGrid.SetChoiceListBinding(ixRow, CSTARTFREQ, this, null, oVFPFTest, "StartFrequency", choices, oVFPFTest.StartFrequency);
+                    oGrid.SetChoiceListBinding(ixRow, CSTOPFREQ, this, null, oVFPFTest, "StopFrequency", choices, oVFPFTest.StopFrequency);
                     
                     oGrid.SetBaseStyle(ixRow, CADDFREQBTN, EGridBaseStyle.Invisible);
                     oGrid.SetButtonBinding(ixRow, CADDFREQBTN, this, oVFPFTest, ECustomCellModel.PushButton, new[] { ADD_FREQUENCY });
@@ -1167,7 +1167,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Freeze the first three rows - they are column headers which can't be selected
             VFPFSetupGrid.Rows.FrozenCount = 3;
-            VFPFSetupGrid.RowSelectionMode = EGridRowSelectionMode.MultipleRows;
+            VFPFSetupGrid.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
             VFPFSetupGrid.HeaderRowCount = 3;
             VFPFSetupGrid.MarkerColumn = 1;
@@ -1185,7 +1185,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridTabulation.ForceVerticalFitToParent = true;
             gridTabulation.UseNewLayoutApproach = false;
 
-            gridTabulation.RowSelectionMode = EGridRowSelectionMode.MultipleRows;
+            gridTabulation.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
             // Freeze the column headers
             gridTabulation.Rows.FrozenCount = RTABCELLHDR;

@@ -68,7 +68,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Grow the grid before styling so row RROW exists; the first item lands on row 2,
                 // giving RowCount 2.
                 oGrid.RowCount++;
-                oGrid.SetBaseStyle(EGridBaseStyle.eCheckBox, GridRangeInfo.Cell(RROW, CCKBBOX));
+                oGrid.SetBaseStyle(EGridBaseStyle.Checkbox, GridRangeInfo.Cell(RROW, CCKBBOX));
                 oGrid.SetBaseStyle(EGridBaseStyle.eDisplay, GridRangeInfo.Cell(RROW, CDESCRIPTION));
                 // Ticking writes the item's Checked property and calls back CellChanged on this
                 // panel.

@@ -180,7 +180,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			
 			grid1.SetTextBinding(RMFGLOC,		CMFGLOC, this, null, oNameplate, "MfgLocation", false);
 
-			grid1.SetBaseStyle  (RMFG,			CMFG, EGridBaseStyle.ComboBoxDropList);
+			grid1.SetBaseStyle  (RMFG,			CMFG, EGridBaseStyle.DropDownList);
 			grid1.SetChoiceListBinding(RMFG,	CMFG, this, null, oNameplate, "MfrForDisplay", m_cManufacturers);
 
 			grid1.SetIntegerBinding(RMFGYEAR,	CMFGYEAR, this, null, oNameplate, "YearOfMfg", "0" );
@@ -195,7 +195,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			StringCollection cCachedTypes = CurrentTransformerLimits.GetCurrentTransformerTypes(sMfgCode);  
 
-			grid1.SetBaseStyle  (RTYPE,			CTYPE, EGridBaseStyle.ComboBoxDropList);
+			grid1.SetBaseStyle  (RTYPE,			CTYPE, EGridBaseStyle.DropDownList);
 			grid1.SetChoiceListBinding(RTYPE,	CTYPE, this, null, oNameplate, "TypeForDisplay", cCachedTypes);
 
 			grid1.SetDecimalBinding(RBIL,		CBIL, this, null, oNameplate, "BIL", "0.0" );
@@ -476,8 +476,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			grid1.SetBaseStyle(ROILVOLUME, CLABELS1, EGridBaseStyle.LabelTextLeft);
 			grid1.SetBaseStyle(RWEIGHT, CLABELS1, EGridBaseStyle.LabelTextLeft);
-			grid1.SetBaseStyle(ROILVOLUME, CLABELS3, EGridBaseStyle.ComboBoxDropList);
-			grid1.SetBaseStyle(RWEIGHT, CLABELS3, EGridBaseStyle.ComboBoxDropList);
+			grid1.SetBaseStyle(ROILVOLUME, CLABELS3, EGridBaseStyle.DropDownList);
+			grid1.SetBaseStyle(RWEIGHT, CLABELS3, EGridBaseStyle.DropDownList);
 			// Row 14 carries only the secondary resistance field, so its right-hand label and unit
 			// cells are hidden.
 			grid1.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RSECONDARYRESIST, CLABELS2, RSECONDARYRESIST, CLABELS3));  // secondary resistance		

@@ -92,7 +92,12 @@ namespace Obsaro.Infrastructure
     {
         Celsius = 0,
         Fahrenheit = 1,
-        Kelvin = 2
+        Kelvin = 2,
+        // Not display units: Temp_Max bounds the list of units; NA and EnterDisplayUnits convert
+        // nothing (a binding whose model units are these stores the value as entered).
+        Temp_Max = 3,
+        NA = 4,
+        EnterDisplayUnits = 5
     }
 
     public enum EDisplayUnitsTime : int
@@ -147,6 +152,7 @@ namespace Obsaro.Infrastructure
         Custom = 3,
         // names the callers of 017 use
         Unknown = -1,
+        Freq50_60 = 4,
     }
 
     /// <summary>
@@ -160,7 +166,8 @@ namespace Obsaro.Infrastructure
         Pass = 1,
         Warning = 2,
         NotRun = 3,
-        Fail = 4
+        Fail = 4,
+        NA = 5
     }
 
     /// <summary>

@@ -9,6 +9,7 @@ namespace Obsaro.Preferences
         General,
         Plot,
         AdvancedStyling,
-        PreferenceChanged
+        PreferenceChanged,
+        Session
     }
 }

@@ -20,5 +20,6 @@ namespace Obsaro.Preferences
         NominalVoltageOrientation = 12,
         NominalCurrent = 13,
         ComplianceInit = 14,
+        PreferencesChanged = 15,
     }
 }

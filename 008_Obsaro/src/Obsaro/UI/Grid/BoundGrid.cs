@@ -683,6 +683,17 @@ namespace Obsaro.UI.Grid
             SetupBinding( oSI, oBinding );
         }
 
+        public void SetChoiceListBinding( int ixRow, int ixColumn, ICellChangeListener oListener, object oTag,
+            object oDataSource, string sDataMember, object[] aoChoices, object oInitialValue )
+        {
+            // each choice is shown as its text and stored as itself
+            var cDataSource = new List<DataSourceElement>();
+            foreach (object oChoice in aoChoices)
+                cDataSource.Add( new DataSourceElement( oChoice, oChoice.ToString() ) );
+            SetChoiceDatasourceBinding( ixRow, ixColumn, oListener, oTag, oDataSource, sDataMember,
+                cDataSource, "Display", "Value", oInitialValue );
+        }
+
         public void SetChoiceListIndexBinding( int ixRow, int ixColumn, ICellChangeListener oListener, object oTag,
             object oDataSource, string sDataMember, StringCollection cChoices )
         {

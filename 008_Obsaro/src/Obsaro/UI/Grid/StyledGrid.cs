@@ -299,9 +299,9 @@ namespace Obsaro.UI.Grid
         {
           this.ListBoxSelectionMode = SelectionMode.One;
           this.AllowSelection = GridSelectionFlags.Row | GridSelectionFlags.Shift | GridSelectionFlags.Keyboard | GridSelectionFlags.AlphaBlend;
-          // Single mode stops here, allowing one row at a time. Multiple mode also allows extended
-          // multi-row selection.
-          if (this.m_eRowSelectionMode != EGridRowSelectionMode.Multiple)
+          // Single mode stops here, allowing one row at a time. The other modes also allow
+          // extended multi-row selection.
+          if (this.m_eRowSelectionMode == EGridRowSelectionMode.Single)
             return;
           this.ListBoxSelectionMode = SelectionMode.MultiExtended;
           this.AllowSelection |= GridSelectionFlags.Multiple;
@@ -1574,8 +1574,9 @@ namespace Obsaro.UI.Grid
     }
 
     /// <summary>
-    /// Maps each value to a name in BaseStylesMap, as built by ApplyStyles; values not listed
-    /// return null. Names must match exactly, spaces included, as with "Row Header".
+    /// Maps each value to a name in BaseStylesMap, as built by ApplyStyles; the values after
+    /// ColorSwatch are registered under their own names, and values not defined return null.
+    /// Names must match exactly, spaces included, as with "Row Header".
     /// </summary>
     protected string BaseStyleName(EGridBaseStyle eStyle)
     {
@@ -1592,7 +1593,7 @@ namespace Obsaro.UI.Grid
         case EGridBaseStyle.TableBanner:
           return "TableBanner";
         case EGridBaseStyle.ColumnHeader:
-          return "ColumnHeader";
+          return "Column Header";
         case EGridBaseStyle.ColumnHeader2:
           return "ColumnHeader2";
         case EGridBaseStyle.ColumnHeader2Selected:
@@ -1606,7 +1607,7 @@ namespace Obsaro.UI.Grid
         case EGridBaseStyle.HeaderSortable:
           return "HeaderSortable";
         case EGridBaseStyle.ColumnHeaderSortable:
-          return "ColumnHeaderSortable";
+          return "Column Header Sortable";
         case EGridBaseStyle.ColumnHeader2Sortable:
           return "ColumnHeader2Sortable";
         case EGridBaseStyle.ColumnHeader3Sortable:
@@ -1662,7 +1663,7 @@ namespace Obsaro.UI.Grid
         case EGridBaseStyle.ColorSwatch:
           return "ColorSwatch";
         default:
-          return (string) null;
+          return Enum.IsDefined(typeof (EGridBaseStyle), eStyle) ? eStyle.ToString() : (string) null;
       }
     }
 
@@ -1729,6 +1730,31 @@ namespace Obsaro.UI.Grid
           return GridMinimizeCellModel.CELL_TYPE;
         case ECustomCellModel.UnminimizeCellModel:
           return GridUnminimizeCellModel.CELL_TYPE;
+        case ECustomCellModel.PushButton:
+        case ECustomCellModel.MoveButton:
+        case ECustomCellModel.HistoryButton:
+        case ECustomCellModel.SelectButton:
+        case ECustomCellModel.ButtonCellModel5:
+          return ExtendItemCellModel.CELL_TYPE;
+        case ECustomCellModel.ActionButton:
+        case ECustomCellModel.Link:
+        case ECustomCellModel.Button:
+        case ECustomCellModel.GradientButton:
+        case ECustomCellModel.Widget:
+          return AddItemCellModel.CELL_TYPE;
+        case ECustomCellModel.DeleteButton:
+        case ECustomCellModel.CellButton:
+          return RemoveItemCellModel.CELL_TYPE;
+        case ECustomCellModel.QMarkButton:
+          return HelpCellModel.CELL_TYPE;
+        case ECustomCellModel.HeadingButton:
+          return GearCellModel.CELL_TYPE;
+        case ECustomCellModel.LabeledButton:
+          return EllipsisCellModel.CELL_TYPE;
+        case ECustomCellModel.pPictureCtrl:
+          return GridUnminimizeCellModel.CELL_TYPE;
+        case ECustomCellModel.pButtonCtrl:
+          return GridMinimizeCellModel.CELL_TYPE;
         default:
           return (string) null;
       }
@@ -1914,7 +1940,7 @@ namespace Obsaro.UI.Grid
         this.BaseStylesMap.Add(gridBaseStyle18);
         GridBaseStyle gridBaseStyle19 = new GridBaseStyle();
         gridBaseStyle19.Name = "RowHeaderFooter";
-        gridBaseStyle19.StyleInfo.BaseStyle = "RowHeader";
+        gridBaseStyle19.StyleInfo.BaseStyle = "Row Header";
         gridBaseStyle19.StyleInfo.Font.Bold = true;
         gridBaseStyle19.StyleInfo.Font.Size = 9.6f;
         gridBaseStyle19.StyleInfo.HorizontalAlignment = GridHorizontalAlignment.Right;
@@ -2054,6 +2080,7 @@ namespace Obsaro.UI.Grid
         gridBaseStyle41.Name = "ColorSwatch";
         gridBaseStyle41.StyleInfo.BaseStyle = "SquareCell";
         this.BaseStylesMap.Add(gridBaseStyle41);
+        this.ApplyVariantStyles();
         // These sizes apply to rows and columns that have no size of their own.
         this.DefaultColWidth = 120;
         this.DefaultRowHeight = 27;
@@ -2083,6 +2110,197 @@ namespace Obsaro.UI.Grid
         Console.WriteLine("Error in first paint of StyledGrid");
         Console.WriteLine(ex.Message);
       }
+    }
+
+    /// <summary>
+    /// The styles after ColorSwatch in EGridBaseStyle: each is a variant of a style built in
+    /// ApplyStyles (read-only, combo, check box, header, label...), named as its enum value.
+    /// </summary>
+    private void ApplyVariantStyles()
+    {
+      GridStyleInfo oSI;
+      this.AddBaseStyle("ApparatusTestResultExpertSys", "ReadOnly");
+      this.AddBaseStyle("ApparatusTestRowGrid", "Static");
+      this.AddBaseStyle("BannerLabel", "TableBanner");
+      this.AddBaseStyle("BannerSection", "TableBanner");
+      this.AddBaseStyle("Blank", "Invisible");
+      oSI = this.AddBaseStyle("BoldBlue", "Static");
+      oSI.Font.Bold = true;
+      oSI.TextColor = Color.Blue;
+      this.AddBaseStyle("ButtonCentered", "Button").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("ButtonEnabledMove", "Button");
+      this.AddBaseStyle("COMBO_LIST_EDITOR", "ComboEdit");
+      this.AddBaseStyle("CURRENT", "Static").Font.Bold = true;
+      this.AddBaseStyle("CalcCell", "ReadOnly");
+      this.AddBaseStyle("CanEditChoiceListStyle", "ComboEdit");
+      this.AddBaseStyle("CanEditLookupContentStyle", "ComboAutoComplete");
+      this.AddBaseStyle("CanEditStyle", "Standard");
+      this.AddBaseStyle("CanRuns", "Static");
+      oSI = this.AddBaseStyle("Caption", "Static");
+      oSI.Font.Bold = true;
+      oSI.HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("CellHeaderEnd", "ColumnHeader3").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("CenterAlignedCell", "Static").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("ChartField", "ReadOnly");
+      this.AddBaseStyle("ChartFieldRight", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("CheckIndicator", "Checkbox").ReadOnly = true;
+      this.AddBaseStyle("ChoiceCombobox", "ComboExclusive");
+      this.AddBaseStyle("ChoiceField", "ComboExclusive");
+      this.AddBaseStyle("Choice_AbleToAdd", "ComboEdit");
+      this.AddBaseStyle("CmdTable", "Button");
+      this.AddBaseStyle("ColLeftJustify", "Static").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("ComboBox", "ComboExclusive");
+      this.AddBaseStyle("ComboLookup", "ComboAutoComplete");
+      this.AddBaseStyle("Constant", "ReadOnly");
+      this.AddBaseStyle("Control", "Standard");
+      this.AddBaseStyle("DarkText", "Static").TextColor = Color.Black;
+      this.AddBaseStyle("Data", "Static");
+      this.AddBaseStyle("DataBordered", "SquareCell");
+      this.AddBaseStyle("DataCell_AlignRight", "Data").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("DataCellsRequired", "RequiredCell");
+      this.AddBaseStyle("DataEditable", "Standard");
+      this.AddBaseStyle("DataEntry", "Standard");
+      this.AddBaseStyle("DataLightBold", "Data").Font.Bold = true;
+      this.AddBaseStyle("DataValues", "ReadOnly");
+      this.AddBaseStyle("DateTime", "Standard").CellValueType = typeof (DateTime);
+      this.AddBaseStyle("Default", "Standard");
+      this.AddBaseStyle("Delete", "Button");
+      this.AddBaseStyle("DeleteButtonCell", "Button");
+      this.AddBaseStyle("Disabled", "ReadOnly").Enabled = false;
+      this.AddBaseStyle("DotLocator", "Static");
+      this.AddBaseStyle("Double", "NumericEntry").CellValueType = typeof (double);
+      this.AddBaseStyle("DropDown", "ComboEdit");
+      this.AddBaseStyle("DropDownComboBox", "ComboEdit");
+      this.AddBaseStyle("DropDownEditable", "ComboEdit");
+      this.AddBaseStyle("DropDownList", "ComboExclusive");
+      this.AddBaseStyle("DropDownListCenter", "DropDownList").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("DuplicatingRows", "ReadOnly");
+      this.AddBaseStyle("DvLiveDataPF", "Static").TextColor = Color.Blue;
+      this.AddBaseStyle("DvBoldLabel", "Label").Font.Bold = true;
+      this.AddBaseStyle("EAutoGenValue", "ReadOnly");
+      this.AddBaseStyle("EEnteredByUser", "Standard");
+      this.AddBaseStyle("ENTRY_CHOICE_NOEXCEP", "ComboExclusive");
+      this.AddBaseStyle("EUserResult", "Standard");
+      this.AddBaseStyle("Edit", "Standard");
+      this.AddBaseStyle("EditableControlWithHover", "Standard");
+      this.AddBaseStyle("Empty", "Invisible");
+      this.AddBaseStyle("EnumBindingCell", "ComboExclusive");
+      this.AddBaseStyle("EnumComboBox", "ComboExclusive");
+      this.AddBaseStyle("Feeder2", "Static");
+      this.AddBaseStyle("Fixed", "ReadOnly");
+      this.AddBaseStyle("FrozenCenter", "Static").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("GRID_BASESTYLE_DYNAMIC", "Standard");
+      this.AddBaseStyle("GRID_BASESTYLE_STATICBLACK", "Static").TextColor = Color.Black;
+      this.AddBaseStyle("Gray", "ReadOnly").Interior = new BrushInfo(Color.LightGray);
+      this.AddBaseStyle("Green", "ReadOnly").Interior = new BrushInfo(Color.LightGreen);
+      this.AddBaseStyle("GridCellNoEditStyle", "ReadOnly");
+      this.AddBaseStyle("GridHeadingCell", "ColumnHeader3");
+      this.AddBaseStyle("GridRowHeaderReadOnly", "RowHeader3");
+      this.AddBaseStyle("GridSelector", "ComboExclusive");
+      this.AddBaseStyle("GridTopHeaderReadOnly", "ColumnHeader3");
+      this.AddBaseStyle("GroupHeader", "Header");
+      this.AddBaseStyle("HeaderBold", "Header").Font.Bold = true;
+      this.AddBaseStyle("HeaderCenter", "Header").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("HeaderText", "ColumnHeader3");
+      this.AddBaseStyle("HeaderTextCenter", "HeaderText").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("HeadingColLeftJustify", "RowHeader3").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("Highlighted", "Standard").Interior = new BrushInfo(Color.LightYellow);
+      this.AddBaseStyle("ImmutableCell", "ReadOnly");
+      this.AddBaseStyle("ImmutableDataCell", "ImmutableCell");
+      this.AddBaseStyle("IntegratedChoiceList", "ComboEdit");
+      this.AddBaseStyle("Label", "Static").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("LabelCentered", "Label").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("LabelColText", "Label");
+      this.AddBaseStyle("LabelReadOnly", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("LabelTextLeft", "Label");
+      this.AddBaseStyle("LargeColumnHeaderButtonLike", "Column Header").CellAppearance = GridCellAppearance.Raised;
+      this.AddBaseStyle("Left", "Static").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("LeftAlignFmt", "Static").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("LeftLabelCell", "Label");
+      this.AddBaseStyle("LeftText", "Static").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("LineActive", "Standard");
+      this.AddBaseStyle("LineInactive", "ReadOnly").Enabled = false;
+      this.AddBaseStyle("LinkButtonCell", "Button").TextColor = Color.Blue;
+      this.AddBaseStyle("ListCentered", "ComboExclusive").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("ListWhenUnlocked", "ComboExclusive");
+      this.AddBaseStyle("Literal", "Static").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("ManualControl", "Standard");
+      oSI = this.AddBaseStyle("MedTypewriterBoldCenter", "Static");
+      oSI.Font.Facename = "Courier New";
+      oSI.Font.Bold = true;
+      oSI.HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("NORMAL_ENUM_EDIT", "ComboExclusive");
+      this.AddBaseStyle("NameplateTextField", "Standard").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("NegativeNumbers", "NumericEntry");
+      this.AddBaseStyle("NotApplicable", "ReadOnly").TextColor = Color.Gray;
+      this.AddBaseStyle("NoteColumn", "Standard").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("Nothing", "Standard");
+      this.AddBaseStyle("Normal", "Standard");
+      this.AddBaseStyle("NormalControl", "Standard");
+      this.AddBaseStyle("Number", "NumericEntry");
+      this.AddBaseStyle("Option", "ComboExclusive");
+      this.AddBaseStyle("Parameter", "Static");
+      this.AddBaseStyle("Popup", "ComboExclusive");
+      this.AddBaseStyle("Protected", "ReadOnly").ReadOnly = true;
+      this.AddBaseStyle("QuantityReadOnlyCentered", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("RangeList", "ComboExclusive");
+      this.AddBaseStyle("ReadOnlyCheckBoxCell", "Checkbox").ReadOnly = true;
+      this.AddBaseStyle("ReadOnlyContent", "ReadOnly");
+      this.AddBaseStyle("ReadOnlyCoveredCell", "ReadOnly");
+      this.AddBaseStyle("ReadOnlyDataCell", "ReadOnly");
+      this.AddBaseStyle("ReadOnlyFieldNumber", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("ReadOnlyLeftAligned", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("ReadOnlyNotSelectable", "ReadOnly").Enabled = false;
+      this.AddBaseStyle("ReadOnlyText", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("ReadOnlyTextAlignCenter", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Center;
+      this.AddBaseStyle("RequiredCell", "Standard").Interior = new BrushInfo(Color.LightYellow);
+      this.AddBaseStyle("Results", "ReadOnly");
+      this.AddBaseStyle("RightNumber", "Number").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("RoundedLast", "Static");
+      this.AddBaseStyle("Row", "Static");
+      this.AddBaseStyle("RowHeaderLeft", "Row Header").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("SelTitleForChoice", "Static").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("SelectableRowHeader", "Row Header");
+      this.AddBaseStyle("SelectableRowLeft", "Static").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("SelectableTableInput", "Standard");
+      this.AddBaseStyle("StandardCheckBoxDisabled", "Checkbox").Enabled = false;
+      this.AddBaseStyle("StaticSectionStyle", "Static");
+      this.AddBaseStyle("Sunken", "SquareCell");
+      this.AddBaseStyle("TD", "ReadOnly");
+      this.AddBaseStyle("TDLabel", "Label");
+      this.AddBaseStyle("TableBannerRight", "TableBanner").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("TableHeader", "Column Header");
+      this.AddBaseStyle("TableHeaderMidTestPlan", "TableHeader");
+      this.AddBaseStyle("TestColumnHeader", "Column Header");
+      this.AddBaseStyle("TestNameHeader", "Row Header").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("Text", "Standard").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("TextBoxSelectAll", "Standard");
+      this.AddBaseStyle("TextEdit", "Standard");
+      this.AddBaseStyle("Title", "Header").HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("TitleColumnCell", "Title");
+      oSI = this.AddBaseStyle("TypewriterLeft", "Static");
+      oSI.Font.Facename = "Courier New";
+      oSI.HorizontalAlignment = GridHorizontalAlignment.Left;
+      this.AddBaseStyle("Uneditable", "ReadOnly");
+      this.AddBaseStyle("Watermarked", "Standard").TextColor = Color.Gray;
+      this.AddBaseStyle("Windows", "Standard");
+      this.AddBaseStyle("X_GeneralLocked", "ReadOnly");
+      this.AddBaseStyle("Y_General", "Static");
+      this.AddBaseStyle("YellowGap", "Standard").Interior = new BrushInfo(Color.Yellow);
+      this.AddBaseStyle("eDataDate", "ReadOnly");
+      this.AddBaseStyle("eDataNumRJ", "ReadOnly").HorizontalAlignment = GridHorizontalAlignment.Right;
+      this.AddBaseStyle("eDisplay", "ReadOnly");
+      this.AddBaseStyle("eGraphicalOkCancel", "Button");
+      this.AddBaseStyle("eStandardPopup", "ComboExclusive");
+    }
+
+    private GridStyleInfo AddBaseStyle(string sName, string sBaseStyle)
+    {
+      GridBaseStyle gridBaseStyle = new GridBaseStyle();
+      gridBaseStyle.Name = sName;
+      gridBaseStyle.StyleInfo.BaseStyle = sBaseStyle;
+      this.BaseStylesMap.Add(gridBaseStyle);
+      return gridBaseStyle.StyleInfo;
     }
 
     private void SetSizingParent(Control oControl)
