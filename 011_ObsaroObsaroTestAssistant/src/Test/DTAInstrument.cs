@@ -787,7 +787,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     break;
             }
             // Copies the preference line frequency. Any value other than 50 or 60 Hz becomes
-            // Freq50_60.
+            // LINE50_AND_60_HZ.
             switch (Dta.SessionPreferences.LineFrequency)
             {
                 case ELineFrequency.Hertz50:
@@ -797,7 +797,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oInstrument.StandarizedLineFrequency = ELineFrequency.Hertz60;
                     break;
                 default:
-                    oInstrument.StandarizedLineFrequency = ELineFrequency.Freq50_60;
+                    oInstrument.StandarizedLineFrequency = ELineFrequency.LINE50_AND_60_HZ;
                     break;
             }
             return oInstrument;

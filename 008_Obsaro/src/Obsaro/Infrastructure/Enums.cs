@@ -93,8 +93,9 @@ namespace Obsaro.Infrastructure
         Celsius = 0,
         Fahrenheit = 1,
         Kelvin = 2,
-        // Not display units: Temp_Max bounds the list of units; NA and EnterDisplayUnits convert
-        // nothing (a binding whose model units are these stores the value as entered).
+        // names the callers of 011 use: Temp_Max bounds the display units (the preference
+        // combo leaves it out); NA and EnterDisplayUnits name no unit of their own, and the
+        // temperature binding converts them as Celsius.
         Temp_Max = 3,
         NA = 4,
         EnterDisplayUnits = 5
@@ -152,7 +153,9 @@ namespace Obsaro.Infrastructure
         Custom = 3,
         // names the callers of 017 use
         Unknown = -1,
-        Freq50_60 = 4,
+        // names the callers of 011 use: any line frequency but 50 or 60 Hz, as the instrument
+        // takes it
+        LINE50_AND_60_HZ = 4,
     }
 
     /// <summary>
