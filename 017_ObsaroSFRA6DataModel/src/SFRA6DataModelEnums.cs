@@ -23,7 +23,9 @@ namespace Obsaro.SFRA6DataModel
     /// after it.
     /// </summary>
     public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2};
-    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
+    public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC,
+    // names the callers of 011 use: the capacitor bank's X1-X2 / neutral test, which is no phase
+    Phase_X1_To_X2___None_To_Neutral };
     public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
     public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
     public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
@@ -62,11 +64,15 @@ namespace Obsaro.SFRA6DataModel
 };
 
     // EATS et al
-    public enum ENumPhases { Undefined, Single, Three }
+    public enum ENumPhases { Undefined, Single, Three,
+    // names the callers of 011 use
+    Generic, Two }
     public enum ENumSecondaries { Undefined, One, Two, Three,
     // names the callers of 002 use
     // IT (two secondaries, one of them a tertiary) is a count of its own beside II.
-    IT }
+    IT,
+    // names the callers of 011 use
+    Zero, Four }
     public enum EPhaseConfiguration { Undefined, InternallyConnected, HV_LV_Isolated, HV_Isolated, LV_Isolated, HVGrounded_LVInternallyConnected, HVInternallyConnected_LVGrounded, HV_LV_Grounded, HV_LV_InternallyConnected_TVGrounded,
                                         HV_TV_InternallyConnected_LVGrounded, HVGrounded_LV_TV_InternallyConnected, HV_TV_Grounded_LV_InternallyConnected,HV_LVGrounded_TV_InternallyConnected, HV_LV_TV_Grounded, HV_InternallyConnected_LV_TVGrounded, Single,
                                         // names the callers of 017 use
@@ -138,7 +144,12 @@ namespace Obsaro.SFRA6DataModel
 }
 
     // IEC Vector
-    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11 }
+    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11,
+    // names the callers of 011 use: the delta and autotransformer forms of the 0 to 90 degree diagrams and the Ia/Ib forms
+    // the winding wizard folds onto V0..V3; they are not clock hours, so no offset list holds them
+    VECTOR_0_DELTA, VECTOR_30_DELTA, VECTOR_60_DELTA, VECTOR_90_DELTA,
+    VECTOR_0_AUTOTRANSFORMER, VECTOR_30_AUTOTRANSFORMER, VECTOR_60_AUTOTRANSFORMER, VECTOR_90_AUTOTRANSFORMER,
+    Ia0, Ia1, Ia2, Ia3, Ib0, Ib1, Ib2, Ib3 }
     /// <summary>
     /// Members run in two blocks of 62, CW_ first and CC_ second, each with the same order; code
     /// that moves between a CW_ group and its CC_ match by offset depends on both blocks keeping
@@ -146,7 +157,11 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public enum EIECVectorGroup {Undefined, CW_1PH0, CW_D0, CW_D1, CW_D2, CW_D3, CW_D4, CW_D5, CW_D6, CW_D7, CW_D8, CW_D9, CW_D10, CW_D11, CW_Y0, CW_Y1, CW_Y2, CW_Y3, CW_Y4, CW_Y5, CW_Y6, CW_Y7, CW_Y8, CW_Y9, CW_Y10, CW_Y11, CW_Yn0, CW_Yn1, CW_Yn2, CW_Yn3, CW_Yn4, CW_Yn5, CW_Yn6, CW_Yn7, CW_Yn8, CW_Yn9, CW_Yn10, CW_Yn11, CW_Z0, CW_Z1, CW_Z2, CW_Z3, CW_Z4, CW_Z5, CW_Z6, CW_Z7, CW_Z8, CW_Z9, CW_Z10, CW_Z11, CW_Zn0, CW_Zn1, CW_Zn2, CW_Zn3, CW_Zn4, CW_Zn5, CW_Zn6, CW_Zn7, CW_Zn8, CW_Zn9, CW_Zn10, CW_Zn11, 
                                                         CC_1PH0, CC_D0, CC_D1, CC_D2, CC_D3, CC_D4, CC_D5, CC_D6, CC_D7, CC_D8, CC_D9, CC_D10, CC_D11, CC_Y0, CC_Y1, CC_Y2, CC_Y3, CC_Y4, CC_Y5, CC_Y6, CC_Y7, CC_Y8, CC_Y9, CC_Y10, CC_Y11, CC_Yn0, CC_Yn1, CC_Yn2, CC_Yn3, CC_Yn4, CC_Yn5, CC_Yn6, CC_Yn7, CC_Yn8, CC_Yn9, CC_Yn10, CC_Yn11, CC_Z0, CC_Z1, CC_Z2, CC_Z3, CC_Z4, CC_Z5, CC_Z6, CC_Z7, CC_Z8, CC_Z9, CC_Z10, CC_Z11, CC_Zn0, CC_Zn1, CC_Zn2, CC_Zn3, CC_Zn4, CC_Zn5, CC_Zn6, CC_Zn7, CC_Zn8, CC_Zn9, CC_Zn10, CC_Zn11}
-    public enum EIECVectorType { Undefined, S, D, Y, YN, Z, ZN, AT_D, AT_YN, AT_S, Unknown};
+    public enum EIECVectorType { Undefined, S, D, Y, YN, Z, ZN, AT_D, AT_YN, AT_S, Unknown,
+    // names the callers of 011 use: the TTR helpers' vector types
+    Delta_6_Degrees, Lead_WYE_WithNeutralWire_30_Degrees, Lead_WYE_WithoutNeutralWire_30_Degrees, Lead_NonWYE_WithNeutralWire_30_Degrees,
+    Lead_NonWYE_WithoutNeutralWire_30_Degrees, Lag_WYE_WithoutNeutralWire_150_Degrees, Lag_NonWye_Interconnect_150_Degrees,
+    Lag_NonWYE_LikeWYE1_150_Degrees, Lag_NonWYE_LikeWYE2_150_Degrees, H1, X1, Y1, U1};
 
     /// <summary>
     /// AC and DC carry fixed numbers, so the stored values stay the same if the members are

@@ -7,6 +7,9 @@ namespace Obsaro.SFRA6DataModel
     {
         LineToLine,
         LineToNeutral,
-        Undefined
+        Undefined,
+        // names the callers of 011 use
+        lineSide,
+        W2
       }
 }

@@ -462,14 +462,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             switch (oNameplate.Phases)
             {
-                case ENumPhases.ThreePhase:
+                case ENumPhases.Three:
                     break;
-                case ENumPhases.SinglePhase:
+                case ENumPhases.Single:
                     // A single-phase bank evaluates phase A only; an unknown phase count leaves
                     // the currents unchanged.
                     eEndPhase = EPhaseDesignations.PhaseA;
                     break;
-                case ENumPhases.Unknown:
+                case ENumPhases.Undefined:
                     return;
                 default:
                     break;
@@ -523,7 +523,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     }
                 }
             }
-            if (oNameplate.Phases == ENumPhases.SinglePhase)
+            if (oNameplate.Phases == ENumPhases.Single)
             {
                 // With one phase there is nothing to balance against, so DeltaI is the phase A
                 // current itself and is 100 percent by definition.

@@ -177,7 +177,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // 115 kV is used only when the nameplate is none of the three known types; then no
             // line correction is applied either.
             double dKV = 115.0;
-            EWindingLine eLine = EWindingLine.None;
+            EWindingLine eLine = EWindingLine.Undefined;
             EWindingType eWindingType = EWindingType.Undefined;
             if (m_oModel.Nameplate is ReactorNameplate)
             {
@@ -190,7 +190,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 dKV = oNameplate.KV;
                 eWindingType = EWindingType.VoltageRegulator;
                 // Assume that all we know is that the winding is set for Line-to-Neutral
-                eLine = EWindingLine.Line_to_Neutral;
+                eLine = EWindingLine.LineToNeutral;
             }
             else if (m_oModel.Nameplate is TransformerNameplate)
             {
@@ -201,7 +201,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             }
 
             // If line data is specified then calculate voltage (kV)
-            if (eLine != EWindingLine.None && eWindingType != EWindingType.Undefined)
+            if (eLine != EWindingLine.Undefined && eWindingType != EWindingType.Undefined)
             {
                 double dCorrection = 1.0;
                 switch (eWindingType)
@@ -210,12 +210,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
                         {
                             switch (eLine)
                             {
-                                case EWindingLine.Line_to_Neutral:
+                                case EWindingLine.LineToNeutral:
                                     // Phase-to-neutral voltage is 70%
                                     dCorrection = 0.7;
                                     break;
 
-                                case EWindingLine.Line_to_Line:
+                                case EWindingLine.LineToLine:
                                     // Line-to-line voltage is 121%
                                     dCorrection = 1.211;
                                     break;
@@ -230,12 +230,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
                         {
                             switch (eLine)
                             {
-                                case EWindingLine.Line_to_Neutral:
+                                case EWindingLine.LineToNeutral:
                                     // Square root of three per discussions on 7/31/2017
                                     dCorrection = 1.0 / System.Math.Sqrt(3.0);
                                     break;
 
-                                case EWindingLine.Line_to_Line:
+                                case EWindingLine.LineToLine:
                                     dCorrection = 1.0;
                                     break;
                             }

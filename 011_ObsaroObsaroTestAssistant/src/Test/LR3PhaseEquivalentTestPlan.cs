@@ -29,7 +29,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         /// <summary>
         /// The HV mode controls which display rows are shown and which circuit description is
-        /// chosen. The other constructor leaves it Unspecified.
+        /// chosen. The other constructor leaves it Undefined.
         /// </summary>
         public LR3PhaseEquivalentTestPlan(DataModel oModel, EWindingPairs eWindingPair, EHVMode eHVMode) : this(oModel, eWindingPair)
         {
@@ -566,7 +566,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         #region Private Fields
 
-        EWindingPairs m_eWindingPair = EWindingPairs.Unspecified;
+        EWindingPairs m_eWindingPair = EWindingPairs.Undefined;
 
         EHVMode m_eHVMode = EHVMode.Unspecified;
 

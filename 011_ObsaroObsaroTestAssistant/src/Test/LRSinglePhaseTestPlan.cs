@@ -66,7 +66,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // The circuit description is fetched once per selected row, so
                 // cCircuitDescriptions stays index-aligned with cSelectedTestRows for
                 // SetupTestParams.
-                ECircuitDescription eCircuitDescription = oLRSinglePhase.GetLRCircuitDescription(this.m_eHVMode, EPhaseDesignations.SinglePhaseOperation, Model, this.m_eWindingPair, false);
+                ECircuitDescription eCircuitDescription = oLRSinglePhase.GetLRCircuitDescription(this.m_eHVMode, EPhaseDesignations.PhaseA, Model, this.m_eWindingPair, false);
                 cSelectedTestRows.Add(oLRTest);
                 cCircuitDescriptions.Add(eCircuitDescription);
             }

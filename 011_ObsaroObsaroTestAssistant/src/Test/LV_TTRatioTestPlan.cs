@@ -34,7 +34,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
          EWindingLine eHVWinding, EWindingLine eLVWinding, TapChangerRefFields oLtcRef, ETTRRatioType eTTRRatioType)
          : base(oModel, oLtcRef)
       {
-         ObsaroRatioCapWindings oObsaroRatioWindings = oModel.GetObsaroRatioWindings(EWindingPairs.WindingPair1);
+         ObsaroRatioCapWindings oObsaroRatioWindings = oModel.GetObsaroRatioWindings(EWindingPairs.HighToLow);
          if (oObsaroRatioWindings != null && oObsaroRatioWindings.DRCapWindingFields != null)
          {
             m_sAccuracy = oObsaroRatioWindings.DRCapWindingFields.Accuracy;

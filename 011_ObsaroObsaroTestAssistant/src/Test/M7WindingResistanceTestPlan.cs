@@ -189,7 +189,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                     // dInitialResistance is reused across phases and rows. It is only read when
                     // the lookup returns true, so a stale value is never used.
-                    if (GetInitialResistanceForPhase(oWRTest.TapChangers, EPhaseDesignations.Phase1, ref dInitialResistance))
+                    if (GetInitialResistanceForPhase(oWRTest.TapChangers, EPhaseDesignations.PhaseA, ref dInitialResistance))
                         oWRTest.WindingResistanceFields.PercentDeviation1 = CalculateDeviation(oWRTest.WindingResistanceFields.CorrectedResistance1, dInitialResistance);
                 }
 
@@ -200,7 +200,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oWRTest.WindingResistanceFields.CorrectedResistance2 = dCorrectionFactor * oWRTest.WindingResistanceFields.CalculatedResistance2;
                     oWRTest.WindingResistanceFields.CorrFactor2 = dCorrectionFactor;
 
-                    if (GetInitialResistanceForPhase(oWRTest.TapChangers, EPhaseDesignations.Phase2, ref dInitialResistance))
+                    if (GetInitialResistanceForPhase(oWRTest.TapChangers, EPhaseDesignations.PhaseB, ref dInitialResistance))
                         oWRTest.WindingResistanceFields.PercentDeviation2 = CalculateDeviation(oWRTest.WindingResistanceFields.CorrectedResistance2, dInitialResistance);
                 }
                 //
@@ -210,7 +210,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oWRTest.WindingResistanceFields.CorrectedResistance3 = dCorrectionFactor * oWRTest.WindingResistanceFields.CalculatedResistance3;
                     oWRTest.WindingResistanceFields.CorrFactor3 = dCorrectionFactor;
 
-                    if (GetInitialResistanceForPhase(oWRTest.TapChangers, EPhaseDesignations.Phase3, ref dInitialResistance))
+                    if (GetInitialResistanceForPhase(oWRTest.TapChangers, EPhaseDesignations.PhaseC, ref dInitialResistance))
                         oWRTest.WindingResistanceFields.PercentDeviation3 = CalculateDeviation(oWRTest.WindingResistanceFields.CorrectedResistance3, dInitialResistance);
                 }
             }
@@ -233,21 +233,21 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     {
                         // Zero and double.MinValue are both skipped. A zero baseline would divide
                         // by zero in CalculateDeviation.
-                        if ((ePhase == EPhaseDesignations.Phase1) && (oWRTest.WindingResistanceFields.CorrectedResistance1 != double.MinValue) && (oWRTest.WindingResistanceFields.CorrectedResistance1 != 0.0))
+                        if ((ePhase == EPhaseDesignations.PhaseA) && (oWRTest.WindingResistanceFields.CorrectedResistance1 != double.MinValue) && (oWRTest.WindingResistanceFields.CorrectedResistance1 != 0.0))
                         {
                             dResistance = oWRTest.WindingResistanceFields.CorrectedResistance1;
                             bFound = true;
                             break;
                         }
 
-                        if ((ePhase == EPhaseDesignations.Phase2) && (oWRTest.WindingResistanceFields.CorrectedResistance2 != double.MinValue) && (oWRTest.WindingResistanceFields.CorrectedResistance2 != 0.0))
+                        if ((ePhase == EPhaseDesignations.PhaseB) && (oWRTest.WindingResistanceFields.CorrectedResistance2 != double.MinValue) && (oWRTest.WindingResistanceFields.CorrectedResistance2 != 0.0))
                         {
                             dResistance = oWRTest.WindingResistanceFields.CorrectedResistance2;
                             bFound = true;
                             break;
                         }
 
-                        if ((ePhase == EPhaseDesignations.Phase3) && (oWRTest.WindingResistanceFields.CorrectedResistance3 != double.MinValue) && (oWRTest.WindingResistanceFields.CorrectedResistance3 != 0.0))
+                        if ((ePhase == EPhaseDesignations.PhaseC) && (oWRTest.WindingResistanceFields.CorrectedResistance3 != double.MinValue) && (oWRTest.WindingResistanceFields.CorrectedResistance3 != 0.0))
                         {
                             dResistance = oWRTest.WindingResistanceFields.CorrectedResistance3;
                             bFound = true;
@@ -307,21 +307,21 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     int iResultsPhase = 0;
                     switch (ePhase)
                     {
-                        case EPhaseDesignations.Phase1:
+                        case EPhaseDesignations.PhaseA:
                             // Circuit descriptions are indexed by phase, so the array needs at
                             // least three entries when Phase3 is tested.
                             eCD = m_cECircuitDescriptions[0];
-                            iResultsPhase = (int)EPhaseDesignations.Phase1;
+                            iResultsPhase = (int)EPhaseDesignations.PhaseA;
                             break;
 
-                        case EPhaseDesignations.Phase2:
+                        case EPhaseDesignations.PhaseB:
                             eCD = m_cECircuitDescriptions[1];
-                            iResultsPhase = (int)EPhaseDesignations.Phase2;
+                            iResultsPhase = (int)EPhaseDesignations.PhaseB;
                             break;
 
-                        case EPhaseDesignations.Phase3:
+                        case EPhaseDesignations.PhaseC:
                             eCD = m_cECircuitDescriptions[2];
-                            iResultsPhase = (int)EPhaseDesignations.Phase3;
+                            iResultsPhase = (int)EPhaseDesignations.PhaseC;
                             break;
 
                         default:
@@ -394,19 +394,19 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     int iResultsPhase = 0;
                     switch(ePhase)
                     {
-                        case EPhaseDesignations.Phase1:
+                        case EPhaseDesignations.PhaseA:
                             eCD = m_cECircuitDescriptions[0];
-                            iResultsPhase = (int)EPhaseDesignations.Phase1;
+                            iResultsPhase = (int)EPhaseDesignations.PhaseA;
                             break;
 
-                        case EPhaseDesignations.Phase2:
+                        case EPhaseDesignations.PhaseB:
                             eCD = m_cECircuitDescriptions[1];
-                            iResultsPhase = (int)EPhaseDesignations.Phase2;
+                            iResultsPhase = (int)EPhaseDesignations.PhaseB;
                             break;
 
-                        case EPhaseDesignations.Phase3:
+                        case EPhaseDesignations.PhaseC:
                             eCD = m_cECircuitDescriptions[2];
-                            iResultsPhase = (int)EPhaseDesignations.Phase3;
+                            iResultsPhase = (int)EPhaseDesignations.PhaseC;
                             break;
 
                         default:

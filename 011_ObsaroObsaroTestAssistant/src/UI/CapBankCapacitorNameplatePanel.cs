@@ -257,11 +257,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 CapacitorBankNameplate oNamePlate = (CapacitorBankNameplate)m_oModel.Nameplate;
                 List<EPhaseDesignations> cPhases = new List<EPhaseDesignations>();
-                cPhases.Add(EPhaseDesignations.AN);
+                cPhases.Add(EPhaseDesignations.PhaseA);
                 if (oNamePlate.Phases == ENumPhases.Two)
                 {
-                    cPhases.Add(EPhaseDesignations.BN);
-                    cPhases.Add(EPhaseDesignations.CN);
+                    cPhases.Add(EPhaseDesignations.PhaseB);
+                    cPhases.Add(EPhaseDesignations.PhaseC);
                 }
                 // We do not know all the sessions that had test results involving this combination of caps, so go through all the test sessions and recalculate the results
                 int iOldSessionIndex = m_oModel.CurrentDtaSessionIndex;

@@ -33,7 +33,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// The phase this panel shows; it filters every test list and prefixes every designation
 		/// string.
 		/// </summary>
-		private EPhaseDesignations m_eDesignation = EPhaseDesignations.ePhaseA;
+		private EPhaseDesignations m_eDesignation = EPhaseDesignations.PhaseA;
 		#endregion
 		#region Construction.
 		/// <summary>
@@ -242,13 +242,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			// A phase other than A, B or C yields an empty prefix.
 			string sDesignation = "";
-			if ( m_eDesignation.Equals( EPhaseDesignations.ePhaseA ) )
+			if ( m_eDesignation.Equals( EPhaseDesignations.PhaseA ) )
 				sDesignation = Dta.SessionPreferences.PhaseA_Designation;
 			else
-				if ( m_eDesignation.Equals( EPhaseDesignations.ePhaseB ) )
+				if ( m_eDesignation.Equals( EPhaseDesignations.PhaseB ) )
 				sDesignation = Dta.SessionPreferences.PhaseB_Designation;
 			else
-				if (m_eDesignation.Equals( EPhaseDesignations.ePhaseC))
+				if (m_eDesignation.Equals( EPhaseDesignations.PhaseC))
 				sDesignation = Dta.SessionPreferences.PhaseC_Designation;
 			return sDesignation;
 		}

@@ -387,22 +387,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // setup legend trace colors from show channels 
             string sCapText;
 
-            sCapText = SR.CapBank_Analysis_PhasexCapLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.Phase_A));
+            sCapText = SR.CapBank_Analysis_PhasexCapLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
             SetPlotLegend(s_asChannels[PHASEA_CAP], sCapText);
 
-            sCapText = SR.CapBank_Analysis_PhasexCapLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.Phase_B));
+            sCapText = SR.CapBank_Analysis_PhasexCapLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
             SetPlotLegend(s_asChannels[PHASEB_CAP], sCapText);
 
-            sCapText = SR.CapBank_Analysis_PhasexCapLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.Phase_C));
+            sCapText = SR.CapBank_Analysis_PhasexCapLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
             SetPlotLegend(s_asChannels[PHASEC_CAP], sCapText);
 
-            sCapText = SR.CapBank_Analysis_PhasexPowerFactorLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.Phase_A));
+            sCapText = SR.CapBank_Analysis_PhasexPowerFactorLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
             SetPlotLegend(s_asChannels[PHASEA_PF], sCapText);
 
-            sCapText = SR.CapBank_Analysis_PhasexPowerFactorLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.Phase_B));
+            sCapText = SR.CapBank_Analysis_PhasexPowerFactorLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
             SetPlotLegend(s_asChannels[PHASEB_PF], sCapText);
 
-            sCapText = SR.CapBank_Analysis_PhasexPowerFactorLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.Phase_C));
+            sCapText = SR.CapBank_Analysis_PhasexPowerFactorLabel(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
             SetPlotLegend(s_asChannels[PHASEC_PF], sCapText);
         }
 
@@ -475,15 +475,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     ePhaseOld = Test.Connections.PhaseDesignation;
                     switch (ePhaseOld)
                     {
-                        case EPhaseDesignations.Phase_A:
+                        case EPhaseDesignations.PhaseA:
                             sPlottedCapData = s_asChannels[PHASEA_CAP];
                             sPlottedPowFactData = s_asChannels[PHASEA_PF];
                             break;
-                        case EPhaseDesignations.Phase_B:
+                        case EPhaseDesignations.PhaseB:
                             sPlottedCapData = s_asChannels[PHASEB_CAP];
                             sPlottedPowFactData = s_asChannels[PHASEB_PF];
                             break;
-                        case EPhaseDesignations.Phase_C:
+                        case EPhaseDesignations.PhaseC:
                             sPlottedCapData = s_asChannels[PHASEC_CAP];
                             sPlottedPowFactData = s_asChannels[PHASEC_PF];
                             break;

@@ -109,7 +109,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private bool m_ArrangementHasChanged;
 
         /// <summary>
-        /// Enum values in these lists are left out of their combo boxes, so NoChoiceMade can never
+        /// Enum values in these lists are left out of their combo boxes, so Undefined can never
         /// be picked once a choice is made.
         /// </summary>
         private System.Collections.ArrayList m_cRemoveConfig = new System.Collections.ArrayList();
@@ -500,7 +500,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // These values will always be removed from the combo boxes
             m_cRemoveConfig.Add(ECapBankConfiguration.NoChoiceMade);
             m_cRemoveType.Add(ECapBankConnectionType.NoChoiceMade);
-            m_cRemovePhase.Add(ENumPhases.NoChoiceMade);
+            m_cRemovePhase.Add(ENumPhases.Undefined);
 
             // Fill the panel
             Dock = DockStyle.Fill;
@@ -777,11 +777,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if(bRefreshLists)
 			{
 				CapacitorBankNameplate oNp = (CapacitorBankNameplate)m_oModel.Nameplate;
-				// Phase A is always recalculated; B and C are added only for ThreePhase, so any
+				// Phase A is always recalculated; B and C are added only for Three, so any
 				// other phase count recalculates Phase A alone.
 				List<EPhaseDesignations> cPhaseDesignations = new List<EPhaseDesignations>();
 				cPhaseDesignations.Add(EPhaseDesignations.PhaseA);
-				if (oNp.Phases == ENumPhases.ThreePhase)
+				if (oNp.Phases == ENumPhases.Three)
 				{
 					cPhaseDesignations.Add(EPhaseDesignations.PhaseB);
 					cPhaseDesignations.Add(EPhaseDesignations.PhaseC);

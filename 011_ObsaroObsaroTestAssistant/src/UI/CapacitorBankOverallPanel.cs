@@ -346,7 +346,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // count in ResyncGridToModel divides by it.
             switch (m_oNameplate.Phases)
             {
-                case ENumPhases.One:    m_iNumPhases = 1;   break;
+                case ENumPhases.Single:    m_iNumPhases = 1;   break;
                 case ENumPhases.Three:  m_iNumPhases = 3;   break;
              }
 

@@ -97,7 +97,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Each phase adds its capacitance item and then its power-factor item, matching
                 // the PHASEx_CAP/PHASEx_PF order.
-                if (enumVal != EPhaseDesignations.NONE)
+                if (enumVal != EPhaseDesignations.Undefined)
                 {
                     string phase = Dta.SessionPreferences.GetPhaseText(enumVal);
                     string labelCap = SR.CapBank_Analysis_PhasexCapLabel(phase);

@@ -459,7 +459,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
         EPhaseDesignations StringToPhaseEnum(string sPhase) {
             int ix = 0;
-            EPhaseDesignations ePhase = EPhaseDesignations.eUnspecified;
+            EPhaseDesignations ePhase = EPhaseDesignations.Undefined;
             // Find the index of the phase string
             foreach(string sPhaseString in m_aPhaseStrings) {
                 // This is an exact, case-sensitive match against the session phase texts. If

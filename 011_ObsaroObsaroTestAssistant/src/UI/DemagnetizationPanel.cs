@@ -337,7 +337,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             DemagnetizationTestPlan oDemagTest = new DemagnetizationTestPlan(DtaDispatcher.Model,
                                                                              aeECircuitDescription,
                                                                              aeEWRCircuitDescription,
-                                                                             EWinding.HV,
+                                                                             EWinding.High,
                                                                              m_iRowsPerGroup);
 
             // The return value only controls whether completion is reported and the selection
@@ -439,7 +439,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private bool IsFloatNeeded()
         {
-            ECircuitDescription[] aeWRCircutis = M7WindingResistanceTest.GetCircuits(DTAInstrument.InstrumentConfiguration, m_oModel, EWinding.HV);
+            ECircuitDescription[] aeWRCircutis = M7WindingResistanceTest.GetCircuits(DTAInstrument.InstrumentConfiguration, m_oModel, EWinding.High);
             if (aeWRCircutis.Length > 0)
             {
                 if (aeWRCircutis[0].ToString().Contains("__FLT"))
@@ -758,17 +758,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.DryTypeTransformer:
                     {
-                        result = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase;
+                        result = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
                     }
                     break;
                 case EApparatus.Reactor:
                     {
-                        result = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase;
+                        result = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
                     }
                     break;
                 case EApparatus.VoltageRegulator:
                     {
-                        result = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase;
+                        result = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
                     }
                     break;
                 case EApparatus.CCVT:
@@ -923,7 +923,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             if (IsTransformer() || IsVoltageRegulator())
             {
-                return m_oModel.CurrentSessionBushingDesignationsCollection(EWinding.HV);
+                return m_oModel.CurrentSessionBushingDesignationsCollection(EWinding.High);
             }
             else
             {
@@ -1182,14 +1182,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         // Regulators and reactors have no winding designator on the nameplate;
                         // they map to "1PH" or "Y" so that FillTestModeDropLists has a case to
                         // use.
-                        if (((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.SinglePhase)
+                        if (((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.Single)
                             return "1PH";
                         else
                             return "Y";
                     }
                 case EApparatus.Reactor:
                     {
-                        if (((ReactorNameplate)m_oModel.Nameplate).Phases == ENumPhases.SinglePhase)
+                        if (((ReactorNameplate)m_oModel.Nameplate).Phases == ENumPhases.Single)
                             return "1PH";
                         else
                             return "Y";
@@ -1485,15 +1485,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             int idxPhase = 0;
             if (m_oPhase1Control.IsChecked)
-                aePhaseDesignations[idxPhase++] = EPhaseDesignations.PHASE_A_OR_THE_PHASE;
+                aePhaseDesignations[idxPhase++] = EPhaseDesignations.PhaseA;
 
             if (bThreePhase)
             {
                 if (m_oPhase2Control.IsChecked)
-                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PHASE_B;
+                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PhaseB;
 
                 if (m_oPhase3Control.IsChecked)
-                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PHASE_C;
+                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PhaseC;
             }
 
             return aePhaseDesignations;
@@ -1554,13 +1554,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 DemagTestControl oPhaseControl = null;
                 switch (ePhaseDesignation)
                 {
-                    case EPhaseDesignations.PHASE_A_OR_THE_PHASE:
+                    case EPhaseDesignations.PhaseA:
                         oPhaseControl = m_oPhase1Control;
                         break;
-                    case EPhaseDesignations.PHASE_B:
+                    case EPhaseDesignations.PhaseB:
                         oPhaseControl = m_oPhase2Control;
                         break;
-                    case EPhaseDesignations.PHASE_C:
+                    case EPhaseDesignations.PhaseC:
                         oPhaseControl = m_oPhase3Control;
                         break;
                 }
@@ -1716,7 +1716,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     ECircuitDescription eFirstCircuit;
                     ECircuitDescription eSecondCircuit;
                     
-                    // This relies on PHASE_A_OR_THE_PHASE, PHASE_B and PHASE_C having the integer
+                    // This relies on PhaseA, PhaseB and PhaseC having the integer
                     // values 1, 2 and 3, which map to array indexes 0, 1 and 2.
                     eFirstCircuit = cECircuitDescriptions[ixFirstPhase  - 1];
                     eSecondCircuit =cECircuitDescriptions[ixSecondPhase - 1];
@@ -1742,17 +1742,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 switch(ePhaseDesignation)
                 {
-                    case EPhaseDesignations.PHASE_A_OR_THE_PHASE:
+                    case EPhaseDesignations.PhaseA:
                         {
                             cDuplicateText.Add(Dta.SessionPreferences.PhaseA_Designation);
                         }
                         break;
-                    case EPhaseDesignations.PHASE_B:
+                    case EPhaseDesignations.PhaseB:
                         {
                             cDuplicateText.Add(Dta.SessionPreferences.PhaseB_Designation);
                         }
                         break;
-                    case EPhaseDesignations.PHASE_C:
+                    case EPhaseDesignations.PhaseC:
                         {
                             cDuplicateText.Add(Dta.SessionPreferences.PhaseC_Designation);
                         }

@@ -212,10 +212,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				return;
 			}
-			else if ( oWindingDetails.Winding != EWinding.HV )
+			else if ( oWindingDetails.Winding != EWinding.High )
 			{
 				if ( ( oHVWinding.WindingSubType == EWindingSubType.Invalid ) ||
-					  ( oHVWinding.TerminalRotation == ETerminalRotation.Invalid ) )
+					  ( oHVWinding.TerminalRotation == ETerminalRotation.Undefined ) )
 				{
 					MessageBox.Show ( SR.App_Nameplate_HVMustBeConfiguredFirst, CysaRo.LocalizedStrings.SR.Error,
 						MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -238,18 +238,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// values.
 					oWindingDetails.IECVectorGroup();
 
-					// A new HV setup can make the present LV setup incompatible. The LV subtype,
-					// vector and rotation are then reset to Invalid, so LV has to be configured
+					// A new HV setup can make the present LV setup incompatible. The LV subtype is
+					// then reset to Invalid and its vector and rotation to Undefined, so LV has to be configured
 					// again; the LV winding type is kept.
-					if ( oWindingDetails.Winding == EWinding.HV )
+					if ( oWindingDetails.Winding == EWinding.High )
 					{
 						LVTTRHelper h = new LVTTRHelper ( oWindingDetails, oNameplate.LVWindingDetails );
 
 						if ( h.IsLowWindingCompatible() == false )
 						{
 							oNameplate.LVWindingDetails.WindingSubType = EWindingSubType.Invalid;
-							oNameplate.LVWindingDetails.IECVector = EIECVector.Invalid;
-							oNameplate.LVWindingDetails.TerminalRotation = ETerminalRotation.Invalid;
+							oNameplate.LVWindingDetails.IECVector = EIECVector.Undefined;
+							oNameplate.LVWindingDetails.TerminalRotation = ETerminalRotation.Undefined;
 						}
 					}
 
@@ -294,7 +294,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// Configuration stays disabled until a number of phases is chosen, since the choices
 			// depend on it.
-			if ( ePhases == ENumPhases.Invalid )
+			if ( ePhases == ENumPhases.Undefined )
 			{
 				grid1.SetCellDisabled ( RCONFIG_VALUE, CCONFIG_VALUE, true );
 			}
@@ -522,11 +522,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 						switch ( ePhases )
 						{
-							case ENumPhases.One:
+							case ENumPhases.Single:
 								eConfig = EConfiguration.SinglePhase;
 								break;
 							case ENumPhases.Three:
-							case ENumPhases.Invalid:
+							case ENumPhases.Undefined:
 								eConfig = EConfiguration.Invalid;
 								break;
 						}

@@ -2657,8 +2657,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EApparatus.AutotransformerWithTertiary:
                 case EApparatus.ThreeWindingTransformer:
-                    int iTCRPH = TapChangerRowsPerWindingPair(EWindingPairs.WindingHV_WindingLV);
-                    int iTCRPT = TapChangerRowsPerWindingPair(EWindingPairs.WindingTV_WindingLV);
+                    int iTCRPH = TapChangerRowsPerWindingPair(EWindingPairs.HighToLow);
+                    int iTCRPT = TapChangerRowsPerWindingPair(EWindingPairs.LowToTertiary);
                     // The largest block over the three pairs is used, so every winding's rows take
                     // the same height in the grid.
                     return Math.Max(iTCRPL, Math.Max(iTCRPH, iTCRPT));

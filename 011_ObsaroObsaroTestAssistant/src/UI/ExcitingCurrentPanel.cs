@@ -636,8 +636,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EDtaApparatusTabs eTab = EDtaApparatusTabs.Nameplate;
             if( m_oModel.Nameplate is DryTypeNameplate ) eTab = EDtaApparatusTabs.DryTypeTransformerNameplate;
             else if( m_oModel.Nameplate is MiscellaneousNameplate ) eTab = EDtaApparatusTabs.MiscellaneousNameplate;
-            WindingDetails oWDetailsHV = m_oModel.GetHVWindingDetails( EWindingPairs.PriSec );
-            WindingDetails oWDetailsLV = m_oModel.GetLVWindingDetails( EWindingPairs.PriSec );
+            WindingDetails oWDetailsHV = m_oModel.GetHVWindingDetails( EWindingPairs.HighToLow );
+            WindingDetails oWDetailsLV = m_oModel.GetLVWindingDetails( EWindingPairs.HighToLow );
 
             LVTTRHelper oTTRHelper = new LVTTRHelper( oWDetailsHV, oWDetailsLV );
             string sMiscMessage = string.Empty;
@@ -1149,15 +1149,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch( DtaDispatcher.Model.ApparatusType )
             {
                 case EApparatus.VoltageRegulator:
-                    bResult = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase; break;
+                    bResult = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single; break;
                 case EApparatus.ThreePhaseTransformer:
                 case EApparatus.ParadigmCustom1:
                 case EApparatus.ParadigmCustom2:
                 case EApparatus.ParadigmIEEE:
                 case EApparatus.CSD2010:
-                    bResult = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase; break;
+                    bResult = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single; break;
                 case EApparatus.Reactor:
-                    bResult = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase; break;
+                    bResult = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single; break;
                 case EApparatus.FullyShortedTransformer:
                 case EApparatus.BurdenRef:
                     bResult = true; break;
@@ -1805,7 +1805,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         sWindingType = "D";
                     break;
                 case EApparatus.VoltageRegulator:
-                    if( ((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.SinglePhase )
+                    if( ((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.Single )
                         sWindingType = "1PH";
                     else
                         sWindingType = "Y";
@@ -2279,7 +2279,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // sent.
             KbInputHelper.AddKbVariable( sbVariables, "[lines]", cSessionTests.Count );
             KbInputHelper.AddKbVariable( sbVariables, "[HV_Config]", eHVWindingConfig.ToString() );
-            KbInputHelper.AddKbVariable( sbVariables, "[Phases]", eWindingPhases == ENumPhases.SinglePhase ? "Single" : "Three" );
+            KbInputHelper.AddKbVariable( sbVariables, "[Phases]", eWindingPhases == ENumPhases.Single ? "Single" : "Three" );
             KbInputHelper.AddKbVariable( sbVariables, "[InitialExists]", this.m_cIexHistory.HasInitial ? 1 : 0 );
             KbInputHelper.AddKbVariable( sbVariables, "[PreviousExists]", this.m_cIexHistory.HasPrevious ? 1 : 0 );
             sbVariables.AppendLine();

@@ -718,7 +718,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// values.
 			Recalculate();
 
-			if (GetNumPhases() == ENumPhases.OnePhase || Array.IndexOf(m_eSinglePhaseConfigurations, GetHVWindingType()) != -1)
+			if (GetNumPhases() == ENumPhases.Single || Array.IndexOf(m_eSinglePhaseConfigurations, GetHVWindingType()) != -1)
 			{
 				oGrid.RowSelectionMode = EGridRowSelectionMode.SingleRow;
 				DrawSinglePhaseGrid(oGrid);
@@ -750,7 +750,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				}
 			}
 
-			if (GetNumPhases() == ENumPhases.OnePhase)
+			if (GetNumPhases() == ENumPhases.Single)
 			{
 				oGrid.RowHeights.ResizeToFit(GridRangeInfo.Rows(RTESTDATA, oGrid.RowCount));
 			}
@@ -879,7 +879,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				int iIncrement = 1;
 			
-				if (eNumPhases == ENumPhases.ThreePhase)
+				if (eNumPhases == ENumPhases.Three)
 				{
 					iIncrement = 3;
 				}
@@ -1576,7 +1576,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			// Single-phase tests only have a per-phase layout, so the three-phase label is hidden,
 			// along with the phase column, which has nothing to distinguish.
-			if (GetNumPhases() == ENumPhases.OnePhase || IsSinglePhaseConfiguration())
+			if (GetNumPhases() == ENumPhases.Single || IsSinglePhaseConfiguration())
 			{
 				m_eTestConfig = ELReactanceConfig.PerPhase;
 				ctrlLinkBar.ShowAllLabels();
@@ -1642,15 +1642,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private EWindingType GetWindingType()
 		{
 			EWindingType eWindingType = EWindingType.Undefined;
-			// Ratio23_DetOnly reads the LV winding. Any pair not listed gives Undefined, and then
+			// LowToTertiary reads the LV winding. Any pair not listed gives Undefined, and then
 			// none of the delta, wye or zig-zag checks match.
 			switch (m_eWindingPair)
 			{
-				case EWindingPairs.Ratio13_LtcDet:
-				case EWindingPairs.Ratio12_LtcOnly:
+				case EWindingPairs.HighToTertiary:
+				case EWindingPairs.HighToLow:
 					eWindingType = GetHVWindingType();
 					break;
-				case EWindingPairs.Ratio23_DetOnly:
+				case EWindingPairs.LowToTertiary:
 					eWindingType = GetLVWindingType();
 					break;
 			}
@@ -1678,7 +1678,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		private bool IsSinglePhaseConfiguration()
 		{
-			return (GetNumPhases() == ENumPhases.OnePhase);
+			return (GetNumPhases() == ENumPhases.Single);
 		}
 
 		private int FindGrouping(int iIdx)
@@ -2219,7 +2219,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// This choice must match GetKbPhaseValue, so the [Type] sent to the expert system
 			// agrees with the items listed. The per-phase layout reads the Hi list only.
-			if (GetNumPhases() != ENumPhases.OnePhase && Array.IndexOf(m_eSinglePhaseConfigurations, GetHVWindingType()) == -1)
+			if (GetNumPhases() != ENumPhases.Single && Array.IndexOf(m_eSinglePhaseConfigurations, GetHVWindingType()) == -1)
 			{
 				if (m_eTestConfig == ELReactanceConfig.ThreePhase)
 				{
@@ -2259,7 +2259,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private string GetKbPhaseValue()
 		{
 			// These strings are sent as the [Type] variable and must match GetLRBaseItems.
-			if (GetNumPhases() != ENumPhases.OnePhase && Array.IndexOf(m_eSinglePhaseConfigurations, GetHVWindingType()) == -1)
+			if (GetNumPhases() != ENumPhases.Single && Array.IndexOf(m_eSinglePhaseConfigurations, GetHVWindingType()) == -1)
 			{
 				if (m_eTestConfig == ELReactanceConfig.ThreePhase)
 				{

@@ -175,11 +175,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					DtaDispatcher.TabSelector.SelectTab( ETestNames.tnLVTurnRatio );
 					break;
 
-				case EWindingPairs.PrimaryToTertiary:
+				case EWindingPairs.HighToTertiary:
 					DtaDispatcher.TabSelector.ShowTestPlanInnerTab( EDtaTestPlanTabs.LVTTRatioHT );
 					break;
 
-				case EWindingPairs.SecondaryToTertiary:
+				case EWindingPairs.LowToTertiary:
 					DtaDispatcher.TabSelector.ShowTestPlanInnerTab( EDtaTestPlanTabs.LVTTRatioLT );
 					break;
 			}

@@ -227,7 +227,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						if (!OLTCNameplatesValid(oPrimaryTCList, m_oModel))
 							return;
 						// The dialog is disposed by the using block before the test plan is built.
-						using (GetTapChangerPosition getTapChangerPosition = new GetTapChangerPosition(m_oModel, oPrimaryTCList, EWindingPairs.None, ePhaseDesignations.Length, selectedRows.Count))
+						using (GetTapChangerPosition getTapChangerPosition = new GetTapChangerPosition(m_oModel, oPrimaryTCList, EWindingPairs.Undefined, ePhaseDesignations.Length, selectedRows.Count))
 						{
 							if (getTapChangerPosition.ShowDialog((IWin32Window) TopLevelControl) == DialogResult.Cancel)
 								return;
@@ -356,8 +356,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			m_oDtaSession = (m_oModel == null) ? null : m_oModel.CurrentDtaSession;
 
 			// HV is the default view until a link label chooses another.
-			if (m_eWindingView == EWinding.None)
-				m_eWindingView = EWinding.HV;
+			if (m_eWindingView == EWinding.Undefined)
+				m_eWindingView = EWinding.High;
 
 			m_oWrtConnections = (m_oModel == null) ? null : this.Model.GetM7WindingResistanceConnections(m_eWindingView);
 
@@ -373,7 +373,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				}
 				else
 				{
-					m_eWindingView = EWinding.HV;
+					m_eWindingView = EWinding.High;
 					ctrlLinkBar.SetLabelAsSelected(GetLinkbarControlLabel(m_eWindingView, m_oModel.ApparatusType));
 					ctrlLinkBar.Visible = false;
 				}
@@ -418,15 +418,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				EWindingType eConnConfig = EWindingType.Autotransformer;
 				switch (m_eWindingView)
 				{
-					case EWinding.HV:
+					case EWinding.High:
 						eNPConfig = oTfr.HVWindingDetails.WindingType;
 						eConnConfig = m_oWrtConnections.HVWindingType;
 						break;
-					case EWinding.LV:
+					case EWinding.Low:
 						eNPConfig = oTfr.LVWindingDetails.WindingType;
 						eConnConfig = m_oWrtConnections.LVWindingType;
 						break;
-					case EWinding.TV:
+					case EWinding.Tertiary:
 						eNPConfig = oTfr.TVWindingDetails.WindingType;
 						eConnConfig = m_oWrtConnections.TVWindingType;
 						break;
@@ -442,13 +442,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					m_oWrtConnections.CircuitDescription3 = DtaCommon.ECircuitDescription.None;
 					switch (m_eWindingView)
 					{
-						case EWinding.HV:
+						case EWinding.High:
 							m_oWrtConnections.HVWindingType = oTfr.HVWindingDetails.WindingType;
 							break;
-						case EWinding.LV:
+						case EWinding.Low:
 							m_oWrtConnections.LVWindingType = oTfr.LVWindingDetails.WindingType;
 							break;
-						case EWinding.TV:
+						case EWinding.Tertiary:
 							m_oWrtConnections.TVWindingType = oTfr.TVWindingDetails.WindingType;
 							break;
 					}
@@ -466,9 +466,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
 		{
 			oGrid.BeginUpdate();
-			List<TapChangerNameplate> cTapChangerListHV = m_oModel.GetTapChangerListByWinding(EWinding.HV);
-			List<TapChangerNameplate> cTapChangerListLV = m_oModel.GetTapChangerListByWinding(EWinding.LV);
-			List<TapChangerNameplate> cTapChangerListTV = m_oModel.GetTapChangerListByWinding(EWinding.TV);
+			List<TapChangerNameplate> cTapChangerListHV = m_oModel.GetTapChangerListByWinding(EWinding.High);
+			List<TapChangerNameplate> cTapChangerListLV = m_oModel.GetTapChangerListByWinding(EWinding.Low);
+			List<TapChangerNameplate> cTapChangerListTV = m_oModel.GetTapChangerListByWinding(EWinding.Tertiary);
 			//This tells us the number of TC rows needed to view the entire collection in the grid.
 			int iTapChangerRowsPerApparatus = TapChangerRowsPerApparatus();
 			m_ixLastDisplayRowNumber = 0;
@@ -531,11 +531,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					if (m_oModel.CanSupportTapChangers())
 					{
 						if (cTapChangerListHV.Count > 0)
-							PopulateTapChangerRows(oGrid, this, EWinding.HV, oTest.TapChangers, iRow, CHVLABEL, CHVWINDING, "TCPosition");
+							PopulateTapChangerRows(oGrid, this, EWinding.High, oTest.TapChangers, iRow, CHVLABEL, CHVWINDING, "TCPosition");
 						if (cTapChangerListLV.Count > 0)
-							PopulateTapChangerRows(oGrid, this, EWinding.LV, oTest.TapChangers, iRow, CLVLABEL, CLVWINDING, "TCPosition");
+							PopulateTapChangerRows(oGrid, this, EWinding.Low, oTest.TapChangers, iRow, CLVLABEL, CLVWINDING, "TCPosition");
 						if (cTapChangerListTV.Count > 0)
-							PopulateTapChangerRows(oGrid, this, EWinding.TV, oTest.TapChangers, iRow, CTVLABEL, CTVWINDING, "TCPosition");
+							PopulateTapChangerRows(oGrid, this, EWinding.Tertiary, oTest.TapChangers, iRow, CTVLABEL, CTVWINDING, "TCPosition");
 					}
 
 					M7WindingResistanceFields oResults = oTest.WindingResistanceFields;
@@ -663,7 +663,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							{
 								//Call the TCAR wizard.
 								using (AddTapChangerRowsWizard oAddRowsWizard = new AddTapChangerRowsWizard(m_oModel, DtaCommon.ETest.WindingResistance_Div2,
-									EWindingPairs.None, m_eWindingView))
+									EWindingPairs.Undefined, m_eWindingView))
 								{
 									oAddRowsWizard.ShowDialog(this);
 								}
@@ -938,7 +938,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void SetRMLeadConnections(EWinding eWinding, RMNameplate oRMNameplate)
 		{
-			if (eWinding == EWinding.HV)
+			if (eWinding == EWinding.High)
 			{
                 string[] RMNeutral = { SR.TestM7WindingResistance_NeutralConn };
                 string[] RMPhA = { SR.TestM7WindingResistance_PhAConn };
@@ -959,7 +959,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				//Neutral Connections, doesn't matter which one.
 				m_oWrtConnections.Connection4 = m_oWrtConnections.Connection6 = m_oWrtConnections.Connection2 = RMNeutral[0];
 			}
-			else if (eWinding == EWinding.LV)
+			else if (eWinding == EWinding.Low)
 			{
                 string[] RMNeutral = { SR.TestM7WindingResistance_NeutralPrimeConn };
                 string[] RMPhA = { SR.TestM7WindingResistance_PhAPrimeConn };
@@ -1009,19 +1009,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				case EApparatus.TwoWindingTransformer: 
 				case EApparatus.InstrumentTransformer:
-					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
-					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.LV, eApparatus));
-					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.TV, eApparatus));
+					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.High, eApparatus));
+					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.Low, eApparatus));
+					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.Tertiary, eApparatus));
 					break;
 				case EApparatus.M7WindingResistance:
-					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
-					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.LV, eApparatus));
+					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.High, eApparatus));
+					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.Low, eApparatus));
 					break;
 				case EApparatus.AutotransformerWithoutTertiary:
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.CSH:
-					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.HV, eApparatus));
-					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.LV, eApparatus));
+					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.High, eApparatus));
+					linkBarLabels.Add(GetLinkbarControlLabel(EWinding.Low, eApparatus));
 					break;
 			}
 			string[] buildingArray;
@@ -1037,19 +1037,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			switch (eWinding)
 			{
-				case EWinding.HV:
+				case EWinding.High:
 					if (eApparatus == EApparatus.VoltageRegulator)
 						return SR.TestM7WindingResistance_LinkSeries;
 					else if (eApparatus == EApparatus.M7WindingResistance)
 						return SR.TestM7WindingResistance_LinkFirstTerminals;
 					return SR.TestM7WindingResistance_LinkHVWinding;
-				case EWinding.LV:
+				case EWinding.Low:
 					if (eApparatus == EApparatus.VoltageRegulator)
 						return SR.TestM7WindingResistance_LinkCommon;
 					else if (eApparatus == EApparatus.M7WindingResistance)
 						return SR.TestM7WindingResistance_LinkSecondTerminals;
 					return SR.TestM7WindingResistance_LinkLVWinding;
-				case EWinding.TV:
+				case EWinding.Tertiary:
 					return SR.TestM7WindingResistance_LinkTVWinding;
 				default:
 					return string.Empty;
@@ -1059,25 +1059,25 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// <summary>
 		/// Turns a link label name back into a winding by comparing it with the localized label
 		/// strings. Several labels map to the same winding, and an unmatched name gives
-		/// EWinding.None.
+		/// EWinding.Undefined.
 		/// </summary>
 		static EWinding GetLinkbarControlWinding(string sWinding)
 		{
 			if (sWinding.Equals(SR.TestM7WindingResistance_LinkHVWinding))
-				return EWinding.HV;
+				return EWinding.High;
 			if (sWinding.Equals(SR.TestM7WindingResistance_LinkLVWinding))
-				return EWinding.LV;
+				return EWinding.Low;
 			if (sWinding.Equals(SR.TestM7WindingResistance_LinkTVWinding))
-				return EWinding.TV;
+				return EWinding.Tertiary;
 			if (sWinding.Equals(SR.TestM7WindingResistance_LinkSeries))
-				return EWinding.HV;
+				return EWinding.High;
 			if (sWinding.Equals(SR.TestM7WindingResistance_LinkCommon))
-				return EWinding.LV;
+				return EWinding.Low;
 			if (sWinding.Equals(SR.TestM7WindingResistance_LinkFirstTerminals))
-				return EWinding.HV;
+				return EWinding.High;
 			if (sWinding.Equals(SR.TestM7WindingResistance_LinkSecondTerminals))
-				return EWinding.LV;
-			return EWinding.None;
+				return EWinding.Low;
+			return EWinding.Undefined;
 		}
 		#endregion
 
@@ -1290,11 +1290,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			SFRA6DataModel.EPhaseDesignations[] list = new SFRA6DataModel.EPhaseDesignations[count];
 			int index = 0;
 			if (m_oPhase1Control.IsChecked)
-				list[index++] = SFRA6DataModel.EPhaseDesignations.Phase_A;
+				list[index++] = SFRA6DataModel.EPhaseDesignations.PhaseA;
 			if (m_oPhase2Control.IsChecked)
-				list[index++] = SFRA6DataModel.EPhaseDesignations.Phase_B;
+				list[index++] = SFRA6DataModel.EPhaseDesignations.PhaseB;
 			if (m_oPhase3Control.IsChecked)
-				list[index++] = SFRA6DataModel.EPhaseDesignations.Phase_C;
+				list[index++] = SFRA6DataModel.EPhaseDesignations.PhaseC;
 			return list;
 		}
 
@@ -1310,7 +1310,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			DtaCommon.ECircuitDescription[] cECircuitDescriptions, ref string sDuplicates)
 		{
 			// The integer value of each phase designation minus one is used as the index into
-			// cECircuitDescriptions, so Phase_A, Phase_B and Phase_C must map to indices 0, 1 and
+			// cECircuitDescriptions, so PhaseA, PhaseB and PhaseC must map to indices 0, 1 and
 			// 2. The method returns false with an empty sDuplicates when no phases are given or
 			// there are fewer circuits than phases.
 			sDuplicates = string.Empty;
@@ -1347,13 +1347,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				SFRA6DataModel.EPhaseDesignations eDup = cDuplicates[i];
 				switch (eDup)
 				{
-					case EPhaseDesignations.Phase_A:
+					case EPhaseDesignations.PhaseA:
 						cLiterals.Add(Dta.SessionPreferences.PhaseA_Designation);
 						break;
-					case EPhaseDesignations.Phase_B:
+					case EPhaseDesignations.PhaseB:
 						cLiterals.Add(Dta.SessionPreferences.PhaseB_Designation);
 						break;
-					case EPhaseDesignations.Phase_C:
+					case EPhaseDesignations.PhaseC:
 						cLiterals.Add(Dta.SessionPreferences.PhaseC_Designation);
 						break;
 				}
@@ -1480,25 +1480,25 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			//If there's only one test row, then no need to check.
 			if (cSelectedTestRows.Count <= 1)
 				return bValid;
-			EWinding eWinding = (oPrimaryTC == null) ? EWinding.None : oPrimaryTC.GetTapChangerNameplate(m_oModel).Winding;
+			EWinding eWinding = (oPrimaryTC == null) ? EWinding.Undefined : oPrimaryTC.GetTapChangerNameplate(m_oModel).Winding;
 			M7WindingResistanceTest oBaseTest = cTestList[cSelectedTestRows[0]];
 			EWinding[] eCheckWindings = null;
-			if (eWinding == EWinding.None)
+			if (eWinding == EWinding.Undefined)
 			{
 				//The first selected test has no ltc.  We have to make sure all the others follow suit.
-				eCheckWindings = new EWinding[] { EWinding.HV, EWinding.LV, EWinding.TV };
+				eCheckWindings = new EWinding[] { EWinding.High, EWinding.Low, EWinding.Tertiary };
 			}
 			else
 			{
 				//We know there is some tapchanger going on.  Check the 2 other windings only.
 				eCheckWindings = new EWinding[2];
 				int ixWinding = 0;
-				if (eWinding != EWinding.HV)
-					eCheckWindings[ixWinding++] = EWinding.HV;
-				if (eWinding != EWinding.LV)
-					eCheckWindings[ixWinding++] = EWinding.LV;
-				if (eWinding != EWinding.TV)
-					eCheckWindings[ixWinding++] = EWinding.TV;
+				if (eWinding != EWinding.High)
+					eCheckWindings[ixWinding++] = EWinding.High;
+				if (eWinding != EWinding.Low)
+					eCheckWindings[ixWinding++] = EWinding.Low;
+				if (eWinding != EWinding.Tertiary)
+					eCheckWindings[ixWinding++] = EWinding.Tertiary;
 			}
 			foreach (EWinding eWindingToCheck in eCheckWindings)
 			{
@@ -1604,13 +1604,13 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 				}
 
 			// Primary Winding
-			SetupTapChangerWindingHeaders(oGrid, EWinding.HV, RHEADING2, CHVLABEL, CHVWINDING);
+			SetupTapChangerWindingHeaders(oGrid, EWinding.High, RHEADING2, CHVLABEL, CHVWINDING);
 
 			// Secondary Winding
-			SetupTapChangerWindingHeaders(oGrid, EWinding.LV, RHEADING2, CLVLABEL, CLVWINDING);
+			SetupTapChangerWindingHeaders(oGrid, EWinding.Low, RHEADING2, CLVLABEL, CLVWINDING);
 
 			// Tertiary Winding
-			SetupTapChangerWindingHeaders(oGrid, EWinding.TV, RHEADING2, CTVLABEL, CTVWINDING);
+			SetupTapChangerWindingHeaders(oGrid, EWinding.Tertiary, RHEADING2, CTVLABEL, CTVWINDING);
 			}
 		/// <summary>
 		/// Order matters here. All three phase blocks are first reset to the standard border, then
@@ -1666,13 +1666,13 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:
 				case EApparatus.CSH:
-					bSinglePhase = ((TransformerNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.One;
+					bSinglePhase = ((TransformerNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
 					break;
 				case EApparatus.ShuntReactor_1Phase:
-					bSinglePhase = ((TransformerNameplate) (ReactorNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.One;
+					bSinglePhase = ((TransformerNameplate) (ReactorNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
 					break;
 				case EApparatus.VoltageRegulator:
-					bSinglePhase = ((VoltageRegulatorNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.One;
+					bSinglePhase = ((VoltageRegulatorNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
 					break;
 				case EApparatus.M7WindingResistance:
 					bSinglePhase = ((RMNameplate) DtaDispatcher.Model.Nameplate).Configuration == ERMConfiguration.Single;

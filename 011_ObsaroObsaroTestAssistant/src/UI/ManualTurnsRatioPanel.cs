@@ -595,7 +595,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if ( r_bSuccess )
 			{
 				if ( HVWindingDetails.WindingSubType == EWindingSubType.Undefined || LVWindingDetails.WindingSubType == EWindingSubType.Undefined
-					|| HVWindingDetails.TerminalRotation == ETerminalRotation.Unknown || LVWindingDetails.TerminalRotation == ETerminalRotation.Unknown )
+					|| HVWindingDetails.TerminalRotation == ETerminalRotation.Undefined || LVWindingDetails.TerminalRotation == ETerminalRotation.Undefined )
 				{
 					MessageBox.Show( SR.TestPlan_PhasorDiagramRequired, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
 					DtaDispatcher.MainForm.FindInnerTabPanelBySelectors( EDtaMainTabs.Nameplate, eTab, true );
@@ -933,16 +933,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch ( eWindingNum1 )
 			{
-				case EWinding.HV:
+				case EWinding.High:
 					oGrid[ RTESTDATAHDR2, CNPV1 ].Text = SR.TestTTR_HVVoltageHeader;
 					break;
-				case EWinding.LV:
+				case EWinding.Low:
 					oGrid[ RTESTDATAHDR2, CNPV1 ].Text = SR.TestTTR_LVVoltageHeader;
 					break;
 			}
 			switch ( eWindingNum2 )
 			{
-				case EWinding.LV:
+				case EWinding.Low:
 					{
 						if ( m_oModel.ApparatusType == EApparatus.VoltageRegulator )
 							oGrid[ RTESTDATAHDR2, CNPV2 ].Text = SR.TestTTR_SVVoltageHeader;
@@ -950,7 +950,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							oGrid[ RTESTDATAHDR2, CNPV2 ].Text = SR.TestTTR_LVVoltageHeader;
 					}
 					break;
-				case EWinding.TV:
+				case EWinding.Tertiary:
 					oGrid[ RTESTDATAHDR2, CNPV2 ].Text = SR.TestTTR_TVVoltageHeader;
 					break;
 			}

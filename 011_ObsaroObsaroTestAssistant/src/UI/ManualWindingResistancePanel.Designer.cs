@@ -175,9 +175,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             SetupWindingColumns(oGrid);
 
             //Load Tap Changer Settings
-            List<TapChangerNameplate> cTCHVList = m_oModel.GetTapChangerListByWinding(EWinding.HighVoltageWinding);
-            List<TapChangerNameplate> cTCLVList = m_oModel.GetTapChangerListByWinding(EWinding.LowVoltageWinding);
-            List<TapChangerNameplate> cTCTVList = m_oModel.GetTapChangerListByWinding(EWinding.TertiaryWinding);
+            List<TapChangerNameplate> cTCHVList = m_oModel.GetTapChangerListByWinding(EWinding.High);
+            List<TapChangerNameplate> cTCLVList = m_oModel.GetTapChangerListByWinding(EWinding.Low);
+            List<TapChangerNameplate> cTCTVList = m_oModel.GetTapChangerListByWinding(EWinding.Tertiary);
             int rowsPerApparatus = TapChangerRowsPerApparatus();
             int rowsPerTest = Math.Max(3, rowsPerApparatus);
             
@@ -236,19 +236,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if (cTCHVList.Count > 0)
                         {
                             //HV Side Winding
-                            PopulateTapChangerRows(oGrid, this, EWinding.HighVoltageWinding, oTest.TapChangers, iLastUsedRow, CHVLABEL, CHVWINDING, "TCPosition");
+                            PopulateTapChangerRows(oGrid, this, EWinding.High, oTest.TapChangers, iLastUsedRow, CHVLABEL, CHVWINDING, "TCPosition");
                         }
 
                         if (cTCLVList.Count > 0)
                         {
                             //LV Side Winding
-                            PopulateTapChangerRows(oGrid, this, EWinding.LowVoltageWinding, oTest.TapChangers, iLastUsedRow, CLVLABEL, CLVWINDING, "TCPosition");
+                            PopulateTapChangerRows(oGrid, this, EWinding.Low, oTest.TapChangers, iLastUsedRow, CLVLABEL, CLVWINDING, "TCPosition");
                         }
 
                         if (cTCTVList.Count > 0)
                         {
                             //TV Side Winding
-                            PopulateTapChangerRows(oGrid, this, EWinding.TertiaryWinding, oTest.TapChangers, iLastUsedRow, CTVLABEL, CTVWINDING, "TCPosition");
+                            PopulateTapChangerRows(oGrid, this, EWinding.Tertiary, oTest.TapChangers, iLastUsedRow, CTVLABEL, CTVWINDING, "TCPosition");
                         }
                     }
                     SetDeleteButtons(iLastUsedRow, iLastUsedRow, CDELBUTTON, oGrid, LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", oTest);
@@ -621,19 +621,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void SetupWindingColumns(BoundGrid oGrid)
         {
             // HV Winding (Apply text to column based on Winding)         
-            this.SetupTapChangerWindingHeaders(oGrid, EWinding.HighVoltageWinding, RHEADING2, CHVLABEL, CHVWINDING);
+            this.SetupTapChangerWindingHeaders(oGrid, EWinding.High, RHEADING2, CHVLABEL, CHVWINDING);
 
             // LV Winding
-            this.SetupTapChangerWindingHeaders(oGrid, EWinding.LowVoltageWinding, RHEADING2, CLVLABEL, CLVWINDING);
+            this.SetupTapChangerWindingHeaders(oGrid, EWinding.Low, RHEADING2, CLVLABEL, CLVWINDING);
 
             // TV Winding
-            this.SetupTapChangerWindingHeaders(oGrid, EWinding.TertiaryWinding, RHEADING2, CTVLABEL, CTVWINDING);
+            this.SetupTapChangerWindingHeaders(oGrid, EWinding.Tertiary, RHEADING2, CTVLABEL, CTVWINDING);
 
             int ixActivePosition = -1;
             //if HV  has Tap Changers, then TAP Column Binds to HV; else if LV  has Tap Changers, then TAP Column Binds to LV, else if TV has tap changers, then TAP Column Binds to TV
-            List<TapChangerNameplate> cTCHVList = m_oModel.GetTapChangerListByWinding(EWinding.HighVoltageWinding);
-            List<TapChangerNameplate> cTCLVList = m_oModel.GetTapChangerListByWinding(EWinding.LowVoltageWinding);
-            List<TapChangerNameplate> cTCTVList = m_oModel.GetTapChangerListByWinding(EWinding.TertiaryWinding);
+            List<TapChangerNameplate> cTCHVList = m_oModel.GetTapChangerListByWinding(EWinding.High);
+            List<TapChangerNameplate> cTCLVList = m_oModel.GetTapChangerListByWinding(EWinding.Low);
+            List<TapChangerNameplate> cTCTVList = m_oModel.GetTapChangerListByWinding(EWinding.Tertiary);
 
             if (cTCHVList.Count > 0)
             {

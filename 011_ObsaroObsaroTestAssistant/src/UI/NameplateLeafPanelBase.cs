@@ -269,7 +269,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			bool bConfirmed=true;
 			string sPrompt=string.Format(LocalizedStrings.SR.App_Nameplate_ChangePhase, LocalizedStrings.SR.App_Nameplate_NumPhases, LocalizedStrings.SR.App_Nameplate_Configuration);
 			// As with configuration, the prompt appears only when a phase count is already set.
-			if (ePhases!=ENumPhases.ENumPhases_Unknown && DialogResult.No==MessageBox.Show(sPrompt, CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.YesNo, MessageBoxIcon.Information))
+			if (ePhases!=ENumPhases.Undefined && DialogResult.No==MessageBox.Show(sPrompt, CysaRo.LocalizedStrings.SR.Information, MessageBoxButtons.YesNo, MessageBoxIcon.Information))
 			{
 				bConfirmed=false;
 			}

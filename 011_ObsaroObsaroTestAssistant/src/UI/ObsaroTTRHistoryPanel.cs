@@ -276,13 +276,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             switch (eWindingPair)
             {
-                case EWindingPairs.HV_to_LV_AT:
+                case EWindingPairs.HighToLow:
                     DtaDispatcher.TabSelector.SelectTab(ETestNames.TurnsRatioHighToLowWindingTest);
                     break;
-                case EWindingPairs.HV_to_TV:
+                case EWindingPairs.HighToTertiary:
                     DtaDispatcher.TabSelector.ShowTestPlanInnerTab(EDtaTestPlanTabs.ObsaroRatioHT);
                     break;
-                case EWindingPairs.LV_to_TV:
+                case EWindingPairs.LowToTertiary:
                     DtaDispatcher.TabSelector.ShowTestPlanInnerTab(EDtaTestPlanTabs.ObsaroRatioLT);
                     break;
             }

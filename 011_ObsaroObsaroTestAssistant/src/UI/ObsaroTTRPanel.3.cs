@@ -497,17 +497,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // here keeps the text already in the cell.
             switch (eWinding1)
             {
-                case EWinding.W1:
+                case EWinding.High:
                     grid1[6, 8].Text = SR.TestTTR_HVVoltageHeader; // "HV Voltage kV"
                     break;
-                case EWinding.W2:
+                case EWinding.Low:
                     grid1[6, 8].Text = SR.TestTTR_LVVoltageHeader; // "LV Voltage kV"
                     break;
             }
 
             switch (eWinding2)
             {
-                case EWinding.W2:
+                case EWinding.Low:
                     // FerrorddDoubleRatioCVT shows the SV voltage header in column 11 instead of
                     // the LV header.
                     if (m_oModel.ApparatusType == EApparatus.FerrorddDoubleRatioCVT)
@@ -516,7 +516,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         grid1[6, 11].Text = SR.TestTTR_LVVoltageHeader; // "LV Voltage kV"
 
                     break;
-                case EWinding.W3:
+                case EWinding.Tertiary:
                     grid1[6, 11].Text = SR.TestTTR_TVVoltageHeader; // "TV Voltage kV"
                     break;
             }

@@ -47,7 +47,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          // Go through oPrimaryTC if not null and verify the positions are the same in all the others tested.
          // We can skip this check is one isnt selected because either the tap changer isnt enabled or because
          // its a phase controller with no taps defined.
-         EWinding eSelectedWinding = (oPrimaryTC != null) ? oPrimaryTC.GetTapChangerNameplate(m_oModel).Winding : EWinding.None;
+         EWinding eSelectedWinding = (oPrimaryTC != null) ? oPrimaryTC.GetTapChangerNameplate(m_oModel).Winding : EWinding.Undefined;
 
          ObsaroRatioTest oFirstTest = cTestList[cSelectedTestRows[0]];
 
@@ -58,7 +58,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          
          // for 2 windings, both windings 1/2 and 1/3 will be evaluated.
          // In the case of 1/3 it should be in order of appearance : 1/2 then 1/3
-         if (eSelectedWinding == EWinding.None)
+         if (eSelectedWinding == EWinding.Undefined)
          {
             eftxWindings = new EWinding[2];
             eftxWindings[0] = eWinding1;
@@ -310,8 +310,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
       {
          bool bResult = true;
 
-         // For the listed apparatus, neither line may be Neutral. Every other apparatus type
-         // requires both lines to be Neutral.
+         // For the listed apparatus, neither line may be LineToNeutral. Every other apparatus type
+         // requires both lines to be LineToNeutral.
          switch ( m_oModel.ApparatusType )
          {
             case EApparatus.ReactorOneWindingWithTaps:
@@ -320,14 +320,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             case EApparatus.TwoWindingTransformer:
             case EApparatus.ReactorZigZagwithTaps:
             case EApparatus.PhaseGroupShifter:
-               if ( eHVWindingLine == EWindingLine.Neutral || eLVWindingLine == EWindingLine.Neutral )
+               if ( eHVWindingLine == EWindingLine.LineToNeutral || eLVWindingLine == EWindingLine.LineToNeutral )
                {
                   bResult = false;
                }
                break;
 
             default:
-               if ( eHVWindingLine != EWindingLine.Neutral || eLVWindingLine != EWindingLine.Neutral )
+               if ( eHVWindingLine != EWindingLine.LineToNeutral || eLVWindingLine != EWindingLine.LineToNeutral )
                {
                   bResult = false;
                }

@@ -214,28 +214,28 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // from three to one. The Standard checks below then see only what the switch sets.
             grid1.ClearCells(GridRangeInfo.Cells(RKV_LABELS, CKV1, RKV_VALUES, CKV3), true);
 
-            // PrimaryOnly shows H only. HXdouble adds X, HXXdouble adds X and Y, and HXXXdouble
+            // Zero shows H only. One adds X, Two adds X and Y, and Three
             // shows X, Y and Z. Any other value leaves the cleared columns unbound.
             switch (nameplate.NumSecondaries)
             {
-                case ENumSecondaries.PrimaryOnly:
+                case ENumSecondaries.Zero:
                     grid1.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RKV_LABELS, CKV1, RKV_VALUES, CKV3));
                     break;
 
-                case ENumSecondaries.HXdouble:
+                case ENumSecondaries.One:
                     grid1.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RKV_LABELS, CKV2, RKV_VALUES, CKV3));
                     grid1.SetBaseStyle(EGridBaseStyle.RowHeader3, GridRangeInfo.Cells(RKV_LABELS, CKV1, RKV_LABELS, CKV1));
                     grid1.SetBaseStyle(EGridBaseStyle.Standard, GridRangeInfo.Cells(RKV_VALUES, CKV1, RKV_VALUES, CKV1));
                     break;
 
-                case ENumSecondaries.HXXdouble:
+                case ENumSecondaries.Two:
                     grid1.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RKV_LABELS, CKV3, RKV_VALUES, CKV3));
                     grid1.SetBaseStyle(EGridBaseStyle.RowHeader3, GridRangeInfo.Cells(RKV_LABELS, CKV1, RKV_LABELS, CKV2));
                     grid1.SetBaseStyle(EGridBaseStyle.Standard, GridRangeInfo.Cells(RKV_VALUES, CKV1, RKV_VALUES, CKV2));
 
                     break;
 
-                case ENumSecondaries.HXXXdouble:
+                case ENumSecondaries.Three:
                     grid1.SetBaseStyle(EGridBaseStyle.RowHeader3, GridRangeInfo.Cells(RKV_LABELS, CKV1, RKV_LABELS, CKV3));
                     grid1.SetBaseStyle(EGridBaseStyle.Standard, GridRangeInfo.Cells(RKV_VALUES, CKV1, RKV_VALUES, CKV3));
                     break;
@@ -346,7 +346,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                             // The test plan is built inside the loop, after SelectDtaSession, so
                             // each session gets its own plan.
-                            var sfraLocation = new ObsaroTestAssistant.Test.LV_TTRatioTestPlan(m_oModel, EWindingLine.Line, EWindingLine.Line);
+                            var sfraLocation = new ObsaroTestAssistant.Test.LV_TTRatioTestPlan(m_oModel, EWindingLine.LineToLine, EWindingLine.LineToLine);
                             sfraLocation.RecalculateResults();
                         }
 

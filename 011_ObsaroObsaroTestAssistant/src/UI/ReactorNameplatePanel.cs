@@ -714,17 +714,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.SetEnumBinding(RPHASES_VALUE, CPHASES_VALUE, this, null, oNP, "Phases",
                     Dta7DataModelLib.Localizer, typeof(ENumPhases));
 
-            // Which configuration setup runs follows the stored phase count: 3Phase and Generic
-            // get the editable three-phase layout, and 1Phase the fixed single-phase one. A value
+            // Which configuration setup runs follows the stored phase count: Three and Generic
+            // get the editable three-phase layout, and Single the fixed single-phase one. A value
             // matched by neither case leaves the cell as the last setup left it.
             switch (oNP.Phases)
             {
-                case ENumPhases._3Phase:
+                case ENumPhases.Three:
                 case ENumPhases.Generic:
                     Setup3PhaseConfiguration(oNP);
                     break;
 
-                case ENumPhases._1Phase:
+                case ENumPhases.Single:
                     SetupSinglePhaseConfiguration(oNP);
                     break;
             }
@@ -935,7 +935,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         switch ((ENumPhases)oNewValue)
                         {
                             // Change to single phase
-                            case ENumPhases._1Phase:
+                            case ENumPhases.Single:
                                 oNP.ReactorConfiguration = EReactorConfig.SinglePhase;
                                 // This assignment must come before SetupSinglePhaseConfiguration,
                                 // which writes the cell text from oNP.ReactorConfiguration. The
@@ -944,7 +944,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                 SetupSinglePhaseConfiguration(oNP);
                                 break;
                             // Change to three-phase
-                            case ENumPhases._3Phase:
+                            case ENumPhases.Three:
                             case ENumPhases.Generic:
                                 // Three-phase and Generic both force WyeWye.
                                 // Setup3PhaseConfiguration then makes the cell editable again so

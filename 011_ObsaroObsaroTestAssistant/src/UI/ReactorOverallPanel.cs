@@ -710,9 +710,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGridLiterals()
         {
             //use the sessionprefs from base
-            string sPhase1 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.H1); 
-            string sPhase2 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.H2); 
-            string sPhase3 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.H3); 
+            string sPhase1 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA); 
+            string sPhase2 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB); 
+            string sPhase3 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC); 
 
             // Bring in localized literals
             this.grid1[RHDR1, CCONN].Text = SR.TestPlanOverall_Setup;
@@ -790,7 +790,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             
             // Hide certain columns
             bool bSingle = false;
-            if (oNamePlate.Phases == ENumPhases.OnePhase)
+            if (oNamePlate.Phases == ENumPhases.Single)
             {
                 bSingle = true;
             }

@@ -168,11 +168,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void PopulateGrid()
         {
-            int iTCCount_HV = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.HV).Count;
-            int iTCCount_LV = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.LV).Count;
+            int iTCCount_HV = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.High).Count;
+            int iTCCount_LV = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.Low).Count;
             // A winding with no tap changers hides both its label and position columns.
-            this.grid1.HideCols[CHV_LABEL] = this.grid1.HideCols[CHV_TCPOS] = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.HV).Count == 0;
-            this.grid1.HideCols[CLV_LABEL] = this.grid1.HideCols[CLV_TCPOS] = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.LV).Count == 0;
+            this.grid1.HideCols[CHV_LABEL] = this.grid1.HideCols[CHV_TCPOS] = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.High).Count == 0;
+            this.grid1.HideCols[CLV_LABEL] = this.grid1.HideCols[CLV_TCPOS] = m_oModel.GetTapChangerListByWinding(Obsaro.SFRA6DataModel.EWinding.Low).Count == 0;
 
             // Each trace spans as many rows as the winding with the most tap changers, and at
             // least one. For example, HV 2 and LV 0 give 2, and none on either winding give 1.
@@ -213,7 +213,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     else
                     {
-                        this.PopulateTapChangerRows(this.grid1, Obsaro.SFRA6DataModel.EWinding.HV,m_oTest.TapChangers, iTCMax, iRowStart, CHV_LABEL, CHV_TCPOS);
+                        this.PopulateTapChangerRows(this.grid1, Obsaro.SFRA6DataModel.EWinding.High,m_oTest.TapChangers, iTCMax, iRowStart, CHV_LABEL, CHV_TCPOS);
                     }
 
                     if (iTCCount_LV == 0)
@@ -224,7 +224,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     else
                     {
-                        this.PopulateTapChangerRows(this.grid1, Obsaro.SFRA6DataModel.EWinding.LV, m_oTest.TapChangers, iTCMax, iRowStart, CLV_LABEL, CLV_TCPOS);
+                        this.PopulateTapChangerRows(this.grid1, Obsaro.SFRA6DataModel.EWinding.Low, m_oTest.TapChangers, iTCMax, iRowStart, CLV_LABEL, CLV_TCPOS);
 
                     }
 

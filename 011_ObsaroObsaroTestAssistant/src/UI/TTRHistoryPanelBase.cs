@@ -99,7 +99,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public TTRHistoryPanelBase() : base()
         {
             // The parameterless constructor defaults to the H to L winding pair.
-            m_eWindingPair = SFRA6DataModel.EWindingPairs.H_to_L;
+            m_eWindingPair = SFRA6DataModel.EWindingPairs.HighToLow;
             //In Visual Studio .NET 2002 or later this call is required by the Win Form Designer.
             InitializeComponent();
 
@@ -579,13 +579,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (eWinding)
             {
-                case SFRA6DataModel.EWinding.HV:
+                case SFRA6DataModel.EWinding.High:
                     sWinding = SR.TestTTR_HVHeader;
                     break;
                 case SFRA6DataModel.EWinding.Tertiary:
                     sWinding = SR.TestTTR_TVHeader;
                     break;
-                case SFRA6DataModel.EWinding.LV:
+                case SFRA6DataModel.EWinding.Low:
                     if (m_oModel.ApparatusType == EApparatus.Autotransformer)
                         sWinding = SR.TestTTR_SVHeader;
                     else
@@ -724,7 +724,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // whatever header text the cell already has.
             switch (eWinding1)
             {
-                case SFRA6DataModel.EWinding.HV:
+                case SFRA6DataModel.EWinding.High:
                     if (m_oModel.ApparatusType == EApparatus.Autotransformer)
                     {
                         oGrid[RTESTDATAHDR2, CHV_KV].Text = SR.TestTTR_SVVoltageHeader;
@@ -734,14 +734,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oGrid[RTESTDATAHDR2, CHV_KV].Text = SR.TestTTR_HVVoltageHeader;
                     }
                     break;
-                case SFRA6DataModel.EWinding.LV:
+                case SFRA6DataModel.EWinding.Low:
                     oGrid[RTESTDATAHDR2, CHV_KV].Text = SR.TestTTR_LVVoltageHeader;
                     break;
             }
 
             switch (eWinding2)
             {
-                case SFRA6DataModel.EWinding.LV:
+                case SFRA6DataModel.EWinding.Low:
                     oGrid[RTESTDATAHDR2, CLV_KV].Text = SR.TestTTR_LVVoltageHeader;
                     break;
                 case SFRA6DataModel.EWinding.Tertiary:

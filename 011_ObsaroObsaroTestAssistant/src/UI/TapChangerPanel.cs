@@ -116,7 +116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private StringCollection DETCNaming = new StringCollection();
 		private StringCollection LTCNaming = new StringCollection();
 
-		private EWinding m_eSelectedWinding = EWinding.Primary;
+		private EWinding m_eSelectedWinding = EWinding.High;
 
 		private int m_iFirstDETCGridRow = -1;
 		private int m_iFirstOLTCGridRow = -1;
@@ -454,7 +454,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// PERFORM LTC
 			weList = m_oModel.GetTapChangerWindingsByType(m_oModel.ApparatusType, ETapChangerType.LTC);	// Windings with a connection and currently not assigned to OLTC
 
-		    // SFRA apparatus hides the winding column; AddTapChanger always assigns Primary there.
+		    // SFRA apparatus hides the winding column; AddTapChanger always assigns High there.
 		    if (m_oModel.ApparatusType == EApparatus.SFRA)
 				grid1.HideCols[CWINDING] = true;
 
@@ -1232,18 +1232,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (m_oModel.ApparatusType == EApparatus.SFRA)
 			{
-				// SFRA apparatus always gets Primary; its winding column is hidden in the grid.
-				eWinding = EWinding.Primary;
+				// SFRA apparatus always gets High; its winding column is hidden in the grid.
+				eWinding = EWinding.High;
 			}
 			else
 			{
 				switch(eType)
 				{
 					case ETapChangerType.DETC:
-						eWinding = EWinding.Primary;
+						eWinding = EWinding.High;
 						break;
 					case ETapChangerType.LTC:
-						eWinding = EWinding.Secondary;
+						eWinding = EWinding.Low;
 						break;
 				}
 

@@ -322,10 +322,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // Phase B and C tab titles are built from the session's phase designation, so
                     // renaming phases in preferences renames these tabs.
                     case EMiscTestPanels.CapBankOverallPhaseB:
-                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.Phase_B), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallPhaseB);
+                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.PhaseB), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallPhaseB);
                         break;
                     case EMiscTestPanels.CapBankOverallPhaseC:
-                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.Phase_C), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallPhaseC);
+                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.PhaseC), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallPhaseC);
                         break;
                     case EMiscTestPanels.CapBankOverallPlot:                        
                         AddInnerTabPanel(new CapacitorBankOverallPlotPanel(), LocalizedStrings.SR.TestTab_CapBankPlots, EDtaTestPlanTabs.CapBankOverallPlot);
@@ -338,13 +338,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     case EMiscTestPanels.CapBankOverallHistoryPhaseA:                        
                         // Phase A alone takes its title from the nameplate phase count, which
                         // requires a capacitor bank nameplate on the model.
-                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.Phase_A), DetermineCapBankOverallHistoryTabName(), EDtaTestPlanTabs.CapBankOverallHistoryPhaseA);
+                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.PhaseA), DetermineCapBankOverallHistoryTabName(), EDtaTestPlanTabs.CapBankOverallHistoryPhaseA);
                         break;
                     case EMiscTestPanels.CapBankOverallHistoryPhaseB:
-                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.Phase_B), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseB);
+                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.PhaseB), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseB);
                         break;
                     case EMiscTestPanels.CapBankOverallHistoryPhaseC:                        
-                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.Phase_C), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseC);
+                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.PhaseC), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseC);
                         break;
                     case EMiscTestPanels.ExcitingCurrentPlot:
                         AddInnerTabPanel(new ExcitingCurrentPlotPanel(), LocalizedStrings.SR.TestTab_ExcitingCurrentPlots, EDtaTestPlanTabs.ExcitingCurrentPlot);

@@ -436,7 +436,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
       // Any winding other than HV needs the HV sub-type and terminal rotation first, since the
       // wizard is given the HV details as its reference.
-      if(desiredWinding.Winding != Dta.EWinding.HighVoltage)
+      if(desiredWinding.Winding != Dta.EWinding.High)
       {      
         if(hv.WindingSubType == Dta.EWindingSubType.Undefined ||
 		      hv.TerminalRotation == Dta.ETerminalRotation.Undefined)
@@ -463,7 +463,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
           // the new settings and not a mix of old and new.
           desiredWinding.IECVectorGroup();
 
-          if(desiredWinding.Winding == Dta.EWinding.HighVoltage)
+          if(desiredWinding.Winding == Dta.EWinding.High)
           {
             // HIGH WINDING CONFIG HAVE BEEN CHANGED
             if(m_oModel.ApparatusType == IO.EApparatus.Autotransformer || m_oModel.ApparatusType == IO.EApparatus.AutotransformerPSB)
@@ -480,7 +480,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if(oLVHelper.IsLowWindingCompatible() == false)
             {
               plate.LVWindingDetails.WindingSubType = Dta.EWindingSubType.Undefined;
-              plate.LVWindingDetails.IECVector = Dta.EIECVector.Error;
+              plate.LVWindingDetails.IECVector = Dta.EIECVector.Undefined;
               plate.LVWindingDetails.TerminalRotation = Dta.ETerminalRotation.Undefined;
             }
 
@@ -493,7 +493,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
               if(oTVHelper.IsLowWindingCompatible() == false)
               {
                 plate.TVWindingDetails.WindingSubType = Dta.EWindingSubType.Undefined;
-                plate.TVWindingDetails.IECVector = Dta.EIECVector.Error;
+                plate.TVWindingDetails.IECVector = Dta.EIECVector.Undefined;
                 plate.TVWindingDetails.TerminalRotation = Dta.ETerminalRotation.Undefined;
               }
             }
@@ -798,7 +798,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Undefined for the user to choose.
             switch (eNumPhases)
             {
-              case Dta.ENumPhases.One:
+              case Dta.ENumPhases.Single:
               {
                 // Single D-d is the default config for 1 phase
                 eConfig = Dta.EConfiguration.SingleD1d1;
@@ -1031,7 +1031,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         Dta.ENumPhases eNumPhases = ((Dta.TransformerNameplate)m_oModel.Nameplate).Phases;
 
         // Now add required configs for phases and apparatus types
-        if (eNumPhases == Dta.ENumPhases.One)
+        if (eNumPhases == Dta.ENumPhases.Single)
         {
           m_cRemoveEnums.Remove(Dta.EConfiguration.SingleD1d1);
           return;
@@ -1238,17 +1238,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// <param name="oModel">The DtaLib DataModel object</param>
     public static void RecalculateTurnsRatioTests(Dta.DataModel oModel)
     {
-      RecalcObsaroRatioLists(oModel, Dta.EWindingPairs.HV_LV_Pair);
-      RecalcObsaroRatioLists(oModel, Dta.EWindingPairs.HV_TV_Pair);
-      RecalcObsaroRatioLists(oModel, Dta.EWindingPairs.LV_TV_Pair);
+      RecalcObsaroRatioLists(oModel, Dta.EWindingPairs.HighToLow);
+      RecalcObsaroRatioLists(oModel, Dta.EWindingPairs.HighToTertiary);
+      RecalcObsaroRatioLists(oModel, Dta.EWindingPairs.LowToTertiary);
 
-      RecalcTurnsRatioLists(oModel, Dta.EWindingPairs.HV_LV_Pair);
-      RecalcTurnsRatioLists(oModel, Dta.EWindingPairs.HV_TV_Pair);
-      RecalcTurnsRatioLists(oModel, Dta.EWindingPairs.LV_TV_Pair);
+      RecalcTurnsRatioLists(oModel, Dta.EWindingPairs.HighToLow);
+      RecalcTurnsRatioLists(oModel, Dta.EWindingPairs.HighToTertiary);
+      RecalcTurnsRatioLists(oModel, Dta.EWindingPairs.LowToTertiary);
 
-      RecalcLVTTRatioLists(oModel, Dta.EWindingPairs.HV_LV_Pair);
-      RecalcLVTTRatioLists(oModel, Dta.EWindingPairs.HV_TV_Pair);
-      RecalcLVTTRatioLists(oModel, Dta.EWindingPairs.LV_TV_Pair);
+      RecalcLVTTRatioLists(oModel, Dta.EWindingPairs.HighToLow);
+      RecalcLVTTRatioLists(oModel, Dta.EWindingPairs.HighToTertiary);
+      RecalcLVTTRatioLists(oModel, Dta.EWindingPairs.LowToTertiary);
     }
 
     /// <summary>

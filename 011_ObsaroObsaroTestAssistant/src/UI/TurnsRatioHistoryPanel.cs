@@ -387,7 +387,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     case EWindingPairs.HighToLow:
                         DtaDispatcher.TabSelector.ShowTestPlanInnerTab(EDtaTestPlanTabs.TurnsRatioHT);
                         break;
-                    case EWindingPairs.XT:
+                    case EWindingPairs.LowToTertiary:
                         DtaDispatcher.TabSelector.ShowTestPlanInnerTab(EDtaTestPlanTabs.TurnsRatioLT);
                         break;
                     default:

@@ -113,7 +113,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			get
 			{
-				return m_eNumPhases == ENumPhases.ePH3 ? 3 : 1;
+				return m_eNumPhases == ENumPhases.Three ? 3 : 1;
 			}
 		}		
 		#region design management
@@ -339,7 +339,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					
 						// Without a phase count the row layout is undefined, so the user is sent
 						// to the matching nameplate tab instead.
-						if (m_eNumPhases == ENumPhases.eNone)
+						if (m_eNumPhases == ENumPhases.Undefined)
 						{
 							MessageBox.Show(SR.TestPlanLReact_MissingConfigOrNumPhases, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 

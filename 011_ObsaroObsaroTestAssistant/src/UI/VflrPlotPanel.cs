@@ -496,7 +496,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // NA stands for "not chosen yet"; the winding pair is picked in the
                         // submenu built from this item.
-                        oItem = new TraceItem(oModel, oIteratorSession, EWindingPairs.NA);
+                        oItem = new TraceItem(oModel, oIteratorSession, EWindingPairs.Undefined);
                     }
 
                     DateTime oTime = oIteratorSession.SessionCreatedDate_UTC;
@@ -536,7 +536,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             foreach (EWindingPairs eWindingPair in Enum.GetValues(typeof(EWindingPairs)))
             {
                 // NA is only a placeholder and never offered as a choice.
-                if (eWindingPair != EWindingPairs.NA)
+                if (eWindingPair != EWindingPairs.Undefined)
                 {
                     TraceItem oItem = new TraceItem(oModel, oSession, eWindingPair);
                     string sTimestamp = Dta7DataModelLib.Localizer.EnumString(typeof(EWindingPairs), eWindingPair);

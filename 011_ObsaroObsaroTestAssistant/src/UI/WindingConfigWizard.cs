@@ -134,7 +134,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			ckb_ShowNonStandardOrientations.Visible = false;
 			// m_bShowNonStandardOrientations is still false here, so the HV list starts with
 			// standard offsets only.
-			if (Winding == EWinding.HV)
+			if (Winding == EWinding.High)
 			{
 				m_cAllowedOffsets = DetermineAllowedHVOffsets(HVWindingDetails, oWindingDetails);
 			}
@@ -227,11 +227,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 
 			// Preselect Vector
-			if (oWindingDetails.IECVector != EIECVector.NotDefined)
+			if (oWindingDetails.IECVector != EIECVector.Undefined)
 			{
 				var windingVectorsColIndex = 1;
 				// Matches on the baseline equivalent, because the stored vector may be an Ia/Ib
-				// form while the list holds the Ihm form.
+				// form while the list holds the V0..V3 form.
 				var windingBaseLineVector = MapVectorToBaseLineEquivalent(oWindingDetails.IECVector);
 				foreach (var oWindingVector in m_cEICVectors)
 				{
@@ -269,13 +269,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 
 			// Preselect TerminalRotation and the Vector
-			if (terminalRotation != ETerminalRotation.NotDefined)
+			if (terminalRotation != ETerminalRotation.Undefined)
 			{
 				// Both buttons are set, because unchecking one does not check the other in code.
 				// When the nameplate grid is visible, the rotation handler rebuilds
 				// m_cTerminalVectors, so the search below uses the rotation just set.
 				rb_Clockwise.Checked = (terminalRotation == ETerminalRotation.Clockwise);
-				rb_Counterclockwise.Checked = (terminalRotation == ETerminalRotation.Counterclockwise);
+				rb_Counterclockwise.Checked = (terminalRotation == ETerminalRotation.CounterClockwise);
 
 				var terminalConfigurationColIndex = 1;
 				foreach (var oTerminalSymbol in m_cTerminalVectors)
@@ -295,7 +295,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		}
 
 		/// <summary>
-		/// Folds the Ia and Ib forms onto the Ihm vector with the same number, e.g. Ib2 -&gt; Ihm2.
+		/// Folds the Ia and Ib forms onto the clock-hour vector with the same number, e.g. Ib2 -&gt; V2.
 		/// Any other value is returned unchanged.
 		/// </summary>
 		private EIECVector MapVectorToBaseLineEquivalent(EIECVector eIECVector)
@@ -304,16 +304,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				case EIECVector.Ia0:
 				case EIECVector.Ib0:
-					return EIECVector.Ihm0;
+					return EIECVector.V0;
 				case EIECVector.Ia1:
 				case EIECVector.Ib1:
-					return EIECVector.Ihm1;
+					return EIECVector.V1;
 				case EIECVector.Ia2:
 				case EIECVector.Ib2:
-					return EIECVector.Ihm2;
+					return EIECVector.V2;
 				case EIECVector.Ia3:
 				case EIECVector.Ib3:
-					return EIECVector.Ihm3;
+					return EIECVector.V3;
 				default:
 					return eIECVector;
 			}
@@ -521,7 +521,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			ClearSelectedCellHighlight(grid_NameplateImages, 1);
 			ClearSelectedCellHighlight(grid_Vectors, 1);
 			ClearSelectedCellHighlight(grid_Subtype, 1);
-			SelectedVector = EIECVector.NotDefined;
+			SelectedVector = EIECVector.Undefined;
 			SelectedWindingSubType = EWindingSubType.Undefined;
 			btn_OK.Enabled = false;
 			SetGridVisibleState(grid_Subtype, false);
@@ -610,7 +610,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void FillNameplateImagesView()
 		{
 			// Check if a winding sub-type and vector are defined -if not, hide the images and return
-			if (SelectedWindingSubType == EWindingSubType.Undefined || SelectedVector == EIECVector.NotDefined)
+			if (SelectedWindingSubType == EWindingSubType.Undefined || SelectedVector == EIECVector.Undefined)
 			{
 				SetGridVisibleState(grid_NameplateImages, false);
 				return;
@@ -619,7 +619,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			SetGridVisibleState(grid_NameplateImages, true);
 
 			// Get all terminal configurations and their vectors
-			var selectedTerminalRotation = rb_Clockwise.Checked ? ETerminalRotation.Clockwise : ETerminalRotation.Counterclockwise;
+			var selectedTerminalRotation = rb_Clockwise.Checked ? ETerminalRotation.Clockwise : ETerminalRotation.CounterClockwise;
 			m_cTerminalVectors = m_oWindingImageHelper.NamplateImageVectorsAndRotations(SelectedVector, m_cAllowedOffsets, selectedTerminalRotation);
 
 			grid_NameplateImages.HideRows[0] = grid_NameplateImages.HideCols[0] = true;
@@ -726,7 +726,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			m_bShowNonStandardOrientations = ckb_ShowNonStandardOrientations.Checked;
 
-			if (Winding == EWinding.HV)
+			if (Winding == EWinding.High)
 			{
 				m_cAllowedOffsets = DetermineAllowedHVOffsets(HVWindingDetails, HVWindingDetails);
 			}
@@ -737,20 +737,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		/// <summary>
 		/// Counterclockwise rotation is non-standard for every winding, and for HV any defined
-		/// vector other than Ihm0 is too. NotDefined counts as standard.
+		/// vector other than V0 is too. Undefined counts as standard.
 		/// </summary>
 		private bool IsNonStandardOrientation()
 		{
 			// Counterclockwise terminal rotation is a non-standard orientation. 
-			if (SelectedTerminalRotation == ETerminalRotation.Counterclockwise)
+			if (SelectedTerminalRotation == ETerminalRotation.CounterClockwise)
 			{
 				return true;
 			}
 
-			// Any vector other than the Ihm0 vector is a non-standard orientation for HV winding connections.
-			if ((Winding == EWinding.HV) && 
-			    SelectedVector != EIECVector.NotDefined && 
-			    SelectedVector != EIECVector.Ihm0)
+			// Any vector other than the V0 vector is a non-standard orientation for HV winding connections.
+			if ((Winding == EWinding.High) && 
+			    SelectedVector != EIECVector.Undefined && 
+			    SelectedVector != EIECVector.V0)
 			{
 				return true;
 			}

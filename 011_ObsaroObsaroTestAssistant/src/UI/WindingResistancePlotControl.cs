@@ -41,7 +41,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Set up a plot for each winding
            foreach (EWinding winding in Enum.GetValues(typeof(EWinding)))
             {
-                if (winding == EWinding.None)
+                if (winding == EWinding.Undefined)
                     continue;
 
                 List<M7WindingResistanceTest> testDataList = oModel.GetM7WindingResistanceTestList(oSession, winding);

@@ -149,17 +149,17 @@ namespace Obsaro.ObsaroTestAssistant.util
 
             switch (Winding)
             {
-                case EWinding.HV:
+                case EWinding.High:
                     sTerminalLabel = m_oWindingImageHelper.HVTerminalDesignator;
                     sNeutralLabel = m_oWindingImageHelper.HVNeutral_or_SinglePhaseAutoLV_Designator;
                     sVectorLabel = m_oWindingImageHelper.HVSeparated_or_AutoTransLVDesignatorFormat;
                     break;
-                case EWinding.LV:
+                case EWinding.Low:
                     sTerminalLabel = m_oWindingImageHelper.LVTerminalDesignator;
                     sNeutralLabel = m_oWindingImageHelper.LVNeutral_or_SinglePhaseAutoLV_Designator;
                     sVectorLabel = m_oWindingImageHelper.LVSeparated_or_AutoTransLVDesignatorFormat;
                     break;
-                case EWinding.TV:
+                case EWinding.Tertiary:
                     sTerminalLabel = m_oWindingImageHelper.TVTerminalDesignator;
                     sNeutralLabel = m_oWindingImageHelper.TVNeutral_or_SinglePhaseAutoLV_Designator;
                     sVectorLabel = m_oWindingImageHelper.TVSeparated_or_AutoTransLVDesignatorFormat;
@@ -271,17 +271,17 @@ namespace Obsaro.ObsaroTestAssistant.util
         }
 
         /// <summary>
-        /// Any rotation other than Positive or Negative loads the Undefined arrow image.
+        /// Any rotation other than Clockwise or CounterClockwise loads the Undefined arrow image.
         /// </summary>
         public Image GetClockArrowImage(ETerminalRotation eTerminalRotation)
         {
             string sArrowImageName = string.Empty;
             switch (eTerminalRotation)
             {
-                case ETerminalRotation.Positive:
+                case ETerminalRotation.Clockwise:
                     sArrowImageName = "ClockwiseArrow.png";
                     break;
-                case ETerminalRotation.Negative:
+                case ETerminalRotation.CounterClockwise:
                     sArrowImageName = "CounterclockwiseArrow.png";
                     break;
                 default:

@@ -55,7 +55,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
 
         /// <summary>
         /// Created lazily and not thread-safe. When the file is absent or unreadable, the instance
-        /// stays with an empty setup list, so every lookup returns the "None" setup.
+        /// stays with an empty setup list, so every lookup returns the "Undefined" setup.
         /// </summary>
         public static LVTTRHelper SingletonInstance
         {
@@ -100,8 +100,8 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
 
             m_oLVTTRSetup = LookupLVTTRSetup( oHVWindingDetails, oLVWindingDetails );
 
-            // Only logs when a real match was found; the default setup has HVType None.
-            if( m_oLVTTRSetup.HVType != EIECVectorType.None )
+            // Only logs when a real match was found; the default setup has HVType Undefined.
+            if( m_oLVTTRSetup.HVType != EIECVectorType.Undefined )
             {
                 String sDebugMessage = String.Format( "HV:{0}  LV:{1}  Offset:{2}  TTRatio:{3}  CW_CW_or_CC_CC_Circuits:{4}  CW_CC_Circuits:{5}, CC_CW_Circuits:{6}",
                                     oHVWindingDetails.IECVectorGroup(),
@@ -123,23 +123,23 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         private static Dictionary<EWindingSubType, EIECVectorType> WindingSubType_To_VectorType =
         new Dictionary<EWindingSubType, EIECVectorType>()
         {
-            {EWindingSubType.Undefined,           EIECVectorType.None},   // Low Wdg Configurtion is unknown, so assume 0 degrees
+            {EWindingSubType.Undefined,           EIECVectorType.Undefined},   // Low Wdg Configurtion is unknown, so assume 0 degrees
             {EWindingSubType.DeltaA,            EIECVectorType.Lead_NonWYE_WithoutNeutralWire_30_Degrees},
             {EWindingSubType.DeltaB1,           EIECVectorType.Delta_6_Degrees},
-            {EWindingSubType.DeltaB2,           EIECVectorType.None},
-            {EWindingSubType.WyeA,              EIECVectorType.None},
+            {EWindingSubType.DeltaB2,           EIECVectorType.Undefined},
+            {EWindingSubType.WyeA,              EIECVectorType.Undefined},
             {EWindingSubType.WyeB,              EIECVectorType.Delta_6_Degrees},
             {EWindingSubType.WyeC1,             EIECVectorType.Lead_WYE_WithoutNeutralWire_30_Degrees},
             {EWindingSubType.WyeC2,             EIECVectorType.Lead_WYE_WithNeutralWire_30_Degrees},
-            {EWindingSubType.Center,            EIECVectorType.None},
+            {EWindingSubType.Center,            EIECVectorType.Undefined},
             {EWindingSubType.ScottTeeA,         EIECVectorType.Lead_WYE_WithoutNeutralWire_30_Degrees},
             {EWindingSubType.ScottTeeI,         EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
             {EWindingSubType.ScottTeeB,         EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},
-            {EWindingSubType.DeltaStar,         EIECVectorType.None},
+            {EWindingSubType.DeltaStar,         EIECVectorType.Undefined},
             {EWindingSubType.StarDelta,         EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
             {EWindingSubType.WyeD,              EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
             {EWindingSubType.WyeC1OrC2,         EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},
-            {EWindingSubType.DeltaC1OrC2,       EIECVectorType.None},
+            {EWindingSubType.DeltaC1OrC2,       EIECVectorType.Undefined},
             {EWindingSubType.DeltaD,            EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
             {EWindingSubType.DeltaC1,           EIECVectorType.Lag_WYE_WithoutNeutralWire_150_Degrees},
             {EWindingSubType.DeltaC2,           EIECVectorType.Lag_WYE_WithoutNeutralWire_150_Degrees},
@@ -188,17 +188,17 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
                     }
                 }
 
-            return new TTRSetup();  // Vector type "None"
+            return new TTRSetup();  // Vector type "Undefined"
             }
 
         /// <summary>
-        /// An empty list is returned when the HV vector is None or no offset definition matches the
+        /// An empty list is returned when the HV vector is Undefined or no offset definition matches the
         /// type pair.
         /// </summary>
         public List<int> AllowedLVOffsets()
         {
             List<int> cAllowedOffsets = new List<int>();
-            if( m_oHVWindingDetails.IECVector != EIECVector.None )
+            if( m_oHVWindingDetails.IECVector != EIECVector.Undefined )
             {
                 int nHVOffset = (int)m_oHVWindingDetails.IECVector;
                 EIECVectorType eHVVectorType = WindingType_To_VectorType[m_oHVWindingDetails.WindingType];
@@ -230,7 +230,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         public List<int> AllowedHVOffsets( bool bShowNonStandardOrientations )
         {
             List<int> cAllowedOffsets = new List<int>();
-            if( m_oHVWindingDetails.Winding != EWinding.Null && bShowNonStandardOrientations == false )
+            if( m_oHVWindingDetails.Winding != EWinding.Undefined && bShowNonStandardOrientations == false )
                 cAllowedOffsets.Add( 0 );
 
             return cAllowedOffsets;
@@ -244,7 +244,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         }
 
         /// <summary>
-        /// Picks the circuit set from the HV and LV terminal rotations. Equal rotations, None
+        /// Picks the circuit set from the HV and LV terminal rotations. Equal rotations, Undefined
         /// included, take the first set; other mixes give ETest.None.
         /// </summary>
         public ETest LVTTRCircuitDefinition()
@@ -253,11 +253,11 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
             {
                 return m_oLVTTRSetup.Circuits_CW_CW_or_CC_CC;
             }
-            if (m_oHVWindingDetails.TerminalRotation == ETerminalRotation.CW && m_oLVWindingDetails.TerminalRotation == ETerminalRotation.CC)//HV Tran is CW & LV Tran is CC
+            if (m_oHVWindingDetails.TerminalRotation == ETerminalRotation.Clockwise && m_oLVWindingDetails.TerminalRotation == ETerminalRotation.CounterClockwise)//HV Tran is CW & LV Tran is CC
             {
                 return m_oLVTTRSetup.Circuits_CW_CC;
             }
-            if (m_oHVWindingDetails.TerminalRotation == ETerminalRotation.CC && m_oLVWindingDetails.TerminalRotation == ETerminalRotation.CW)//HV Tran is CC & LV Tran is CW
+            if (m_oHVWindingDetails.TerminalRotation == ETerminalRotation.CounterClockwise && m_oLVWindingDetails.TerminalRotation == ETerminalRotation.Clockwise)//HV Tran is CC & LV Tran is CW
             {
                 return m_oLVTTRSetup.Circuits_CC_CW;
             }
@@ -303,8 +303,8 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
                 eApparatusType == EApparatus.StaticSourceTransformer ||
                 eApparatusType == EApparatus.M5000_SST)
             {
-                // Transformers need a matched setup, whose ratio type is not None.
-                return TurnsRatioFormulaType() != ETTRRatioType.None;
+                // Transformers need a matched setup, whose ratio type is not Undefined.
+                return TurnsRatioFormulaType() != ETTRRatioType.Undefined;
             }            
             return false;
         }
@@ -339,8 +339,8 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
             {
                 if( m_oHVWindingDetails.WindingSubType == EWindingSubType.Undefined || 
                     m_oLVWindingDetails.WindingSubType == EWindingSubType.Undefined || 
-                    m_oHVWindingDetails.TerminalRotation == ETerminalRotation.None || 
-                    m_oLVWindingDetails.TerminalRotation == ETerminalRotation.None )
+                    m_oHVWindingDetails.TerminalRotation == ETerminalRotation.Undefined || 
+                    m_oLVWindingDetails.TerminalRotation == ETerminalRotation.Undefined )
                 {
                     return false;
                 }
@@ -354,7 +354,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         public bool IsLowWindingCompatible()
         {
             // Check for the valid vectors
-            if( ( m_oLVWindingDetails.Winding == EWinding.Null ) ||
+            if( ( m_oLVWindingDetails.Winding == EWinding.Undefined ) ||
                 ( m_oLVWindingDetails.WindingType == EWindingType.Undefined ) )
             {
                 return true;

@@ -15,18 +15,18 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             ImageFilename = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, string>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v0,          "V0.bmp"},
-                {SFRA6DataModel.EIECVector.v30,         "V30.bmp"},
-                {SFRA6DataModel.EIECVector.v60,         "V60.bmp"},
-                {SFRA6DataModel.EIECVector.v90,         "V90.bmp"},
-                {SFRA6DataModel.EIECVector.v120,        "V120.bmp"},
-                {SFRA6DataModel.EIECVector.v150,        "V150.bmp"},
-                {SFRA6DataModel.EIECVector.v180,        "V180.bmp"},
-                {SFRA6DataModel.EIECVector.v210,        "V210.bmp"},
-                {SFRA6DataModel.EIECVector.v240,        "V240.bmp"},
-                {SFRA6DataModel.EIECVector.v270,        "V270.bmp"},
-                {SFRA6DataModel.EIECVector.v300,        "V300.bmp"},
-                {SFRA6DataModel.EIECVector.v330,        "V330.bmp"}
+                {SFRA6DataModel.EIECVector.V0,          "V0.bmp"},
+                {SFRA6DataModel.EIECVector.V1,         "V30.bmp"},
+                {SFRA6DataModel.EIECVector.V2,         "V60.bmp"},
+                {SFRA6DataModel.EIECVector.V3,         "V90.bmp"},
+                {SFRA6DataModel.EIECVector.V4,        "V120.bmp"},
+                {SFRA6DataModel.EIECVector.V5,        "V150.bmp"},
+                {SFRA6DataModel.EIECVector.V6,        "V180.bmp"},
+                {SFRA6DataModel.EIECVector.V7,        "V210.bmp"},
+                {SFRA6DataModel.EIECVector.V8,        "V240.bmp"},
+                {SFRA6DataModel.EIECVector.V9,        "V270.bmp"},
+                {SFRA6DataModel.EIECVector.V10,        "V300.bmp"},
+                {SFRA6DataModel.EIECVector.V11,        "V330.bmp"}
             };
 
             // All clockwise entries are Undefined, so no terminal sequence is offered for this
@@ -34,18 +34,18 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             ClockwiseTerminals = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, ETerminalDesignators>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v0,          ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v30,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v60,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v90,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v120,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v150,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v180,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v210,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v240,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v270,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v300,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v330,        ETerminalDesignators.Undefined}
+                {SFRA6DataModel.EIECVector.V0,          ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V1,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V2,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V3,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V4,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V5,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V6,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V7,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V8,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V9,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V10,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V11,        ETerminalDesignators.Undefined}
             };
 
             // All counter-clockwise entries are Undefined as well, so no rotation direction yields
@@ -53,18 +53,18 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             CounterClockwiseTerminals = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, ETerminalDesignators>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v0,          ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v30,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v60,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v90,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v120,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v150,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v180,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v210,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v240,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v270,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v300,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v330,        ETerminalDesignators.Undefined}
+                {SFRA6DataModel.EIECVector.V0,          ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V1,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V2,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V3,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V4,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V5,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V6,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V7,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V8,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V9,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V10,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V11,        ETerminalDesignators.Undefined}
             };
         }
     }

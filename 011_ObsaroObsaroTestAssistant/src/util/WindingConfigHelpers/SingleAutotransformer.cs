@@ -74,21 +74,21 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             };
         }
         /// <summary>
-        /// Always offers V0, whatever vector or offsets are passed. A rotation other than Positive
-        /// or Negative gives an empty list.
+        /// Always offers V0, whatever vector or offsets are passed. A rotation other than Clockwise
+        /// or CounterClockwise gives an empty list.
         /// </summary>
         public override List<TerminalVectors> NamplateImageVectorsAndRotations(EIECVector eVectorOrientation,
                                                                    List<int> AllowedOffsets,
                                                                    ETerminalRotation eTerminalRotation)
         {
             List<TerminalVectors> lReturn = new List<TerminalVectors>();
-            if (eTerminalRotation == ETerminalRotation.Positive)
+            if (eTerminalRotation == ETerminalRotation.Clockwise)
             {
-                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.Positive));
+                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.Clockwise));
             }
-            else if (eTerminalRotation == ETerminalRotation.Negative)
+            else if (eTerminalRotation == ETerminalRotation.CounterClockwise)
             {
-                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.Negative));
+                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.CounterClockwise));
             }
             return lReturn;
         }

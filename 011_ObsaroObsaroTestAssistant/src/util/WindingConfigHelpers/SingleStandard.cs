@@ -38,20 +38,20 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         }
         /// <summary>
         /// Ignores the requested vector and offsets and always offers V0. A rotation other than
-        /// Positive or Negative gives an empty list.
+        /// Clockwise or CounterClockwise gives an empty list.
         /// </summary>
         public override List<TerminalVectors> NamplateImageVectorsAndRotations(EIECVector eVectorOrientation,
                                                                    List<int> AllowedOffsets,
                                                                    ETerminalRotation eTerminalRotation)
         {
             List<TerminalVectors> lReturn = new List<TerminalVectors>();
-            if (eTerminalRotation == ETerminalRotation.Positive)
+            if (eTerminalRotation == ETerminalRotation.Clockwise)
             {
-                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.Positive));
+                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.Clockwise));
             }
-            else if (eTerminalRotation == ETerminalRotation.Negative)
+            else if (eTerminalRotation == ETerminalRotation.CounterClockwise)
             {
-                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.Negative));
+                lReturn.Add(new TerminalVectors(EIECVector.V0, ETerminalRotation.CounterClockwise));
             }
             return lReturn;
         }

@@ -16,18 +16,18 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             ImageFilename = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, string>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v0,          "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v30,         "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v60,         "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v90,         "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v120,        "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v150,        "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v180,        "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v210,        "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v240,        "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v270,        "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v300,        "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v330,        "Undefined.bmp"}
+                {SFRA6DataModel.EIECVector.V0,          "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V1,         "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V2,         "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V3,         "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V4,        "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V5,        "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V6,        "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V7,        "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V8,        "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V9,        "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V10,        "Undefined.bmp"},
+                {SFRA6DataModel.EIECVector.V11,        "Undefined.bmp"}
             };
 
             // Every clockwise entry is Undefined, so no terminal order can be taken from a winding
@@ -35,36 +35,36 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             ClockwiseTerminals = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, ETerminalDesignators>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v0,          ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v30,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v60,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v90,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v120,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v150,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v180,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v210,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v240,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v270,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v300,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v330,        ETerminalDesignators.Undefined}
+                {SFRA6DataModel.EIECVector.V0,          ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V1,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V2,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V3,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V4,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V5,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V6,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V7,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V8,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V9,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V10,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V11,        ETerminalDesignators.Undefined}
             };
 
             // Counter-clockwise entries are all Undefined as well, matching the clockwise table.
             CounterClockwiseTerminals = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, ETerminalDesignators>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v0,          ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v30,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v60,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v90,         ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v120,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v150,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v180,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v210,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v240,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v270,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v300,        ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v330,        ETerminalDesignators.Undefined}
+                {SFRA6DataModel.EIECVector.V0,          ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V1,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V2,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V3,         ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V4,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V5,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V6,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V7,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V8,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V9,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V10,        ETerminalDesignators.Undefined},
+                {SFRA6DataModel.EIECVector.V11,        ETerminalDesignators.Undefined}
             };
         }
     }

@@ -28,26 +28,26 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         public static Dictionary<EWindingSubType, WindingImageHelpersBase> WindingImageHelper = new Dictionary<EWindingSubType, WindingImageHelpersBase>()
         {
             {EWindingSubType.Undefined, new UndefinedWinding()},
-            {EWindingSubType.WYE_STANDARD, new SingleStandard()},
-            {EWindingSubType.WYE_AUTO, new SingleAutotransformer()},
+            {EWindingSubType.Single_Standard, new SingleStandard()},
+            {EWindingSubType.Single_Autotransformer, new SingleAutotransformer()},
             {EWindingSubType.Delta_Standard, new DeltaStandard()},
-            {EWindingSubType.DELTA_INACCESSIBLE, new DeltaOneCornerAccessible()},
-            {EWindingSubType.DELTA_ACCESSIBLE, new DeltaInaccessibleInternallyGrounded()},
+            {EWindingSubType.Delta_OneCornerAccessible, new DeltaOneCornerAccessible()},
+            {EWindingSubType.Delta_InaccessibleInternallyGrounded, new DeltaInaccessibleInternallyGrounded()},
             {EWindingSubType.Delta_Separable, new DeltaSeparable()},
-            {EWindingSubType.DELTA_AUTO_LVLEFT, new DeltaAutotransformerLVLeft()},
-            {EWindingSubType.DELTA_AUTO_LVRIGHT, new DeltaAutotransformerLVRight()},
-            {EWindingSubType.WYE_ACCESSIBLE, new WyeAccessibleNeutral()},
-            {EWindingSubType.WYE_INACCESSIBLE, new WyeInaccessibleNeutral()},
-            {EWindingSubType.WYE_INTERNALLY, new WyeInternallyGroundedNeutral()},
+            {EWindingSubType.Delta_AutotransformerLVLeft, new DeltaAutotransformerLVLeft()},
+            {EWindingSubType.Delta_AutotransformerLVRight, new DeltaAutotransformerLVRight()},
+            {EWindingSubType.Wye_AccessibleNeutral, new WyeAccessibleNeutral()},
+            {EWindingSubType.Wye_InaccessibleNeutral, new WyeInaccessibleNeutral()},
+            {EWindingSubType.Wye_InternallyGroundedNeutral, new WyeInternallyGroundedNeutral()},
             {EWindingSubType.Wye_Separable, new WyeSeparable()},
             {EWindingSubType.Wye_Autotransformer, new WyeAutotransformer()},
-            {EWindingSubType.ZIGZAG_LEFT_ACCESSIBLE, new ZigZagLeftAccessibleNeutral()},
-            {EWindingSubType.ZIGZAG_LEFT_INACCESSIBLE, new ZigZagLeftInaccessibleNeutral()},
-            {EWindingSubType.ZIGZAG_LEFT_INTERNALLY, new ZigZagLeftInternallyGroundedNeutral()},
+            {EWindingSubType.ZigZagLeft_AccessibleNeutral, new ZigZagLeftAccessibleNeutral()},
+            {EWindingSubType.ZigZagLeft_InaccessibleNeutral, new ZigZagLeftInaccessibleNeutral()},
+            {EWindingSubType.ZigZagLeft_InternallyGroundedNeutral, new ZigZagLeftInternallyGroundedNeutral()},
             {EWindingSubType.ZigZagLeft_Separable, new ZigZagLeftSeparable()},
-            {EWindingSubType.ZIGZAG_RIGHT_ACCESSIBLE, new ZigZagRightAccessibleNeutral()},
-            {EWindingSubType.ZIGZAG_RIGHT_INACCESSIBLE, new ZigZagRightInaccessibleNeutral()},
-            {EWindingSubType.ZIGZAG_RIGHT_INTERNALLY, new ZigZagRightInternallyGroundedNeutral()},
+            {EWindingSubType.ZigZagRight_AccessibleNeutral, new ZigZagRightAccessibleNeutral()},
+            {EWindingSubType.ZigZagRight_InaccessibleNeutral, new ZigZagRightInaccessibleNeutral()},
+            {EWindingSubType.ZigZagRight_InternallyGroundedNeutral, new ZigZagRightInternallyGroundedNeutral()},
             {EWindingSubType.ZigZagRight_Separable, new ZigZagRightSeparable()}
         };
 
@@ -57,14 +57,14 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         /// </summary>
         public static Dictionary<EWindingType, EWindingSubType> VectorDiagramByWindingType = new Dictionary<EWindingType, EWindingSubType>()
         {
-          {EWindingType.DELTA_D1 , EWindingSubType.Delta_Standard},
-          {EWindingType.WYE_Y1,  EWindingSubType.WYE_INACCESSIBLE},
-          {EWindingType.ZIGZAG_Z1,  EWindingSubType.ZIGZAG_LEFT_INACCESSIBLE},
-          {EWindingType.ZIGZAG_Z2,  EWindingSubType.ZIGZAG_RIGHT_INACCESSIBLE},
-          {EWindingType.SINGLE_S1,  EWindingSubType.WYE_STANDARD},
+          {EWindingType.Delta , EWindingSubType.Delta_Standard},
+          {EWindingType.Wye,  EWindingSubType.Wye_InaccessibleNeutral},
+          {EWindingType.ZigZagLeft,  EWindingSubType.ZigZagLeft_InaccessibleNeutral},
+          {EWindingType.ZigZagRight,  EWindingSubType.ZigZagRight_InaccessibleNeutral},
+          {EWindingType.Single,  EWindingSubType.Single_Standard},
           {EWindingType.DeltaAutotransformer,  EWindingSubType.Delta_Standard},
-          {EWindingType.WyeAutotransformer,  EWindingSubType.WYE_INACCESSIBLE},
-          {EWindingType.AUTOTRANSFORMER,  EWindingSubType.WYE_AUTO},
+          {EWindingType.WyeAutotransformer,  EWindingSubType.Wye_InaccessibleNeutral},
+          {EWindingType.SingleAutotransformer,  EWindingSubType.Single_Autotransformer},
         };
 
         /// <summary>
@@ -73,27 +73,27 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         private static Dictionary<EWindingSubType, EWindingType> SubTypesByWindingType = new Dictionary<EWindingSubType, EWindingType>()
         {
             {EWindingSubType.Undefined, EWindingType.Undefined},
-            {EWindingSubType.WYE_STANDARD, EWindingType.SINGLE_S1},
-            {EWindingSubType.Delta_Standard, EWindingType.DELTA_D1},
-            {EWindingSubType.DELTA_ACCESSIBLE, EWindingType.DELTA_D1},
-            {EWindingSubType.DELTA_INACCESSIBLE, EWindingType.DELTA_D1},
-            {EWindingSubType.Delta_Separable, EWindingType.DELTA_D1},
-            {EWindingSubType.WYE_ACCESSIBLE, EWindingType.WYE_Y1},
-            {EWindingSubType.WYE_INACCESSIBLE, EWindingType.WYE_Y1},
-            {EWindingSubType.WYE_INTERNALLY, EWindingType.WYE_Y1},
-            {EWindingSubType.Wye_Separable, EWindingType.WYE_Y1},
-            {EWindingSubType.ZIGZAG_LEFT_ACCESSIBLE, EWindingType.ZIGZAG_Z1},
-            {EWindingSubType.ZIGZAG_LEFT_INACCESSIBLE, EWindingType.ZIGZAG_Z1},
-            {EWindingSubType.ZIGZAG_LEFT_INTERNALLY, EWindingType.ZIGZAG_Z1},
-            {EWindingSubType.ZigZagLeft_Separable, EWindingType.ZIGZAG_Z1},
-            {EWindingSubType.ZIGZAG_RIGHT_ACCESSIBLE, EWindingType.ZIGZAG_Z2},
-            {EWindingSubType.ZIGZAG_RIGHT_INACCESSIBLE, EWindingType.ZIGZAG_Z2},
-            {EWindingSubType.ZIGZAG_RIGHT_INTERNALLY, EWindingType.ZIGZAG_Z2},
-            {EWindingSubType.ZigZagRight_Separable, EWindingType.ZIGZAG_Z2},
-            {EWindingSubType.DELTA_AUTO_LVLEFT, EWindingType.DeltaAutotransformer},
-            {EWindingSubType.DELTA_AUTO_LVRIGHT, EWindingType.DeltaAutotransformer},
+            {EWindingSubType.Single_Standard, EWindingType.Single},
+            {EWindingSubType.Delta_Standard, EWindingType.Delta},
+            {EWindingSubType.Delta_InaccessibleInternallyGrounded, EWindingType.Delta},
+            {EWindingSubType.Delta_OneCornerAccessible, EWindingType.Delta},
+            {EWindingSubType.Delta_Separable, EWindingType.Delta},
+            {EWindingSubType.Wye_AccessibleNeutral, EWindingType.Wye},
+            {EWindingSubType.Wye_InaccessibleNeutral, EWindingType.Wye},
+            {EWindingSubType.Wye_InternallyGroundedNeutral, EWindingType.Wye},
+            {EWindingSubType.Wye_Separable, EWindingType.Wye},
+            {EWindingSubType.ZigZagLeft_AccessibleNeutral, EWindingType.ZigZagLeft},
+            {EWindingSubType.ZigZagLeft_InaccessibleNeutral, EWindingType.ZigZagLeft},
+            {EWindingSubType.ZigZagLeft_InternallyGroundedNeutral, EWindingType.ZigZagLeft},
+            {EWindingSubType.ZigZagLeft_Separable, EWindingType.ZigZagLeft},
+            {EWindingSubType.ZigZagRight_AccessibleNeutral, EWindingType.ZigZagRight},
+            {EWindingSubType.ZigZagRight_InaccessibleNeutral, EWindingType.ZigZagRight},
+            {EWindingSubType.ZigZagRight_InternallyGroundedNeutral, EWindingType.ZigZagRight},
+            {EWindingSubType.ZigZagRight_Separable, EWindingType.ZigZagRight},
+            {EWindingSubType.Delta_AutotransformerLVLeft, EWindingType.DeltaAutotransformer},
+            {EWindingSubType.Delta_AutotransformerLVRight, EWindingType.DeltaAutotransformer},
             {EWindingSubType.Wye_Autotransformer, EWindingType.WyeAutotransformer},
-            {EWindingSubType.WYE_AUTO, EWindingType.AUTOTRANSFORMER}
+            {EWindingSubType.Single_Autotransformer, EWindingType.SingleAutotransformer}
         };
 
 
@@ -108,7 +108,7 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
 
             // The subtypes come back in dictionary enumeration order, which Dictionary does not
             // guarantee. A winding type with no mapped subtypes gives an empty list, and
-            // AUTOTRANSFORMER yields only WYE_AUTO.
+            // SingleAutotransformer yields only Single_Autotransformer.
             foreach(KeyValuePair<EWindingSubType, EWindingType> kvp in SubTypesByWindingType)
             {
                 // This reads oWindingDetails without a null check, so a null argument throws
@@ -133,14 +133,14 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
 
             // Undefined is returned whenever the rotation is not set to one of the two directions.
             ETerminalDesignators eTerminalRotation = ETerminalDesignators.Undefined;
-            if (oWindingDetails.TerminalRotation == ETerminalRotation.CLOCKWISE)
+            if (oWindingDetails.TerminalRotation == ETerminalRotation.Clockwise)
             {
                 // This throws KeyNotFoundException if the vector is not in the table. A rotation
-                // that is neither CLOCKWISE nor COUNTER_CLOCKWISE falls through and returns
+                // that is neither Clockwise nor CounterClockwise falls through and returns
                 // Undefined.
                 eTerminalRotation = ClockwiseTerminals[oWindingDetails.IECVector];
             }
-            else if (oWindingDetails.TerminalRotation == ETerminalRotation.COUNTER_CLOCKWISE)
+            else if (oWindingDetails.TerminalRotation == ETerminalRotation.CounterClockwise)
             {
                 eTerminalRotation = CounterClockwiseTerminals[oWindingDetails.IECVector];
             }
@@ -209,11 +209,11 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         /// </summary>
         protected Dictionary<EIECVector, string> ImageFilename = new Dictionary<EIECVector, string>
         {
-            {EIECVector.UNDEFINED,"Undefined.bmp" },
-            {EIECVector.VECTOR_0_WYE, "V0.bmp"},
-            {EIECVector.VECTOR_30_WYE,"V30.bmp"},
-            {EIECVector.VECTOR_60_WYE, "V60.bmp"},
-            {EIECVector.VECTOR_90_WYE, "V90.bmp"},
+            {EIECVector.Undefined,"Undefined.bmp" },
+            {EIECVector.V0, "V0.bmp"},
+            {EIECVector.V1,"V30.bmp"},
+            {EIECVector.V2, "V60.bmp"},
+            {EIECVector.V3, "V90.bmp"},
             {EIECVector.VECTOR_0_DELTA,"V0.bmp"},
             {EIECVector.VECTOR_30_DELTA, "V30.bmp"},
             {EIECVector.VECTOR_60_DELTA,"V60.bmp"},
@@ -230,11 +230,11 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         /// </summary>
         protected Dictionary<EIECVector, ETerminalDesignators> ClockwiseTerminals = new Dictionary<EIECVector, ETerminalDesignators>
         {
-            {EIECVector.UNDEFINED, ETerminalDesignators.Undefined},
-            {EIECVector.VECTOR_0_WYE, ETerminalDesignators.CW_123},
-            {EIECVector.VECTOR_30_WYE, ETerminalDesignators.CW_123 },
-            {EIECVector.VECTOR_60_WYE, ETerminalDesignators.CW_123 },
-            {EIECVector.VECTOR_90_WYE, ETerminalDesignators.CW_123 },
+            {EIECVector.Undefined, ETerminalDesignators.Undefined},
+            {EIECVector.V0, ETerminalDesignators.CW_123},
+            {EIECVector.V1, ETerminalDesignators.CW_123 },
+            {EIECVector.V2, ETerminalDesignators.CW_123 },
+            {EIECVector.V3, ETerminalDesignators.CW_123 },
             {EIECVector.VECTOR_0_DELTA,ETerminalDesignators.CW_312 },
             {EIECVector.VECTOR_30_DELTA, ETerminalDesignators.CW_312 },
             {EIECVector.VECTOR_60_DELTA,ETerminalDesignators.CW_312 },
@@ -254,11 +254,11 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
         /// </summary>
         protected Dictionary<EIECVector, ETerminalDesignators> CounterClockwiseTerminals = new Dictionary<EIECVector, ETerminalDesignators>
         {
-            {EIECVector.UNDEFINED, ETerminalDesignators.Undefined},
-            {EIECVector.VECTOR_0_WYE, ETerminalDesignators.CC_132},
-            {EIECVector.VECTOR_30_WYE, ETerminalDesignators.CC_132},
-            {EIECVector.VECTOR_60_WYE, ETerminalDesignators.CC_132},
-            {EIECVector.VECTOR_90_WYE, ETerminalDesignators.CC_132},
+            {EIECVector.Undefined, ETerminalDesignators.Undefined},
+            {EIECVector.V0, ETerminalDesignators.CC_132},
+            {EIECVector.V1, ETerminalDesignators.CC_132},
+            {EIECVector.V2, ETerminalDesignators.CC_132},
+            {EIECVector.V3, ETerminalDesignators.CC_132},
             {EIECVector.VECTOR_0_DELTA, ETerminalDesignators.CC_213},
             {EIECVector.VECTOR_30_DELTA, ETerminalDesignators.CC_213},
             {EIECVector.VECTOR_60_DELTA, ETerminalDesignators.CC_213},
@@ -308,8 +308,8 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             foreach (EIECVector eVector in System.Enum.GetValues(typeof(EIECVector)))
             {
 
-                // UNDEFINED is never offered as an orientation, even though it has an image entry.
-                if ((eVector != EIECVector.UNDEFINED) &&
+                // Undefined is never offered as an orientation, even though it has an image entry.
+                if ((eVector != EIECVector.Undefined) &&
                     !FilteredVector(AllowedOffsets, eVector))
                 {
                     // This skips enum members that have no image, so new EIECVector values do not
@@ -375,42 +375,42 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             // The result stays empty when the orientation is not one of the twelve angle vectors.
             List<TerminalVectors> cResult = new List<TerminalVectors>();
 
-            if (eTerminalRotation == ETerminalRotation.CLOCKWISE)
+            if (eTerminalRotation == ETerminalRotation.Clockwise)
             {
-                // A vector that matches no case, such as UNDEFINED, leaves the result empty.
+                // A vector that matches no case, such as Undefined, leaves the result empty.
                 switch (eVectorOrientation)
                 {
                     // These represent the possible H to X vector offsets for clockwise rotated terminals
                     // Wherein one gets the corresponding Phase A/ H0, X0 to terminal 1 and 4, 
                     // Phase B to terminal 2 and 5 and Phase C to terminal 3 and 6
-                    case EIECVector.VECTOR_0_WYE:
+                    case EIECVector.V0:
                     case EIECVector.VECTOR_0_DELTA:
                     case EIECVector.VECTOR_0_AUTOTRANSFORMER:
                         // Every winding kind at the same angle is offered, in the order WYE,
                         // DELTA, then AUTOTRANSFORMER. Each one is dropped on its own if its
                         // offset is not allowed, so the list can hold zero to three entries.
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_WYE, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V0, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_DELTA, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_AUTOTRANSFORMER, eTerminalRotation);
                         break;
-                    case EIECVector.VECTOR_30_WYE:
+                    case EIECVector.V1:
                     case EIECVector.VECTOR_30_DELTA:
                     case EIECVector.VECTOR_30_AUTOTRANSFORMER:
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_WYE, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V1, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_DELTA, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_AUTOTRANSFORMER, eTerminalRotation);
                         break;
-                    case EIECVector.VECTOR_60_WYE:
+                    case EIECVector.V2:
                     case EIECVector.VECTOR_60_DELTA:
                     case EIECVector.VECTOR_60_AUTOTRANSFORMER:
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_WYE, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V2, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_DELTA, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_AUTOTRANSFORMER, eTerminalRotation);
                         break;
-                    case EIECVector.VECTOR_90_WYE:
+                    case EIECVector.V3:
                     case EIECVector.VECTOR_90_DELTA:
                     case EIECVector.VECTOR_90_AUTOTRANSFORMER:
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_WYE, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V3, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_DELTA, eTerminalRotation);
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_AUTOTRANSFORMER, eTerminalRotation);
                         break;
@@ -420,33 +420,33 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             {
                 switch (eVectorOrientation)
                 {
-                    case EIECVector.VECTOR_0_WYE:
+                    case EIECVector.V0:
                     case EIECVector.VECTOR_0_DELTA:
                     case EIECVector.VECTOR_0_AUTOTRANSFORMER:
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_WYE, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_DELTA, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_AUTOTRANSFORMER, ETerminalRotation.COUNTER_CLOCKWISE);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V0, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_DELTA, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
                         break;
-                    case EIECVector.VECTOR_30_WYE:
+                    case EIECVector.V1:
                     case EIECVector.VECTOR_30_DELTA:
                     case EIECVector.VECTOR_30_AUTOTRANSFORMER:
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_WYE, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_DELTA, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_AUTOTRANSFORMER, ETerminalRotation.COUNTER_CLOCKWISE);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V1, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_DELTA, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
                         break;
-                    case EIECVector.VECTOR_60_WYE:
+                    case EIECVector.V2:
                     case EIECVector.VECTOR_60_DELTA:
                     case EIECVector.VECTOR_60_AUTOTRANSFORMER:
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_WYE, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_DELTA, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_AUTOTRANSFORMER, ETerminalRotation.COUNTER_CLOCKWISE);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V2, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_DELTA, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
                         break;
-                    case EIECVector.VECTOR_90_WYE:
+                    case EIECVector.V3:
                     case EIECVector.VECTOR_90_DELTA:
                     case EIECVector.VECTOR_90_AUTOTRANSFORMER:
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_WYE, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_DELTA, ETerminalRotation.COUNTER_CLOCKWISE);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_AUTOTRANSFORMER, ETerminalRotation.COUNTER_CLOCKWISE);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V3, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_DELTA, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
                         break;
                 }
             }

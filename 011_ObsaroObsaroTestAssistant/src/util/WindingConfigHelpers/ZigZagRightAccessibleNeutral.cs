@@ -16,18 +16,18 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             ImageFilename = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, string>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   "Undefined.bmp"},
-                {SFRA6DataModel.EIECVector.v0,          "V0.bmp"},
-                {SFRA6DataModel.EIECVector.v30,         "V30.bmp"},
-                {SFRA6DataModel.EIECVector.v60,         "V60.bmp"},
-                {SFRA6DataModel.EIECVector.v90,         "V90.bmp"},
-                {SFRA6DataModel.EIECVector.v120,        "V120.bmp"},
-                {SFRA6DataModel.EIECVector.v150,        "V150.bmp"},
-                {SFRA6DataModel.EIECVector.v180,        "V180.bmp"},
-                {SFRA6DataModel.EIECVector.v210,        "V210.bmp"},
-                {SFRA6DataModel.EIECVector.v240,        "V240.bmp"},
-                {SFRA6DataModel.EIECVector.v270,        "V270.bmp"},
-                {SFRA6DataModel.EIECVector.v300,        "V300.bmp"},
-                {SFRA6DataModel.EIECVector.v330,        "V330.bmp"}
+                {SFRA6DataModel.EIECVector.V0,          "V0.bmp"},
+                {SFRA6DataModel.EIECVector.V1,         "V30.bmp"},
+                {SFRA6DataModel.EIECVector.V2,         "V60.bmp"},
+                {SFRA6DataModel.EIECVector.V3,         "V90.bmp"},
+                {SFRA6DataModel.EIECVector.V4,        "V120.bmp"},
+                {SFRA6DataModel.EIECVector.V5,        "V150.bmp"},
+                {SFRA6DataModel.EIECVector.V6,        "V180.bmp"},
+                {SFRA6DataModel.EIECVector.V7,        "V210.bmp"},
+                {SFRA6DataModel.EIECVector.V8,        "V240.bmp"},
+                {SFRA6DataModel.EIECVector.V9,        "V270.bmp"},
+                {SFRA6DataModel.EIECVector.V10,        "V300.bmp"},
+                {SFRA6DataModel.EIECVector.V11,        "V330.bmp"}
             };
 
             // Clockwise order is CW_123 for every defined vector group, so the phase shift does
@@ -35,18 +35,18 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             ClockwiseTerminals = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, ETerminalDesignators>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v0,          ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v30,         ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v60,         ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v90,         ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v120,        ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v150,        ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v180,        ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v210,        ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v240,        ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v270,        ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v300,        ETerminalDesignators.CW_123},
-                {SFRA6DataModel.EIECVector.v330,        ETerminalDesignators.CW_123}
+                {SFRA6DataModel.EIECVector.V0,          ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V1,         ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V2,         ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V3,         ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V4,        ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V5,        ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V6,        ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V7,        ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V8,        ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V9,        ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V10,        ETerminalDesignators.CW_123},
+                {SFRA6DataModel.EIECVector.V11,        ETerminalDesignators.CW_123}
             };
 
             // Counter-clockwise order is CC_132 for every defined vector group; only Undefined
@@ -54,18 +54,18 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             CounterClockwiseTerminals = new System.Collections.Generic.Dictionary<Obsaro.SFRA6DataModel.EIECVector, ETerminalDesignators>
             {
                 {SFRA6DataModel.EIECVector.Undefined,   ETerminalDesignators.Undefined},
-                {SFRA6DataModel.EIECVector.v0,          ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v30,         ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v60,         ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v90,         ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v120,        ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v150,        ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v180,        ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v210,        ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v240,        ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v270,        ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v300,        ETerminalDesignators.CC_132},
-                {SFRA6DataModel.EIECVector.v330,        ETerminalDesignators.CC_132}
+                {SFRA6DataModel.EIECVector.V0,          ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V1,         ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V2,         ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V3,         ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V4,        ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V5,        ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V6,        ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V7,        ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V8,        ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V9,        ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V10,        ETerminalDesignators.CC_132},
+                {SFRA6DataModel.EIECVector.V11,        ETerminalDesignators.CC_132}
             };
         }      
     }
