@@ -66,7 +66,7 @@ namespace Obsaro.SFRA6DataModel
     // EATS et al
     public enum ENumPhases { Undefined, Single, Three,
     // names the callers of 011 use
-    Generic, Two }
+    Generic }
     public enum ENumSecondaries { Undefined, One, Two, Three,
     // names the callers of 002 use
     // IT (two secondaries, one of them a tertiary) is a count of its own beside II.

@@ -258,7 +258,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 CapacitorBankNameplate oNamePlate = (CapacitorBankNameplate)m_oModel.Nameplate;
                 List<EPhaseDesignations> cPhases = new List<EPhaseDesignations>();
                 cPhases.Add(EPhaseDesignations.PhaseA);
-                if (oNamePlate.Phases == ENumPhases.Two)
+                if (oNamePlate.Phases == ENumPhases.Three)
                 {
                     cPhases.Add(EPhaseDesignations.PhaseB);
                     cPhases.Add(EPhaseDesignations.PhaseC);
