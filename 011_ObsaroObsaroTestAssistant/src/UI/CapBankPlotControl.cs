@@ -227,12 +227,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dMinPowerFactor = dMaxPowerFactor;
 
             int iCapacitanceChannel = 0;
-            // Each phase other than None_To_Neutral takes two consecutive Y axes, capacitance then
+            // Each phase other than Undefined takes two consecutive Y axes, capacitance then
             // power factor, in enum value order. This order must match the designer's Y-Axis 1 to
             // 6 and the PHASEx constants.
             foreach (EPhaseDesignations ePhase in Enum.GetValues(typeof(EPhaseDesignations)))
             {
-                if (ePhase == EPhaseDesignations.Phase_X1_To_X2___None_To_Neutral) continue;//NOT A PHASE TEST
+                if (ePhase == EPhaseDesignations.Undefined) continue;//NOT A PHASE TEST
                 dMaxCapacitance = 0;
                 dMaxPowerFactor = 0;
                 this.GetMaxValues(cTestList, ePhase, ref dMaxCapacitance, ref dMaxPowerFactor);
@@ -437,7 +437,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int iPlotYAxesCtrl = 0;
             foreach (EPhaseDesignations ePhase in Enum.GetValues(typeof(EPhaseDesignations)))
             {
-                if (ePhase == EPhaseDesignations.Phase_X1_To_X2___None_To_Neutral) continue;//NOT A PHASE TEST
+                if (ePhase == EPhaseDesignations.Undefined) continue;//NOT A PHASE TEST
 
                 string sPhaseName = Dta.SessionPreferences.GetPhaseText(ePhase);
                 string sCapText = SR.CapBank_Analysis_PhasexCapLabel(sPhaseName);
@@ -465,7 +465,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The seed value is not a phase, so the first test always selects its channels and
             // resets X.
-            EPhaseDesignations ePhaseOld = EPhaseDesignations.Phase_X1_To_X2___None_To_Neutral;
+            EPhaseDesignations ePhaseOld = EPhaseDesignations.Undefined;
             foreach (CapacitorBankOverallTest Test in cTestList)
             {
                 // Tests of one phase must be consecutive in the list. Each change of phase
