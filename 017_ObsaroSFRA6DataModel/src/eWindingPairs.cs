@@ -9,12 +9,5 @@ namespace Obsaro.SFRA6DataModel
         HighToLow,
         HighToTertiary,
         LowToTertiary,
-        // names the callers of 011 use
-        HV,
-        AuxiliaryWinding,
-        Horizontal,
-        TapChanger,
-        Nominal,
-        WindingLV_WindingLVR,
       }
 }

@@ -132,16 +132,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new TapChangerPanel(), SR.AppTab_TapChanger_Wrap, EDtaApparatusTabs.TapChanger);
                         break;
                     case ENameplatePanels.LReactance:
-                        AddInnerTabPanel(new LReactanceNameplatePanel((EWindingPairs)(EWindingPairs.HV - EWindingPairs.HighToLow + 1)), SR.AppTab_LReact, EDtaApparatusTabs.LReactance);
+                        AddInnerTabPanel(new LReactanceNameplatePanel(EWindingPairs.HighToLow), SR.AppTab_LReact, EDtaApparatusTabs.LReactance);
                         break;
                     case ENameplatePanels.LReactanceHL:
-                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.HighToLow + 1)) , SR.TestTab_LeakageReactanceHL, EDtaApparatusTabs.LReactance);
+                        AddInnerTabPanel( new LReactanceNameplatePanel( EWindingPairs.HighToLow) , SR.TestTab_LeakageReactanceHL, EDtaApparatusTabs.LReactance);
                         break;
                     case ENameplatePanels.LReactanceHT:
-                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.HighToTertiary + 1)) , SR.TestTab_HT, EDtaApparatusTabs.LReactanceHT);
+                        AddInnerTabPanel( new LReactanceNameplatePanel( EWindingPairs.HighToTertiary) , SR.TestTab_HT, EDtaApparatusTabs.LReactanceHT);
                         break;
                     case ENameplatePanels.LReactanceLT:
-                        AddInnerTabPanel( new LReactanceNameplatePanel( (EWindingPairs)(EWindingPairs.HV - EWindingPairs.LowToTertiary + 1)) , SR.TestTab_LT, EDtaApparatusTabs.LReactanceLT);
+                        AddInnerTabPanel( new LReactanceNameplatePanel( EWindingPairs.LowToTertiary) , SR.TestTab_LT, EDtaApparatusTabs.LReactanceLT);
                         break;
                     case ENameplatePanels.PhysicalLayout:
                         AddInnerTabPanel(new PhysicalLayout(), SR.AppTab_PhysLayout, EDtaApparatusTabs.PhysicalLayout);

@@ -2649,10 +2649,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected int TapChangerRowsPerApparatus()
         {
             // Get winding pair count based on apparatus type
-            int iTCRPL = TapChangerRowsPerWindingPair(EWindingPairs.WindingLV_WindingLVR);
+            int iTCRPL = TapChangerRowsPerWindingPair(EWindingPairs.HighToLow);
 
             // Only the three-winding types check the HV and TV pairs as well. All other apparatus
-            // use the LV/LVR pair alone.
+            // use the HighToLow pair alone.
             switch (m_oModel.ApparatusType)
             {
                 case EApparatus.AutotransformerWithTertiary:

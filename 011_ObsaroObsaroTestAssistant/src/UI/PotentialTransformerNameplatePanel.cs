@@ -330,7 +330,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         {
                             m_oModel.SelectDtaSession(ixSession);
 
-                            List<LV_TTRatioTest> testList = m_oModel.GetLVTTRatioTestList(EWindingPairs.Nominal);
+                            List<LV_TTRatioTest> testList = m_oModel.GetLVTTRatioTestList(EWindingPairs.HighToLow);
                             // Two tests are needed: the first pairs H with X (kV1) and the second
                             // pairs H with Y (kV2). Sessions with fewer are left unchanged. kV3 is
                             // written to no test, but editing it still recalculates every session.

@@ -225,33 +225,33 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new DryTypeOverallHistoryPanel(ETestNames.DryTypeOverallHistory2K, EDryTypeOverall.Overall), LocalizedStrings.SR.TestTab_DryTypeHistory2k, EDtaTestPlanTabs.DryTypeOverallHistory);
                         break;
                     case EMiscTestPanels.LeakageReactanceHT:
-                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LeakageReactanceHT);
+                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LeakageReactanceHT);
                         break;
                     case EMiscTestPanels.LeakageReactanceLT:
-                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LeakageReactanceLT);
+                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LeakageReactanceLT);
                         break;
                     case EMiscTestPanels.VFLeakageReactanceHT:
-                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.VFLeakageReactanceHT);
+                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.VFLeakageReactanceHT);
                         break;
                     case EMiscTestPanels.VFLeakageReactanceLT:
-                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.VFLeakageReactanceLT);
+                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.VFLeakageReactanceLT);
                         break;
                     case EMiscTestPanels.ObsaroRatioHT:
-                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.ObsaroRatioHT);
+                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.ObsaroRatioHT);
                         break;
                     case EMiscTestPanels.ObsaroRatioLT:
-                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.ObsaroRatioLT);
+                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.ObsaroRatioLT);
                         break;
                     case EMiscTestPanels.TurnsRatioHL:
-                        // HL and the manual turns ratio case both use AuxiliaryWinding but go to
+                        // HL and the manual turns ratio case both use HighToLow but go to
                         // different tab ids and labels.
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.AuxiliaryWinding), LocalizedStrings.SR.TestTab_TurnsRatioHL, EDtaTestPlanTabs.TurnsRatioHL);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_TurnsRatioHL, EDtaTestPlanTabs.TurnsRatioHL);
                         break;
                     case EMiscTestPanels.TurnsRatioHT:
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.TurnsRatioHT);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.TurnsRatioHT);
                         break;
                     case EMiscTestPanels.TurnsRatioLT:
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.TurnsRatioLT);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.TurnsRatioLT);
                         break;
                     // Rotating Machinery
                     case EMiscTestPanels.RMOverallHistory:
@@ -359,22 +359,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new RMTipUpPlotPanel(), LocalizedStrings.SR.TestTab_RotatingMachineryTipUpPlots, EDtaTestPlanTabs.RMOverallPlot);
                         break;                    
                     case EMiscTestPanels.LVTTR:
-                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.AuxiliaryWinding), LocalizedStrings.SR.TestTab_LVTTR, EDtaTestPlanTabs.LVTTR);
+                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LVTTR, EDtaTestPlanTabs.LVTTR);
                         break;
                     case EMiscTestPanels.LVTTRPlot:
                         AddInnerTabPanel(new LowVoltageTTRPlotPanel(), LocalizedStrings.SR.TestTab_LVTTRPlots, EDtaTestPlanTabs.LVTTRPlot);
                         break;
                     case EMiscTestPanels.LVTTRatioHT:
-                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LVTTRatioHT);
+                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LVTTRatioHT);
                         break;
                     case EMiscTestPanels.LVTTRatioLT:
-                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LVTTRatioLT);
+                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LVTTRatioLT);
                         break;
                     case EMiscTestPanels.M7WindingResistance:
                         AddInnerTabPanel(new M7WindingResistancePanel(), LocalizedStrings.SR.TestTab_M7WindingResistance, EDtaTestPlanTabs.M7WindingResistance);
                         break;
                     case EMiscTestPanels.TurnsRatioManual:
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.AuxiliaryWinding), LocalizedStrings.SR.TestTab_TurnsRatio, EDtaTestPlanTabs.TurnsRatioManual);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_TurnsRatio, EDtaTestPlanTabs.TurnsRatioManual);
                         break;
                     case EMiscTestPanels.CTKneepoint:
                         AddInnerTabPanel(new CurrentTransformerKneepointPanel(), LocalizedStrings.SR.TestTab_CTKneepoint, EDtaTestPlanTabs.CTKneepoint);

@@ -32,7 +32,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         public VflrPlotPanel()
         {
-            m_eWindingPair = Obsaro.SFRA6DataModel.EWindingPairs.Horizontal;
+            m_eWindingPair = Obsaro.SFRA6DataModel.EWindingPairs.HighToLow;
             menuItem_BeforePopup_EventHandler = new System.ComponentModel.CancelEventHandler(menuItem_BeforePopup);
             menuItem_Clicked_EventHandler = new System.EventHandler(overlayMenuItem_Clicked);
             openFile_Clicked_EventHandler = new System.EventHandler(overlayOpenFile_Clicked);
@@ -490,11 +490,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     TraceItem oItem;
                     if (bIsRTCMOrBushing == false)
                     {
-                        oItem = new TraceItem(oModel, oIteratorSession, EWindingPairs.Horizontal);
+                        oItem = new TraceItem(oModel, oIteratorSession, EWindingPairs.HighToLow);
                     }
                     else
                     {
-                        // NA stands for "not chosen yet"; the winding pair is picked in the
+                        // Undefined stands for "not chosen yet"; the winding pair is picked in the
                         // submenu built from this item.
                         oItem = new TraceItem(oModel, oIteratorSession, EWindingPairs.Undefined);
                     }
@@ -509,7 +509,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // if the session is already in the plot or there are no overlays for the trace, then disable this entry
                         bool bIsEnabled = (IsSessionAlreadyInPlot(oModel, oIteratorSession) == false &&
-                            oModel.GetVflrTestCount(oIteratorSession, EWindingPairs.Horizontal) > 0);
+                            oModel.GetVflrTestCount(oIteratorSession, EWindingPairs.HighToLow) > 0);
 
                         menus.Add(MenuHelper.CreateItem(sTimestamp, menuItem_Clicked_EventHandler, oItem, bIsEnabled));
                     }
@@ -535,7 +535,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // build an item for each winding pair
             foreach (EWindingPairs eWindingPair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                // NA is only a placeholder and never offered as a choice.
+                // Undefined is only a placeholder and never offered as a choice.
                 if (eWindingPair != EWindingPairs.Undefined)
                 {
                     TraceItem oItem = new TraceItem(oModel, oSession, eWindingPair);

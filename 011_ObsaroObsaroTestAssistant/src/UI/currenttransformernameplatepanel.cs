@@ -376,7 +376,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// after the loop.
 				m_oModel.SelectDtaSession(ixSession);
 
-				List<LV_TTRatioTest> oAllTapChangerFinalRatios = m_oModel.GetLVTTRatioTestList(EWindingPairs.TapChanger);
+				List<LV_TTRatioTest> oAllTapChangerFinalRatios = m_oModel.GetLVTTRatioTestList(EWindingPairs.HighToLow);
 				foreach (LV_TTRatioTest oCurrentTransformerRatio in oAllTapChangerFinalRatios)
 				{
 					// Labels are matched exactly, without trimming, unlike the duplicate check.
@@ -403,7 +403,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				m_oModel.SelectDtaSession(ixSession);
 
 				List<LV_TTRatioTest> oAllTapChangerFinalRatios 
-					= m_oModel.GetLVTTRatioTestList( EWindingPairs.TapChanger );
+					= m_oModel.GetLVTTRatioTestList( EWindingPairs.HighToLow );
 
 				// there would normally be only ONE such test in an all tap changer session, but...
 				foreach ( LV_TTRatioTest oCurrentTransformerRatio in  oAllTapChangerFinalRatios )
