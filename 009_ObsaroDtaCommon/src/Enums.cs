@@ -156,6 +156,8 @@ namespace Obsaro.DtaCommon {
       Moving,
       WaitingForRequestComplete,
       WaitingForRequestToStart,
+      // names the callers of 011 use
+      WaitingForPositionChange,
    }
 
    /// <summary>

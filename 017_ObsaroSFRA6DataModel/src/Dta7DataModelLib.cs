@@ -13,6 +13,11 @@ namespace Obsaro.SFRA6DataModel
     public class Dta7DataModelLib : ILocalizedStringProvider  
     {
         /// <summary>
+        /// Volts in one kilovolt: a kV value times this gives volts.
+        /// </summary>
+        public const double KV_TO_V = 1000.0;
+
+        /// <summary>
         /// Created once per process and shared by every caller; the localizer reads its strings
         /// through a fresh instance of this class acting as the provider.
         /// </summary>

@@ -13,6 +13,11 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public class DtaSession
     {
+        /// <summary>
+        /// Name of the data member that nameplate panels bind the CCT designation cell to.
+        /// </summary>
+        public const string DATA_CCT = nameof(CCTDesignation);
+
         #region class constructors
 
         public DtaSession()

@@ -5,7 +5,9 @@ namespace Obsaro.SFRA6DataModel
 {
     // Operation options / modes
     public enum EDTANotesType {Undefined, Apparatus, Session};
-    public enum EDataEntryMode {Instrument, Manual};
+    public enum EDataEntryMode {Instrument, Manual,
+    // names the callers of 011 use
+    Auto, Immediate, Kiosk, Nameplate, RampVoltage, Run, StepVoltage };
     public enum ENameplateExceptions { Undefined, NoApparatus, NoSerialNumber, NoManufacturer, NoClass, NoType, OtherMfgRequiresNote };
     public enum EOnOff { Undefined, On, Off}
     public enum EExportType { IEC, CSV, CIGRE}
@@ -22,10 +24,16 @@ namespace Obsaro.SFRA6DataModel
     /// Multipliers are in a set order; inserting a member shifts the number stored for every member
     /// after it.
     /// </summary>
-    public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2};
+    public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2,
+    // names the callers of 011 use
+    Cycles, Pico };
     public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
-    public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
-    public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
+    public enum EExtReferenceType {Undefined,  Resistance, Capacitance,
+    // names the callers of 011 use
+    eClass, eCvoltZeroVolts };
+    public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected,
+    // names the callers of 011 use
+    High10kVTip, Low2kVTip, Hot10kVTip, AirCalibration10kVTip, GapHV, GapUST };
     public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
     /// <summary>
     /// Undefined is fixed at 0 so a value that was never set reads as Undefined.
@@ -46,16 +54,26 @@ namespace Obsaro.SFRA6DataModel
     public enum EExtRefLossFactorUnits {Percent, Actual, MW_VAR};
     public enum EMeasurmentStd {Undefined, Metric, English};
     public enum EIEEETransformerType {Unknown, Generation_GSU, Transmission, Distribution, ArcFurnace, PhaseShift, Industrial, Railway, Shunt, Series, WindFarm, SolarFarm, Mill, Mine, Other}
-    public enum ELossFactorDisplay { PF, DF, Q, TD }
-    public enum ELengthUnits {Undefined, Inch, FT, MI, MM, CM, MT, KM};
+    public enum ELossFactorDisplay { PF, DF, Q, TD,
+    // names the callers of 011 use
+    Percent, Deg_Percents, CosPhi100_Percents, mW_kV_kVA, Capacitance }
+    public enum ELengthUnits {Undefined, Inch, FT, MI, MM, CM, MT, KM,
+    // names the callers of 011 use
+    Kft, Yd };
     public enum EPressureUnits {Undefined, PoundsPerSquareInch, PoundsPerSquareFoot, KilogramsPerSquareCentimeter, KilogramsPerSquareMeter, Atmospheres,
                                 Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other};
     public enum EFlowRateUnits { Undefined, GallonsPerMinute, LitersPerMinute, Other};
     public enum EOilVolUnits { Undefined, L, UG, IG, KG, LB, TN}
     public enum ECoreType { C3Legged, C4Legged, C5Legged, C3Single, Shell, Other, Unknown }
-    public enum EM4K_CapIndUnits {Undefined, pF, uF, H, MH}
-    public enum EInsulationType { Undefined, OilFilled, Epoxy, ButylR, Rubber, Compound, PolyU, Dry, Askarel, SF6, Other}
-    public enum ECoolants {Undefined, Oil, OilWater, AirOpen, AirEncapsulated, Silicone, Gas, Askarel, RTemp, FR3, BioTemp, EnviroTemp200, Midel7131, NaturalEsters, SynthEsters, Other};
+    public enum EM4K_CapIndUnits {Undefined, pF, uF, H, MH,
+    // names the callers of 011 use
+    nF }
+    public enum EInsulationType { Undefined, OilFilled, Epoxy, ButylR, Rubber, Compound, PolyU, Dry, Askarel, SF6, Other,
+    // names the callers of 011 use
+    Paper, Porcelain, ResinTape }
+    public enum ECoolants {Undefined, Oil, OilWater, AirOpen, AirEncapsulated, Silicone, Gas, Askarel, RTemp, FR3, BioTemp, EnviroTemp200, Midel7131, NaturalEsters, SynthEsters, Other,
+    // names the callers of 011 use
+    Air, Hydrocarbon, NonPCBInsulatingLiquid, OlestersMan, Perchloroethylene, Vacuum, VetsolMan, FiveC, FiftyFiveC };
     public enum EAtmosphereForTest { Undefined, Air, CO2, Hydrogen, Nitrogen, Other,
     // names the callers of 017 use
     No_Atmosphere
@@ -109,7 +127,9 @@ namespace Obsaro.SFRA6DataModel
     public enum EInsulation { Undefined, CH_CHL, CH, CHL, CHL_UST, CL_CHL, CL, CL_CLT, CLT, CLT_UST, CT_CHT, CT, CHT, CHT_UST, CH_CL_CT, H1_H2_H3_PRIME, L1_L2_L3_PRIME,
                                 CH_C1, CL_C1, CT_C1, CH_PRIME, CL_PRIME, CT_PRIME, CH_CHT,
                                 C2_CAR_POT, C1_1_B1_POT, C1_2_B2_B1, C1_3_B3_B2, C1_4_B4_B3, C1_5_B5_B4, C1_6_B6_B5, C2_SER_C1_1, CAR_BUSH, POT_BUSH,
-                                CH1_2_CHX_Y, CHX, CHY, CH1, CH2, C1_PLUS_C1_2, C1, C1_2_UST, C1_2, C2_PLUS_C2_3, C2, C2_3_UST, C2_3, C3_PLUS_C3_1, C3, C3_1_UST, C3_1 }
+                                CH1_2_CHX_Y, CHX, CHY, CH1, CH2, C1_PLUS_C1_2, C1, C1_2_UST, C1_2, C2_PLUS_C2_3, C2, C2_3_UST, C2_3, C3_PLUS_C3_1, C3, C3_1_UST, C3_1,
+    // names the callers of 011 use
+    CHL_Total, CH_CHut, CH_TertU, CH_TertG, CH_TertL, HFLtoGnd, HFLtoHFL, HFLtoTst, Partial }
     public enum EAcquisitionMethod { Undefined, SFRA1250, FastSweep, ShortCircuit, Euro1850, UserHighLowStep, ExpandedRange, Other, SeeNotes }
     public enum ECoreRemanenceEvent { Unknown, TypicalNoEvent, AfterResistanceTest, AfterSwitchingImpulseTest, DeliberatelyDemagnitized, SeeNotes }
 
@@ -192,7 +212,9 @@ namespace Obsaro.SFRA6DataModel
     public enum EArresterStatus { Undefined, InService, Replaced}
 
     // Bushing
-    public enum EBushingStatus { Undefined, InService, Replaced}
+    public enum EBushingStatus { Undefined, InService, Replaced,
+    // names the callers of 011 use
+    Completed }
     public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT}
 
     // Capacitor
@@ -204,7 +226,9 @@ namespace Obsaro.SFRA6DataModel
 
     // Fluids
     public enum EOilLevel { Undefined, Empty, Full, Partial, NotApplicable}
-    public enum EFluidLocations { Undefined, MainTank, Conservator, LTC1, LTC2, Miscellaneous, Tank1, Tank2, Tank3 }
+    public enum EFluidLocations { Undefined, MainTank, Conservator, LTC1, LTC2, Miscellaneous, Tank1, Tank2, Tank3,
+    // names the callers of 011 use
+    LTC_RTC_Barrel, LTC_RTC_Concervator, LTC_RTC_Drain, LTC_RTC_Housing, LTC_RTC_InTank, Tank, VoidLocation }
 
     // Power Transformer Model
     //   Natural Language data (e.g. transformer nameplate look alikes)
@@ -292,7 +316,9 @@ namespace Obsaro.SFRA6DataModel
     public enum EM7OutputLead
         { Undefined, HV1, HV2, HV1_2, LV1, LV2, LV3}
     public enum EM7MeasureLead
-        { Undefined, HV1, HV2, LV1, LV2, LV3, M1, M2, M3, DCIR}
+        { Undefined, HV1, HV2, LV1, LV2, LV3, M1, M2, M3, DCIR,
+    // names the callers of 011 use
+    NONE, LeadH1, LeadH2, LeadX1, LeadY1, LeadUST }
     public enum EM7MeasureReturn
         { Undefined, HV1, HV2, LV1, LV2, LV3, LVR, M1, M2, M3}
     public enum EM7Mode 
@@ -300,7 +326,9 @@ namespace Obsaro.SFRA6DataModel
 
     // DFR
     public enum EDFRErrorHandlingMode { EndTest, SkipFrequency, RetryFrequency }
-    public enum EDFRResultStatus { NoResults, HaveResults, FrequencySkipped, UserSkippedFrequency}
+    public enum EDFRResultStatus { NoResults, HaveResults, FrequencySkipped, UserSkippedFrequency,
+    // names the callers of 011 use
+    Invalid, RejectedPFM, RejectedVoltmeter }
     /// <summary>
     /// The order runs from the lowest to the highest frequency; code that steps through the values
     /// by number depends on this order.

@@ -21,6 +21,25 @@ namespace Obsaro.SFRA6DataModel
     /// only where a subclass overrides them.
     /// </summary>
     public const int KV_ROUNDING_DIGITS = 2; //to .01 (based on IEEE standard example)
+    /// <summary>
+    /// Names of the data members that nameplate panels bind grid cells to, and that CellChanged
+    /// gets back. The regulator panel binds these on a VoltageRegulatorNameplate, whose kV, VA and
+    /// impedance are single values, and company, division and location on the session.
+    /// </summary>
+    public const string DATA_SERIAL_NUMBER = nameof(SerialNumber);
+    public const string DATA_NUMPHASES = nameof(Phases);
+    public const string DATA_CLASS = nameof(ClassName);
+    public const string DATA_OILVOL = nameof(OilVolume);
+    public const string DATA_WEIGHT = nameof(Weight);
+    public const string DATA_BIL = nameof(BIL);
+    public const string DATA_YEARMFG = nameof(YearOfMfg);
+    public const string DATA_VAUNITS = nameof(VaUnits);
+    public const string DATA_KV = nameof(VoltageRegulatorNameplate.KV);
+    public const string DATA_VA = nameof(VoltageRegulatorNameplate.Va);
+    public const string DATA_IMPEDANCE = nameof(VoltageRegulatorNameplate.Impedance);
+    public const string DATA_COMPANY = nameof(DtaSession.Company);
+    public const string DATA_DIVISION = nameof(DtaSession.Division);
+    public const string DATA_LOCATION = nameof(DtaSession.Location);
 
     private EPhaseConfiguration m_ePhaseConfiguration = EPhaseConfiguration.InternallyConnected;
     private EClasses m_eClass;

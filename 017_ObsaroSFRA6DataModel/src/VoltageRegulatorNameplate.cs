@@ -15,6 +15,24 @@ namespace Obsaro.SFRA6DataModel
 	/// </summary>
 	public class VoltageRegulatorNameplate: Nameplate
 	{
+        /// <summary>
+        /// Names of the data members that the regulator nameplate panel binds grid cells to, and
+        /// that CellChanged gets back.
+        /// </summary>
+        public const string DATA_MFRDISPLAY = nameof(MfrForDisplay);
+        public const string DATA_MFGLOCATION = nameof(MfgLocation);
+        public const string DATA_DESIGN = nameof(Design);
+        public const string DATA_TYPEDISPLAY = nameof(TypeForDisplay);
+        public const string DATA_COOLANT = nameof(Coolant);
+        public const string DATA_TANKTYPE = nameof(TankType);
+        public const string DATA_VOLUMEUNITS = nameof(VolumeUnits);
+        public const string DATA_WEIGHTUNITS = nameof(WeightUnits);
+        public const string DATA_VAUNITS = nameof(VaUnits);
+        public const string DATA_YEARMFG = nameof(YearOfMfg);
+        public const string DATA_AMPS = nameof(Amps);
+        public const string DATA_STYLE = nameof(Style);
+        public const string DATA_LTCCOUNTER = nameof(LTCCounter);
+        public const string DATA_CTRLWIRE_DIAMETER = nameof(CtrlWireDiameter);
         #region Attributes
         /// <summary>
         /// Each enum starts as Undefined and each number as double.MinValue; these mark empty

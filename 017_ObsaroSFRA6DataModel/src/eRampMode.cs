@@ -6,6 +6,10 @@ namespace Obsaro.SFRA6DataModel
     public enum ERampMode
     {
         AUTOMATIC,
-        MANUAL
+        MANUAL,
+        // names the callers of 011 use
+        Constant,
+        Ramp,
+        Step
       }
 }

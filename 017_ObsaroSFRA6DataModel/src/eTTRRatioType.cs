@@ -14,6 +14,8 @@ namespace Obsaro.SFRA6DataModel
         VhOver_VxTimes3,
         VhTimes3_OverVx,
         VhOver_VxOver2,
-        VhTimesSqrt3_OverVxTimes2
+        VhTimesSqrt3_OverVxTimes2,
+        // names the callers of 011 use
+        Fixed
       }
 }

@@ -9,6 +9,8 @@ namespace Obsaro.SFRA6DataModel
         DETC,
         NL,
         OnLine,
-        OnLoad
+        OnLoad,
+        // names the callers of 011 use
+        NEUTRAL
       }
 }

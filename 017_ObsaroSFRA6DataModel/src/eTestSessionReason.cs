@@ -67,6 +67,9 @@ namespace Obsaro.SFRA6DataModel
         Retrofill,
         Always,
         PostRelayTrip,
-        PostFault
+        PostFault,
+        // names the callers of 011 use
+        Maintenance,
+        Site_Start_up
       }
 }

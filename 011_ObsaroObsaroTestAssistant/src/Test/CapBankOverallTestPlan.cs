@@ -138,16 +138,16 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iAttenuation = 1;
             switch (eCurrentAttenuation)
             {
-                case ECurrentAttenuation.IMax_IMin:
+                case ECurrentAttenuation.x1:
                     iAttenuation = 1;
                     break;
-                case ECurrentAttenuation.IMax_IMin_10:
+                case ECurrentAttenuation.x10:
                     iAttenuation = 10;
                     break;
-                case ECurrentAttenuation.IMax_IMin_100:
+                case ECurrentAttenuation.x100:
                     iAttenuation = 100;
                     break;
-                case ECurrentAttenuation.IMax_IMin_1000:
+                case ECurrentAttenuation.x1000:
                     iAttenuation = 1000;
                     break;
             }

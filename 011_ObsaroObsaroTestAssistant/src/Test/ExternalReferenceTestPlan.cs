@@ -60,7 +60,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 					// 1398 - 	INCORRECT “REMINDER” MESSAGE AT EXT REF TEST START
 					// If we are running the Power Source test and voltage connection at power source and measurement tap, 
 					// then request to reverse power source connection.
-					case EExtRefTestType.MeasurementTapHighToLowWithGuard:
+					case EExtRefTestType.Reverse:
 						{
 							sReminder = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.ExtRef_ReversePowerSource;
 							break;
@@ -68,8 +68,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 					// 1398 - 	INCORRECT “REMINDER” MESSAGE AT EXT REF TEST START
 					// If we are running measurement tap tests and voltage connection at power source and measurement tap, 
 					// then request to remove the direct connection between high and guard.
-					case EExtRefTestType.MeasurementTapLowToHigh:
-					case EExtRefTestType.MeasurementTapLowToHighWithGuard:
+					case EExtRefTestType.NormalCorrection:
+					case EExtRefTestType.ReverseCorrection:
 						{
 							sReminder = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.ExtRef_RemoveHighVoltageConnection;
 							break;
@@ -178,16 +178,16 @@ namespace Obsaro.ObsaroTestAssistant.Test
 			int iCurrentAttenuation = 1;
 			switch (eCurrentAttenuation)
 			{
-				case ECurrentAttenuation.Atten1:
+				case ECurrentAttenuation.x1:
 					iCurrentAttenuation = 1;
 					break;
-				case ECurrentAttenuation.Atten10:
+				case ECurrentAttenuation.x10:
 					iCurrentAttenuation = 10;
 					break;
-				case ECurrentAttenuation.Atten100:
+				case ECurrentAttenuation.x100:
 					iCurrentAttenuation = 100;
 					break;
-				case ECurrentAttenuation.Atten1000:
+				case ECurrentAttenuation.x1000:
 					iCurrentAttenuation = 1000;
 					break;
 				default:
@@ -268,13 +268,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
 				// WYE / Wye grounding transformer(out - of - phase), Wye / Closed Delta (in-phase),
 				// Wye / Closed Delta (out-of-phase), Closed Wye (full) / Delta (in-phase), Closed Wye(full) / Closed Delta (in-phase),
 				//Closed Wye(full) / Closed Delta (out-of-phase), Delta / Closed Wye / Closed Delta (in-phase),
-				case EExtRefTestType.MeasurementTapHighToLow:
-				case EExtRefTestType.MeasurementTapHighToLowWithGuard:
+				case EExtRefTestType.Normal:
+				case EExtRefTestType.Reverse:
 					bEvaluateTest = true;
 					break;
 				// Measurement Tap Low to High w or w/o Guard test
-				case EExtRefTestType.MeasurementTapLowToHigh:
-				case EExtRefTestType.MeasurementTapLowToHighWithGuard:
+				case EExtRefTestType.NormalCorrection:
+				case EExtRefTestType.ReverseCorrection:
 					// Combined Power Source Extension
 					// Closed Wye(extension) / Delta or Wye / Closed Delta (in-phase)
 					// Closed Wye(extension) / Closed Delta (in-phase)
@@ -431,8 +431,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 		private void CombineResults(ExtRefTestBase oExtRefTestBase)
 		{
 			// Make sure we have both high and low results.
-			ExtRefResultsFields oHighFields = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapHighToLow);
-			ExtRefResultsFields oLowFields = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapHighToLowWithGuard);
+			ExtRefResultsFields oHighFields = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Normal);
+			ExtRefResultsFields oLowFields = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Reverse);
 			if ((oHighFields.HasResults() == false) || 
 				(oLowFields.HasResults() == false))
 			{
@@ -497,10 +497,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <param name="oExtRefTestBase"></param>
 		private void CorrectResults(ExtRefTestBase oExtRefTestBase)
 		{
-			bool bHasHighResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapHighToLow).HasResults();
-			bool bHasLowResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapHighToLowWithGuard).HasResults();
-			bool bHasLTHResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapLowToHigh).HasResults();
-			bool bHasLTHGResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapLowToHighWithGuard).HasResults();
+			bool bHasHighResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Normal).HasResults();
+			bool bHasLowResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Reverse).HasResults();
+			bool bHasLTHResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.NormalCorrection).HasResults();
+			bool bHasLTHGResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.ReverseCorrection).HasResults();
 			
 			// Are all four result sets available?
 			if (bHasHighResults && bHasLowResults && bHasLTHResults && bHasLTHGResults)
@@ -509,11 +509,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
 			}
 			else if (bHasHighResults && bHasLTHResults)
 			{
-				this.CorrectResults(oExtRefTestBase, EExtRefTestType.MeasurementTapHighToLow);
+				this.CorrectResults(oExtRefTestBase, EExtRefTestType.Normal);
 			}
 			else if (bHasLowResults && bHasLTHGResults)
 			{
-				this.CorrectResults(oExtRefTestBase, EExtRefTestType.MeasurementTapHighToLowWithGuard);
+				this.CorrectResults(oExtRefTestBase, EExtRefTestType.Reverse);
 			}
 		}
 
@@ -531,15 +531,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
 			ExtRefResultsFields oCorrectedFields = 
 				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Corrected);
 			ExtRefResultsFields oLTHorLTHGFields;
-			if (eExtRefTestType == EExtRefTestType.MeasurementTapHighToLow)
+			if (eExtRefTestType == EExtRefTestType.Normal)
 			{
 				oLTHorLTHGFields = 
-					oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapLowToHigh);
+					oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.NormalCorrection);
 			}
-			else if (eExtRefTestType == EExtRefTestType.MeasurementTapHighToLowWithGuard)
+			else if (eExtRefTestType == EExtRefTestType.Reverse)
 			{
 				oLTHorLTHGFields =
-					oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapLowToHighWithGuard);
+					oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.ReverseCorrection);
 			}
 			else
 			{
@@ -638,13 +638,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
 		{
 			// Grab the result records.
 			ExtRefResultsFields oHFields = 
-				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapHighToLow);
+				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Normal);
 			ExtRefResultsFields oL0Fields =
-				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapHighToLowWithGuard);
+				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Reverse);
 			ExtRefResultsFields oLTHFields =
-				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapLowToHigh);
+				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.NormalCorrection);
 			ExtRefResultsFields oLTHGFields = 
-				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.MeasurementTapLowToHighWithGuard);
+				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.ReverseCorrection);
 			ExtRefResultsFields oCorrected = 
 				oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Corrected);
 
@@ -875,11 +875,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
 					dMin = -110.0;
 					dMax = 110.0;
 					break;
-				case EExtRefLossFactorUnits.Decimal:
+				case EExtRefLossFactorUnits.Actual:
 					dMin = -1.1;
 					dMax = 1.1;
 					break;
-				case EExtRefLossFactorUnits.MicroDecimal:
+				case EExtRefLossFactorUnits.MW_VAR:
 					dMin = -1100.0;
 					dMax = 1100.0;
 					break;
@@ -904,11 +904,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
 					dMin = -999.99;
 					dMax = 999.99;
 					break;
-				case EExtRefLossFactorUnits.Decimal:
+				case EExtRefLossFactorUnits.Actual:
 					dMin = -9.9999;
 					dMax = 9.9999;
 					break;
-				case EExtRefLossFactorUnits.MicroDecimal:
+				case EExtRefLossFactorUnits.MW_VAR:
 					dMin = -9999.9;
 					dMax = 9999.9;
 					break;

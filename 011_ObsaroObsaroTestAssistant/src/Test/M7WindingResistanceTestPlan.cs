@@ -173,7 +173,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // marks unknown). Otherwise the factor is 1.0 and values pass through unchanged.
             // Example: copper, rise 65, test 30 gives (85 + 234.5) / (30 + 234.5) = 319.5 / 264.5,
             // about 1.208.
-            if (m_dFactoryTempRise!=double.MinValue && m_eConductor!= EConductor.NotSpecified && dTestTemp!=double.MinValue)
+            if (m_dFactoryTempRise!=double.MinValue && m_eConductor!= EConductor.Undefined && dTestTemp!=double.MinValue)
                 dCorrectionFactor = (dFactoryTemp + dConst) / (dTestTemp + dConst);
             else
                 dCorrectionFactor = 1.0;

@@ -129,13 +129,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
         }
 
         /// <summary>
-        /// Returns double.MinValue for a winding other than HV, LV or TV. Readings with units Noh
+        /// Returns double.MinValue for a winding other than HV, LV or TV. Readings with units Undefined
         /// are returned unscaled.
         /// </summary>
         private static double GetResistance(EBushingVoltage oWinding, ManualWindingResistanceFields oFields)
         {
             double dResistance = double.MinValue;
-            EOhmUnits eUnits = EOhmUnits.Noh;
+            EOhmUnits eUnits = EOhmUnits.Undefined;
 
             switch (oWinding)
             {
@@ -157,22 +157,22 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             switch (eUnits)
             {
-                case EOhmUnits.mOhm: // OK - already mOhm
+                case EOhmUnits.MilliOhms: // OK - already mOhm
                     break;
 
-                case EOhmUnits.Ohm:
+                case EOhmUnits.Ohms:
                     dResistance /= 1e3;
                     break;
 
-                case EOhmUnits.Megohm:
+                case EOhmUnits.MegOhms:
                     dResistance /= 1e6;
                     break;
 
-                case EOhmUnits.Kohm:
+                case EOhmUnits.KiloOhms:
                     dResistance *= 1e6;
                     break;
 
-                case EOhmUnits.Noh:
+                case EOhmUnits.Undefined:
                     break;
             }
             return dResistance;

@@ -127,7 +127,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                                                                    GetCircuitDescription(iRow),
                                                                    EInstrumentTestMode.Auto,
                                                                    (((Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.BaseFrequency60Hz : EBaseFrequency.BaseFrequency50Hz);
-                if(cAllTestRows[iRow].Insulation !=  EInsulation.None )
+                if(cAllTestRows[iRow].Insulation !=  EInsulation.Undefined )
                 {
                     cPFTestParams[iIndex].TestLabel = Dta7DataModelLib.Localizer.EnumString(typeof(EInsulation), cAllTestRows[iRow].Insulation);
                     // The FPD label is built under the English culture. RestoreCulture must
@@ -413,10 +413,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 case ECoolants.NonPCBInsulatingLiquid:
                 case ECoolants.OlestersMan:
                 case ECoolants.VetsolMan:
-                case ECoolants.SiliconeMan:
+                case ECoolants.Silicone:
                 case ECoolants.Vacuum:
-                case ECoolants.NaturalEster:
-                case ECoolants.SyntheticEster:
+                case ECoolants.NaturalEsters:
+                case ECoolants.SynthEsters:
                 case ECoolants.Perchloroethylene:
                 case ECoolants.Hydrocarbon:
                     bNeedToCalculate = false;
@@ -549,7 +549,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <param name="oCoolant"></param>
         private void GetCoolant(ECoolants oCoolant)
         {
-            if (oCoolant != ECoolants.None)
+            if (oCoolant != ECoolants.Undefined)
             {
                 m_eCoolant = oCoolant;
             }
@@ -579,7 +579,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oTestCoefficients = FindByCoolant(m_eCoolant);
 
                 if ((m_oModel.ApparatusType != EApparatus.VoltageRegulator) &&
-                    m_eCoolant == ECoolants.Mineral)
+                    m_eCoolant == ECoolants.Oil)
                 {
                     if (oTestCoefficients == null)
                     {
@@ -610,11 +610,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // For Voltage Regulator
             if (m_oModel.ApparatusType == EApparatus.VoltageRegulator)
             {
-                // Regulators get "TR-B" for every coolant except those listed, including None.
+                // Regulators get "TR-B" for every coolant except those listed, including Undefined.
                 if ((eCoolant != ECoolants.Gas) &&
                     (eCoolant != ECoolants.NonPCBInsulatingLiquid) &&
                     (eCoolant != ECoolants.OlestersMan) &&
-                    (eCoolant != ECoolants.SyntheticEster) &&
+                    (eCoolant != ECoolants.SynthEsters) &&
                     (eCoolant != ECoolants.Perchloroethylene) &&
                     (eCoolant != ECoolants.Hydrocarbon))
                 {

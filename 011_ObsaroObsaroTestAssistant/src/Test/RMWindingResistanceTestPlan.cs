@@ -45,10 +45,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
             double dMaterial = 1.0;
             switch (oConductor)
             {
-                case EConductor.COPPER:
+                case EConductor.Copper:
                   dMaterial = COPPER;
                   break;
-                case EConductor.ALUMINUM:
+                case EConductor.Aluminum:
                   dMaterial = ALUMINUM;
                   break;
             }

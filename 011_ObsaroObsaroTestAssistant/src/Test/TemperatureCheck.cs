@@ -94,8 +94,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
             
             if (bIsTransformer)
             {
-                if (oTestConditions.OilLevel == EOilLevel.NOTAPPLICABLE ||
-                    oTestConditions.OilLevel == EOilLevel.NOTENTERED)
+                if (oTestConditions.OilLevel == EOilLevel.NotApplicable ||
+                    oTestConditions.OilLevel == EOilLevel.Undefined)
                     bIsOilLevel = true;
             }
 

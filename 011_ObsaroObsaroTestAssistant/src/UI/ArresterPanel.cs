@@ -352,7 +352,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oNewArrester.StackOrder = oArrester.StackOrder;
 
             oArrester.Location = string.Empty;
-            oArrester.Status = EArresterStatus.NotInSession;
+            oArrester.Status = EArresterStatus.Replaced;
 
             // Create a column header field updater to add all the date from the Nameplate to the Arrester.
             // Updater's clone method does the work.
@@ -360,7 +360,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The nameplate copy is taken before the old nameplate gets its not-in-session status
             // and replacement time.
             oArresterNP.Clone(oNewArresterNp);
-            oArresterNP.Status = EArresterStatus.NotInSession;
+            oArresterNP.Status = EArresterStatus.Replaced;
             oArresterNP.ReplacementDate_UTC = DateTime.UtcNow;
 
             return oNewArrester;
@@ -536,10 +536,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						return;
 					}
 
-					bool bIsRestore = oArresterToMove.Status == EArresterStatus.NotInSession && CanRestoreArrester(oArresterToMoveNp);
+					bool bIsRestore = oArresterToMove.Status == EArresterStatus.Replaced && CanRestoreArrester(oArresterToMoveNp);
 				
 
-					if (oArresterToMove.Status == EArresterStatus.NotInSession && !bIsRestore) {
+					if (oArresterToMove.Status == EArresterStatus.Replaced && !bIsRestore) {
 						MessageBox.Show(LocalizedStrings.SR.AppArrester_CannotMoveInSession,
                                     LocalizedStrings.SR.AppArrester_MoveArrester,
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -752,7 +752,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if (oArrester != null)
                         {
                             bFoundCurrentSession = true;
-                            if (oArrester.Status == EArresterStatus.NotInSession)
+                            if (oArrester.Status == EArresterStatus.Replaced)
                             {
                                 sSOCtag = LocalizedStrings.SR.AppBushing_StatusReplace;
                             }
@@ -767,7 +767,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         }
                         else
                         {
-                            if (oArresterNp.Status == EArresterStatus.NotInSession)
+                            if (oArresterNp.Status == EArresterStatus.Replaced)
                             {
                                 sSOCtag = LocalizedStrings.SR.AppBushing_StatusReplace;
                             }
@@ -1118,7 +1118,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
                 else
                 {
-                    if (oArrester.Status == EArresterStatus.NotInSession)
+                    if (oArrester.Status == EArresterStatus.Replaced)
                     { // User wants to delete a specific unit
                         message = LocalizedStrings.SR.AppArrester_ConfirmDeleteSpecificSerialNumber(oArresterNP.SerialNumber);
                     }
@@ -1489,14 +1489,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             btnReplaceStackState = btnCloneStackState = true;
 
                         bool CanRestoreArresterResult = CanRestoreArrester(pNp);
-                        if (pNp.Status == EArresterStatus.NotInSession && CanRestoreArresterResult)
+                        if (pNp.Status == EArresterStatus.Replaced && CanRestoreArresterResult)
                         {
                             btnMoveArrester.Text = LocalizedStrings.SR.AppArrester_RestoreArrester;
                         }
                         else
                         {
                             btnMoveArrester.Text = LocalizedStrings.SR.AppArrester_MoveArrester;
-                            if (pNp.Status != EArresterStatus.NotInSession)
+                            if (pNp.Status != EArresterStatus.Replaced)
                                 btnReplaceArresterState = true;
                         }
                     }
@@ -1611,9 +1611,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             oArrester.Location = sPhase;
             oArrester.StackOrder = iPosition;
-            oArrester.Status = EArresterStatus.Active;
+            oArrester.Status = EArresterStatus.InService;
 
-            oArresterNP.Status = EArresterStatus.Active;
+            oArresterNP.Status = EArresterStatus.InService;
             oArresterNP.ReplacementDate_UTC = DataModel.NullDate();
         }
 
@@ -1939,7 +1939,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             foreach (ArresterNameplate arrestNp in cArresterNp)
             {
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     if (arrestNp.SerialNumber.Trim().Length == 0)
                     {
@@ -1965,7 +1965,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             foreach (ArresterNameplate arrestNp in m_oModel.Nameplate.ArresterNameplateList)
             {
                 ++iRow;
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     Arrester arrest = m_oModel.FindArresterInCurrentSessionByID(arrestNp.Id);
                     if (arrest != null && arrest.StackOrder == 0)
@@ -1992,7 +1992,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
 
                 ++iRow;
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     Arrester arrest = m_oModel.FindArresterInCurrentSessionByID(arrestNp.Id);
                     if (arrest != null && arrest.Location.Trim().Length == 0)
@@ -2136,7 +2136,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             foreach (ArresterNameplate arrestNp in cUnsortedArresters)
             {
                 ++ixArrestor;
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     Arrester oArrestor = m_oModel.FindArresterInCurrentSessionByID(arrestNp.Id);
                     if (oArrestor != null)
@@ -2163,7 +2163,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private bool CanRestoreArrester(ArresterNameplate oArresterNP)
         {
             bool bCanRestore = false;
-            if (oArresterNP.Status == EArresterStatus.NotInSession && m_oDtaSession == m_oModel.DtaSession[0])
+            if (oArresterNP.Status == EArresterStatus.Replaced && m_oDtaSession == m_oModel.DtaSession[0])
             {
                 bCanRestore = true;
             }

@@ -194,8 +194,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         return false;
                     }
 
-                    // Only the OLTCCable bit is tested, and other cable bits are ignored.
-                    return (iVal & (ushort)EPanelCableStatus.OLTCCable) == 0 ? false : true;
+                    // Only the LTC cable bit is tested, and other cable bits are ignored.
+                    return (iVal & (ushort)ECables.LTC) == 0 ? false : true;
                 }
                 catch (Exception ex)
                 {
@@ -813,13 +813,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (Dta.SessionPreferences.LossFactorDisplay)
             {
-                case ELossFactorDisplay.PowerFactor:
+                case ELossFactorDisplay.PF:
                     sLabel = LocalizedStrings.SR.TestProgress_PercentPowerFactor;
                     break;
-                case ELossFactorDisplay.DissipationFactor:
+                case ELossFactorDisplay.DF:
                     sLabel = LocalizedStrings.SR.TestProgress_PercentDissipationFactor;
                     break;
-                case ELossFactorDisplay.TanDelta:
+                case ELossFactorDisplay.TD:
                     sLabel = LocalizedStrings.SR.TestProgress_TanDelta;
                     break;
                 case ELossFactorDisplay.Q:

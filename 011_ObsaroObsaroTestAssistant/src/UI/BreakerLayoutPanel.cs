@@ -226,13 +226,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Column labels ------------------------
 
-            grid1[6, 2].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.Position1);
-            grid1[3, 7].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.Position2);
+            grid1[6, 2].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.A);
+            grid1[3, 7].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.B);
 
          
             // Row labels ------------------------
-            grid1[2, 1].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.Position3);
-            grid1[3, 1].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.Position4);
+            grid1[2, 1].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.C);
+            grid1[3, 1].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.D);
             grid1[3, 2].Text = SR.Breaker_Layout_Phase;
             grid1[4, 2].Text = SR.Breaker_Layout_Phase;
             grid1[5, 2].Text = SR.Breaker_Layout_Phase;
@@ -603,7 +603,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private IContainer components;
         private BoundGrid grid1;
         private ImageList OpenCircuitImg;
-        private string sPositionA = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.Position1);
+        private string sPositionA = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.A);
         private string[] m_aPhaseStrings = new string[] { Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA),
 													Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB), 
 													Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC) };

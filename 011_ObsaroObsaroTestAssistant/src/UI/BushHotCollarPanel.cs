@@ -239,7 +239,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             if (KbRunner.Enabled)
             {
-                KbRunner.SingletonInstance.RunExpertSystem(this, EKb.HOTCOLLAR_V1, KbGetInputData(), this);
+                KbRunner.SingletonInstance.RunExpertSystem(this, EKb.BushingHotCollar, KbGetInputData(), this);
             }
         }
         public void KbProcessResults(EKb eKBType, string sOutput, object oTag)
@@ -945,7 +945,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                       np is TransformerNameplate && ((TransformerNameplate)np).Phases == ENumPhases.Three ? true :
                       np is VoltageRegulatorNameplate && ((VoltageRegulatorNameplate)np).Phases == ENumPhases.Three ? true :
                       np is ReactorNameplate && ((ReactorNameplate)np).Phases == ENumPhases.Three ? true :
-                      np is RMNameplate && ((RMNameplate)np).Configuration != EConnections.WYE;
+                      np is RMNameplate && ((RMNameplate)np).Configuration != ERMConfiguration.STAR_WYE;
 
             // [phases] is written once as a variable and once more as a plain line below.
             KbInputHelper.AddKbVariable(sb, "[phases]", threePhase ? "Three" : "Single");
@@ -1063,7 +1063,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // Only an in-service bushing with a found instance sends its designation.
                     // Others send the "NULL" and "-99" placeholders but still get a line, so the
                     // line count matches [bushing_count].
-                    if (bushing != null && np_bushing.Status == EBushingStatus.IN_SERVICE)
+                    if (bushing != null && np_bushing.Status == EBushingStatus.InService)
                         designation = bushing.Designation;
                         
                     string[] designationParts = SplitDesignation(designation);

@@ -341,13 +341,13 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          // new bushing with the designation AddBushing gave it.
          if (bIsReplace) {
             if (oBushing != null) {
-               oBushing.Status = EBushingStatus.REPLACED;
+               oBushing.Status = EBushingStatus.Replaced;
                oBushingNew.Designation = oBushing.Designation;
                oBushing.Designation = string.Empty;
             }
             // The old nameplate is marked even when the session has no instance for it (oBushing
             // null).
-            oOldNameplate.Status = EBushingStatus.REPLACED;
+            oOldNameplate.Status = EBushingStatus.Replaced;
             oOldNameplate.ReplacementDate_UTC = DateTime.UtcNow;
          }
       }
@@ -361,7 +361,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          BushingNameplate oBushingNameplateToMove = m_oModel.GetNameplateBushing(oBushingIdToMove);
          BushingNameplate oDestinationBushingNameplate = m_oModel.GetNameplateBushing(oDestinationBushingId);
 
-         oDestinationBushingNameplate.Status = EBushingStatus.REPLACED;
+         oDestinationBushingNameplate.Status = EBushingStatus.Replaced;
          oDestinationBushingNameplate.ReplacementDate_UTC = DateTime.UtcNow;
 
          Bushing oBushingToMove = FindBushingInstance(oBushingNameplateToMove.Id);
@@ -370,7 +370,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          if (oDestinationBushing != null) {
             sDestinationDesignation = oDestinationBushing.Designation;
             oDestinationBushing.Designation = "";
-            oDestinationBushing.Status = EBushingStatus.REPLACED;
+            oDestinationBushing.Status = EBushingStatus.Replaced;
          }
          if (oBushingToMove != null) {
             oBushingToMove.Designation = sDestinationDesignation;
@@ -488,7 +488,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                // if a later session has the bushing; otherwise it shows the replaced label when
                // the nameplate is replaced.
                if (oBushing != null) {
-                  if (oBushing.Status == EBushingStatus.REPLACED) {
+                  if (oBushing.Status == EBushingStatus.Replaced) {
                      sBushingDesignation = LocalizedStrings.SR.AppBushing_StatusReplace;
                   }   
                   else {
@@ -501,7 +501,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                      sBushingDesignation = string.Empty;
                   }
                   else {
-                     if (oBushingNameplate.Status == EBushingStatus.REPLACED) {
+                     if (oBushingNameplate.Status == EBushingStatus.Replaced) {
                         sBushingDesignation = LocalizedStrings.SR.AppBushing_StatusReplace;
                      }   
                      else {
@@ -594,7 +594,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             bool bBushingInstanceExists = false;
             if (oBushing != null) {
                bBushingInstanceExists = true;
-               if (oBushing.Status == EBushingStatus.REPLACED) {
+               if (oBushing.Status == EBushingStatus.Replaced) {
                   sBushingDesignation = LocalizedStrings.SR.AppBushing_StatusReplace;
                }
                else {
@@ -607,7 +607,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                   sBushingDesignation = string.Empty;
                }
                else {
-                  if (oBushingNameplate.Status == EBushingStatus.REPLACED) {
+                  if (oBushingNameplate.Status == EBushingStatus.Replaced) {
                      sBushingDesignation = LocalizedStrings.SR.AppBushing_StatusReplace;
                   }   
                   else {
@@ -913,7 +913,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                         DialogResult result = PromptSwapDesignations(oSrcGrid, oBushing, otherBushing, sNewValue, sPrevDesignation);
 
                         if (DialogResult.Yes == result) {
-                           if (oBushing.Status == EBushingStatus.REPLACED) {
+                           if (oBushing.Status == EBushingStatus.Replaced) {
                               TagReplacedBushingAsInService(oBushing);
                               TagBushingAsReplaced(otherBushing);
                            }
@@ -936,7 +936,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                      else {
                         // A free designation chosen for a replaced bushing restores it to service
                         // only after the user confirms.
-                        if (oBushing.Status == EBushingStatus.REPLACED) {
+                        if (oBushing.Status == EBushingStatus.Replaced) {
                            DialogResult result = PromptRestoreReplacedBushing(sNewValue);
                            if (DialogResult.Yes == result) {
 
@@ -1050,7 +1050,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          SetRowSelection(oGrid, GridRangeInfo.Row(iOtherBushingRow), false);
 
          string sMsg = string.Empty;
-         if (oBushing.Status == EBushingStatus.REPLACED) {
+         if (oBushing.Status == EBushingStatus.Replaced) {
             sMsg = String.Format(LocalizedStrings.SR.AppBushing_SumryRestoreAndReplaceBushing, sNewValue, sNewValue);
          }
          else {
@@ -1083,7 +1083,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
          bool isReplaceEnabled = true;
          // Replace is disabled for a nameplate already marked replaced.
-         if (bushingInstance.Status == EBushingStatus.REPLACED) {
+         if (bushingInstance.Status == EBushingStatus.Replaced) {
             isReplaceEnabled = false;
          }
 
@@ -1232,8 +1232,8 @@ namespace Obsaro.ObsaroTestAssistant.UI {
       void TagBushingAsReplaced(Bushing oBushing) {
          BushingNameplate oNameplate = m_oModel.GetNameplateBushing(oBushing.Id);
          if (oNameplate != null) {
-            oBushing.Status = EBushingStatus.REPLACED;
-            oNameplate.Status = EBushingStatus.REPLACED;
+            oBushing.Status = EBushingStatus.Replaced;
+            oNameplate.Status = EBushingStatus.Replaced;
             oNameplate.ReplacementDate_UTC = DateTime.UtcNow;
          }
       }
@@ -1245,8 +1245,8 @@ namespace Obsaro.ObsaroTestAssistant.UI {
       void TagReplacedBushingAsInService(Bushing oBushing) {
          BushingNameplate oNameplate = m_oModel.GetNameplateBushing(oBushing.Id);
          if (oNameplate != null) {
-            oBushing.Status = EBushingStatus.IN_SERVICE;
-            oNameplate.Status = EBushingStatus.IN_SERVICE;
+            oBushing.Status = EBushingStatus.InService;
+            oNameplate.Status = EBushingStatus.InService;
             oNameplate.ReplacementDate_UTC = DataModel.NullDate();
          }
       }
@@ -1541,13 +1541,13 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             iRow++;
             // Only in-service nameplates are checked, for a serial number and, when the session
             // has an instance, a non-empty designation. Replaced ones are skipped.
-            if (oBushing.Status == EBushingStatus.IN_SERVICE) {
+            if (oBushing.Status == EBushingStatus.InService) {
                if (oBushing.SerialNumber.Length == 0 ) {
                   bBlankFields = true;
                   break;
                }
                else {
-                  if (oBushing.Status != EBushingStatus.REPLACED) {
+                  if (oBushing.Status != EBushingStatus.Replaced) {
                      Bushing oNamedBushing = FindBushingInstance(oBushing.Id);
                      if ((oNamedBushing != null) && (oNamedBushing.Designation.Length == 0)) {
                            bBlankFields = true;

@@ -129,11 +129,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// These units are passed only to the insulation-thickness binding. The length-units
 			// binding still offers every ELengthUnits value.
 			ArrayList oUnits = new ArrayList();
-			oUnits.Add(ELengthUnits.Ft);
-			oUnits.Add(ELengthUnits.M);
+			oUnits.Add(ELengthUnits.FT);
+			oUnits.Add(ELengthUnits.MT);
 			oUnits.Add(ELengthUnits.Kft);
 			oUnits.Add(ELengthUnits.Yd);
-			oUnits.Add(ELengthUnits.Km);
+			oUnits.Add(ELengthUnits.KM);
 
 			SetupCompanySelector(grid1, RCOMPANY, CCOMPANY, this, null, oSession);
 			SetupDivisionSelector(grid1, RDIVISION, CDIVISION, this, null, oSession);

@@ -79,19 +79,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // leaves both labels empty.
             switch (Dta.SessionPreferences.LossFactorDisplay)
             {
-                case ELossFactorDisplay.LHCpfPercent:
+                case ELossFactorDisplay.PF:
                     sLossFactorMeasurementUnitsText = SR.TestProgress_PFUnits;
                     sLossFactorMeasurementTypeText = SR.TestProgress_PercentPowerFactor;
                     break;
-                case ELossFactorDisplay.LHCdfPercent:
+                case ELossFactorDisplay.DF:
                     sLossFactorMeasurementUnitsText = SR.TestProgress_PFUnits;
                     sLossFactorMeasurementTypeText = SR.TestProgress_PercentDissipationFactor;
                     break;
-                case ELossFactorDisplay.LHCdfQ:
+                case ELossFactorDisplay.TD:
                     sLossFactorMeasurementUnitsText = SR.TestProgress_PFUnits;
                     sLossFactorMeasurementTypeText = SR.TestProgress_TanDelta;
                     break;
-                case ELossFactorDisplay.LHCq1:
+                case ELossFactorDisplay.Q:
                     sLossFactorMeasurementUnitsText = String.Empty;
                     sLossFactorMeasurementTypeText = SR.TestProgress_Q;
                     break;

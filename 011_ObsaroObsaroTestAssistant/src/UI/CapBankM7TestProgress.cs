@@ -96,16 +96,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // unitless, so its units label is left empty.
             switch (Dta.SessionPreferences.LossFactorDisplay)
             {
-                case ELossFactorDisplay.PercentPowerFactor:
+                case ELossFactorDisplay.PF:
                     t_LossFactorUnits = SR.TestProgress_PFUnits;
                     t_CapacitanceMeterTitle = SR.TestProgress_PercentPowerFactor;
                     break;
-                case ELossFactorDisplay.PercentDissipationFactor:
+                case ELossFactorDisplay.DF:
                     t_LossFactorUnits = SR.TestProgress_PFUnits;
                     t_CapacitanceMeterTitle = SR.TestProgress_PercentDissipationFactor;
                     break;
 
-                case ELossFactorDisplay.TanDelta:
+                case ELossFactorDisplay.TD:
                     t_LossFactorUnits = SR.TestProgress_PFUnits;
                     t_CapacitanceMeterTitle = SR.TestProgress_TanDelta;
                     break;

@@ -498,8 +498,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             InitializeComponent();
 
             // These values will always be removed from the combo boxes
-            m_cRemoveConfig.Add(ECapBankConfiguration.NoChoiceMade);
-            m_cRemoveType.Add(ECapBankConnectionType.NoChoiceMade);
+            m_cRemoveConfig.Add(ECapBankConfiguration.Undefined);
+            m_cRemoveType.Add(ECapBankConnectionType.Undefined);
             m_cRemovePhase.Add(ENumPhases.NoChoiceMade);
 
             // Fill the panel

@@ -859,7 +859,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The saved preference is used only when the bank's attenuation is unspecified and no
             // results exist yet.
-            if (CapBankApparatus.CurrentAttenuation == ECurrentAttenuation.Unspecified && !AnyExistingTestResults())
+            if (CapBankApparatus.CurrentAttenuation == ECurrentAttenuation.Undefined && !AnyExistingTestResults())
             {
                 // Per Utility request, when there is no existing data we use our saved
                 // current attenuation setting
@@ -869,10 +869,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Once an attenuation is set, Unspecified is dropped from the choices, so it cannot be
             // chosen again.
             ArrayList unexceptedValues = new ArrayList();
-            if (CapBankApparatus.CurrentAttenuation != ECurrentAttenuation.Unspecified)
+            if (CapBankApparatus.CurrentAttenuation != ECurrentAttenuation.Undefined)
             {
                 // If the attenuation is not unspecified, don't allow to set it to unspecified
-                unexceptedValues.Add(ECurrentAttenuation.Unspecified);
+                unexceptedValues.Add(ECurrentAttenuation.Undefined);
             }
             configurationGrid.SetEnumBinding(RCURATTEN, CCURATTN, this, null, CapBankApparatus, nameof(CapBankApparatus.CurrentAttenuation), SFRA6DataModel.Dta7DataModelLib.Localizer, typeof(ECurrentAttenuation), null, unexceptedValues);
         }
@@ -1422,7 +1422,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private bool ValidRows(List<CapBankOverallTestExchange> cTestList)
         {
             // An attenuation is required only for M4100 sessions.
-            if (Test.DTAInstrument.SessionInstrumentType == ETestSetType.M4100 && CapBankApparatus.CurrentAttenuation == ECurrentAttenuation.Unspecified)
+            if (Test.DTAInstrument.SessionInstrumentType == ETestSetType.M4100 && CapBankApparatus.CurrentAttenuation == ECurrentAttenuation.Undefined)
             {
                 MessageBox.Show(SR.CapBankOverall_SelectCurrentAttenuationError, CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;

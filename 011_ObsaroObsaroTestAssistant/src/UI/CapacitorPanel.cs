@@ -643,7 +643,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     String.IsNullOrEmpty(oCapacitorNP.Other) &&
                     String.IsNullOrEmpty(oCapacitorNP.SerialNumber) &&
                     String.IsNullOrEmpty(oCapacitorNP.Style) &&
-                    oCapacitorNP.Type == ECapacitorType.NA &&
+                    oCapacitorNP.Type == ECapacitorType.Undefined &&
                     oCapacitorNP.NPCap == double.MinValue &&
                     oCapacitorNP.NPPfct == double.MinValue;
         }
@@ -844,7 +844,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 ixGridRow++;
                 // Serial Number is generally not an empty string, unless it is sitting empty in row grid
-                if (oCapacitorNP.Status == ECapacitorStatus.Normal)
+                if (oCapacitorNP.Status == ECapacitorStatus.InService)
                 {
                     if (oCapacitorNP.SerialNumber.Length == 0)
                     {

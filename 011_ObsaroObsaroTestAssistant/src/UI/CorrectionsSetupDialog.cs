@@ -211,7 +211,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			grid1[iRowIdx,CWATTS].Text     = oResults.Watts.ToString("0.000");
 			// Loss factor cells are left untouched for averaged results. Values that fail
 			// validation are shown blank.
-			if( oResults.ExtRefTestType != EExtRefTestType.AverageCorrected )
+			if( oResults.ExtRefTestType != EExtRefTestType.Corrected )
 			{
 				if(  Test.ExternalReferenceTestPlan.IsLossFactorValid( oResults.Pfm ) )
 					grid1[iRowIdx,CPFM].Text   = oResults.Pfm.ToString("0.000");

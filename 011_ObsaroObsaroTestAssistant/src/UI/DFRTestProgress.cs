@@ -263,15 +263,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string PFUnitsLbl = string.Empty, PFTestValueLbl = string.Empty;
             switch (Dta.SessionPreferences.LossFactorDisplay)
             {
-                case ELossFactorDisplay.PowerFactor:
+                case ELossFactorDisplay.PF:
                     PFUnitsLbl = SR.TestProgress_PFUnits;
                     PFTestValueLbl = SR.TestProgress_PercentPowerFactor;
                     break;
-                case ELossFactorDisplay.DissipationFactor:
+                case ELossFactorDisplay.DF:
                     PFUnitsLbl = SR.TestProgress_PFUnits;
                     PFTestValueLbl = SR.TestProgress_PercentDissipationFactor;
                     break;
-                case ELossFactorDisplay.TanDelta:
+                case ELossFactorDisplay.TD:
                     PFUnitsLbl = SR.TestProgress_PFUnits;
                     PFTestValueLbl = SR.TestProgress_TanDelta;
                     break;
@@ -1505,7 +1505,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             //Set Y axis labels to match preferences
             string sLeftYAxisLabel = Dta7DataModelLib.Localizer.EnumString(typeof(ELossFactorDisplay), Dta.SessionPreferences.LossFactorDisplay, "MEAS");
-            string sRightYAxisLabel = Dta7DataModelLib.Localizer.EnumString(typeof(EM4K_CapIndUnits), EM4K_CapIndUnits.NF);
+            string sRightYAxisLabel = Dta7DataModelLib.Localizer.EnumString(typeof(EM4K_CapIndUnits), EM4K_CapIndUnits.nF);
             string sRightYAxisTitle = string.Format("{0}\n[{1}]", SR.EDfrParameterModel_Capacitance, sRightYAxisLabel);
 
             ResultsPlot.YAxes[0].TitleText = sLeftYAxisLabel;

@@ -157,7 +157,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
       switch (eState)
       {
-        case eTestRunState.Start:
+        case eTestRunState.NoResults:
           if (this.bRunHasStarted)
           {
             this.ConfigureButton(this.RunBtnCtrl, true);

@@ -780,7 +780,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
         // Capacitance display is grouped with power factor. Every other loss factor display uses
         // dissipation factor.
-        if ((Dta.SessionPreferences.LossFactorDisplay == ELossFactorDisplay.PowerFactor) ||
+        if ((Dta.SessionPreferences.LossFactorDisplay == ELossFactorDisplay.PF) ||
             (Dta.SessionPreferences.LossFactorDisplay == ELossFactorDisplay.Capacitance))
         {
             return EDfrInputModel.OilPF;

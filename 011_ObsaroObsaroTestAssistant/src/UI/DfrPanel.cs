@@ -324,7 +324,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // The run button state is only recalculated in auto data-entry mode. Other modes leave
             // it as it is.
-            if (Dta.SessionPreferences.DataEntryMode == EDataEntryMode.AutoMode)
+            if (Dta.SessionPreferences.DataEntryMode == EDataEntryMode.Auto)
             {
                 SetRunButtonEnabled(oGrid);
             }

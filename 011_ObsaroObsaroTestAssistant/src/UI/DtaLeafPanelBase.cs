@@ -518,13 +518,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // two, so 1.234 becomes "1.23". Any other display option leaves the format empty.
                 switch (Dta.SessionPreferences.LossFactorDisplay)
                 {
-                    case ELossFactorDisplay.Option_pf:
-                    case ELossFactorDisplay.Option_pd:
-                    case ELossFactorDisplay.Option_tandelta:  //  # pf,  # pd, #/1000
+                    case ELossFactorDisplay.PF:
+                    case ELossFactorDisplay.DF:
+                    case ELossFactorDisplay.TD:  //  # pf,  # pd, #/1000
                         sFormat = POWERFACTOR_FMT;
                         break;
 
-                    case ELossFactorDisplay.Option_PCT_pf:        // # %pf
+                    case ELossFactorDisplay.Percent:        // # %pf
                         sFormat = PI_FMT;
                         break;
                 }

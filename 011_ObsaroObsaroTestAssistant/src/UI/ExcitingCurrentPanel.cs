@@ -853,7 +853,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if( IsApparatusKbEnabled() == false || KbRunner.Enabled == false )
                 return;
             string sKbInput = KbGetInputData();
-            KbRunner.SingletonInstance.RunExpertSystem( this, EKb.EXC_Dosm, sKbInput, this );
+            KbRunner.SingletonInstance.RunExpertSystem( this, EKb.ExcitingCurrent, sKbInput, this );
         }
 
         public void KbProcessResults( EKb eKBType, string sOutput, object oTag )

@@ -310,7 +310,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		/// <summary>
 		/// Matches the localized display name back to its enum value, so it only works with the
-		/// same Localizer strings that AllTestRows wrote; any other text gives Unknown.
+		/// same Localizer strings that AllTestRows wrote; any other text gives Undefined.
 		/// </summary>
 		private EExtRefTestType ConvertStringToExtRefTestType(string sExtRefTestType)
 		{
@@ -340,7 +340,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 			else
 			{
-				return EExtRefTestType.Unknown;
+				return EExtRefTestType.Undefined;
 			}
 		}
 

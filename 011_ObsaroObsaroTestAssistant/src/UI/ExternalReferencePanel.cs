@@ -29,7 +29,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // NOT_RECORDED is excluded from the reference type dropdown, so the user cannot pick
             // it. A new test can still carry it until a type is chosen, and ValidateRowSelection
             // rejects it.
-            m_cRemoveReferenceTypeEnum.Add(EExtReferenceType.NOT_RECORDED);
+            m_cRemoveReferenceTypeEnum.Add(EExtReferenceType.Undefined);
             this.Dock = DockStyle.Fill;
         }
 
@@ -145,9 +145,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if( iTestTypeIdx < 6 )
                 {
                     ExtRefResultsFields oResult = m_oModel.GetExternalReferenceTest().ExtRefTestBase[iTestIdx].ExtRefTestResults[iTestTypeIdx];
-                    // Combined and normal-correction rows cannot be selected, which also keeps the
+                    // Combined and corrected rows cannot be selected, which also keeps the
                     // run button from acting on them.
-                    if (oResult.ExtRefTestType == EExtRefTestType.INCREMENTED_COMBINED || oResult.ExtRefTestType == EExtRefTestType.TEST_CORREC_NORMAL )
+                    if (oResult.ExtRefTestType == EExtRefTestType.Combined || oResult.ExtRefTestType == EExtRefTestType.Corrected )
                     {
                         e.Cancel = true;
                         return;
@@ -199,7 +199,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // A corrected row can take a stored correction instead of a new measurement. If no
             // corrections exist or the dialog is cancelled, bSucceed stays false and the normal
             // test sequence runs.
-            if (oResult.ExtRefTestType == EExtRefTestType.CORRECTED_NORMAL || oResult.ExtRefTestType == EExtRefTestType.CORRECTED_REVERSE)
+            if (oResult.ExtRefTestType == EExtRefTestType.NormalCorrection || oResult.ExtRefTestType == EExtRefTestType.ReverseCorrection)
             {
                 if (oExtRefTest.HasCorrectionResults())
                 {
@@ -237,7 +237,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             List<string> oErrorsList = new List<string>();
 
-            if (oTest.ExtReferenceType == EExtReferenceType.NOT_RECORDED)
+            if (oTest.ExtReferenceType == EExtReferenceType.Undefined)
             {
                 oErrorsList.Add(SR.ExtRef_TestType);
             }
@@ -325,9 +325,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // mW/VAr is offered only for dissipation factor. In power-factor mode it is removed
             // from the units list.
-            if (Dta.SessionPreferences.ExtRefLossFactor == EExtRefLossFactor.POWERFACTORPERCENT)
+            if (Dta.SessionPreferences.ExtRefLossFactor == EExtRefLossFactor.PowerFactor)
             {
-                m_cRemoveLossUnitEnums.Add(EExtRefLossFactorUnits.MILLIWATTVAR);
+                m_cRemoveLossUnitEnums.Add(EExtRefLossFactorUnits.MW_VAR);
             }
             else
             {
@@ -408,10 +408,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     bool bHideRow = false;
                     switch (oResult.ExtRefTestType)
                     {
-                        case EExtRefTestType.CORRECTED_NORMAL:
-                        case EExtRefTestType.CORRECTED_REVERSE:
-                        case EExtRefTestType.TEST_CORREC_NORMAL:
-                            // Corrected and normal-correction rows are hidden when the test mode
+                        case EExtRefTestType.NormalCorrection:
+                        case EExtRefTestType.ReverseCorrection:
+                        case EExtRefTestType.Corrected:
+                            // Correction and corrected rows are hidden when the test mode
                             // is ACS_PLUS__Looped. This checks TestMode even when the instrument
                             // configuration binds a different mode member.
                             if (oTest.TestMode == ECircuitDescription.ACS_PLUS__Looped)
@@ -439,8 +439,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         grid1[iGridRow, CTESTTYPE].Text = string.Format(Dta7DataModelLib.Localizer.EnumString(typeof(EExtRefTestType), oResult.ExtRefTestType));
                         switch (oResult.ExtRefTestType)
                         {
-                            case EExtRefTestType.CORRECTED_NORMAL:
-                            case EExtRefTestType.CORRECTED_REVERSE:
+                            case EExtRefTestType.NormalCorrection:
+                            case EExtRefTestType.ReverseCorrection:
                                 // make the row taller so that the caption can show up better
                                 grid1.Model.RowHeights[iGridRow] = grid1.Model.RowHeights[iGridRow] + 6;
                                 break;
@@ -450,7 +450,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oGrid.SetDecimalBinding(iGridRow, CAMPS, this, null, oResult, "mA", "0.000");
                         oGrid.SetDecimalBinding(iGridRow, CWATTS, this, null, oResult, "Watts", "0.000");
 
-                        if (oResult.ExtRefTestType != EExtRefTestType.TEST_CORREC_NORMAL)
+                        if (oResult.ExtRefTestType != EExtRefTestType.Corrected)
                         {
                             DisplayLossFactorCell(oGrid, iGridRow, CPFM, oResult.Pfm);
                             DisplayLossFactorCell(oGrid, iGridRow, CPFC, oResult.Pfc);
@@ -584,11 +584,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     Dta.SessionPreferences.SaveAllRegistrySettings(true);
                     // mW/VAr is not offered in power-factor mode, so a stored mW/VAr unit is
                     // switched to PERCENT to keep the units list and the preference consistent.
-                    if (Dta.SessionPreferences.ExtRefLossFactor == EExtRefLossFactor.POWERFACTORPERCENT)
+                    if (Dta.SessionPreferences.ExtRefLossFactor == EExtRefLossFactor.PowerFactor)
                     {
-                        if (Dta.SessionPreferences.ExtRefLossFactorUnits == EExtRefLossFactorUnits.MILLIWATTVAR)
+                        if (Dta.SessionPreferences.ExtRefLossFactorUnits == EExtRefLossFactorUnits.MW_VAR)
                         {
-                            Dta.SessionPreferences.ExtRefLossFactorUnits = EExtRefLossFactorUnits.PERCENT;
+                            Dta.SessionPreferences.ExtRefLossFactorUnits = EExtRefLossFactorUnits.Percent;
                         }
                     }
                     bReDisplay = true;
@@ -632,7 +632,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
         /// <summary>
-        /// Builds the Cap./Ind. text for one result. The INCREMENTED_NORMAL record is the reference
+        /// Builds the Cap./Ind. text for one result. The Normal record is the reference
         /// that decides between showing capacitance and inductance.
         /// </summary>
         public static string FormatCapInd(ExtRefTestBase oExtRefTestBase, EExtRefTestType eExtRefTestType)
@@ -644,7 +644,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dCapacitance = double.MinValue;
             double dInductance = double.MinValue;
 
-            ExtRefResultsFields oExtRefResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.INCREMENTED_NORMAL);
+            ExtRefResultsFields oExtRefResults = oExtRefTestBase.GetExtRefResultsRecord(EExtRefTestType.Normal);
             ExtRefResultsFields oResultsThisTest = oExtRefTestBase.GetExtRefResultsRecord(eExtRefTestType);
 
             // Returns an empty string when this result has no measured capacitance.
@@ -717,10 +717,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string sColLabelCorrStr = string.Empty;
             switch (Dta.SessionPreferences.ExtRefLossFactor)
             {
-                case EExtRefLossFactor.POWERFACTORPERCENT:
+                case EExtRefLossFactor.PowerFactor:
                     switch (Dta.SessionPreferences.ExtRefLossFactorUnits)
                     {
-                        case EExtRefLossFactorUnits.PERUNIT:
+                        case EExtRefLossFactorUnits.Actual:
                             sColLabelMeasStr = SR.ExtRef_MeasPF;
                             sColLabelCorrStr = SR.ExtRef_CorrPF;
                             break;
@@ -730,18 +730,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             break;
                     }
                     break;
-                case EExtRefLossFactor.DIS_POWERFACTORPERCENT:
+                case EExtRefLossFactor.DissipationFactor:
                     switch (Dta.SessionPreferences.ExtRefLossFactorUnits)
                     {
-                        case EExtRefLossFactorUnits.PERCENT:
+                        case EExtRefLossFactorUnits.Percent:
                             sColLabelMeasStr = SR.ExtRef_MeasPercentDDF;
                             sColLabelCorrStr = SR.ExtRef_CorrPercentDDF;
                             break;
-                        case EExtRefLossFactorUnits.PERUNIT:
+                        case EExtRefLossFactorUnits.Actual:
                             sColLabelMeasStr = SR.ExtRef_MeasDDF;
                             sColLabelCorrStr = SR.ExtRef_CorrDDF;
                             break;
-                        case EExtRefLossFactorUnits.MILLIWATTVAR:
+                        case EExtRefLossFactorUnits.MW_VAR:
                             sColLabelMeasStr = SR.ExtRef_MeasMWVAR;
                             sColLabelCorrStr = SR.ExtRef_CorrMWVAR;
                             break;
@@ -762,7 +762,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (dDissipationFactor != double.MinValue)
             {
-                if (Dta.SessionPreferences.ExtRefLossFactor == EExtRefLossFactor.DIS_POWERFACTORPERCENT)
+                if (Dta.SessionPreferences.ExtRefLossFactor == EExtRefLossFactor.DissipationFactor)
                 {
                     // With cos θ equal to the power factor, tan(π/2 − θ) = pf / √(1 − pf²). So 1 %
                     // PF gives 0.01 / √0.9999 ≈ 1.00005 % DF.
@@ -774,15 +774,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 switch (Dta.SessionPreferences.ExtRefLossFactorUnits)
                 {
-                    case EExtRefLossFactorUnits.PERCENT:
+                    case EExtRefLossFactorUnits.Percent:
                         break;
 
-                    case EExtRefLossFactorUnits.PERUNIT:
+                    case EExtRefLossFactorUnits.Actual:
                         // Per unit is percent divided by 100: 1.000 % becomes 0.010.
                         dDissipationFactor *= 0.01;
                         break;
 
-                    case EExtRefLossFactorUnits.MILLIWATTVAR:
+                    case EExtRefLossFactorUnits.MW_VAR:
                         // The factor of 10 converts percent to mW/VAr: 1 % becomes 10.
                         dDissipationFactor *= 10;
                         break;

@@ -64,10 +64,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch (m_eTestType)
 			{
-				case ETest.ExternalReferenceUST:
+				case DtaCommon.ETest.EXTREF:
 					Text = SR.TestProgress_ExternalReferenceUSTTest;
 					break;
-				case ETest.ExternalReferenceGST:
+				case DtaCommon.ETest.EXTREF_GST:
 					Text = SR.TestProgress_ExternalReferenceGSTTest;
 					break;
 				default:
@@ -80,19 +80,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch (Dta.SessionPreferences.LossFactorDisplay)
 			{
-				case ELossFactorDisplay.PowerFactor:
+				case ELossFactorDisplay.PF:
 					sRightMeterUnits = SR.TestProgress_PFUnits;
 					sRightMeterCaption = SR.TestProgress_PercentPowerFactor;
 					break;
-				case ELossFactorDisplay.DissipationFactor:
+				case ELossFactorDisplay.DF:
 					sRightMeterUnits = SR.TestProgress_PFUnits;
 					sRightMeterCaption = SR.TestProgress_PercentDissipationFactor;
 					break;
-				case ELossFactorDisplay.TanDelta:
+				case ELossFactorDisplay.TD:
 					sRightMeterUnits = SR.TestProgress_PFUnits;
 					sRightMeterCaption = SR.TestProgress_TanDelta;
 					break;
-				case ELossFactorDisplay.QualityFactor:
+				case ELossFactorDisplay.Q:
 					sRightMeterUnits = string.Empty;
 					sRightMeterCaption = SR.TestProgress_Q;
 					break;

@@ -73,19 +73,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // choice with no units text; the other three share the PF units.
             switch (Dta.SessionPreferences.LossFactorDisplay)
             {
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.ePOWER_FACTOR:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.PF:
                     sPF = SR.TestProgress_PFUnits;
                     sPerc = SR.TestProgress_PercentPowerFactor;
                     break;
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.eDISSIPATION_FACTOR:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.DF:
                     sPF = SR.TestProgress_PFUnits;
                     sPerc = SR.TestProgress_PercentDissipationFactor;
                     break;
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.eTAN_DELTA:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.TD:
                     sPF = SR.TestProgress_PFUnits;
                     sPerc = SR.TestProgress_TanDelta;
                     break;
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.eQ:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.Q:
                     sPF = String.Empty;
                     sPerc = SR.TestProgress_Q;
                     break;

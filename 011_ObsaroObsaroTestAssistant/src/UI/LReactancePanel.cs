@@ -472,7 +472,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 			else
 			{
-				KbRunner.SingletonInstance.RunExpertSystem(this, EKb.TestRatingResponse, sInputData, this);
+				KbRunner.SingletonInstance.RunExpertSystem(this, EKb.LeakageReactance, sInputData, this);
 			}
 		}
 

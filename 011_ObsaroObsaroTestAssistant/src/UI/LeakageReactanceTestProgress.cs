@@ -39,9 +39,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			double dVoltageMax = 0.0;
 			double dVoltage = 0;
-			// In the EHVMode.Four configuration the scale is fixed at 0.28 kV whatever the rows
+			// In the EHVMode.FOUR configuration the scale is fixed at 0.28 kV whatever the rows
 			// request.
-			if (DTAInstrument.InstrumentConfiguration == EHVMode.Four)
+			if (DTAInstrument.InstrumentConfiguration == DtaCommon.EHVMode.FOUR)
 			{
 				dVoltageMax = 0.28;
 			}

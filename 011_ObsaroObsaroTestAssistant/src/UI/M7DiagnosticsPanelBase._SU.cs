@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using BelreLio;
+using Obsaro.DtaInstrument;
 using Syncfusion.Styles;
 
 namespace Obsaro.ObsaroTestAssistant.UI

@@ -676,31 +676,31 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 switch (eMultiplier)
                 {
                     case EMultipliers.Cycles:
-                    case EMultipliers.Unity:
+                    case EMultipliers.x1:
                         dFactor = 1;
                         break;
-                    case EMultipliers.Kilo:
+                    case EMultipliers.x10:
                         dFactor = 10;
                         break;
-                    case EMultipliers.Mega:
+                    case EMultipliers.x100:
                         dFactor = 100;
                         break;
-                    case EMultipliers.Milli:
+                    case EMultipliers.x2:
                         dFactor = 2;
                         break;
-                    case EMultipliers.Micro:
+                    case EMultipliers.x20:
                         dFactor = 20;
                         break;
-                    case EMultipliers.Nano:
+                    case EMultipliers.xPoint01:
                         dFactor = 0.01;
                         break;
                     case EMultipliers.Pico:
                         dFactor = 0.01;
                         break;
-                    case EMultipliers.Hecto:
+                    case EMultipliers.xPoint1:
                         dFactor = 0.1;
                         break;
-                    case EMultipliers.Deci:
+                    case EMultipliers.xPoint2:
                         dFactor = 0.2;
                         break;
                 }

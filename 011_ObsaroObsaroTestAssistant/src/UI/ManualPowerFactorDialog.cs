@@ -326,11 +326,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             ArrayList oList = new ArrayList();
 
-            oList.Add(EMultipliers.E20000X);
-            oList.Add(EMultipliers.E200000X);
-            oList.Add(EMultipliers.E2000000X);
-            oList.Add(EMultipliers.E20000000X);
-            oList.Add(EMultipliers.POneToTwoThousand);
+            oList.Add(EMultipliers.x200);
+            oList.Add(EMultipliers.x1000);
+            oList.Add(EMultipliers.x2000);
+            oList.Add(EMultipliers.x10000);
+            oList.Add(EMultipliers.xPoint002);
 
             return oList;
         }
@@ -342,8 +342,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             ArrayList oList = new ArrayList();
 
-            oList.Add(EMultipliers.E2000000X);
-            oList.Add(EMultipliers.E20000000X);
+            oList.Add(EMultipliers.x2000);
+            oList.Add(EMultipliers.x10000);
 
             return oList;
         }
@@ -355,11 +355,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             ArrayList oList = new ArrayList();
 
-            oList.Add(EMultipliers.POneToTwoThousand);
-            oList.Add(EMultipliers.POneToOneHundredth);
-            oList.Add(EMultipliers.POneToOneFiftieth);
-            oList.Add(EMultipliers.POneToOneTenth);
-            oList.Add(EMultipliers.POneToOneFifth);
+            oList.Add(EMultipliers.xPoint002);
+            oList.Add(EMultipliers.xPoint01);
+            oList.Add(EMultipliers.xPoint02);
+            oList.Add(EMultipliers.xPoint1);
+            oList.Add(EMultipliers.xPoint2);
 
             return oList;
         }
@@ -383,18 +383,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 m_cNormalResults[i].WattsMult = ConvertValueToEMultiplier(m_cIwcData[i].WmulL);
                 m_cNormalResults[i].CapMult = ConvertValueToEMultiplier(m_cIwcData[i].PmulL);
                 // LC follows the sign of the stored normal capacitance. A NaN matches none of the
-                // branches, so the default LOW stays.
+                // branches, so the default Undefined stays.
                 if (m_cNormalResults[i].Capacitance == 0)
                 {
-                    m_cNormalResults[i].LC = ELC.LOW;
+                    m_cNormalResults[i].LC = ELC.Undefined;
                 }
                 else if (m_cNormalResults[i].Capacitance > 0)
                 {
-                    m_cNormalResults[i].LC = ELC.HIGH;
+                    m_cNormalResults[i].LC = ELC.C;
                 }
                 else if (m_cNormalResults[i].Capacitance < 0)//Inductance case
                 {
-                    m_cNormalResults[i].LC = ELC.Indeterminate;
+                    m_cNormalResults[i].LC = ELC.L;
                 }
 
                 //Setting the Reverse data elements
@@ -569,16 +569,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (m_bGetLC)
                 {
                     // This runs after the capacitance combine and overwrites it with a flag: 0 for
-                    // LOW, 1 for HIGH, -1 for Indeterminate. Only the normal row's LC is used.
+                    // Undefined, 1 for C, -1 for L. Only the normal row's LC is used.
                     switch (m_cNormalResults[i].LC) //there is >0, <0, =0
                     {
-                        case ELC.LOW:
+                        case ELC.Undefined:
                             m_cTestResults[i].Capacitance = 0;
                             break;
-                        case ELC.HIGH:
+                        case ELC.C:
                             m_cTestResults[i].Capacitance = 1;
                             break;
-                        case ELC.Indeterminate:
+                        case ELC.L:
                             m_cTestResults[i].Capacitance = -1;//inductance
                             break;
                     }
@@ -664,7 +664,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
         /// <summary>
-        /// The factors come from this table, not from the enum names: E20X is 10 and E200X is 20.
+        /// The factors come from this table.
         /// Any value not listed is treated as 1.
         /// </summary>
         private static double ConvertEMultiplierToValue(EMultipliers eMultiplier)
@@ -672,46 +672,46 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dMultiplier = 1;
             switch (eMultiplier)
             {
-                case EMultipliers.X:
+                case EMultipliers.x1:
                     dMultiplier = 1;
                     break;
-                case EMultipliers.E2X:
+                case EMultipliers.x2:
                     dMultiplier = 2;
                     break;
-                case EMultipliers.E20X:
+                case EMultipliers.x10:
                     dMultiplier = 10;
                     break;
-                case EMultipliers.E200X:
+                case EMultipliers.x20:
                     dMultiplier = 20;
                     break;
-                case EMultipliers.E2000X:
+                case EMultipliers.x100:
                     dMultiplier = 100;
                     break;
-                case EMultipliers.E20000X:
+                case EMultipliers.x200:
                     dMultiplier = 200;
                     break;
-                case EMultipliers.E200000X:
+                case EMultipliers.x1000:
                     dMultiplier = 1000;
                     break;
-                case EMultipliers.E2000000X:
+                case EMultipliers.x2000:
                     dMultiplier = 2000;
                     break;
-                case EMultipliers.E20000000X:
+                case EMultipliers.x10000:
                     dMultiplier = 10000;
                     break;
-                case EMultipliers.POneToTwoThousand:
+                case EMultipliers.xPoint002:
                     dMultiplier = .002;
                     break;
-                case EMultipliers.POneToOneHundredth:
+                case EMultipliers.xPoint01:
                     dMultiplier = .01;
                     break;
-                case EMultipliers.POneToOneFiftieth:
+                case EMultipliers.xPoint02:
                     dMultiplier = .02;
                     break;
-                case EMultipliers.POneToOneTenth:
+                case EMultipliers.xPoint1:
                     dMultiplier = .1;
                     break;
-                case EMultipliers.POneToOneFifth:
+                case EMultipliers.xPoint2:
                     dMultiplier = .2;
                     break;
                 default:
@@ -724,8 +724,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <summary>
         /// Converts a stored numeric factor back to its enum. This must stay the exact inverse of
         /// ConvertEMultiplierToValue. The value is scaled by 1000 and rounded to an int so that
-        /// fractional factors compare exactly: 0.02 becomes 20, which is POneToOneFiftieth. A value
-        /// that matches no case, such as 0 or 5, falls back to X. Convert.ToInt32 throws
+        /// fractional factors compare exactly: 0.02 becomes 20, which is xPoint02. A value
+        /// that matches no case, such as 0 or 5, falls back to x1. Convert.ToInt32 throws
         /// OverflowException when the scaled value is outside the int range.
         /// </summary>
         private EMultipliers ConvertValueToEMultiplier(double dMultiplier)
@@ -734,55 +734,55 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // * 1000 cannot be converted to an int.
             if(dMultiplier == double.MinValue)
             {
-                return EMultipliers.X;
+                return EMultipliers.x1;
             }
-            EMultipliers eMult = EMultipliers.X;
+            EMultipliers eMult = EMultipliers.x1;
 
             int nMult = Convert.ToInt32(dMultiplier * 1000);
 
             switch (nMult)
             {
                 case 1000:
-                    eMult = EMultipliers.X;
+                    eMult = EMultipliers.x1;
                     break;
                 case 2000:
-                    eMult = EMultipliers.E2X;
+                    eMult = EMultipliers.x2;
                     break;
                 case 10000:
-                    eMult = EMultipliers.E20X;
+                    eMult = EMultipliers.x10;
                     break;
                 case 20000:
-                    eMult = EMultipliers.E200X;
+                    eMult = EMultipliers.x20;
                     break;
                 case 100000:
-                    eMult = EMultipliers.E2000X;
+                    eMult = EMultipliers.x100;
                     break;
                 case 200000:
-                    eMult = EMultipliers.E20000X;
+                    eMult = EMultipliers.x200;
                     break;
                 case 1000000:
-                    eMult = EMultipliers.E200000X;
+                    eMult = EMultipliers.x1000;
                     break;
                 case 2000000:
-                    eMult = EMultipliers.E2000000X;
+                    eMult = EMultipliers.x2000;
                     break;
                 case 10000000:
-                    eMult = EMultipliers.E20000000X;
+                    eMult = EMultipliers.x10000;
                     break;
                 case 2:
-                    eMult = EMultipliers.POneToTwoThousand;
+                    eMult = EMultipliers.xPoint002;
                     break;
                 case 10:
-                    eMult = EMultipliers.POneToOneHundredth;
+                    eMult = EMultipliers.xPoint01;
                     break;
                 case 20:
-                    eMult = EMultipliers.POneToOneFiftieth;
+                    eMult = EMultipliers.xPoint02;
                     break;
                 case 100:
-                    eMult = EMultipliers.POneToOneTenth;
+                    eMult = EMultipliers.xPoint1;
                     break;
                 case 200:
-                    eMult = EMultipliers.POneToOneFifth;
+                    eMult = EMultipliers.xPoint2;
                     break;
             }
 
@@ -853,10 +853,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private class GridResults
         {
-            private EMultipliers m_eMAmpsMult = EMultipliers.X;
-            private EMultipliers m_eWattsMult = EMultipliers.X;
-            private EMultipliers m_eCapMult = EMultipliers.X;
-            private ELC m_eLC = ELC.LOW;
+            private EMultipliers m_eMAmpsMult = EMultipliers.x1;
+            private EMultipliers m_eWattsMult = EMultipliers.x1;
+            private EMultipliers m_eCapMult = EMultipliers.x1;
+            private ELC m_eLC = ELC.Undefined;
             private double m_dMilliAmps = double.MinValue;
             private double m_dWatts = double.MinValue;
             private double m_dCapacitance = double.MinValue;

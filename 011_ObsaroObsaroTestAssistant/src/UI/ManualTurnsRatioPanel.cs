@@ -206,7 +206,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				}
 
-				KbRunner.SingletonInstance.RunExpertSystem( this, EKb.TurnsRatio, RatioKbHelper.KbGetInputData<TurnsRatioTest>( m_oModel, -99d, dAccuracy, m_oModel.GetTurnsRatioTestList( m_eWindingPair ) ), this );
+				KbRunner.SingletonInstance.RunExpertSystem( this, EKb.Ratio, RatioKbHelper.KbGetInputData<TurnsRatioTest>( m_oModel, -99d, dAccuracy, m_oModel.GetTurnsRatioTestList( m_eWindingPair ) ), this );
 			}
 		}
 

@@ -97,8 +97,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             InitializeGrid();
             InitializeGridLiterals();
 
-            m_cRemoveOhms.Add(EOhmUnits.NotSet);
-            m_cRemoveOhms.Add(EOhmUnits.micro);
+            m_cRemoveOhms.Add(EOhmUnits.Undefined);
+            m_cRemoveOhms.Add(EOhmUnits.MicroOhms);
 
             this.Dock = DockStyle.Fill;
         }
@@ -761,7 +761,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             ManualWindingResistanceTestBundle oTestBundle = (ManualWindingResistanceTestBundle)oTest.WindingResistanceBundle;
             foreach (var oWindingResFields in oTestBundle.WindingResistanceFields)
             {
-                if (oWindingResFields.Resistance1 == Double.MinValue || oWindingResFields.Resistance2 == Double.MinValue || (oWindingResFields.Units1 == EOhmUnits.NotSet) || (oWindingResFields.Units2 == EOhmUnits.NotSet))
+                if (oWindingResFields.Resistance1 == Double.MinValue || oWindingResFields.Resistance2 == Double.MinValue || (oWindingResFields.Units1 == EOhmUnits.Undefined) || (oWindingResFields.Units2 == EOhmUnits.Undefined))
                 {
                     bRetFlag = true;
                     break;
@@ -769,7 +769,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // For delta 3 grids with LV HV and TV
                 if (m_oModel.ApparatusType == EApparatus.ThreeWindingThreePhase || m_oModel.ApparatusType == EApparatus.ThreeWindingSinglePhase)
                 {
-                    if ((oWindingResFields.Resistance3 == Double.MinValue) || ((oWindingResFields.Units3 == EOhmUnits.NotSet)))
+                    if ((oWindingResFields.Resistance3 == Double.MinValue) || ((oWindingResFields.Units3 == EOhmUnits.Undefined)))
                     {
                         bRetFlag = true;
                         break;

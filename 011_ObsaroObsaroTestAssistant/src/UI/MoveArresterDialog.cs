@@ -132,7 +132,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // Only arresters found in the session are filtered by status. A nameplate with
                     // no session arrester is still listed, with blank location and stack order.
-                    if (ap.Status != EArresterStatus.IN_SERVICE)
+                    if (ap.Status != EArresterStatus.InService)
                     {
                         continue;
                     }

@@ -144,7 +144,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// Only capacitors found in the current session are filtered by status.
 					// Nameplates with no session match are still listed, with an empty
 					// designation.
-					if (capacitorNP.Status != ECapacitorStatus.IN_SERVICE)
+					if (capacitorNP.Status != ECapacitorStatus.InService)
 					{
 						// if the capacitor currently added to the tank is not in-service, dont consider that and move on to next
 						continue;

@@ -705,7 +705,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.PotentialTransformer:
                     if (Test.DTAInstrument.InstrumentConfiguration == DtaCommon.EHVMode.SingleLead)
                     {
-                        FillSection1Data(SECTION1 + 0, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH2, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EInsulation.CH_Chl);
+                        FillSection1Data(SECTION1 + 0, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH2, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EInsulation.CH_CHL);
                         FillSection1Data(SECTION1 + 1, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH2, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EInsulation.CH_CHut);
                         FillSection1Data(SECTION1 + 2, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH2, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EInsulation.CH_TertU);
                         FillSection1Data(SECTION1 + 3, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH2, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EInsulation.CH_TertG);
@@ -713,7 +713,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     else
                     {
-                        FillSection1Data(SECTION1 + 0, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EInsulation.CH_Chl);
+                        FillSection1Data(SECTION1 + 0, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EInsulation.CH_CHL);
                         FillSection1Data(SECTION1 + 1, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadUST, EM7MeasureLead.LeadY1, EInsulation.CH_CHut);
                         FillSection1Data(SECTION1 + 2, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadUST, EM7MeasureLead.LeadY1, EInsulation.CH_TertU);
                         FillSection1Data(SECTION1 + 3, EM7MeasureLead.LeadH1, EM7MeasureLead.LeadX1, EM7MeasureLead.LeadUST, EM7MeasureLead.LeadY1, EInsulation.CH_TertG);

@@ -267,7 +267,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		public override void AddSubMenuItems(ParentBarItem oTop, EventHandler evtMenuClick)
 		{
 			string strLabel = SR.TestPlanDR_WCapacitance;
-			BarItem oBarItemW = CreateBarItem(strLabel, evtMenuClick, ERunMode.F2Run);
+			BarItem oBarItemW = CreateBarItem(strLabel, evtMenuClick, ERunMode.RunTest);
 			oTop.Items.Add(oBarItemW);
 		}
 
@@ -580,7 +580,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Runs the KB asynchronously and will come back in KbProcessResults
 			KbRunner.SingletonInstance.RunExpertSystem(
 				/*IKbSupport*/this,
-				EKb.DoubleRatioTest,
+				EKb.Ratio,
 				(RatioKbHelper.KbGetInputData(m_oModel, nObsaroRatioCapturedValue, nAccuracy, drTestList)),
 				this);
 		}

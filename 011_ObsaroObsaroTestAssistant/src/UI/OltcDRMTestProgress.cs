@@ -284,7 +284,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // A new run only starts from these two states. A click while running or paused does
             // nothing here.
-            if (TestRunState == eTestRunState.NeverStarted || TestRunState == eTestRunState.HaveResults)
+            if (TestRunState == eTestRunState.NoResults || TestRunState == eTestRunState.HaveResults)
             {
                 // make sure the M7 system is properly configured
                 if (!GetM7DevelopmentConstraints(m_eTestType))
@@ -510,7 +510,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         m_sSaveTestStatusLabel = TestStatusLabelCtrl.Text;
                         sMsg = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg),
                             EM4kMsg.ChangeTapToPosition_InDTA), string.Empty);
-                        m_oInstrument.TapChangerState = ETapChangerState.WaitingForPositionChange;
+                        m_oInstrument.TapChangerState = DtaCommon.ETapChangerState.WaitingForPositionChange;
                         break;
                     case EM4kMsg.ChangeTapToPosition_InDTA:
                     case EM4kMsg.AutoChangedTo_InDTA:
@@ -974,13 +974,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (MeasuredValueChoice)
             {
-                case EOltcDRMMeasurementChoice.Amps:
+                case EOltcDRMMeasurementChoice.Current:
                     sUnits = LocalizedStrings.SR.TestProgress_Amps;
                     break;
                 case EOltcDRMMeasurementChoice.Resistance:
                     sUnits = LocalizedStrings.SR.TestProgress_ResistanceUnits;
                     break;
-                case EOltcDRMMeasurementChoice.Volts:
+                case EOltcDRMMeasurementChoice.Voltage:
                     sUnits = LocalizedStrings.SR.TestProgress_VoltageUnits_V;
                     break;
             }
@@ -1121,13 +1121,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 switch (MeasuredValueChoice)
                 {
-                    case EOltcDRMMeasurementChoice.Amps:
+                    case EOltcDRMMeasurementChoice.Current:
                         sFormat = "0.0";
                         dMeasumentA = (oMeasurementA != null) ?  oMeasurementA.MeasuredAmps : float.MinValue;
                         dMeasumentB = (oMeasurementB != null) ? oMeasurementB.MeasuredAmps : float.MinValue;
                         dMeasumentC = (oMeasurementC != null) ? oMeasurementC.MeasuredAmps : float.MinValue;
                         break;
-                    case EOltcDRMMeasurementChoice.Volts:
+                    case EOltcDRMMeasurementChoice.Voltage:
                         sFormat = "0.0";
                         dMeasumentA = (oMeasurementA != null) ? oMeasurementA.MeasuredVolts : float.MinValue;
                         dMeasumentB = (oMeasurementB != null) ? oMeasurementB.MeasuredVolts : float.MinValue;

@@ -60,22 +60,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 switch (Dta.SessionPreferences.LossFactorDisplay)
                 {
-                    case ELossFactorDisplay.LossFactorAsPF:
+                    case ELossFactorDisplay.PF:
                         strLFUnits = LocalizedStrings.SR.TestProgress_PFUnits;
                         strLFLabel = LocalizedStrings.SR.TestProgress_PercentPowerFactor;
                         break;
 
-                    case ELossFactorDisplay.LossFactorAsDF:
+                    case ELossFactorDisplay.DF:
                         strLFUnits = LocalizedStrings.SR.TestProgress_PFUnits;
                         strLFLabel = LocalizedStrings.SR.TestProgress_PercentDissipationFactor;
                         break;
 
-                    case ELossFactorDisplay.LossFactorAsDelta:
+                    case ELossFactorDisplay.TD:
                         strLFUnits = LocalizedStrings.SR.TestProgress_PFUnits;
                         strLFLabel = LocalizedStrings.SR.TestProgress_TanDelta;
                         break;
 
-                    case ELossFactorDisplay.LossFactorAsQ:
+                    case ELossFactorDisplay.Q:
                         strLFUnits = string.Empty;
                         strLFLabel = LocalizedStrings.SR.TestProgress_Q;
                         break;

@@ -69,15 +69,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // rather than showing a stale caption.
                 switch (Dta.SessionPreferences.LossFactorDisplay)
                 {
-                    case ELossFactorDisplay.PowerFactor:
+                    case ELossFactorDisplay.PF:
                         szMiddleMeterUnitsLabel = SR.TestProgress_PFUnits;
                         szMiddleMeterLabel = LocalizedStrings.SR.TestProgress_PercentPowerFactor;
                         break;
-                    case ELossFactorDisplay.PercentDF:
+                    case ELossFactorDisplay.DF:
                         szMiddleMeterUnitsLabel = SR.TestProgress_PFUnits;
                         szMiddleMeterLabel = LocalizedStrings.SR.TestProgress_PercentDissipationFactor;
                         break;
-                    case ELossFactorDisplay.DF:
+                    case ELossFactorDisplay.TD:
                         szMiddleMeterUnitsLabel = SR.TestProgress_PFUnits;
                         szMiddleMeterLabel = LocalizedStrings.SR.TestProgress_TanDelta;
                         break;

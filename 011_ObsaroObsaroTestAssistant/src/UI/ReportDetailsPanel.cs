@@ -189,15 +189,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // All takes precedence over Recent, and Range is the fallback when neither is set.
             if (ctrlTestSelection.AllAvailableOption)
             {
-                m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.All;
+                m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.AllAvailable;
             }
             else if (ctrlTestSelection.RecentTestsOption)
             {
-                m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.Recent;
+                m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.RecentTests;
             }
             else
             {
-                m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.Range;
+                m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.FromTo;
             }
             m_oReportSelectorPreferences.ReportingTestMonths = ctrlTestSelection.RecentMonths;
         }
@@ -530,9 +530,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (m_oReportSelectorPreferences.ReportingReportOption)
             {
-                case ReportSelectorPreferences.EDateOption.All: ctrlTestSelection.AllAvailableOption = true; break;
-                case ReportSelectorPreferences.EDateOption.Recent: ctrlTestSelection.RecentTestsOption = true; break;
-                case ReportSelectorPreferences.EDateOption.Range: ctrlTestSelection.DateRangeOption = true; break;
+                case ReportSelectorPreferences.EDateOption.AllAvailable: ctrlTestSelection.AllAvailableOption = true; break;
+                case ReportSelectorPreferences.EDateOption.RecentTests: ctrlTestSelection.RecentTestsOption = true; break;
+                case ReportSelectorPreferences.EDateOption.FromTo: ctrlTestSelection.DateRangeOption = true; break;
             }
             ctrlTestSelection.RecentMonths = m_oReportSelectorPreferences.ReportingTestMonths;
 
@@ -567,8 +567,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (m_oReportSelectorPreferences.FilterOption)
             {
-                case ReportSelectorPreferences.ETestRunFiltering.All: rbFilterAll.Checked = true; break;
-                case ReportSelectorPreferences.ETestRunFiltering.FilterBy: rbFilterBy.Checked = true; break;
+                case ReportSelectorPreferences.ETestRunFiltering.ShowAll: rbFilterAll.Checked = true; break;
+                case ReportSelectorPreferences.ETestRunFiltering.ShowOnlyTestRuns: rbFilterBy.Checked = true; break;
             }
         }
 

@@ -101,7 +101,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // A run can start only from the Ready or HaveResults state. Clicks in any other state
             // only reveal the row label.
-            if (TestRunState == eTestRunState.Ready || TestRunState == eTestRunState.HaveResults)
+            if (TestRunState == eTestRunState.NoResults || TestRunState == eTestRunState.HaveResults)
             {
                 // Check 3.x or higher development constraints 
                 if (GetM7DevelopmentConstraints(m_eTestType) == false)

@@ -147,7 +147,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// keeps that from counting as a user edit.
 			m_bIgnoreEvents = true;
 			Obsaro.SFRA6DataModel.Dta7DataModelLib.Localizer.FillFromEnum(this.cmbStdTestPlanTemplate, typeof(Obsaro.SFRA6DataModel.ESFRA_StdTestPlan),
-				Obsaro.SFRA6DataModel.ESFRA_StdTestPlan.SFRA_StdTestPlan_Min);
+				Obsaro.SFRA6DataModel.ESFRA_StdTestPlan.Undefined);
 
 			CysaRo.CysaRo.Localizer.FillFromEnum(this.cmbTemperature, typeof(Obsaro.Infrastructure.EDisplayUnitsTemperature),
 				Obsaro.Infrastructure.EDisplayUnitsTemperature.Temp_Max);

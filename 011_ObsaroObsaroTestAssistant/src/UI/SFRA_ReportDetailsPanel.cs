@@ -336,9 +336,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (ctrlTestSelection.AllAvailableOption)
 				m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.AllAvailable;
 			else if (ctrlTestSelection.RecentTestsOption)
-				m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.Recent;
+				m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.RecentTests;
 			else
-				m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.Custom;
+				m_oReportSelectorPreferences.ReportingReportOption = ReportSelectorPreferences.EDateOption.FromTo;
 
 			m_oReportSelectorPreferences.ReportingTestMonths = ctrlTestSelection.RecentMonths;
 
@@ -1311,10 +1311,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				case ReportSelectorPreferences.EDateOption.AllAvailable:
 					ctrlTestSelection.AllAvailableOption = true;
 					break;
-				case ReportSelectorPreferences.EDateOption.Recent:
+				case ReportSelectorPreferences.EDateOption.RecentTests:
 					ctrlTestSelection.RecentTestsOption = true;
 					break;
-				case ReportSelectorPreferences.EDateOption.Custom:
+				case ReportSelectorPreferences.EDateOption.FromTo:
 					ctrlTestSelection.DateRangeOption = true;
 					break;
 			}
@@ -1337,10 +1337,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch (m_oReportSelectorPreferences.FilterOption)
 			{
-				case ReportSelectorPreferences.ETestRunFiltering.All:
+				case ReportSelectorPreferences.ETestRunFiltering.ShowAll:
 					rbFilterAll.Checked = true;
 					break;
-				case ReportSelectorPreferences.ETestRunFiltering.LatestSessionOnly:
+				case ReportSelectorPreferences.ETestRunFiltering.ShowOnlyTestRuns:
 					rbFilterByLatestSession.Checked = true;
 					break;
 			}

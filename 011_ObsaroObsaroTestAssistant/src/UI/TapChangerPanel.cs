@@ -1206,17 +1206,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch (eReason)
 			{
-				case TapChangerNameplate.EReason.NO_TAP_CHANGER_SUPPORT:
+				case TapChangerNameplate.EReason.ApparatusLTCUnsupported:
 					MessageBox.Show(strNoTapChangerSupport, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.ONLY_SINGLE_OLTC_ALLOWED:
+				case TapChangerNameplate.EReason.OnlyOneLTC:
 					MessageBox.Show(strOnlyOneOLTC, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.NO_MORE_OLTCS_ALLOWED:
-				case TapChangerNameplate.EReason.NO_MORE_DETCS_ALLOWED:
+				case TapChangerNameplate.EReason.LTCMaxReached:
+				case TapChangerNameplate.EReason.ApparatusDETCUnsupported:
 					MessageBox.Show(strMaxOLTCOccurrences, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.AVAILABLE_WINDING_NOT_FOUND:
+				case TapChangerNameplate.EReason.LTCWindingInUse:
 					if (eType == ETapChangerType.LTC)
 					{
 						MessageBox.Show(strAllWindingsAssigned, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);

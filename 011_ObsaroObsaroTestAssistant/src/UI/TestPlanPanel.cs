@@ -207,7 +207,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new ManualWindingResistancePanel(), LocalizedStrings.SR.TestTab_Winding, EDtaTestPlanTabs.WindingResistanceManual);
                         break;
                     case EMiscTestPanels.DTASessionNotes:
-                        AddInnerTabPanel(new DtaNotesPanel(EDTANotesType.Equipment), LocalizedStrings.SR.TestTab_Notes_Wrap, EDtaTestPlanTabs.Notes);
+                        AddInnerTabPanel(new DtaNotesPanel(EDTANotesType.Session), LocalizedStrings.SR.TestTab_Notes_Wrap, EDtaTestPlanTabs.Notes);
                         break;
                     case EMiscTestPanels.Administration:
                         AddInnerTabPanel(new AdministrationPanel(), LocalizedStrings.SR.TestTab_Admin, EDtaTestPlanTabs.Admin);

@@ -114,7 +114,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				case ScaleUse.PF:
 
 					switch ( Dta.SessionPreferences.LossFactorDisplay ) {
-						case ELossFactorDisplay.CosPhi_Percents:
+						case ELossFactorDisplay.PF:
 						case ELossFactorDisplay.Deg_Percents:
 						case ELossFactorDisplay.CosPhi100_Percents: {
 							// Each trigger array must match its level array in length, index by

@@ -64,17 +64,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // and gets no units. Any value not listed leaves both label and units empty.
             switch (Dta.SessionPreferences.LossFactorDisplay)
             {
-                case ELossFactorDisplay.PowerFactor:
+                case ELossFactorDisplay.PF:
                     sMeasUnits = SR.TestProgress_PFUnits;
                     sMeasLabel = SR.TestProgress_PercentPowerFactor;
                     break;
 
-                case ELossFactorDisplay.DissipationFactor:
+                case ELossFactorDisplay.DF:
                     sMeasUnits = SR.TestProgress_PFUnits;
                     sMeasLabel = SR.TestProgress_PercentDissipationFactor;
                     break;
 
-                case ELossFactorDisplay.TanDelta:
+                case ELossFactorDisplay.TD:
                     sMeasUnits = SR.TestProgress_PFUnits;
                     sMeasLabel = SR.TestProgress_TanDelta;
                     break;

@@ -657,7 +657,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oPlotRegion.YAxis.ScaleDisplay.TextFormatting.PrecisionStyle = PrecisionStyle.DigitsAfterDecimal;
             // Power factor shown as a percentage needs two decimals; every other case uses three.
             oPlotRegion.YAxis.ScaleDisplay.TextFormatting.Precision = (eMeasurement == EVflrMeasurement.PF &&
-                Dta.SessionPreferences.LossFactorDisplay == ELossFactorDisplay.Percentage ? 2 : 3);
+                Dta.SessionPreferences.LossFactorDisplay == ELossFactorDisplay.Percent ? 2 : 3);
             oPlotRegion.YAxis.ScaleDisplay.GeneratorAuto.MinorCount = 4;
             oPlotRegion.ForceAutoYScale = oPlotRegion.AutoScaleVisibleSignals = true;
             (oPlotRegion as PlotRegionAnalog).FormatString = Dta.SessionPreferences.CursorNumberFormat;

@@ -199,7 +199,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Does nothing while KbRunner is disabled, which KbUpdateRatings relies on.
             if (KbRunner.Enabled)
-                KbRunner.SingletonInstance.RunExpertSystem(this, EKb.Model, KbGetInputData(), this);
+                KbRunner.SingletonInstance.RunExpertSystem(this, EKb.VoltageRegulator, KbGetInputData(), this);
         }
 
         #endregion

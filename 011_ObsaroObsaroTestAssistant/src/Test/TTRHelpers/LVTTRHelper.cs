@@ -304,7 +304,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
                 eApparatusType == EApparatus.M5000_SST)
             {
                 // Transformers need a matched setup, whose ratio type is not None.
-                return TurnsRatioFormulaType() != ETTRRatioType.None;
+                return TurnsRatioFormulaType() != ETTRRatioType.Undefined;
             }            
             return false;
         }
