@@ -109,7 +109,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private bool m_ArrangementHasChanged;
 
         /// <summary>
-        /// Enum values in these lists are left out of their combo boxes, so NoChoiceMade can never
+        /// Enum values in these lists are left out of their combo boxes, so Undefined can never
         /// be picked once a choice is made.
         /// </summary>
         private System.Collections.ArrayList m_cRemoveConfig = new System.Collections.ArrayList();

@@ -303,7 +303,7 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
                 eApparatusType == EApparatus.StaticSourceTransformer ||
                 eApparatusType == EApparatus.M5000_SST)
             {
-                // Transformers need a matched setup, whose ratio type is not None.
+                // Transformers need a matched setup, whose ratio type is not Undefined.
                 return TurnsRatioFormulaType() != ETTRRatioType.Undefined;
             }            
             return false;
