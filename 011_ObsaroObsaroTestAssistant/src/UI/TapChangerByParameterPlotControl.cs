@@ -404,12 +404,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Fa: 371 Check the naming preference for the TC, setup logic to set ShowOdd/Even and internal flaz
             // We expect either 1,3, or 4. Just check for the one we expect as the main case for odd/even switching.
             //  Maybe in the future we'll need to release the full logic, but for now, this is all we have.
-            int nPreference = (oTCP == null) ? (int) ETapNamingPreference.LTCNumeric_Pos_1_Is_LowestVoltage : (int)oTCP.NamingPreference;
+            int nPreference = (oTCP == null) ? (int) ETapNamingPreference.LTCNumeric : (int)oTCP.NamingPreference;
 
             // Reset our even is odd flag each time we build a new plot
             m_bEvenIsOdd = false;
 
-            if (nPreference == (int)ETapNamingPreference.LTCNumeric_Pos_1_Is_LowestVoltage) {
+            if (nPreference == (int)ETapNamingPreference.LTCNumeric) {
                 //Override previous settings
                 m_bEvenIsOdd = true;
             }
