@@ -294,7 +294,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             List<ETestSessionReason> list = new List<ETestSessionReason> ();
                 list.Add( ETestSessionReason.Site_Start_up );
                 list.Add( ETestSessionReason.Maintenance );
-            grid1.SetEnumBinding(RBANR, CREASON, this, null, oAdmin, "TestSessionReason", (BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer, typeof(ETestSessionReason), null, list);
+            grid1.SetEnumBindingList(RBANR, CREASON, this, null, oAdmin, "TestSessionReason", (BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer, typeof(ETestSessionReason), null, list);
 
             // Cutting back to the 3 header rows first drops the rows of a previous, longer test
             // list. Example: 9 tests give RowCount 12, with tests on rows 4 to 12.
