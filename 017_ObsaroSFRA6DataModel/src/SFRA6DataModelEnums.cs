@@ -5,7 +5,9 @@ namespace Obsaro.SFRA6DataModel
 {
     // Operation options / modes
     public enum EDTANotesType {Undefined, Apparatus, Session};
-    public enum EDataEntryMode {Instrument, Manual};
+    public enum EDataEntryMode {Instrument, Manual,
+    // names the callers of 011 use
+    Auto, Immediate, Kiosk, Nameplate, RampVoltage, Run, StepVoltage };
     public enum ENameplateExceptions { Undefined, NoApparatus, NoSerialNumber, NoManufacturer, NoClass, NoType, OtherMfgRequiresNote };
     public enum EOnOff { Undefined, On, Off}
     public enum EExportType { IEC, CSV, CIGRE}
@@ -22,10 +24,16 @@ namespace Obsaro.SFRA6DataModel
     /// Multipliers are in a set order; inserting a member shifts the number stored for every member
     /// after it.
     /// </summary>
-    public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2};
+    public enum EMultipliers {x1, x2, x10, x20, x100, x200, x1000, x2000, x10000, xPoint002, xPoint01, xPoint02, xPoint1, xPoint2,
+    // names the callers of 011 use
+    Cycles, Pico };
     public enum EPhaseDesignations { Undefined, PhaseA, PhaseB, PhaseC };
-    public enum EExtReferenceType {Undefined,  Resistance, Capacitance };
-    public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected};
+    public enum EExtReferenceType {Undefined,  Resistance, Capacitance,
+    // names the callers of 011 use
+    eClass, eCvoltZeroVolts };
+    public enum EExtRefTestType {Undefined, Normal, Reverse, NormalCorrection, ReverseCorrection, Combined, Corrected,
+    // names the callers of 011 use
+    High10kVTip, Low2kVTip, Hot10kVTip, AirCalibration10kVTip, GapHV, GapUST };
     public enum EConfiguration { Undefined, D_D, Y_Y, D_Y, Y_D, D_ZZY, ZZY_D, ZIG_ZAG, SCOTT_TEE, SINGLE, D_D_D, D_D_Y, D_Y_D, D_Y_Y, Y_D_D, Y_Y_D, Y_D_Y, Y_Y_Y, Y_Z_Z, D_Z_Z, Y_Y_Z, Delta, Wye };
     /// <summary>
     /// Undefined is fixed at 0 so a value that was never set reads as Undefined.
@@ -46,27 +54,41 @@ namespace Obsaro.SFRA6DataModel
     public enum EExtRefLossFactorUnits {Percent, Actual, MW_VAR};
     public enum EMeasurmentStd {Undefined, Metric, English};
     public enum EIEEETransformerType {Unknown, Generation_GSU, Transmission, Distribution, ArcFurnace, PhaseShift, Industrial, Railway, Shunt, Series, WindFarm, SolarFarm, Mill, Mine, Other}
-    public enum ELossFactorDisplay { PF, DF, Q, TD }
-    public enum ELengthUnits {Undefined, Inch, FT, MI, MM, CM, MT, KM};
+    public enum ELossFactorDisplay { PF, DF, Q, TD,
+    // names the callers of 011 use
+    Percent, Deg_Percents, CosPhi100_Percents, mW_kV_kVA, Capacitance }
+    public enum ELengthUnits {Undefined, Inch, FT, MI, MM, CM, MT, KM,
+    // names the callers of 011 use
+    Kft, Yd };
     public enum EPressureUnits {Undefined, PoundsPerSquareInch, PoundsPerSquareFoot, KilogramsPerSquareCentimeter, KilogramsPerSquareMeter, Atmospheres,
                                 Bar, Millibar, NewtonsPerSquareMeter, KiloPascals, Pascals, PoundsPerSquareInchGauge, Torricelli, Other};
     public enum EFlowRateUnits { Undefined, GallonsPerMinute, LitersPerMinute, Other};
     public enum EOilVolUnits { Undefined, L, UG, IG, KG, LB, TN}
     public enum ECoreType { C3Legged, C4Legged, C5Legged, C3Single, Shell, Other, Unknown }
-    public enum EM4K_CapIndUnits {Undefined, pF, uF, H, MH}
-    public enum EInsulationType { Undefined, OilFilled, Epoxy, ButylR, Rubber, Compound, PolyU, Dry, Askarel, SF6, Other}
-    public enum ECoolants {Undefined, Oil, OilWater, AirOpen, AirEncapsulated, Silicone, Gas, Askarel, RTemp, FR3, BioTemp, EnviroTemp200, Midel7131, NaturalEsters, SynthEsters, Other};
+    public enum EM4K_CapIndUnits {Undefined, pF, uF, H, MH,
+    // names the callers of 011 use
+    nF }
+    public enum EInsulationType { Undefined, OilFilled, Epoxy, ButylR, Rubber, Compound, PolyU, Dry, Askarel, SF6, Other,
+    // names the callers of 011 use
+    Paper, Porcelain, ResinTape }
+    public enum ECoolants {Undefined, Oil, OilWater, AirOpen, AirEncapsulated, Silicone, Gas, Askarel, RTemp, FR3, BioTemp, EnviroTemp200, Midel7131, NaturalEsters, SynthEsters, Other,
+    // names the callers of 011 use
+    Air, Hydrocarbon, NonPCBInsulatingLiquid, OlestersMan, Perchloroethylene, Vacuum, VetsolMan, FiveC, FiftyFiveC };
     public enum EAtmosphereForTest { Undefined, Air, CO2, Hydrogen, Nitrogen, Other,
     // names the callers of 017 use
     No_Atmosphere
 };
 
     // EATS et al
-    public enum ENumPhases { Undefined, Single, Three }
+    public enum ENumPhases { Undefined, Single, Three,
+    // names the callers of 011 use
+    Generic }
     public enum ENumSecondaries { Undefined, One, Two, Three,
     // names the callers of 002 use
     // IT (two secondaries, one of them a tertiary) is a count of its own beside II.
-    IT }
+    IT,
+    // names the callers of 011 use
+    Zero, Four }
     public enum EPhaseConfiguration { Undefined, InternallyConnected, HV_LV_Isolated, HV_Isolated, LV_Isolated, HVGrounded_LVInternallyConnected, HVInternallyConnected_LVGrounded, HV_LV_Grounded, HV_LV_InternallyConnected_TVGrounded,
                                         HV_TV_InternallyConnected_LVGrounded, HVGrounded_LV_TV_InternallyConnected, HV_TV_Grounded_LV_InternallyConnected,HV_LVGrounded_TV_InternallyConnected, HV_LV_TV_Grounded, HV_InternallyConnected_LV_TVGrounded, Single,
                                         // names the callers of 017 use
@@ -109,7 +131,9 @@ namespace Obsaro.SFRA6DataModel
     public enum EInsulation { Undefined, CH_CHL, CH, CHL, CHL_UST, CL_CHL, CL, CL_CLT, CLT, CLT_UST, CT_CHT, CT, CHT, CHT_UST, CH_CL_CT, H1_H2_H3_PRIME, L1_L2_L3_PRIME,
                                 CH_C1, CL_C1, CT_C1, CH_PRIME, CL_PRIME, CT_PRIME, CH_CHT,
                                 C2_CAR_POT, C1_1_B1_POT, C1_2_B2_B1, C1_3_B3_B2, C1_4_B4_B3, C1_5_B5_B4, C1_6_B6_B5, C2_SER_C1_1, CAR_BUSH, POT_BUSH,
-                                CH1_2_CHX_Y, CHX, CHY, CH1, CH2, C1_PLUS_C1_2, C1, C1_2_UST, C1_2, C2_PLUS_C2_3, C2, C2_3_UST, C2_3, C3_PLUS_C3_1, C3, C3_1_UST, C3_1 }
+                                CH1_2_CHX_Y, CHX, CHY, CH1, CH2, C1_PLUS_C1_2, C1, C1_2_UST, C1_2, C2_PLUS_C2_3, C2, C2_3_UST, C2_3, C3_PLUS_C3_1, C3, C3_1_UST, C3_1,
+    // names the callers of 011 use
+    CHL_Total, CH_CHut, CH_TertU, CH_TertG, CH_TertL, HFLtoGnd, HFLtoHFL, HFLtoTst, Partial }
     public enum EAcquisitionMethod { Undefined, SFRA1250, FastSweep, ShortCircuit, Euro1850, UserHighLowStep, ExpandedRange, Other, SeeNotes }
     public enum ECoreRemanenceEvent { Unknown, TypicalNoEvent, AfterResistanceTest, AfterSwitchingImpulseTest, DeliberatelyDemagnitized, SeeNotes }
 
@@ -138,7 +162,12 @@ namespace Obsaro.SFRA6DataModel
 }
 
     // IEC Vector
-    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11 }
+    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11,
+    // names the callers of 011 use: the delta and autotransformer forms of the 0 to 90 degree diagrams and the Ia/Ib forms
+    // the winding wizard folds onto V0..V3; they are not clock hours, so no offset list holds them
+    VECTOR_0_DELTA, VECTOR_30_DELTA, VECTOR_60_DELTA, VECTOR_90_DELTA,
+    VECTOR_0_AUTOTRANSFORMER, VECTOR_30_AUTOTRANSFORMER, VECTOR_60_AUTOTRANSFORMER, VECTOR_90_AUTOTRANSFORMER,
+    Ia0, Ia1, Ia2, Ia3, Ib0, Ib1, Ib2, Ib3 }
     /// <summary>
     /// Members run in two blocks of 62, CW_ first and CC_ second, each with the same order; code
     /// that moves between a CW_ group and its CC_ match by offset depends on both blocks keeping
@@ -146,7 +175,11 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public enum EIECVectorGroup {Undefined, CW_1PH0, CW_D0, CW_D1, CW_D2, CW_D3, CW_D4, CW_D5, CW_D6, CW_D7, CW_D8, CW_D9, CW_D10, CW_D11, CW_Y0, CW_Y1, CW_Y2, CW_Y3, CW_Y4, CW_Y5, CW_Y6, CW_Y7, CW_Y8, CW_Y9, CW_Y10, CW_Y11, CW_Yn0, CW_Yn1, CW_Yn2, CW_Yn3, CW_Yn4, CW_Yn5, CW_Yn6, CW_Yn7, CW_Yn8, CW_Yn9, CW_Yn10, CW_Yn11, CW_Z0, CW_Z1, CW_Z2, CW_Z3, CW_Z4, CW_Z5, CW_Z6, CW_Z7, CW_Z8, CW_Z9, CW_Z10, CW_Z11, CW_Zn0, CW_Zn1, CW_Zn2, CW_Zn3, CW_Zn4, CW_Zn5, CW_Zn6, CW_Zn7, CW_Zn8, CW_Zn9, CW_Zn10, CW_Zn11, 
                                                         CC_1PH0, CC_D0, CC_D1, CC_D2, CC_D3, CC_D4, CC_D5, CC_D6, CC_D7, CC_D8, CC_D9, CC_D10, CC_D11, CC_Y0, CC_Y1, CC_Y2, CC_Y3, CC_Y4, CC_Y5, CC_Y6, CC_Y7, CC_Y8, CC_Y9, CC_Y10, CC_Y11, CC_Yn0, CC_Yn1, CC_Yn2, CC_Yn3, CC_Yn4, CC_Yn5, CC_Yn6, CC_Yn7, CC_Yn8, CC_Yn9, CC_Yn10, CC_Yn11, CC_Z0, CC_Z1, CC_Z2, CC_Z3, CC_Z4, CC_Z5, CC_Z6, CC_Z7, CC_Z8, CC_Z9, CC_Z10, CC_Z11, CC_Zn0, CC_Zn1, CC_Zn2, CC_Zn3, CC_Zn4, CC_Zn5, CC_Zn6, CC_Zn7, CC_Zn8, CC_Zn9, CC_Zn10, CC_Zn11}
-    public enum EIECVectorType { Undefined, S, D, Y, YN, Z, ZN, AT_D, AT_YN, AT_S, Unknown};
+    public enum EIECVectorType { Undefined, S, D, Y, YN, Z, ZN, AT_D, AT_YN, AT_S, Unknown,
+    // names the callers of 011 use: the TTR helpers' vector types
+    Delta_6_Degrees, Lead_WYE_WithNeutralWire_30_Degrees, Lead_WYE_WithoutNeutralWire_30_Degrees, Lead_NonWYE_WithNeutralWire_30_Degrees,
+    Lead_NonWYE_WithoutNeutralWire_30_Degrees, Lag_WYE_WithoutNeutralWire_150_Degrees, Lag_NonWye_Interconnect_150_Degrees,
+    Lag_NonWYE_LikeWYE1_150_Degrees, Lag_NonWYE_LikeWYE2_150_Degrees, H1, X1, Y1, U1};
 
     /// <summary>
     /// AC and DC carry fixed numbers, so the stored values stay the same if the members are
@@ -192,7 +225,9 @@ namespace Obsaro.SFRA6DataModel
     public enum EArresterStatus { Undefined, InService, Replaced}
 
     // Bushing
-    public enum EBushingStatus { Undefined, InService, Replaced}
+    public enum EBushingStatus { Undefined, InService, Replaced,
+    // names the callers of 011 use
+    Completed }
     public enum EBushingVoltage { Undefined, High, Low, Tertiary, CommonHL, CommonLT}
 
     // Capacitor
@@ -204,7 +239,9 @@ namespace Obsaro.SFRA6DataModel
 
     // Fluids
     public enum EOilLevel { Undefined, Empty, Full, Partial, NotApplicable}
-    public enum EFluidLocations { Undefined, MainTank, Conservator, LTC1, LTC2, Miscellaneous, Tank1, Tank2, Tank3 }
+    public enum EFluidLocations { Undefined, MainTank, Conservator, LTC1, LTC2, Miscellaneous, Tank1, Tank2, Tank3,
+    // names the callers of 011 use
+    LTC_RTC_Barrel, LTC_RTC_Concervator, LTC_RTC_Drain, LTC_RTC_Housing, LTC_RTC_InTank, Tank, VoidLocation }
 
     // Power Transformer Model
     //   Natural Language data (e.g. transformer nameplate look alikes)
@@ -292,7 +329,9 @@ namespace Obsaro.SFRA6DataModel
     public enum EM7OutputLead
         { Undefined, HV1, HV2, HV1_2, LV1, LV2, LV3}
     public enum EM7MeasureLead
-        { Undefined, HV1, HV2, LV1, LV2, LV3, M1, M2, M3, DCIR}
+        { Undefined, HV1, HV2, LV1, LV2, LV3, M1, M2, M3, DCIR,
+    // names the callers of 011 use
+    NONE, LeadH1, LeadH2, LeadX1, LeadY1, LeadUST }
     public enum EM7MeasureReturn
         { Undefined, HV1, HV2, LV1, LV2, LV3, LVR, M1, M2, M3}
     public enum EM7Mode 
@@ -300,7 +339,9 @@ namespace Obsaro.SFRA6DataModel
 
     // DFR
     public enum EDFRErrorHandlingMode { EndTest, SkipFrequency, RetryFrequency }
-    public enum EDFRResultStatus { NoResults, HaveResults, FrequencySkipped, UserSkippedFrequency}
+    public enum EDFRResultStatus { NoResults, HaveResults, FrequencySkipped, UserSkippedFrequency,
+    // names the callers of 011 use
+    Invalid, RejectedPFM, RejectedVoltmeter }
     /// <summary>
     /// The order runs from the lowest to the highest frequency; code that steps through the values
     /// by number depends on this order.

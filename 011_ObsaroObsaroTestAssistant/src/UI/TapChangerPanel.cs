@@ -116,7 +116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private StringCollection DETCNaming = new StringCollection();
 		private StringCollection LTCNaming = new StringCollection();
 
-		private EWinding m_eSelectedWinding = EWinding.Primary;
+		private EWinding m_eSelectedWinding = EWinding.High;
 
 		private int m_iFirstDETCGridRow = -1;
 		private int m_iFirstOLTCGridRow = -1;
@@ -454,7 +454,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// PERFORM LTC
 			weList = m_oModel.GetTapChangerWindingsByType(m_oModel.ApparatusType, ETapChangerType.LTC);	// Windings with a connection and currently not assigned to OLTC
 
-		    // SFRA apparatus hides the winding column; AddTapChanger always assigns Primary there.
+		    // SFRA apparatus hides the winding column; AddTapChanger always assigns High there.
 		    if (m_oModel.ApparatusType == EApparatus.SFRA)
 				grid1.HideCols[CWINDING] = true;
 
@@ -1206,17 +1206,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch (eReason)
 			{
-				case TapChangerNameplate.EReason.NO_TAP_CHANGER_SUPPORT:
+				case TapChangerNameplate.EReason.ApparatusLTCUnsupported:
 					MessageBox.Show(strNoTapChangerSupport, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.ONLY_SINGLE_OLTC_ALLOWED:
+				case TapChangerNameplate.EReason.OnlyOneLTC:
 					MessageBox.Show(strOnlyOneOLTC, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.NO_MORE_OLTCS_ALLOWED:
-				case TapChangerNameplate.EReason.NO_MORE_DETCS_ALLOWED:
+				case TapChangerNameplate.EReason.LTCMaxReached:
+				case TapChangerNameplate.EReason.ApparatusDETCUnsupported:
 					MessageBox.Show(strMaxOLTCOccurrences, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.AVAILABLE_WINDING_NOT_FOUND:
+				case TapChangerNameplate.EReason.LTCWindingInUse:
 					if (eType == ETapChangerType.LTC)
 					{
 						MessageBox.Show(strAllWindingsAssigned, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1232,18 +1232,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (m_oModel.ApparatusType == EApparatus.SFRA)
 			{
-				// SFRA apparatus always gets Primary; its winding column is hidden in the grid.
-				eWinding = EWinding.Primary;
+				// SFRA apparatus always gets High; its winding column is hidden in the grid.
+				eWinding = EWinding.High;
 			}
 			else
 			{
 				switch(eType)
 				{
 					case ETapChangerType.DETC:
-						eWinding = EWinding.Primary;
+						eWinding = EWinding.High;
 						break;
 					case ETapChangerType.LTC:
-						eWinding = EWinding.Secondary;
+						eWinding = EWinding.Low;
 						break;
 				}
 
