@@ -64,7 +64,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     cIwcData[iArray++] = cCapacitorTestRows[iRow].IwcData;
                 }
                 TestParameters[] cTestParams = cPFTestParams;
-                using (ManualPowerFactorDialog manualDialog = new ManualPowerFactorDialog(cTestParams, cPFTestResults, cIwcData, true, true))
+                using (ManualPowerFactorDialog manualDialog = new ManualPowerFactorDialog(cTestParams, cPFTestResults, cIwcData, true, true, true))
                 {
                     oDialogResult = manualDialog.ShowDialog();
                     iNumberTested = cPFTestResults.Length;

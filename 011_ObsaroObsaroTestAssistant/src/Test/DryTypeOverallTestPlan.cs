@@ -113,7 +113,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     cIwcData[iArray++] = cAllTestRows[iRow].IwcData;
                 }
                 TestParameters[] cTestParams = cPFTestParams;
-                using (ManualPowerFactorDialog manualDialog = new ManualPowerFactorDialog(cTestParams, cPFTestResults, cIwcData, true, true))
+                using (ManualPowerFactorDialog manualDialog = new ManualPowerFactorDialog(cTestParams, cPFTestResults, cIwcData, true, true, true))
                 {
                     oDialogResult = manualDialog.ShowDialog();
                     // Manual entry counts every selected row as tested, while the instrument path

@@ -144,7 +144,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 }
 
                 TestParameters[] cTestParams = cEXTestParams;
-                ManualPowerFactorDialog Dlg = new ManualPowerFactorDialog(cTestParams, cEXTestResults, cIwcData, true, true, bDispMmtr: false, bCapacitance: true);
+                ManualPowerFactorDialog Dlg = new ManualPowerFactorDialog(cTestParams, cEXTestResults, cIwcData, true, true, bGetCapacitance: false, bGetLC: true);
                 oResult = Dlg.ShowDialog();
                 iRowsToRetest = cEXTestResults.Length;
                 Dlg.Dispose();

@@ -131,7 +131,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 			}
 			else
 			{
-				Obsaro.DtaInstrument.MInstrument oDtaMInstrument = this.DTAInstrument.SelectedInstrument;
+				Obsaro.DtaInstrument.MInstrument oDtaMInstrument = DTAInstrument.SelectedInstrument;
 				Obsaro.DtaInstrument.ConfigurationParameters oConfigurationParameters = this.ConfigurationParams;
 
 				using (ExternalReferenceTestProgress oExternalReferenceTestProgress = 

@@ -111,7 +111,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 TestParameters[] cTestParams = cHotCollarPFTestParams; 
 
-                ManualPowerFactorDialog Dlg = new ManualPowerFactorDialog(cTestParams, cHotCollarTestResults, cIwcData, true, true, bDispMmtr: false);
+                ManualPowerFactorDialog Dlg = new ManualPowerFactorDialog(cTestParams, cHotCollarTestResults, cIwcData, true, true, bGetCapacitance: false);
                oResult = Dlg.ShowDialog();
                 // Manual entry counts every pass as tested. The instrument path counts only the
                 // passes the progress dialog reports.

@@ -178,7 +178,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             }
             else
             {
-                using (PowerFactorTestProgress oPowerFactorTestProgress = new PowerFactorTestProgress(DtaInstrument.DTAInstrument.SelectedInstrument, ConfigurationParams, cPFTestParams, cPFTestResults, cStandardOrderedTests))
+                using (PowerFactorTestProgress oPowerFactorTestProgress = new PowerFactorTestProgress(DTAInstrument.SelectedInstrument, ConfigurationParams, cPFTestParams, cPFTestResults, cStandardOrderedTests))
                 {
                     oPowerFactorTestProgress.Text = SR.TestProgress_OverallTest;
                     eDlgResult = oPowerFactorTestProgress.ShowDialog(DtaDispatcher.DtaMainForm);
