@@ -337,6 +337,101 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         #endregion
 
+        #region Power factor run
+
+        /// <summary>
+        /// Runs one power factor test a selected row, at the row's requested kV on the circuit
+        /// given for it (cCircuits runs in step with cSelectedRows), by manual entry or on the
+        /// selected instrument, then writes the results back and recalculates. False when a
+        /// voltage is out of range or the run is cancelled.
+        /// </summary>
+        protected bool RunPowerFactorTests<T>(List<int> cSelectedRows, List<T> cTestRows, ECircuitDescription[] cCircuits,
+            List<int> cGridRows, EInstrumentTestMode eTestMode, string sProgressTitle) where T : TestBase
+        {
+            PowerFactorTestParameters[] cPFTestParams = new PowerFactorTestParameters[cSelectedRows.Count];
+            PowerFactorTestResults[] cPFTestResults = SetupPowerFactorTestResults(cSelectedRows.Count);
+            EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ;
+            for (int i = 0; i < cSelectedRows.Count; i++)
+            {
+                cPFTestParams[i] = SetupPowerFactorTestParams(cTestRows[cSelectedRows[i]].RequestedTestkV, cCircuits[i], eTestMode, eBaseFrequency);
+            }
+
+            if (!CheckHVRange(cPFTestParams))
+            {
+                return false;
+            }
+
+            List<GridRowList> cDisplayLabels = SetupStandardDisplayLabels(cPFTestParams);
+            SetupRowNumbers(cPFTestParams, cSelectedRows, cGridRows);
+
+            DialogResult oDialogResult = DialogResult.None;
+            int iNumberTested = 0;
+            if (ConfigurationParams.ManualDataEntry)
+            {
+                IwcData[] cIwcData = new IwcData[cPFTestResults.Length];
+                for (int i = 0; i < cSelectedRows.Count; i++)
+                {
+                    cIwcData[i] = cTestRows[cSelectedRows[i]].IwcData;
+                }
+                using (ManualPowerFactorDialog oManualDialog = new ManualPowerFactorDialog(cPFTestParams, cPFTestResults, cIwcData, true, true, true))
+                {
+                    oDialogResult = oManualDialog.ShowDialog();
+                    iNumberTested = cPFTestResults.Length;
+                }
+            }
+            else
+            {
+                using (PowerFactorTestProgress oPFTestProgress = new PowerFactorTestProgress(DTAInstrument.SelectedInstrument, ConfigurationParams, cPFTestParams, cPFTestResults, cDisplayLabels))
+                {
+                    oPFTestProgress.Text = sProgressTitle;
+                    oDialogResult = oPFTestProgress.ShowDialog(DtaDispatcher.DtaMainForm);
+                    if (oDialogResult == DialogResult.OK)
+                    {
+                        iNumberTested = oPFTestProgress.NumberOfRowsTested;
+                    }
+                }
+            }
+
+            if (oDialogResult != DialogResult.OK)
+            {
+                return false;
+            }
+
+            for (int iResult = 0; iResult < iNumberTested; iResult++)
+            {
+                UpdatePowerFactorResults(cTestRows[cPFTestParams[iResult].TestRow], cPFTestResults[iResult]);
+            }
+            CalculateResults();
+            return true;
+        }
+
+        /// <summary>
+        /// Pfc = Pfm × the plan's correction factor for each test with a measured power factor;
+        /// a test without one has both cleared.
+        /// </summary>
+        protected void CorrectPowerFactors<T>(IEnumerable<T> cTests) where T : CorrectedPowerFactorTestBase
+        {
+            if (cTests == null)
+            {
+                return;
+            }
+            double dCorrectionFactor = GetCorrectionFactor();
+            foreach (T oTest in cTests)
+            {
+                if (oTest.Pfm != double.MinValue)
+                {
+                    oTest.CorrectionFactor = dCorrectionFactor;
+                    oTest.Pfc = oTest.Pfm * dCorrectionFactor;
+                }
+                else
+                {
+                    oTest.CorrectionFactor = oTest.Pfc = double.MinValue;
+                }
+            }
+        }
+
+        #endregion
+
         #region Results into the model
 
         /// <summary>
