@@ -176,7 +176,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             for (int i = 0; i < cTestParams.Length; i++)
             {
                 double dValue = cTestParams[i].RequestedTestkV * dScale;
-                if (cTestParams[i].RequestedTestkV == double.MinValue || dValue < dMin || dValue > dMax)
+                if (dValue < dMin || dValue > dMax)
                 {
                     cBadTests.Add(i + 1);
                 }
@@ -652,7 +652,19 @@ namespace Obsaro.ObsaroTestAssistant.Test
         protected void UpdateDfrResults(DfrTestBase oTest, DFRTestResults oTestResults)
         {
             DfrResultsBase oResult = new DfrResultsBase();
-            oResult.ResultStatus = (oTestResults.Status == TEST_STATUS.FINAL) ? EDFRResultStatus.HaveResults : EDFRResultStatus.FrequencySkipped;
+            switch (oTestResults.Status)
+            {
+                case TEST_STATUS.DFR_USER_SKIPPED_FREQUENCY:
+                    oResult.ResultStatus = EDFRResultStatus.UserSkippedFrequency;
+                    break;
+                case TEST_STATUS.DFR_SKIP_FREQUENCY:
+                case TEST_STATUS.FAIL:
+                    oResult.ResultStatus = EDFRResultStatus.FrequencySkipped;
+                    break;
+                default:
+                    oResult.ResultStatus = EDFRResultStatus.HaveResults;
+                    break;
+            }
             oResult.InitializingInstrument = oTestResults.InitializingInstrument;
             oResult.Frequency = oTestResults.RequestedFrequency;
             oResult.Pfm = oTestResults.PowerFactor;
