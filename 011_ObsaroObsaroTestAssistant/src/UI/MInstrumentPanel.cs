@@ -908,7 +908,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // Check firmware compatibility status
                         DTAInstrument.FirmwareStatus eStatus = DTAInstrument.IsFirmwareCompatibleWithDTA(DTAInstrument.SelectedInstrument);
-                        if (eStatus == DTAInstrument.FirmwareStatus.FirmwareVersionNotSupported
+                        if (eStatus == DTAInstrument.FirmwareStatus.OlderThanPreferredVersion
                           || eStatus == DTAInstrument.FirmwareStatus.NewerThanPreferredVersion)
                         {
                             string fw = DTAInstrument.SelectedInstrument.FirmwareRevision;
@@ -1008,7 +1008,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // replaces them when the firmware is unsupported or newer than preferred.
                 System.Drawing.Color backColor = grid1[row, CSERNUM].BackColor;
                 DTAInstrument.FirmwareStatus eStatus = DTAInstrument.IsFirmwareCompatibleWithDTA(instrument);
-                if (eStatus == DTAInstrument.FirmwareStatus.FirmwareVersionNotSupported
+                if (eStatus == DTAInstrument.FirmwareStatus.OlderThanPreferredVersion
                   || eStatus == DTAInstrument.FirmwareStatus.NewerThanPreferredVersion)
                 {
                     backColor = System.Drawing.Color.Orange;
