@@ -106,18 +106,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
             oParams.SettlingTime = oPrefs.SettlingTime;
             oParams.AutoVoltageStep = oPrefs.VoltageStep;
             oParams.DCTestTimeout = oPrefs.DCTestTimeout;
-            oParams.DelayAfterTapChangerMove = oPrefs.TapChangerMovementDelay;
-            oParams.TapChangePulseDuration = (int)oPrefs.TapChangePulseDuration;
             oParams.CapacitanceModel = (Obsaro.DtaInstrument.ECalculation)oPrefs.CapacitanceModel;
             oParams.InductanceModel = (Obsaro.DtaInstrument.ECalculation)oPrefs.InductanceModel;
             oParams.RampingMode = (oPrefs.RampMode == ERampMode.MANUAL) ? EVoltageRampingMode.MANUAL : EVoltageRampingMode.AUTOMATIC;
             oParams.SlowVoltageStep = oPrefs.ManualSlowVoltageStep;
             oParams.FastVoltageStep = oPrefs.ManualFastVoltageStep;
-            oParams.LVAutoVoltageStep = oPrefs.LVAutoVoltageStep;
-            oParams.LVSlowVoltageStep = oPrefs.LVSlowVoltageStep;
-            oParams.LVFastVoltageStep = oPrefs.LVFastVoltageStep;
-            oParams.LVTestVolts = oPrefs.LVTestVolts;
-            oParams.TestVoltageTolerance = oPrefs.TestVoltageTolerance;
             oParams.MaxCommFailureRetries = oPrefs.MaxCommFailureRetries;
             oParams.DFRErrorHandlingMode = (Obsaro.DtaInstrument.EDFRErrorHandlingMode)oPrefs.DfrErrorHandlingMode;
         }
