@@ -472,6 +472,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
         }
 
         /// <summary>
+        /// True for a finished reading: the instrument's final result or a manually entered one.
+        /// </summary>
+        private static bool HasReadings(TestResults oTestResults)
+        {
+            return (oTestResults.Status == TEST_STATUS.FINAL) || (oTestResults.Status == TEST_STATUS.ReadingsComplete);
+        }
+
+        /// <summary>
         /// Asks for the test temperature the first time a run has a result.
         /// </summary>
         private void CheckTemperature(PowerFactorTestResults oTestResults)
@@ -522,7 +530,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// </summary>
         protected void UpdatePowerFactorResults(TestBase oTest, PowerFactorTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -551,7 +559,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         protected void UpdateCapBankResults(CapacitorBankOverallTest oTest, ExternalReferenceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -561,7 +569,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         protected void UpdateContactResistanceResults(ContactResistanceTest oTest, ContactResistanceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -576,7 +584,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// </summary>
         protected void UpdateWindingResistanceResults(M7WindingResistanceTest oTest, WindingResistanceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -615,7 +623,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// </summary>
         protected void UpdateLeakageReactanceResults(LRTest oTest, LeakageReactanceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
