@@ -121,6 +121,21 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
+        /// The connection of each gas test field, keyed by field index: the gas space of one pole,
+        /// named by the pole's phase.
+        /// </summary>
+        public Dictionary<int, string[]> GasSpaceConnections()
+        {
+            EPhaseDesignations[] aePhases = { EPhaseDesignations.PhaseA, EPhaseDesignations.PhaseB, EPhaseDesignations.PhaseC };
+            Dictionary<int, string[]> cConnections = new Dictionary<int, string[]>();
+            for (int i = 0; i < aePhases.Length; i++)
+            {
+                cConnections.Add(i, new string[] { SessionDtaPreferences.Current.GetPhaseText(aePhases[i]) });
+            }
+            return cConnections;
+        }
+
+        /// <summary>
         /// The label and connection of each contact resistance field, keyed by field index: the
         /// pole's phase and the pair of bushing terminals measured across the closed contact
         /// (1 and 2, 3 and 4, 5 and 6).

@@ -557,8 +557,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			foreach ( int nRow in grid1.SelectedRows )
 			{
 				CapacitorTest capTest = m_cCapacitorTestList[ nRow - RFIRSTDATA ];
-				// Phase.Unknown counts as not chosen.
-				if ( capTest.Phase == Phase.Unknown )
+				// Undefined counts as not chosen.
+				if ( capTest.Phase == EPhaseDesignations.Undefined )
 				{
 					bAllPhasesValid = false;
 					cRowsWithMissingPhase.Add( nRow );

@@ -320,9 +320,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.gridTests[RFIRST + 3, CCONN].Text = SR.Breaker_HP_Bushing(4);
             this.gridTests[RFIRST + 4, CCONN].Text = SR.Breaker_HP_Bushing(5);
             this.gridTests[RFIRST + 5, CCONN].Text = SR.Breaker_HP_Bushing(6);
-            this.gridTests[RFIRST + 6, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
-            this.gridTests[RFIRST + 7, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
-            this.gridTests[RFIRST + 8, CCONN].Text = SR.Breaker_HP_Phase(SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
+            this.gridTests[RFIRST + 6, CCONN].Text = SR.Breaker_HP_Phase(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
+            this.gridTests[RFIRST + 7, CCONN].Text = SR.Breaker_HP_Phase(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
+            this.gridTests[RFIRST + 8, CCONN].Text = SR.Breaker_HP_Phase(Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
 
             // The Open label covers rows 3–8 and the Closed label covers rows 9–11. Moving either
             // label means changing the covered ranges too.

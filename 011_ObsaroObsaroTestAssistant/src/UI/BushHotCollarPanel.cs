@@ -591,7 +591,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The serial column was hidden above for every type and is shown again only for
             // GST_WATTS.
-            switch (this.DtaDispatcher.Model.ApparatusType)
+            switch (DtaDispatcher.Model.ApparatusType)
             {
                 case EApparatus.NEUTRAL_GROUNDING:
 
@@ -945,7 +945,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                       np is TransformerNameplate && ((TransformerNameplate)np).Phases == ENumPhases.Three ? true :
                       np is VoltageRegulatorNameplate && ((VoltageRegulatorNameplate)np).Phases == ENumPhases.Three ? true :
                       np is ReactorNameplate && ((ReactorNameplate)np).Phases == ENumPhases.Three ? true :
-                      np is RMNameplate && ((RMNameplate)np).Configuration != EConnections.WYE;
+                      np is RMNameplate && ((RMNameplate)np).Configuration != ERMConfiguration.STAR_WYE;
 
             // [phases] is written once as a variable and once more as a plain line below.
             KbInputHelper.AddKbVariable(sb, "[phases]", threePhase ? "Three" : "Single");

@@ -166,7 +166,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 foreach (HotCollarTest hctest in hctests)
                 {
                     ivRow++;
-                    oGrid.SetCellValue(ivRow, CSSESDATE, session.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetCellValue(ivRow, CDAT, session.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
                     if (null != nameplate)
                     {
                         switch (DtaDispatcher.Model.ApparatusType)
@@ -181,30 +181,30 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     oGrid.SetCellValue( ivRow, CTMOD, Dta7DataModelLib.Localizer.EnumString( typeof(ECircuitDescription), hctest.CircuitDescription, "HC"));
 
-                    oGrid.SetDecimalBinding(ivRow, CSRKV, this, null, hctest, "RequestedTestkV", "0.000");
-                    oGrid.SetDecimalBinding(ivRow, CSTKV, this, null, hctest, "TestkV", "0.000");
-                    oGrid.SetDecimalBinding(ivRow, CSmA, this, null, hctest, "mA", "0.000");
-                    oGrid.SetDecimalBinding(ivRow, CSWATTS, this, null, hctest, "Watts", "0.000");
+                    oGrid.SetDecimalBinding(ivRow, CREQTKV, this, null, hctest, "RequestedTestkV", "0.000");
+                    oGrid.SetDecimalBinding(ivRow, CTKV, this, null, hctest, "TestkV", "0.000");
+                    oGrid.SetDecimalBinding(ivRow, CAMP1, this, null, hctest, "mA", "0.000");
+                    oGrid.SetDecimalBinding(ivRow, CWAT1, this, null, hctest, "Watts", "0.000");
 
-                    oGrid.SetDecimalBinding(ivRow, CSTKVG, this, null, hctest, "LegacyGST_TestkV", "0.000");
-                    oGrid.SetDecimalBinding(ivRow, CSmAG, this, null, hctest, "LegacyGST_mA", "0.000");
-                    oGrid.SetDecimalBinding(ivRow, CSWATTSG, this, null, hctest, "LegacyGST_Watts", "0.000");
+                    oGrid.SetDecimalBinding(ivRow, CTKV2, this, null, hctest, "LegacyGST_TestkV", "0.000");
+                    oGrid.SetDecimalBinding(ivRow, CAMP2, this, null, hctest, "LegacyGST_mA", "0.000");
+                    oGrid.SetDecimalBinding(ivRow, CWAT2, this, null, hctest, "LegacyGST_Watts", "0.000");
 
-                    SetupHistoryPanelRatingCells(oGrid, ivRow, CSELRTG, hctest);
-                    SetupInlineNoteCells(oGrid, ivRow, CSELCOMNT, CSELNOTE, hctest);
-                    oGrid.SetBaseStyle(ivRow, CSELESD, EGridBaseStyle.ButtonCentered);
+                    SetupHistoryPanelRatingCells(oGrid, ivRow, CEXPSYS, hctest);
+                    SetupInlineNoteCells(oGrid, ivRow, CNOTES, CNOTESBUTTON, hctest);
+                    oGrid.SetBaseStyle(ivRow, CFIRST, EGridBaseStyle.ButtonCentered);
                     // The session index is carried as the button's tag so that CellChanged can
                     // select the session this row came from.
-                    oGrid.SetButtonBinding(ivRow, CSELESD, this,(object)ix, null, null,ECustomCellModel.PushButton,null, "MOVE");
-                    oGrid.SetCellTipText(ivRow, CSELESD, SR.TestPlanHist_ShowTestForDate);
-                    oGrid.SetTextTrimming(ivRow, CSELESD, StringTrimming.EllipsisCharacter);
+                    oGrid.SetButtonBinding(ivRow, CFIRST, this,(object)ix, null, null,ECustomCellModel.PushButton,null, "MOVE");
+                    oGrid.SetCellTipText(ivRow, CFIRST, SR.TestPlanHist_ShowTestForDate);
+                    oGrid.SetTextTrimming(ivRow, CFIRST, StringTrimming.EllipsisCharacter);
                 }
             }
             // Row styles are applied only over rows 7 to ivRow that were actually written; with no
             // tests there is no range to style.
             if (ivRow >= 7)
             {
-                oGrid.SetBaseStyle(EGridBaseStyle.LabelCentered, GridRangeInfo.Cells(7, CSSESDATE, ivRow, CSELNOTE));
+                oGrid.SetBaseStyle(EGridBaseStyle.LabelCentered, GridRangeInfo.Cells(7, CDAT, ivRow, CNOTESBUTTON));
                 oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cells(7, 8, ivRow, 8));
                 oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cells(7, 26, ivRow, 26));
                 oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cells(7, 31, ivRow, 31));
@@ -438,8 +438,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         protected override void InitializePhaseControlLiterals()
         {
-            HistoryGrid[(int)EGridLabelRows.Second, CSTKV].Text = SR.TestBHC_UST;
-            HistoryGrid[(int)EGridLabelRows.Second, CSTKVG].Text = SR.TestBHC_GST;
+            HistoryGrid[(int)EGridLabelRows.Second, CTKV].Text = SR.TestBHC_UST;
+            HistoryGrid[(int)EGridLabelRows.Second, CTKV2].Text = SR.TestBHC_GST;
         }
         #endregion
 

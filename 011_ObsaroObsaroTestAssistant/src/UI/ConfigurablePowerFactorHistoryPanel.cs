@@ -49,7 +49,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             HistoryGrid.HideCols[23] = true;
             HistoryGrid.HideCols[21] = true;
 
-            ConfigureRatingsColumns(HistoryGrid, CSELRTG, false);
+            ConfigureRatingsColumns(HistoryGrid, CEXPSYS, false);
 
             HistoryGrid.EndUpdate();
         }
@@ -77,7 +77,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // The last data row index is RowCount, so the label style covers from s_ixRow1st
                 // through all session rows.
                 int iRow = oGrid.RowCount = oGrid.RowCount + iSessions;
-                oGrid.SetBaseStyle(EGridBaseStyle.LabelCentered, GridRangeInfo.Cells(s_ixRow1st, CSSESDATE, iRow, CSELNOTE));
+                oGrid.SetBaseStyle(EGridBaseStyle.LabelCentered, GridRangeInfo.Cells(s_ixRow1st, CDAT, iRow, CNOTESBUTTON));
                 if (m_oCurrentModel != m_oModel)
                 {
                     m_oCurrentModel = m_oModel;
@@ -107,8 +107,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     ivRow++;
                     DtaSession session = sessions[ix];
-                    oGrid.SetCellValue(ivRow, CSSESDATE, session.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
-                    oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cell(ivRow, CSELESD));
+                    oGrid.SetCellValue(ivRow, CDAT, session.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cell(ivRow, CFIRST));
 					oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cell(ivRow, 8));
                     oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cell(ivRow, 26));
                     oGrid.SetBaseStyle(EGridBaseStyle.ButtonCentered, GridRangeInfo.Cell(ivRow, 31));
@@ -117,14 +117,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         ConfigurablePowerFactorTest test = FindConfigurablePowerFactorTest(session, m_sCurrentDesignation);
                         if (null != test)
                         {
-                            oGrid.SetCellValue(ivRow, CSRKV, m_oModel.ConvertDouble(test.RequestedTestkV, "0.000"));
-                            oGrid.SetCellValue(ivRow, CSTKV, m_oModel.ConvertDouble(test.TestkV, "0.000"));
-                            oGrid.SetCellValue(ivRow, CSmA, m_oModel.ConvertDouble((double)test.mA, "0.000"));
-                            oGrid.SetCellValue(ivRow, CSWATTS, m_oModel.ConvertDouble(test.Watts, "0.000"));
-                            SetupLossFactorCells(oGrid, ivRow, CSPF, -1, test);
-                            oGrid.SetCellValue(ivRow, CSCAP, m_oModel.ConvertDouble(test.MeasuredCapacitance, "0.0"));
-                            SetupHistoryPanelRatingCells(oGrid, ivRow, CSELRTG, test);
-                            SetupInlineNoteCells(oGrid, ivRow, CSELCOMNT, CSELNOTE, test);
+                            oGrid.SetCellValue(ivRow, CREQTKV, m_oModel.ConvertDouble(test.RequestedTestkV, "0.000"));
+                            oGrid.SetCellValue(ivRow, CTKV, m_oModel.ConvertDouble(test.TestkV, "0.000"));
+                            oGrid.SetCellValue(ivRow, CAMP1, m_oModel.ConvertDouble((double)test.mA, "0.000"));
+                            oGrid.SetCellValue(ivRow, CWAT1, m_oModel.ConvertDouble(test.Watts, "0.000"));
+                            SetupLossFactorCells(oGrid, ivRow, CPFMS, -1, test);
+                            oGrid.SetCellValue(ivRow, CCAPT, m_oModel.ConvertDouble(test.MeasuredCapacitance, "0.0"));
+                            SetupHistoryPanelRatingCells(oGrid, ivRow, CEXPSYS, test);
+                            SetupInlineNoteCells(oGrid, ivRow, CNOTES, CNOTESBUTTON, test);
                         }
                     }
                 }

@@ -164,7 +164,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				return;
 			if (ValidateRows ())
 			{
-				Obsaro.ObsaroTestAssistant.Model.DtaSession oCurrentSession = m_oModel.CurrentDtaSession;
+				Obsaro.SFRA6DataModel.DtaSession oCurrentSession = m_oModel.CurrentDtaSession;
 				ConfigurablePowerFactorTestPlan oTestPlan = new ConfigurablePowerFactorTestPlan (DtaDispatcher.Model);
 				// The selected rows are taken relative to CENRGZ, here used as a row offset.
 				// CENRGZ and RFIRST are both 4, so the same offset also turns grid rows into test
@@ -285,8 +285,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// Only circuits allowed for this test type in Advanced mode are offered as
 						// test modes.
 						ECircuitDescription[] allowableValues = CircuitFactory.GetCircuits (ETest.ConfigurablePF, EHVMode.Advanced);
-						SetEnumBindingList(oGrid, iRow, CM4100MODE, (ICellChangeListener) this, null, oConfigurablePowerFactorTest, "M4100CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), 
-							(Object)null, allowableValues);
+						oGrid.SetEnumBindingList(iRow, CM4100MODE, (ICellChangeListener) this, null, oConfigurablePowerFactorTest, "M4100CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), 
+							null, allowableValues);
 						break;
 				}
 				// The options offered in the line-configuration combo depend on the session line

@@ -15,7 +15,6 @@ using Obsaro.UI.Grid;
 
 using Syncfusion.Windows.Forms.Grid;
 
-using SessionPreferences = Dta.SessionPreferences;
 
 namespace Obsaro.ObsaroTestAssistant.UI {
 	public partial class CurrentTransformerLiveTankBreakerPanel : DtaInnerTestRunPanelBase, ICellChangeListener {
@@ -118,9 +117,9 @@ namespace Obsaro.ObsaroTestAssistant.UI {
         private readonly HashSet<int> cMergedPhaseRows = new HashSet<int>();
 		// Our phase strings in an array for easy mapping to phase enums
         private readonly string[] m_aPhaseStrings = { 
-			SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA),
-			SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB),
-			SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC)
+			Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA),
+			Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB),
+			Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC)
 		};
 		// Our phase strings again in a StringCollection for easy insertion in comboboxes
         private readonly StringCollection m_cPhaseStrings = new StringCollection();
@@ -437,21 +436,21 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 				case ROW2:
 				case ROW3:
 				case ROW4:
-					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
+					sReturn = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
 					break;
 
 				case ROW5:
 				case ROW6:
 				case ROW7:
 				case ROW8:
-					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
+					sReturn = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
 					break;
 
 				case ROW9:
 				case ROW10:
 				case ROW11:
 				case ROW12:
-					sReturn = SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
+					sReturn = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
 					break;
 			}
 			return sReturn;

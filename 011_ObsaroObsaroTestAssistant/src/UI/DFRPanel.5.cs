@@ -8,10 +8,5 @@ namespace Obsaro.ObsaroTestAssistant.UI
 {
     public partial class DfrPanel : DtaInnerTestRunPanelBase, ICellChangeListener
     {
-        /// <summary>
-        /// "G5" is the .NET general format with at most five significant digits, so 0.000123456
-        /// shows as 0.00012346 and very large or small values switch to exponent notation.
-        /// </summary>
-        private static string DOUBLE_FMT = "G5";
     }
 }

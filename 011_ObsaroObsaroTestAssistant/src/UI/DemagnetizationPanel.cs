@@ -234,6 +234,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             bool bNameplatedKV = true;
+            ECircuitDescription[] aeECircuitDescription;
+            ECircuitDescription[] aeEWRCircuitDescription;
             // An empty designator means DetermineHVWindingType did not recognise the apparatus or
             // nameplate. The lead checks are skipped and the code falls through to the nameplate
             // redirect below.
@@ -250,8 +252,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 //Validate that both test leads for the selected phases aren't the same.  In a ++ or -- polarity connection
                 //this could cause a short circuit.
-                ECircuitDescription[] aeECircuitDescription = new ECircuitDescription[3];
-                ECircuitDescription[] aeEWRCircuitDescription = new ECircuitDescription[3];
+                aeECircuitDescription = new ECircuitDescription[3];
+                aeEWRCircuitDescription = new ECircuitDescription[3];
                 string sDuplicates = string.Empty;
                 GetCircuitsFromLeads(aeECircuitDescription, aeEWRCircuitDescription);
 
@@ -277,7 +279,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // subTab stays null for apparatus types not listed. FindInnerTabPanelBySelectors
                 // then receives null as the sub-tab.
-                object subTab = null;
+                Enum subTab = null;
                 switch (m_oModel.ApparatusType)
                 {
                     case EApparatus.TwoWindingTransformer:
@@ -309,8 +311,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The circuits are rebuilt here after validation, so the values passed to the test
             // plan reflect the current combo selections.
-            ECircuitDescription[]     aeECircuitDescription = new ECircuitDescription[3];
-            ECircuitDescription[]     aeEWRCircuitDescription = new ECircuitDescription[3];
+            aeECircuitDescription = new ECircuitDescription[3];
+            aeEWRCircuitDescription = new ECircuitDescription[3];
 
             // Only the first selected row decides whether the run goes ahead. The list cannot be
             // empty here because the method already returned when SelectedRows was empty.
@@ -560,7 +562,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The grid is rebuilt after the combos are filled, because ResyncGridToModel applies
             // the stored selections via SetConnectionChoices.
             ResyncSingleGridToModel(grid1, true);
-            TestRunKb(InitSideButtons : true);
+            TestRunKb(true);
         }
 
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)

@@ -24,9 +24,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
     public partial class DfrPanel : DtaInnerTestRunPanelBase,
         ICellChangeListener
     {
-        // Cell format strings...
-        static string DOUBLE_FMT;
-
         //****************************************************************
         // ResyncMiscGrid
         //****************************************************************

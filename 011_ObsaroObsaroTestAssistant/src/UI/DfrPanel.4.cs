@@ -142,7 +142,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             Nameplate oNamePlate = oModel.Nameplate;
             // The label reads "[serial] test - local date"; without a serial number the localized
             // overlay text stands in for it.
-            string serialNum = string.IsNullOrEmpty(oNamePlate.SerialNumber) ? LocalizedStrings.TestDFR_OverlayTrace : oNamePlate.SerialNumber;
+            string serialNum = string.IsNullOrEmpty(oNamePlate.SerialNumber) ? LocalizedStrings.SR.TestDFR_OverlayTrace : oNamePlate.SerialNumber;
             string sTest = CreateTestLabelMenuText(oTest);
             string sCreationDate = oSession.SessionCreatedDate_UTC.ToLocalTime().ToString();
             string sMenuItemText = string.Format("[{0}] {1} - {2}", serialNum, sTest, sCreationDate);
@@ -157,7 +157,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
         private string GetSelectedOverlayTextDefault() {
             string sText;
             if (TabulationSelections.Count == 0) {
-                sText = LocalizedStrings.TestDFR_None;
+                sText = LocalizedStrings.SR.TestDFR_None;
             }
             else {
                 sText = CreateTestLabelMenuText(TabulationSelections[0].Test);

@@ -130,9 +130,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected const string ADD_FREQUENCY = "ADD_FREQUENCY";
         /// <summary>
         /// Static, so every DfrPanel shares it. ResyncToModel reloads it from the session
-        /// preferences on each pass.
+        /// preferences on each pass. Until then "G5", the .NET general format with at most five
+        /// significant digits.
         /// </summary>
-        private static string DOUBLE_FMT;
+        private static string DOUBLE_FMT = "G5";
 
         private object[] m_cDefaultFrequencyPoints;
 

@@ -553,7 +553,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
                         // Tip-up only.
                         if (m_eOverallType == EDryTypeOverall.Tipup) {
-                            oGrid.SetDecimalBinding(ixRow, CPFTIP, this, null, oTest, PropertySF<OverallTest>.GetPropertyName(p => p.TipUp), "0.000");
+                            oGrid.SetDecimalBinding(ixRow, CPFTIP, this, null, oTest, PropertySF<DryTypeOverallTest>.GetPropertyName(p => p.TipUp), "0.000");
                         }
 
                         SetupRatingCells(oGrid, ixRow, CESFIRST, oTest);

@@ -1510,7 +1510,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         /// <param name="oGrid"></param>
         /// <param name="aixRows"></param>
-        public void HideRows(BoundGrid oGrid, int[] aixRows)
+        public void HideRows(BoundGrid oGrid, params int[] aixRows)
         {
             oGrid.BeginUpdate();
             foreach (int ixRow in aixRows)

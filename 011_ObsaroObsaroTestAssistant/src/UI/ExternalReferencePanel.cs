@@ -383,7 +383,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sDataMember = DTAInstrument.InstrumentConfiguration == EHVMode.SingleHV ? "TestMode" :
                                     DTAInstrument.InstrumentConfiguration == EHVMode.TwoM7_1 ? "SingleM7TestMode" : "DualM7TestMode";
                 ECircuitDescription[] circuits = CircuitFactory.GetCircuits(ETest.EXTREF, DTAInstrument.InstrumentConfiguration);
-                SetEnumBindingList(oGrid, iGridRow, CTESTMODE, this, null, oTest, sDataMember, Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, circuits);
+                oGrid.SetEnumBindingList(iGridRow, CTESTMODE, this, null, oTest, sDataMember, Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, circuits);
 
                 oGrid.SetBaseStyle(iGridRow, CEXTRESUNITS, EGridBaseStyle.ReadOnly);
                 if (oTest.ExtReferenceType == EExtReferenceType.Resistance)

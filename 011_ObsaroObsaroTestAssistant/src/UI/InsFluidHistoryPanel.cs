@@ -33,17 +33,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			InitializeCommonHistoryGrid(false);
 
-			HistoryGrid.HideCols[C_MEAS1]		= true;
-			HistoryGrid.HideCols[C_MEAS1DEV]	= true;
-			HistoryGrid.HideCols[C_LONGTERM_CAPCAP]	= true;
-			HistoryGrid.HideCols[C_TCDEV]		= true;
-			HistoryGrid.HideCols[C_TCDEVA]		= true;
-			HistoryGrid.HideCols[C_TDCH]		= true;
-			HistoryGrid.HideCols[C_INFL]		= true;
-			HistoryGrid.HideCols[C_CINFL]		= true;
-            HistoryGrid.HideCols[C_TAN_DELTA_STATUS] = true;
+			HistoryGrid.HideCols[CSPR2]		= true;
+			HistoryGrid.HideCols[CSPR3]	= true;
+			HistoryGrid.HideCols[CCAPT]	= true;
+			HistoryGrid.HideCols[CTKV2]		= true;
+			HistoryGrid.HideCols[CAMP2]		= true;
+			HistoryGrid.HideCols[CWAT2]		= true;
+			HistoryGrid.HideCols[CTKV3]		= true;
+			HistoryGrid.HideCols[CAMP3]		= true;
+            HistoryGrid.HideCols[CWAT3] = true;
 
-			HistoryGrid.HideCols[C_ALTEXTRA]	= true;
+			HistoryGrid.HideCols[CTIPUP]	= true;
 
 			HistoryGrid.EndUpdate();
 		}
@@ -63,7 +63,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
 		{
             // Setup the Tan Delta headings based on the report setup
-            SetupLossFactorHeadings(oGrid, HEADING_ROW1, C_TANDELTA, 23);
+            SetupLossFactorHeadings(oGrid, RHHD2, CPFMS, 23);
 
             // Clear any previous L factor options
             oGrid.RowCount = s_ixRow1st - 1;
@@ -75,7 +75,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 int ixRowCount = oGrid.RowCount + ixSessions;
                 oGrid.RowCount = ixRowCount;
-                oGrid.SetBaseStyle(EGridBaseStyle.ChartField, GridRangeInfo.Cells(s_ixRow1st, C_CNAME, ixRowCount, 33));
+                oGrid.SetBaseStyle(EGridBaseStyle.ChartField, GridRangeInfo.Cells(s_ixRow1st, CDAT, ixRowCount, 33));
                 if (m_oCurrentModel != m_oModel)
                 {
                     // We are dealing with a brand new model, so clear the remembered selected designation
@@ -87,8 +87,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 StringCollection oDesignations = m_oModel.BuildSampleLocations();
                 if ((oDesignations != null) && (oDesignations.Count != 0))
                 {
-                    oGrid.SetBaseStyle(EGridBaseStyle.ChoiceField, GridRangeInfo.Cells(C_SELCHOICE, CSELCB, C_SELCHOICE, CSELCB));
-                    oGrid.SetChoiceListBinding(C_SELCHOICE, CSELCB, this, null, null, "Designation", oDesignations);
+                    oGrid.SetBaseStyle(EGridBaseStyle.ChoiceField, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", oDesignations);
 
                     // Make sure our selected designation is currently present
                     if ((m_sCurrentDesignation.Length == 0) || (!oDesignations.Contains(m_sCurrentDesignation)))
@@ -97,11 +97,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Select the current designation
-                    oGrid.SetCellValue(C_SELCHOICE, CSELCB, m_sCurrentDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
                 }
                 else
                 {
-                    oGrid.SetCellValue(C_SELCHOICE, CSELCB, SR.TestHist_NoInsulationFluidTests);
+                    oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoInsulationFluidTests);
                     m_sCurrentDesignation = string.Empty;
                 }
 
@@ -111,10 +111,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     DtaSession oSess = oDtaSessions[ix];
                     List<InsulatingFluidTest> oTestList = oSess.Apparatus.InsulatingFluidTests;
 
-                    oGrid.SetCellValue(s_ixRow1st + ix, C_DATE, oSess.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
-                    oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, C_USERNUM, ixRowCount, C_USERNUM));
-                    oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, C_HF_TO_COLLARS_WATTAGE_0KV, ixRowCount, C_HF_TO_COLLARS_WATTAGE_0KV));
-                    oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, C_PF_TO_COLLARS_WATTAGE_10KV, ixRowCount, C_PF_TO_COLLARS_WATTAGE_10KV));
+                    oGrid.SetCellValue(s_ixRow1st + ix, CDAT, oSess.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, CLC1, ixRowCount, CLC1));
+                    oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, CLC2, ixRowCount, CLC2));
+                    oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, CLC3, ixRowCount, CLC3));
                     if (oTestList.Count != 0)
                     {
                         InsulatingFluidTest oIFT = m_oModel.FindInsulationFluidTest(oSess, m_sCurrentDesignation);
@@ -123,20 +123,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             int ixR = s_ixRow1st + ix;
 
                             // Temperature reading
-                            oGrid.SetDecimalBinding(ixR, C_TEMP, this, null, oIFT, "LiquidTemp", "0.0");
+                            oGrid.SetDecimalBinding(ixR, CSPR1, this, null, oIFT, "LiquidTemp", "0.0");
 
                             // TestKv
-                            oGrid.SetDecimalBinding(ixR, C_TESTKV, this, null, oIFT, "RequestedTestkV", "0.000");
-                            oGrid.SetDecimalBinding(ixR, C_ACTUALKV, this, null, oIFT, "TestkV", "0.000");
-                            oGrid.SetDecimalBinding(ixR, C_CORRECTION, this, null, oIFT, "CorrectionFactor", "0.00");
-                            oGrid.SetDecimalBinding(ixR, C_AMPS, this, null, oIFT, "mA", "0.000");
-                            oGrid.SetDecimalBinding(ixR, C_WATTS, this, null, oIFT, "Watts", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CREQTKV, this, null, oIFT, "RequestedTestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CTKV, this, null, oIFT, "TestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CCFCT, this, null, oIFT, "CorrectionFactor", "0.00");
+                            oGrid.SetDecimalBinding(ixR, CAMP1, this, null, oIFT, "mA", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CWAT1, this, null, oIFT, "Watts", "0.000");
 
                             // Available for Loss Factor LFactor (pF)
-                            SetupLossFactorCells(oGrid, ixR, C_TANDELTA, 23, oIFT);
+                            SetupLossFactorCells(oGrid, ixR, CPFMS, 23, oIFT);
 
                             // Ratings
-                            SetupHistoryPanelRatingCells(oGrid, ixR, C_NAMEPLT, oIFT);
+                            SetupHistoryPanelRatingCells(oGrid, ixR, CEXPSYS, oIFT);
 
                             // Inline notes
                             const int C_INLPF = 32;
@@ -183,7 +183,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			SetupSelectionRow(CSELDESC, CSELCB, LocalizedStrings.SR.TestPlanHist_SelLocation);
 
 			// Override the temp header
-			HistoryGrid[HEADING_ROW1, C_TEMP].Text = SR.TestPlanHist_Temp;
+			HistoryGrid[RHHD2, CSPR1].Text = SR.TestPlanHist_Temp;
 		}
 
 		/// <summary> 

@@ -233,7 +233,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 RotatingMachinery oRM      = (RotatingMachinery) m_oModel.CurrentDtaSession.Apparatus;
                 RMNameplate       oRMNameplate = (RMNameplate) m_oModel.Nameplate;
 
-                if (oRMNameplate.Configuration != EPhasingKind.Invalid)
+                if (oRMNameplate.Configuration != Obsaro.DtaCommon.ERMConfiguration.Undefined)
                 {
                     oRM.BuildIRTest(oRMNameplate.Configuration);
                 }

@@ -1348,7 +1348,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						
 			// Dont let the user modify the phasing - SR.Common_ReadOnlyPhaseMsg.
 			oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(iDataRow, CPHASE, iDataRow, CPHASE));
-			oGrid.SetCellValue(iDataRow, CPHASE, global::Dta.SessionPreferences.GetPhaseText(oLRResults.PhaseDesignations));
+			oGrid.SetCellValue(iDataRow, CPHASE, Dta.SessionPreferences.GetPhaseText(oLRResults.PhaseDesignations));
 			
 			// The results object is passed as the tag, so CellChanged can round VoltageOut on the
 			// same object.

@@ -293,7 +293,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Must come before SetRowGroupings. See RemoveCoveredRanges.
             RemoveCoveredRanges(grid1);
-            DtaLeafPanelBase.HideColumns(grid1, new int[] { CCORR, CPPFC });
+            HideColumns(grid1, new int[] { CCORR, CPPFC });
 
             this.SetRowGroupings();
 
