@@ -5694,6 +5694,43 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             return Keys_SR.GetString(Keys_SR.CapBankCapacitorNameplate_ZeroCapValue, new object[] { oArg0 });
         }
 
+        internal static string CapBankAttenuationChange_Cancel
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_Cancel);
+            }
+        }
+
+        internal static string CapBankAttenuationChange_DeleteResults
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_DeleteResults);
+            }
+        }
+
+        internal static string CapBankAttenuationChange_KeepResults
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_KeepResults);
+            }
+        }
+
+        internal static string CapBankAttenuationChange_Message(object oArg0)
+        {
+            return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_Message, new object[] { oArg0 });
+        }
+
+        internal static string CapBankAttenuationChange_Title
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_Title);
+            }
+        }
+
         internal static string CapBankOverall_AddNew
         {
             get
@@ -23571,6 +23608,16 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             internal const string CapBankCapacitorNameplate_Voltage = "CapBankCapacitorNameplate_Voltage";
 
             internal const string CapBankCapacitorNameplate_ZeroCapValue = "CapBankCapacitorNameplate_ZeroCapValue";
+
+            internal const string CapBankAttenuationChange_Cancel = "CapBankAttenuationChange_Cancel";
+
+            internal const string CapBankAttenuationChange_DeleteResults = "CapBankAttenuationChange_DeleteResults";
+
+            internal const string CapBankAttenuationChange_KeepResults = "CapBankAttenuationChange_KeepResults";
+
+            internal const string CapBankAttenuationChange_Message = "CapBankAttenuationChange_Message";
+
+            internal const string CapBankAttenuationChange_Title = "CapBankAttenuationChange_Title";
 
             internal const string CapBankOverall_AddNew = "CapBankOverall_AddNew";
 
