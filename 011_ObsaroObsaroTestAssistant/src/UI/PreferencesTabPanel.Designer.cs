@@ -76,7 +76,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EBuildType.ObsaroDTA_Dfr:
                 case EBuildType.ObsaroDTA_TanDelta:
-                    AddInnerTabPanel(new ConfigurationPanel(), SR.PrefsTab_Config, EDtaPreferenceTabs.Config);
+                    AddInnerTabPanel(new SFRA_ConfigurationPanel(), SR.PrefsTab_Config, EDtaPreferenceTabs.Config);
                     AddInnerTabPanel(new InstrumentConfigurationPanel(), SR.PrefsTab_Instrument, EDtaPreferenceTabs.Instrument);
                     AddInnerTabPanel(new ExtRefPreferencesPanel(), SR.PrefsTab_ExternalReference, EDtaPreferenceTabs.ExtRef);
                     AddInnerTabPanel(new DtaWebPreferencesPanel(), SR.PrefsTab_DtaWeb_Wrap, EDtaPreferenceTabs.DtaWeb);
