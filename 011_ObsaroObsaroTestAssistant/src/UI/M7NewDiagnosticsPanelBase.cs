@@ -12,7 +12,6 @@ using Obsaro.DtaCommon;
 using BelreLio;
 using Obsaro.UI.Grid;
 using Syncfusion.Windows.Forms.Grid;
-using static Obsaro.ObsaroTestAssistant.UI.TestProgressPanel;
 
 
 namespace Obsaro.ObsaroTestAssistant.UI
@@ -1686,6 +1685,47 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private Panel resultsPanel;
         protected Label lblSafetySwitchStatus;
         public enum M7NewDiagnosticType { Undefined, Diagnostics, PerformanceVerification };
+
+        /// <summary>
+        /// The M7100 diagnostic and performance verification tests by their test ID, as the
+        /// instrument's test list gives them (M7DiagnosticInfo.ID).
+        /// </summary>
+        public enum EM7100NewDiagnosticTest
+        {
+            LVSOutput = 1,
+            All_OK,
+            InternalEth,
+            SDCardMatch,
+            MeasureBoardVoltage,
+            LineDock,
+            CableConnect,
+            GroundCont,
+            I2CScan,
+            PFCStatus,
+            RefModVal,
+            MeasModVal,
+            SrcModVal
+        }
+
+        /// <summary>
+        /// The test IDs of EM7100NewDiagnosticTest as the int that M7DiagnosticInfo takes.
+        /// </summary>
+        protected static class M7DiagnosticID
+        {
+            public const int LVSOutput = (int)EM7100NewDiagnosticTest.LVSOutput;
+            public const int All_OK = (int)EM7100NewDiagnosticTest.All_OK;
+            public const int InternalEth = (int)EM7100NewDiagnosticTest.InternalEth;
+            public const int SDCardMatch = (int)EM7100NewDiagnosticTest.SDCardMatch;
+            public const int MeasureBoardVoltage = (int)EM7100NewDiagnosticTest.MeasureBoardVoltage;
+            public const int LineDock = (int)EM7100NewDiagnosticTest.LineDock;
+            public const int CableConnect = (int)EM7100NewDiagnosticTest.CableConnect;
+            public const int GroundCont = (int)EM7100NewDiagnosticTest.GroundCont;
+            public const int I2CScan = (int)EM7100NewDiagnosticTest.I2CScan;
+            public const int PFCStatus = (int)EM7100NewDiagnosticTest.PFCStatus;
+            public const int RefModVal = (int)EM7100NewDiagnosticTest.RefModVal;
+            public const int MeasModVal = (int)EM7100NewDiagnosticTest.MeasModVal;
+            public const int SrcModVal = (int)EM7100NewDiagnosticTest.SrcModVal;
+        }
 
         #endregion
 

@@ -568,7 +568,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private bool HaveWindingConfigurations()
 		{
 			bool r_bSuccess = false;
-			object eTab = null;
+			Enum eTab = null;
 
 			switch ( m_oModel.ApparatusType )
 			{

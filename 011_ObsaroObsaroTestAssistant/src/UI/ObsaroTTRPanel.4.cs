@@ -134,8 +134,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                case EApparatus.CurrentTransformer:
                case EApparatus.Powermeter:
                   /* Check for null winding line select (read from model) amps1 and amps2  */
-                  if (!oTest.RatioFields.NPAmp1.Number.Equals(double.MinValue) && !oTest.RatioFields.NPAmp1.Number.Equals(0.0) &&
-                     !oTest.RatioFields.NPAmp2.Number.Equals(double.MinValue) && !oTest.RatioFields.NPAmp2.Number.Equals(0.0))
+                  if (!oTest.RatioFields.NPAmp1.Equals(double.MinValue) && !oTest.RatioFields.NPAmp1.Equals(0.0) &&
+                     !oTest.RatioFields.NPAmp2.Equals(double.MinValue) && !oTest.RatioFields.NPAmp2.Equals(0.0))
                   {
                      /* if they are set do nothing */
                   }
@@ -148,7 +148,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                   break;
 
                case EApparatus.VoltRegulator:
-                  if (oTest.RatioFields.NPVolt2.Number.Equals(double.MinValue) || oTest.RatioFields.NPVolt2.Number.Equals(0.0))
+                  if (oTest.RatioFields.NPVolt2.Equals(double.MinValue) || oTest.RatioFields.NPVolt2.Equals(0.0))
                   {
                      /* The nameplate voltage is empty so setup a warning */
                      bNameplateVoltsMissing = true;
@@ -158,7 +158,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                   /* Check for the regulator letting stuff be empty */
                   VoltageRegulatorNameplate oVRNameplate = (VoltageRegulatorNameplate)m_oModel.Nameplate;
 
-                  if (oVRNameplate.KV.Number.Equals(double.MinValue) || oVRNameplate.KV.Number.Equals(0.0))
+                  if (oVRNameplate.KV.Equals(double.MinValue) || oVRNameplate.KV.Equals(0.0))
                   {
                      /* Stop and setup a warning */
                      bVRkVMissing = true;
@@ -173,8 +173,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                case EApparatus.ReactorZigZagwithTaps:
                case EApparatus.CapacitiveVoltageTransformer:
                case EApparatus.PhaseGroupShifter:
-                  if (!oTest.RatioFields.NPVolt1.Number.Equals(double.MinValue) && !oTest.RatioFields.NPVolt1.Number.Equals(0.0) &&
-                     !oTest.RatioFields.NPVolt2.Number.Equals(double.MinValue) && !oTest.RatioFields.NPVolt2.Number.Equals(0.0))
+                  if (!oTest.RatioFields.NPVolt1.Equals(double.MinValue) && !oTest.RatioFields.NPVolt1.Equals(0.0) &&
+                     !oTest.RatioFields.NPVolt2.Equals(double.MinValue) && !oTest.RatioFields.NPVolt2.Equals(0.0))
                   {
                      /* if they are set do nothing */
                   }
@@ -210,8 +210,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Double.MinValue and 0 both count as an empty field throughout this method, so a test
             // voltage of 0 kV is treated as not entered.
-            if ((oTest.RatioFields.RequestedTestkV.Number.Equals(double.MinValue) ||
-                 oTest.RatioFields.RequestedTestkV.Number.Equals(0)))
+            if ((oTest.RatioFields.RequestedTestkV.Equals(double.MinValue) ||
+                 oTest.RatioFields.RequestedTestkV.Equals(0)))
             {
                bRequestedTestkVMissing = bTestHasProblem = true;
             }

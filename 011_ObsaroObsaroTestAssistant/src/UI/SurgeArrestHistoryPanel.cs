@@ -20,6 +20,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         const int CVOLT = 5;
         const int CSELDESC = 9; // Location choice label cell
         const int CSELCB = 11;  // Location choice cell
+        const string DataMemberMove = "MOVE"; // the move button's data member (SetMoveToTest)
 
         public SurgeArrestHistoryPanel()
         {

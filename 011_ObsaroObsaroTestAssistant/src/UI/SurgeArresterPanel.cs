@@ -634,7 +634,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (bModelChanged && bScrollToRow)
 			{
-				this.ClearRowSelections(oSrcGrid);
+				ClearRowSelections(oSrcGrid);
 				this.ScrollGridAndFocus(oSrcGrid, ixScrollRow, RDATA);
 			}
     	}

@@ -913,13 +913,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             ROW1791.StyleInfo.BaseStyle = "Invisible";
             ROW1801.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ROW20, 17, 28, 17);
             ROW1801.StyleInfo.BaseStyle = "ReadOnly";
-            ROW1811.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(ROW21, 2);
+            ROW1811.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(ThreeWindingOverallPanel.ROW21, 2);
             ROW1811.StyleInfo.BaseStyle = "RowHeader4";
             ROW1811.StyleInfo.Text = "21";
-            ROW1821.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ROW21, 5, 28, 5);
+            ROW1821.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ThreeWindingOverallPanel.ROW21, 5, 28, 5);
             ROW1821.StyleInfo.BaseStyle = "RowHeader4";
             ROW1821.StyleInfo.HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Center;
-            ROW1831.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(ROW21, 6);
+            ROW1831.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(ThreeWindingOverallPanel.ROW21, 6);
             ROW1831.StyleInfo.BaseStyle = "RowHeader4";
             ROW1831.StyleInfo.HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Center;
             ROW1831.StyleInfo.Text = "CH";

@@ -554,7 +554,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oModel.CurrentSessionApparatus.OverallTests[0].ExpertSystemRating = oKBOutputList[0].Rating;
             m_oModel.CurrentSessionApparatus.OverallTests[0].ExpertSystemMessage = oKBOutputList[0].Message;
             // When the tester has not rated the test, the expert entry is added but marked Ignore.
-            if (m_oModel.CurrentSessionApparatus.OverallTests[0].TesterRating == TestRatingExtension.NotEntered)
+            if (m_oModel.CurrentSessionApparatus.OverallTests[0].TesterRating == ETestRatings.Unrated)
                 oKBOutputList[0].Ignore = true;
             this.DtaDispatcher.KbReadoutsForm.AddAllEntries(oKBOutputList, false); // No need to do banner name changes if just opening the window
 
