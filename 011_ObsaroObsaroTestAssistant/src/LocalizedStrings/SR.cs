@@ -8161,6 +8161,14 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             }
         }
 
+        internal static string GetTapChangerPosition_GroupByPhases
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.GetTapChangerPosition_GroupByPhases);
+            }
+        }
+
         internal static string HintButton_Run
         {
             get
@@ -24199,6 +24207,8 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             internal const string GeneralMsg_SFRAFilesFilter = "GeneralMsg_SFRAFilesFilter";
 
             internal const string GeneralMsg_SpecialId = "GeneralMsg_SpecialId";
+
+            internal const string GetTapChangerPosition_GroupByPhases = "GetTapChangerPosition_GroupByPhases";
 
             internal const string HintButton_Run = "HintButton_Run";
 
