@@ -359,7 +359,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (m_eWindingView == EWinding.None)
 				m_eWindingView = EWinding.HV;
 
-			m_oWrtConnections = (m_oModel == null) ? null : this.Model.GetM7WindingResistanceConnections(m_eWindingView);
+			m_oWrtConnections = (m_oModel == null) ? null : m_oModel.GetM7WindingResistanceConnections(m_eWindingView);
 
 			SetupWindingColumns(gridTests);
 

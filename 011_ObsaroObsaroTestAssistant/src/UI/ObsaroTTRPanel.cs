@@ -542,7 +542,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			ObsaroRatioCapWindingFields drCapFields = null;
 
-			switch (Dta.Model.ApparatusType)
+			switch (m_oModel.ApparatusType)
 			{
 				case EApparatus.PotentialTransformer:
 					drCapFields = ((PotentialTransformer)m_oModel.CurrentSessionApparatus).DRCapWindings.DRCapWindingFields;
