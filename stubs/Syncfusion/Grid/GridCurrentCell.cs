@@ -92,6 +92,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         public bool Activate(int rowIndex, int colIndex) { return MoveTo(rowIndex, colIndex); }
+        public bool Activate(int rowIndex, int colIndex, GridSetCurrentCellOptions options) { return MoveTo(rowIndex, colIndex, options); }
 
         public bool Activate(int rowIndex, int colIndex, GridSetCurrentCellOptions options) { return MoveTo(rowIndex, colIndex, options); }
 
