@@ -94,8 +94,6 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Activate(int rowIndex, int colIndex) { return MoveTo(rowIndex, colIndex); }
         public bool Activate(int rowIndex, int colIndex, GridSetCurrentCellOptions options) { return MoveTo(rowIndex, colIndex, options); }
 
-        public bool Activate(int rowIndex, int colIndex, GridSetCurrentCellOptions options) { return MoveTo(rowIndex, colIndex, options); }
-
         public bool MoveDown() { return m_oGrid.ProcessNavigationKey(Keys.Down); }
         public bool MoveRight() { return m_oGrid.ProcessNavigationKey(Keys.Right); }
 
