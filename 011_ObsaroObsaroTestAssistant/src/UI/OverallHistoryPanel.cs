@@ -35,17 +35,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			InitializeCommonHistoryGrid(true);
 
-			HistoryGrid.HideCols[C_TEMP]	= true;
-			HistoryGrid.HideCols[C_MEAS1]	= true;
-			HistoryGrid.HideCols[C_MEAS1DEV]= true;
-			HistoryGrid.HideCols[C_TCDEV]	= true;
-			HistoryGrid.HideCols[C_TCDEVA]	= true;
-			HistoryGrid.HideCols[C_TDCH]	= true;
-			HistoryGrid.HideCols[C_INFL]	= true;
-			HistoryGrid.HideCols[C_CINFL]	= true;
-            HistoryGrid.HideCols[C_TAN_DELTA_STATUS] = true;
+			HistoryGrid.HideCols[CSPR1]	= true;
+			HistoryGrid.HideCols[CSPR2]	= true;
+			HistoryGrid.HideCols[CSPR3]= true;
+			HistoryGrid.HideCols[CTKV2]	= true;
+			HistoryGrid.HideCols[CAMP2]	= true;
+			HistoryGrid.HideCols[CWAT2]	= true;
+			HistoryGrid.HideCols[CTKV3]	= true;
+			HistoryGrid.HideCols[CAMP3]	= true;
+            HistoryGrid.HideCols[CWAT3] = true;
 
-			HistoryGrid.HideCols[C_ALTEXTRA]	= true;
+			HistoryGrid.HideCols[CTIPUP]	= true;
 
 			HistoryGrid.EndUpdate();
 		}
@@ -60,7 +60,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
 		{
             // Setup the Tan Delta headings based on the report setup
-            SetupLossFactorHeadings(oGrid, HEADING_ROW1, C_TANDELTA, 23);
+            SetupLossFactorHeadings(oGrid, RHHD2, CPFMS, 23);
 
             // Clear any previous L factor options
             oGrid.RowCount = s_ixRow1st - 1;
@@ -72,7 +72,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 int ixRowCount = oGrid.RowCount + ixSessions;
                 oGrid.RowCount = ixRowCount;
-                oGrid.SetBaseStyle(EGridBaseStyle.ChartField, GridRangeInfo.Cells(s_ixRow1st, C_CNAME, ixRowCount, 32));
+                oGrid.SetBaseStyle(EGridBaseStyle.ChartField, GridRangeInfo.Cells(s_ixRow1st, CDAT, ixRowCount, 32));
                 if (m_oCurrentModel != m_oModel)
                 {
                     // We are dealing with a brand new model, so clear the remembered selected designation
@@ -84,8 +84,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 StringCollection oDesignations = AllTestRows();
                 if ((oDesignations != null) && (oDesignations.Count != 0))
                 {
-                    oGrid.SetBaseStyle(C_SELCHOICE, CSELCB, EGridBaseStyle.ChoiceField);
-                    oGrid.SetChoiceListBinding(C_SELCHOICE, CSELCB, this, null, null, "Designation", oDesignations);
+                    oGrid.SetBaseStyle(RSEL, CSELCB, EGridBaseStyle.ChoiceField);
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", oDesignations);
 
                     // Make sure we have a selected designation
                     if (m_sCurrentDesignation.Length == 0)
@@ -94,15 +94,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Select the current designation
-                    oGrid.SetCellValue(C_SELCHOICE, CSELCB, m_sCurrentDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
                 }
                 else
                 {
-                    oGrid.SetCellValue(C_SELCHOICE, CSELCB, SR.TestHist_NoOverallTests);
+                    oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests);
                 }
-                oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, C_USERNUM, ixRowCount, C_USERNUM));
-                oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, C_HF_TO_COLLARS_WATTAGE_0KV, ixRowCount, C_HF_TO_COLLARS_WATTAGE_0KV));
-                oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, C_PF_TO_COLLARS_WATTAGE_10KV, ixRowCount, C_PF_TO_COLLARS_WATTAGE_10KV));
+                oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, CLC1, ixRowCount, CLC1));
+                oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, CLC2, ixRowCount, CLC2));
+                oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, CLC3, ixRowCount, CLC3));
                 oGrid.SetBaseStyle(EGridBaseStyle.ChartFieldRight, GridRangeInfo.Cells(s_ixRow1st, 33, ixRowCount, 33));
 
                 // Bind and format cells for each session
@@ -111,7 +111,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     DtaSession oSess = oDtaSessions[ix];
                     List<OverallTest> oTestList = oSess.Apparatus.OverallTests;
 
-                    oGrid.SetCellValue(s_ixRow1st + ix, C_DATE, oSess.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetCellValue(s_ixRow1st + ix, CDAT, oSess.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
                     if (oTestList.Count != 0)
                     {
                         OverallTest oOT = FindOverallTest(oSess, m_sCurrentDesignation);
@@ -120,20 +120,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             int ixR = s_ixRow1st + ix;
 
                             // TestKv
-                            oGrid.SetDecimalBinding(ixR, C_TESTKV, this, null, oOT, "RequestedTestkV", "0.000");
-                            oGrid.SetDecimalBinding(ixR, C_ACTUALKV, this, null, oOT, "TestkV", "0.000");
-                            oGrid.SetDecimalBinding(ixR, C_CORRECTION, this, null, oOT, "CorrectionFactor", "0.00");
-                            oGrid.SetDecimalBinding(ixR, C_AMPS, this, null, oOT, "mA", "0.000");
-                            oGrid.SetDecimalBinding(ixR, C_WATTS, this, null, oOT, "Watts", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CREQTKV, this, null, oOT, "RequestedTestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CTKV, this, null, oOT, "TestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CCFCT, this, null, oOT, "CorrectionFactor", "0.00");
+                            oGrid.SetDecimalBinding(ixR, CAMP1, this, null, oOT, "mA", "0.000");
+                            oGrid.SetDecimalBinding(ixR, CWAT1, this, null, oOT, "Watts", "0.000");
 
                             // Available for Loss Factor LFactor (pF)
-                            SetupLossFactorCells(oGrid, ixR, C_TANDELTA, 23, oOT);
+                            SetupLossFactorCells(oGrid, ixR, CPFMS, 23, oOT);
 
                             // Measured Capacitance
-                            oGrid.SetDecimalBinding(ixR, C_LONGTERM_CAPCAP, this, null, oOT, "MeasuredCapacitance", "0.0");
+                            oGrid.SetDecimalBinding(ixR, CCAPT, this, null, oOT, "MeasuredCapacitance", "0.0");
 
                             // Ratings
-                            SetupHistoryPanelRatingCells(oGrid, ixR, C_NAMEPLT, oOT);
+                            SetupHistoryPanelRatingCells(oGrid, ixR, CEXPSYS, oOT);
 
                             // Inline notes
                             const int C_INLPF = 32;

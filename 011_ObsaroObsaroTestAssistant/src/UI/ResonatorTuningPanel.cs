@@ -217,7 +217,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             ECircuitDescription[] eCircuits = DtaCommon.CircuitFactory.GetCircuits(ETest.Resonator_Tuning, ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration);
             // Overwriting to update resonator tuning type to show only supported circuits.
-            SetEnumBindingList(oGrid, RFIRST, CMODE, this, null, m_oResults, "CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, eCircuits);
+            oGrid.SetEnumBindingList(RFIRST, CMODE, this, null, m_oResults, "CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, eCircuits);
 
             // Defaulting the value to unknown to show the enum in grid, so the user can notice the change in circuits.
             if (!CircuitsContain(eCircuits, m_oResults.CircuitDescription))

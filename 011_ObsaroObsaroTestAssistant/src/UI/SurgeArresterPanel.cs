@@ -430,7 +430,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         ECircuitDescription [] oAllowedCircuits;
 
                         oAllowedCircuits = CircuitFactory.GetAllSurgeArresterCircuits(ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration);
-                        this.SetEnumBindingList(oGrid, ixRow, CMODE, this, null, oSAVTest, sCircuitProperty, Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, oAllowedCircuits);
+                        oGrid.SetEnumBindingList(ixRow, CMODE, this, null, oSAVTest, sCircuitProperty, Dta7DataModelLib.Localizer, typeof(ECircuitDescription), null, oAllowedCircuits);
                     }
                     else
                     {
