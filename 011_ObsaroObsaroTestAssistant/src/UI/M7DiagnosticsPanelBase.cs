@@ -74,27 +74,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
             PerformanceVerification = 2
         }
 
-        /// <summary>
-        /// The M7100 diagnostic tests by the number the instrument reports while running them.
-        /// Tests 1 to 10 run first; the two distortion checks after them may be skipped with Stop
-        /// Test.
-        /// </summary>
-        public enum EM7100DiagnosticTest
-        {
-            PFQSvcDistToVA = 11,
-            PFQSvcDistToVB = 12
-        }
-
-        /// <summary>
-        /// The M7100 performance verification tests by the number the instrument reports; tests 1
-        /// and 2 are the long-running ones.
-        /// </summary>
-        public enum EM7100PerformanceVerificationTests
-        {
-            PhaseAngle = 1,
-            CurrentTransformer = 2
-        }
-
         M7DiagnosticType m_eDiagnosticType;
 
         protected Button btn_ViewLogFiles;

@@ -1687,44 +1687,24 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public enum M7NewDiagnosticType { Undefined, Diagnostics, PerformanceVerification };
 
         /// <summary>
-        /// The M7100 diagnostic and performance verification tests by their test ID, as the
-        /// instrument's test list gives them (M7DiagnosticInfo.ID).
-        /// </summary>
-        public enum EM7100NewDiagnosticTest
-        {
-            LVSOutput = 1,
-            All_OK,
-            InternalEth,
-            SDCardMatch,
-            MeasureBoardVoltage,
-            LineDock,
-            CableConnect,
-            GroundCont,
-            I2CScan,
-            PFCStatus,
-            RefModVal,
-            MeasModVal,
-            SrcModVal
-        }
-
-        /// <summary>
-        /// The test IDs of EM7100NewDiagnosticTest as the int that M7DiagnosticInfo takes.
+        /// IDs of the M7100 diagnostic and performance verification tests, as M7DiagnosticInfo
+        /// takes them; the simulated instrument's test lists use them.
         /// </summary>
         protected static class M7DiagnosticID
         {
-            public const int LVSOutput = (int)EM7100NewDiagnosticTest.LVSOutput;
-            public const int All_OK = (int)EM7100NewDiagnosticTest.All_OK;
-            public const int InternalEth = (int)EM7100NewDiagnosticTest.InternalEth;
-            public const int SDCardMatch = (int)EM7100NewDiagnosticTest.SDCardMatch;
-            public const int MeasureBoardVoltage = (int)EM7100NewDiagnosticTest.MeasureBoardVoltage;
-            public const int LineDock = (int)EM7100NewDiagnosticTest.LineDock;
-            public const int CableConnect = (int)EM7100NewDiagnosticTest.CableConnect;
-            public const int GroundCont = (int)EM7100NewDiagnosticTest.GroundCont;
-            public const int I2CScan = (int)EM7100NewDiagnosticTest.I2CScan;
-            public const int PFCStatus = (int)EM7100NewDiagnosticTest.PFCStatus;
-            public const int RefModVal = (int)EM7100NewDiagnosticTest.RefModVal;
-            public const int MeasModVal = (int)EM7100NewDiagnosticTest.MeasModVal;
-            public const int SrcModVal = (int)EM7100NewDiagnosticTest.SrcModVal;
+            public const int LVSOutput = 1;
+            public const int All_OK = 2;
+            public const int InternalEth = 3;
+            public const int SDCardMatch = 4;
+            public const int MeasureBoardVoltage = 5;
+            public const int LineDock = 6;
+            public const int CableConnect = 7;
+            public const int GroundCont = 8;
+            public const int I2CScan = 9;
+            public const int PFCStatus = 10;
+            public const int RefModVal = 11;
+            public const int MeasModVal = 12;
+            public const int SrcModVal = 13;
         }
 
         #endregion
