@@ -591,7 +591,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The serial column was hidden above for every type and is shown again only for
             // GST_WATTS.
-            switch (this.DtaDispatcher.Model.ApparatusType)
+            switch (DtaDispatcher.Model.ApparatusType)
             {
                 case EApparatus.NEUTRAL_GROUNDING:
 

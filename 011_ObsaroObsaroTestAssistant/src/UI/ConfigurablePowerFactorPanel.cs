@@ -164,7 +164,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				return;
 			if (ValidateRows ())
 			{
-				Obsaro.ObsaroTestAssistant.Model.DtaSession oCurrentSession = m_oModel.CurrentDtaSession;
+				Obsaro.SFRA6DataModel.DtaSession oCurrentSession = m_oModel.CurrentDtaSession;
 				ConfigurablePowerFactorTestPlan oTestPlan = new ConfigurablePowerFactorTestPlan (DtaDispatcher.Model);
 				// The selected rows are taken relative to CENRGZ, here used as a row offset.
 				// CENRGZ and RFIRST are both 4, so the same offset also turns grid rows into test
