@@ -790,11 +790,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // LINE50_AND_60_HZ.
             switch (Dta.SessionPreferences.LineFrequency)
             {
-                case ELineFrequency.LINE50_HZ:
-                    oInstrument.StandarizedLineFrequency = ELineFrequency.LINE50_HZ;
+                case ELineFrequency.Hertz50:
+                    oInstrument.StandarizedLineFrequency = ELineFrequency.Hertz50;
                     break;
-                case ELineFrequency.LINE60_HZ:
-                    oInstrument.StandarizedLineFrequency = ELineFrequency.LINE60_HZ;
+                case ELineFrequency.Hertz60:
+                    oInstrument.StandarizedLineFrequency = ELineFrequency.Hertz60;
                     break;
                 default:
                     oInstrument.StandarizedLineFrequency = ELineFrequency.LINE50_AND_60_HZ;

@@ -162,11 +162,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             switch(Dta.SessionPreferences.LineFrequency)
             {
-                case ELineFrequency._60Hz:
+                case ELineFrequency.Hertz60:
                     ReferenceFrequencyInHZ = 60.0;
                     break;
 
-                case ELineFrequency._50Hz:
+                case ELineFrequency.Hertz50:
                     ReferenceFrequencyInHZ = 50.0;
                     break;
 
@@ -277,7 +277,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     DemagTestResult oDemag1Test = oDemagTestSets[iDemagIndex].DemagTest;
 
                     // 50 Hz maps to base frequency value 0; every other line frequency maps to 1.
-                    var iFrequency = (Obsaro.DtaInstrument.EBaseFrequency)((((Obsaro.Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Obsaro.Infrastructure.ELineFrequency._50Hz) ? 0 : 1);
+                    var iFrequency = (Obsaro.DtaInstrument.EBaseFrequency)((((Obsaro.Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? 0 : 1);
                     DemagnetizationTestParameters DemagTestParam = new DemagnetizationTestParameters(
                                                 oDemag1Test.RequestedACVoltage,
                                                 oDemag1Test.RequestedDCCurrent,

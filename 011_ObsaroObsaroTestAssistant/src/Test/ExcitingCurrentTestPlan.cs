@@ -343,7 +343,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.RequestedTestkV = oTest.ExcitingFields.RequestedTestkV;
                     oEXParams.CircuitDescription = eCircuitDescripotion;
                     oEXParams.LTCPosition = iLTCPosition;
-                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Freq_50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
+                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     // FPD-829 Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);
@@ -434,7 +434,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.RequestedTestkV = oTest.ExcitingFields.RequestedTestkV;
                     oEXParams.CircuitDescription = eCircuitDescripotion;
                     oEXParams.LTCPosition = iLTCPosition;
-                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Freq_50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
+                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     // FPD-829 Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);

@@ -284,7 +284,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         oTestParams.RequestedTestkV = oTestRow.LRResultsFields.VoltageOut / 1000.0;
         oTestParams.CircuitDescription = cCircuitDescriptions[i];
         // Any line frequency other than 50 Hz is sent as 60 Hz.
-        oTestParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Freq50Hz ?
+        oTestParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ?
              EBaseFrequency.Freq50Hz : EBaseFrequency.Freq60Hz);
         cPFTestParams[i] = oTestParams;
       }

@@ -333,7 +333,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
       /// </summary>
       private void SetUpByPhase(LVTTRTestParameters[] cLVTTRTestParams, LVTTRTestResults[] cLVTTRTestResults, List<LV_TTRatioTest> cLV_TTRatioTest, List<TapChangerMove> cTapMoves)
       {
-         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.LF_60Hz ? EBaseFrequency.F60Hz : EBaseFrequency.F50Hz;
+         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.F60Hz : EBaseFrequency.F50Hz;
 
          int j = 0;
          // The position and the nameplate text carry over from the previous row when a row has no
@@ -411,7 +411,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
       /// </summary>
       private void SetUpByTapPosition(LVTTRTestParameters[] cLVTTRTestParams, LVTTRTestResults[] cLVTTRTestResults, List<LV_TTRatioTest> cLV_TTRatioTest, List<TapChangerMove> cTapMoves)
       {
-         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.LF_60Hz ? EBaseFrequency.F60Hz : EBaseFrequency.F50Hz;
+         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.F60Hz : EBaseFrequency.F50Hz;
 
          int j = 0;
          int iLtcPosition = -1;

@@ -183,11 +183,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void DeterminePowerFactorFrequencies()
         {
-            if (m_oInstrument.StandarizedLineFrequency == ELineFrequency.e60)
+            if (m_oInstrument.StandarizedLineFrequency == ELineFrequency.Hertz60)
             {
                 m_dLineFrequency = 60;
             }
-            else if (m_oInstrument.StandarizedLineFrequency == ELineFrequency.e50)
+            else if (m_oInstrument.StandarizedLineFrequency == ELineFrequency.Hertz50)
             {
                 m_dLineFrequency = 50;
             }

@@ -186,7 +186,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oGrid.SetCellValue(ixRow, CSTARTHZ, oTest.StartFrequency.ToString());
                         oGrid.SetCellValue(ixRow, CSTOPHZ, oTest.StopFrequency.ToString());
                         oGrid.SetScaledBinding(ixRow, CTESTV, this, null, oTest, "RequestedTestkV", "0", 0.001);
-                        oGrid.SetTemperatureBinding(ixRow, CTEMP, this, null, oTest, "Temperature", EDisplayUnitsTemperature.C, EDisplayUnitsTemperature.C, "0.0");
+                        oGrid.SetTemperatureBinding(ixRow, CTEMP, this, null, oTest, "Temperature", EDisplayUnitsTemperature.Celsius, EDisplayUnitsTemperature.Celsius, "0.0");
 
                         oGrid.SetBaseStyle(EGridBaseStyle.Standard, GridRangeInfo.Cells(ixRow, CDATE, ixRow, CTESTMODE));
 

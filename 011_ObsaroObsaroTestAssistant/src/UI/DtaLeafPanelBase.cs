@@ -375,7 +375,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Any units setting other than Celsius or Fahrenheit is shown as K. For example, 21.26
             // with Celsius displays as "21.3 °C".
-            return "0.# °" + (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Celcius ? "C" : (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Fahrenheit ? "F" : "K"));
+            return "0.# °" + (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Celsius ? "C" : (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Fahrenheit ? "F" : "K"));
         }
 
         ///<summary>Current Model Test </summary>

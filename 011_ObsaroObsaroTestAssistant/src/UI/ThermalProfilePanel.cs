@@ -300,7 +300,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         sFormatString += "C";
                         break;
                     }
-                case EDisplayUnitsTemperature.Farenheit:
+                case EDisplayUnitsTemperature.Fahrenheit:
                     {
                         fFormaattedTemperature = TemperatureCheck.CelsiusToFarenheit(fFormaattedTemperature);
                         sFormatString += "F";

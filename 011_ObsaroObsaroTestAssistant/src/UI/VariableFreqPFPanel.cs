@@ -108,7 +108,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private List<object> m_cDefaultFrequencyPoints;
         private bool m_bInResync;
-        private ELineFrequency m_eLineFrequency = ELineFrequency.Hz_Unknown;
+        private ELineFrequency m_eLineFrequency = ELineFrequency.Unknown;
         private bool m_bCmbTestNeedsRefresh = true;
 
         /// <summary>

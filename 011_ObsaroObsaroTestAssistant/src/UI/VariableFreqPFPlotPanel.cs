@@ -29,7 +29,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private bool m_bPlotPrefChanged = false;
         private DtaSession m_oLastSession = null;
-        private ELineFrequency m_eLastLineConfiguration = ELineFrequency.Freq50_60;
+        private ELineFrequency m_eLastLineConfiguration = ELineFrequency.LINE50_AND_60_HZ;
 
         CancelEventHandler menuItem_BeforePopup_EventHandler;
         EventHandler menuItem_Clicked_EventHandler;

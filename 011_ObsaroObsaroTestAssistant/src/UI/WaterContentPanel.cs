@@ -79,7 +79,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oGrid.SetCellValue(s_ixRow1stGrid1, CSAMPLELOC, oTest.Description);
 			oGrid.SetDecimalBinding(s_ixRow1stGrid1,CWATERPPM, this, null, oTest, "H20PPm", "0.00");
 			oGrid.SetTemperatureBinding(s_ixRow1stGrid1,CTOPOILTEMP, this, null, oTest, "TopOilTemp",
-				   EDisplayUnitsTemperature.EC,
+				   EDisplayUnitsTemperature.Celsius,
 				   ((SessionPreferences)Dta.SessionPreferences).UnitsTemperature, GetTemperatureFormat());
 
             oGrid.SetDecimalBinding(s_ixRow1stGrid1, CSATURATION, this, null, oTest, "RelSaturation", "0.00");

@@ -92,7 +92,13 @@ namespace Obsaro.Infrastructure
     {
         Celsius = 0,
         Fahrenheit = 1,
-        Kelvin = 2
+        Kelvin = 2,
+        // names the callers of 011 use: Temp_Max bounds the display units (the preference
+        // combo leaves it out); NA and EnterDisplayUnits name no unit of their own, and the
+        // temperature binding converts them as Celsius.
+        Temp_Max = 3,
+        NA = 4,
+        EnterDisplayUnits = 5
     }
 
     public enum EDisplayUnitsTime : int
@@ -147,6 +153,9 @@ namespace Obsaro.Infrastructure
         Custom = 3,
         // names the callers of 017 use
         Unknown = -1,
+        // names the callers of 011 use: any line frequency but 50 or 60 Hz, as the instrument
+        // takes it
+        LINE50_AND_60_HZ = 4,
     }
 
     /// <summary>
