@@ -352,7 +352,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oNewArrester.StackOrder = oArrester.StackOrder;
 
             oArrester.Location = string.Empty;
-            oArrester.Status = EArresterStatus.NotInSession;
+            oArrester.Status = EArresterStatus.Replaced;
 
             // Create a column header field updater to add all the date from the Nameplate to the Arrester.
             // Updater's clone method does the work.
@@ -360,7 +360,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The nameplate copy is taken before the old nameplate gets its not-in-session status
             // and replacement time.
             oArresterNP.Clone(oNewArresterNp);
-            oArresterNP.Status = EArresterStatus.NotInSession;
+            oArresterNP.Status = EArresterStatus.Replaced;
             oArresterNP.ReplacementDate_UTC = DateTime.UtcNow;
 
             return oNewArrester;
@@ -470,7 +470,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Set grid row selection to multiple
             EGridRowSelectionMode tempRowSelectionMode = gridArresters.RowSelectionMode;
-            gridArresters.RowSelectionMode = EGridRowSelectionMode.MultiExtended;
+            gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
             // Add each item that will be cloned to the selections
             DtaLeafPanelBase.SetRowSelection(gridArresters, GridRangeInfo.Rows(iSelRow, iSelRow + (cSelArrestersNp.Count - 1)), true);
@@ -536,10 +536,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						return;
 					}
 
-					bool bIsRestore = oArresterToMove.Status == EArresterStatus.NotInSession && CanRestoreArrester(oArresterToMoveNp);
+					bool bIsRestore = oArresterToMove.Status == EArresterStatus.Replaced && CanRestoreArrester(oArresterToMoveNp);
 				
 
-					if (oArresterToMove.Status == EArresterStatus.NotInSession && !bIsRestore) {
+					if (oArresterToMove.Status == EArresterStatus.Replaced && !bIsRestore) {
 						MessageBox.Show(LocalizedStrings.SR.AppArrester_CannotMoveInSession,
                                     LocalizedStrings.SR.AppArrester_MoveArrester,
                                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -752,7 +752,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if (oArrester != null)
                         {
                             bFoundCurrentSession = true;
-                            if (oArrester.Status == EArresterStatus.NotInSession)
+                            if (oArrester.Status == EArresterStatus.Replaced)
                             {
                                 sSOCtag = LocalizedStrings.SR.AppBushing_StatusReplace;
                             }
@@ -767,7 +767,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         }
                         else
                         {
-                            if (oArresterNp.Status == EArresterStatus.NotInSession)
+                            if (oArresterNp.Status == EArresterStatus.Replaced)
                             {
                                 sSOCtag = LocalizedStrings.SR.AppBushing_StatusReplace;
                             }
@@ -1118,7 +1118,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
                 else
                 {
-                    if (oArrester.Status == EArresterStatus.NotInSession)
+                    if (oArrester.Status == EArresterStatus.Replaced)
                     { // User wants to delete a specific unit
                         message = LocalizedStrings.SR.AppArrester_ConfirmDeleteSpecificSerialNumber(oArresterNP.SerialNumber);
                     }
@@ -1223,7 +1223,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 // Set grid row selection to multiple
                 EGridRowSelectionMode tempRowSelectionMode = gridArresters.RowSelectionMode;
-                gridArresters.RowSelectionMode = EGridRowSelectionMode.MultiExtended;
+                gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
                 List<ArresterNameplate> cArresters = m_oModel.GetArresterStackByPhase(m_oModel.CurrentDtaSession, oArrester.Location);
                 foreach (ArresterNameplate arrestNp in cArresters)
@@ -1291,7 +1291,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridArresters.SetBaseStyle(EGridBaseStyle.RowHeader, GridRangeInfo.Col(DEL));
             gridArresters.Rows.FrozenCount = 3;
 
-            gridArresters.RowSelectionMode = EGridRowSelectionMode.SingleCell;
+            gridArresters.RowSelectionMode = EGridRowSelectionMode.Disabled;
             gridArresters.MarkerColumn = INS;
             gridArresters.HeaderRowCount = 3;
             gridArresters.VMargin = 65;
@@ -1489,14 +1489,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             btnReplaceStackState = btnCloneStackState = true;
 
                         bool CanRestoreArresterResult = CanRestoreArrester(pNp);
-                        if (pNp.Status == EArresterStatus.NotInSession && CanRestoreArresterResult)
+                        if (pNp.Status == EArresterStatus.Replaced && CanRestoreArresterResult)
                         {
                             btnMoveArrester.Text = LocalizedStrings.SR.AppArrester_RestoreArrester;
                         }
                         else
                         {
                             btnMoveArrester.Text = LocalizedStrings.SR.AppArrester_MoveArrester;
-                            if (pNp.Status != EArresterStatus.NotInSession)
+                            if (pNp.Status != EArresterStatus.Replaced)
                                 btnReplaceArresterState = true;
                         }
                     }
@@ -1611,9 +1611,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             oArrester.Location = sPhase;
             oArrester.StackOrder = iPosition;
-            oArrester.Status = EArresterStatus.Active;
+            oArrester.Status = EArresterStatus.InService;
 
-            oArresterNP.Status = EArresterStatus.Active;
+            oArresterNP.Status = EArresterStatus.InService;
             oArresterNP.ReplacementDate_UTC = DataModel.NullDate();
         }
 
@@ -1671,7 +1671,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Need to select/unselect based on which errors exists
             // If critical errors exist always prompt user
             // if warnings exist ask the user if they want to exit with the errors
-            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.MultiExtended;
+            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
             // No by default, so the critical path always ends by moving the caret.
             DialogResult r = DialogResult.No;
             int rowToSelect = -1;
@@ -1714,7 +1714,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Back to SingleCell, the mode InitializeGrid sets, not to whatever mode was active
             // before.
-            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.SingleCell;
+            this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             // if the user didnt choose to continue, find the user to selecet the correct cell
             if (r == DialogResult.No)
@@ -1939,7 +1939,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             foreach (ArresterNameplate arrestNp in cArresterNp)
             {
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     if (arrestNp.SerialNumber.Trim().Length == 0)
                     {
@@ -1965,7 +1965,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             foreach (ArresterNameplate arrestNp in m_oModel.Nameplate.ArresterNameplateList)
             {
                 ++iRow;
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     Arrester arrest = m_oModel.FindArresterInCurrentSessionByID(arrestNp.Id);
                     if (arrest != null && arrest.StackOrder == 0)
@@ -1992,7 +1992,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
 
                 ++iRow;
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     Arrester arrest = m_oModel.FindArresterInCurrentSessionByID(arrestNp.Id);
                     if (arrest != null && arrest.Location.Trim().Length == 0)
@@ -2136,7 +2136,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             foreach (ArresterNameplate arrestNp in cUnsortedArresters)
             {
                 ++ixArrestor;
-                if (arrestNp.Status == EArresterStatus.Active)
+                if (arrestNp.Status == EArresterStatus.InService)
                 { // only processing and enforcing non-replaced arresters 
                     Arrester oArrestor = m_oModel.FindArresterInCurrentSessionByID(arrestNp.Id);
                     if (oArrestor != null)
@@ -2163,7 +2163,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private bool CanRestoreArrester(ArresterNameplate oArresterNP)
         {
             bool bCanRestore = false;
-            if (oArresterNP.Status == EArresterStatus.NotInSession && m_oDtaSession == m_oModel.DtaSession[0])
+            if (oArresterNP.Status == EArresterStatus.Replaced && m_oDtaSession == m_oModel.DtaSession[0])
             {
                 bCanRestore = true;
             }

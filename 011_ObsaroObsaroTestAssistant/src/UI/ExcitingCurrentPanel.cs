@@ -435,7 +435,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         public override void F2RunTest()
         {
-            using( RunTest oRunner = new RunTest( this.grid1, Dta.SessionPreferences.RampMode == Obsaro.SFRA6DataModel.ERampMode.Constant ? ERowSelectionMode.singlerow : ERowSelectionMode.multiplerows, m_ixSelectableDisplayRowToGridRowMapping, m_ixLastDisplayRowNumber ) )
+            using( RunTest oRunner = new RunTest( this.grid1, Dta.SessionPreferences.RampMode == Obsaro.SFRA6DataModel.ERampMode.Constant ? ERowSelectionMode.Single : ERowSelectionMode.Multiple, m_ixSelectableDisplayRowToGridRowMapping, m_ixLastDisplayRowNumber ) )
             {
                 DialogResult eResult = oRunner.ShowDialog();
                 if( eResult == DialogResult.OK )
@@ -636,8 +636,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EDtaApparatusTabs eTab = EDtaApparatusTabs.Nameplate;
             if( m_oModel.Nameplate is DryTypeNameplate ) eTab = EDtaApparatusTabs.DryTypeTransformerNameplate;
             else if( m_oModel.Nameplate is MiscellaneousNameplate ) eTab = EDtaApparatusTabs.MiscellaneousNameplate;
-            WindingDetails oWDetailsHV = m_oModel.GetHVWindingDetails( EWindingPairs.PriSec );
-            WindingDetails oWDetailsLV = m_oModel.GetLVWindingDetails( EWindingPairs.PriSec );
+            WindingDetails oWDetailsHV = m_oModel.GetHVWindingDetails( EWindingPairs.HighToLow );
+            WindingDetails oWDetailsLV = m_oModel.GetLVWindingDetails( EWindingPairs.HighToLow );
 
             LVTTRHelper oTTRHelper = new LVTTRHelper( oWDetailsHV, oWDetailsLV );
             string sMiscMessage = string.Empty;
@@ -853,7 +853,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if( IsApparatusKbEnabled() == false || KbRunner.Enabled == false )
                 return;
             string sKbInput = KbGetInputData();
-            KbRunner.SingletonInstance.RunExpertSystem( this, EKb.EXC_Dosm, sKbInput, this );
+            KbRunner.SingletonInstance.RunExpertSystem( this, EKb.ExcitingCurrent, sKbInput, this );
         }
 
         public void KbProcessResults( EKb eKBType, string sOutput, object oTag )
@@ -909,7 +909,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oPhase3Control.AddConnection2Range( sBushDesignations );
 
             // Constant ramp mode selects whole rows; other modes allow a single row.
-            grid1.RowSelectionMode = Dta.SessionPreferences.RampMode == ERampMode.Constant ? EGridRowSelectionMode.fullrow : EGridRowSelectionMode.singlerow;
+            grid1.RowSelectionMode = Dta.SessionPreferences.RampMode == ERampMode.Constant ? EGridRowSelectionMode.Multiple : EGridRowSelectionMode.Single;
 
             // The lists are filled before the stored circuit is selected. SetTestModeSelection
             // returns at once on an empty list.
@@ -1037,8 +1037,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oGrid.SetBaseStyle( EGridBaseStyle.Control, GridRangeInfo.Cells( RFIRSTDATA, CPHASE3, ixLastDataRow, CPHASE3 + 3 ) );
                 oGrid.SetBaseStyle( EGridBaseStyle.Control, GridRangeInfo.Cells( RFIRSTDATA, CESYS, ixLastDataRow, CESYS ) );
 
-                oGrid.SetBaseStyle( EGridBaseStyle.CheckBox, GridRangeInfo.Cells( RFIRSTDATA, CPLOT, ixLastDataRow, CPLOT ) );
-                oGrid.SetBaseStyle( EGridBaseStyle.exButton, GridRangeInfo.Cells( RFIRSTDATA, CNOTESBTN, ixLastDataRow, CNOTESBTN ) );
+                oGrid.SetBaseStyle( EGridBaseStyle.Checkbox, GridRangeInfo.Cells( RFIRSTDATA, CPLOT, ixLastDataRow, CPLOT ) );
+                oGrid.SetBaseStyle( EGridBaseStyle.Button, GridRangeInfo.Cells( RFIRSTDATA, CNOTESBTN, ixLastDataRow, CNOTESBTN ) );
 
                 int iTestRow = 0;
                 foreach( ExcitingTest oTest in cTests )
@@ -1149,15 +1149,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch( DtaDispatcher.Model.ApparatusType )
             {
                 case EApparatus.VoltageRegulator:
-                    bResult = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase; break;
+                    bResult = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single; break;
                 case EApparatus.Transformer3Phase:
                 case EApparatus.ParadigmCustom1:
                 case EApparatus.ParadigmCustom2:
                 case EApparatus.ParadigmIEEE:
                 case EApparatus.CSD2010:
-                    bResult = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase; break;
+                    bResult = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single; break;
                 case EApparatus.Reactor:
-                    bResult = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase; break;
+                    bResult = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single; break;
                 case EApparatus.FullyShortedTransformer:
                 case EApparatus.BurdenRef:
                     bResult = true; break;
@@ -1576,12 +1576,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Row 0 and column 0 are the grid's own header row and column; both stay hidden.
             this.grid1.HideRows[0] = this.grid1.HideCols[0] = true;
             this.grid1.UseNewLayoutApproach = true;
-            this.grid1.SetBaseStyle( EGridBaseStyle.CheckBox, GridRangeInfo.Cells( RREF10KV, CCHKREF10KV, RREF10KV, CCHKREF10KV ) );
+            this.grid1.SetBaseStyle( EGridBaseStyle.Checkbox, GridRangeInfo.Cells( RREF10KV, CCHKREF10KV, RREF10KV, CCHKREF10KV ) );
             this.BuildAddaRowButton( RHDR2, RHDR2, RHDR1, this.grid1, LocalizedStrings.SR.TestPlan_AddTest, new string[] { "ADD" } );
 
             this.grid1.Rows.FrozenCount = RFROZEN; // freeze down thru the results header.
             this.grid1.DropDownRowCount = DROPDOWNROWCOUNT;
-            this.grid1.RowSelectionMode = EGridRowSelectionMode.fullrow;
+            this.grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             // Rows down to RHDR2 (6) are header rows.
             this.grid1.HeaderRowCount = RHDR2;
             this.grid1.MarkerColumn = CADDBTN;
@@ -1805,7 +1805,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         sWindingType = "D";
                     break;
                 case EApparatus.VoltageRegulator:
-                    if( ((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.SinglePhase )
+                    if( ((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.Single )
                         sWindingType = "1PH";
                     else
                         sWindingType = "Y";
@@ -2279,7 +2279,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // sent.
             KbInputHelper.AddKbVariable( sbVariables, "[lines]", cSessionTests.Count );
             KbInputHelper.AddKbVariable( sbVariables, "[HV_Config]", eHVWindingConfig.ToString() );
-            KbInputHelper.AddKbVariable( sbVariables, "[Phases]", eWindingPhases == ENumPhases.SinglePhase ? "Single" : "Three" );
+            KbInputHelper.AddKbVariable( sbVariables, "[Phases]", eWindingPhases == ENumPhases.Single ? "Single" : "Three" );
             KbInputHelper.AddKbVariable( sbVariables, "[InitialExists]", this.m_cIexHistory.HasInitial ? 1 : 0 );
             KbInputHelper.AddKbVariable( sbVariables, "[PreviousExists]", this.m_cIexHistory.HasPrevious ? 1 : 0 );
             sbVariables.AppendLine();

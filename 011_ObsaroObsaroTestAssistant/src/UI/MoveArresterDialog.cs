@@ -132,7 +132,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // Only arresters found in the session are filtered by status. A nameplate with
                     // no session arrester is still listed, with blank location and stack order.
-                    if (ap.Status != EArresterStatus.IN_SERVICE)
+                    if (ap.Status != EArresterStatus.InService)
                     {
                         continue;
                     }
@@ -142,7 +142,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 arrestersGrid.RowCount += 1;
                 iExcelRow += 1;
 
-                arrestersGrid.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.DataCells, GridRangeInfo.Row(iExcelRow));
+                arrestersGrid.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.Data, GridRangeInfo.Row(iExcelRow));
                 arrestersGrid.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.DataCellsRequired, GridRangeInfo.Cell(iExcelRow, CCARET));
 
                 arrestersGrid[iExcelRow, CLOCATION].Text = strLocation;

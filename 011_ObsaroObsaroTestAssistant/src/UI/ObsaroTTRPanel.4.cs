@@ -47,7 +47,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          // Go through oPrimaryTC if not null and verify the positions are the same in all the others tested.
          // We can skip this check is one isnt selected because either the tap changer isnt enabled or because
          // its a phase controller with no taps defined.
-         EWinding eSelectedWinding = (oPrimaryTC != null) ? oPrimaryTC.GetTapChangerNameplate(m_oModel).Winding : EWinding.None;
+         EWinding eSelectedWinding = (oPrimaryTC != null) ? oPrimaryTC.GetTapChangerNameplate(m_oModel).Winding : EWinding.Undefined;
 
          ObsaroRatioTest oFirstTest = cTestList[cSelectedTestRows[0]];
 
@@ -58,7 +58,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          
          // for 2 windings, both windings 1/2 and 1/3 will be evaluated.
          // In the case of 1/3 it should be in order of appearance : 1/2 then 1/3
-         if (eSelectedWinding == EWinding.None)
+         if (eSelectedWinding == EWinding.Undefined)
          {
             eftxWindings = new EWinding[2];
             eftxWindings[0] = eWinding1;
@@ -134,8 +134,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                case EApparatus.CurrentTransformer:
                case EApparatus.Powermeter:
                   /* Check for null winding line select (read from model) amps1 and amps2  */
-                  if (!oTest.RatioFields.NPAmp1.Number.Equals(double.MinValue) && !oTest.RatioFields.NPAmp1.Number.Equals(0.0) &&
-                     !oTest.RatioFields.NPAmp2.Number.Equals(double.MinValue) && !oTest.RatioFields.NPAmp2.Number.Equals(0.0))
+                  if (!oTest.RatioFields.NPAmp1.Equals(double.MinValue) && !oTest.RatioFields.NPAmp1.Equals(0.0) &&
+                     !oTest.RatioFields.NPAmp2.Equals(double.MinValue) && !oTest.RatioFields.NPAmp2.Equals(0.0))
                   {
                      /* if they are set do nothing */
                   }
@@ -148,7 +148,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                   break;
 
                case EApparatus.VoltageRegulator:
-                  if (oTest.RatioFields.NPVolt2.Number.Equals(double.MinValue) || oTest.RatioFields.NPVolt2.Number.Equals(0.0))
+                  if (oTest.RatioFields.NPVolt2.Equals(double.MinValue) || oTest.RatioFields.NPVolt2.Equals(0.0))
                   {
                      /* The nameplate voltage is empty so setup a warning */
                      bNameplateVoltsMissing = true;
@@ -158,7 +158,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                   /* Check for the regulator letting stuff be empty */
                   VoltageRegulatorNameplate oVRNameplate = (VoltageRegulatorNameplate)m_oModel.Nameplate;
 
-                  if (oVRNameplate.KV.Number.Equals(double.MinValue) || oVRNameplate.KV.Number.Equals(0.0))
+                  if (oVRNameplate.KV.Equals(double.MinValue) || oVRNameplate.KV.Equals(0.0))
                   {
                      /* Stop and setup a warning */
                      bVRkVMissing = true;
@@ -173,8 +173,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                case EApparatus.ReactorZigZagwithTaps:
                case EApparatus.CapacitiveVT:
                case EApparatus.PhaseGroupShifter:
-                  if (!oTest.RatioFields.NPVolt1.Number.Equals(double.MinValue) && !oTest.RatioFields.NPVolt1.Number.Equals(0.0) &&
-                     !oTest.RatioFields.NPVolt2.Number.Equals(double.MinValue) && !oTest.RatioFields.NPVolt2.Number.Equals(0.0))
+                  if (!oTest.RatioFields.NPVolt1.Equals(double.MinValue) && !oTest.RatioFields.NPVolt1.Equals(0.0) &&
+                     !oTest.RatioFields.NPVolt2.Equals(double.MinValue) && !oTest.RatioFields.NPVolt2.Equals(0.0))
                   {
                      /* if they are set do nothing */
                   }
@@ -210,8 +210,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Double.MinValue and 0 both count as an empty field throughout this method, so a test
             // voltage of 0 kV is treated as not entered.
-            if ((oTest.RatioFields.RequestedTestkV.Number.Equals(double.MinValue) ||
-                 oTest.RatioFields.RequestedTestkV.Number.Equals(0)))
+            if ((oTest.RatioFields.RequestedTestkV.Equals(double.MinValue) ||
+                 oTest.RatioFields.RequestedTestkV.Equals(0)))
             {
                bRequestedTestkVMissing = bTestHasProblem = true;
             }
@@ -310,8 +310,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
       {
          bool bResult = true;
 
-         // For the listed apparatus, neither line may be Neutral. Every other apparatus type
-         // requires both lines to be Neutral.
+         // For the listed apparatus, neither line may be LineToNeutral. Every other apparatus type
+         // requires both lines to be LineToNeutral.
          switch ( m_oModel.ApparatusType )
          {
             case EApparatus.ReactorOneWindingWithTaps:
@@ -320,14 +320,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             case EApparatus.TwoWindingTransformer:
             case EApparatus.ReactorZigZagwithTaps:
             case EApparatus.PhaseGroupShifter:
-               if ( eHVWindingLine == EWindingLine.Neutral || eLVWindingLine == EWindingLine.Neutral )
+               if ( eHVWindingLine == EWindingLine.LineToNeutral || eLVWindingLine == EWindingLine.LineToNeutral )
                {
                   bResult = false;
                }
                break;
 
             default:
-               if ( eHVWindingLine != EWindingLine.Neutral || eLVWindingLine != EWindingLine.Neutral )
+               if ( eHVWindingLine != EWindingLine.LineToNeutral || eLVWindingLine != EWindingLine.LineToNeutral )
                {
                   bResult = false;
                }

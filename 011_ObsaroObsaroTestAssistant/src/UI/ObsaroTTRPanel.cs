@@ -246,7 +246,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					// A grid in single Row selection mode still lets the run dialog take multiple
 					// rows. A MultipleRow grid is run one row at a time.
-					ERowSelectionMode eRowMode = (grid1.RowSelectionMode == EGridRowSelectionMode.Row) ? ERowSelectionMode.Multiple : ERowSelectionMode.Single;
+					ERowSelectionMode eRowMode = (grid1.RowSelectionMode == EGridRowSelectionMode.Single) ? ERowSelectionMode.Multiple : ERowSelectionMode.Single;
 					// can't have multiple selections in ramp mode
 					if (Dta.SessionPreferences.RampMode == ERampMode.Ramp)
 						eRowMode = ERowSelectionMode.Single;
@@ -267,7 +267,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		public override void AddSubMenuItems(ParentBarItem oTop, EventHandler evtMenuClick)
 		{
 			string strLabel = SR.TestPlanDR_WCapacitance;
-			BarItem oBarItemW = CreateBarItem(strLabel, evtMenuClick, ERunMode.F2Run);
+			BarItem oBarItemW = CreateBarItem(strLabel, evtMenuClick, ERunMode.RunTest);
 			oTop.Items.Add(oBarItemW);
 		}
 
@@ -542,7 +542,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			ObsaroRatioCapWindingFields drCapFields = null;
 
-			switch (Dta.Model.ApparatusType)
+			switch (m_oModel.ApparatusType)
 			{
 				case EApparatus.PotentialTransformer:
 					drCapFields = ((PotentialTransformer)m_oModel.CurrentSessionApparatus).DRCapWindings.DRCapWindingFields;
@@ -580,7 +580,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Runs the KB asynchronously and will come back in KbProcessResults
 			KbRunner.SingletonInstance.RunExpertSystem(
 				/*IKbSupport*/this,
-				EKb.DoubleRatioTest,
+				EKb.Ratio,
 				(RatioKbHelper.KbGetInputData(m_oModel, nObsaroRatioCapturedValue, nAccuracy, drTestList)),
 				this);
 		}
@@ -659,7 +659,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 
 			// Set Selection Mode
-			grid1.RowSelectionMode = (Dta.SessionPreferences.RampMode == ERampMode.Step) ? EGridRowSelectionMode.MultipleRow : EGridRowSelectionMode.Row;
+			grid1.RowSelectionMode = (Dta.SessionPreferences.RampMode == ERampMode.Step) ? EGridRowSelectionMode.Multiple : EGridRowSelectionMode.Single;
 
 			oCapFields = null;
 			switch (DtaDispatcher.Model.ApparatusType)

@@ -205,7 +205,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new ManualWindingResistancePanel(), LocalizedStrings.SR.TestTab_Winding, EDtaTestPlanTabs.WindingResistanceManual);
                         break;
                     case EMiscTestPanels.DTASessionNotes:
-                        AddInnerTabPanel(new DtaNotesPanel(EDTANotesType.Equipment), LocalizedStrings.SR.TestTab_Notes_Wrap, EDtaTestPlanTabs.Notes);
+                        AddInnerTabPanel(new DtaNotesPanel(EDTANotesType.Session), LocalizedStrings.SR.TestTab_Notes_Wrap, EDtaTestPlanTabs.Notes);
                         break;
                     case EMiscTestPanels.Administration:
                         AddInnerTabPanel(new AdministrationPanel(), LocalizedStrings.SR.TestTab_Admin, EDtaTestPlanTabs.Admin);
@@ -223,33 +223,33 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new DryTypeOverallHistoryPanel(ETestNames.DryTypeOverallHistory2K, EDryTypeOverall.Overall), LocalizedStrings.SR.TestTab_DryTypeHistory2k, EDtaTestPlanTabs.DryTypeOverallHistory);
                         break;
                     case EMiscTestPanels.LeakageReactanceHT:
-                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LeakageReactanceHT);
+                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LeakageReactanceHT);
                         break;
                     case EMiscTestPanels.LeakageReactanceLT:
-                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LeakageReactanceLT);
+                        AddInnerTabPanel(new LReactancePanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LeakageReactanceLT);
                         break;
                     case EMiscTestPanels.VFLeakageReactanceHT:
-                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.VFLeakageReactanceHT);
+                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.VFLeakageReactanceHT);
                         break;
                     case EMiscTestPanels.VFLeakageReactanceLT:
-                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.VFLeakageReactanceLT);
+                        AddInnerTabPanel(new VFLReactancePanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.VFLeakageReactanceLT);
                         break;
                     case EMiscTestPanels.ObsaroRatioHT:
-                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.ObsaroRatioHT);
+                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.ObsaroRatioHT);
                         break;
                     case EMiscTestPanels.ObsaroRatioLT:
-                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.ObsaroRatioLT);
+                        AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.ObsaroRatioLT);
                         break;
                     case EMiscTestPanels.TurnsRatioHL:
-                        // HL and the manual turns ratio case both use AuxiliaryWinding but go to
+                        // HL and the manual turns ratio case both use HighToLow but go to
                         // different tab ids and labels.
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.AuxiliaryWinding), LocalizedStrings.SR.TestTab_TurnsRatioHL, EDtaTestPlanTabs.TurnsRatioHL);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_TurnsRatioHL, EDtaTestPlanTabs.TurnsRatioHL);
                         break;
                     case EMiscTestPanels.TurnsRatioHT:
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.TurnsRatioHT);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.TurnsRatioHT);
                         break;
                     case EMiscTestPanels.TurnsRatioLT:
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.TurnsRatioLT);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.TurnsRatioLT);
                         break;
                     // Rotating Machinery
                     case EMiscTestPanels.RMOverallHistory:
@@ -320,10 +320,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // Phase B and C tab titles are built from the session's phase designation, so
                     // renaming phases in preferences renames these tabs.
                     case EMiscTestPanels.CapBankOverallPhaseB:
-                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.Phase_B), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallPhaseB);
+                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.PhaseB), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallPhaseB);
                         break;
                     case EMiscTestPanels.CapBankOverallPhaseC:
-                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.Phase_C), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallPhaseC);
+                        AddInnerTabPanel(new CapacitorBankOverallPanel(EPhaseDesignations.PhaseC), LocalizedStrings.SR.CapBankOverallPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallPhaseC);
                         break;
                     case EMiscTestPanels.CapBankOverallPlot:                        
                         AddInnerTabPanel(new CapacitorBankOverallPlotPanel(), LocalizedStrings.SR.TestTab_CapBankPlots, EDtaTestPlanTabs.CapBankOverallPlot);
@@ -336,13 +336,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     case EMiscTestPanels.CapBankOverallHistoryPhaseA:                        
                         // Phase A alone takes its title from the nameplate phase count, which
                         // requires a capacitor bank nameplate on the model.
-                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.Phase_A), DetermineCapBankOverallHistoryTabName(), EDtaTestPlanTabs.CapBankOverallHistoryPhaseA);
+                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.PhaseA), DetermineCapBankOverallHistoryTabName(), EDtaTestPlanTabs.CapBankOverallHistoryPhaseA);
                         break;
                     case EMiscTestPanels.CapBankOverallHistoryPhaseB:
-                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.Phase_B), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseB);
+                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.PhaseB), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseB_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseB);
                         break;
                     case EMiscTestPanels.CapBankOverallHistoryPhaseC:                        
-                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.Phase_C), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseC);
+                        AddInnerTabPanel(new CapBankOverallHistoryPanel(EPhaseDesignations.PhaseC), LocalizedStrings.SR.TestTab_CapBankHistoryPhaseBCTabs(Dta.SessionPreferences.PhaseC_Designation), EDtaTestPlanTabs.CapBankOverallHistoryPhaseC);
                         break;
                     case EMiscTestPanels.ExcitingCurrentPlot:
                         AddInnerTabPanel(new ExcitingCurrentPlotPanel(), LocalizedStrings.SR.TestTab_ExcitingCurrentPlots, EDtaTestPlanTabs.ExcitingCurrentPlot);
@@ -357,22 +357,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         AddInnerTabPanel(new RMTipUpPlotPanel(), LocalizedStrings.SR.TestTab_RotatingMachineryTipUpPlots, EDtaTestPlanTabs.RMOverallPlot);
                         break;                    
                     case EMiscTestPanels.LVTTR:
-                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.AuxiliaryWinding), LocalizedStrings.SR.TestTab_LVTTR, EDtaTestPlanTabs.LVTTR);
+                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LVTTR, EDtaTestPlanTabs.LVTTR);
                         break;
                     case EMiscTestPanels.LVTTRPlot:
                         AddInnerTabPanel(new LowVoltageTTRPlotPanel(), LocalizedStrings.SR.TestTab_LVTTRPlots, EDtaTestPlanTabs.LVTTRPlot);
                         break;
                     case EMiscTestPanels.LVTTRatioHT:
-                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HV), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LVTTRatioHT);
+                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HighToTertiary), LocalizedStrings.SR.TestTab_HT, EDtaTestPlanTabs.LVTTRatioHT);
                         break;
                     case EMiscTestPanels.LVTTRatioLT:
-                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LVTTRatioLT);
+                        AddInnerTabPanel(new LowVoltageTTRPanel(EWindingPairs.LowToTertiary), LocalizedStrings.SR.TestTab_LT, EDtaTestPlanTabs.LVTTRatioLT);
                         break;
                     case EMiscTestPanels.M7WindingResistance:
                         AddInnerTabPanel(new M7WindingResistancePanel(), LocalizedStrings.SR.TestTab_M7WindingResistance, EDtaTestPlanTabs.M7WindingResistance);
                         break;
                     case EMiscTestPanels.TurnsRatioManual:
-                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.AuxiliaryWinding), LocalizedStrings.SR.TestTab_TurnsRatio, EDtaTestPlanTabs.TurnsRatioManual);
+                        AddInnerTabPanel(new ManualTurnsRatioPanel(EWindingPairs.HighToLow), LocalizedStrings.SR.TestTab_TurnsRatio, EDtaTestPlanTabs.TurnsRatioManual);
                         break;
                     case EMiscTestPanels.CTKneepoint:
                         AddInnerTabPanel(new CurrentTransformerKneepointPanel(), LocalizedStrings.SR.TestTab_CTKneepoint, EDtaTestPlanTabs.CTKneepoint);
