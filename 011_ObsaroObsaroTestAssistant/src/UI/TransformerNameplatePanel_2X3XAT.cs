@@ -21,7 +21,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
   // Inside the namespace, so that Dta names the data model here, not the Dta start class.
   using Dta=Obsaro.SFRA6DataModel;
   /// <summary>
-  /// Nameplate panel for TwoWindingTransformer, ThreeWindingTransformer, Autotransformer and AutotransformerWithTertiary. Grid
+  /// Nameplate panel for TwoWindingTransformer, ThreeWindingTransformer, AutotransformerWithoutTertiary and AutotransformerWithTertiary. Grid
   /// edits arrive through CellChanged as an ICellChangeListener.
   /// </summary>
   public class TransformerNameplatePanel_2X3XAT : NameplateLeafPanelBase, ICellChangeListener
@@ -295,7 +295,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
     };
 
     /// <summary>
-    /// Configurations offered for Autotransformer.
+    /// Configurations offered for AutotransformerWithoutTertiary.
     /// </summary>
     List<Dta.EConfiguration> cWithoutTertiaryConfigs = new List<SFRA6DataModel.EConfiguration> { 
       Dta.EConfiguration.SingleAa, 
@@ -466,7 +466,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
           if(desiredWinding.Winding == Dta.EWinding.High)
           {
             // HIGH WINDING CONFIG HAVE BEEN CHANGED
-            if(m_oModel.ApparatusType == Obsaro.IO.EApparatus.Autotransformer || m_oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithTertiary)
+            if(m_oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithoutTertiary || m_oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithTertiary)
             {
               plate.LVWindingDetails.WindingType = dlg.WindingType;
               plate.LVWindingDetails.WindingSubType = dlg.SelectedWindingSubType;
@@ -616,7 +616,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         grid1[RHVIMAGE, CHVIMAGE].Tag = nameplate.HVWindingDetails.QA_Info();
 
         // LV Winding
-        if(m_eApparatus != Obsaro.IO.EApparatus.Autotransformer && m_eApparatus != Obsaro.IO.EApparatus.AutotransformerWithTertiary)
+        if(m_eApparatus != Obsaro.IO.EApparatus.AutotransformerWithoutTertiary && m_eApparatus != Obsaro.IO.EApparatus.AutotransformerWithTertiary)
         {
           image = new util.WindingConfigImage(nameplate.LVWindingDetails);
           grid1.SetCellValue(RLVIMAGE, CLVIMAGE, image.GetImage());
@@ -1049,7 +1049,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
           case Obsaro.IO.EApparatus.ThreeWindingTransformer:
             eConfigurationList = cThreeWindingConfigs;
             break;
-          case Obsaro.IO.EApparatus.Autotransformer:
+          case Obsaro.IO.EApparatus.AutotransformerWithoutTertiary:
             eConfigurationList = cWithoutTertiaryConfigs;
             break;
           case Obsaro.IO.EApparatus.AutotransformerWithTertiary:
@@ -1109,9 +1109,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bRatingTertiaryExists = false;
             break;
           }
-          case Obsaro.IO.EApparatus.Autotransformer:
+          case Obsaro.IO.EApparatus.AutotransformerWithoutTertiary:
           {
-            // Autotransformer shows one combined HV/LV column, so the LV and TV columns and their
+            // AutotransformerWithoutTertiary shows one combined HV/LV column, so the LV and TV columns and their
             // buttons are blanked.
             rowBannerEnd = 11;
             hv = LocalizedStrings.SR.AppLayout_HVLV;
@@ -1367,7 +1367,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
       if(oModel.ApparatusType == Obsaro.IO.EApparatus.TwoWindingTransformer ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.ThreeWindingTransformer ||
-         oModel.ApparatusType == Obsaro.IO.EApparatus.Autotransformer ||
+         oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithoutTertiary ||
 		     oModel.ApparatusType == Obsaro.IO.EApparatus.AutotransformerWithTertiary ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.VoltageRegulator ||
          oModel.ApparatusType == Obsaro.IO.EApparatus.VLTC)
@@ -1399,7 +1399,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
       if(oModel.ApparatusType != Obsaro.IO.EApparatus.TwoWindingTransformer &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.ThreeWindingTransformer &&
-         oModel.ApparatusType != Obsaro.IO.EApparatus.Autotransformer &&
+         oModel.ApparatusType != Obsaro.IO.EApparatus.AutotransformerWithoutTertiary &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.AutotransformerWithTertiary &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.VoltageRegulator &&
          oModel.ApparatusType != Obsaro.IO.EApparatus.VLTC)
