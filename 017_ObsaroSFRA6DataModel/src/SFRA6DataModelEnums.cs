@@ -162,12 +162,7 @@ namespace Obsaro.SFRA6DataModel
 }
 
     // IEC Vector
-    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11,
-    // names the callers of 011 use: the delta and autotransformer forms of the 0 to 90 degree diagrams and the Ia/Ib forms
-    // the winding wizard folds onto V0..V3; they are not clock hours, so no offset list holds them
-    VECTOR_0_DELTA, VECTOR_30_DELTA, VECTOR_60_DELTA, VECTOR_90_DELTA,
-    VECTOR_0_AUTOTRANSFORMER, VECTOR_30_AUTOTRANSFORMER, VECTOR_60_AUTOTRANSFORMER, VECTOR_90_AUTOTRANSFORMER,
-    Ia0, Ia1, Ia2, Ia3, Ib0, Ib1, Ib2, Ib3 }
+    public enum EIECVector {Undefined =-1, V0, V1, V2, V3, V4, V5, V6, V7, V8, V9, V10, V11 }
     /// <summary>
     /// Members run in two blocks of 62, CW_ first and CC_ second, each with the same order; code
     /// that moves between a CW_ group and its CC_ match by offset depends on both blocks keeping

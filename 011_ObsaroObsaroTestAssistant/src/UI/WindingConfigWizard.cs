@@ -230,8 +230,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (oWindingDetails.IECVector != EIECVector.Undefined)
 			{
 				var windingVectorsColIndex = 1;
-				// Matches on the baseline equivalent, because the stored vector may be an Ia/Ib
-				// form while the list holds the V0..V3 form.
+				// Matches on the baseline equivalent, because the stored vector may be one of
+				// V4..V11 while the list holds the V0..V3 vector drawn on the same picture.
 				var windingBaseLineVector = MapVectorToBaseLineEquivalent(oWindingDetails.IECVector);
 				foreach (var oWindingVector in m_cEICVectors)
 				{
@@ -295,24 +295,25 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		}
 
 		/// <summary>
-		/// Folds the Ia and Ib forms onto the clock-hour vector with the same number, e.g. Ib2 -&gt; V2.
+		/// Folds V4..V11 onto the vector V0..V3 drawn on the same picture, four or eight clock hours
+		/// back, e.g. V10 -&gt; V2.
 		/// Any other value is returned unchanged.
 		/// </summary>
 		private EIECVector MapVectorToBaseLineEquivalent(EIECVector eIECVector)
 		{
 			switch (eIECVector)
 			{
-				case EIECVector.Ia0:
-				case EIECVector.Ib0:
+				case EIECVector.V4:
+				case EIECVector.V8:
 					return EIECVector.V0;
-				case EIECVector.Ia1:
-				case EIECVector.Ib1:
+				case EIECVector.V5:
+				case EIECVector.V9:
 					return EIECVector.V1;
-				case EIECVector.Ia2:
-				case EIECVector.Ib2:
+				case EIECVector.V6:
+				case EIECVector.V10:
 					return EIECVector.V2;
-				case EIECVector.Ia3:
-				case EIECVector.Ib3:
+				case EIECVector.V7:
+				case EIECVector.V11:
 					return EIECVector.V3;
 				default:
 					return eIECVector;

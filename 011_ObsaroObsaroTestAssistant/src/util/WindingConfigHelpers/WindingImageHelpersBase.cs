@@ -214,14 +214,14 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             {EIECVector.V1,"V30.bmp"},
             {EIECVector.V2, "V60.bmp"},
             {EIECVector.V3, "V90.bmp"},
-            {EIECVector.VECTOR_0_DELTA,"V0.bmp"},
-            {EIECVector.VECTOR_30_DELTA, "V30.bmp"},
-            {EIECVector.VECTOR_60_DELTA,"V60.bmp"},
-            {EIECVector.VECTOR_90_DELTA, "V90.bmp"},
-            {EIECVector.VECTOR_0_AUTOTRANSFORMER, "V0.bmp"},
-            {EIECVector.VECTOR_30_AUTOTRANSFORMER,"V30.bmp"},
-            {EIECVector.VECTOR_60_AUTOTRANSFORMER,"V60.bmp"},
-            {EIECVector.VECTOR_90_AUTOTRANSFORMER,"V90.bmp"},
+            {EIECVector.V4,"V0.bmp"},
+            {EIECVector.V5, "V30.bmp"},
+            {EIECVector.V6,"V60.bmp"},
+            {EIECVector.V7, "V90.bmp"},
+            {EIECVector.V8, "V0.bmp"},
+            {EIECVector.V9,"V30.bmp"},
+            {EIECVector.V10,"V60.bmp"},
+            {EIECVector.V11,"V90.bmp"},
         };
 
         /// <summary>
@@ -235,14 +235,14 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             {EIECVector.V1, ETerminalDesignators.CW_123 },
             {EIECVector.V2, ETerminalDesignators.CW_123 },
             {EIECVector.V3, ETerminalDesignators.CW_123 },
-            {EIECVector.VECTOR_0_DELTA,ETerminalDesignators.CW_312 },
-            {EIECVector.VECTOR_30_DELTA, ETerminalDesignators.CW_312 },
-            {EIECVector.VECTOR_60_DELTA,ETerminalDesignators.CW_312 },
-            {EIECVector.VECTOR_90_DELTA,ETerminalDesignators.CW_312 },
-            {EIECVector.VECTOR_0_AUTOTRANSFORMER, ETerminalDesignators.CW_231},
-            {EIECVector.VECTOR_30_AUTOTRANSFORMER,ETerminalDesignators.CW_231},
-            {EIECVector.VECTOR_60_AUTOTRANSFORMER,ETerminalDesignators.CW_231},
-            {EIECVector.VECTOR_90_AUTOTRANSFORMER,ETerminalDesignators.CW_231}
+            {EIECVector.V4,ETerminalDesignators.CW_312 },
+            {EIECVector.V5, ETerminalDesignators.CW_312 },
+            {EIECVector.V6,ETerminalDesignators.CW_312 },
+            {EIECVector.V7,ETerminalDesignators.CW_312 },
+            {EIECVector.V8, ETerminalDesignators.CW_231},
+            {EIECVector.V9,ETerminalDesignators.CW_231},
+            {EIECVector.V10,ETerminalDesignators.CW_231},
+            {EIECVector.V11,ETerminalDesignators.CW_231}
         };
 
         /// <summary>
@@ -259,14 +259,14 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
             {EIECVector.V1, ETerminalDesignators.CC_132},
             {EIECVector.V2, ETerminalDesignators.CC_132},
             {EIECVector.V3, ETerminalDesignators.CC_132},
-            {EIECVector.VECTOR_0_DELTA, ETerminalDesignators.CC_213},
-            {EIECVector.VECTOR_30_DELTA, ETerminalDesignators.CC_213},
-            {EIECVector.VECTOR_60_DELTA, ETerminalDesignators.CC_213},
-            {EIECVector.VECTOR_90_DELTA, ETerminalDesignators.CC_213},
-            {EIECVector.VECTOR_0_AUTOTRANSFORMER, ETerminalDesignators.CC_321},
-            {EIECVector.VECTOR_30_AUTOTRANSFORMER, ETerminalDesignators.CC_321},
-            {EIECVector.VECTOR_60_AUTOTRANSFORMER, ETerminalDesignators.CC_321},
-            {EIECVector.VECTOR_90_AUTOTRANSFORMER, ETerminalDesignators.CC_321}
+            {EIECVector.V4, ETerminalDesignators.CC_213},
+            {EIECVector.V5, ETerminalDesignators.CC_213},
+            {EIECVector.V6, ETerminalDesignators.CC_213},
+            {EIECVector.V7, ETerminalDesignators.CC_213},
+            {EIECVector.V8, ETerminalDesignators.CC_321},
+            {EIECVector.V9, ETerminalDesignators.CC_321},
+            {EIECVector.V10, ETerminalDesignators.CC_321},
+            {EIECVector.V11, ETerminalDesignators.CC_321}
         };
 
 
@@ -317,7 +317,7 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
                     if (ImageFilename.ContainsKey(eVector))
                     {
                         string sFileName = ImageFilename[eVector];
-                        // WYE, DELTA and AUTOTRANSFORMER vectors at the same angle share one
+                        // Vectors four clock hours apart (V0, V4, V8...) can share one
                         // bitmap, so only the first vector seen for each file is kept.
                         // Enum.GetValues returns values in order of their underlying value, and
                         // that order decides which of the three represents the image.
@@ -384,35 +384,35 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
                     // Wherein one gets the corresponding Phase A/ H0, X0 to terminal 1 and 4, 
                     // Phase B to terminal 2 and 5 and Phase C to terminal 3 and 6
                     case EIECVector.V0:
-                    case EIECVector.VECTOR_0_DELTA:
-                    case EIECVector.VECTOR_0_AUTOTRANSFORMER:
-                        // Every winding kind at the same angle is offered, in the order WYE,
-                        // DELTA, then AUTOTRANSFORMER. Each one is dropped on its own if its
+                    case EIECVector.V4:
+                    case EIECVector.V8:
+                        // The three vectors drawn on this bitmap are offered, phase A at its
+                        // arrow, then four and eight clock hours on. Each one is dropped on its own if its
                         // offset is not allowed, so the list can hold zero to three entries.
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V0, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_DELTA, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_AUTOTRANSFORMER, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V4, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V8, eTerminalRotation);
                         break;
                     case EIECVector.V1:
-                    case EIECVector.VECTOR_30_DELTA:
-                    case EIECVector.VECTOR_30_AUTOTRANSFORMER:
+                    case EIECVector.V5:
+                    case EIECVector.V9:
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V1, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_DELTA, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_AUTOTRANSFORMER, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V5, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V9, eTerminalRotation);
                         break;
                     case EIECVector.V2:
-                    case EIECVector.VECTOR_60_DELTA:
-                    case EIECVector.VECTOR_60_AUTOTRANSFORMER:
+                    case EIECVector.V6:
+                    case EIECVector.V10:
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V2, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_DELTA, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_AUTOTRANSFORMER, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V6, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V10, eTerminalRotation);
                         break;
                     case EIECVector.V3:
-                    case EIECVector.VECTOR_90_DELTA:
-                    case EIECVector.VECTOR_90_AUTOTRANSFORMER:
+                    case EIECVector.V7:
+                    case EIECVector.V11:
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V3, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_DELTA, eTerminalRotation);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_AUTOTRANSFORMER, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V7, eTerminalRotation);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V11, eTerminalRotation);
                         break;
                 }
             }
@@ -421,32 +421,32 @@ namespace Obsaro.ObsaroTestAssistant.util.WindingConfigHelpers
                 switch (eVectorOrientation)
                 {
                     case EIECVector.V0:
-                    case EIECVector.VECTOR_0_DELTA:
-                    case EIECVector.VECTOR_0_AUTOTRANSFORMER:
+                    case EIECVector.V4:
+                    case EIECVector.V8:
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V0, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_DELTA, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_0_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V4, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V8, ETerminalRotation.CounterClockwise);
                         break;
                     case EIECVector.V1:
-                    case EIECVector.VECTOR_30_DELTA:
-                    case EIECVector.VECTOR_30_AUTOTRANSFORMER:
+                    case EIECVector.V5:
+                    case EIECVector.V9:
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V1, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_DELTA, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_30_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V5, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V9, ETerminalRotation.CounterClockwise);
                         break;
                     case EIECVector.V2:
-                    case EIECVector.VECTOR_60_DELTA:
-                    case EIECVector.VECTOR_60_AUTOTRANSFORMER:
+                    case EIECVector.V6:
+                    case EIECVector.V10:
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V2, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_DELTA, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_60_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V6, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V10, ETerminalRotation.CounterClockwise);
                         break;
                     case EIECVector.V3:
-                    case EIECVector.VECTOR_90_DELTA:
-                    case EIECVector.VECTOR_90_AUTOTRANSFORMER:
+                    case EIECVector.V7:
+                    case EIECVector.V11:
                         AddTerminalVector(cResult, AllowedOffsets, EIECVector.V3, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_DELTA, ETerminalRotation.CounterClockwise);
-                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.VECTOR_90_AUTOTRANSFORMER, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V7, ETerminalRotation.CounterClockwise);
+                        AddTerminalVector(cResult, AllowedOffsets, EIECVector.V11, ETerminalRotation.CounterClockwise);
                         break;
                 }
             }
