@@ -75,7 +75,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oSelectedRow.RequestedTestkV,
                 oSelectedRow.GetHotCollarCircuitDescription(eHVMode, eType),
                 EInstrumentTestMode.UST,
-                Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Freq_60 ? EBaseFrequency.HZ60 : EBaseFrequency.HZ50,
+                Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.HZ60 : EBaseFrequency.HZ50,
                 eType, sTestName);
                 cHotCollarPFTestParams[iIdx].TestRow = iSelectedRows[0];
                 cHotCollarPFTestParams[iIdx].GridRow = iGridRow;
@@ -111,7 +111,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 TestParameters[] cTestParams = cHotCollarPFTestParams; 
 
-                ManualPowerFactorDialog Dlg = new ManualPowerFactorDialog(cTestParams, cHotCollarTestResults, cIwcData, true, true, bDispMmtr: false);
+                ManualPowerFactorDialog Dlg = new ManualPowerFactorDialog(cTestParams, cHotCollarTestResults, cIwcData, true, true, bGetCapacitance: false);
                oResult = Dlg.ShowDialog();
                 // Manual entry counts every pass as tested. The instrument path counts only the
                 // passes the progress dialog reports.

@@ -12,7 +12,6 @@ using Obsaro.DtaCommon;
 using BelreLio;
 using Obsaro.UI.Grid;
 using Syncfusion.Windows.Forms.Grid;
-using static Obsaro.ObsaroTestAssistant.UI.TestProgressPanel;
 
 
 namespace Obsaro.ObsaroTestAssistant.UI
@@ -1125,7 +1124,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             diagResultsGrid.RowCount += iditionalRows;
 
             // Add a small height row between this set and the previous one. First compute it.
-            diagResultsGrid.SetBaseStyle(EGridBaseStyle.InvisibleRow, GridRangeInfo.Row(lastRow));
+            diagResultsGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Row(lastRow));
             diagResultsGrid.SetRowHeight(lastRow, lastRow, 5);
 
             // In this position, the row label
@@ -1686,6 +1685,27 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private Panel resultsPanel;
         protected Label lblSafetySwitchStatus;
         public enum M7NewDiagnosticType { Undefined, Diagnostics, PerformanceVerification };
+
+        /// <summary>
+        /// IDs of the M7100 diagnostic and performance verification tests, as M7DiagnosticInfo
+        /// takes them; the simulated instrument's test lists use them.
+        /// </summary>
+        protected static class M7DiagnosticID
+        {
+            public const int LVSOutput = 1;
+            public const int All_OK = 2;
+            public const int InternalEth = 3;
+            public const int SDCardMatch = 4;
+            public const int MeasureBoardVoltage = 5;
+            public const int LineDock = 6;
+            public const int CableConnect = 7;
+            public const int GroundCont = 8;
+            public const int I2CScan = 9;
+            public const int PFCStatus = 10;
+            public const int RefModVal = 11;
+            public const int MeasModVal = 12;
+            public const int SrcModVal = 13;
+        }
 
         #endregion
 
