@@ -774,7 +774,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
                 case EApparatus.CCVT:
-                case EApparatus.Circuit_Breaker:
+                case EApparatus.Breaker:
                 case EApparatus.RotatingMachinery:
                 case EApparatus.Transformer_Bank:
                     {
@@ -945,7 +945,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EApparatus.VoltageRegulator:
                 case EApparatus.Reactor:
-                case EApparatus.Circuit_Breaker:
+                case EApparatus.Breaker:
                 case EApparatus.Wind_Generator:
                     {
                         return false;
