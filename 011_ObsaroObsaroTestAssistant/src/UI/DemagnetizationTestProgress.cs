@@ -164,7 +164,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
       switch (eState)
       {
-        case eTestRunState.Start:
+        case eTestRunState.NoResults:
           if (this.bRunHasStarted)
           {
             this.ConfigureButton(this.RunBtnCtrl, true);
