@@ -45,7 +45,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // RTESTDATA (row 6).
             grid1.Rows.FrozenCount = 5;
             grid1.ColWidths[CNOTESBUTTON] = StylePreferences.GridButtonCellWidth;
-            grid1.RowSelectionMode = EGridRowSelectionMode.CellSelectOneClick;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
             grid1.HeaderRowCount = 5;
             grid1.MarkerColumn = 1;
             grid1.DropDownRowCount = 25;

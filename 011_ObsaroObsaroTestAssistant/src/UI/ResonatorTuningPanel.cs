@@ -298,7 +298,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.UseNewLayoutApproach = true;                  // Look & Feel Standard        
             // With RFIRST = 4 this freezes rows 1-3: the banner and both header rows.
             grid1.Rows.FrozenCount = RFIRST - 1;                // Freeze the headers on top
-            grid1.RowSelectionMode = EGridRowSelectionMode.None;      
+            grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;      
             grid1.HeaderRowCount = 3;                           // marker column plus loop number, loop...
             grid1.MarkerColumn = 1;                             // for the little row selection arrow...
             grid1.DropDownRowCount = 25;

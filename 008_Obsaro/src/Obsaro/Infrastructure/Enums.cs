@@ -169,7 +169,8 @@ namespace Obsaro.Infrastructure
         Pass = 1,
         Warning = 2,
         NotRun = 3,
-        Fail = 4
+        Fail = 4,
+        NA = 5
     }
 
     /// <summary>
