@@ -106,18 +106,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
             oParams.SettlingTime = oPrefs.SettlingTime;
             oParams.AutoVoltageStep = oPrefs.VoltageStep;
             oParams.DCTestTimeout = oPrefs.DCTestTimeout;
-            oParams.DelayAfterTapChangerMove = oPrefs.TapChangerMovementDelay;
-            oParams.TapChangePulseDuration = (int)oPrefs.TapChangePulseDuration;
             oParams.CapacitanceModel = (Obsaro.DtaInstrument.ECalculation)oPrefs.CapacitanceModel;
             oParams.InductanceModel = (Obsaro.DtaInstrument.ECalculation)oPrefs.InductanceModel;
             oParams.RampingMode = (oPrefs.RampMode == ERampMode.MANUAL) ? EVoltageRampingMode.MANUAL : EVoltageRampingMode.AUTOMATIC;
             oParams.SlowVoltageStep = oPrefs.ManualSlowVoltageStep;
             oParams.FastVoltageStep = oPrefs.ManualFastVoltageStep;
-            oParams.LVAutoVoltageStep = oPrefs.LVAutoVoltageStep;
-            oParams.LVSlowVoltageStep = oPrefs.LVSlowVoltageStep;
-            oParams.LVFastVoltageStep = oPrefs.LVFastVoltageStep;
-            oParams.LVTestVolts = oPrefs.LVTestVolts;
-            oParams.TestVoltageTolerance = oPrefs.TestVoltageTolerance;
             oParams.MaxCommFailureRetries = oPrefs.MaxCommFailureRetries;
             oParams.DFRErrorHandlingMode = (Obsaro.DtaInstrument.EDFRErrorHandlingMode)oPrefs.DfrErrorHandlingMode;
         }
@@ -176,7 +169,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             for (int i = 0; i < cTestParams.Length; i++)
             {
                 double dValue = cTestParams[i].RequestedTestkV * dScale;
-                if (cTestParams[i].RequestedTestkV == double.MinValue || dValue < dMin || dValue > dMax)
+                if (dValue < dMin || dValue > dMax)
                 {
                     cBadTests.Add(i + 1);
                 }
@@ -479,6 +472,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
         }
 
         /// <summary>
+        /// True for a finished reading: the instrument's final result or a manually entered one.
+        /// </summary>
+        private static bool HasReadings(TestResults oTestResults)
+        {
+            return (oTestResults.Status == TEST_STATUS.FINAL) || (oTestResults.Status == TEST_STATUS.ReadingsComplete);
+        }
+
+        /// <summary>
         /// Asks for the test temperature the first time a run has a result.
         /// </summary>
         private void CheckTemperature(PowerFactorTestResults oTestResults)
@@ -529,7 +530,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// </summary>
         protected void UpdatePowerFactorResults(TestBase oTest, PowerFactorTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -558,7 +559,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         protected void UpdateCapBankResults(CapacitorBankOverallTest oTest, ExternalReferenceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -568,7 +569,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         protected void UpdateContactResistanceResults(ContactResistanceTest oTest, ContactResistanceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -583,7 +584,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// </summary>
         protected void UpdateWindingResistanceResults(M7WindingResistanceTest oTest, WindingResistanceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -622,7 +623,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// </summary>
         protected void UpdateLeakageReactanceResults(LRTest oTest, LeakageReactanceTestResults oTestResults)
         {
-            if (oTestResults.Status != TEST_STATUS.FINAL)
+            if (!HasReadings(oTestResults))
             {
                 return;
             }
@@ -652,7 +653,19 @@ namespace Obsaro.ObsaroTestAssistant.Test
         protected void UpdateDfrResults(DfrTestBase oTest, DFRTestResults oTestResults)
         {
             DfrResultsBase oResult = new DfrResultsBase();
-            oResult.ResultStatus = (oTestResults.Status == TEST_STATUS.FINAL) ? EDFRResultStatus.HaveResults : EDFRResultStatus.FrequencySkipped;
+            switch (oTestResults.Status)
+            {
+                case TEST_STATUS.DFR_USER_SKIPPED_FREQUENCY:
+                    oResult.ResultStatus = EDFRResultStatus.UserSkippedFrequency;
+                    break;
+                case TEST_STATUS.DFR_SKIP_FREQUENCY:
+                case TEST_STATUS.FAIL:
+                    oResult.ResultStatus = EDFRResultStatus.FrequencySkipped;
+                    break;
+                default:
+                    oResult.ResultStatus = EDFRResultStatus.HaveResults;
+                    break;
+            }
             oResult.InitializingInstrument = oTestResults.InitializingInstrument;
             oResult.Frequency = oTestResults.RequestedFrequency;
             oResult.Pfm = oTestResults.PowerFactor;
