@@ -125,8 +125,9 @@ namespace Obsaro.Plotting.Model
 					dfYMin = dfYMax = dfYPrevMax;
 
 				// && binds tighter than ||, so a group counts as zero when either bound is zero,
-				// unless the flag is Show.
-				if (dfYMin != 0 && dfYMax != 0 || oInfo.YZeroEmptyFlag == Y0EmptyFlag.Show)
+				// unless the flag is Show; EmptyZeroAndNegative also counts a negative bound.
+				if (dfYMin != 0 && dfYMax != 0 && (oInfo.YZeroEmptyFlag != Y0EmptyFlag.EmptyZeroAndNegative || dfYMin > 0 && dfYMax > 0)
+					|| oInfo.YZeroEmptyFlag == Y0EmptyFlag.Show)
 				{
 					oPlotChannel.AddXY(dfXValue, dfYMin);
 					if (dfYMin != dfYMax)
@@ -142,7 +143,7 @@ namespace Obsaro.Plotting.Model
 				else
 				{
 					//if a region is zero
-					if (oInfo.YZeroEmptyFlag == Y0EmptyFlag.Empty)
+					if (oInfo.YZeroEmptyFlag == Y0EmptyFlag.Empty || oInfo.YZeroEmptyFlag == Y0EmptyFlag.EmptyZeroAndNegative)
 						oPlotChannel.AddEmpty(dfXValue);
 					else
 						oPlotChannel.AddNull(dfXValue); //add null to cause a gap in the data

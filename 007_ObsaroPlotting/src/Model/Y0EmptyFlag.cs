@@ -1,12 +1,14 @@
 namespace Obsaro.Plotting.Model
 {
     /// <summary>
-    /// Three-way state for a Y0 value: shown, empty or null.
+    /// How a Y0 value is drawn: shown, empty or null; EmptyZeroAndNegative leaves negative values
+    /// empty too (for logarithmic axes).
     /// </summary>
     public enum Y0EmptyFlag
     {
         Show,
         Empty,
         Null,
+        EmptyZeroAndNegative,
     }
 }

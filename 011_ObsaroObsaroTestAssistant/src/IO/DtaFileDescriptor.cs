@@ -592,7 +592,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             VanguardXMLModel dataModelVanguardXML = (new VanguardXMLReader(m_sFullPath)).Read() as VanguardXMLModel;
             if (dataModelVanguardXML != null)
             {
-                dataModel = SFRADataModel.ConvertVanguardXMLToSFRA(dataModelVanguardXML);
+                dataModel = SFRADataModel.ConvertVanguardXMLToSFRA(dataModelVanguardXML, m_eApparatusType);
                 UpdateFromModel(dataModel);
 
 
@@ -694,7 +694,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                 if (ptmCSV.DataPoints.Count == 0)
                     return false;
                 SFRADataModel dataModel;
-                dataModel = SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(ptmCSV);
+                dataModel = SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(ptmCSV, m_eApparatusType);
                 if (dataModel!= null)
                 {
                     UpdateFromModel(dataModel);
@@ -709,7 +709,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             Frameworx dataModel = (new FraxReader(m_sFullPath).Read() as Frameworx);
             if (dataModel != null)
             {
-                SFRADataModel dataModelSFRA = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(dataModel);
+                SFRADataModel dataModelSFRA = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(dataModel, m_eApparatusType);
                 if (dataModelSFRA != null)
                 {
                     UpdateFromModel(dataModelSFRA);
@@ -726,7 +726,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             {
                 List<IECFraFile> dataModelelList = new List<IECFraFile>();
                 dataModelelList.Add(dataModel);
-                SFRADataModel dataModelSFRA = SFRADataModel.ConvertIECXMLToSFRAObjectFactory(dataModelelList);
+                SFRADataModel dataModelSFRA = SFRADataModel.ConvertIECXMLToSFRAObjectFactory(dataModelelList, m_eApparatusType);
                 if (dataModelSFRA != null)
                 {
                     UpdateFromModel(dataModelSFRA);
@@ -746,7 +746,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             OmicronFRAXMLModel dataModel = (new OmicronFraReader(InternalFilename.Equals("") ? m_sFullPath : InternalFilename).Read() as OmicronFRAXMLModel);
             if (dataModel != null)
             {
-                SFRADataModel dataModelSFRA = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(dataModel);
+                SFRADataModel dataModelSFRA = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(dataModel, m_eApparatusType);
                 if (dataModelSFRA != null)
                 {
                     UpdateFromModel(dataModelSFRA);
@@ -766,7 +766,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             VanguardJSONModel dataModelVangJson = (new VanguardJSONReader(m_sFullPath).Read() as VanguardJSONModel);
             if (dataModelVangJson != null)
             {
-                dataModel = SFRADataModel.ConvertVanguardJSONToSFRA(dataModelVangJson);
+                dataModel = SFRADataModel.ConvertVanguardJSONToSFRA(dataModelVangJson, m_eApparatusType);
                 UpdateFromModel(dataModel);
 
 
@@ -890,7 +890,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
 
             // The apparatus name is localised from the nameplate's type string, but
             // m_eApparatusType is always set to the DTA-label unknown value below.
-            m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), dataModel.Nameplate.Apparatus_Type.StringToEApparatus());
+            m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), ConversionUtil.StringToEApparatus(dataModel.Nameplate.Apparatus_Type));
             m_sSerialNumber = dataModel.Nameplate.SerialNumber.StarString();
             m_sSpecialID = dataModel.Nameplate.SpecialId.StarString();
 

@@ -697,7 +697,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 } else {
                     oFileNode.NodeStyle.Font  = new Font(oFileNode.NodeStyle.Font, FontStyle.Bold);
                 }
-                oType.Text = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oTaskModel.ApparatusType, "AppCode");
+                oType.Text = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), oTaskModel.ApparatusType, "AppCode");
 
                 // A blank SpecialId shows "*" in the ID column.
                 oId.Text = string.IsNullOrWhiteSpace(oTaskModel.Nameplate.SpecialId) ? "*" : oTaskModel.Nameplate.SerialNumber.Trim();
@@ -1071,7 +1071,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 // A copy marked as foreign is returned, so the scanned model's own result object
                 // is never handed out.
                 SFRATestResult oTRCopy = new SFRATestResult();
-                oResult.BaseCopy(oTRCopy, oResult.TestReference);
+                oResult.BaseCopy(oTRCopy, oResult.TestReference, m_oSFRADataModel, true);
                 oTRCopy.IsForeignTrace = true;
                 this.SelectedResults.Add(oTRCopy);
             }

@@ -386,7 +386,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridCorr.HideRows[0] = gridCorr.HideCols[0] = true;
             gridCorr.ForceGridToExactSize = true;
             gridCorr.RowSelectionMode = EGridRowSelectionMode.Disabled;
-            gridCorr.EndUpdate(interactive: false);
+            gridCorr.EndUpdate(false);
 
             gridSelect.BeginUpdate();
             gridSelect.HideRows[0] = gridSelect.HideCols[0] = true;
@@ -396,7 +396,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // cell so the two grids match.
             for (int ix = 1; ix <= RSEL_LATESTTESTRUNS; ix++)
                 gridSelect[CSEL_DESCRIPTION, ix].Interior = gridCorr[1, 1].Interior;
-            gridSelect.EndUpdate(interactive: false);
+            gridSelect.EndUpdate(false);
         }
 
         private void InitializeLiterals()

@@ -195,7 +195,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Only the OLTCCable bit is tested, and other cable bits are ignored.
-                    return (iVal & (ushort)EPanelCableStatus.OLTCCable) == 0 ? false : true;
+                    return (iVal & (ushort)ECables.LTC) == 0 ? false : true;
                 }
                 catch (Exception ex)
                 {

@@ -6,10 +6,30 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
         protected static readonly log4net.ILog s_oLog = log4net.LogManager.GetLogger(typeof(BaseTestProgress));
         /// <summary>
-        /// Signature for marshalling a property set onto the UI thread, taking the control, the
-        /// property name and the new value.
+        /// Capacitance display units, as powers of ten below the farad: the meter starts in pF and
+        /// steps 3 toward F.
         /// </summary>
-        delegate void SetControlValueCallback(Control oControl, string propName, object propValue);
+        protected enum ECapacitanceScalingFactor
+        {
+            F = 0,
+            mF = 3,
+            uF = 6,
+            nF = 9,
+            pF = 12
+        }
+
+        /// <summary>
+        /// Input current display units, as powers of ten below the ampere: the meter starts in pA
+        /// and steps 3 toward A.
+        /// </summary>
+        protected enum EInputCurrentScalingFactor
+        {
+            A = 0,
+            mA = 3,
+            uA = 6,
+            nA = 9,
+            pA = 12
+        }
 
         /// <summary>
         /// States of a test run as seen by the progress form. NoResults is where a run starts and

@@ -418,7 +418,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The handler is attached once per trace, because InitLegend is only reached from the
             // constructor. Calling it again would attach the handler a second time, so a click
             // would toggle the trace twice and leave it unchanged.
-            oPlotLegend.Click += new MouseEventHandler(this.oChannel_OnClick);
+            oPlotLegend.Click += new EventHandler(this.oChannel_OnClick);
         }
 
         /// <summary>

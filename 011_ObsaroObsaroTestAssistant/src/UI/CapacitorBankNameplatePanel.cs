@@ -959,7 +959,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Only the current session's apparatus is rebuilt here, although
 			// ConfirmArrangementChange looks for overall tests in every session.
 			ENumPhases iPhases = oNp.Phases;
-			((CapacitorBank)m_oModel.CurrentSessionApparatus).BuildAllOverallTests(iSections,iGroups,iUnits, iPhases, Obsaro.ObsaroTestAssistant.UI.Dta.SessionPreferences.ExtRefTestkV);
+			((CapacitorBank)m_oModel.CurrentSessionApparatus).BuildAllOverallTests(iSections,iGroups,iUnits, iPhases, Obsaro.ObsaroTestAssistant.Dta.SessionPreferences.ExtRefTestkV);
 		}
 		#endregion
 

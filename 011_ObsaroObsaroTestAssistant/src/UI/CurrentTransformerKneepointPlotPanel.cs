@@ -162,6 +162,27 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
         }
 
+        /// <summary>
+        /// Builds a new plot with one trace for each kneepoint test of the current session.
+        /// </summary>
+        private void BuildPlot()
+        {
+            PlotModel oPlotModel = SignalControl.CreateNewPlotModel(this);
+            ConfigureXAxis(oPlotModel);
+            ConfigureYAxis(oPlotModel);
+
+            DtaSession oSession = m_oModel?.CurrentDtaSession;
+            if (oSession != null)
+            {
+                foreach (CurrentTransformerKneepointTest oTest in m_oModel.GetCurrentTransformerKneepointTestList(oSession))
+                {
+                    AddTraceToPlotModel(oPlotModel, m_oModel, oSession, oTest);
+                }
+            }
+
+            SignalControl.RebuildPlot(ERebuildHints.Data, ERebuildHints.YScaling, ERebuildHints.Legend);
+        }
+
         private Obsaro.Plotting.Model.XAxisInfo ConfigureXAxis(Obsaro.Plotting.Model.PlotModel oPlotModel)
         {
             XAxisInfo oXInfo;
@@ -196,7 +217,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The Y range is recomputed from visible signals, not taken from PlotDataMin and
             // PlotDataMax.
             oPR.ForceAutoYScale = oPR.AutoScaleVisibleSignals = true;
-            (oPR as PlotRegionAnalog).FormatString = SessionPreferences.CursorNumberFormat;
+            (oPR as PlotRegionAnalog).FormatString = Dta.SessionPreferences.CursorNumberFormat;
         }
 
 

@@ -23,6 +23,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// </summary>
     private bool bRunHasStarted = false;
 
+    public DemagnetizationTestProgress(MInstrument oInstrument, ConfigurationParameters oConfigParams, DemagnetizationTestParameters[] cTestParams,
+                                       DemagnetizationTestResults[] cTestResults, System.Collections.Generic.List<GridRowList> cDisplayList, SFRA6DataModel.DataModel oModel)
+      : base(oInstrument, oConfigParams, cTestParams, cTestResults, cDisplayList)
+    {
+      m_oModel = oModel;
+    }
+
     protected override void ConfigureMeters()
     {
       // Peak of the RMS maximum, converted from kilovolts to volts and rounded up. For example,
@@ -157,7 +164,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
       switch (eState)
       {
-        case eTestRunState.Start:
+        case eTestRunState.NoResults:
           if (this.bRunHasStarted)
           {
             this.ConfigureButton(this.RunBtnCtrl, true);

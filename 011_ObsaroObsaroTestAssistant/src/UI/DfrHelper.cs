@@ -68,7 +68,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         static public EDfrParameterModel[] GetDfrParameterModelsFromPreferences()
         {
-            Obsaro.SFRA6DataModel.SessionDtaPreferences oDFRPrefs = (Obsaro.SFRA6DataModel.SessionDtaPreferences)Obsaro.ObsaroTestAssistant.Application.Dta.SessionPreferences;
+            Obsaro.SFRA6DataModel.SessionDtaPreferences oDFRPrefs = (Obsaro.SFRA6DataModel.SessionDtaPreferences)Obsaro.ObsaroTestAssistant.Dta.SessionPreferences;
             List<EDfrParameterModel> cList = new List<EDfrParameterModel>();
 
             if (oDFRPrefs.EnableDfrRs)

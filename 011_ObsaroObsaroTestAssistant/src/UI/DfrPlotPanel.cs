@@ -81,6 +81,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             AddDataModelToPlot(oModel, oCurrentSession, oPlotModel, oInputModels, eParameterModels, oBaseTest, false);
         }
 
+        /// <summary>
+        /// Draws the plot last built (BuildPlot) anew.
+        /// </summary>
+        public virtual void ResyncPlot()
+        {
+            SignalControl.RebuildPlot(ERebuildHints.Data, ERebuildHints.YScaling, ERebuildHints.Legend);
+        }
+
         private PlotModel CreateNewPlotModel()
         {
             var oPlotModel = SignalControl.CreateNewPlotModel(this);

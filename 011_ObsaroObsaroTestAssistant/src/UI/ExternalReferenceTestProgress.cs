@@ -10,6 +10,7 @@ using Obsaro.DtaInstrument;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.SFRA6DataModel;
+using Obsaro.DtaCommon;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -8,6 +8,7 @@ using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
+using Obsaro.DtaCommon;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

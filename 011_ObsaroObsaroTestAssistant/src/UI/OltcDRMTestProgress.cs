@@ -4,6 +4,7 @@ using Obsaro.DtaInstrument;
 using Obsaro.UI.Grid;
 using CysaRo;
 using Obsaro.SFRA6DataModel;
+using Obsaro.DtaCommon;
 using Obsaro.Plotting.Preferences;
 
 using System;
@@ -284,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // A new run only starts from these two states. A click while running or paused does
             // nothing here.
-            if (TestRunState == eTestRunState.NeverStarted || TestRunState == eTestRunState.HaveResults)
+            if (TestRunState == eTestRunState.NoResults || TestRunState == eTestRunState.HaveResults)
             {
                 // make sure the M7 system is properly configured
                 if (!GetM7DevelopmentConstraints(m_eTestType))

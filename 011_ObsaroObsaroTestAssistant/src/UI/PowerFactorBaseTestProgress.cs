@@ -23,6 +23,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
         public bool m_bIsResonatorTest;
 
+        protected PowerFactorBaseTestProgress(MInstrument oInstrument, ConfigurationParameters oConfigParams, PowerFactorTestParameters[] cTestParams, PowerFactorTestResults[] cTestResults, System.Collections.Generic.List<GridRowList> cDisplayList)
+            : base(oInstrument, oConfigParams, cTestParams, cTestResults, cDisplayList)
+        {
+        }
+
         protected abstract void UpdateMeters(PowerFactorTestResults oTestResults);
         /// <summary>
         /// Returns the highest RequestedTestkV over all planned rows, so one voltage scale fits

@@ -4,6 +4,7 @@ using Syncfusion.Windows.Forms.Grid;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
+using Obsaro.UI.Grid;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -99,9 +99,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             RowBeingTestedLabelCtrl.Visible = true;
 
-            // A run can start only from the Ready or HaveResults state. Clicks in any other state
+            // A run can start only from the NoResults or HaveResults state. Clicks in any other state
             // only reveal the row label.
-            if (TestRunState == eTestRunState.Ready || TestRunState == eTestRunState.HaveResults)
+            if (TestRunState == eTestRunState.NoResults || TestRunState == eTestRunState.HaveResults)
             {
                 // Check 3.x or higher development constraints 
                 if (GetM7DevelopmentConstraints(m_eTestType) == false)

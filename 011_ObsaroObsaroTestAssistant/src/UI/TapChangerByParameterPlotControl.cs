@@ -404,12 +404,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Fa: 371 Check the naming preference for the TC, setup logic to set ShowOdd/Even and internal flaz
             // We expect either 1,3, or 4. Just check for the one we expect as the main case for odd/even switching.
             //  Maybe in the future we'll need to release the full logic, but for now, this is all we have.
-            int nPreference = (oTCP == null) ? (int) eNamingPreferenceType.Even_Odd : (int)oTCP.NamingPreference;
+            int nPreference = (oTCP == null) ? (int) ETapNamingPreference.LTCNumeric : (int)oTCP.NamingPreference;
 
             // Reset our even is odd flag each time we build a new plot
             m_bEvenIsOdd = false;
 
-            if (nPreference == (int)eNamingPreferenceType.Even_Odd) {
+            if (nPreference == (int)ETapNamingPreference.LTCNumeric) {
                 //Override previous settings
                 m_bEvenIsOdd = true;
             }
@@ -430,7 +430,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             UpdatePlot(oPlotData);
 
             //New configuration rebuild.
-            SignalControl.AddRebuildHints(ERebuildHints.Lines, ERebuildHints.Layout);
+            SignalControl.AddRebuildHints(ERebuildHints.Data, ERebuildHints.XScaling, ERebuildHints.YScaling);
 
             // Image rendering skips the legend rebuild, since rebuilding it would remove the plot
             // name legend.
@@ -637,7 +637,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private XAxisInfo ConfigureXAxis(PlotModel oPlotModel, TapChangerNameplate oTCNP)
         {
             //Get our xaxis info
-            XAxisInfo oXAxis = oPlotModel.AddNewXAxis(SR.PlotExCur_Xlabel);
+            XAxisInfo oXAxis = oPlotModel.AddNewXAxis(SR.PlotExCur_Xlabel, 0, 0, 0);
 
             //Update our XAxis Title
             oXAxis.XAxis.Title.Font = new Font("Arial", 10);

@@ -373,6 +373,37 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return ImageHelper.GetPlotImageForReport(SignalControl.PlotControl, 3);
         }
 
+        /// <summary>
+        /// Builds a new plot from the session and the overlays. The legend is rebuilt only when
+        /// asked (not for a report image, whose plot carries its own legend).
+        /// </summary>
+        public void BuildPlot(DataModel oModel, DtaSession oSession, bool bRebuildLegend)
+        {
+            m_oModel = oModel;
+            m_oSession = oSession;
+
+            PlotData oPlotData = GetPlotDataModel(oModel, oSession);
+            PlotModel oPlotModel = SignalControl.CreateNewPlotModel(this);
+            ConfigureXAxis(oPlotModel);
+            ConfigureYAxis(oPlotModel, oPlotData);
+            UpdatePlot(oPlotData);
+
+            SignalControl.AddRebuildHints(ERebuildHints.Data, ERebuildHints.XScaling, ERebuildHints.YScaling);
+            if (bRebuildLegend)
+            {
+                SignalControl.AddRebuildHints(ERebuildHints.Legend);
+            }
+            SignalControl.RebuildPlot();
+        }
+
+        /// <summary>
+        /// Rebuilds the plot from the current model.
+        /// </summary>
+        public void ResyncPlot()
+        {
+            ResyncToModel();
+        }
+
         #region protected methods
 
         protected override void ResyncToModel()
@@ -798,7 +829,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oSignalInfo.ColorizableSource = k;
             }
 
-            oPR.AddSignal(oSignalInfo, addOnly: true);
+            oPR.AddSignal(oSignalInfo, true);
             SetMarker(oSignalInfo);
 
             return oSignalInfo;

@@ -315,6 +315,27 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Nothing to do here
         }
+
+        /// <summary>
+        /// Builds a new plot: the current session's traces of this winding pair, then those of
+        /// each overlay chosen in the overlay menu.
+        /// </summary>
+        private void BuildPlot()
+        {
+            PlotModel oPlotModel = SignalControl.CreateNewPlotModel(this);
+            ConfigureXAxis(oPlotModel);
+
+            if (m_oModel != null && m_oModel.CurrentDtaSession != null)
+            {
+                AddSessionTracesToPlotModel(oPlotModel, m_oModel, m_oModel.CurrentDtaSession, m_eWindingPair);
+            }
+            foreach (TraceItem oItem in m_cOverlayPlots)
+            {
+                AddSessionTracesToPlotModel(oPlotModel, oItem.DataModel, oItem.Session, oItem.WindingPair);
+            }
+
+            SignalControl.RebuildPlot(ERebuildHints.Data, ERebuildHints.YScaling, ERebuildHints.Legend);
+        }
         #endregion Abstract Implementations
 
         #region Private Methods

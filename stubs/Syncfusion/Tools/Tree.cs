@@ -417,6 +417,14 @@ namespace Syncfusion.Windows.Forms.Tools
 
         protected virtual TreeNodeAdv CreateRoot() => new TreeNodeAdv();
 
+        /// <summary>Ends a BeginUpdate; with bUpdate the tree repaints at once.</summary>
+        public void EndUpdate(bool bUpdate)
+        {
+            EndUpdate();
+            if (bUpdate)
+                Refresh();
+        }
+
         public TreeNodeAdv Root { get; }
         public new TreeNodeAdvCollection Nodes => Root.Nodes;
         internal TreeNodeCollection BaseNodes => base.Nodes;
