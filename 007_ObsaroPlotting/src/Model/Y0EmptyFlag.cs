@@ -1,8 +1,8 @@
 namespace Obsaro.Plotting.Model
 {
     /// <summary>
-    /// How a Y0 value is drawn: shown, empty or null; EmptyZeroAndNegative leaves negative values
-    /// empty too (for logarithmic axes).
+    /// Three-way state for a Y0 value: shown, empty or null; EmptyZeroAndNegative also leaves
+    /// every point at or below zero empty.
     /// </summary>
     public enum Y0EmptyFlag
     {

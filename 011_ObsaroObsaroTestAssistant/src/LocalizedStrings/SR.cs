@@ -5694,6 +5694,43 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             return Keys_SR.GetString(Keys_SR.CapBankCapacitorNameplate_ZeroCapValue, new object[] { oArg0 });
         }
 
+        internal static string CapBankAttenuationChange_Cancel
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_Cancel);
+            }
+        }
+
+        internal static string CapBankAttenuationChange_DeleteResults
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_DeleteResults);
+            }
+        }
+
+        internal static string CapBankAttenuationChange_KeepResults
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_KeepResults);
+            }
+        }
+
+        internal static string CapBankAttenuationChange_Message(object oArg0)
+        {
+            return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_Message, new object[] { oArg0 });
+        }
+
+        internal static string CapBankAttenuationChange_Title
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.CapBankAttenuationChange_Title);
+            }
+        }
+
         internal static string CapBankOverall_AddNew
         {
             get
@@ -8158,6 +8195,14 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             get
             {
                 return Keys_SR.GetString(Keys_SR.GeneralMsg_SpecialId);
+            }
+        }
+
+        internal static string GetTapChangerPosition_GroupByPhases
+        {
+            get
+            {
+                return Keys_SR.GetString(Keys_SR.GetTapChangerPosition_GroupByPhases);
             }
         }
 
@@ -23572,6 +23617,16 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
 
             internal const string CapBankCapacitorNameplate_ZeroCapValue = "CapBankCapacitorNameplate_ZeroCapValue";
 
+            internal const string CapBankAttenuationChange_Cancel = "CapBankAttenuationChange_Cancel";
+
+            internal const string CapBankAttenuationChange_DeleteResults = "CapBankAttenuationChange_DeleteResults";
+
+            internal const string CapBankAttenuationChange_KeepResults = "CapBankAttenuationChange_KeepResults";
+
+            internal const string CapBankAttenuationChange_Message = "CapBankAttenuationChange_Message";
+
+            internal const string CapBankAttenuationChange_Title = "CapBankAttenuationChange_Title";
+
             internal const string CapBankOverall_AddNew = "CapBankOverall_AddNew";
 
             internal const string CapBankOverall_All = "CapBankOverall_All";
@@ -24199,6 +24254,8 @@ namespace Obsaro.ObsaroTestAssistant.LocalizedStrings
             internal const string GeneralMsg_SFRAFilesFilter = "GeneralMsg_SFRAFilesFilter";
 
             internal const string GeneralMsg_SpecialId = "GeneralMsg_SpecialId";
+
+            internal const string GetTapChangerPosition_GroupByPhases = "GetTapChangerPosition_GroupByPhases";
 
             internal const string HintButton_Run = "HintButton_Run";
 

@@ -6,32 +6,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
         protected static readonly log4net.ILog s_oLog = log4net.LogManager.GetLogger(typeof(BaseTestProgress));
         /// <summary>
-        /// Capacitance display units, as powers of ten below the farad: the meter starts in pF and
-        /// steps 3 toward F.
-        /// </summary>
-        protected enum ECapacitanceScalingFactor
-        {
-            F = 0,
-            mF = 3,
-            uF = 6,
-            nF = 9,
-            pF = 12
-        }
-
-        /// <summary>
-        /// Input current display units, as powers of ten below the ampere: the meter starts in pA
-        /// and steps 3 toward A.
-        /// </summary>
-        protected enum EInputCurrentScalingFactor
-        {
-            A = 0,
-            mA = 3,
-            uA = 6,
-            nA = 9,
-            pA = 12
-        }
-
-        /// <summary>
         /// States of a test run as seen by the progress form. NoResults is where a run starts and
         /// where an error returns it, and an Abort still ends in HaveResults.
         /// </summary>

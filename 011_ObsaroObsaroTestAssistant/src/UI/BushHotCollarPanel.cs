@@ -239,7 +239,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             if (KbRunner.Enabled)
             {
-                KbRunner.SingletonInstance.RunExpertSystem(this, EKb.HOTCOLLAR_V1, KbGetInputData(), this);
+                KbRunner.SingletonInstance.RunExpertSystem(this, EKb.BushingHotCollar, KbGetInputData(), this);
             }
         }
         public void KbProcessResults(EKb eKBType, string sOutput, object oTag)
@@ -318,7 +318,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Read only cells
             this.grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(RFIRSTDATA, CROWNUM, iLastNewRow, CROWNUM));
-            this.grid1.SetBaseStyle(EGridBaseStyle.Combobox, GridRangeInfo.Cells(RFIRSTDATA, CBUSHINGID, iLastNewRow, CBUSHINGID));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cells(RFIRSTDATA, CBUSHINGID, iLastNewRow, CBUSHINGID));
             // Only GST_WATTS leaves this column editable, because there it is bound to Location.
             if (this.m_oModel.ApparatusType != EApparatus.GST_WATTS)
             {
@@ -591,7 +591,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The serial column was hidden above for every type and is shown again only for
             // GST_WATTS.
-            switch (this.DtaDispatcher.Model.ApparatusType)
+            switch (DtaDispatcher.Model.ApparatusType)
             {
                 case EApparatus.NEUTRAL_GROUNDING:
 
@@ -612,9 +612,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     this.grid1[RHDR3, CLOCATION].Text = ObsaroLocalizedStrings.SR.TestBHC_Location;
                     break;
 
-                case EApparatus.GENERATOR:
+                case EApparatus.Generator:
                 case EApparatus.CAPACITOR:
-                case EApparatus.TRANSMISSION_LINE:
+                case EApparatus.TransmissionLine:
                 case EApparatus.MOTOR:
                 case EApparatus.OTHER_ASSET:
                 case EApparatus.BREAKER_SERIES_GROUNDING:
@@ -945,7 +945,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                       np is TransformerNameplate && ((TransformerNameplate)np).Phases == ENumPhases.Three ? true :
                       np is VoltageRegulatorNameplate && ((VoltageRegulatorNameplate)np).Phases == ENumPhases.Three ? true :
                       np is ReactorNameplate && ((ReactorNameplate)np).Phases == ENumPhases.Three ? true :
-                      np is RMNameplate && ((RMNameplate)np).Configuration != EConnections.WYE;
+                      np is RMNameplate && ((RMNameplate)np).Configuration != ERMConfiguration.STAR_WYE;
 
             // [phases] is written once as a variable and once more as a plain line below.
             KbInputHelper.AddKbVariable(sb, "[phases]", threePhase ? "Three" : "Single");
@@ -1063,7 +1063,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // Only an in-service bushing with a found instance sends its designation.
                     // Others send the "NULL" and "-99" placeholders but still get a line, so the
                     // line count matches [bushing_count].
-                    if (bushing != null && np_bushing.Status == EBushingStatus.IN_SERVICE)
+                    if (bushing != null && np_bushing.Status == EBushingStatus.InService)
                         designation = bushing.Designation;
                         
                     string[] designationParts = SplitDesignation(designation);

@@ -109,7 +109,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private bool m_ArrangementHasChanged;
 
         /// <summary>
-        /// Enum values in these lists are left out of their combo boxes, so NoChoiceMade can never
+        /// Enum values in these lists are left out of their combo boxes, so Undefined can never
         /// be picked once a choice is made.
         /// </summary>
         private System.Collections.ArrayList m_cRemoveConfig = new System.Collections.ArrayList();
@@ -498,9 +498,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             InitializeComponent();
 
             // These values will always be removed from the combo boxes
-            m_cRemoveConfig.Add(ECapBankConfiguration.NoChoiceMade);
-            m_cRemoveType.Add(ECapBankConnectionType.NoChoiceMade);
-            m_cRemovePhase.Add(ENumPhases.NoChoiceMade);
+            m_cRemoveConfig.Add(ECapBankConfiguration.Undefined);
+            m_cRemoveType.Add(ECapBankConnectionType.Undefined);
+            m_cRemovePhase.Add(ENumPhases.Undefined);
 
             // Fill the panel
             Dock = DockStyle.Fill;
@@ -573,7 +573,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Years are limited to 1900 through 2050 inclusive.
 			grid1.SetMinMaxValidation(G1_RMFGYEAR, G1_CMFGYEAR, SR.App_Nameplate_YearofMfr, string.Empty, 1900d, 2050d);
 
-			grid1.SetBaseStyle(G1_RTYPE, G1_CTYPE, EGridBaseStyle.Combo);
+			grid1.SetBaseStyle(G1_RTYPE, G1_CTYPE, EGridBaseStyle.ComboBox);
 
 			grid1.SetEnumBinding(G1_RTYPE, G1_CTYPE, this, null, oNP, "CapBankType", Dta7DataModelLib.Localizer, typeof(ECapBankType));
 			grid1.SetDecimalBinding(G1_RBIL, G1_CBIL, this, null, oNP, "BIL", "0.0");
@@ -584,12 +584,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.SetIntegerBinding(G1_RNUMUNITS, G1_CNUMUNITS, this, null, oNP, "Units", "0");
 			grid1.SetBaseStyle(G1_RMFG, G1_CMFG, EGridBaseStyle.ComboEdit);
             grid1.SetChoiceListBinding(G1_RMFG, G1_CMFG, this, null, oNP, "MfrForDisplay", m_cManufacturers);
-            grid1.SetBaseStyle(G1_RCAPCONFIGURATION, G1_CCAPCONFIGURATION, EGridBaseStyle.Combo);
+            grid1.SetBaseStyle(G1_RCAPCONFIGURATION, G1_CCAPCONFIGURATION, EGridBaseStyle.ComboBox);
 			grid1.SetEnumBinding(G1_RCAPCONFIGURATION, G1_CCAPCONFIGURATION, this, null, oNP, "Configuration", Dta7DataModelLib.Localizer, typeof(ECapBankConfiguration), null, m_cRemoveConfig);
 			grid1.SetDecimalBinding(G1_RMAXBIL, G1_CMAXBIL, this, null, oNP, "MaxRatedBIL", "0.0");
 			grid1.SetDecimalBinding(G1_RLINETOGROUND, G1_CLINETOGROUND, this, null, oNP, "LineToGnd", "0.0");
 			
-            grid1.SetBaseStyle(G1_RCONNECTIONTYPE, G1_CCONNECTIONTYPE, EGridBaseStyle.Combo);
+            grid1.SetBaseStyle(G1_RCONNECTIONTYPE, G1_CCONNECTIONTYPE, EGridBaseStyle.ComboBox);
             grid1.SetEnumBinding(G1_RCONNECTIONTYPE, G1_CCONNECTIONTYPE, this, null, oNP, "ConnectionType", Dta7DataModelLib.Localizer, typeof(ECapBankConnectionType), null, m_cRemoveType);
 			grid1.SetEnumBinding(G1_RPHASES, G1_CPHASES, this, null, oNP, "Phases", Dta7DataModelLib.Localizer, typeof(ENumPhases), null, m_cRemovePhase);
 		}
@@ -777,11 +777,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if(bRefreshLists)
 			{
 				CapacitorBankNameplate oNp = (CapacitorBankNameplate)m_oModel.Nameplate;
-				// Phase A is always recalculated; B and C are added only for ThreePhase, so any
+				// Phase A is always recalculated; B and C are added only for Three, so any
 				// other phase count recalculates Phase A alone.
 				List<EPhaseDesignations> cPhaseDesignations = new List<EPhaseDesignations>();
 				cPhaseDesignations.Add(EPhaseDesignations.PhaseA);
-				if (oNp.Phases == ENumPhases.ThreePhase)
+				if (oNp.Phases == ENumPhases.Three)
 				{
 					cPhaseDesignations.Add(EPhaseDesignations.PhaseB);
 					cPhaseDesignations.Add(EPhaseDesignations.PhaseC);

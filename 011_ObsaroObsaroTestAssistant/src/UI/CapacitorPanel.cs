@@ -451,7 +451,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         int ixRowOccupiedByCapacitor = FindCapacitorRowNumber(oCapacitorToRenumber.Id);
                         // Range mode is needed to highlight both clashing rows at once. It is put
                         // back to Single once the prompt closes.
-                        gridCapacitors.RowSelectionMode = EGridRowSelectionMode.Range;
+                        gridCapacitors.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
                         gridCapacitors.SelectRow(ixRow); // Select current row
                         gridCapacitors.SelectRow(ixRowOccupiedByCapacitor); // Select other row
@@ -643,7 +643,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     String.IsNullOrEmpty(oCapacitorNP.Other) &&
                     String.IsNullOrEmpty(oCapacitorNP.SerialNumber) &&
                     String.IsNullOrEmpty(oCapacitorNP.Style) &&
-                    oCapacitorNP.Type == ECapacitorType.NA &&
+                    oCapacitorNP.Type == ECapacitorType.Undefined &&
                     oCapacitorNP.NPCap == double.MinValue &&
                     oCapacitorNP.NPPfct == double.MinValue;
         }
@@ -844,7 +844,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 ixGridRow++;
                 // Serial Number is generally not an empty string, unless it is sitting empty in row grid
-                if (oCapacitorNP.Status == ECapacitorStatus.Normal)
+                if (oCapacitorNP.Status == ECapacitorStatus.InService)
                 {
                     if (oCapacitorNP.SerialNumber.Length == 0)
                     {

@@ -234,6 +234,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             bool bNameplatedKV = true;
+            ECircuitDescription[] aeECircuitDescription;
+            ECircuitDescription[] aeEWRCircuitDescription;
             // An empty designator means DetermineHVWindingType did not recognise the apparatus or
             // nameplate. The lead checks are skipped and the code falls through to the nameplate
             // redirect below.
@@ -250,8 +252,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 //Validate that both test leads for the selected phases aren't the same.  In a ++ or -- polarity connection
                 //this could cause a short circuit.
-                ECircuitDescription[] aeECircuitDescription = new ECircuitDescription[3];
-                ECircuitDescription[] aeEWRCircuitDescription = new ECircuitDescription[3];
+                aeECircuitDescription = new ECircuitDescription[3];
+                aeEWRCircuitDescription = new ECircuitDescription[3];
                 string sDuplicates = string.Empty;
                 GetCircuitsFromLeads(aeECircuitDescription, aeEWRCircuitDescription);
 
@@ -277,7 +279,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // subTab stays null for apparatus types not listed. FindInnerTabPanelBySelectors
                 // then receives null as the sub-tab.
-                object subTab = null;
+                Enum subTab = null;
                 switch (m_oModel.ApparatusType)
                 {
                     case EApparatus.TwoWindingTransformer:
@@ -309,8 +311,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The circuits are rebuilt here after validation, so the values passed to the test
             // plan reflect the current combo selections.
-            ECircuitDescription[]     aeECircuitDescription = new ECircuitDescription[3];
-            ECircuitDescription[]     aeEWRCircuitDescription = new ECircuitDescription[3];
+            aeECircuitDescription = new ECircuitDescription[3];
+            aeEWRCircuitDescription = new ECircuitDescription[3];
 
             // Only the first selected row decides whether the run goes ahead. The list cannot be
             // empty here because the method already returned when SelectedRows was empty.
@@ -337,7 +339,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             DemagnetizationTestPlan oDemagTest = new DemagnetizationTestPlan(DtaDispatcher.Model,
                                                                              aeECircuitDescription,
                                                                              aeEWRCircuitDescription,
-                                                                             EWinding.HV,
+                                                                             EWinding.High,
                                                                              m_iRowsPerGroup);
 
             // The return value only controls whether completion is reported and the selection
@@ -439,7 +441,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private bool IsFloatNeeded()
         {
-            ECircuitDescription[] aeWRCircutis = M7WindingResistanceTest.GetCircuits(DTAInstrument.InstrumentConfiguration, m_oModel, EWinding.HV);
+            ECircuitDescription[] aeWRCircutis = M7WindingResistanceTest.GetCircuits(DTAInstrument.InstrumentConfiguration, m_oModel, EWinding.High);
             if (aeWRCircutis.Length > 0)
             {
                 if (aeWRCircutis[0].ToString().Contains("__FLT"))
@@ -560,7 +562,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The grid is rebuilt after the combos are filled, because ResyncGridToModel applies
             // the stored selections via SetConnectionChoices.
             ResyncSingleGridToModel(grid1, true);
-            TestRunKb(InitSideButtons : true);
+            TestRunKb(true);
         }
 
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
@@ -758,21 +760,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.DryTypeTransformer:
                     {
-                        result = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase;
+                        result = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
                     }
                     break;
                 case EApparatus.Reactor:
                     {
-                        result = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase;
+                        result = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
                     }
                     break;
                 case EApparatus.VoltageRegulator:
                     {
-                        result = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.SinglePhase;
+                        result = ((VoltageRegulatorNameplate)DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
                     }
                     break;
                 case EApparatus.CCVT:
-                case EApparatus.Circuit_Breaker:
+                case EApparatus.Breaker:
                 case EApparatus.RotatingMachinery:
                 case EApparatus.Transformer_Bank:
                     {
@@ -923,7 +925,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             if (IsTransformer() || IsVoltageRegulator())
             {
-                return m_oModel.CurrentSessionBushingDesignationsCollection(EWinding.HV);
+                return m_oModel.CurrentSessionBushingDesignationsCollection(EWinding.High);
             }
             else
             {
@@ -943,7 +945,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 case EApparatus.VoltageRegulator:
                 case EApparatus.Reactor:
-                case EApparatus.Circuit_Breaker:
+                case EApparatus.Breaker:
                 case EApparatus.Wind_Generator:
                     {
                         return false;
@@ -983,7 +985,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //Don't normally scroll the header rows off the screen.
             this.grid1.Rows.FrozenCount = RFIRSTDATA - 1;
-            this.grid1.RowSelectionMode = EGridRowSelectionMode.MultipleRows;
+            this.grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             this.grid1.HeaderRowCount = RFIRSTDATA - 1;
             this.grid1.MarkerColumn = 1;
 
@@ -1182,14 +1184,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         // Regulators and reactors have no winding designator on the nameplate;
                         // they map to "1PH" or "Y" so that FillTestModeDropLists has a case to
                         // use.
-                        if (((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.SinglePhase)
+                        if (((VoltageRegulatorNameplate)m_oModel.Nameplate).Phases == ENumPhases.Single)
                             return "1PH";
                         else
                             return "Y";
                     }
                 case EApparatus.Reactor:
                     {
-                        if (((ReactorNameplate)m_oModel.Nameplate).Phases == ENumPhases.SinglePhase)
+                        if (((ReactorNameplate)m_oModel.Nameplate).Phases == ENumPhases.Single)
                             return "1PH";
                         else
                             return "Y";
@@ -1485,15 +1487,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             int idxPhase = 0;
             if (m_oPhase1Control.IsChecked)
-                aePhaseDesignations[idxPhase++] = EPhaseDesignations.PHASE_A_OR_THE_PHASE;
+                aePhaseDesignations[idxPhase++] = EPhaseDesignations.PhaseA;
 
             if (bThreePhase)
             {
                 if (m_oPhase2Control.IsChecked)
-                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PHASE_B;
+                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PhaseB;
 
                 if (m_oPhase3Control.IsChecked)
-                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PHASE_C;
+                    aePhaseDesignations[idxPhase++] = EPhaseDesignations.PhaseC;
             }
 
             return aePhaseDesignations;
@@ -1554,13 +1556,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 DemagTestControl oPhaseControl = null;
                 switch (ePhaseDesignation)
                 {
-                    case EPhaseDesignations.PHASE_A_OR_THE_PHASE:
+                    case EPhaseDesignations.PhaseA:
                         oPhaseControl = m_oPhase1Control;
                         break;
-                    case EPhaseDesignations.PHASE_B:
+                    case EPhaseDesignations.PhaseB:
                         oPhaseControl = m_oPhase2Control;
                         break;
-                    case EPhaseDesignations.PHASE_C:
+                    case EPhaseDesignations.PhaseC:
                         oPhaseControl = m_oPhase3Control;
                         break;
                 }
@@ -1716,7 +1718,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     ECircuitDescription eFirstCircuit;
                     ECircuitDescription eSecondCircuit;
                     
-                    // This relies on PHASE_A_OR_THE_PHASE, PHASE_B and PHASE_C having the integer
+                    // This relies on PhaseA, PhaseB and PhaseC having the integer
                     // values 1, 2 and 3, which map to array indexes 0, 1 and 2.
                     eFirstCircuit = cECircuitDescriptions[ixFirstPhase  - 1];
                     eSecondCircuit =cECircuitDescriptions[ixSecondPhase - 1];
@@ -1742,17 +1744,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 switch(ePhaseDesignation)
                 {
-                    case EPhaseDesignations.PHASE_A_OR_THE_PHASE:
+                    case EPhaseDesignations.PhaseA:
                         {
                             cDuplicateText.Add(Dta.SessionPreferences.PhaseA_Designation);
                         }
                         break;
-                    case EPhaseDesignations.PHASE_B:
+                    case EPhaseDesignations.PhaseB:
                         {
                             cDuplicateText.Add(Dta.SessionPreferences.PhaseB_Designation);
                         }
                         break;
-                    case EPhaseDesignations.PHASE_C:
+                    case EPhaseDesignations.PhaseC:
                         {
                             cDuplicateText.Add(Dta.SessionPreferences.PhaseC_Designation);
                         }

@@ -23,8 +23,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// </summary>
     private bool bRunHasStarted = false;
 
-    public DemagnetizationTestProgress(MInstrument oInstrument, ConfigurationParameters oConfigParams, DemagnetizationTestParameters[] cTestParams,
-                                       DemagnetizationTestResults[] cTestResults, System.Collections.Generic.List<GridRowList> cDisplayList, SFRA6DataModel.DataModel oModel)
+    public DemagnetizationTestProgress(MInstrument oInstrument, ConfigurationParameters oConfigParams, TestParameters[] cTestParams,
+      TestResults[] cTestResults, System.Collections.Generic.List<GridRowList> cDisplayList, SFRA6DataModel.DataModel oModel)
       : base(oInstrument, oConfigParams, cTestParams, cTestResults, cDisplayList)
     {
       m_oModel = oModel;

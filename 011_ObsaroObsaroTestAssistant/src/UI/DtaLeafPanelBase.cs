@@ -375,7 +375,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Any units setting other than Celsius or Fahrenheit is shown as K. For example, 21.26
             // with Celsius displays as "21.3 °C".
-            return "0.# °" + (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Celcius ? "C" : (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Fahrenheit ? "F" : "K"));
+            return "0.# °" + (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Celsius ? "C" : (Dta.SessionPreferences.UnitsTemperature == EDisplayUnitsTemperature.Fahrenheit ? "F" : "K"));
         }
 
         ///<summary>Current Model Test </summary>
@@ -518,13 +518,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // two, so 1.234 becomes "1.23". Any other display option leaves the format empty.
                 switch (Dta.SessionPreferences.LossFactorDisplay)
                 {
-                    case ELossFactorDisplay.Option_pf:
-                    case ELossFactorDisplay.Option_pd:
-                    case ELossFactorDisplay.Option_tandelta:  //  # pf,  # pd, #/1000
+                    case ELossFactorDisplay.PF:
+                    case ELossFactorDisplay.DF:
+                    case ELossFactorDisplay.TD:  //  # pf,  # pd, #/1000
                         sFormat = POWERFACTOR_FMT;
                         break;
 
-                    case ELossFactorDisplay.Option_PCT_pf:        // # %pf
+                    case ELossFactorDisplay.Percent:        // # %pf
                         sFormat = PI_FMT;
                         break;
                 }
@@ -1510,7 +1510,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         /// <param name="oGrid"></param>
         /// <param name="aixRows"></param>
-        public void HideRows(BoundGrid oGrid, int[] aixRows)
+        public void HideRows(BoundGrid oGrid, params int[] aixRows)
         {
             oGrid.BeginUpdate();
             foreach (int ixRow in aixRows)
@@ -1613,7 +1613,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.AutotransformerWithTertiary:
                     aTestNames = PanelLayoutDefinitions.cAutoTransformerWithTertiaryTestNames;
                     break;
-                case EApparatus.CablesAndTerminators:
+                case EApparatus.CablesAndTerminations:
                     aTestNames = PanelLayoutDefinitions.cCablesAndTerminatorsTestNames;
                     break;
                 case EApparatus.Miscellaneous:
@@ -2649,16 +2649,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected int TapChangerRowsPerApparatus()
         {
             // Get winding pair count based on apparatus type
-            int iTCRPL = TapChangerRowsPerWindingPair(EWindingPairs.WindingLV_WindingLVR);
+            int iTCRPL = TapChangerRowsPerWindingPair(EWindingPairs.HighToLow);
 
             // Only the three-winding types check the HV and TV pairs as well. All other apparatus
-            // use the LV/LVR pair alone.
+            // use the HighToLow pair alone.
             switch (m_oModel.ApparatusType)
             {
                 case EApparatus.AutotransformerWithTertiary:
                 case EApparatus.ThreeWindingTransformer:
-                    int iTCRPH = TapChangerRowsPerWindingPair(EWindingPairs.WindingHV_WindingLV);
-                    int iTCRPT = TapChangerRowsPerWindingPair(EWindingPairs.WindingTV_WindingLV);
+                    int iTCRPH = TapChangerRowsPerWindingPair(EWindingPairs.HighToLow);
+                    int iTCRPT = TapChangerRowsPerWindingPair(EWindingPairs.LowToTertiary);
                     // The largest block over the three pairs is used, so every winding's rows take
                     // the same height in the grid.
                     return Math.Max(iTCRPL, Math.Max(iTCRPH, iTCRPT));

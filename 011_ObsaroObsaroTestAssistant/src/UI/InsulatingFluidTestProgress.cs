@@ -73,19 +73,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // choice with no units text; the other three share the PF units.
             switch (Dta.SessionPreferences.LossFactorDisplay)
             {
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.ePOWER_FACTOR:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.PF:
                     sPF = SR.TestProgress_PFUnits;
                     sPerc = SR.TestProgress_PercentPowerFactor;
                     break;
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.eDISSIPATION_FACTOR:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.DF:
                     sPF = SR.TestProgress_PFUnits;
                     sPerc = SR.TestProgress_PercentDissipationFactor;
                     break;
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.eTAN_DELTA:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.TD:
                     sPF = SR.TestProgress_PFUnits;
                     sPerc = SR.TestProgress_TanDelta;
                     break;
-                case Obsaro.SFRA6DataModel.ELossFactorDisplay.eQ:
+                case Obsaro.SFRA6DataModel.ELossFactorDisplay.Q:
                     sPF = String.Empty;
                     sPerc = SR.TestProgress_Q;
                     break;
@@ -196,7 +196,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // the cells the update method writes.
                 Grid2.RowCount = 4;
                 Grid2.SetBaseStyle(EGridBaseStyle.TitleColumnCell, GridRangeInfo.Cells(2, 1, 4, 1));
-                Grid2.SetBaseStyle(EGridBaseStyle.NumberCell, GridRangeInfo.Cells(2, 2, 4, 2));
+                Grid2.SetBaseStyle(EGridBaseStyle.Number, GridRangeInfo.Cells(2, 2, 4, 2));
                 Grid2[2, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestProgress_CurrentMilliamps;
                 Grid2[3, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestProgress_LossWatts;
 
@@ -206,7 +206,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 Grid2.RowCount = 4;
                 Grid2.SetBaseStyle(EGridBaseStyle.TitleColumnCell, GridRangeInfo.Cells(2, 1, 4, 1));
-                Grid2.SetBaseStyle(EGridBaseStyle.NumberCell, GridRangeInfo.Cells(2, 2, 4, 2));
+                Grid2.SetBaseStyle(EGridBaseStyle.Number, GridRangeInfo.Cells(2, 2, 4, 2));
                 // Unlike the collar test, only the current row is hidden here; watts stays visible
                 // on all instruments.
                 Grid2.HideRows[2] = true;

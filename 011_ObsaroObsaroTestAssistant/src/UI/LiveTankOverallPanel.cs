@@ -293,7 +293,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Must come before SetRowGroupings. See RemoveCoveredRanges.
             RemoveCoveredRanges(grid1);
-            DtaLeafPanelBase.HideColumns(grid1, new int[] { CCORR, CPPFC });
+            HideColumns(grid1, new int[] { CCORR, CPPFC });
 
             this.SetRowGroupings();
 
@@ -435,7 +435,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.Rows.FrozenCount = 2;
 
             // Multiple rows can be selected, with the NoCovered variant of row selection.
-            grid1.RowSelectionMode = EGridRowSelectionMode.MultipleNoCovered;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Multiple;
             grid1.HeaderRowCount = 2;
 
             this.ConfigureRatingsColumns(grid1, RHDR2, CEXPSYS, true);

@@ -908,7 +908,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // Check firmware compatibility status
                         DTAInstrument.FirmwareStatus eStatus = DTAInstrument.IsFirmwareCompatibleWithDTA(DTAInstrument.SelectedInstrument);
-                        if (eStatus == DTAInstrument.FirmwareStatus.FirmwareVersionNotSupported
+                        if (eStatus == DTAInstrument.FirmwareStatus.OlderThanPreferredVersion
                           || eStatus == DTAInstrument.FirmwareStatus.NewerThanPreferredVersion)
                         {
                             string fw = DTAInstrument.SelectedInstrument.FirmwareRevision;
@@ -1008,7 +1008,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // replaces them when the firmware is unsupported or newer than preferred.
                 System.Drawing.Color backColor = grid1[row, CSERNUM].BackColor;
                 DTAInstrument.FirmwareStatus eStatus = DTAInstrument.IsFirmwareCompatibleWithDTA(instrument);
-                if (eStatus == DTAInstrument.FirmwareStatus.FirmwareVersionNotSupported
+                if (eStatus == DTAInstrument.FirmwareStatus.OlderThanPreferredVersion
                   || eStatus == DTAInstrument.FirmwareStatus.NewerThanPreferredVersion)
                 {
                     backColor = System.Drawing.Color.Orange;
@@ -1170,7 +1170,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.HideRows[0] = grid1.HideCols[0] = true;
             grid1.UseNewLayoutApproach = true;
             grid1.RowCount = RHDR2; // The two row headers have to be put up or else things get funny.
-            grid1.RowSelectionMode = EGridRowSelectionMode.EntireRow;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Single;
             // Column 1 is the selection marker. Row 1 holds the banner, covered across columns 2
             // to 10, which is why CBANNER and CMODEL are both 2.
             grid1.MarkerColumn = CSELECTED;

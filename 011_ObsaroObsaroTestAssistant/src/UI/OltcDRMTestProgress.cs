@@ -511,7 +511,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         m_sSaveTestStatusLabel = TestStatusLabelCtrl.Text;
                         sMsg = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg),
                             EM4kMsg.ChangeTapToPosition_InDTA), string.Empty);
-                        m_oInstrument.TapChangerState = ETapChangerState.WaitingForPositionChange;
+                        m_oInstrument.TapChangerState = DtaCommon.ETapChangerState.WaitingForPositionChange;
                         break;
                     case EM4kMsg.ChangeTapToPosition_InDTA:
                     case EM4kMsg.AutoChangedTo_InDTA:
@@ -975,13 +975,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (MeasuredValueChoice)
             {
-                case EOltcDRMMeasurementChoice.Amps:
+                case EOltcDRMMeasurementChoice.Current:
                     sUnits = LocalizedStrings.SR.TestProgress_Amps;
                     break;
                 case EOltcDRMMeasurementChoice.Resistance:
                     sUnits = LocalizedStrings.SR.TestProgress_ResistanceUnits;
                     break;
-                case EOltcDRMMeasurementChoice.Volts:
+                case EOltcDRMMeasurementChoice.Voltage:
                     sUnits = LocalizedStrings.SR.TestProgress_VoltageUnits_V;
                     break;
             }
@@ -1122,13 +1122,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 switch (MeasuredValueChoice)
                 {
-                    case EOltcDRMMeasurementChoice.Amps:
+                    case EOltcDRMMeasurementChoice.Current:
                         sFormat = "0.0";
                         dMeasumentA = (oMeasurementA != null) ?  oMeasurementA.MeasuredAmps : float.MinValue;
                         dMeasumentB = (oMeasurementB != null) ? oMeasurementB.MeasuredAmps : float.MinValue;
                         dMeasumentC = (oMeasurementC != null) ? oMeasurementC.MeasuredAmps : float.MinValue;
                         break;
-                    case EOltcDRMMeasurementChoice.Volts:
+                    case EOltcDRMMeasurementChoice.Voltage:
                         sFormat = "0.0";
                         dMeasumentA = (oMeasurementA != null) ? oMeasurementA.MeasuredVolts : float.MinValue;
                         dMeasumentB = (oMeasurementB != null) ? oMeasurementB.MeasuredVolts : float.MinValue;

@@ -61,22 +61,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 switch (Dta.SessionPreferences.LossFactorDisplay)
                 {
-                    case ELossFactorDisplay.LossFactorAsPF:
+                    case ELossFactorDisplay.PF:
                         strLFUnits = LocalizedStrings.SR.TestProgress_PFUnits;
                         strLFLabel = LocalizedStrings.SR.TestProgress_PercentPowerFactor;
                         break;
 
-                    case ELossFactorDisplay.LossFactorAsDF:
+                    case ELossFactorDisplay.DF:
                         strLFUnits = LocalizedStrings.SR.TestProgress_PFUnits;
                         strLFLabel = LocalizedStrings.SR.TestProgress_PercentDissipationFactor;
                         break;
 
-                    case ELossFactorDisplay.LossFactorAsDelta:
+                    case ELossFactorDisplay.TD:
                         strLFUnits = LocalizedStrings.SR.TestProgress_PFUnits;
                         strLFLabel = LocalizedStrings.SR.TestProgress_TanDelta;
                         break;
 
-                    case ELossFactorDisplay.LossFactorAsQ:
+                    case ELossFactorDisplay.Q:
                         strLFUnits = string.Empty;
                         strLFLabel = LocalizedStrings.SR.TestProgress_Q;
                         break;
@@ -226,7 +226,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     Grid2.RowCount = 4;
                     Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(2, 1, 4, 1));
-                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyNumber, GridRangeInfo.Cells(2, 2, 4, 2));
+                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyFieldNumber, GridRangeInfo.Cells(2, 2, 4, 2));
 
                     Grid2[2, 1].Text = LocalizedStrings.SR.TestProgress_CurrentmA;
                     Grid2[3, 1].Text = LocalizedStrings.SR.TestProgress_LossWatts;
@@ -236,7 +236,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     Grid2.RowCount = 4;
                     Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(2, 1, 4, 1));
-                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyNumber, GridRangeInfo.Cells(2, 2, 4, 2));
+                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyFieldNumber, GridRangeInfo.Cells(2, 2, 4, 2));
 
                     Grid2[2, 1].Text = LocalizedStrings.SR.TestProgress_CurrentmA;
                     Grid2[3, 1].Text = LocalizedStrings.SR.TestProgress_LossWatts;
@@ -249,7 +249,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // UpdateTestResultsGrid writes values to match these row positions.
                     Grid2.RowCount = 4;
                     Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(2, 1, 4, 1));
-                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyNumber, GridRangeInfo.Cells(2, 2, 4, 2));
+                    Grid2.SetBaseStyle(EGridBaseStyle.ReadOnlyFieldNumber, GridRangeInfo.Cells(2, 2, 4, 2));
 
                     Grid2[2, 1].Text = GetPowerFactorLabel();
                     Grid2[3, 1].Text = LocalizedStrings.SR.TestProgress_LossWatts;

@@ -693,7 +693,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Freezing and the header count both use RHDR2, so rows 1 and 2 stay fixed and are not
             // treated as data rows.
             grid1.Rows.FrozenCount = RHDR2;
-            grid1.RowSelectionMode = EGridRowSelectionMode.GroupWise;
+            grid1.RowSelectionMode = EGridRowSelectionMode.Group;
             grid1.HeaderRowCount = RHDR2;
 
             // cells
@@ -710,9 +710,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGridLiterals()
         {
             //use the sessionprefs from base
-            string sPhase1 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.H1); 
-            string sPhase2 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.H2); 
-            string sPhase3 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.H3); 
+            string sPhase1 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA); 
+            string sPhase2 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB); 
+            string sPhase3 = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC); 
 
             // Bring in localized literals
             this.grid1[RHDR1, CCONN].Text = SR.TestPlanOverall_Setup;
@@ -790,7 +790,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             
             // Hide certain columns
             bool bSingle = false;
-            if (oNamePlate.Phases == ENumPhases.OnePhase)
+            if (oNamePlate.Phases == ENumPhases.Single)
             {
                 bSingle = true;
             }

@@ -430,7 +430,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             UpdatePlot(oPlotData);
 
             //New configuration rebuild.
-            SignalControl.AddRebuildHints(ERebuildHints.Data, ERebuildHints.XScaling, ERebuildHints.YScaling);
+            SignalControl.AddRebuildHints(ERebuildHints.Lines, ERebuildHints.Layout);
 
             // Image rendering skips the legend rebuild, since rebuilding it would remove the plot
             // name legend.

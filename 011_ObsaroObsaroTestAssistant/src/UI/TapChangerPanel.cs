@@ -116,7 +116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private StringCollection DETCNaming = new StringCollection();
 		private StringCollection LTCNaming = new StringCollection();
 
-		private EWinding m_eSelectedWinding = EWinding.Primary;
+		private EWinding m_eSelectedWinding = EWinding.High;
 
 		private int m_iFirstDETCGridRow = -1;
 		private int m_iFirstOLTCGridRow = -1;
@@ -380,8 +380,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					grid1[row, CLABEL].Text = m_oModel.ConstructDETCLabel(row - 4);
 
 				// Make the Description and Naming Preference cells readonly
-					grid1.SetBaseStyle(row, 3, EGridBaseStyle.StandardReadOnlyCell);
-					grid1.SetBaseStyle(row, CNAM, EGridBaseStyle.StandardReadOnlyCell);
+					grid1.SetBaseStyle(row, 3, EGridBaseStyle.ReadOnly);
+					grid1.SetBaseStyle(row, CNAM, EGridBaseStyle.ReadOnly);
 
 					// DETC spin ranges are 0 to 10 for steps up, steps down and neutral positions.
 					// LTC rows below allow 0 to 33 for steps up and down.
@@ -401,7 +401,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetChoiceListBinding(row, CNAM, this, ctrlItem.Id, null, "NamingPreference", DETCNaming);
 						grid1.SetCellValue(row, CNAM, m_oModel.GetTapChangerNamingPreference(ctrlItem.NamingPreference));
 
-						grid1.SetBaseStyle(row, CMFG, EGridBaseStyle.StandardReadOnlyCell);
+						grid1.SetBaseStyle(row, CMFG, EGridBaseStyle.ReadOnly);
 				grid1.SetChoiceListBinding(row, CMFG, this, null, ctrlItem, "ManufacturerForDisplay", m_cManufacturers);
 					grid1.SetTextBinding(row, CTYP, this, null, ctrlItem, "Type", false);
 					grid1.SetTextBinding(row, CSERIALNUM, this, null, ctrlItem, "SerialNumber", false);
@@ -454,7 +454,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// PERFORM LTC
 			weList = m_oModel.GetTapChangerWindingsByType(m_oModel.ApparatusType, ETapChangerType.LTC);	// Windings with a connection and currently not assigned to OLTC
 
-		    // SFRA apparatus hides the winding column; AddTapChanger always assigns Primary there.
+		    // SFRA apparatus hides the winding column; AddTapChanger always assigns High there.
 		    if (m_oModel.ApparatusType == EApparatus.SFRA)
 				grid1.HideCols[CWINDING] = true;
 
@@ -471,9 +471,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					grid1.SetBaseStyle(EGridBaseStyle.CalcCell, GridRangeInfo.Cell(row, CLABEL));
 				grid1[row, CLABEL].Text = m_oModel.ConstructOLTCLabel(i);
 				
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CTAP));
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CWINDING));
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CNAM));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CTAP));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CWINDING));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CNAM));
 
 				grid1.MakeSpinCell(row, CSTEPSUP, 0, 33, 0, 1, false);
 				grid1.SetMinMaxValidation(row, CSTEPSUP, SR.AppTaps_StepsUp, "", 0, 33);
@@ -491,7 +491,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetChoiceListBinding(row, CNAM, this, ctrlItem.Id, null, "NamingPreference", LTCNaming);
 					grid1.SetCellValue(row, CNAM, m_oModel.GetTapChangerNamingPreference(ctrlItem.NamingPreference));
 
-					grid1.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(row, CMFG));
+					grid1.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(row, CMFG));
 				grid1.SetChoiceListBinding(row, CMFG, this, null, ctrlItem, "ManufacturerForDisplay", m_cManufacturers);
 					grid1.SetTextBinding(row, CTYP, this, null, ctrlItem, "Type", false);
 					grid1.SetTextBinding(row, CSERIALNUM, this, null, ctrlItem, "SerialNumber", false);
@@ -642,7 +642,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							// The position column is CCUST_TC1_POSITION + index. For example, the
 							// third tap changer (index 2) lands in column 4.
 							int iCol = CCUST_TC1_POSITION + ixFoundTCNP;
-							customTapsGrid.SetBaseStyle(EGridBaseStyle.StandardReadOnlyCell, GridRangeInfo.Cell(rowCount, iCol));
+							customTapsGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cell(rowCount, iCol));
 							customTapsGrid.SetChoiceListBinding(rowCount, iCol, this, oLoadTCRefs, null, "Position", AllPositionsOKData);
 
 							customTapsGrid.SetCellValue(rowCount, iCol, strPosition);
@@ -1206,17 +1206,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			switch (eReason)
 			{
-				case TapChangerNameplate.EReason.NO_TAP_CHANGER_SUPPORT:
+				case TapChangerNameplate.EReason.ApparatusLTCUnsupported:
 					MessageBox.Show(strNoTapChangerSupport, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.ONLY_SINGLE_OLTC_ALLOWED:
+				case TapChangerNameplate.EReason.OnlyOneLTC:
 					MessageBox.Show(strOnlyOneOLTC, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.NO_MORE_OLTCS_ALLOWED:
-				case TapChangerNameplate.EReason.NO_MORE_DETCS_ALLOWED:
+				case TapChangerNameplate.EReason.LTCMaxReached:
+				case TapChangerNameplate.EReason.ApparatusDETCUnsupported:
 					MessageBox.Show(strMaxOLTCOccurrences, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
-				case TapChangerNameplate.EReason.AVAILABLE_WINDING_NOT_FOUND:
+				case TapChangerNameplate.EReason.LTCWindingInUse:
 					if (eType == ETapChangerType.LTC)
 					{
 						MessageBox.Show(strAllWindingsAssigned, SR.AppTaps_MsgBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1232,18 +1232,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (m_oModel.ApparatusType == EApparatus.SFRA)
 			{
-				// SFRA apparatus always gets Primary; its winding column is hidden in the grid.
-				eWinding = EWinding.Primary;
+				// SFRA apparatus always gets High; its winding column is hidden in the grid.
+				eWinding = EWinding.High;
 			}
 			else
 			{
 				switch(eType)
 				{
 					case ETapChangerType.DETC:
-						eWinding = EWinding.Primary;
+						eWinding = EWinding.High;
 						break;
 					case ETapChangerType.LTC:
-						eWinding = EWinding.Secondary;
+						eWinding = EWinding.Low;
 						break;
 				}
 
