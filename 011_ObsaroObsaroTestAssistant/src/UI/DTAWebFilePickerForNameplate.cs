@@ -16,6 +16,7 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.ObsaroTestAssistant.IO;
 using CysaRo.LocalizedStrings;
 using Obsaro.UI;
+using Obsaro.UI.LeafPanels;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {

@@ -138,12 +138,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (System.Environment.CommandLine.ToLower().Contains("-demo"))
             {
                 // The -demo path builds the simulated M7x00 directly, not through
-                // CreateSimulatedInstrument. The HV source is leads when the M7100 preference
-                // holds the enum's default value, and tank otherwise.
+                // CreateSimulatedInstrument. The HV source is leads (2: source and return) when
+                // the M7100 preference holds the enum's default value, and tank (1) otherwise.
                 DTAInstrument.SelectedInstrument = new M7x00Instrument();
                 DTAInstrument.SelectedInstrument.IsSimulated = true;
                 DTAInstrument.SelectedInstrument.Capabilities.UserSpecifiedHVLeads = 
-                    (Dta.SessionPreferences.M7100HVSourceMode == default(EHVMode)) ? EHVMode.HVMode_Leads : EHVMode.HVMode_Tank;
+                    (Dta.SessionPreferences.M7100HVSourceMode == default(EHVMode)) ? 2 : 1;
                 // Update posttest panel
                 rbSimulateOn.Checked = true;
                 EnableWidgets(false);
@@ -601,11 +601,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         // Set up hv leads for first time connections
                         DTAInstrument.SelectedInstrument.Capabilities.UserSpecifiedHVLeads = DTAInstrument.SelectedInstrument.Capabilities.CapabilitiesSpecifiedHVLeads;
                         // The HV source starts from what the capabilities report. A leads-capable
-                        // unit is switched to tank when the session preference is tank.
-                        if((DTAInstrument.SelectedInstrument.Capabilities.CapabilitiesSpecifiedHVLeads == EHVMode.HVMode_Leads) &&
+                        // unit (2 leads) is switched to tank (1) when the session preference is tank.
+                        if((DTAInstrument.SelectedInstrument.Capabilities.CapabilitiesSpecifiedHVLeads == 2) &&
                             (Dta.SessionPreferences.M7100HVSourceMode == EHVMode.HVMode_Tank) )
                         {
-                            DTAInstrument.SelectedInstrument.Capabilities.UserSpecifiedHVLeads = EHVMode.HVMode_Tank;
+                            DTAInstrument.SelectedInstrument.Capabilities.UserSpecifiedHVLeads = 1;
                         } 
                     }
                 }

@@ -237,6 +237,32 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		}// ValidateKVWithinLimits
 
 		/// <summary>
+		/// The X and Y windings' rated kV of a transformer nameplate may not exceed the H winding's;
+		/// unset ratings are not compared. Shows the error itself and returns false when one does.
+		/// </summary>
+		protected virtual bool ValidateKVVoltages(Nameplate oTransformerNameplate)
+		{
+			TransformerNameplate oNameplate=(TransformerNameplate)oTransformerNameplate;
+			double dHVkV=oNameplate.KV0;
+			string sField=null;
+			if (dHVkV!=double.MinValue && oNameplate.KV1>dHVkV)
+			{
+				sField=LocalizedStrings.SR.App_Nameplate_RatedkV_X;
+			}
+			else if (dHVkV!=double.MinValue && oNameplate.KV2>dHVkV)
+			{
+				sField=LocalizedStrings.SR.App_Nameplate_RatedkV_Y;
+			}
+
+			if (sField!=null)
+			{
+				MessageBox.Show(string.Format(LocalizedStrings.SR.App_Nameplate_InvalidValue, sField, dHVkV, LocalizedStrings.SR.App_Nameplate_kV), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return false;
+			}
+			return true;
+		}// ValidateKVVoltages
+
+		/// <summary>
 		/// Only future years are rejected; there is no lower bound, so zero or negative years pass.
 		/// </summary>
 		protected virtual bool ValidYear(int iYear)

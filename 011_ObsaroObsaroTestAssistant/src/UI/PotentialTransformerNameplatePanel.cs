@@ -346,8 +346,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                             // The test plan is built inside the loop, after SelectDtaSession, so
                             // each session gets its own plan.
-                            var sfraLocation = new ObsaroTestAssistant.Test.LV_TTRatioTestPlan(m_oModel, EWindingLine.LineToLine, EWindingLine.LineToLine);
-                            sfraLocation.RecalculateResults();
+                            var sfraLocation = new ObsaroTestAssistant.Test.LV_TTRatioTestPlan(m_oModel, EWindingLine.LineToLine, EWindingLine.LineToLine, null, ETTRRatioType.VhOverVx);
+                            sfraLocation.RecalculateResults(testList);
                         }
 
                         // restore current session.

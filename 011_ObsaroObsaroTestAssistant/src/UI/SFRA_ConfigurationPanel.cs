@@ -80,10 +80,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			this.folderBrowser.Style = Syncfusion.Windows.Forms.FolderBrowserStyles.RestrictToFilesystem;
 			InitializeColorPicker(this.btnPlotGridColorPicker);
 			InitializeColorPicker(this.btnPlotBGColorPicker);
-			this.grpInstrument.Visible = Obsaro.ObsaroTestAssistant.License.SFRALicenseOptions.EnableInstrumentUse;
+			this.grpInstrument.Visible = Obsaro.ObsaroTestAssistant.SFRALicenseOptions.EnableInstrumentUse;
 			// grpM5500 sits inside grpInstrument, so it is hidden whenever instrument use is off,
 			// whatever the M5500 option says.
-			this.grpM5500.Visible = Obsaro.ObsaroTestAssistant.License.SFRALicenseOptions.EnableInstrumentUse && Obsaro.ObsaroTestAssistant.License.SFRALicenseOptions.EnableM5500Instrument;
+			this.grpM5500.Visible = Obsaro.ObsaroTestAssistant.SFRALicenseOptions.EnableInstrumentUse && Obsaro.ObsaroTestAssistant.SFRALicenseOptions.EnableM5500Instrument;
 			Leave +=new EventHandler(ConfigurationPanel_Leave);
 		}
 		/// <summary>

@@ -933,7 +933,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             double dYAxisSize = 1;
             string strPlotRegionName = "SFRAPlotRegion";
-            return oPlotModel.GetPlotRegion(ERegion.AnalogXY, strPlotRegionName, dYAxisSize);
+            return oPlotModel.GetPlotRegion(ERegion.AnalogXY, strPlotRegionName, dYAxisSize, 0);
         }
 
         private SignalInfoXY CreateSignalInfo(PlotModel oPlotModel,

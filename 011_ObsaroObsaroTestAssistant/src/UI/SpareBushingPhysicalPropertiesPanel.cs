@@ -111,13 +111,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		protected override void ResyncToModel()
 		{
-			m_oModel = (DtaModelBase)DtaDispatcher.Model;
+			m_oModel = DtaDispatcher.Model;
 			ResyncSingleGridToModel(grid1, true);
 		}
 
 		protected override void ResyncGridToModel(ObsaroUI.Grid.BoundGrid grid1, bool bPreserveColumnWidths)
 		{
-			DataModel.DgaSession oSession = m_oModel.CurrentDtaSession;
+			DataModel.DtaSession oSession = m_oModel.CurrentDtaSession;
 
 			// Throws InvalidCastException unless the model's nameplate is a SpareBushingNameplate.
 			DataModel.SpareBushingDimensions oDimensions = ((DataModel.SpareBushingNameplate)m_oModel.Nameplate).BushingDimensions;

@@ -775,7 +775,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // runs.
             if(ConfirmConfigurationOrPhaseChange(oldConfig, newConfig))
             {
-              m_oModel.MoveStandardTestsToCustomTests(oldConfig);
+              ((Dta.SFRADataModel)m_oModel).MoveStandardTestsToCustomTests(oldConfig);
               Dta.EConfiguration eConfig = (Dta.EConfiguration)oNewValue;
               nameplate.SetWindingConfiguration(m_oModel.ApparatusType, eConfig);
               bRelabelTertiary = true;
@@ -819,7 +819,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // standard tests belong to a configuration.
             if(ConfirmConfigurationOrPhaseChange(sExisting, sSelected))
             {
-              m_oModel.MoveStandardTestsToCustomTests(sExisting);
+              ((Dta.SFRADataModel)m_oModel).MoveStandardTestsToCustomTests(sExisting);
               nameplate.Configuration = eConfig;
               nameplate.SetWindingConfiguration(m_oModel.ApparatusType, eConfig);
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using static BelreLio.Common.ObsaroExceptionSupport;
 
 using Syncfusion.Windows.Forms.Grid;
 

@@ -44,6 +44,9 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public bool MoveTo(int rowIndex, int colIndex) { return MoveTo(rowIndex, colIndex, GridSetCurrentCellOptions.ScrollInView); }
 
+        /// <summary>Moves to the top left cell of the range.</summary>
+        public bool MoveTo(GridRangeInfo oRange) { return MoveTo(oRange.Top, oRange.Left); }
+
         public bool MoveTo(int rowIndex, int colIndex, GridSetCurrentCellOptions options) { return MoveTo(rowIndex, colIndex, options, false); }
 
         /// <summary>Leaves the current cell (saving its edit) and activates the new one; false when validation or a handler refuses.</summary>
