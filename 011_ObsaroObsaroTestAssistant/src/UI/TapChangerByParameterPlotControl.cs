@@ -637,7 +637,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private XAxisInfo ConfigureXAxis(PlotModel oPlotModel, TapChangerNameplate oTCNP)
         {
             //Get our xaxis info
-            XAxisInfo oXAxis = oPlotModel.AddNewXAxis(SR.PlotExCur_Xlabel);
+            XAxisInfo oXAxis = oPlotModel.AddNewXAxis(SR.PlotExCur_Xlabel, 0, 0, 0);
 
             //Update our XAxis Title
             oXAxis.XAxis.Title.Font = new Font("Arial", 10);
