@@ -6,12 +6,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
         protected static readonly log4net.ILog s_oLog = log4net.LogManager.GetLogger(typeof(BaseTestProgress));
         /// <summary>
-        /// Signature for marshalling a property set onto the UI thread, taking the control, the
-        /// property name and the new value.
-        /// </summary>
-        delegate void SetControlValueCallback(Control oControl, string propName, object propValue);
-
-        /// <summary>
         /// States of a test run as seen by the progress form. NoResults is where a run starts and
         /// where an error returns it, and an Abort still ends in HaveResults.
         /// </summary>

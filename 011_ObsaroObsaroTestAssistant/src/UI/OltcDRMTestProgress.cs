@@ -4,6 +4,7 @@ using Obsaro.DtaInstrument;
 using Obsaro.UI.Grid;
 using CysaRo;
 using Obsaro.SFRA6DataModel;
+using Obsaro.DtaCommon;
 using Obsaro.Plotting.Preferences;
 
 using System;

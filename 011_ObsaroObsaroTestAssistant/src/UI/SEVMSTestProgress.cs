@@ -99,7 +99,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             RowBeingTestedLabelCtrl.Visible = true;
 
-            // A run can start only from the Ready or HaveResults state. Clicks in any other state
+            // A run can start only from the NoResults or HaveResults state. Clicks in any other state
             // only reveal the row label.
             if (TestRunState == eTestRunState.NoResults || TestRunState == eTestRunState.HaveResults)
             {
