@@ -20,19 +20,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
     /// </summary>
     public class StartTests
     {
-        static StartTests()
-        {
-            // Dta copies "..\default" beside the running exe; under the test host that is the host's
-            // folder, so the shipped folder (copied beside the tests' bin) is laid there as well.
-            string sHostDefault = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "..", "default"));
-            string sShipped = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "default"));
-            foreach (string sFile in Directory.GetFiles(sShipped, "*", SearchOption.AllDirectories))
-            {
-                string sTarget = Path.Combine(sHostDefault, sFile.Substring(sShipped.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(sTarget));
-                File.Copy(sFile, sTarget, true);
-            }
-        }
+        static StartTests() => ShippedDefaults.LayBesideHost();
 
         [Fact]
         public void StartCopiesTheDefaultDataThenEndsAtTheRefusedLicenceCheck()
