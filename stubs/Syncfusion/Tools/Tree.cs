@@ -575,14 +575,52 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
     /// <summary>A multi-column tree node: its collections and parent are typed as such.</summary>
     public class TreeNodeAdv : Syncfusion.Windows.Forms.Tools.TreeNodeAdv
     {
+        private static bool s_bLinkingChecks;
+
         public TreeNodeAdv()
         {
             Nodes = new TreeNodeAdvCollection(base.Nodes);
+            CheckStateChanged += LinkChecks;
         }
 
         public TreeNodeAdv(string sText) : base(sText)
         {
             Nodes = new TreeNodeAdvCollection(base.Nodes);
+            CheckStateChanged += LinkChecks;
+        }
+
+        /// <summary>An interactive check box ticks or clears the node's children with it, and its
+        /// parents show whether all, none or some of their children are ticked.</summary>
+        private void LinkChecks(object oSender, EventArgs e)
+        {
+            if (s_bLinkingChecks || !InteractiveCheckBox)
+                return;
+            s_bLinkingChecks = true;
+            try
+            {
+                if (CheckState != CheckState.Indeterminate)
+                    SetChildren(this, CheckState);
+                for (TreeNodeAdv oParent = Parent; oParent != null && !oParent.IsRoot && oParent.InteractiveCheckBox; oParent = oParent.Parent)
+                {
+                    var aeStates = oParent.Nodes.Cast<TreeNodeAdv>().Select(n => n.CheckState).Distinct().ToList();
+                    oParent.CheckState = aeStates.Count == 1 ? aeStates[0] : CheckState.Indeterminate;
+                }
+            }
+            finally
+            {
+                s_bLinkingChecks = false;
+            }
+        }
+
+        private static void SetChildren(TreeNodeAdv oNode, CheckState eState)
+        {
+            foreach (TreeNodeAdv oChild in oNode.Nodes)
+            {
+                if (!oChild.InteractiveCheckBox)
+                    continue;
+                oChild.CheckState = eState;
+                SetChildren(oChild, eState);
+            }
         }
 
         public TreeNodeAdv(TreeNodeAdvSubItem[] aoSubItems) : this()

@@ -108,6 +108,7 @@ namespace SFRA.Tests.Obsaro.UI
                 UseTreeBrowserWithNewFilter = true,
             };
             Application.UserAppDataRegistry.CreateSubKey(REGISTRY_SUBKEY).SetValue("BrowserFolder", sFolder);
+            Application.UserAppDataRegistry.DeleteSubKey("MRUFiles", false);     // other tests open files too
             try
             {
                 using (var oFiles = new FilesTabPanel(new Host { FileBrowserInfo = oInfo }))
