@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Obsaro.IO;
 using Obsaro.Licensing;
@@ -8,7 +9,9 @@ using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.SFRA6DataModel;
+using Obsaro.Startup;
 using Obsaro.UI;
+using Obsaro.UI.LeafPanels;
 using SFRA.Tests.Helpers;
 using Xunit;
 
@@ -70,6 +73,57 @@ namespace SFRA.Tests.ObsaroTestAssistant
             finally
             {
                 File.Delete(sFile);
+            }
+        }
+
+        /// <summary>
+        /// A Dta as Start leaves it once the licence check has passed: the check itself stays shut,
+        /// so the test lays the starter that Start would make behind it.
+        /// </summary>
+        private static Dta DtaBehindTheLicenceCheck()
+        {
+            Dta oDta = new Dta();
+            typeof(Dta).GetField("m_oStarter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, new ApplicationStarter(null, oDta));
+            Dta.SessionPreferences.AlwaysConfirmExit = false;
+            Dta.SessionPreferences.ShowMeatballOnLastFormClose = false;
+            return oDta;
+        }
+
+        /// <summary>A key pressed on the form, as the keyboard hands it on.</summary>
+        private static void Press(Form oForm, Keys eKey)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new KeyEventArgs(eKey) });
+        }
+
+        [Fact]
+        public void StartScreenOpensAMainFormOnTheChosenTabOrEnds()
+        {
+            Dta oDta = DtaBehindTheLicenceCheck();
+            // Down presses from the first choice: SFRA (an empty window on the tab after the logo's,
+            // Files/Browse), Recent files, DtaWeb, Exit.
+            for (int iDown = 0; iDown < 4; iDown++)
+            {
+                using (new DialogDriver(oForm =>
+                {
+                    for (int i = 0; i < iDown; i++)
+                        Press(oForm, Keys.Down);
+                    Press(oForm, Keys.Enter);
+                }))
+                {
+                    Assert.Equal(iDown < 3 ? DialogResult.OK : DialogResult.Cancel, oDta.ShowMeatball(false));
+                }
+                DtaMainForm oMainForm = oDta.FindEmptyPSMainForm();
+                if (iDown == 3)
+                {
+                    Assert.Null(oMainForm);
+                    break;
+                }
+                LeafPanelBase oExpected = oMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files,
+                    iDown == 0 ? EFilePanelTab.Browser : iDown == 1 ? EFilePanelTab.Recent : EFilePanelTab.WebService);
+                Assert.NotNull(oExpected);
+                Assert.Same(oExpected, oMainForm.CurrentLeaf);
+                oMainForm.Close();
+                Assert.True(oMainForm.IsDisposed);
             }
         }
     }

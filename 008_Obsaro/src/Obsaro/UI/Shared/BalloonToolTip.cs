@@ -83,9 +83,14 @@ namespace Obsaro.UI.Shared
         protected override void Dispose(bool disposing)
         {
 
-            // Destroy the tooltip window handle if it was created
+            // Destroy the tooltip window handle if it was created. Mono's X11 driver destroys only
+            // the windows of controls (it throws InvalidCastException for this one): there the
+            // handle is let go, and the window goes with its owner.
             if (m_window.Handle != IntPtr.Zero)
-                m_window.DestroyHandle();
+            {
+                try { m_window.DestroyHandle(); }
+                catch (InvalidCastException) { m_window.ReleaseHandle(); }
+            }
 
             base.Dispose(disposing);
         }

@@ -662,7 +662,7 @@ namespace Obsaro.UI.Shared
             // owned by the top-level control.
             cp.Style = NativeMethods.WS_POPUP | TTS_BALLOON;
             cp.ExStyle = 0;
-            cp.Caption = null;
+            cp.Caption = string.Empty;
 
             return cp;
         }
