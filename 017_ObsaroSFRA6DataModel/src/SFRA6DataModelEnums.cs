@@ -184,11 +184,7 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public enum EIECVectorGroup {Undefined, CW_1PH0, CW_D0, CW_D1, CW_D2, CW_D3, CW_D4, CW_D5, CW_D6, CW_D7, CW_D8, CW_D9, CW_D10, CW_D11, CW_Y0, CW_Y1, CW_Y2, CW_Y3, CW_Y4, CW_Y5, CW_Y6, CW_Y7, CW_Y8, CW_Y9, CW_Y10, CW_Y11, CW_Yn0, CW_Yn1, CW_Yn2, CW_Yn3, CW_Yn4, CW_Yn5, CW_Yn6, CW_Yn7, CW_Yn8, CW_Yn9, CW_Yn10, CW_Yn11, CW_Z0, CW_Z1, CW_Z2, CW_Z3, CW_Z4, CW_Z5, CW_Z6, CW_Z7, CW_Z8, CW_Z9, CW_Z10, CW_Z11, CW_Zn0, CW_Zn1, CW_Zn2, CW_Zn3, CW_Zn4, CW_Zn5, CW_Zn6, CW_Zn7, CW_Zn8, CW_Zn9, CW_Zn10, CW_Zn11, 
                                                         CC_1PH0, CC_D0, CC_D1, CC_D2, CC_D3, CC_D4, CC_D5, CC_D6, CC_D7, CC_D8, CC_D9, CC_D10, CC_D11, CC_Y0, CC_Y1, CC_Y2, CC_Y3, CC_Y4, CC_Y5, CC_Y6, CC_Y7, CC_Y8, CC_Y9, CC_Y10, CC_Y11, CC_Yn0, CC_Yn1, CC_Yn2, CC_Yn3, CC_Yn4, CC_Yn5, CC_Yn6, CC_Yn7, CC_Yn8, CC_Yn9, CC_Yn10, CC_Yn11, CC_Z0, CC_Z1, CC_Z2, CC_Z3, CC_Z4, CC_Z5, CC_Z6, CC_Z7, CC_Z8, CC_Z9, CC_Z10, CC_Z11, CC_Zn0, CC_Zn1, CC_Zn2, CC_Zn3, CC_Zn4, CC_Zn5, CC_Zn6, CC_Zn7, CC_Zn8, CC_Zn9, CC_Zn10, CC_Zn11}
-    public enum EIECVectorType { Undefined, S, D, Y, YN, Z, ZN, AT_D, AT_YN, AT_S, Unknown,
-    // names the callers of 011 use: the TTR helpers' vector types
-    Delta_6_Degrees, Lead_WYE_WithNeutralWire_30_Degrees, Lead_WYE_WithoutNeutralWire_30_Degrees, Lead_NonWYE_WithNeutralWire_30_Degrees,
-    Lead_NonWYE_WithoutNeutralWire_30_Degrees, Lag_WYE_WithoutNeutralWire_150_Degrees, Lag_NonWye_Interconnect_150_Degrees,
-    Lag_NonWYE_LikeWYE1_150_Degrees, Lag_NonWYE_LikeWYE2_150_Degrees, H1, X1, Y1, U1};
+    public enum EIECVectorType { Undefined, S, D, Y, YN, Z, ZN, AT_D, AT_YN, AT_S, Unknown};
 
     /// <summary>
     /// AC and DC carry fixed numbers, so the stored values stay the same if the members are

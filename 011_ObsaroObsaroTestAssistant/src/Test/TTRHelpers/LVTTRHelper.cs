@@ -124,46 +124,49 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
         new Dictionary<EWindingSubType, EIECVectorType>()
         {
             {EWindingSubType.Undefined,           EIECVectorType.Undefined},   // Low Wdg Configurtion is unknown, so assume 0 degrees
-            {EWindingSubType.DeltaA,            EIECVectorType.Lead_NonWYE_WithoutNeutralWire_30_Degrees},
-            {EWindingSubType.DeltaB1,           EIECVectorType.Delta_6_Degrees},
-            {EWindingSubType.DeltaB2,           EIECVectorType.Undefined},
-            {EWindingSubType.WyeA,              EIECVectorType.Undefined},
-            {EWindingSubType.WyeB,              EIECVectorType.Delta_6_Degrees},
-            {EWindingSubType.WyeC1,             EIECVectorType.Lead_WYE_WithoutNeutralWire_30_Degrees},
-            {EWindingSubType.WyeC2,             EIECVectorType.Lead_WYE_WithNeutralWire_30_Degrees},
-            {EWindingSubType.Center,            EIECVectorType.Undefined},
-            {EWindingSubType.ScottTeeA,         EIECVectorType.Lead_WYE_WithoutNeutralWire_30_Degrees},
-            {EWindingSubType.ScottTeeI,         EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
-            {EWindingSubType.ScottTeeB,         EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},
-            {EWindingSubType.DeltaStar,         EIECVectorType.Undefined},
-            {EWindingSubType.StarDelta,         EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
-            {EWindingSubType.WyeD,              EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
-            {EWindingSubType.WyeC1OrC2,         EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},
-            {EWindingSubType.DeltaC1OrC2,       EIECVectorType.Undefined},
-            {EWindingSubType.DeltaD,            EIECVectorType.Lag_NonWye_Interconnect_150_Degrees},
-            {EWindingSubType.DeltaC1,           EIECVectorType.Lag_WYE_WithoutNeutralWire_150_Degrees},
-            {EWindingSubType.DeltaC2,           EIECVectorType.Lag_WYE_WithoutNeutralWire_150_Degrees},
-            {EWindingSubType.WyeCord,           EIECVectorType.Lag_NonWYE_LikeWYE1_150_Degrees},
-            {EWindingSubType.DoubleDelta,       EIECVectorType.Lag_NonWYE_LikeWYE2_150_Degrees}
+            {EWindingSubType.Single_Standard,                       EIECVectorType.S},
+            {EWindingSubType.Single_Autotransformer,                EIECVectorType.AT_S},
+            {EWindingSubType.Delta_Standard,                        EIECVectorType.D},
+            {EWindingSubType.Delta_InaccessibleInternallyGrounded,  EIECVectorType.D},
+            {EWindingSubType.Delta_OneCornerAccessible,             EIECVectorType.D},
+            {EWindingSubType.Delta_Separable,                       EIECVectorType.D},
+            {EWindingSubType.Wye_AccessibleNeutral,                 EIECVectorType.YN},
+            {EWindingSubType.Wye_InaccessibleNeutral,               EIECVectorType.Y},
+            {EWindingSubType.Wye_InternallyGroundedNeutral,         EIECVectorType.Y},
+            {EWindingSubType.Wye_Separable,                         EIECVectorType.YN},
+            {EWindingSubType.ZigZagLeft_AccessibleNeutral,          EIECVectorType.ZN},
+            {EWindingSubType.ZigZagLeft_InaccessibleNeutral,        EIECVectorType.Z},
+            {EWindingSubType.ZigZagLeft_InternallyGroundedNeutral,  EIECVectorType.Z},
+            {EWindingSubType.ZigZagLeft_Separable,                  EIECVectorType.ZN},
+            {EWindingSubType.ZigZagRight_AccessibleNeutral,         EIECVectorType.ZN},
+            {EWindingSubType.ZigZagRight_InaccessibleNeutral,       EIECVectorType.Z},
+            {EWindingSubType.ZigZagRight_InternallyGroundedNeutral, EIECVectorType.Z},
+            {EWindingSubType.ZigZagRight_Separable,                 EIECVectorType.ZN},
+            {EWindingSubType.ScottTee_Standard,                     EIECVectorType.Unknown},
+            {EWindingSubType.Delta_AutotransformerLVLeft,           EIECVectorType.AT_D},
+            {EWindingSubType.Delta_AutotransformerLVRight,          EIECVectorType.AT_D},
+            {EWindingSubType.Wye_Autotransformer,                   EIECVectorType.AT_YN}
         };
 
 
         /// <summary>
-        /// Used for offset checks and keyed by the broader winding type. Any type not listed, Null
-        /// for example, throws when looked up.
+        /// Used for offset checks and keyed by the broader winding type. Any type not listed
+        /// throws when looked up.
         /// </summary>
         private static Dictionary<EWindingType, EIECVectorType> WindingType_To_VectorType =
         new Dictionary<EWindingType, EIECVectorType>
         {
-            {EWindingType.Delta,     EIECVectorType.Delta_6_Degrees},
-            {EWindingType.Wye,       EIECVectorType.Lead_WYE_WithNeutralWire_30_Degrees},
-            {EWindingType.ZigZag,    EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},
-            {EWindingType.Center,    EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},  // Should never be used, go to default branch
-            {EWindingType.Auto,      EIECVectorType.Lead_NonWYE_WithNeutralWire_30_Degrees},  // Should never be used, go to default branch
-            {EWindingType.OpenDelta, EIECVectorType.Lead_NonWYE_WithoutNeutralWire_30_Degrees},
-            {EWindingType.Series,    EIECVectorType.Delta_6_Degrees},
-            {EWindingType.InterConn, EIECVectorType.Lead_WYE_WithNeutralWire_30_Degrees},
-            {EWindingType.Intertie,  EIECVectorType.Lead_NonWYE_WithoutNeutralWire_30_Degrees}
+            {EWindingType.Undefined,             EIECVectorType.Undefined},
+            {EWindingType.Delta,                 EIECVectorType.D},
+            {EWindingType.Wye,                   EIECVectorType.Y},
+            {EWindingType.ZigZag,                EIECVectorType.Z},
+            {EWindingType.ZigZagLeft,            EIECVectorType.Z},
+            {EWindingType.ZigZagRight,           EIECVectorType.Z},
+            {EWindingType.Single,                EIECVectorType.S},
+            {EWindingType.ScottTee,              EIECVectorType.Unknown},
+            {EWindingType.DeltaAutotransformer,  EIECVectorType.D},   // the shared HV/LV winding is checked as its broader type
+            {EWindingType.WyeAutotransformer,    EIECVectorType.Y},
+            {EWindingType.SingleAutotransformer, EIECVectorType.S}
         };
 
         /// <summary>

@@ -12,75 +12,75 @@ namespace Obsaro.ObsaroTestAssistant.Test.TTRHelpers
 		{
 			new OffsetDefinitions
 			{
-				// Pairs of the same type, and H1 with Y1 in either order, allow only 0 and 6.
-				// Pairs that mix X1 with H1 or Y1 allow only 1, 5, 7 and 11. U1 pairs only with
-				// U1, at 0.
-				HVVectorType = EIECVectorType.H1,
-				LVVectorType = EIECVectorType.H1,
+				// Pairs of the same type, and D with Z in either order, allow only 0 and 6.
+				// Pairs that mix Y with D or Z allow only 1, 5, 7 and 11. S pairs only with
+				// S, at 0.
+				HVVectorType = EIECVectorType.D,
+				LVVectorType = EIECVectorType.D,
 				
 				Offsets = new List<int>{ 0, 6}
             },
             new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.H1,
-				LVVectorType = EIECVectorType.X1,
+				HVVectorType = EIECVectorType.D,
+				LVVectorType = EIECVectorType.Y,
 				
 				Offsets = new List<int>{ 1, 5, 7, 11}
             },
 
             new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.H1,
-				LVVectorType = EIECVectorType.Y1,
+				HVVectorType = EIECVectorType.D,
+				LVVectorType = EIECVectorType.Z,
 			
 				Offsets = new List<int>{ 0, 6}
             },
             new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.X1,
-				LVVectorType = EIECVectorType.H1,
+				HVVectorType = EIECVectorType.Y,
+				LVVectorType = EIECVectorType.D,
 			
 				Offsets = new List<int>{ 1, 5, 7, 11}
             },
 			new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.X1,
-				LVVectorType = EIECVectorType.X1,
+				HVVectorType = EIECVectorType.Y,
+				LVVectorType = EIECVectorType.Y,
 				
 				Offsets = new List<int>{ 0, 6}
             },
 			new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.X1,
-				LVVectorType = EIECVectorType.Y1,
+				HVVectorType = EIECVectorType.Y,
+				LVVectorType = EIECVectorType.Z,
 				
 				Offsets = new List<int>{ 1, 5, 7, 11}
             },
             new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.Y1,
-				LVVectorType = EIECVectorType.H1,
+				HVVectorType = EIECVectorType.Z,
+				LVVectorType = EIECVectorType.D,
 				
 				Offsets = new List<int>{0, 6}
             },
            new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.Y1,
-				LVVectorType = EIECVectorType.X1,
+				HVVectorType = EIECVectorType.Z,
+				LVVectorType = EIECVectorType.Y,
 				
 				Offsets = new List<int>{ 1, 5, 7, 11}
             },
             new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.Y1,
-				LVVectorType = EIECVectorType.Y1,
+				HVVectorType = EIECVectorType.Z,
+				LVVectorType = EIECVectorType.Z,
 				
 				Offsets = new List<int>{0, 6}
             },
 			new OffsetDefinitions
 			{
-				HVVectorType = EIECVectorType.U1,
-				LVVectorType = EIECVectorType.U1,
+				HVVectorType = EIECVectorType.S,
+				LVVectorType = EIECVectorType.S,
 				
 				Offsets = new List<int>{0}
             },

@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Obsaro.IO;
+using Obsaro.ObsaroTestAssistant;
+using Obsaro.ObsaroTestAssistant.IO;
+using Obsaro.ObsaroTestAssistant.Test.TTRHelpers;
+using Obsaro.ObsaroTestAssistant.UI;
+using Obsaro.SFRA6DataModel;
+using Obsaro.UI.Grid;
+using SFRA.Tests.Helpers;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+
+namespace SFRA.Tests.ObsaroTestAssistant
+{
+    /// <summary>
+    /// The Nameplate tab's jobs (011): a new transformer file opened into the main form, its
+    /// nameplate edited in the grid and its windings set with the winding configuration wizard.
+    /// </summary>
+    public class NameplateJobsTests
+    {
+        static NameplateJobsTests() => ShippedDefaults.LayBesideHost();
+
+        /// <summary>Saves a new SFRA file of the apparatus and opens it as the file browser does.</summary>
+        internal static DtaMainForm OpenNewFile(EApparatus eApparatus, string sFile)
+        {
+            new Dta();
+            Assert.True(SFRADataModel.NewSFRAModel(eApparatus).Serialize(sFile));
+            DtaMainForm oForm = new DtaMainForm();
+            oForm.Show();
+            oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, false);
+            return oForm;
+        }
+
+        internal static object Member(object o, string sName) =>
+            o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        internal static void Invoke(object o, string sName, params object[] aoArgs) =>
+            o.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, aoArgs);
+
+        internal static GridCellClickEventArgs Click(int iRow, int iCol) =>
+            new GridCellClickEventArgs(iRow, iCol, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0), false);
+
+        internal static void Edit(BoundGrid oGrid, int iRow, int iCol, object oValue)
+        {
+            oGrid.CurrentCell.MoveTo(iRow, iCol);
+            oGrid[iRow, iCol].CellValue = oValue;
+            oGrid.CurrentCell.MoveTo(1, 1);
+        }
+
+        private static string TempFile() => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
+
+        private static TransformerNameplatePanel_2X3XAT NameplatePanel(DtaMainForm oForm)
+        {
+            oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+            return Assert.IsType<TransformerNameplatePanel_2X3XAT>(oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).CurrentLeaf);
+        }
+
+        [Fact]
+        public void NameplateGridEditsReachTheModelAndTheConfigurationSetsTheWindings()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    BoundGrid oGrid = (BoundGrid)Member(NameplatePanel(oForm), "grid1");
+                    TransformerNameplate oPlate = (TransformerNameplate)DtaDispatcher.Model.Nameplate;
+
+                    Edit(oGrid, 7, 3, "SN-42");                     // serial number
+                    Edit(oGrid, 8, 3, ENumPhases.Three);            // phases
+                    Edit(oGrid, 9, 3, EConfiguration.D_Y);          // configuration
+
+                    Assert.Equal("SN-42", oPlate.SerialNumber);
+                    Assert.Equal(EConfiguration.D_Y, oPlate.Configuration);
+                    Assert.Equal(EWindingType.Delta, oPlate.HVWindingDetails.WindingType);
+                    Assert.Equal(EWindingType.Wye, oPlate.LVWindingDetails.WindingType);
+                    Assert.True(oForm.DtaDispatcher.ModelNeedsSave);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void WindingWizardConfiguresTheHighThenTheLowWindingAtAnAllowedOffset()
+        {
+            string sFile = TempFile();
+            try
+            {
+                // Each wizard is answered as a user would: the first vector, subtype and terminal
+                // image offered, then OK.
+                using (new DialogDriver(oDialog =>
+                {
+                    if (oDialog is WindingConfigWizard)
+                    {
+                        Invoke(oDialog, "VectorCellClicked", null, Click(1, 1));
+                        Invoke(oDialog, "SubTypeCellClicked", null, Click(1, 1));
+                        Invoke(oDialog, "NameplateImageCellClicked", null, Click(1, 1));
+                        ((Button)Member(oDialog, "btn_OK")).PerformClick();
+                    }
+                    else
+                        oDialog.Close();
+                }))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    TransformerNameplatePanel_2X3XAT oPanel = NameplatePanel(oForm);
+                    BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
+                    TransformerNameplate oPlate = (TransformerNameplate)DtaDispatcher.Model.Nameplate;
+                    Edit(oGrid, 8, 3, ENumPhases.Three);
+                    Edit(oGrid, 9, 3, EConfiguration.D_Y);
+
+                    Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 9));      // HV configure button
+                    Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 13));     // LV configure button
+
+                    Assert.Equal(EWindingSubType.Delta_Standard, oPlate.HVWindingDetails.WindingSubType);
+                    Assert.Equal(EIECVector.V0, oPlate.HVWindingDetails.IECVector);
+                    Assert.Equal(EWindingSubType.Wye_AccessibleNeutral, oPlate.LVWindingDetails.WindingSubType);
+                    Assert.Equal(EIECVector.V1, oPlate.LVWindingDetails.IECVector);        // Dyn1
+                    Assert.Equal(ETerminalRotation.Clockwise, oPlate.LVWindingDetails.TerminalRotation);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void LowWindingOffsetsFollowTheWindingTypesAgainstTheHighVector()
+        {
+            new Dta();      // the common data folder the TTR setups are read from
+            WindingDetails Winding(EWinding eWinding, EWindingType eType, EWindingSubType eSubType, EIECVector eVector) =>
+                new WindingDetails(eWinding) { WindingType = eType, WindingSubType = eSubType, IECVector = eVector, TerminalRotation = ETerminalRotation.Clockwise };
+
+            WindingDetails oDeltaHV = Winding(EWinding.High, EWindingType.Delta, EWindingSubType.Delta_Standard, EIECVector.V0);
+            WindingDetails oWyeLV = Winding(EWinding.Low, EWindingType.Wye, EWindingSubType.Wye_AccessibleNeutral, EIECVector.V1);
+            Assert.Equal(new[] { 1, 5, 7, 11 }, new LVTTRHelper(oDeltaHV, oWyeLV).AllowedLVOffsets());
+            Assert.True(new LVTTRHelper(oDeltaHV, oWyeLV).IsLowWindingCompatible());
+
+            // Alike windings keep 0 or 6 hours from the HV vector; a wye LV at one hour is not.
+            WindingDetails oWyeHV = Winding(EWinding.High, EWindingType.Wye, EWindingSubType.Wye_InaccessibleNeutral, EIECVector.V11);
+            Assert.Equal(new[] { 11, 5 }, new LVTTRHelper(oWyeHV, oWyeLV).AllowedLVOffsets());
+            Assert.False(new LVTTRHelper(oWyeHV, oWyeLV).IsLowWindingCompatible());
+
+            // A zigzag goes with a delta as alike; single phase only at 0; the shared winding of an
+            // autotransformer (its LV a copy of the HV) is checked as its broader type.
+            WindingDetails oZigZagLV = Winding(EWinding.Low, EWindingType.ZigZagLeft, EWindingSubType.ZigZagLeft_AccessibleNeutral, EIECVector.V0);
+            Assert.Equal(new[] { 0, 6 }, new LVTTRHelper(oDeltaHV, oZigZagLV).AllowedLVOffsets());
+            WindingDetails oSingleHV = Winding(EWinding.High, EWindingType.Single, EWindingSubType.Single_Standard, EIECVector.V0);
+            Assert.Equal(new[] { 0 }, new LVTTRHelper(oSingleHV, Winding(EWinding.Low, EWindingType.Single, EWindingSubType.Single_Standard, EIECVector.V0)).AllowedLVOffsets());
+            WindingDetails oAutoHV = Winding(EWinding.High, EWindingType.WyeAutotransformer, EWindingSubType.Wye_Autotransformer, EIECVector.V0);
+            WindingDetails oAutoLV = Winding(EWinding.Low, EWindingType.WyeAutotransformer, EWindingSubType.Wye_Autotransformer, EIECVector.V0);
+            Assert.True(new LVTTRHelper(oAutoHV, oAutoLV).IsLowWindingCompatible());
+        }
+    }
+}
