@@ -9,6 +9,8 @@ using Obsaro.ObsaroTestAssistant.Test.TTRHelpers;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
+using Obsaro.UI.LeafPanels;
+using Obsaro.UI.Shared;
 using SFRA.Tests.Helpers;
 using Syncfusion.Windows.Forms.Grid;
 using Xunit;
@@ -17,7 +19,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
 {
     /// <summary>
     /// The Nameplate tab's jobs (011): a new transformer file opened into the main form, its
-    /// nameplate edited in the grid and its windings set with the winding configuration wizard.
+    /// nameplate edited in the grid, its windings set with the winding configuration wizard, its
+    /// tap changers added and dropped, its apparatus note written.
     /// </summary>
     public class NameplateJobsTests
     {
@@ -158,5 +161,80 @@ namespace SFRA.Tests.ObsaroTestAssistant
             WindingDetails oAutoLV = Winding(EWinding.Low, EWindingType.WyeAutotransformer, EWindingSubType.Wye_Autotransformer, EIECVector.V0);
             Assert.True(new LVTTRHelper(oAutoHV, oAutoLV).IsLowWindingCompatible());
         }
+
+        [Fact]
+        public void TapChangerIsAddedByItsButtonAndDroppedOnlyWhenTheUserConfirms()
+        {
+            string sFile = TempFile();
+            DialogResult eAnswer = DialogResult.No;
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.DialogResult = eAnswer))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+                    OuterTabPanelBaseSelect(oForm, EDtaApparatusTabs.TapChanger);
+                    TapChangerPanel oPanel = Assert.IsType<TapChangerPanel>(oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).CurrentLeaf);
+                    BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
+                    DataModel oModel = DtaDispatcher.Model;
+
+                    // The grid's add and delete buttons hand their names to the panel.
+                    oPanel.CellChanged(oGrid, 3, 1, null, "ADD_LTC", null, null, null);
+                    Assert.Equal(1, oModel.LTCCount);
+                    Guid gLTC = oModel.GetLTCTapChanger().Id;
+
+                    oPanel.CellChanged(oGrid, 5, 18, null, "DROP", gLTC, null, null);
+                    Assert.Equal(1, oModel.LTCCount);
+                    eAnswer = DialogResult.Yes;
+                    oPanel.CellChanged(oGrid, 5, 18, null, "DROP", gLTC, null, null);
+                    Assert.Equal(0, oModel.LTCCount);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void ApparatusNoteTypedInTheNotesTabIsKeptInTheModel()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+                    OuterTabPanelBaseSelect(oForm, EDtaApparatusTabs.Nameplate);     // the notes tab shares the selector, added last
+                    DtaNotesPanel oPanel = Assert.IsType<DtaNotesPanel>(oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).CurrentLeaf);
+
+                    TypeNote(oPanel, "H2 bushing cracked");
+
+                    Assert.Contains("H2 bushing cracked", DtaDispatcher.Model.ApparatusNote);
+                    Assert.True(oForm.DtaDispatcher.ModelNeedsSave);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        private static void OuterTabPanelBaseSelect(DtaMainForm oForm, Enum eInner) =>
+            Assert.True(oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).SelectInnerTabBySelector(eInner));
+
+        /// <summary>Types into a notes panel's editor and leaves it, as the user does.</summary>
+        internal static void TypeNote(NotesPanel oPanel, string sText)
+        {
+            RtfEditor oEditor = NoteEditor(oPanel);
+            oEditor.textControl1.Text = sText;
+            typeof(NotesPanel).GetMethod("rtfEditor1_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oPanel, new object[] { oEditor, EventArgs.Empty });
+        }
+
+        internal static RtfEditor NoteEditor(NotesPanel oPanel) =>
+            (RtfEditor)typeof(NotesPanel).GetField("rtfEditor1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oPanel);
     }
 }

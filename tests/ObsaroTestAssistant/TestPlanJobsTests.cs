@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Obsaro.IO;
+using Obsaro.ObsaroTestAssistant.UI;
+using Obsaro.SFRA6DataModel;
+using Obsaro.UI.Grid;
+using Obsaro.UI.OuterTabPanels;
+using SFRA.Tests.Helpers;
+using Syncfusion.Windows.Forms.Tools;
+using Xunit;
+using static SFRA.Tests.ObsaroTestAssistant.NameplateJobsTests;
+
+namespace SFRA.Tests.ObsaroTestAssistant
+{
+    /// <summary>
+    /// The Test Plan tab's jobs (011): test administration, the test list leading to the test's
+    /// detail, and switching between the sessions of a file.
+    /// </summary>
+    public class TestPlanJobsTests
+    {
+        static TestPlanJobsTests() => ShippedDefaults.LayBesideHost();
+
+        private static string TempFile() => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
+
+        private static LeafPanel ShowTestPlanTab<LeafPanel>(DtaMainForm oForm, EDtaTestPlanTabs eTab)
+        {
+            oForm.SelectOuterTabPageBySelector(EDtaMainTabs.TestPlan);
+            OuterTabPanelBase oTestPlan = oForm.FindOuterTabPanelBySelector(EDtaMainTabs.TestPlan);
+            Assert.True(oTestPlan.SelectInnerTabBySelector(eTab));
+            return Assert.IsType<LeafPanel>(oTestPlan.CurrentLeaf);
+        }
+
+        [Fact]
+        public void AdministrationAndSfraConditionsEditsReachTheSession()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    AdministrationPanel oPanel = ShowTestPlanTab<AdministrationPanel>(oForm, EDtaTestPlanTabs.Admin);
+
+                    Edit((BoundGrid)Member(oPanel, "gridAdmin"), 2, 2, "J. Tester");
+                    Edit((BoundGrid)Member(oPanel, "gridEnvironment"), 5, 2, 64.5);
+                    Edit((BoundGrid)Member(oPanel, "gridSFRATestConditions"), 7, 2, 50.0);
+
+                    Apparatus oApparatus = DtaDispatcher.Model.CurrentSessionApparatus;
+                    Assert.Equal("J. Tester", oApparatus.AdminData.Tester);
+                    Assert.Equal(64.5, oApparatus.TestConditions.Humidity);
+                    Assert.Equal(50.0, oApparatus.SFRAAdminData.RatedFrequency);
+                    Assert.True(oForm.DtaDispatcher.ModelNeedsSave);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void SessionNavigatorSwitchesTheSessionAndTheSessionNoteFollows()
+        {
+            string sFile = TempFile();
+            try
+            {
+                new global::Obsaro.ObsaroTestAssistant.Dta();
+                SFRADataModel oFileModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
+                oFileModel.CurrentDtaSession.SessionNote = "first visit";
+                oFileModel.NewTestSession();                                        // the newest session comes first
+                oFileModel.CurrentDtaSession.SessionNote = "second visit";
+                Assert.True(oFileModel.Serialize(sFile));
+
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = new DtaMainForm())
+                {
+                    oForm.Show();
+                    oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new global::Obsaro.ObsaroTestAssistant.IO.DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, false);
+                    var oNotes = ShowTestPlanTab<DtaNotesPanel>(oForm, EDtaTestPlanTabs.Notes);
+                    Assert.Contains("second visit", NoteEditor(oNotes).textControl1.Text);
+
+                    UserControl oNavigator = (UserControl)Member(oForm, "sessionNavigator1");
+                    ((Button)Member(oNavigator, "btnPrev")).PerformClick();         // back to the older session
+
+                    Assert.Equal(1, DtaDispatcher.Model.CurrentDtaSessionIndex);
+                    Assert.Contains("first visit", NoteEditor(oNotes).textControl1.Text);
+                    Assert.False(((Button)Member(oNavigator, "btnPrev")).Enabled);
+                    Assert.True(((Button)Member(oNavigator, "btnNext")).Enabled);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+    }
+}
