@@ -63,6 +63,7 @@ namespace Obsaro.ObsaroTestAssistant
       s_oThisInstance = this;
       FixupSessionPreferences();
       Obsaro.UI.Shared.TabPanelBase.SessionPreferences = SessionPreferences;
+      Obsaro.Plotting.Model.PlotModel.PlotPreferences = SessionPreferences;
       Obsaro.UI.Grid.StyledGrid.EnableValidateOnPasteCellText = true;
       Obsaro.UI.Grid.BoundGrid.FormulasEnabled = false;
       // Sets the folder fields that the next two lines use.

@@ -38,6 +38,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public void Resync()
         {
             SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
+            // The panel resyncs on activation, before its plot has loaded: the plot is set up here.
+            m_oPlot.InitializeSignalControl(DtaDispatcher.DtaMainForm, false);
             if (oModel == null || m_oPlot.NeedsInitialization)
             {
                 return;

@@ -77,6 +77,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void UpdateAnalysis()
         {
             SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
+            // The panel resyncs on activation, before its plot has loaded: the plot is set up here.
+            m_oPlot.InitializeSignalControl(DtaDispatcher.DtaMainForm, false);
             if (oModel == null || m_oPlot.NeedsInitialization)
             {
                 return;

@@ -85,6 +85,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void RebuildPlot()
         {
+            // The panel resyncs on activation, before its plot has loaded: the plot is set up here.
+            m_oPlot.InitializeSignalControl(DtaDispatcher.DtaMainForm, false);
             if (DtaDispatcher.Model == null || m_oPlot.NeedsInitialization)
             {
                 return;
