@@ -48,7 +48,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oPlot.BuildPlot(oModel, oSession.SFRAAnalysisTraces, ESfraPlotType.Magnitude);
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
-            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis);
+            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);
             if (m_aoBandCursors == null)
             {
                 m_aoBandCursors = new DataCursor[BAND_LINES];
@@ -65,7 +65,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             for (int i = 0; i < BAND_LINES; i++)
             {
-                m_aoBandCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis.Name;
+                m_aoBandCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis.Name;
                 m_aoBandCursors[i].YAxisName = m_oPlot.SignalControl.PlotModel.Regions[0].YAxis.Name;
                 UpdateCorrelationBandLineAt(i, oSession.SFRACorrelationBandLimit[i], i == BAND_LINES - 1);
             }

@@ -91,7 +91,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool bFound = (oLeakage != null && oLeakage.AlgorithmSuccess);
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
-            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis);
+            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);
             if (m_aoWindowCursors == null)
             {
                 m_aoWindowCursors = new DataCursor[2];
@@ -105,7 +105,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             for (int i = 0; i < 2; i++)
             {
-                m_aoWindowCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis.Name;
+                m_aoWindowCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis.Name;
                 m_aoWindowCursors[i].YAxisName = m_oPlot.SignalControl.PlotModel.Regions[0].YAxis.Name;
                 m_aoWindowCursors[i].Visible = bFound;
             }
