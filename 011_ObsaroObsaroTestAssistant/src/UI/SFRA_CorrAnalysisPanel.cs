@@ -38,6 +38,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public void Resync()
         {
             SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
+            // The panel resyncs on activation, before its plot has loaded: the plot is set up here.
+            m_oPlot.InitializeSignalControl(DtaDispatcher.DtaMainForm, false);
             if (oModel == null || m_oPlot.NeedsInitialization)
             {
                 return;
@@ -46,7 +48,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oPlot.BuildPlot(oModel, oSession.SFRAAnalysisTraces, ESfraPlotType.Magnitude);
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
-            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis);
+            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);
             if (m_aoBandCursors == null)
             {
                 m_aoBandCursors = new DataCursor[BAND_LINES];
@@ -63,7 +65,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             for (int i = 0; i < BAND_LINES; i++)
             {
-                m_aoBandCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis.Name;
+                m_aoBandCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis.Name;
                 m_aoBandCursors[i].YAxisName = m_oPlot.SignalControl.PlotModel.Regions[0].YAxis.Name;
                 UpdateCorrelationBandLineAt(i, oSession.SFRACorrelationBandLimit[i], i == BAND_LINES - 1);
             }
