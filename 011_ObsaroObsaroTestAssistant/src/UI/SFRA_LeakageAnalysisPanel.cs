@@ -77,6 +77,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void UpdateAnalysis()
         {
             SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
+            // The panel resyncs on activation, before its plot has loaded: the plot is set up here.
+            m_oPlot.InitializeSignalControl(DtaDispatcher.DtaMainForm, false);
             if (oModel == null || m_oPlot.NeedsInitialization)
             {
                 return;
@@ -89,7 +91,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool bFound = (oLeakage != null && oLeakage.AlgorithmSuccess);
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
-            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis);
+            oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);
             if (m_aoWindowCursors == null)
             {
                 m_aoWindowCursors = new DataCursor[2];
@@ -103,7 +105,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             for (int i = 0; i < 2; i++)
             {
-                m_aoWindowCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.Overlays[0].XAxisInfo.XAxis.Name;
+                m_aoWindowCursors[i].XAxisName = m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis.Name;
                 m_aoWindowCursors[i].YAxisName = m_oPlot.SignalControl.PlotModel.Regions[0].YAxis.Name;
                 m_aoWindowCursors[i].Visible = bFound;
             }
