@@ -12,6 +12,7 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.Startup;
 using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
+using Obsaro.UI.Shared;
 using SFRA.Tests.Helpers;
 using Xunit;
 
@@ -80,10 +81,11 @@ namespace SFRA.Tests.ObsaroTestAssistant
         /// A Dta as Start leaves it once the licence check has passed: the check itself stays shut,
         /// so the test lays the starter that Start would make behind it.
         /// </summary>
-        private static Dta DtaBehindTheLicenceCheck()
+        private static Dta DtaBehindTheLicenceCheck(out ApplicationStarter oStarter)
         {
             Dta oDta = new Dta();
-            typeof(Dta).GetField("m_oStarter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, new ApplicationStarter(null, oDta));
+            oStarter = new ApplicationStarter(null, oDta);
+            typeof(Dta).GetField("m_oStarter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, oStarter);
             Dta.SessionPreferences.AlwaysConfirmExit = false;
             Dta.SessionPreferences.ShowMeatballOnLastFormClose = false;
             return oDta;
@@ -98,32 +100,95 @@ namespace SFRA.Tests.ObsaroTestAssistant
         [Fact]
         public void StartScreenOpensAMainFormOnTheChosenTabOrEnds()
         {
-            Dta oDta = DtaBehindTheLicenceCheck();
+            Dta oDta = DtaBehindTheLicenceCheck(out ApplicationStarter oStarter);
             // Down presses from the first choice: SFRA (an empty window on the tab after the logo's,
             // Files/Browse), Recent files, DtaWeb, Exit.
             for (int iDown = 0; iDown < 4; iDown++)
             {
                 using (new DialogDriver(oForm =>
                 {
+                    if (!(oForm is ObsaroMeatball))
+                    {
+                        oForm.Close();
+                        return;
+                    }
                     for (int i = 0; i < iDown; i++)
                         Press(oForm, Keys.Down);
                     Press(oForm, Keys.Enter);
                 }))
                 {
                     Assert.Equal(iDown < 3 ? DialogResult.OK : DialogResult.Cancel, oDta.ShowMeatball(false));
+                    if (iDown == 3)
+                    {
+                        Assert.Empty(oStarter.Forms);
+                        break;
+                    }
+                    DtaMainForm oMainForm = Assert.IsType<DtaMainForm>(Assert.Single(oStarter.Forms));
+                    LeafPanelBase oExpected = oMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files,
+                        iDown == 0 ? EFilePanelTab.Browser : iDown == 1 ? EFilePanelTab.Recent : EFilePanelTab.WebService);
+                    Assert.NotNull(oExpected);
+                    Assert.Same(oExpected, oMainForm.CurrentLeaf);
+                    oMainForm.Close();
+                    Assert.Empty(oStarter.Forms);
                 }
-                DtaMainForm oMainForm = oDta.FindEmptyPSMainForm();
-                if (iDown == 3)
+            }
+        }
+
+        [Fact]
+        public void ClosingTheLastWindowConfirmsClosesItsFileAndEndsOrShowsTheStartScreen()
+        {
+            Dta oDta = DtaBehindTheLicenceCheck(out ApplicationStarter oStarter);
+            bool bEnded = false;
+            oStarter.ThreadExit += (s, e) => bEnded = true;
+            Dta.SessionPreferences.AlwaysConfirmExit = true;
+            string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
+            SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer).Serialize(sFile);
+            bool bExit = false;
+            try
+            {
+                using (DialogDriver oDriver = new DialogDriver(oForm =>
                 {
-                    Assert.Null(oMainForm);
-                    break;
+                    if (oForm is ConfirmExitDialog)
+                        oForm.DialogResult = bExit ? DialogResult.OK : DialogResult.Cancel;
+                    else if (oForm is ObsaroMeatball)
+                        Press(oForm, Keys.Enter);       // SFRA: a new window
+                    else
+                        oForm.Close();
+                }))
+                {
+                    DtaMainForm oMainForm = oDta.CreateNewDtaMainForm();
+                    oMainForm.StartUI();
+                    oMainForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+
+                    // Cancel in the confirmation keeps the window and its file.
+                    oMainForm.Close();
+                    Assert.Same(oMainForm, Assert.Single(oStarter.Forms));
+                    Assert.NotNull(DtaDispatcher.Model);
+
+                    // Exit closes the file and the window, and the program's loop ends.
+                    bExit = true;
+                    oMainForm.Close();
+                    Assert.Empty(oStarter.Forms);
+                    Assert.Null(DtaDispatcher.Model);
+                    Assert.True(bEnded);
+                    Assert.Equal(new[] { nameof(ConfirmExitDialog), nameof(ConfirmExitDialog) }, oDriver.Titles.Select(s => s.Split(':')[0]));
+
+                    // With the start screen on the last close, it is asked instead, and a choice
+                    // there keeps the program running in a new window.
+                    Dta.SessionPreferences.AlwaysConfirmExit = false;
+                    Dta.SessionPreferences.ShowMeatballOnLastFormClose = true;
+                    oMainForm = oDta.CreateNewDtaMainForm();
+                    oMainForm.StartUI();
+                    oMainForm.Close();
+                    DtaMainForm oNewForm = Assert.IsType<DtaMainForm>(Assert.Single(oStarter.Forms));
+                    Assert.NotSame(oMainForm, oNewForm);
+                    Dta.SessionPreferences.ShowMeatballOnLastFormClose = false;
+                    oNewForm.Close();
                 }
-                LeafPanelBase oExpected = oMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Files,
-                    iDown == 0 ? EFilePanelTab.Browser : iDown == 1 ? EFilePanelTab.Recent : EFilePanelTab.WebService);
-                Assert.NotNull(oExpected);
-                Assert.Same(oExpected, oMainForm.CurrentLeaf);
-                oMainForm.Close();
-                Assert.True(oMainForm.IsDisposed);
+            }
+            finally
+            {
+                File.Delete(sFile);
             }
         }
     }

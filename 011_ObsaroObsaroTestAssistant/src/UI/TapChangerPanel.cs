@@ -1493,6 +1493,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		private void TapChangerPanel_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			// A window closing under Mono validates every panel, also one never shown (never synced
+			// to the model): it holds no edits to check.
+			if (m_oModel == null)
+				return;
+
 			// Prevent validation if navigating off this tab AND there are unresolved critical validation errors
 			if (Dispatcher.MainForm.CurrentLeaf as TapChangerPanel == null &&
 				DtaDispatcher.DtaMainForm.UnresolvedCriticalValidationErrors == true)
@@ -1527,6 +1532,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		private void TapChangerPanel_Validated(object sender, System.EventArgs e)
 		{
+			// As in Validating: a panel never synced to the model has nothing to check.
+			if (m_oModel == null)
+				return;
+
 			// Validated runs only when Validating was not cancelled. This is where errors are
 			// shown and the position conversion is offered.
 			DtaDispatcher.DtaMainForm.UnresolvedCriticalValidationErrors = !IsTapChangerPanelValid();
