@@ -108,6 +108,8 @@ namespace SFRA.Tests.Obsaro.UI
                 UseTreeBrowserWithNewFilter = true,
             };
             Application.UserAppDataRegistry.CreateSubKey(REGISTRY_SUBKEY).SetValue("BrowserFolder", sFolder);
+            // The recent files are the user's, which other tests' opens (and other runs) fill too.
+            new global::Obsaro.Util.MRUList("MRUFiles", 10).Values = new string[0];
             try
             {
                 using (var oFiles = new FilesTabPanel(new Host { FileBrowserInfo = oInfo }))
