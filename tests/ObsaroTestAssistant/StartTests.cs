@@ -191,5 +191,38 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 File.Delete(sFile);
             }
         }
+
+        [Fact]
+        public void AFileNamedOnTheCommandLineOpensInTheFirstWindow()
+        {
+            Dta oDta = DtaBehindTheLicenceCheck(out ApplicationStarter oStarter);
+            string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
+            SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer).Serialize(sFile);
+            // What CheckForCommandLineFilename keeps of "SFRA.exe <file>.sfrx" (the test host's own
+            // command line names none).
+            FieldInfo oCommandLineFile = typeof(DtaDispatcher).GetField("s_sCommandLineFilename", BindingFlags.NonPublic | BindingFlags.Static);
+            oCommandLineFile.SetValue(null, sFile);
+            try
+            {
+                using (new DialogDriver(oForm => oForm.Close()))
+                {
+                    // As Start does: the first main form, then the command-line file into it.
+                    DtaMainForm oMainForm = oDta.CreateNewDtaMainForm();
+                    oMainForm.StartUI();
+                    DtaDispatcher.DtaMainForm.DtaDispatcher.OpenCommandLineFile();
+
+                    Assert.Equal(sFile, DtaDispatcher.CurrentOpenFile);
+                    Assert.Contains(Path.GetFileName(sFile), oMainForm.Text);
+                    Assert.True(oMainForm.FindOuterTabPageBySelector(EDtaMainTabs.SFRAResults).Enabled);
+                    oMainForm.Close();
+                    Assert.Empty(oStarter.Forms);
+                }
+            }
+            finally
+            {
+                oCommandLineFile.SetValue(null, string.Empty);
+                File.Delete(sFile);
+            }
+        }
     }
 }
