@@ -151,9 +151,9 @@ namespace Obsaro.SFRA6DataModel
             ConfigureWindingDetails(HVWindingDetails, TransformerNameplate.GetHVConfiguration(eConfiguration));
             ConfigureWindingDetails(LVWindingDetails, TransformerNameplate.GetLVConfiguration(eConfiguration));
 
-            // Only the plain transformer apparatus type keeps a tertiary winding; for any other
+            // Only the autotransformer with tertiary keeps a tertiary winding; for the other
             // type the tertiary is set to Undefined and its details stay unchanged.
-            if (eApparatusType == EApparatus.TwoWindingTransformer)
+            if (eApparatusType == EApparatus.AutotransformerWithTertiary)
                 ConfigureWindingDetails(TVWindingDetails, TransformerNameplate.GetTVConfiguration(eConfiguration));
             else
                 TertiaryWinding = EWindingConfiguration.Undefined;

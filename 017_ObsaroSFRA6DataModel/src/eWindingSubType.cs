@@ -39,7 +39,6 @@ namespace Obsaro.SFRA6DataModel
         Delta,
         DeltaD,
         DeltaIgnore,
-        Invalid,
         SINGLE_PHASE,
         SINGLE_PHASE_CENTER_TAPPED,
         SINGLE_PHASE_GROUNDED,

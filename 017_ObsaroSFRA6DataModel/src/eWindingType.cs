@@ -26,7 +26,6 @@ namespace Obsaro.SFRA6DataModel
         DeltaHi120Degree,
         InterConn,
         Intertie,
-        Invalid,
         LeftUngrounded,
         NotApplicable,
         OpenDelta,

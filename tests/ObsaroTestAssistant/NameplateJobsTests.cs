@@ -55,10 +55,13 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
         private static string TempFile() => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
 
-        private static TransformerNameplatePanel_2X3XAT NameplatePanel(DtaMainForm oForm)
+        private static TransformerNameplatePanel_2X3XAT NameplatePanel(DtaMainForm oForm) =>
+            Assert.IsType<TransformerNameplatePanel_2X3XAT>(NameplateLeaf(oForm));
+
+        private static LeafPanelBase NameplateLeaf(DtaMainForm oForm)
         {
             oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
-            return Assert.IsType<TransformerNameplatePanel_2X3XAT>(oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).CurrentLeaf);
+            return oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).CurrentLeaf;
         }
 
         [Fact]
@@ -75,10 +78,10 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
                     Edit(oGrid, 7, 3, "SN-42");                     // serial number
                     Edit(oGrid, 8, 3, ENumPhases.Three);            // phases
-                    Edit(oGrid, 9, 3, EConfiguration.D_Y);          // configuration
+                    Edit(oGrid, 9, 3, EConfiguration.SingleDy);     // configuration
 
                     Assert.Equal("SN-42", oPlate.SerialNumber);
-                    Assert.Equal(EConfiguration.D_Y, oPlate.Configuration);
+                    Assert.Equal(EConfiguration.SingleDy, oPlate.Configuration);
                     Assert.Equal(EWindingType.Delta, oPlate.HVWindingDetails.WindingType);
                     Assert.Equal(EWindingType.Wye, oPlate.LVWindingDetails.WindingType);
                     Assert.True(oForm.DtaDispatcher.ModelNeedsSave);
@@ -96,27 +99,14 @@ namespace SFRA.Tests.ObsaroTestAssistant
             string sFile = TempFile();
             try
             {
-                // Each wizard is answered as a user would: the first vector, subtype and terminal
-                // image offered, then OK.
-                using (new DialogDriver(oDialog =>
-                {
-                    if (oDialog is WindingConfigWizard)
-                    {
-                        Invoke(oDialog, "VectorCellClicked", null, Click(1, 1));
-                        Invoke(oDialog, "SubTypeCellClicked", null, Click(1, 1));
-                        Invoke(oDialog, "NameplateImageCellClicked", null, Click(1, 1));
-                        ((Button)Member(oDialog, "btn_OK")).PerformClick();
-                    }
-                    else
-                        oDialog.Close();
-                }))
+                using (new DialogDriver(AnswerWizard))
                 using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
                 {
                     TransformerNameplatePanel_2X3XAT oPanel = NameplatePanel(oForm);
                     BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
                     TransformerNameplate oPlate = (TransformerNameplate)DtaDispatcher.Model.Nameplate;
                     Edit(oGrid, 8, 3, ENumPhases.Three);
-                    Edit(oGrid, 9, 3, EConfiguration.D_Y);
+                    Edit(oGrid, 9, 3, EConfiguration.SingleDy);
 
                     Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 9));      // HV configure button
                     Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 13));     // LV configure button
@@ -126,6 +116,75 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.Equal(EWindingSubType.Wye_AccessibleNeutral, oPlate.LVWindingDetails.WindingSubType);
                     Assert.Equal(EIECVector.V1, oPlate.LVWindingDetails.IECVector);        // Dyn1
                     Assert.Equal(ETerminalRotation.Clockwise, oPlate.LVWindingDetails.TerminalRotation);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        /// <summary>
+        /// Answers a winding wizard as a user would: the first vector, subtype and terminal image
+        /// offered, then OK; any other dialog (an error box) is closed.
+        /// </summary>
+        private static void AnswerWizard(Form oDialog)
+        {
+            if (oDialog is WindingConfigWizard)
+            {
+                Invoke(oDialog, "VectorCellClicked", null, Click(1, 1));
+                Invoke(oDialog, "SubTypeCellClicked", null, Click(1, 1));
+                Invoke(oDialog, "NameplateImageCellClicked", null, Click(1, 1));
+                ((Button)Member(oDialog, "btn_OK")).PerformClick();
+            }
+            else
+                oDialog.Close();
+        }
+
+        [Fact]
+        public void WindingWizardWaitsForTheHighWindingAndTheAutotransformerTertiaryForItsConfiguration()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (DialogDriver oDriver = new DialogDriver(AnswerWizard))
+                {
+                    // A dry type's LV winding is refused until its HV winding is configured.
+                    using (DtaMainForm oForm = OpenNewFile(EApparatus.DryTypeTransformer, sFile))
+                    {
+                        DryTypeNameplatePanel oPanel = Assert.IsType<DryTypeNameplatePanel>(NameplateLeaf(oForm));
+                        BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
+                        TransformerNameplate oPlate = (TransformerNameplate)DtaDispatcher.Model.Nameplate;
+                        Edit(oGrid, 8, 3, ENumPhases.Three);
+                        Edit(oGrid, 9, 3, EConfiguration.Delta);
+
+                        Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 12));  // LV first
+                        Assert.DoesNotContain(oDriver.Titles, s => s.StartsWith(nameof(WindingConfigWizard)));
+                        Assert.Equal(EWindingSubType.Undefined, oPlate.LVWindingDetails.WindingSubType);
+                        Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 8));   // HV, then LV
+                        Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 12));
+                        Assert.Equal(EWindingSubType.Delta_Standard, oPlate.LVWindingDetails.WindingSubType);
+                        oForm.DtaDispatcher.ModelNeedsSave = false;
+                    }
+
+                    // An autotransformer's tertiary takes its type from the configuration; its LV
+                    // is the HV's own winding.
+                    using (DtaMainForm oForm = OpenNewFile(EApparatus.AutotransformerWithTertiary, sFile))
+                    {
+                        TransformerNameplatePanel_2X3XAT oPanel = NameplatePanel(oForm);
+                        BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
+                        AutoTransformerNameplate oPlate = (AutoTransformerNameplate)DtaDispatcher.Model.Nameplate;
+                        Edit(oGrid, 8, 3, ENumPhases.Three);
+                        Edit(oGrid, 9, 3, EConfiguration.DualY1d6);
+                        Assert.Equal(EWindingType.Delta, oPlate.TVWindingDetails.WindingType);
+
+                        Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 9));   // HV
+                        Invoke(oPanel, "grid1_CellClick", oGrid, Click(16, 13));  // the second column is the tertiary
+                        Assert.Equal(EWindingSubType.Wye_Autotransformer, oPlate.LVWindingDetails.WindingSubType);
+                        Assert.Equal(EWindingSubType.Delta_Standard, oPlate.TVWindingDetails.WindingSubType);
+                        Assert.Equal(EIECVector.V1, oPlate.TVWindingDetails.IECVector);      // YNa0d1
+                        oForm.DtaDispatcher.ModelNeedsSave = false;
+                    }
                 }
             }
             finally

@@ -84,6 +84,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
         {
             Dta oDta = new Dta();
             typeof(Dta).GetField("m_oStarter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, new ApplicationStarter(null, oDta));
+            typeof(DtaDispatcher).GetField("s_oModel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);     // no file left open by another test
             Dta.SessionPreferences.AlwaysConfirmExit = false;
             Dta.SessionPreferences.ShowMeatballOnLastFormClose = false;
             return oDta;

@@ -205,7 +205,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// A winding with no type yet means phases and configuration have not been chosen, so
 			// the wizard is not opened.
-			if ( ( oWindingDetails == null ) || ( oWindingDetails.WindingType == EWindingType.Invalid ) )
+			if ( ( oWindingDetails == null ) || ( oWindingDetails.WindingType == EWindingType.Undefined ) )
 			{
 				MessageBox.Show ( SR.App_Nameplate_SelectPhasesAndConfigurationFirst, CysaRo.LocalizedStrings.SR.Error,
 					MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -214,7 +214,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 			else if ( oWindingDetails.Winding != EWinding.High )
 			{
-				if ( ( oHVWinding.WindingSubType == EWindingSubType.Invalid ) ||
+				if ( ( oHVWinding.WindingSubType == EWindingSubType.Undefined ) ||
 					  ( oHVWinding.TerminalRotation == ETerminalRotation.Undefined ) )
 				{
 					MessageBox.Show ( SR.App_Nameplate_HVMustBeConfiguredFirst, CysaRo.LocalizedStrings.SR.Error,
@@ -239,7 +239,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oWindingDetails.IECVectorGroup();
 
 					// A new HV setup can make the present LV setup incompatible. The LV subtype is
-					// then reset to Invalid and its vector and rotation to Undefined, so LV has to be configured
+					// then reset to Undefined with its vector and rotation, so LV has to be configured
 					// again; the LV winding type is kept.
 					if ( oWindingDetails.Winding == EWinding.High )
 					{
@@ -247,7 +247,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 						if ( h.IsLowWindingCompatible() == false )
 						{
-							oNameplate.LVWindingDetails.WindingSubType = EWindingSubType.Invalid;
+							oNameplate.LVWindingDetails.WindingSubType = EWindingSubType.Undefined;
 							oNameplate.LVWindingDetails.IECVector = EIECVector.Undefined;
 							oNameplate.LVWindingDetails.TerminalRotation = ETerminalRotation.Undefined;
 						}

@@ -108,6 +108,7 @@ namespace SFRA.Tests.Obsaro.UI
                 UseTreeBrowserWithNewFilter = true,
             };
             Application.UserAppDataRegistry.CreateSubKey(REGISTRY_SUBKEY).SetValue("BrowserFolder", sFolder);
+            new global::Obsaro.Util.MRUList("MRUFiles", 10).Clear();        // the program's recent files, left by the tests that open files
             try
             {
                 using (var oFiles = new FilesTabPanel(new Host { FileBrowserInfo = oInfo }))
