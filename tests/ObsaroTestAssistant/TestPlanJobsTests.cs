@@ -62,6 +62,34 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void PickingTheSfraTestInTheListShowsItsDetailAndOpeningItShowsItsResults()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    TestListPanel oPanel = ShowTestPlanTab<TestListPanel>(oForm, EDtaTestPlanTabs.Tests);
+                    BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
+
+                    oGrid.SelectRow(4);                                             // the first (only) test: SFRA
+                    OuterTabPanelBase oTestPlan = oForm.FindOuterTabPanelBySelector(EDtaMainTabs.TestPlan);
+                    Assert.IsType<SFRA_ResultsPanel>(oTestPlan.FindInnerTabPanelBySelector(EDtaTestPlanTabs.TestDetail));
+                    Assert.True(oTestPlan.FindInnerTabPageBySelector(EDtaTestPlanTabs.TestDetail).Enabled);
+
+                    Invoke(oPanel, "grid1_DoubleClick", oGrid, EventArgs.Empty);
+                    TabControlAdv oOuterTabs = (TabControlAdv)typeof(global::Obsaro.UI.Shared.MainFormBase).GetField("m_oOuterTabControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
+                    Assert.Same(oForm.FindOuterTabPageBySelector(EDtaMainTabs.SFRAResults), oOuterTabs.SelectedTab);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
         public void SessionNavigatorSwitchesTheSessionAndTheSessionNoteFollows()
         {
             string sFile = TempFile();
