@@ -86,6 +86,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
             Dta oDta = new Dta();
             oStarter = new ApplicationStarter(null, oDta);
             typeof(Dta).GetField("m_oStarter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, oStarter);
+            typeof(DtaDispatcher).GetField("s_oModel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);     // no file left open by another test
             Dta.SessionPreferences.AlwaysConfirmExit = false;
             Dta.SessionPreferences.ShowMeatballOnLastFormClose = false;
             return oDta;
