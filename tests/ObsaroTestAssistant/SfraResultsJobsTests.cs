@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Obsaro.IO;
@@ -10,6 +12,8 @@ using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI;
 using Obsaro.UI.Grid;
+using Obsaro.Util;
+using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 using SFRA.Tests.Helpers;
 using Xunit;
 
@@ -43,12 +47,14 @@ namespace SFRA.Tests.ObsaroTestAssistant
             oDoc.Save(sFile);
             try
             {
-                using (DialogDriver oDriver = new DialogDriver(oForm => oForm.Close()))
                 using (DtaMainForm oForm = new DtaMainForm())
                 {
-                    oForm.Show();
-                    oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
-                    Application.DoEvents();
+                    using (new DialogDriver(oDialog => oDialog.Close()))
+                    {
+                        oForm.Show();
+                        oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                        Application.DoEvents();
+                    }
                     oJob(oForm);
                 }
             }
@@ -77,6 +83,64 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Application.DoEvents();
                 Assert.Single(Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals);
             });
+        }
+
+        [Fact]
+        public void OverlayRetrievesTheTracesOfAnotherFileAsForeignTraces()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
+            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
+            try
+            {
+                WithOpenFile(oForm =>
+                {
+                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                    Application.DoEvents();
+                    CheckedListBox lstTraces = Child<CheckedListBox>(Assert.IsType<SFRA_ResultsPanel>(oPanel));
+                    Assert.Single(lstTraces.Items);
+
+                    // The user ticks the other file's trace in the retrieve traces dialog and presses OK.
+                    using (new DialogDriver(oDialog =>
+                    {
+                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
+                        for (int i = 0; i < 100 && !Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult); i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(50);
+                        }
+                        foreach (var oNode in Nodes(oTree.Root).Where(n => n.Tag is SFRATestResult))
+                            oNode.Checked = true;
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });     // the click that checks them
+                        oDialog.AcceptButton.PerformClick();
+                        if (oDialog.Visible)
+                            oDialog.Close();
+                    }))
+                    {
+                        ((Button)oPanel.HintControls[0]).PerformClick();
+                    }
+                    Application.DoEvents();
+
+                    SFRATestResult oForeign = Assert.Single(((SFRADataModel)DtaDispatcher.Model).CurrentDtaSession.SFRAForeignTraces);
+                    Assert.True(oForeign.IsForeignTrace);
+                    Assert.Equal(2, lstTraces.Items.Count);
+                });
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control oParent)
+        {
+            return oParent.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(Descendants(o)));
+        }
+
+        private static IEnumerable<Syncfusion.Windows.Forms.Tools.TreeNodeAdv> Nodes(Syncfusion.Windows.Forms.Tools.TreeNodeAdv oParent)
+        {
+            return oParent.Nodes.Cast<Syncfusion.Windows.Forms.Tools.TreeNodeAdv>().SelectMany(o => new[] { o }.Concat(Nodes(o)));
         }
 
         [Fact]

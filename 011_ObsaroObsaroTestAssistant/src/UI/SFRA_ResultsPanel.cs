@@ -4,14 +4,15 @@ using System.Windows.Forms;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SfraInstrument;
+using Obsaro.UI.Shared;
 using Solvonex.Classes;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
     /// <summary>
     /// The SFRA results view: the traces of the open file in a checked list beside their plot.
-    /// Simple shows the current session's traces, Overlay those of every session and the foreign
-    /// traces added to the file. F2 sweeps the test of the selected trace on the selected SFRA
+    /// Simple shows the current session's traces, Overlay those with the foreign traces retrieved
+    /// from other files. F2 sweeps the test of the selected trace on the selected SFRA
     /// instrument; its points are plotted as they come, and at the end the progress panel offers
     /// to save or discard them.
     /// </summary>
@@ -39,11 +40,36 @@ namespace Obsaro.ObsaroTestAssistant.UI
             lstTraces.ItemCheck += new ItemCheckEventHandler(lstTraces_ItemCheck);
             Controls.Add(m_oPlot);
             Controls.Add(lstTraces);
+
+            // Overlay brings in the traces of other files through the retrieve traces dialog.
+            if (m_eUsage == EPanelUsage.Overlay)
+            {
+                HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_RetrieveTraces, new EventHandler(btnRetrieveTraces_Click)) };
+            }
         }
 
         /// <summary>
-        /// The traces this view lists: the current session's, or for Overlay every session's with
-        /// the foreign ones.
+        /// The traces picked from other files join the current session as its foreign traces.
+        /// </summary>
+        private void btnRetrieveTraces_Click(object sender, EventArgs e)
+        {
+            SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
+            if (oModel == null)
+            {
+                return;
+            }
+            using (AddForeignTraceDialog oDialog = new AddForeignTraceDialog(oModel))
+            {
+                if (oDialog.ShowDialog(DtaDispatcher.DtaMainForm) == DialogResult.OK && oDialog.SelectedResults.Count > 0)
+                {
+                    oModel.CurrentDtaSession.SFRAForeignTraces.AddRange(oDialog.SelectedResults);
+                    NotifyModelChanged(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The traces this view lists: the current session's, for Overlay with the foreign ones.
         /// </summary>
         private List<SFRATestResult> GetResults(SFRADataModel oModel)
         {
