@@ -78,6 +78,93 @@ namespace SFRA.Tests.ObsaroTestAssistant
         private static RadioButton Field(SFRA_ReportDetailsPanel oPanel, string sName) =>
             (RadioButton)typeof(SFRA_ReportDetailsPanel).GetField(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(oPanel);
 
+        /// <summary>Shows the inner preferences tab eTab, changes the named control on it as a user
+        /// would, and leaves the panel; returns the preferences the next start reads.</summary>
+        private static SessionDtaPreferences ChangeAndLeave(DtaMainForm oForm, EDtaPreferenceTabs eTab, string sControl, Action<Control> fChange)
+        {
+            Control oPanel = oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Preferences, eTab, true);
+            fChange(Descendants(oPanel).First(c => c.Name == sControl));
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oPanel, new object[] { EventArgs.Empty });
+            return new SessionDtaPreferences();
+        }
+
+        [Fact]
+        public void GeneralPreferences_ConfirmExitKeptForTheNextStart()
+        {
+            bool bWas = Dta.SessionPreferences.AlwaysConfirmExit;
+            using (new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    Assert.Equal(!bWas, ChangeAndLeave(oForm, EDtaPreferenceTabs.General, "chkAlwaysConfirmExit", c => ((CheckBox)c).Checked = !bWas).AlwaysConfirmExit);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.AlwaysConfirmExit = bWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
+        }
+
+        [Fact]
+        public void SfraConfigurationPreferences_MergeCandidatesKeptForTheNextStart()
+        {
+            bool bWas = Dta.SessionPreferences.ShowMergeCandidates;
+            using (new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    Assert.Equal(!bWas, ChangeAndLeave(oForm, EDtaPreferenceTabs.SFRA_Config, "chkDetectMergeCandidates", c => ((CheckBox)c).Checked = !bWas).ShowMergeCandidates);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.ShowMergeCandidates = bWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
+        }
+
+        [Fact]
+        public void DtaWebPreferences_UserNameKeptForTheNextStart()
+        {
+            string sWas = Dta.SessionPreferences.WebServiceUsername;
+            using (new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    Assert.Equal("tester-7", ChangeAndLeave(oForm, EDtaPreferenceTabs.DtaWeb, "txtDtaWebUsername", c => c.Text = "tester-7").WebServiceUsername);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.WebServiceUsername = sWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
+        }
+
+        [Fact]
+        public void LicencePanel_AKeyIsRefused()
+        {
+            using (DialogDriver oDriver = new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                var oPanel = (DtaLicensePanel)oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Help, EHelpTab.License, true);
+                oPanel.NewLicenseText = "AAAA-BBBB-CCCC";
+                Descendants(oPanel).OfType<Button>().First(b => b.Text == "License Apply").PerformClick();
+
+                Assert.False(SFRALicenseOptions.IsProfessionalEdition);
+                Assert.NotEmpty(oDriver.Titles);
+                Assert.Null(oForm.FindOuterTabPageBySelector(EDtaMainTabs.Instrument));
+            }
+        }
+
         [Fact]
         public void ReportsTab_OneClickPdfOfTheOpenFile()
         {
