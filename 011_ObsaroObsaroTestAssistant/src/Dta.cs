@@ -536,6 +536,7 @@ namespace Obsaro.ObsaroTestAssistant
 
     public void PerformExitCleanup(Form oLastForm)
     {
+      SavePreferences();
     }
 
     /// <summary>

@@ -26,12 +26,13 @@ namespace SFRA.Tests.ObsaroTestAssistant
         static ReportJobsTests() => ShippedDefaults.LayBesideHost();
 
         private readonly string m_sDir = Path.Combine(Path.GetTempPath(), "rj-" + Guid.NewGuid().ToString("N"));
+        private readonly Dta m_oDta;
         private string m_sOutput;
 
         public ReportJobsTests()
         {
             Directory.CreateDirectory(m_sDir);
-            new Dta();
+            m_oDta = new Dta();
         }
 
         public void Dispose() => Directory.Delete(m_sDir, true);
@@ -84,8 +85,49 @@ namespace SFRA.Tests.ObsaroTestAssistant
         {
             Control oPanel = oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Preferences, eTab, true);
             fChange(Descendants(oPanel).First(c => c.Name == sControl));
-            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oPanel, new object[] { EventArgs.Empty });
+            Leave(oPanel);
             return new SessionDtaPreferences();
+        }
+
+        private static void Leave(Control oPanel) =>
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oPanel, new object[] { EventArgs.Empty });
+
+        [Fact]
+        public void ReportContentAndStyling_KeptForTheNextStart()
+        {
+            SFRAReportContentPreferences oWas = Dta.SessionPreferences.SFRAReportContentPreferences;
+            string sWasHeader = Dta.SessionPreferences.ReportHeader;
+            string sFile = SavedFile();
+            using (new DialogDriver(Answer))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+                    Control oContent = oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Content, true);
+                    CheckBox oNotes = (CheckBox)Descendants(oContent).First(c => c.Name == "chkSummary_ApparatusNotes");
+                    bool bNotes = !oNotes.Checked;
+                    oNotes.Checked = bNotes;
+                    Leave(oContent);
+                    Control oStyling = oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Styling, true);
+                    Descendants(oStyling).First(c => c.Name == "txtHeader").Text = "Substation 7";
+                    Assert.Contains("Substation 7", ReportEngineTests.PdfText(ClickReport(oForm, EReportOutput.Pdf, "styled.pdf")));
+
+                    m_oDta.PerformExitCleanup(oForm);       // as the starter does once the last window has closed
+
+                    SessionDtaPreferences oNextStart = new SessionDtaPreferences();
+                    Assert.Equal(bNotes, oNextStart.SFRAReportContentPreferences.ApparatusNotes);
+                    Assert.Equal("Substation 7", oNextStart.ReportHeader);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.SFRAReportContentPreferences = oWas;
+                    Dta.SessionPreferences.ReportHeader = sWasHeader;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
         }
 
         [Fact]
