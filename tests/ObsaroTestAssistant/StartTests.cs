@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,7 @@ using Obsaro.Startup;
 using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.Shared;
+using Syncfusion.Windows.Forms.Tools;
 using SFRA.Tests.Helpers;
 using Xunit;
 
@@ -84,7 +86,10 @@ namespace SFRA.Tests.ObsaroTestAssistant
         private static Dta DtaBehindTheLicenceCheck(out ApplicationStarter oStarter)
         {
             Dta oDta = new Dta();
-            oStarter = new ApplicationStarter(null, oDta);
+            Image oSplash = new Bitmap(typeof(Dta).Assembly.GetManifestResourceStream("Obsaro.ObsaroTestAssistant.image.fade-in_noFrank.png"));
+            oStarter = new ApplicationStarter(oSplash, oDta);
+            oStarter.CloseSplash();
+            typeof(Dta).GetField("m_oSplashImage", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, oSplash);
             typeof(Dta).GetField("m_oStarter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, oStarter);
             Dta.SessionPreferences.AlwaysConfirmExit = false;
             Dta.SessionPreferences.ShowMeatballOnLastFormClose = false;
@@ -222,6 +227,44 @@ namespace SFRA.Tests.ObsaroTestAssistant
             {
                 oCommandLineFile.SetValue(null, string.Empty);
                 File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void ObsaroTabLeadsWithTheLogoAndNamesTheProduct()
+        {
+            Dta oDta = DtaBehindTheLicenceCheck(out ApplicationStarter oStarter);
+            using (new DialogDriver(oForm => oForm.Close()))
+            {
+                DtaMainForm oMainForm = oDta.CreateNewDtaMainForm();
+                oMainForm.StartUI();
+                TabPageAdv oTab = oMainForm.FindOuterTabPageBySelector(ECysaRoMainTabs.Obsaro);
+                Assert.Equal(0, oTab.Parent.Controls.IndexOf(oTab));
+                Assert.NotNull(oTab.Image);
+
+                oMainForm.SelectOuterTabPageBySelector(ECysaRoMainTabs.Obsaro);
+                LeafPanelBase oLeaf = oMainForm.CurrentLeaf;
+                Assert.Same(oMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Obsaro, ECysaRoMainTabs.Obsaro), oLeaf);
+                Assert.StartsWith("Obsaro" + Environment.NewLine + "SFRA ", oLeaf.Controls.Cast<Control>().Single().Text);   // the exe's company and product
+                oMainForm.Close();
+            }
+        }
+
+        [Fact]
+        public void HelpTabWelcomesWithTheSplashAndHoldsAboutAndLicence()
+        {
+            Dta oDta = DtaBehindTheLicenceCheck(out ApplicationStarter oStarter);
+            using (new DialogDriver(oForm => oForm.Close()))
+            {
+                DtaMainForm oMainForm = oDta.CreateNewDtaMainForm();
+                oMainForm.StartUI();
+                Assert.NotNull(oMainForm.SelectInnerTabPanelBySelectors(ECysaRoMainTabs.Help, EHelpTab.Welcome).BackgroundImage);
+                Assert.IsType<DtaLicensePanel>(oMainForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Help, EHelpTab.License));
+
+                AboutPanel oAbout = Assert.IsType<AboutPanel>(oMainForm.SelectInnerTabPanelBySelectors(ECysaRoMainTabs.Help, EHelpTab.About));
+                Assert.Same(oAbout, oMainForm.CurrentLeaf);
+                Assert.Equal("SFRA", oAbout.Controls[0].Text);
+                oMainForm.Close();
             }
         }
     }
