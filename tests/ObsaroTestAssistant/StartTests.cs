@@ -165,6 +165,12 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     oMainForm.StartUI();
                     oMainForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
 
+                    // Unsaved changes are asked about first: Cancel there keeps the window.
+                    oMainForm.Dispatcher.ModelNeedsSave = true;
+                    oMainForm.Close();
+                    Assert.Same(oMainForm, Assert.Single(oStarter.Forms));
+                    oMainForm.Dispatcher.ModelNeedsSave = false;
+
                     // Cancel in the confirmation keeps the window and its file.
                     oMainForm.Close();
                     Assert.Same(oMainForm, Assert.Single(oStarter.Forms));
@@ -176,7 +182,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.Empty(oStarter.Forms);
                     Assert.Null(DtaDispatcher.Model);
                     Assert.True(bEnded);
-                    Assert.Equal(new[] { nameof(ConfirmExitDialog), nameof(ConfirmExitDialog) }, oDriver.Titles.Select(s => s.Split(':')[0]));
+                    Assert.StartsWith("MessageBoxForm", oDriver.Titles.First());
+                    Assert.StartsWith(nameof(ConfirmExitDialog), oDriver.Titles.Last());
 
                     // With the start screen on the last close, it is asked instead, and a choice
                     // there keeps the program running in a new window.
