@@ -91,6 +91,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
             oStarter.CloseSplash();
             typeof(Dta).GetField("m_oSplashImage", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, oSplash);
             typeof(Dta).GetField("m_oStarter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(oDta, oStarter);
+            typeof(DtaDispatcher).GetField("s_oModel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);     // no file left open by another test
             Dta.SessionPreferences.AlwaysConfirmExit = false;
             Dta.SessionPreferences.ShowMeatballOnLastFormClose = false;
             return oDta;
