@@ -88,8 +88,14 @@ namespace Obsaro.UI.Shared
             // handle is let go, and the window goes with its owner.
             if (m_window.Handle != IntPtr.Zero)
             {
-                try { m_window.DestroyHandle(); }
-                catch (InvalidCastException) { m_window.ReleaseHandle(); }
+                try
+                {
+                    m_window.DestroyHandle();
+                }
+                catch (InvalidCastException)
+                {
+                    m_window.ReleaseHandle();
+                }
             }
 
             base.Dispose(disposing);
