@@ -86,6 +86,35 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ScanEditorDeletesATraceOfTheSelectedTestRow()
+        {
+            WithOpenFile(oForm =>
+            {
+                Dta.SessionPreferences.ConfirmRowDelete = false;
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                CheckedListBox lstTraces = Child<CheckedListBox>(oPanel);
+                lstTraces.SelectedIndex = 1;
+                SFRATestBase oTest = ((SFRADataModel)DtaDispatcher.Model).GetAllSFRATestResults(false)[1].TestReference;
+
+                // The user presses the delete button of the row's one scan, then Close.
+                using (new DialogDriver(oDialog =>
+                {
+                    BoundGrid oGrid = Descendants(oDialog).OfType<BoundGrid>().Single();
+                    ((ICellChangeListener)oDialog).CellChanged(oGrid, 0, 0, null, "DeleteTrace", oTest.SFRATestResults[0], null, null);
+                    Descendants(oDialog).OfType<Button>().Single(b => b.DialogResult == DialogResult.Ignore).PerformClick();
+                }))
+                {
+                    ((Button)oPanel.HintControls[0]).PerformClick();
+                }
+                Application.DoEvents();
+
+                Assert.Empty(oTest.SFRATestResults);
+                Assert.Single(lstTraces.Items);
+            }, true);
+        }
+
+        [Fact]
         public void OverlayRetrievesTheTracesOfAnotherFileAsForeignTraces()
         {
             string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));

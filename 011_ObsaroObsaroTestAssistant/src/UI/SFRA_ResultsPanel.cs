@@ -41,10 +41,34 @@ namespace Obsaro.ObsaroTestAssistant.UI
             Controls.Add(m_oPlot);
             Controls.Add(lstTraces);
 
-            // Overlay brings in the traces of other files through the retrieve traces dialog.
+            // Overlay brings in the traces of other files through the retrieve traces dialog; Simple
+            // opens the scans of the selected trace's test row, where traces are deleted.
             if (m_eUsage == EPanelUsage.Overlay)
             {
                 HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_RetrieveTraces, new EventHandler(btnRetrieveTraces_Click)) };
+            }
+            else
+            {
+                HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_DeleteTracesTitle, new EventHandler(btnDeleteTraces_Click)) };
+            }
+        }
+
+        /// <summary>
+        /// The test row scan editor of the selected trace's test; a deleted trace leaves the plot.
+        /// </summary>
+        private void btnDeleteTraces_Click(object sender, EventArgs e)
+        {
+            int ixSelected = lstTraces.SelectedIndex;
+            if (ixSelected < 0 || m_cResults[ixSelected].TestReference == null)
+            {
+                return;
+            }
+            using (SFRATestRowScanEditor oEditor = new SFRATestRowScanEditor(DtaDispatcher.Model, m_cResults[ixSelected].TestReference))
+            {
+                if (oEditor.ShowDialog(DtaDispatcher.DtaMainForm) == DialogResult.OK)
+                {
+                    NotifyModelChanged(true);
+                }
             }
         }
 
