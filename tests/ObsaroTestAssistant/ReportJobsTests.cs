@@ -203,6 +203,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
                 Assert.False(SFRALicenseOptions.IsProfessionalEdition);
                 Assert.NotEmpty(oDriver.Titles);
+                Assert.True(oPanel.Visible);
+                Assert.False(Descendants(oPanel).OfType<Button>().First(b => b.Text == "License Deactivate").Visible);     // nothing to deactivate
                 Assert.Null(oForm.FindOuterTabPageBySelector(EDtaMainTabs.Instrument));
             }
         }
