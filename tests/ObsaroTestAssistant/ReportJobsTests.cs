@@ -26,12 +26,13 @@ namespace SFRA.Tests.ObsaroTestAssistant
         static ReportJobsTests() => ShippedDefaults.LayBesideHost();
 
         private readonly string m_sDir = Path.Combine(Path.GetTempPath(), "rj-" + Guid.NewGuid().ToString("N"));
+        private readonly Dta m_oDta;
         private string m_sOutput;
 
         public ReportJobsTests()
         {
             Directory.CreateDirectory(m_sDir);
-            new Dta();
+            m_oDta = new Dta();
         }
 
         public void Dispose() => Directory.Delete(m_sDir, true);
@@ -77,6 +78,136 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
         private static RadioButton Field(SFRA_ReportDetailsPanel oPanel, string sName) =>
             (RadioButton)typeof(SFRA_ReportDetailsPanel).GetField(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(oPanel);
+
+        /// <summary>Shows the inner preferences tab eTab, changes the named control on it as a user
+        /// would, and leaves the panel; returns the preferences the next start reads.</summary>
+        private static SessionDtaPreferences ChangeAndLeave(DtaMainForm oForm, EDtaPreferenceTabs eTab, string sControl, Action<Control> fChange)
+        {
+            Control oPanel = oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Preferences, eTab, true);
+            fChange(Descendants(oPanel).First(c => c.Name == sControl));
+            Leave(oPanel);
+            return new SessionDtaPreferences();
+        }
+
+        private static void Leave(Control oPanel) =>
+            typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oPanel, new object[] { EventArgs.Empty });
+
+        [Fact]
+        public void ReportContentAndStyling_KeptForTheNextStart()
+        {
+            SFRAReportContentPreferences oWas = Dta.SessionPreferences.SFRAReportContentPreferences;
+            string sWasHeader = Dta.SessionPreferences.ReportHeader;
+            string sFile = SavedFile();
+            using (new DialogDriver(Answer))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+                    Control oContent = oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Content, true);
+                    CheckBox oNotes = (CheckBox)Descendants(oContent).First(c => c.Name == "chkSummary_ApparatusNotes");
+                    bool bNotes = !oNotes.Checked;
+                    oNotes.Checked = bNotes;
+                    Leave(oContent);
+                    Control oStyling = oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Styling, true);
+                    Descendants(oStyling).First(c => c.Name == "txtHeader").Text = "Substation 7";
+                    Assert.Contains("Substation 7", ReportEngineTests.PdfText(ClickReport(oForm, EReportOutput.Pdf, "styled.pdf")));
+
+                    m_oDta.PerformExitCleanup(oForm);       // as the starter does once the last window has closed
+
+                    SessionDtaPreferences oNextStart = new SessionDtaPreferences();
+                    Assert.Equal(bNotes, oNextStart.SFRAReportContentPreferences.ApparatusNotes);
+                    Assert.Equal("Substation 7", oNextStart.ReportHeader);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.SFRAReportContentPreferences = oWas;
+                    Dta.SessionPreferences.ReportHeader = sWasHeader;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
+        }
+
+        [Fact]
+        public void GeneralPreferences_ConfirmExitKeptForTheNextStart()
+        {
+            bool bWas = Dta.SessionPreferences.AlwaysConfirmExit;
+            using (new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    Assert.Equal(!bWas, ChangeAndLeave(oForm, EDtaPreferenceTabs.General, "chkAlwaysConfirmExit", c => ((CheckBox)c).Checked = !bWas).AlwaysConfirmExit);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.AlwaysConfirmExit = bWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
+        }
+
+        [Fact]
+        public void SfraConfigurationPreferences_MergeCandidatesKeptForTheNextStart()
+        {
+            bool bWas = Dta.SessionPreferences.ShowMergeCandidates;
+            using (new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    Assert.Equal(!bWas, ChangeAndLeave(oForm, EDtaPreferenceTabs.SFRA_Config, "chkDetectMergeCandidates", c => ((CheckBox)c).Checked = !bWas).ShowMergeCandidates);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.ShowMergeCandidates = bWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
+        }
+
+        [Fact]
+        public void DtaWebPreferences_UserNameKeptForTheNextStart()
+        {
+            string sWas = Dta.SessionPreferences.WebServiceUsername;
+            using (new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    Assert.Equal("tester-7", ChangeAndLeave(oForm, EDtaPreferenceTabs.DtaWeb, "txtDtaWebUsername", c => c.Text = "tester-7").WebServiceUsername);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.WebServiceUsername = sWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            }
+        }
+
+        [Fact]
+        public void LicencePanel_AKeyIsRefused()
+        {
+            using (DialogDriver oDriver = new DialogDriver(oForm => oForm.Close()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                var oPanel = (DtaLicensePanel)oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Help, EHelpTab.License, true);
+                oPanel.NewLicenseText = "AAAA-BBBB-CCCC";
+                Descendants(oPanel).OfType<Button>().First(b => b.Text == "License Apply").PerformClick();
+
+                Assert.False(SFRALicenseOptions.IsProfessionalEdition);
+                Assert.NotEmpty(oDriver.Titles);
+                Assert.True(oPanel.Visible);
+                Assert.False(Descendants(oPanel).OfType<Button>().First(b => b.Text == "License Deactivate").Visible);     // nothing to deactivate
+                Assert.Null(oForm.FindOuterTabPageBySelector(EDtaMainTabs.Instrument));
+            }
+        }
 
         [Fact]
         public void ReportsTab_OneClickPdfOfTheOpenFile()
