@@ -397,8 +397,10 @@ namespace Syncfusion.Windows.Forms.Tools
         public TextBox TextBox { get; }
     }
 
-    public class TreeViewAdv : TreeView
+    public class TreeViewAdv : TreeView, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private int m_iCheckSync;
         private TextBox m_oEditor;
         private TreeNodeAdv m_oEditNode;

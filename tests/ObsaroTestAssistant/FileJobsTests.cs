@@ -1,0 +1,212 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Obsaro.IO;
+using Obsaro.ObsaroTestAssistant;
+using Obsaro.ObsaroTestAssistant.IO;
+using Obsaro.ObsaroTestAssistant.UI;
+using Obsaro.SFRA6DataModel;
+using Obsaro.SFRA6DataModel.model.OldSFRAModel;
+using Obsaro.SFRA6DataModel.model.OldSFRAModel.Data;
+using Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels;
+using SFRA.Tests.Helpers;
+using Xunit;
+
+namespace SFRA.Tests.ObsaroTestAssistant
+{
+    /// <summary>
+    /// The Files jobs of the main form's dispatcher (011 DtaDispatcher): open, recover, import, save,
+    /// close, merge, clone and e-mail, on small files written into a temp folder. Files are opened
+    /// without changing to the SFRA Results tab (its plot is another job's).
+    /// </summary>
+    public class FileJobsTests : IDisposable
+    {
+        static FileJobsTests() => ShippedDefaults.LayBesideHost();
+
+        private readonly string m_sDir = Path.Combine(Path.GetTempPath(), "sfrafiles-" + Guid.NewGuid().ToString("N"));
+
+        public FileJobsTests()
+        {
+            Directory.CreateDirectory(m_sDir);
+            new Dta();
+            Dta.SessionPreferences.AutoSaveTest = true;
+            Dta.SessionPreferences.AutoSaveFolder = Path.Combine(m_sDir, "autosave");
+            Dta.SessionPreferences.ConvertToDryType = false;
+            Dta.SessionPreferences.ShowMergeCandidates = false;
+        }
+
+        public void Dispose() { Directory.Delete(m_sDir, true); }
+
+        private string SfrxFile(string sName, string sSerial, DateTime oCreated)
+        {
+            SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
+            oModel.Nameplate.SerialNumber = sSerial;
+            oModel.CurrentDtaSession.SessionCreatedDate_UTC = oCreated;
+            string sFile = Path.Combine(m_sDir, sName);
+            Assert.True(oModel.Serialize(sFile));
+            return sFile;
+        }
+
+        /// <summary>The files as the browser's scan lists them.</summary>
+        private static IFileDescriptor[] Files(params string[] asFiles)
+        {
+            DtaFileScanner.CurrentDTAFileDescriptors.Clear();
+            foreach (string sFile in asFiles)
+            {
+                DtaFileDescriptor oDescriptor = new DtaFileDescriptor { FullPath = sFile };
+                oDescriptor.ReadModel();
+                DtaFileScanner.CurrentDTAFileDescriptors.Add(oDescriptor);
+            }
+            return DtaFileScanner.CurrentDTAFileDescriptors.ToArray();
+        }
+
+        private static void Open(DtaMainForm oForm, string sFile)
+        {
+            oForm.DtaDispatcher.OpenFiles(Files(sFile), EFileOpenType.UseDefault, false);
+        }
+
+        /// <summary>Answers a dialog: the file dialog with a path, a named button by a click, any other by closing.</summary>
+        private static Action<Form> Answer(string sSaveAs = null, string sButton = null)
+        {
+            return oDlg =>
+            {
+                Control[] aoButton = sButton == null ? new Control[0] : oDlg.Controls.Find(sButton, true);
+                if (sSaveAs != null && oDlg.Text == "Save As")
+                {
+                    // Mono's file dialog may still be filling itself in: the name is given until it closes.
+                    Timer oRetry = new Timer { Interval = 200 };
+                    oRetry.Tick += (s, e) =>
+                    {
+                        if (!oDlg.Visible) { oRetry.Dispose(); return; }
+                        oDlg.Controls.OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = sSaveAs;
+                        oDlg.Controls.OfType<Button>().Single(c => c.Text == "Save").PerformClick();
+                    };
+                    oRetry.Start();
+                }
+                else if (aoButton.Length > 0)
+                    ((Button)aoButton[0]).PerformClick();
+                else
+                    oDlg.Close();
+            };
+        }
+
+        [Fact]
+        public void AutosavedCopyNewerThanTheFileIsOfferedAndOpenedUnderTheFilesName()
+        {
+            string sFile = SfrxFile("T1.sfrx", "SN-1", DateTime.UtcNow);
+            File.SetLastWriteTime(sFile, DateTime.Now.AddHours(-1));
+            Directory.CreateDirectory(Dta.SessionPreferences.AutoSaveFolder);
+            SFRADataModel oAuto = SFRADataModel.DeserializeFull(sFile);
+            oAuto.Nameplate.SerialNumber = "RECOVERED";
+            oAuto.Serialize(Path.Combine(Dta.SessionPreferences.AutoSaveFolder, "AutoSave_T1_2026-01-01_000000_000.sfrx"));
+
+            using (DialogDriver oDriver = new DialogDriver(Answer(sButton: "btnUseRecoveredFile")))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                Assert.Contains(oDriver.Titles, s => s.StartsWith(nameof(FileRecoveryDialog)));
+                Assert.Equal("RECOVERED", DtaDispatcher.Model.Nameplate.SerialNumber);
+                Assert.Equal(sFile, DtaDispatcher.CurrentOpenFile);
+            }
+        }
+
+        [Fact]
+        public void LegacySfraFileImported()
+        {
+            SfraData oOld = new SfraData();
+            oOld.Transformer.SerialNumber = "SN-S1";
+            oOld.Transformer.WindingCount = 2;
+            oOld.Transformer.HV = 138;
+            oOld.Transformer.LV1 = 13.8;
+            oOld.TestSetup.TraceName = "H1-H2";
+            oOld.TestSetup.TestSetting = new TestSetting("H1", "H2");
+            oOld.TestSetup.TimeStamp = new DateTime(2021, 3, 4, 10, 0, 0);
+            oOld.TestSetup.TestDate = oOld.TestSetup.TimeStamp;
+            oOld.Initialize(2);
+            oOld.SetSingleResult(new SingleFrequencyResult(0, 20, -10, 45));
+            oOld.SetSingleResult(new SingleFrequencyResult(1, 2000, -20, -10));
+            string sFile = Path.Combine(m_sDir, "old.sfra");
+            File.WriteAllText(sFile, SfraData.SerializeToString(oOld));
+
+            using (DialogDriver oDriver = new DialogDriver(Answer()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                Assert.Equal(EApparatus.TwoWindingTransformer, DtaDispatcher.Model.ApparatusType);
+                Assert.Equal("SN-S1", DtaDispatcher.Model.Nameplate.SerialNumber);
+                Assert.Equal("H1-H2", Assert.Single(DtaDispatcher.Model.CurrentSessionApparatus.SFRACustomTestList).TestIdentifier);
+            }
+        }
+
+        [Fact]
+        public void SavedInPlaceAndSavedAsANewFile()
+        {
+            string sFile = SfrxFile("T2.sfrx", "SN-2", DateTime.UtcNow);
+            string sNew = Path.Combine(m_sDir, "T2-copy.sfrx");
+            using (DialogDriver oDriver = new DialogDriver(Answer(sSaveAs: sNew)))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                DtaDispatcher.Model.Nameplate.SerialNumber = "SAVED";
+                Assert.True(oForm.DtaDispatcher.SaveTestPlan(false));
+                Assert.Equal("SAVED", SFRADataModel.DeserializeFull(sFile).Nameplate.SerialNumber);
+
+                Assert.True(oForm.DtaDispatcher.SaveTestPlan(true));
+                Assert.Equal(sNew, DtaDispatcher.CurrentOpenFile);
+                Assert.Equal("SAVED", SFRADataModel.DeserializeFull(sNew).Nameplate.SerialNumber);
+            }
+        }
+
+        [Fact]
+        public void CloseAsksToSaveAChangedFileThenClosesIt()
+        {
+            string sFile = SfrxFile("T3.sfrx", "SN-3", DateTime.UtcNow);
+            using (DialogDriver oDriver = new DialogDriver(oDlg => oDlg.DialogResult = DialogResult.No))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                oForm.DtaDispatcher.ModelNeedsSave = true;
+                Assert.Equal(DialogResult.No, oForm.DtaDispatcher.CheckSave());
+                oForm.DtaDispatcher.CloseCurrentFile();
+                Assert.Null(DtaDispatcher.Model);
+                Assert.Equal("", DtaDispatcher.CurrentOpenFile);
+            }
+        }
+
+        [Fact]
+        public void TwoFilesOfOneTransformerMergedIntoANewFileAndSetAside()
+        {
+            string sOld = SfrxFile("M1-2019.sfrx", "SN-M", new DateTime(2019, 1, 1));
+            string sNew = SfrxFile("M1-2021.sfrx", "SN-M", new DateTime(2021, 1, 1));
+            string sMerged = Path.Combine(m_sDir, "merged.sfrx");
+            using (DialogDriver oDriver = new DialogDriver(Answer(sSaveAs: sMerged)))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.MergeFiles(Files(sOld, sNew));
+                Assert.Equal(sMerged, DtaDispatcher.CurrentOpenFile);
+                Assert.Equal(2, SFRADataModel.DeserializeFull(sMerged).DtaSession.Count);
+                Assert.True(File.Exists(sOld + "~") && !File.Exists(sOld));
+                Assert.True(File.Exists(sNew + "~") && !File.Exists(sNew));
+            }
+        }
+
+        [Fact]
+        public void EMailHandsTheFilesToTheMailProgramAndReportsWhenThereIsNone()
+        {
+            string sFile = SfrxFile("E1.sfrx", "SN-E", DateTime.UtcNow);
+            using (DialogDriver oDriver = new DialogDriver(Answer()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.EMailFiles(Files(sFile));
+                Assert.Contains(oDriver.Titles, s => s.Contains("Mapi"));
+            }
+        }
+    }
+}
