@@ -4,14 +4,15 @@ using System.Windows.Forms;
 using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SfraInstrument;
+using Obsaro.UI.Shared;
 using Solvonex.Classes;
 
 namespace Obsaro.ObsaroTestAssistant.UI
 {
     /// <summary>
     /// The SFRA results view: the traces of the open file in a checked list beside their plot.
-    /// Simple shows the current session's traces, Overlay those of every session and the foreign
-    /// traces added to the file. F2 sweeps the test of the selected trace on the selected SFRA
+    /// Simple shows the current session's traces, Overlay those with the foreign traces retrieved
+    /// from other files. F2 sweeps the test of the selected trace on the selected SFRA
     /// instrument; its points are plotted as they come, and at the end the progress panel offers
     /// to save or discard them.
     /// </summary>
@@ -39,11 +40,60 @@ namespace Obsaro.ObsaroTestAssistant.UI
             lstTraces.ItemCheck += new ItemCheckEventHandler(lstTraces_ItemCheck);
             Controls.Add(m_oPlot);
             Controls.Add(lstTraces);
+
+            // Overlay brings in the traces of other files through the retrieve traces dialog; Simple
+            // opens the scans of the selected trace's test row, where traces are deleted.
+            if (m_eUsage == EPanelUsage.Overlay)
+            {
+                HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_RetrieveTraces, new EventHandler(btnRetrieveTraces_Click)) };
+            }
+            else
+            {
+                HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_DeleteTracesTitle, new EventHandler(btnDeleteTraces_Click)) };
+            }
         }
 
         /// <summary>
-        /// The traces this view lists: the current session's, or for Overlay every session's with
-        /// the foreign ones.
+        /// The test row scan editor of the selected trace's test; a deleted trace leaves the plot.
+        /// </summary>
+        private void btnDeleteTraces_Click(object sender, EventArgs e)
+        {
+            int ixSelected = lstTraces.SelectedIndex;
+            if (ixSelected < 0 || m_cResults[ixSelected].TestReference == null)
+            {
+                return;
+            }
+            using (SFRATestRowScanEditor oEditor = new SFRATestRowScanEditor(DtaDispatcher.Model, m_cResults[ixSelected].TestReference))
+            {
+                if (oEditor.ShowDialog(DtaDispatcher.DtaMainForm) == DialogResult.OK)
+                {
+                    NotifyModelChanged(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The traces picked from other files join the current session as its foreign traces.
+        /// </summary>
+        private void btnRetrieveTraces_Click(object sender, EventArgs e)
+        {
+            SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
+            if (oModel == null)
+            {
+                return;
+            }
+            using (AddForeignTraceDialog oDialog = new AddForeignTraceDialog(oModel))
+            {
+                if (oDialog.ShowDialog(DtaDispatcher.DtaMainForm) == DialogResult.OK && oDialog.SelectedResults.Count > 0)
+                {
+                    oModel.CurrentDtaSession.SFRAForeignTraces.AddRange(oDialog.SelectedResults);
+                    NotifyModelChanged(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The traces this view lists: the current session's, for Overlay with the foreign ones.
         /// </summary>
         private List<SFRATestResult> GetResults(SFRADataModel oModel)
         {
@@ -85,6 +135,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void RebuildPlot()
         {
+            // The panel resyncs on activation, before its plot has loaded: the plot is set up here.
+            m_oPlot.InitializeSignalControl(DtaDispatcher.DtaMainForm, false);
             if (DtaDispatcher.Model == null || m_oPlot.NeedsInitialization)
             {
                 return;

@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Obsaro.IO;
+using Obsaro.ObsaroTestAssistant;
+using Obsaro.ObsaroTestAssistant.IO;
+using Obsaro.ObsaroTestAssistant.UI;
+using Obsaro.SFRA6DataModel;
+using Obsaro.UI;
+using Obsaro.UI.Grid;
+using Obsaro.Util;
+using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
+using SFRA.Tests.Helpers;
+using Xunit;
+
+namespace SFRA.Tests.ObsaroTestAssistant
+{
+    /// <summary>
+    /// The SFRA results jobs (011 SFRAResultsPanel's inner tabs, the test summary) on an .sfrx file
+    /// opened into the main form.
+    /// </summary>
+    public class SfraResultsJobsTests
+    {
+        static SfraResultsJobsTests() => ShippedDefaults.LayBesideHost();
+
+        /// <summary>
+        /// Opens the simulator's model (one two-winding trace, H1-H3) as an .sfrx file, with a second
+        /// test row holding the same trace when asked, into a new main form.
+        /// </summary>
+        private static void WithOpenFile(Action<DtaMainForm> oJob, bool bTwoTraces = false)
+        {
+            new Dta();
+            Dta.SessionPreferences.ConvertToDryType = false;
+            string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
+            XDocument oDoc = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"));
+            if (bTwoTraces)
+            {
+                XElement oRow = oDoc.Descendants("sfra-custom-test-row-set").First();
+                oRow.AddAfterSelf(new XElement(oRow));
+                oRow.SetAttributeValue("test-identifier", "H2-H3");
+                oRow.SetAttributeValue("red-lead", "H2");
+            }
+            oDoc.Save(sFile);
+            try
+            {
+                using (DtaMainForm oForm = new DtaMainForm())
+                {
+                    using (new DialogDriver(oDialog => oDialog.Close()))
+                    {
+                        oForm.Show();
+                        oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                        Application.DoEvents();
+                    }
+                    oJob(oForm);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        private static T Child<T>(Control oParent) where T : Control
+        {
+            return oParent.Controls.OfType<T>().FirstOrDefault();
+        }
+
+        [Fact]
+        public void ResultsTabPlotsTheOpenFilesTraces()
+        {
+            WithOpenFile(oForm =>
+            {
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                Assert.IsType<SFRA_ResultsPanel>(oPanel);
+                CheckedListBox lstTraces = Child<CheckedListBox>(oPanel);
+                Assert.Single(lstTraces.Items);
+                lstTraces.SetItemChecked(0, true);
+                Application.DoEvents();
+                Assert.Single(Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals);
+            });
+        }
+
+        [Fact]
+        public void ScanEditorDeletesATraceOfTheSelectedTestRow()
+        {
+            WithOpenFile(oForm =>
+            {
+                Dta.SessionPreferences.ConfirmRowDelete = false;
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                CheckedListBox lstTraces = Child<CheckedListBox>(oPanel);
+                lstTraces.SelectedIndex = 1;
+                SFRATestBase oTest = ((SFRADataModel)DtaDispatcher.Model).GetAllSFRATestResults(false)[1].TestReference;
+
+                // The user presses the delete button of the row's one scan, then Close.
+                using (new DialogDriver(oDialog =>
+                {
+                    BoundGrid oGrid = Descendants(oDialog).OfType<BoundGrid>().Single();
+                    ((ICellChangeListener)oDialog).CellChanged(oGrid, 0, 0, null, "DeleteTrace", oTest.SFRATestResults[0], null, null);
+                    Descendants(oDialog).OfType<Button>().Single(b => b.DialogResult == DialogResult.Ignore).PerformClick();
+                }))
+                {
+                    ((Button)oPanel.HintControls[0]).PerformClick();
+                }
+                Application.DoEvents();
+
+                Assert.Empty(oTest.SFRATestResults);
+                Assert.Single(lstTraces.Items);
+            }, true);
+        }
+
+        [Fact]
+        public void OverlayRetrievesTheTracesOfAnotherFileAsForeignTraces()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
+            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
+            try
+            {
+                WithOpenFile(oForm =>
+                {
+                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                    Application.DoEvents();
+                    CheckedListBox lstTraces = Child<CheckedListBox>(Assert.IsType<SFRA_ResultsPanel>(oPanel));
+                    Assert.Single(lstTraces.Items);
+
+                    // The user ticks the other file's trace in the retrieve traces dialog and presses OK.
+                    using (new DialogDriver(oDialog =>
+                    {
+                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
+                        for (int i = 0; i < 100 && !Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult); i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(50);
+                        }
+                        foreach (var oNode in Nodes(oTree.Root).Where(n => n.Tag is SFRATestResult))
+                            oNode.Checked = true;
+                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });     // the click that checks them
+                        oDialog.AcceptButton.PerformClick();
+                        if (oDialog.Visible)
+                            oDialog.Close();
+                    }))
+                    {
+                        ((Button)oPanel.HintControls[0]).PerformClick();
+                    }
+                    Application.DoEvents();
+
+                    SFRATestResult oForeign = Assert.Single(((SFRADataModel)DtaDispatcher.Model).CurrentDtaSession.SFRAForeignTraces);
+                    Assert.True(oForeign.IsForeignTrace);
+                    Assert.Equal(2, lstTraces.Items.Count);
+                });
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control oParent)
+        {
+            return oParent.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(Descendants(o)));
+        }
+
+        private static IEnumerable<Syncfusion.Windows.Forms.Tools.TreeNodeAdv> Nodes(Syncfusion.Windows.Forms.Tools.TreeNodeAdv oParent)
+        {
+            return oParent.Nodes.Cast<Syncfusion.Windows.Forms.Tools.TreeNodeAdv>().SelectMany(o => new[] { o }.Concat(Nodes(o)));
+        }
+
+        [Fact]
+        public void TestSummaryListsEachSessionWithItsTestCounts()
+        {
+            WithOpenFile(oForm =>
+            {
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.Results, EDtaResultsTabs.History);
+                Application.DoEvents();
+                StyledGrid oGrid = Child<StyledGrid>(Assert.IsType<HistoryPanel>(oPanel));
+                Assert.Equal(2, oGrid.RowCount);
+                Assert.Equal(0, oGrid[2, 2].CellValue);
+                Assert.Equal(1, oGrid[2, 3].CellValue);
+            });
+        }
+
+        [Fact]
+        public void CorrelationOfTwoTracesShowsTheirBandsInTheDetailsDialogAndPlot()
+        {
+            WithOpenFile(oForm =>
+            {
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRACorrelationAnalysis);
+                Application.DoEvents();
+                AnalysisDetailsDialog oDetails = Application.OpenForms.OfType<AnalysisDetailsDialog>().Single();
+                Assert.True(oDetails.Visible);
+
+                // The user ticks both traces for the analysis in the dialog.
+                SFRADataModel oModel = (SFRADataModel)DtaDispatcher.Model;
+                oModel.GetAllSFRATestResults(true).ForEach(r => r.IsSelectedAnaylsis = true);
+                oDetails.Hide();
+                oDetails.Show();
+                Application.DoEvents();
+
+                Assert.Equal(2, oModel.CurrentDtaSession.SFRAAnalysisTraces.Count);
+                Assert.Equal(5, oDetails.CorrelationResults.Count);
+                Assert.All(oDetails.CorrelationResults, d => Assert.Equal(1.0, d, 6));      // one trace twice
+                Assert.Equal(2, Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals.Count);
+
+                oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Results);
+                Application.DoEvents();
+                Assert.False(oDetails.Visible);
+            }, true);
+        }
+    }
+}
