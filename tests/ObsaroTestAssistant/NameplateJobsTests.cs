@@ -85,6 +85,18 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.Equal(EWindingType.Delta, oPlate.HVWindingDetails.WindingType);
                     Assert.Equal(EWindingType.Wye, oPlate.LVWindingDetails.WindingType);
                     Assert.True(oForm.DtaDispatcher.ModelNeedsSave);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+
+                // A breaker's nameplate binds its whole grid (its types come from the shipped
+                // limits table).
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.SF6DeadTankBreaker, sFile))
+                {
+                    CircuitBreakerNameplatePanel oPanel = Assert.IsType<CircuitBreakerNameplatePanel>(NameplateLeaf(oForm));
+                    Edit((BoundGrid)Member(oPanel, "grid1"), 10, 2, 145.0);
+                    Assert.Equal(145.0, ((BreakerNameplate)DtaDispatcher.Model.Nameplate).kV);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
                 }
             }
             finally
