@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Obsaro.DtaCommon;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.IO;
@@ -96,6 +97,28 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     CircuitBreakerNameplatePanel oPanel = Assert.IsType<CircuitBreakerNameplatePanel>(NameplateLeaf(oForm));
                     Edit((BoundGrid)Member(oPanel, "grid1"), 10, 2, 145.0);
                     Assert.Equal(145.0, ((BreakerNameplate)DtaDispatcher.Model.Nameplate).kV);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+
+                // A coupling capacitor's layout button shows its arrangements from the stored one;
+                // the next one picked (and confirmed) is kept.
+                using (new DialogDriver(oDialog =>
+                {
+                    if (oDialog is CCLayoutDialog)
+                    {
+                        ((Button)Member(oDialog, "btnNext")).PerformClick();
+                        ((Button)Member(oDialog, "btnOK")).PerformClick();
+                    }
+                    else
+                        oDialog.DialogResult = DialogResult.Yes;
+                }))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.CouplingCapacitor, sFile))
+                {
+                    CouplingCapacitorNameplatePanel oPanel = Assert.IsType<CouplingCapacitorNameplatePanel>(NameplateLeaf(oForm));
+                    CouplingCapacitorNameplate oPlate = (CouplingCapacitorNameplate)DtaDispatcher.Model.Nameplate;
+                    Assert.Equal(ECapArrangement.CA2, oPlate.CapArrangement);
+                    oPanel.CellChanged((BoundGrid)Member(oPanel, "grid1"), 14, 2, null, "LAYOUT", null, null, null);
+                    Assert.Equal(ECapArrangement.CA2H1, oPlate.CapArrangement);
                     oForm.DtaDispatcher.ModelNeedsSave = false;
                 }
             }

@@ -43,18 +43,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </remarks>
         static Dictionary<ECapArrangement, Int32> cArrangementIndex = new Dictionary<ECapArrangement, Int32>
         {
-            { ECapArrangement.Vertical1, 0 },
-            { ECapArrangement.Horizontal1, 1 },
-            { ECapArrangement.Angle3, 2 },
-            { ECapArrangement.Reversed3, 3 },
-            { ECapArrangement.Angle4, 4 },
-            { ECapArrangement.Unstacked4, 5 },
-            { ECapArrangement.Square4, 6 },
-            { ECapArrangement.Nested4, 7 },
-            { ECapArrangement.Vertical6, 8 },
-            { ECapArrangement.Horizontal6, 9 },
-            { ECapArrangement.Split6_1, 10 },
-            { ECapArrangement.Split6_2, 11 }
+            { ECapArrangement.CA2, 0 },
+            { ECapArrangement.CA2H1, 1 },
+            { ECapArrangement.CA3, 2 },
+            { ECapArrangement.CA3H1, 3 },
+            { ECapArrangement.CA3H2, 4 },
+            { ECapArrangement.CA3H3, 5 },
+            { ECapArrangement.CA2AC, 6 },
+            { ECapArrangement.CA2H1AC, 7 },
+            { ECapArrangement.CA3AC, 8 },
+            { ECapArrangement.CA3H1AC, 9 },
+            { ECapArrangement.CA3H2AC, 10 },
+            { ECapArrangement.CA3H3AC, 11 }
         };
 
         /// <summary>
@@ -63,18 +63,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         static Dictionary<Int32, String> cArrangementText = new Dictionary<int, string>
         {
-            {0, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Vertical1)},
-            {1, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Horizontal1)},
-            {2, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Angle3)},
-            {3, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Reversed3)},
-            {4, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Angle4)},
-            {5, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Unstacked4)},
-            {6, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Square4)},
-            {7, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Nested4)},
-            {8, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Vertical6)},
-            {9, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Horizontal6)},
-            {10, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Split6_1)},
-            {11, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.Split6_2)}
+            {0, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA2)},
+            {1, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA2H1)},
+            {2, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3)},
+            {3, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3H1)},
+            {4, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3H2)},
+            {5, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3H3)},
+            {6, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA2AC)},
+            {7, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA2H1AC)},
+            {8, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3AC)},
+            {9, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3H1AC)},
+            {10, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3H2AC)},
+            {11, Dta7DataModelLib.Localizer.EnumString(typeof(ECapArrangement), ECapArrangement.CA3H3AC)}
         };
 
         private System.ComponentModel.IContainer components = null;
