@@ -16,7 +16,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
     /// <summary>
     /// The 011 forms and panels whose designer code reads its own resx (icons, image lists,
     /// background images): each is built as its caller builds it and disposed.
-    /// BaseTestProgress is left out: it is built only over a connected instrument.
+    /// BaseTestProgress is left out: its designer builds a Solvonex gauge, whose licence refuses.
     /// </summary>
     public class DesignerResourcesTests
     {
