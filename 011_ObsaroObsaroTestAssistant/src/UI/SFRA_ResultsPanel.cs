@@ -46,6 +46,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_RetrieveTraces, new EventHandler(btnRetrieveTraces_Click)) };
             }
+            else
+            {
+                // Simple runs the sweep: its Run button is what F2 asks for.
+                HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.HintButton_Run, new EventHandler((s, e) => F2RunTest()), EButtonHint.Run) };
+            }
         }
 
         /// <summary>
@@ -137,6 +142,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oRunner = oInstrument.TestRunner;
             m_oRunningTest = m_cResults[ixSelected].TestReference;
             m_oPlot.SetupForTestResults(DtaDispatcher.Model, new List<SFRATestBase> { m_oRunningTest });
+            // The sweep refills the test's trace, with the points and scaling of the SFRA preferences.
+            SFRATestResult oResult = m_oRunningTest.SFRATestResults[0];
+            oResult.InstrumentResults.InstrumentResults.Clear();
+            oResult.NumberOfTestPoints = Dta.SessionPreferences.SFRA_NumberOfTestPoints;
+            oResult.LogarithmicScaling = Dta.SessionPreferences.SFRA_LogarithmicScaling;
             m_oRunner.StartTest(m_oRunningTest, new TestProgressEventHandler(runner_TestProgress));
         }
 
@@ -146,6 +156,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void runner_TestProgress(object oSender, TestProgressEventArgs e)
         {
+            // Handled on the panel's thread, as the progress panel and plot need.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new TestProgressEventHandler(runner_TestProgress), oSender, e);
+                return;
+            }
             DtaMainForm oMainForm = DtaDispatcher.DtaMainForm;
             switch (e.TestStatus)
             {

@@ -596,6 +596,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     //verify that the instrument is really on line
                     if (VerifyInstrument(e.RowIndex))
                     {
+                        if (Test.DTAInstrument.SelectedInstrument is SfraInstrument.M5400Instrument oM5400)
+                            new SfraInstrument.M5400TestRunner(DtaDispatcher.DtaMainForm, oM5400);
                         Test.DTAInstrument.SetSessionInstrument(Obsaro.ObsaroTestAssistant.UI.DtaDispatcher.Model);
                         UpdateSimulatedInstrumentSelection();
                         NotifyModelChanged(true);
@@ -668,6 +670,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 string sFileName = SfraInstrument.M5.M5SimulatedInstrument.SimulatorDataFile();
                 Test.DTAInstrument.SelectedInstrument = new SfraInstrument.M5.M5SimulatedInstrument(DtaDispatcher.OpenSFRAFile(sFileName));
+                new SfraInstrument.M5.M5SimulatedTestRunner(DtaDispatcher.DtaMainForm, (SfraInstrument.M5.M5SimulatedInstrument)Test.DTAInstrument.SelectedInstrument);
                 SetInstrumentTabIcon(GeneralImagesHelper.EIkkaCheckmarkImage.Checkmark_Yes_Partial);
 
                 EnableWidgets(false);

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Obsaro.IO;
+using Obsaro.ObsaroTestAssistant;
+using Obsaro.ObsaroTestAssistant.IO;
+using Obsaro.ObsaroTestAssistant.Instrument;
+using Obsaro.ObsaroTestAssistant.Test;
+using Obsaro.ObsaroTestAssistant.UI;
+using Obsaro.SFRA6DataModel;
+using Obsaro.SfraInstrument.M5;
+using Obsaro.UI.Shared;
+using SFRA.Tests.Helpers;
+using Solvonex.Classes;
+using Xunit;
+
+namespace SFRA.Tests.ObsaroTestAssistant
+{
+    /// <summary>
+    /// The SFRA sweep (jobs 31-32) on the simulated instrument, switched on in the Instrument
+    /// tab's panel, run with F2 from the SFRA results tab of an open file.
+    /// </summary>
+    public class SfraSweepJobTests
+    {
+        static SfraSweepJobTests() => ShippedDefaults.LayBesideHost();
+
+        private static IEnumerable<Control> Descendants(Control oParent)
+        {
+            return oParent.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(Descendants(o)));
+        }
+
+        private static HintPanelButton Button(Control oForm, Func<object, bool> fTag)
+        {
+            return Descendants(oForm).OfType<HintPanelButton>().FirstOrDefault(b => b.Visible && fTag(b.Tag));
+        }
+
+        /// <summary>
+        /// Opens the simulator's model as an .sfrx file into a new main form, switches the simulator
+        /// on in the Instrument tab's panel (as its radio button does), picks the trace on the SFRA
+        /// results tab and presses F2; the job then gets the form and the swept trace.
+        /// </summary>
+        private static void Sweep(Action<DtaMainForm, SFRATestResult> oJob)
+        {
+            new Dta();
+            Dta.SessionPreferences.ConvertToDryType = false;
+            Dta.SessionPreferences.AutoSaveTest = false;
+            Dta.SessionPreferences.SFRA_NumberOfTestPoints = 40;
+            string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), sFile);
+            try
+            {
+                using (DtaMainForm oForm = new DtaMainForm())
+                using (Form oInstrumentTab = new Form())
+                {
+                    using (new DialogDriver(oDialog => oDialog.Close()))
+                    {
+                        oForm.Show();
+                        oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                        Application.DoEvents();
+                    }
+
+                    SfraInstrumentPanel oInstrumentPanel = new SfraInstrumentPanel();
+                    oInstrumentTab.Controls.Add(oInstrumentPanel);
+                    oInstrumentTab.Show();
+                    ((RadioButton)typeof(SfraInstrumentPanel).GetField("rbSimulateOn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oInstrumentPanel)).Checked = true;
+                    Assert.IsType<M5SimulatedTestRunner>(((M5SimulatedInstrument)DTAInstrument.SelectedInstrument).TestRunner);
+
+                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                    Application.DoEvents();
+                    oPanel.Controls.OfType<CheckedListBox>().Single().SelectedIndex = 0;
+                    typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), Keys.F2 });
+
+                    oJob(oForm, ((SFRADataModel)DtaDispatcher.Model).GetAllSFRATestResults(false).Single());
+                    DTAInstrument.SelectedInstrument = null;
+                    // The panel, gone with its form, no longer listens for discovered instruments.
+                    typeof(SfraInstrumentMgr).GetField("InstrumentListChanged", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SfraInstrumentMgr.SingletonInstance, null);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        private static void WaitFor(Func<bool> fDone)
+        {
+            for (int i = 0; i < 400 && !fDone(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void F2SweepsTheSelectedTestOnTheSimulatorPlottingEachPointAndSaveKeepsThem()
+        {
+            Sweep((oForm, oResult) =>
+            {
+                WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
+                int iPoints = oResult.InstrumentResults.InstrumentResults.Count;
+                Assert.InRange(iPoints, 30, 40);
+                Assert.Equal(iPoints, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
+
+                Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate).PerformClick();
+                Application.DoEvents();
+                Assert.Equal(iPoints, oResult.InstrumentResults.InstrumentResults.Count);
+                Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
+            });
+        }
+
+        [Fact]
+        public void StopEndsTheSweepAndDropsItsPoints()
+        {
+            Sweep((oForm, oResult) =>
+            {
+                WaitFor(() => oResult.InstrumentResults.InstrumentResults.Count > 2);
+                Button(oForm, o => o is EProgressButton eButton && eButton == EProgressButton.Stop).PerformClick();
+                WaitFor(() => oResult.InstrumentResults.InstrumentResults.Count == 0);
+                System.Threading.Thread.Sleep(300);
+                Application.DoEvents();
+
+                Assert.Empty(oResult.InstrumentResults.InstrumentResults);
+                Assert.Equal(0, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
+                Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
+            });
+        }
+    }
+}
