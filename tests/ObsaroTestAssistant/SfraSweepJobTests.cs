@@ -104,10 +104,25 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.InRange(iPoints, 30, 40);
                 Assert.Equal(iPoints, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
 
-                Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate).PerformClick();
-                Application.DoEvents();
-                Assert.Equal(iPoints, oResult.InstrumentResults.InstrumentResults.Count);
-                Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
+                // Save keeps the points and, with autosave on, writes the file's autosaved copy.
+                string sAutoSave = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(sAutoSave);
+                Dta.SessionPreferences.AutoSaveFolder = sAutoSave;
+                Dta.SessionPreferences.AutoSaveTest = true;
+                try
+                {
+                    Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate).PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(iPoints, oResult.InstrumentResults.InstrumentResults.Count);
+                    Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
+                    SFRADataModel oSaved = SFRADataModel.DeserializeFull(Assert.Single(Directory.GetFiles(sAutoSave)));
+                    Assert.Equal(iPoints, oSaved.GetSFRACustomTestList().Single().SFRATestResults[0].InstrumentResults.InstrumentResults.Count);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.AutoSaveTest = false;
+                    Directory.Delete(sAutoSave, true);
+                }
             });
         }
 
