@@ -105,7 +105,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Descendants(oDialog).OfType<Button>().Single(b => b.DialogResult == DialogResult.Ignore).PerformClick();
                 }))
                 {
-                    ((Button)oPanel.HintControls[0]).PerformClick();
+                    ((Button)oPanel.HintControls[1]).PerformClick();     // Run, then the scans
                 }
                 Application.DoEvents();
 
