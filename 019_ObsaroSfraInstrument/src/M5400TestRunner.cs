@@ -193,22 +193,6 @@ namespace Obsaro.SfraInstrument
         }
 
         /// <summary>
-        /// Appends every streamed result to the current test result before passing the event on, so
-        /// the stored results grow as the sweep reports points.
-        /// </summary>
-        private void OnTestProgressUpdate(object oSender, TestProgressEventArgs e)
-        {
-            if (e.Results != null && e.Results.Any())
-            {
-                foreach (var item in e.Results)
-                {
-                    CurrentTestResult.InstrumentResults.InstrumentResults.Add(item);
-                }
-            }
-            TestProgressUpdate?.Invoke(oSender, e);
-        }
-
-        /// <summary>
         /// Serial sequence: the channel is reopened under one short lock, and the test steps then
         /// run under a second lock that the finally block releases on any early return.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Obsaro.SFRA6DataModel;
 
@@ -27,6 +28,22 @@ namespace Obsaro.SfraInstrument
         public TestProgressEventHandler TestProgressUpdate { get; protected set; }
 
         public abstract void StartTest(SFRATestBase test, TestProgressEventHandler testProgressEventHandler);
+
+        /// <summary>
+        /// Appends every streamed result to the current test result before passing the event on, so
+        /// the stored results grow as the sweep reports points.
+        /// </summary>
+        protected void OnTestProgressUpdate(object oSender, TestProgressEventArgs e)
+        {
+            if (e.Results != null && e.Results.Any())
+            {
+                foreach (var item in e.Results)
+                {
+                    CurrentTestResult.InstrumentResults.InstrumentResults.Add(item);
+                }
+            }
+            TestProgressUpdate?.Invoke(oSender, e);
+        }
 
         /// <summary>
         /// Shows the message over the main form, on its thread when called from another one.

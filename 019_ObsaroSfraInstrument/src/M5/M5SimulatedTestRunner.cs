@@ -36,17 +36,5 @@ namespace Obsaro.SfraInstrument.M5
             ResultsHelper.SingletonInstance.PrepareForSerialTest(PointsInSweep, CurrentTest, m_oSelectedInstrument);
             ResultsHelper.SingletonInstance.StartResultsThread(OnTestProgressUpdate);
         }
-
-        /// <summary>
-        /// Appends every streamed result to the current test result before passing the event on.
-        /// </summary>
-        private void OnTestProgressUpdate(object oSender, TestProgressEventArgs e)
-        {
-            if (e.Results != null)
-            {
-                CurrentTestResult.InstrumentResults.InstrumentResults.AddRange(e.Results);
-            }
-            TestProgressUpdate?.Invoke(oSender, e);
-        }
     }
 }
