@@ -1,8 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Threading;
-using BelreLio;
 using Obsaro.DtaInstrument;
 using Obsaro.SFRA6DataModel;
 
@@ -51,17 +48,7 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
             try
             {
                 SessionDtaPreferences oPreferences = SessionDtaPreferences.Current;
-                List<string> cPorts = new List<string>();
-                if (oPreferences.IsDiscoverSerial)
-                {
-                    cPorts.AddRange(SerialPortHelper.GetPortNames());
-                }
-                else if (!string.IsNullOrWhiteSpace(oPreferences.SpecificSerial))
-                {
-                    cPorts.Add(oPreferences.SpecificSerial);
-                }
-
-                foreach (string sPort in cPorts.Distinct())
+                foreach (string sPort in SfraInstrumentMgr.SerialPortsToSearch(oPreferences))
                 {
                     MInstrument oInstrument = FindOnSerialPort(sPort, oPreferences.MaxCommFailureRetries);
                     if (oInstrument != null)

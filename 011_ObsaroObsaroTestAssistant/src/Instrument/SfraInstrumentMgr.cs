@@ -75,17 +75,7 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
             try
             {
                 SessionDtaPreferences oPreferences = SessionDtaPreferences.Current;
-                List<string> cPorts = new List<string>();
-                if (oPreferences.IsDiscoverSerial)
-                {
-                    cPorts.AddRange(SerialPortHelper.GetPortNames());
-                }
-                else if (!string.IsNullOrWhiteSpace(oPreferences.SpecificSerial))
-                {
-                    cPorts.Add(oPreferences.SpecificSerial);
-                }
-
-                foreach (string sPort in cPorts.Distinct())
+                foreach (string sPort in SerialPortsToSearch(oPreferences))
                 {
                     if (m_bAbort)
                     {
@@ -170,6 +160,23 @@ namespace Obsaro.ObsaroTestAssistant.Instrument
             }
             oChannel.Close();
             return null;
+        }
+
+        /// <summary>
+        /// Every serial port, or the one port the preferences name; the DTA discovery searches the same.
+        /// </summary>
+        internal static IEnumerable<string> SerialPortsToSearch(SessionDtaPreferences oPreferences)
+        {
+            List<string> cPorts = new List<string>();
+            if (oPreferences.IsDiscoverSerial)
+            {
+                cPorts.AddRange(SerialPortHelper.GetPortNames());
+            }
+            else if (!string.IsNullOrWhiteSpace(oPreferences.SpecificSerial))
+            {
+                cPorts.Add(oPreferences.SpecificSerial);
+            }
+            return cPorts.Distinct();
         }
 
         private void Found(MSfraInstrument oInstrument)
