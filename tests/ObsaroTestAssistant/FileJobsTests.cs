@@ -162,6 +162,22 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ReportsTemporaryCopyIsTheFileWrittenAndGoesWithIt()
+        {
+            string sFile = SfrxFile("R1.sfrx", "SN-R", DateTime.UtcNow);
+            using (DialogDriver oDriver = new DialogDriver(Answer()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                string sTemp = oForm.DtaDispatcher.SaveModelToTemp(DtaDispatcher.Model);
+                Assert.Equal("SN-R", SFRADataModel.DeserializeFull(sTemp).Nameplate.SerialNumber);
+                File.Delete(sTemp);     // as the report panels do after rendering
+                Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(sTemp), Path.GetFileNameWithoutExtension(sTemp) + ".*"));
+            }
+        }
+
+        [Fact]
         public void CloseAsksToSaveAChangedFileThenClosesIt()
         {
             string sFile = SfrxFile("T3.sfrx", "SN-3", DateTime.UtcNow);

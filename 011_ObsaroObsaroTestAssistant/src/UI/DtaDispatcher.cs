@@ -1507,10 +1507,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            // GetTempFileName creates a zero-byte file. It is moved to the .dtax name so that name
-            // is reserved before serialization writes to it.
+            // GetTempFileName creates a zero-byte file. It is moved to the name SerializeDataModel
+            // writes (.sfrx for an SFRA model, else .dtax) so that name is reserved before
+            // serialization writes to it.
             string sTempPath = Path.GetTempFileName();
-            string sTargetFullPath = sTempPath + ".dtax";
+            string sTargetFullPath = sTempPath + (oModel is SFRADataModel ? DataModel.SFRA6FileExtension : DataModel.DtaFileExtension);
             if (File.Exists(sTargetFullPath) == true)
             {
                 File.Delete(sTargetFullPath);
