@@ -11,6 +11,7 @@ using Obsaro.SFRA6DataModel.model.OldSFRAModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.Data;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels;
 using SFRA.Tests.Helpers;
+using SFRA.Tests.SFRA6DataModel;
 using Xunit;
 
 namespace SFRA.Tests.ObsaroTestAssistant
@@ -138,6 +139,26 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(EApparatus.TwoWindingTransformer, DtaDispatcher.Model.ApparatusType);
                 Assert.Equal("SN-S1", DtaDispatcher.Model.Nameplate.SerialNumber);
                 Assert.Equal("H1-H2", Assert.Single(DtaDispatcher.Model.CurrentSessionApparatus.SFRACustomTestList).TestIdentifier);
+            }
+        }
+
+        [Fact]
+        public void ForeignFileListedValidOpensAsThePickedApparatus()
+        {
+            string sFile = Path.Combine(m_sDir, "trace.frax");
+            File.WriteAllText(sFile, ForeignReaderTests.FraxText);
+            using (DialogDriver oDriver = new DialogDriver(oDlg =>
+            {
+                ((ComboBox)oDlg.Controls.Find("cboApparatus", true).Single()).SelectedIndex = 2;     // three-winding
+                ((Button)oDlg.Controls.Find("btnSelect", true).Single()).PerformClick();
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                // Open takes the browser's valid selection only (FileBrowserListView.ValidSelectedFileDescriptors).
+                oForm.DtaDispatcher.OpenFiles(Files(sFile).Where(o => o.IsValid).ToArray(), EFileOpenType.UseDefault, false);
+                Assert.Equal(EApparatus.ThreeWindingTransformer, DtaDispatcher.Model.ApparatusType);
+                Assert.Equal("SN-F1", DtaDispatcher.Model.Nameplate.SerialNumber);
             }
         }
 

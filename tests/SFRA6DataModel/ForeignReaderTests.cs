@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Text;
 using Obsaro.IO;
+using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.model;
 using Obsaro.SFRA6DataModel.model.FRAXModel;
@@ -55,9 +58,49 @@ namespace SFRA.Tests.SFRA6DataModel
             return Assert.Single(oModel.CurrentSessionApparatus.SFRACustomTestList);
         }
 
+        /// <summary>The Files tab lists the file as valid, with the serial number its converter reads.</summary>
+        private static void Listed(string sFile, string sSerial)
+        {
+            DtaFileDescriptor oDescriptor = new DtaFileDescriptor { FullPath = sFile };
+            Assert.True(oDescriptor.ReadModel() && oDescriptor.IsValid);
+            Assert.Equal(sSerial, oDescriptor.SerialNumber);
+        }
+
         private static string[] Points(SFRACustomTest oTest)
         {
             return Assert.Single(oTest.SFRATestResults).SFRARawTestResultData.Split('\n');
+        }
+
+        /// <summary>A Megger file: points are frequency, source and measured amplitude, source and
+        /// measured phase, impedance, signal phase in radians.</summary>
+        internal const string FraxText =
+            "<?xml version=\"1.0\"?>\n<Frameworx><Nameplate version=\"1\"><Company>Utility</Company><Location>Yard</Location>" +
+            "<Manufacturer>ACME</Manufacturer><SerialNumber>SN-F1</SerialNumber><Year>2001</Year><Phase>3</Phase>" +
+            "<KV1>138</KV1><KV2>13.8</KV2><KV3>0</KV3><MVA1>25</MVA1><MVA2>25</MVA2><MVA3>0</MVA3><NLTCPos>5</NLTCPos><LTCPos>33</LTCPos>" +
+            "<Tester>JD</Tester><Notes>routine</Notes><Impedance>50</Impedance></Nameplate>" +
+            "<Frax><TestRecord><Date>03/04/2021</Date><Time>10:00:00</Time>" +
+            "<Sweep><Name>Short circuit</Name><Date>03/04/2021</Date><Time>10:00:00</Time></Sweep>" +
+            "<Sweep><Name>H1-H2</Name><Date>03/04/2021</Date><Time>10:05:00</Time><Color>#FF0000</Color>" +
+            "<BandSettings inverted=\"false\"><Band><StartFreq>20</StartFreq><StopFreq>2000</StopFreq></Band></BandSettings>" +
+            "<System><Serial>F-1</Serial></System>" +
+            "<Data>20,1,0.1,0,0,50,0.5;200,1,0.05,0,0,50,0.2;2000,1,0.01,0,0,50,-0.1;</Data></Sweep>" +
+            "</TestRecord></Frax></Frameworx>";
+
+        /// <summary>An Omicron FRA file: one trace of three points.</summary>
+        internal static string OmicronFraText()
+        {
+            string sNs = "http://www.omicron.at/FRAnalyzer/DsTransformersTests.xsd";
+            string sPoints = "";
+            foreach (string[] a in new[] { new[] { "1", "20", "-10", "45" }, new[] { "2", "200", "-12", "30" }, new[] { "3", "2000", "-20", "-10" } })
+                sPoints += "<ResultPoints><ResultPointID>" + a[0] + "</ResultPointID><TraceID>7</TraceID><Freq>" + a[1] + "</Freq><AbsDB>" + a[2] + "</AbsDB><ArgGrad>" + a[3] + "</ArgGrad></ResultPoints>";
+            return
+                "<?xml version=\"1.0\"?>\n<DsTransformersTests xmlns=\"" + sNs + "\">" +
+                "<Traces><TraceID>7</TraceID><Name>H1-H2</Name><Red>H1</Red><Blue>H2</Blue><TapSetting>5</TapSetting>" +
+                "<ColorR>255</ColorR><ColorG>0</ColorG><ColorB>0</ColorB><DevSerialNumber>O-1</DevSerialNumber><Date>2021-03-04</Date></Traces>" +
+                sPoints +
+                "<Transformers><TransformerID>1</TransformerID><SerialNumber>SN-O1</SerialNumber><Manufacturer>ACME</Manufacturer><Phases>3</Phases></Transformers>" +
+                "<Tests><TestID>1</TestID><TestName>Routine</TestName><Tester>JD</Tester><Date>2021-03-04</Date><StartFreq>20</StartFreq><StopFreq>2000</StopFreq></Tests>" +
+                "</DsTransformersTests>";
         }
 
         [Fact]
@@ -99,6 +142,7 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal("H1-H2", oTest.TestIdentifier);
             Assert.Equal(2000, oTest.StopFrequency);
             Assert.Equal(3, Points(oTest).Length);
+            Listed(sFile, "SN-P1");
         }
 
         [Fact]
@@ -121,25 +165,13 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal("H1-H2", oTest.TestIdentifier);
             Assert.Equal("H1", oTest.RedLead);
             Assert.Equal(3, Points(oTest).Length);
+            Listed(sFile, "SN-I1");
         }
 
         [Fact]
         public void FraxFileConverted()
         {
-            // Points: frequency, source and measured amplitude, source and measured phase,
-            // impedance, signal phase in radians.
-            string sFile = Write("trace.frax",
-                "<?xml version=\"1.0\"?>\n<Frameworx><Nameplate version=\"1\"><Company>Utility</Company><Location>Yard</Location>" +
-                "<Manufacturer>ACME</Manufacturer><SerialNumber>SN-F1</SerialNumber><Year>2001</Year><Phase>3</Phase>" +
-                "<KV1>138</KV1><KV2>13.8</KV2><KV3>0</KV3><MVA1>25</MVA1><MVA2>25</MVA2><MVA3>0</MVA3><NLTCPos>5</NLTCPos><LTCPos>33</LTCPos>" +
-                "<Tester>JD</Tester><Notes>routine</Notes><Impedance>50</Impedance></Nameplate>" +
-                "<Frax><TestRecord><Date>03/04/2021</Date><Time>10:00:00</Time>" +
-                "<Sweep><Name>Short circuit</Name><Date>03/04/2021</Date><Time>10:00:00</Time></Sweep>" +
-                "<Sweep><Name>H1-H2</Name><Date>03/04/2021</Date><Time>10:05:00</Time><Color>#FF0000</Color>" +
-                "<BandSettings inverted=\"false\"><Band><StartFreq>20</StartFreq><StopFreq>2000</StopFreq></Band></BandSettings>" +
-                "<System><Serial>F-1</Serial></System>" +
-                "<Data>20,1,0.1,0,0,50,0.5;200,1,0.05,0,0,50,0.2;2000,1,0.01,0,0,50,-0.1;</Data></Sweep>" +
-                "</TestRecord></Frax></Frameworx>");
+            string sFile = Write("trace.frax", FraxText);
 
             FraxDataModel.Frameworx oRead = (FraxDataModel.Frameworx)new FraxReader(sFile).Read();
             SFRADataModel oModel = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(oRead, EApparatus.TwoWindingTransformer);
@@ -151,23 +183,13 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal(2000, oTest.StopFrequency);
             InstrumentResult oFirst = Assert.Single(oTest.SFRATestResults).InstrumentResults.InstrumentResults[0];
             Assert.Equal(-20, oFirst.Magnitude, 6);
+            Listed(sFile, "SN-F1");
         }
 
         [Fact]
         public void OmicronFraFileConverted()
         {
-            string sNs = "http://www.omicron.at/FRAnalyzer/DsTransformersTests.xsd";
-            string sPoints = "";
-            foreach (string[] a in new[] { new[] { "1", "20", "-10", "45" }, new[] { "2", "200", "-12", "30" }, new[] { "3", "2000", "-20", "-10" } })
-                sPoints += "<ResultPoints><ResultPointID>" + a[0] + "</ResultPointID><TraceID>7</TraceID><Freq>" + a[1] + "</Freq><AbsDB>" + a[2] + "</AbsDB><ArgGrad>" + a[3] + "</ArgGrad></ResultPoints>";
-            string sFile = Write("trace.fra",
-                "<?xml version=\"1.0\"?>\n<DsTransformersTests xmlns=\"" + sNs + "\">" +
-                "<Traces><TraceID>7</TraceID><Name>H1-H2</Name><Red>H1</Red><Blue>H2</Blue><TapSetting>5</TapSetting>" +
-                "<ColorR>255</ColorR><ColorG>0</ColorG><ColorB>0</ColorB><DevSerialNumber>O-1</DevSerialNumber><Date>2021-03-04</Date></Traces>" +
-                sPoints +
-                "<Transformers><TransformerID>1</TransformerID><SerialNumber>SN-O1</SerialNumber><Manufacturer>ACME</Manufacturer><Phases>3</Phases></Transformers>" +
-                "<Tests><TestID>1</TestID><TestName>Routine</TestName><Tester>JD</Tester><Date>2021-03-04</Date><StartFreq>20</StartFreq><StopFreq>2000</StopFreq></Tests>" +
-                "</DsTransformersTests>");
+            string sFile = Write("trace.fra", OmicronFraText());
 
             OmicronFra.OmicronFRAXMLModel oRead = (OmicronFra.OmicronFRAXMLModel)new OmicronFraReader(sFile).Read();
             SFRADataModel oModel = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(oRead, EApparatus.TwoWindingTransformer);
@@ -177,6 +199,7 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal("H2", oTest.BlackLead);
             Assert.Equal("JD", oModel.CurrentSessionApparatus.AdminData.Tester);
             Assert.Equal(3, Points(oTest).Length);
+            Listed(sFile, "SN-O1");
         }
 
         [Fact]
@@ -197,6 +220,7 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal("H1-H2", oTest.TestIdentifier);
             Assert.Equal(2000, oTest.StopFrequency);
             Assert.Equal(3, Assert.Single(oTest.SFRATestResults).InstrumentResults.InstrumentResults.Count);
+            Listed(sFile, "SN-V1");
         }
 
         [Fact]
@@ -219,6 +243,22 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal("H1", oTest.RedLead);
             Assert.Equal(2000, oTest.StopFrequency);
             Assert.Equal(3, Assert.Single(oTest.SFRATestResults).InstrumentResults.InstrumentResults.Count);
+            Listed(sFile, "SN-J1");
+        }
+
+        [Fact]
+        public void OmicronArchivesListed()
+        {
+            // A .tfra archive holds the .fra file; a .dbefra archive holds .tfra archives.
+            string sTfra = Path.Combine(m_sDir, "trace.tfra"), sDbefra = Path.Combine(m_sDir, "trace.dbefra");
+            using (ZipStorer oZip = ZipStorer.Create(sTfra, ""))
+                oZip.AddStream(ZipStorer.Compression.Deflate, "trace.fra", new MemoryStream(Encoding.UTF8.GetBytes(OmicronFraText())), DateTime.Now, "");
+            using (ZipStorer oZip = ZipStorer.Create(sDbefra, ""))
+            using (Stream oTfra = File.OpenRead(sTfra))
+                oZip.AddStream(ZipStorer.Compression.Deflate, "trace.tfra", oTfra, DateTime.Now, "");
+
+            Listed(sTfra, "SN-O1");
+            Listed(sDbefra, "SN-O1");
         }
 
         [Fact]

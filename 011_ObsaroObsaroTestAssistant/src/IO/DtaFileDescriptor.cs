@@ -511,6 +511,9 @@ namespace Obsaro.ObsaroTestAssistant.IO
             m_oDateTimeModified = File.GetLastWriteTime(m_sFullPath);
             // Comparison is lower-case without the dot, so "File.SFRX" matches "sfrx".
             string sExt = Path.GetExtension(m_sFullPath).Replace(".", "").ToLower();
+            // The foreign readers convert as a two-winding transformer only to fill the listed
+            // summary (a converter builds no session apparatus for Unknown); the apparatus is
+            // picked when the file is opened.
 
 
 
@@ -592,7 +595,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             VanguardXMLModel dataModelVanguardXML = (new VanguardXMLReader(m_sFullPath)).Read() as VanguardXMLModel;
             if (dataModelVanguardXML != null)
             {
-                dataModel = SFRADataModel.ConvertVanguardXMLToSFRA(dataModelVanguardXML, EApparatus.Unknown);
+                dataModel = SFRADataModel.ConvertVanguardXMLToSFRA(dataModelVanguardXML, EApparatus.TwoWindingTransformer);
                 UpdateFromModel(dataModel);
 
 
@@ -602,9 +605,8 @@ namespace Obsaro.ObsaroTestAssistant.IO
             return false;
         }
         /// <summary>
-        /// Opens the archive and reads every entry whose name contains ".tfra" through
-        /// ReadOmicronTFRA. The result of those reads is discarded and this method always returns
-        /// false.
+        /// Opens the archive and reads the entries whose name contains ".tfra" through
+        /// ReadOmicronTFRA, until one of them reads.
         /// </summary>
         private Boolean ReadOmicronDBFera()
         {
@@ -623,10 +625,9 @@ namespace Obsaro.ObsaroTestAssistant.IO
                         // folder.
                         string path = Path.GetTempPath() + Path.GetRandomFileName();
                         zip.ExtractFile(_entry, path);
-                        // m_sFullPath is redirected to the extracted file so ReadOmicronTFRA opens
-                        // it. From then on FullPath names the temp file, not the scanned archive.
-                        m_sFullPath = path;
-                        ReadOmicronTFRA();
+                        // The extracted file is read; FullPath keeps naming the scanned archive.
+                        if (ReadOmicronTFRA(path))
+                            return true;
                     }
                 }
             }
@@ -634,11 +635,12 @@ namespace Obsaro.ObsaroTestAssistant.IO
         }
         /// <summary>
         /// A TFRA file is a zip. The first entry whose name contains ".fra" and has a
-        /// "&lt;Traces&gt;" line is parsed as Omicron FRA XML.
+        /// "&lt;Traces&gt;" line is parsed as Omicron FRA XML. An empty InternalFilename means
+        /// "read m_sFullPath"; the DBEFRA path passes an extracted temp file instead.
         /// </summary>
-        private Boolean ReadOmicronTFRA()
+        private Boolean ReadOmicronTFRA(string InternalFilename = "")
         {
-            using (var zip = ZipStorer.Open(m_sFullPath, FileAccess.Read))
+            using (var zip = ZipStorer.Open(InternalFilename.Equals("") ? m_sFullPath : InternalFilename, FileAccess.Read))
             {
                 var _dir = zip.ReadCentralDir();
 
@@ -694,7 +696,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                 if (ptmCSV.DataPoints.Count == 0)
                     return false;
                 SFRADataModel dataModel;
-                dataModel = SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(ptmCSV, EApparatus.Unknown);
+                dataModel = SFRADataModel.ConvertOmicronCSVToSFRAObjectFactory(ptmCSV, EApparatus.TwoWindingTransformer);
                 if (dataModel!= null)
                 {
                     UpdateFromModel(dataModel);
@@ -709,7 +711,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             Frameworx dataModel = (new FraxReader(m_sFullPath).Read() as Frameworx);
             if (dataModel != null)
             {
-                SFRADataModel dataModelSFRA = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(dataModel, EApparatus.Unknown);
+                SFRADataModel dataModelSFRA = SFRADataModel.ConvertMeggerFraxSFRAObjectFactory(dataModel, EApparatus.TwoWindingTransformer);
                 if (dataModelSFRA != null)
                 {
                     UpdateFromModel(dataModelSFRA);
@@ -726,7 +728,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             {
                 List<IECFraFile> dataModelelList = new List<IECFraFile>();
                 dataModelelList.Add(dataModel);
-                SFRADataModel dataModelSFRA = SFRADataModel.ConvertIECXMLToSFRAObjectFactory(dataModelelList, EApparatus.Unknown);
+                SFRADataModel dataModelSFRA = SFRADataModel.ConvertIECXMLToSFRAObjectFactory(dataModelelList, EApparatus.TwoWindingTransformer);
                 if (dataModelSFRA != null)
                 {
                     UpdateFromModel(dataModelSFRA);
@@ -746,7 +748,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             OmicronFRAXMLModel dataModel = (new OmicronFraReader(InternalFilename.Equals("") ? m_sFullPath : InternalFilename).Read() as OmicronFRAXMLModel);
             if (dataModel != null)
             {
-                SFRADataModel dataModelSFRA = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(dataModel, EApparatus.Unknown);
+                SFRADataModel dataModelSFRA = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory(dataModel, EApparatus.TwoWindingTransformer);
                 if (dataModelSFRA != null)
                 {
                     UpdateFromModel(dataModelSFRA);
@@ -766,7 +768,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             VanguardJSONModel dataModelVangJson = (new VanguardJSONReader(m_sFullPath).Read() as VanguardJSONModel);
             if (dataModelVangJson != null)
             {
-                dataModel = SFRADataModel.ConvertVanguardJSONToSFRA(dataModelVangJson, EApparatus.Unknown);
+                dataModel = SFRADataModel.ConvertVanguardJSONToSFRA(dataModelVangJson, EApparatus.TwoWindingTransformer);
                 UpdateFromModel(dataModel);
 
 
