@@ -234,6 +234,39 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void MergeCandidatesReviewedInThePickerAndMerged()
+        {
+            Dta.SessionPreferences.ShowMergeCandidates = true;
+            string sOld = SfrxFile("P1-2019.sfrx", "SN-P", new DateTime(2019, 1, 1));
+            string sNew = SfrxFile("P1-2021.sfrx", "SN-P", new DateTime(2021, 1, 1));
+            string sMerged = Path.Combine(m_sDir, "reviewed.sfrx");
+            int icLayouts = -1;
+            using (DialogDriver oDriver = new DialogDriver(oDlg =>
+            {
+                if (oDlg is MergePickerDialog)
+                {
+                    // Left showing a while, the picker lays itself out a few times at most, not without end.
+                    int icSeen = 0;
+                    oDlg.Layout += (s, e) => icSeen++;
+                    Timer oLater = new Timer { Interval = 500 };
+                    oLater.Tick += (s, e) => { oLater.Dispose(); icLayouts = icSeen; ((Button)oDlg.Controls.Find("btnMerge", true).Single()).PerformClick(); };
+                    oLater.Start();
+                }
+                else if (oDlg.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Retry))
+                    oDlg.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.Retry).PerformClick();     // review the group
+                else
+                    Answer(sSaveAs: sMerged)(oDlg);
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.HandleFileListChanged(Files(sOld, sNew), new IFileDescriptor[0], null);
+                Assert.InRange(icLayouts, 0, 10);
+                Assert.Equal(2, SFRADataModel.DeserializeFull(sMerged).DtaSession.Count);
+            }
+        }
+
+        [Fact]
         public void EMailHandsTheFilesToTheMailProgramAndReportsWhenThereIsNone()
         {
             string sFile = SfrxFile("E1.sfrx", "SN-E", DateTime.UtcNow);

@@ -254,17 +254,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			int iY = iOffsetDown;
 			apparatusGrid.Top = iY;
-			apparatusGrid.Size = new Size( apparatusGrid.ExactWidth , apparatusGrid.ExactHeight  );
+			apparatusGrid.UpdateGridSize();
 			apparatusGrid.Size = new Size( apparatusGrid.Width , apparatusGrid.Height  );
 			iY = 10 + apparatusGrid.Bottom;
 			mergefilesGrid.Top = iY;
-			// The width is capped at the client width minus 34, then 24 is added back. The height
-			// cap is likewise 24 short of the client bottom, then 24 is added back.
-			int iWidth = Math.Min( mergefilesGrid.ExactWidth , ClientRectangle.Width - 10 - 24 );
-			int iHeight = Math.Min( mergefilesGrid.ExactHeight , ClientRectangle.Height - mergefilesGrid.Top - 24 );
-			iWidth = iWidth + 24;
-			iHeight = iHeight + 24;
-			mergefilesGrid.Size = new Size( iWidth, iHeight );
+			mergefilesGrid.UpdateGridSize();
 			int iMaxWidth = Math.Max( ClientRectangle.Width , mergefilesGrid.Width );
 			// Centres the candidates grid when it is narrower than the client. The apparatus grid
 			// shares its left edge.
