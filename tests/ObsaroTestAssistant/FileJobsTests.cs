@@ -267,6 +267,22 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ClonedIntoANewFileWithOneEmptySessionAndMarkedSerial()
+        {
+            string sFile = SfrxFile("C1.sfrx", "SN-C", new DateTime(2019, 1, 1));
+            string sClone = Path.Combine(m_sDir, "C1-clone.sfrx");
+            using (DialogDriver oDriver = new DialogDriver(Answer(sSaveAs: sClone)))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.HandleCloneFile(Files(sFile));
+                SFRADataModel oClone = SFRADataModel.DeserializeFull(sClone);
+                Assert.StartsWith("SN-C [", oClone.Nameplate.SerialNumber);
+                Assert.NotEqual(new DateTime(2019, 1, 1), Assert.Single(oClone.DtaSession).SessionCreatedDate_UTC);
+            }
+        }
+
+        [Fact]
         public void EMailHandsTheFilesToTheMailProgramAndReportsWhenThereIsNone()
         {
             string sFile = SfrxFile("E1.sfrx", "SN-E", DateTime.UtcNow);
