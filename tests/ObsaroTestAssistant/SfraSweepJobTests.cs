@@ -127,7 +127,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
-        public void StopEndsTheSweepAndDropsItsPoints()
+        public void StopEndsTheSweepAndDropsItsPointsAndASecondSweepRuns()
         {
             Sweep((oForm, oResult) =>
             {
@@ -140,6 +140,12 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Empty(oResult.InstrumentResults.InstrumentResults);
                 Assert.Equal(0, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
                 Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
+                Assert.False(Descendants(oForm).OfType<ProgressPanel>().Single().Visible);
+
+                // F2 again sweeps the emptied trace anew.
+                typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), Keys.F2 });
+                WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
+                Assert.InRange(oResult.InstrumentResults.InstrumentResults.Count, 30, 40);
             });
         }
     }

@@ -209,6 +209,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oMainForm.StopProgressTimer();
                     oMainForm.SetProgress(e.TestResultMessage ?? Dta7DataModelLib.Localizer.EnumString(typeof(ETestProgress), e.TestStatus));
                     DiscardRunningResults();
+                    // Final states leave the panel plain, as the dispatcher's progress reports do.
+                    oMainForm.HideProgressPanel();
                     break;
 
                 default:

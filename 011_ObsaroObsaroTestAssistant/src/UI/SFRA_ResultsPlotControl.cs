@@ -616,14 +616,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void UpdateXAxisMinMax(XAxisInfo oAxisInfo, SFRATestResult oResult)
         {
-            if (oResult.InstrumentResults == null)
+            // A trace emptied by a stopped sweep adds no range.
+            if (oResult.InstrumentResults == null || oResult.InstrumentResults.InstrumentResults.Count == 0)
             {
                 return;
             }
 
             var oDataPoints = oResult.InstrumentResults.InstrumentResults;
-            // Assumes the instrument points are sorted by ascending frequency and the list is not
-            // empty; an empty list throws here.
+            // Assumes the instrument points are sorted by ascending frequency.
             double dfMin = oDataPoints[0].Frequency;
             double dfMax = oDataPoints[oDataPoints.Count - 1].Frequency;
 
