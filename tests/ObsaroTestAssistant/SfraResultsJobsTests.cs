@@ -15,6 +15,7 @@ using Obsaro.UI.Grid;
 using Obsaro.Util;
 using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 using SFRA.Tests.Helpers;
+using Solvonex.Classes;
 using Xunit;
 
 namespace SFRA.Tests.ObsaroTestAssistant
@@ -206,7 +207,10 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(2, oModel.CurrentDtaSession.SFRAAnalysisTraces.Count);
                 Assert.Equal(5, oDetails.CorrelationResults.Count);
                 Assert.All(oDetails.CorrelationResults, d => Assert.Equal(1.0, d, 6));      // one trace twice
-                Assert.Equal(2, Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals.Count);
+                // The plot draws both traces with their points, though none is ticked on the results tab.
+                var cSignals = Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals;
+                Assert.Equal(2, cSignals.Count);
+                Assert.All(cSignals, s => Assert.True(s.PlotChannel.Visible && ((PlotChannelTraceXY)s.PlotChannel).Count > 300));
 
                 oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Results);
                 Application.DoEvents();

@@ -46,6 +46,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             DtaSession oSession = oModel.CurrentDtaSession;
             m_oPlot.BuildPlot(oModel, oSession.SFRAAnalysisTraces, ESfraPlotType.Magnitude);
+            // The traces picked for the analysis are drawn whether or not they are ticked on the
+            // results tab (BuildPlot shows only those).
+            foreach (SFRATestResult oResult in oSession.SFRAAnalysisTraces)
+            {
+                if (oResult.SignalInfo != null)
+                {
+                    oResult.SignalInfo.TraceVisible = true;
+                }
+            }
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
             oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);
