@@ -222,6 +222,9 @@ namespace Obsaro.UI.OuterTabPanels
             // m_oInnerTabControl
             // 
             this.m_oInnerTabControl.Dock = DockStyle.Fill;
+            // The inner tabs' own font (as StyledTabControlAdv styles them), which the leaf panels
+            // take on, not the outer tabs' larger title font (too tall for their labels' lines).
+            this.m_oInnerTabControl.Font = StylePreferences.InnerTabFont;
             this.m_oInnerTabControl.Name = "m_oInnerTabControl";
             // 
             // m_oInnerTabForm
