@@ -208,9 +208,10 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(5, oDetails.CorrelationResults.Count);
                 Assert.All(oDetails.CorrelationResults, d => Assert.Equal(1.0, d, 6));      // one trace twice
                 // The plot draws both traces with their points, though none is ticked on the results tab.
-                var cSignals = Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals;
-                Assert.Equal(2, cSignals.Count);
-                Assert.All(cSignals, s => Assert.True(s.PlotChannel.Visible && ((PlotChannelTraceXY)s.PlotChannel).Count > 300));
+                var oSignalControl = Child<SFRA_ResultsPlotControl>(oPanel).SignalControl;
+                Assert.Equal(2, oSignalControl.PlotModel.Signals.Count);
+                Assert.All(oSignalControl.PlotModel.Signals, s => Assert.True(s.PlotChannel.Visible && ((PlotChannelTraceXY)s.PlotChannel).Count > 300));
+                Assert.Equal(6, oSignalControl.DataCursorMgr.DataCursors.Count);       // the band lines, after each rebuild
 
                 oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Results);
                 Application.DoEvents();

@@ -58,19 +58,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
             oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);
+            // A new plot model drops the cursors (ResetCursors): the band cursors are added anew.
             if (m_aoBandCursors == null)
             {
-                m_aoBandCursors = new DataCursor[BAND_LINES];
-                for (int i = 0; i < BAND_LINES; i++)
-                {
-                    m_aoBandCursors[i] = oCursorMgr.AddCursor();
-                    m_aoBandCursors[i].Name = i.ToString();
-                    m_aoBandCursors[i].TitleText = "$Lim_" + (1 + i);
-                    m_aoBandCursors[i].Visible = true;
-                    m_aoBandCursors[i].CanFocus = true;
-                    m_aoBandCursors[i].Color = Color.DarkBlue;
-                }
                 oCursorMgr.AddCursorTrackingListener(this);
+            }
+            m_aoBandCursors = new DataCursor[BAND_LINES];
+            for (int i = 0; i < BAND_LINES; i++)
+            {
+                m_aoBandCursors[i] = oCursorMgr.AddCursor();
+                m_aoBandCursors[i].Name = i.ToString();
+                m_aoBandCursors[i].TitleText = "$Lim_" + (1 + i);
+                m_aoBandCursors[i].Visible = true;
+                m_aoBandCursors[i].CanFocus = true;
+                m_aoBandCursors[i].Color = Color.DarkBlue;
             }
             for (int i = 0; i < BAND_LINES; i++)
             {
