@@ -405,7 +405,8 @@ namespace Solvonex.Instrumentation.Plotting
 
         public void DoButtonClickCopyPicture()
         {
-            using (var img = m_Plot.GetMetaFile()) Clipboard.SetImage(img);
+            // The clipboard keeps the picture: Mono's hands it on only when it is asked for.
+            Clipboard.SetImage(m_Plot.GetMetaFile());
         }
 
         public void DoButtonClickCopyData() { Clipboard.SetText(m_Plot.DataText()); }
