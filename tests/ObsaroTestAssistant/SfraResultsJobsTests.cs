@@ -155,6 +155,12 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     SFRATestResult oForeign = Assert.Single(((SFRADataModel)DtaDispatcher.Model).CurrentDtaSession.SFRAForeignTraces);
                     Assert.True(oForeign.IsForeignTrace);
                     Assert.Equal(2, lstTraces.Items.Count);
+
+                    // Both traces, of one description, are ticked and plotted.
+                    lstTraces.SetItemChecked(0, true);
+                    lstTraces.SetItemChecked(1, true);
+                    Application.DoEvents();
+                    Assert.Equal(2, Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals.Count);
                 });
             }
             finally

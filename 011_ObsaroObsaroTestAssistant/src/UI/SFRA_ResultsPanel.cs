@@ -37,6 +37,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             lstTraces.Dock = DockStyle.Left;
             lstTraces.Width = 280;
             lstTraces.CheckOnClick = true;
+            // The results themselves are listed (by their description): Mono keeps the ticks by
+            // item, so two traces of one description as strings shared one tick.
+            lstTraces.DisplayMember = "ShortDesription";
             lstTraces.ItemCheck += new ItemCheckEventHandler(lstTraces_ItemCheck);
             Controls.Add(m_oPlot);
             Controls.Add(lstTraces);
@@ -115,7 +118,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_cResults = (oModel != null) ? GetResults(oModel) : new List<SFRATestResult>();
             foreach (SFRATestResult oResult in m_cResults)
             {
-                lstTraces.Items.Add(oResult.ShortDesription, oResult.TraceVisible);
+                lstTraces.Items.Add(oResult, oResult.TraceVisible);
             }
             lstTraces.EndUpdate();
             m_bResyncing = false;
