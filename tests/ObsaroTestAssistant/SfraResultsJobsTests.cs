@@ -15,6 +15,7 @@ using Obsaro.UI.Grid;
 using Obsaro.Util;
 using Syncfusion.Windows.Forms.Tools.MultiColumnTreeView;
 using SFRA.Tests.Helpers;
+using Solvonex.Classes;
 using Xunit;
 
 namespace SFRA.Tests.ObsaroTestAssistant
@@ -154,6 +155,12 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     SFRATestResult oForeign = Assert.Single(((SFRADataModel)DtaDispatcher.Model).CurrentDtaSession.SFRAForeignTraces);
                     Assert.True(oForeign.IsForeignTrace);
                     Assert.Equal(2, lstTraces.Items.Count);
+
+                    // Both traces, of one description, are ticked and plotted.
+                    lstTraces.SetItemChecked(0, true);
+                    lstTraces.SetItemChecked(1, true);
+                    Application.DoEvents();
+                    Assert.Equal(2, Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals.Count);
                 });
             }
             finally
@@ -206,7 +213,11 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(2, oModel.CurrentDtaSession.SFRAAnalysisTraces.Count);
                 Assert.Equal(5, oDetails.CorrelationResults.Count);
                 Assert.All(oDetails.CorrelationResults, d => Assert.Equal(1.0, d, 6));      // one trace twice
-                Assert.Equal(2, Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals.Count);
+                // The plot draws both traces with their points, though none is ticked on the results tab.
+                var oSignalControl = Child<SFRA_ResultsPlotControl>(oPanel).SignalControl;
+                Assert.Equal(2, oSignalControl.PlotModel.Signals.Count);
+                Assert.All(oSignalControl.PlotModel.Signals, s => Assert.True(s.PlotChannel.Visible && ((PlotChannelTraceXY)s.PlotChannel).Count > 300));
+                Assert.Equal(6, oSignalControl.DataCursorMgr.DataCursors.Count);       // the band lines, after each rebuild
 
                 oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Results);
                 Application.DoEvents();
