@@ -131,11 +131,16 @@ namespace Solvonex.Instrumentation.Plotting
                 Layout(g, InnerRectangle);
         }
 
-        /// <summary>The picture of the plot.</summary>
+        /// <summary>The picture of the plot, at the resolution it is drawn with (as a metafile keeps
+        /// its reference device's; a new bitmap under Mono has none, which callers' resizing refuses).</summary>
         public Image GetMetaFile()
         {
             var bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
-            using (var g = Graphics.FromImage(bmp)) PaintTo(g, new Rectangle(0, 0, bmp.Width, bmp.Height), true);
+            using (var g = Graphics.FromImage(bmp))
+            {
+                bmp.SetResolution(g.DpiX, g.DpiY);
+                PaintTo(g, new Rectangle(0, 0, bmp.Width, bmp.Height), true);
+            }
             return bmp;
         }
 

@@ -224,7 +224,9 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
                 string sText = ReportEngineTests.PdfText(sPdf);
                 Assert.Contains("SN-R1", sText);
-                Assert.Contains("ItemType: Plot", sText);
+                // The overlay plot item holds its plot image and the trace's row (its name and leads).
+                Assert.Contains("Name: Magnitude; Title: ; Description: ; PlotType: Sfra Plot; Bytes: [image]", sText);
+                Assert.Contains("TestIdentifier: T1; HVWinding: ; LVWinding: ; RedLead: H1; BlackLead: H2", sText);
             }
         }
 
