@@ -780,7 +780,11 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
                 TreeNodeAdvSubItem oItem = oNode.SubItems[i];
                 var rItem = new Rectangle(iRight, e.Bounds.Top, Columns[i + 1].Width, e.Bounds.Height);
                 iRight += Columns[i + 1].Width;
-                oItem.Background?.Fill(e.Graphics, rItem);
+                // A selected row is highlighted in every column, as its text is drawn in the highlight's colour.
+                if (bSelected)
+                    e.Graphics.FillRectangle(SystemBrushes.Highlight, rItem);
+                else
+                    oItem.Background?.Fill(e.Graphics, rItem);
                 TextFormatFlags eAlign = oItem.Alignment == StringAlignment.Center ? TextFormatFlags.HorizontalCenter
                     : oItem.Alignment == StringAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left;
                 TextRenderer.DrawText(e.Graphics, oItem.Text, oItem.Font ?? e.Node.NodeFont ?? Font, rItem,
