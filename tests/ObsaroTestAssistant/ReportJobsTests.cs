@@ -8,6 +8,7 @@ using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.Reporting.Services;
+using Obsaro.Reporting.Services.UI;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI;
 using SFRA.Tests.Helpers;
@@ -37,14 +38,15 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
         public void Dispose() => Directory.Delete(m_sDir, true);
 
-        /// <summary>A two-winding transformer SN-R1 with one custom test T1 and one result, saved as an .sfrx.</summary>
-        private string SavedFile()
+        /// <summary>A two-winding transformer SN-R1 with one custom test (T1) and one result (tested
+        /// yesterday), saved as an .sfrx (T-01).</summary>
+        private string SavedFile(string sName = "T-01", string sTest = "T1", DateTime? dtTested = null)
         {
-            string sFile = Path.Combine(m_sDir, "T-01.sfrx");
+            string sFile = Path.Combine(m_sDir, sName + ".sfrx");
             SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
             oModel.Nameplate.SerialNumber = "SN-R1";
-            var oResult = new SFRATestResult() { SFRARawTestResultData = "20,-10,45\n200,-12,30", DateTested_UTC = DateTime.UtcNow.AddDays(-1), TraceVisible = true };
-            var oTest = new SFRACustomTest() { TestIdentifier = "T1", RedLead = "H1", BlackLead = "H2", SFRATestResults = new List<SFRATestResult> { oResult } };
+            var oResult = new SFRATestResult() { SFRARawTestResultData = "20,-10,45\n200,-12,30", DateTested_UTC = dtTested ?? DateTime.UtcNow.AddDays(-1), TraceVisible = true };
+            var oTest = new SFRACustomTest() { TestIdentifier = sTest, RedLead = "H1", BlackLead = "H2", SFRATestResults = new List<SFRATestResult> { oResult } };
             oResult.TestReference = oTest;
             oModel.CurrentSessionApparatus.SFRACustomTestList.Add(oTest);
             oModel.Serialize(sFile);
@@ -76,8 +78,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
             return m_sOutput;
         }
 
-        private static RadioButton Field(SFRA_ReportDetailsPanel oPanel, string sName) =>
-            (RadioButton)typeof(SFRA_ReportDetailsPanel).GetField(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(oPanel);
+        private static T Field<T>(SFRA_ReportDetailsPanel oPanel, string sName) =>
+            (T)typeof(SFRA_ReportDetailsPanel).GetField(sName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(oPanel);
 
         /// <summary>Shows the inner preferences tab eTab, changes the named control on it as a user
         /// would, and leaves the panel; returns the preferences the next start reads.</summary>
@@ -234,6 +236,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
         public void FilesPickedInTheBrowser_DetailedReportOfTheirTickedResults()
         {
             string sFile = SavedFile();
+            Dta.SessionPreferences.ReportSelectorPreferences.ReportTitle = "An earlier title";
             using (new DialogDriver(Answer))
             using (DtaMainForm oForm = new DtaMainForm())
             {
@@ -241,12 +244,52 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 oForm.DtaDispatcher.CloseCurrentFile();     // with a file open, the Reports tab reports that one
                 oForm.DtaDispatcher.ReportFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } });
                 var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
-                Field(oDetails, "rbDetailsReport").Checked = true;
+                Field<RadioButton>(oDetails, "rbDetailsReport").Checked = true;
 
                 string sPdf = ClickReport(oForm, EReportOutput.Pdf, "files.pdf");
 
                 // The first session is ticked with its tests and results, so the detail holds the result's summary row.
                 Assert.Contains("SerialNumber: SN-R1; SpecialId: ; SessionDate:", ReportEngineTests.PdfText(sPdf));
+                Assert.Equal("T-01", Field<TextBox>(oDetails, "txtReportTitle").Text);
+            }
+        }
+
+        [Fact]
+        public void FilesPickedInTheBrowser_ReportByTheDateRangePickedBefore()
+        {
+            ReportSelectorPreferences oWas = Dta.SessionPreferences.ReportSelectorPreferences;
+            var oRange = (oWas.ReportingReportOption, oWas.FromDate, oWas.ToDate);
+            IFileDescriptor[] aoFiles = { new DtaFileDescriptor { FullPath = SavedFile("T-21", "T21", new DateTime(2021, 3, 4)) },
+                new DtaFileDescriptor { FullPath = SavedFile("T-23", "T23", new DateTime(2023, 6, 1)) } };
+            try
+            {
+                // The range picked on one main form is the one the next shows and reports by.
+                foreach (bool bReport in new[] { false, true })
+                    using (new DialogDriver(Answer))
+                    using (DtaMainForm oForm = new DtaMainForm())
+                    {
+                        oForm.Show();
+                        oForm.DtaDispatcher.CloseCurrentFile();
+                        oForm.DtaDispatcher.ReportFiles(aoFiles);
+                        var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
+                        var oSelection = Field<TestSelectionControl>(oDetails, "ctrlTestSelection");
+                        if (!bReport)
+                        {
+                            oSelection.DateRangeOption = true;
+                            oSelection.FromDate = new DateTime(2021, 1, 1);
+                            oSelection.ToDate = new DateTime(2021, 12, 31);
+                            continue;
+                        }
+                        Field<RadioButton>(oDetails, "rbDetailsReport").Checked = true;
+                        string sText = ReportEngineTests.PdfText(ClickReport(oForm, EReportOutput.Pdf, "range.pdf"));
+                        Assert.Contains("TestIdentifier: T21", sText);
+                        Assert.DoesNotContain("TestIdentifier: T23", sText);
+                    }
+            }
+            finally
+            {
+                (oWas.ReportingReportOption, oWas.FromDate, oWas.ToDate) = oRange;
+                Dta.SessionPreferences.SaveAllRegistrySettings(true);
             }
         }
     }

@@ -260,7 +260,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			string sTitle = BuildReportTitle();
 
-			txtReportTitle.Text = sTitle;
+			// Kept as the saved title too (as title_Changed does once loaded), so OnLoad shows it.
+			m_oReportSelectorPreferences.ReportTitle = txtReportTitle.Text = sTitle;
 		}
 
 
@@ -1118,9 +1119,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			finally
 			{
 				// The temporary copy is made only when the report came from the open model, and it
-				// is deleted even if rendering throws. Files from the file list are never deleted
-				// here.
-				if (bFromTempFile)
+				// is deleted even if rendering throws (an empty path: no copy was written). Files
+				// from the file list are never deleted here.
+				if (bFromTempFile && sCurrentFilePath != string.Empty)
 				{
 					System.IO.File.Delete(sCurrentFilePath);
 				}
@@ -1328,8 +1329,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (m_oReportSelectorPreferences.ToDate == DateTime.MaxValue)
 				m_oReportSelectorPreferences.ToDate = DateTime.Now;
 			ctrlTestSelection.ToDate = m_oReportSelectorPreferences.ToDate;
-			ctrlTestSelection.FromDate = m_oReportSelectorPreferences.FromReportDate;
-			ctrlTestSelection.ToDate = m_oReportSelectorPreferences.ToReportDate;
 
 			// This default applies only when the saved FilterOption matches neither case below.
 			rbFilterByLatestSession.Checked = true;
