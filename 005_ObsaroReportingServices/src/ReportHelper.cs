@@ -1,8 +1,10 @@
 using System;
 using System.Drawing.Printing;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -135,7 +137,11 @@ namespace Obsaro.Reporting.Services
 					}
 				}
 
+				// A dialog that hid itself for a preview ends without closing, and under Mono only its
+				// closing enables again the forms its ShowDialog disabled: they are enabled here.
+				List<Form> cEnabled = Application.OpenForms.Cast<Form>().Where(oForm => oForm.Enabled).ToList();
 				dlg.ShowDialog(oOwner);
+				cEnabled.ForEach(oForm => oForm.Enabled = true);
 			}
 			oOwner.Cursor = Cursors.Default;
 		}
