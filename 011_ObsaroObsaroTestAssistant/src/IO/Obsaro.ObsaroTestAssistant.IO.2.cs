@@ -132,6 +132,11 @@ namespace Obsaro.ObsaroTestAssistant.IO {
     public partial class DatabaseInfo {
         public int DatabaseID;
         public string DatabaseName;
+        
+        // The web tab's database list shows the name.
+        public override string ToString() {
+            return DatabaseName;
+        }
     }
     
     /// <summary>

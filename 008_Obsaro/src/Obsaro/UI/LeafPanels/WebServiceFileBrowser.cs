@@ -83,10 +83,12 @@ namespace Obsaro.UI.LeafPanels
                 string sError;
                 Cursor = Cursors.WaitCursor;
                 bool bOK = m_oHelper.Connect(TabPanelBase.SessionPreferences.WebServiceURL, TabPanelBase.SessionPreferences.WebAuthenticationURL,
-                    m_txtUser.Text, m_txtPassword.Text, string.Empty, m_oFileHandler.FileBrowserInfo.EnableWindowsLogin, ref abEncryptedPW, out sError);
+                    m_txtUser.Text, m_txtPassword.Text, TabPanelBase.SessionPreferences.WebAuthentCompany, m_oFileHandler.FileBrowserInfo.EnableWindowsLogin, ref abEncryptedPW, out sError);
                 Cursor = Cursors.Default;
                 if (!bOK)
                     MessageBox.Show(this, sError, SR.DtaWeb_NotConnected, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                else if (m_oHelper.SelectedDownloadDB == null && m_oHelper.DownloadDbInfos.Length > 0)
+                    m_oHelper.SelectedDownloadDB = m_oHelper.DownloadDbInfos[0];
             }
             ShowConnection();
             RefreshList(WebServicesHelper.FileDescriptorCache.DontUseCache);
