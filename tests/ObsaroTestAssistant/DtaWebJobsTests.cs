@@ -113,5 +113,44 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal("SN-4711", DtaDispatcher.Model.Nameplate.SerialNumber);
             }
         }
+    
+        [Fact]
+        public void NewFileDialogTakesTheNameplateOfADtaFileOnTheServer()
+        {
+            DataModel oStored = DataModel.NewModel(EApparatus.TwoWindingTransformer);
+            oStored.Nameplate.SerialNumber = "DTA-42";
+            Directory.CreateDirectory(Path.Combine(m_sData, "Substations", "1"));
+            // As the DTA program (6.2 on) writes it: this program's own version (6.0) would be refused.
+            File.WriteAllText(Path.Combine(m_sData, "Substations", "1", "T2.dtax"), DataModel.SerializeToString(oStored).Replace("-by-version=\"6.0.0.0000\"", "-by-version=\"6.2.0.0\""));
+            // Each answer is posted, so that the dialogs it opens are answered too.
+            using (DialogDriver oDriver = new DialogDriver(oDlg => oDlg.BeginInvoke((Action)(() =>
+            {
+                if (oDlg is NewApparatus)
+                {
+                    Field<CheckBox>(oDlg, "chkGetNameplateFromDTAWeb").Checked = true;
+                    Field<Button>(oDlg, "btnOK").PerformClick();
+                }
+                else if (oDlg is WebServiceLoginDialog)
+                {
+                    Field<TextBox>(oDlg, "m_txtPassword").Text = "secret";
+                    oDlg.AcceptButton.PerformClick();
+                }
+                else if (oDlg is DTAWebFilePickerForNameplate)
+                {
+                    Field<Button>(oDlg, "btnDatabase").PerformClick();
+                    Field<IFileListView>(oDlg, "m_oListView").List.Items[0].Selected = true;
+                    Field<Button>(oDlg, "btnOK").PerformClick();
+                }
+                else
+                    oDlg.Close();
+            }))))
+            using (DtaMainForm oForm = new DtaMainForm())
+            using (NewApparatus oNew = new NewApparatus(EApparatus.TwoWindingTransformer, false))
+            {
+                oForm.Show();
+                Assert.Equal(DialogResult.OK, oNew.ShowDialog());
+                Assert.Equal("DTA-42", oNew.CloneFromDTAFile.Nameplate.SerialNumber);
+            }
+        }
     }
 }
