@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -54,6 +55,28 @@ namespace SFRA.Tests.ObsaroTestAssistant
             oGrid.CurrentCell.MoveTo(1, 1);
         }
 
+        /// <summary>A mouse click (down and up) at the point of the grid.</summary>
+        internal static void MouseClick(Control oGrid, Point pt)
+        {
+            MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, pt.X, pt.Y, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
+        }
+
+        /// <summary>Drops down a combo box cell's list with its button and picks the item showing sShown.</summary>
+        internal static void Pick(BoundGrid oGrid, int iRow, int iCol, string sShown)
+        {
+            oGrid.CurrentCell.MoveTo(iRow, iCol);
+            GridComboBoxCellRenderer oRenderer = (GridComboBoxCellRenderer)oGrid.CurrentCell.Renderer;
+            Rectangle rButton = oRenderer.GetCellLayout(iRow, iCol, oGrid[iRow, iCol]).ButtonsRectangles[0];
+            MouseClick(oGrid, new Point(rButton.X + 2, rButton.Y + 2));
+            ListBox oList = oRenderer.ListBoxPart;
+            oList.SelectedIndex = oList.FindStringExact(sShown);
+            Assert.NotEqual(-1, oList.SelectedIndex);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oList, new object[] { new KeyEventArgs(Keys.Enter) });
+            oGrid.CurrentCell.MoveTo(1, 1);
+        }
+
         private static string TempFile() => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
 
         private static TransformerNameplatePanel_2X3XAT NameplatePanel(DtaMainForm oForm) =>
@@ -78,7 +101,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     TransformerNameplate oPlate = (TransformerNameplate)DtaDispatcher.Model.Nameplate;
 
                     Edit(oGrid, 7, 3, "SN-42");                     // serial number
-                    Edit(oGrid, 8, 3, ENumPhases.Three);            // phases
+                    Pick(oGrid, 8, 3, "Three");                     // phases, from the drop-down list
+                    Assert.Equal(ENumPhases.Three, oPlate.Phases);
                     Edit(oGrid, 9, 3, EConfiguration.SingleDy);     // configuration
 
                     Assert.Equal("SN-42", oPlate.SerialNumber);

@@ -274,10 +274,11 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected virtual void OnButtonClicked(int rowIndex, int colIndex, int button) { }
 
+        /// <summary>The grid's handlers see the click first (they may end the edit of the cell), then the cell acts on it (a drop-down opens).</summary>
         internal void RaiseButtonClicked(int rowIndex, int colIndex, int button)
         {
-            OnButtonClicked(rowIndex, colIndex, button);
             Grid.RaiseCellButtonClicked(new GridCellButtonClickedEventArgs(rowIndex, colIndex, button, m_cButtons[button]));
+            OnButtonClicked(rowIndex, colIndex, button);
         }
 
         protected virtual void OnClick(int rowIndex, int colIndex, MouseEventArgs e) { }
@@ -732,7 +733,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridComboBoxCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel)
         {
             AddButton(new GridArrowButton(this, ScrollButton.Down));
-            ListBoxPart = new GridComboBoxListBoxPart { IntegralHeight = false, BorderStyle = BorderStyle.None };
+            // A list box outside a form has no BindingContext, and its DataSource gives it no items without one.
+            ListBoxPart = new GridComboBoxListBoxPart { IntegralHeight = false, BorderStyle = BorderStyle.None, BindingContext = new BindingContext() };
             ListBoxPart.MouseClick += (s, e) => CloseDropDown(true);
             ListBoxPart.KeyDown += (s, e) =>
             {
