@@ -362,15 +362,15 @@ namespace Syncfusion.Windows.Forms.Grid
             }
         }
 
-        /// <summary>Draws the image (ImageList/ImageIndex) and the formatted text of the cell.</summary>
+        /// <summary>Draws the image (ImageList/ImageIndex, or an image held as the value) and the formatted text of the cell.</summary>
         protected virtual void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style)
         {
             Rectangle r = clientRectangle;
             ImageList images = style.ImageList;
             int ix = style.ImageIndex;
-            if (images != null && ix >= 0 && ix < images.Images.Count)
+            Image img = images != null && ix >= 0 && ix < images.Images.Count ? images.Images[ix] : style.CellValue as Image;
+            if (img != null)
             {
-                Image img = images.Images[ix];
                 GridImageSizeMode mode = style.ImageSizeMode;
                 if (mode != GridImageSizeMode.Normal && mode != GridImageSizeMode.AutoSize)
                 {
@@ -379,6 +379,8 @@ namespace Syncfusion.Windows.Forms.Grid
                 }
                 int x = style.HorizontalAlignment == GridHorizontalAlignment.Center ? r.Left + (r.Width - img.Width) / 2 : style.HorizontalAlignment == GridHorizontalAlignment.Right ? r.Right - img.Width : r.Left + 1;
                 g.DrawImage(img, x, r.Top + (r.Height - img.Height) / 2, img.Width, img.Height);
+                if (img == style.CellValue)
+                    return;
             }
             DrawText(g, r, style, style.FormattedText);
         }
