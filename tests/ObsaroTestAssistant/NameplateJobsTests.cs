@@ -105,6 +105,14 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.Equal(ENumPhases.Three, oPlate.Phases);
                     Edit(oGrid, 9, 3, EConfiguration.SingleDy);     // configuration
 
+                    // Year of Mfr. covers columns 2 to 7: a click on a column line inside it edits it.
+                    oGrid.ScrollCellInView(20, 3);
+                    Rectangle rColumn3 = oGrid.RangeInfoToRectangle(GridRangeInfo.Cell(20, 3));
+                    MouseClick(oGrid, new Point(rColumn3.Right, rColumn3.Y + rColumn3.Height / 2));
+                    oGrid.CurrentCell.Renderer.Control.Text = "1999";
+                    oGrid.CurrentCell.MoveTo(1, 1);
+                    Assert.Equal(1999, oPlate.YearOfMfg);
+
                     Assert.Equal("SN-42", oPlate.SerialNumber);
                     Assert.Equal(EConfiguration.SingleDy, oPlate.Configuration);
                     Assert.Equal(EWindingType.Delta, oPlate.HVWindingDetails.WindingType);
