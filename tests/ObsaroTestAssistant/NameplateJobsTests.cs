@@ -63,6 +63,14 @@ namespace SFRA.Tests.ObsaroTestAssistant
             typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
         }
 
+        /// <summary>A mouse click in the middle of the cell, scrolled into view first.</summary>
+        internal static void ClickCell(GridControlBase oGrid, int iRow, int iCol)
+        {
+            oGrid.ScrollCellInView(iRow, iCol);
+            Rectangle rCell = oGrid.RangeInfoToRectangle(GridRangeInfo.Cell(iRow, iCol));
+            MouseClick(oGrid, new Point(rCell.X + rCell.Width / 2, rCell.Y + rCell.Height / 2));
+        }
+
         /// <summary>Drops down a combo box cell's list with its button and picks the item showing sShown.</summary>
         internal static void Pick(BoundGrid oGrid, int iRow, int iCol, string sShown)
         {
@@ -304,9 +312,16 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
                     DataModel oModel = DtaDispatcher.Model;
 
-                    // The grid's add and delete buttons hand their names to the panel.
-                    oPanel.CellChanged(oGrid, 3, 1, null, "ADD_LTC", null, null, null);
+                    // The grid's add buttons (a de-energised one on the DETC row, an on-load one on
+                    // the LTC row two rows below) add tap changers, kept in the saved file.
+                    ClickCell(oGrid, 4, 1);
+                    ClickCell(oGrid, 7, 1);
+                    Assert.Single(oModel.GetDETCList());
                     Assert.Equal(1, oModel.LTCCount);
+                    Assert.True(oForm.DtaDispatcher.SaveTestPlan(false));
+                    SFRADataModel oSaved = SFRADataModel.DeserializeFull(sFile);
+                    Assert.Single(oSaved.GetDETCList());
+                    Assert.Equal(1, oSaved.LTCCount);
                     Guid gLTC = oModel.GetLTCTapChanger().Id;
 
                     oPanel.CellChanged(oGrid, 5, 18, null, "DROP", gLTC, null, null);

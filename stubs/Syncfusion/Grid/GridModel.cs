@@ -277,6 +277,20 @@ namespace Syncfusion.Windows.Forms.Grid
             m_oModel?.RaiseStyleChanged();
         }
 
+        /// <summary>Moves the ranges with their rows (or columns); a range whose first or last one is removed goes.</summary>
+        internal void Remap(bool bRows, Func<int, int?> fnMap)
+        {
+            GridRangeInfo[] aRanges = new GridRangeInfo[Count];
+            InnerList.CopyTo(aRanges);
+            InnerList.Clear();
+            foreach (GridRangeInfo r in aRanges)
+            {
+                int? from = fnMap(bRows ? r.Top : r.Left), to = fnMap(bRows ? r.Bottom : r.Right);
+                if (from.HasValue && to.HasValue)
+                    InnerList.Add(bRows ? GridRangeInfo.Cells(from.Value, r.Left, to.Value, r.Right) : GridRangeInfo.Cells(r.Top, from.Value, r.Bottom, to.Value));
+            }
+        }
+
         /// <summary>The covered range holding the cell, or Empty.</summary>
         public GridRangeInfo FindRange(int row, int col)
         {
@@ -479,16 +493,29 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>The user cannot edit any cell.</summary>
         public bool ReadOnly { get; set; }
 
+        /// <summary>The number of rows; lowering it removes the rows beyond (cells, sizes, covered ranges).</summary>
         public int RowCount
         {
             get { return Data.RowCount; }
-            set { Data.RowCount = Math.Max(0, value); RaiseStyleChanged(); }
+            set
+            {
+                if (value < Data.RowCount)
+                    RemoveRowsCols(true, Math.Max(0, value) + 1, Data.RowCount);
+                Data.RowCount = Math.Max(0, value);
+                RaiseStyleChanged();
+            }
         }
 
         public int ColCount
         {
             get { return Data.ColCount; }
-            set { Data.ColCount = Math.Max(0, value); RaiseStyleChanged(); }
+            set
+            {
+                if (value < Data.ColCount)
+                    RemoveRowsCols(false, Math.Max(0, value) + 1, Data.ColCount);
+                Data.ColCount = Math.Max(0, value);
+                RaiseStyleChanged();
+            }
         }
 
         public GridStyleInfo this[int row, int col] { get { return GridStyleInfo.ForCell(this, row, col); } }
@@ -538,10 +565,10 @@ namespace Syncfusion.Windows.Forms.Grid
                 yield return b;
         }
 
+        /// <summary>The store a cell's style is written to. ReadOnly keeps the user from changing a
+        /// cell (editing, pasting, clearing); the program still writes its labels and buttons there.</summary>
         internal StyleInfoStore GetCellWriteStore(int row, int col)
         {
-            if (!IgnoreReadOnly && this[row, col].ReadOnly)
-                return null;
             return Data.GetOrCreate(row, col);
         }
 
@@ -568,8 +595,7 @@ namespace Syncfusion.Windows.Forms.Grid
                     for (int r = range.Top; r <= range.Bottom; r++)
                         for (int c = range.Left; c <= range.Right; c++)
                         {
-                            StyleInfoStore s = GetCellWriteStore(r, c);
-                            s?.ModifyStyle(src, modifyType);
+                            GetCellWriteStore(r, c).ModifyStyle(src, modifyType);
                         }
                     break;
             }
@@ -652,6 +678,8 @@ namespace Syncfusion.Windows.Forms.Grid
             }
             hidden.m_cHidden = h;
             (bRows ? RowStyles : ColStyles).Remap(map);
+            CoveredRanges.Remap(bRows, map);
+            BanneredRanges.Remap(bRows, map);
             OnSizesChanged(bRows, 0, bRows ? RowCount : ColCount);
         }
 
