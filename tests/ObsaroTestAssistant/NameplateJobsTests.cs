@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -54,6 +55,36 @@ namespace SFRA.Tests.ObsaroTestAssistant
             oGrid.CurrentCell.MoveTo(1, 1);
         }
 
+        /// <summary>A mouse click (down and up) at the point of the grid.</summary>
+        internal static void MouseClick(Control oGrid, Point pt)
+        {
+            MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, pt.X, pt.Y, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { oArgs });
+        }
+
+        /// <summary>A mouse click in the middle of the cell, scrolled into view first.</summary>
+        internal static void ClickCell(GridControlBase oGrid, int iRow, int iCol)
+        {
+            oGrid.ScrollCellInView(iRow, iCol);
+            Rectangle rCell = oGrid.RangeInfoToRectangle(GridRangeInfo.Cell(iRow, iCol));
+            MouseClick(oGrid, new Point(rCell.X + rCell.Width / 2, rCell.Y + rCell.Height / 2));
+        }
+
+        /// <summary>Drops down a combo box cell's list with its button and picks the item showing sShown.</summary>
+        internal static void Pick(BoundGrid oGrid, int iRow, int iCol, string sShown)
+        {
+            oGrid.CurrentCell.MoveTo(iRow, iCol);
+            GridComboBoxCellRenderer oRenderer = (GridComboBoxCellRenderer)oGrid.CurrentCell.Renderer;
+            Rectangle rButton = oRenderer.GetCellLayout(iRow, iCol, oGrid[iRow, iCol]).ButtonsRectangles[0];
+            MouseClick(oGrid, new Point(rButton.X + 2, rButton.Y + 2));
+            ListBox oList = oRenderer.ListBoxPart;
+            oList.SelectedIndex = oList.FindStringExact(sShown);
+            Assert.NotEqual(-1, oList.SelectedIndex);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oList, new object[] { new KeyEventArgs(Keys.Enter) });
+            oGrid.CurrentCell.MoveTo(1, 1);
+        }
+
         private static string TempFile() => Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".sfrx");
 
         private static TransformerNameplatePanel_2X3XAT NameplatePanel(DtaMainForm oForm) =>
@@ -78,8 +109,17 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     TransformerNameplate oPlate = (TransformerNameplate)DtaDispatcher.Model.Nameplate;
 
                     Edit(oGrid, 7, 3, "SN-42");                     // serial number
-                    Edit(oGrid, 8, 3, ENumPhases.Three);            // phases
+                    Pick(oGrid, 8, 3, "Three");                     // phases, from the drop-down list
+                    Assert.Equal(ENumPhases.Three, oPlate.Phases);
                     Edit(oGrid, 9, 3, EConfiguration.SingleDy);     // configuration
+
+                    // Year of Mfr. covers columns 2 to 7: a click on a column line inside it edits it.
+                    oGrid.ScrollCellInView(20, 3);
+                    Rectangle rColumn3 = oGrid.RangeInfoToRectangle(GridRangeInfo.Cell(20, 3));
+                    MouseClick(oGrid, new Point(rColumn3.Right, rColumn3.Y + rColumn3.Height / 2));
+                    oGrid.CurrentCell.Renderer.Control.Text = "1999";
+                    oGrid.CurrentCell.MoveTo(1, 1);
+                    Assert.Equal(1999, oPlate.YearOfMfg);
 
                     Assert.Equal("SN-42", oPlate.SerialNumber);
                     Assert.Equal(EConfiguration.SingleDy, oPlate.Configuration);
@@ -272,9 +312,16 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
                     DataModel oModel = DtaDispatcher.Model;
 
-                    // The grid's add and delete buttons hand their names to the panel.
-                    oPanel.CellChanged(oGrid, 3, 1, null, "ADD_LTC", null, null, null);
+                    // The grid's add buttons (a de-energised one on the DETC row, an on-load one on
+                    // the LTC row two rows below) add tap changers, kept in the saved file.
+                    ClickCell(oGrid, 4, 1);
+                    ClickCell(oGrid, 7, 1);
+                    Assert.Single(oModel.GetDETCList());
                     Assert.Equal(1, oModel.LTCCount);
+                    Assert.True(oForm.DtaDispatcher.SaveTestPlan(false));
+                    SFRADataModel oSaved = SFRADataModel.DeserializeFull(sFile);
+                    Assert.Single(oSaved.GetDETCList());
+                    Assert.Equal(1, oSaved.LTCCount);
                     Guid gLTC = oModel.GetLTCTapChanger().Id;
 
                     oPanel.CellChanged(oGrid, 5, 18, null, "DROP", gLTC, null, null);

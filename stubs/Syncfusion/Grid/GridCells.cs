@@ -274,10 +274,11 @@ namespace Syncfusion.Windows.Forms.Grid
 
         protected virtual void OnButtonClicked(int rowIndex, int colIndex, int button) { }
 
+        /// <summary>The grid's handlers see the click first (they may end the edit of the cell), then the cell acts on it (a drop-down opens).</summary>
         internal void RaiseButtonClicked(int rowIndex, int colIndex, int button)
         {
-            OnButtonClicked(rowIndex, colIndex, button);
             Grid.RaiseCellButtonClicked(new GridCellButtonClickedEventArgs(rowIndex, colIndex, button, m_cButtons[button]));
+            OnButtonClicked(rowIndex, colIndex, button);
         }
 
         protected virtual void OnClick(int rowIndex, int colIndex, MouseEventArgs e) { }
@@ -361,15 +362,15 @@ namespace Syncfusion.Windows.Forms.Grid
             }
         }
 
-        /// <summary>Draws the image (ImageList/ImageIndex) and the formatted text of the cell.</summary>
+        /// <summary>Draws the image (ImageList/ImageIndex, or an image held as the value) and the formatted text of the cell.</summary>
         protected virtual void OnDraw(Graphics g, Rectangle clientRectangle, int rowIndex, int colIndex, GridStyleInfo style)
         {
             Rectangle r = clientRectangle;
             ImageList images = style.ImageList;
             int ix = style.ImageIndex;
-            if (images != null && ix >= 0 && ix < images.Images.Count)
+            Image img = images != null && ix >= 0 && ix < images.Images.Count ? images.Images[ix] : style.CellValue as Image;
+            if (img != null)
             {
-                Image img = images.Images[ix];
                 GridImageSizeMode mode = style.ImageSizeMode;
                 if (mode != GridImageSizeMode.Normal && mode != GridImageSizeMode.AutoSize)
                 {
@@ -378,6 +379,8 @@ namespace Syncfusion.Windows.Forms.Grid
                 }
                 int x = style.HorizontalAlignment == GridHorizontalAlignment.Center ? r.Left + (r.Width - img.Width) / 2 : style.HorizontalAlignment == GridHorizontalAlignment.Right ? r.Right - img.Width : r.Left + 1;
                 g.DrawImage(img, x, r.Top + (r.Height - img.Height) / 2, img.Width, img.Height);
+                if (img == style.CellValue)
+                    return;
             }
             DrawText(g, r, style, style.FormattedText);
         }
@@ -732,7 +735,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridComboBoxCellRenderer(GridControlBase grid, GridCellModelBase cellModel) : base(grid, cellModel)
         {
             AddButton(new GridArrowButton(this, ScrollButton.Down));
-            ListBoxPart = new GridComboBoxListBoxPart { IntegralHeight = false, BorderStyle = BorderStyle.None };
+            // A list box outside a form has no BindingContext, and its DataSource gives it no items without one.
+            ListBoxPart = new GridComboBoxListBoxPart { IntegralHeight = false, BorderStyle = BorderStyle.None, BindingContext = new BindingContext() };
             ListBoxPart.MouseClick += (s, e) => CloseDropDown(true);
             ListBoxPart.KeyDown += (s, e) =>
             {
