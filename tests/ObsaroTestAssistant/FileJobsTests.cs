@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.IO;
@@ -10,6 +11,7 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.Data;
 using Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels;
+using Obsaro.UI;
 using SFRA.Tests.Helpers;
 using SFRA.Tests.SFRA6DataModel;
 using Xunit;
@@ -110,6 +112,27 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Contains(oDriver.Titles, s => s.StartsWith(nameof(FileRecoveryDialog)));
                 Assert.Equal("RECOVERED", DtaDispatcher.Model.Nameplate.SerialNumber);
                 Assert.Equal(sFile, DtaDispatcher.CurrentOpenFile);
+            }
+        }
+
+        [Fact]
+        public void FilesTabBuildsWhenTheLastBrowsedFolderIsGone()
+        {
+            RegistryKey oKey = Application.UserAppDataRegistry;
+            object oWas = oKey.GetValue("BrowserFolder");
+            oKey.SetValue("BrowserFolder", Path.Combine(m_sDir, "gone"));
+            try
+            {
+                using (DialogDriver oDriver = new DialogDriver(Answer()))
+                using (DtaMainForm oForm = new DtaMainForm())
+                {
+                    oForm.Show();
+                    Assert.NotNull(oForm.FindOuterTabPageBySelector(ECysaRoMainTabs.Files));
+                }
+            }
+            finally
+            {
+                oKey.SetValue("BrowserFolder", oWas ?? "");
             }
         }
 

@@ -30,7 +30,8 @@ namespace Obsaro.UI.LeafPanels
             m_pnlList.Controls.Add(m_oSplitter);
             m_pnlList.Controls.Add(m_oTree);
             m_oTree.RootPath = ReadRootFolder();
-            if (!string.IsNullOrEmpty(CurrentFolder))
+            // With no root (the stored folders are gone) the tree is empty: nothing to select.
+            if (m_oTree.RootPath != null && !string.IsNullOrEmpty(CurrentFolder))
                 m_oTree.SelectNode(CurrentFolder);
             m_oTree.AfterSelect += new EventHandler(tree_AfterSelect);
         }
