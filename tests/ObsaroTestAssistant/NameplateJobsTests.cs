@@ -71,16 +71,20 @@ namespace SFRA.Tests.ObsaroTestAssistant
             MouseClick(oGrid, new Point(rCell.X + rCell.Width / 2, rCell.Y + rCell.Height / 2));
         }
 
-        /// <summary>Drops down a combo box cell's list with its button and picks the item showing sShown.</summary>
-        internal static void Pick(BoundGrid oGrid, int iRow, int iCol, string sShown)
+        /// <summary>Drops down a combo box cell's list with its button and picks the item showing
+        /// sShown, or (sShown null) confirms the text typed first.</summary>
+        internal static void Pick(BoundGrid oGrid, int iRow, int iCol, string sShown, string sTyped = null)
         {
             oGrid.CurrentCell.MoveTo(iRow, iCol);
             GridComboBoxCellRenderer oRenderer = (GridComboBoxCellRenderer)oGrid.CurrentCell.Renderer;
+            if (sTyped != null && oGrid.CurrentCell.BeginEdit())
+                oRenderer.TextBoxText = sTyped;
             Rectangle rButton = oRenderer.GetCellLayout(iRow, iCol, oGrid[iRow, iCol]).ButtonsRectangles[0];
             MouseClick(oGrid, new Point(rButton.X + 2, rButton.Y + 2));
             ListBox oList = oRenderer.ListBoxPart;
-            oList.SelectedIndex = oList.FindStringExact(sShown);
-            Assert.NotEqual(-1, oList.SelectedIndex);
+            if (sShown != null)
+                oList.SelectedIndex = oList.FindStringExact(sShown);
+            Assert.Equal(sShown == null, oList.SelectedIndex == -1);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oList, new object[] { new KeyEventArgs(Keys.Enter) });
             oGrid.CurrentCell.MoveTo(1, 1);
         }
@@ -164,6 +168,34 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
             finally
             {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void NewLocationTypedInTheNameplateIsKeptInTheSessionAndItsPicklist()
+        {
+            string sFile = TempFile(), sPicklist = null, sShipped = null;
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    sPicklist = Path.Combine(DataModel.CommonDataFolder, "location.xml");
+                    sShipped = File.ReadAllText(sPicklist);
+                    BoundGrid oGrid = (BoundGrid)Member(NameplatePanel(oForm), "grid1");
+
+                    Pick(oGrid, 3, 13, null, "Substation 9");           // Location: an editable list
+
+                    Assert.Equal("Substation 9", DtaDispatcher.Model.CurrentDtaSession.Location);
+                    Assert.Contains("Substation 9", File.ReadAllText(sPicklist));
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                if (sShipped != null)
+                    File.WriteAllText(sPicklist, sShipped);
                 File.Delete(sFile);
             }
         }
