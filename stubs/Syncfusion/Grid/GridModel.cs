@@ -893,7 +893,7 @@ namespace Syncfusion.Windows.Forms.Grid
                         GridStyleInfo style = m_oModel[r, c];
                         GridPasteCellTextEventArgs pe = new GridPasteCellTextEventArgs(value, style, r, c);
                         view?.RaisePasteCellText(pe);
-                        if (!pe.Cancel && !pe.Abort)
+                        if (!pe.Cancel && !pe.Abort && (m_oModel.IgnoreReadOnly || !style.ReadOnly))
                         {
                             style.Text = pe.Text;
                             any = true;
