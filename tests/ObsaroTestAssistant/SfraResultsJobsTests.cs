@@ -82,7 +82,10 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Single(lstTraces.Items);
                 lstTraces.SetItemChecked(0, true);
                 Application.DoEvents();
-                Assert.Single(Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals);
+                var oSignalControl = Child<SFRA_ResultsPlotControl>(oPanel).SignalControl;
+                var oSignal = Assert.Single(oSignalControl.PlotModel.Signals);
+                // The legend's swatch shows the trace's colour (the file stores none for it).
+                Assert.Equal(oSignal.PlotChannel.Color, oSignalControl.LegendForm.AllTraceGroups.Single().GetAllTraceItems().Single().TraceColor);
             });
         }
 

@@ -959,7 +959,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // always gets the same default color.
                     int iSignalCount = oPlotRegion.SignalInfos.Count;
                     Color[] aoSignalColors = ColorHelper.DefaultCustomColors;
-                    oColorizableChannel.CustomColor =
+                    // The result takes the trace's colour too: it is the signal's colour
+                    // source from here on (legend and readout swatches, reports).
+                    oRes.CustomColor = oColorizableChannel.CustomColor =
                         aoSignalColors[iSignalCount++ % aoSignalColors.Length];
                 }
             }
