@@ -455,7 +455,6 @@ namespace Obsaro.DtaInstrument
         MSG_EM4KINPROGRESS,
         MSG_MAXSAFINGINACTIVERETRIES,
         MSG_MESSAGES_IGNORED,
-        MSG_NONE,
         MSG_SAFINGFAILED,
         MSG_TESTCOMPLETED,
         MSG_TESTRUNNING,
@@ -650,5 +649,7 @@ namespace Obsaro.DtaInstrument
         m_iweWaitingForResistanceDataStable_M4100,
         m_iweWaitingForVoltageStableDataStable_M2100,
         m_iweWaitingForVoltageStableDataStable_M4100,
+        // The code reads "no message" (a result's unset Message) under this name as well.
+        MSG_NONE = None,
     }
 }

@@ -999,8 +999,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 FirmwareResults oResult = (FirmwareResults)e.UserState;
 
-                // Only expect to see informational progress events
+                // Only expect to see informational progress events (010's transfers send their
+                // upload-start notice as WARN)
                 if (oResult.oComResult.Status != TEST_STATUS.TEST_PASSED &&
+                    oResult.oComResult.Status != TEST_STATUS.WARN &&
                     oResult.oComResult.Status != TEST_STATUS.TEST_INPROG &&
                          oResult.oComResult.Status != TEST_STATUS.TEST_READY)
                 {
@@ -1108,7 +1110,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             switch (oComResult.Status)
             {
+                // 010's firmware transfers end in FINAL or FAIL.
                 case TEST_STATUS.TEST_PASSED:
+                case TEST_STATUS.FINAL:
                     {
                         if (oComResult.Message != EM4kMsg.MSG_NONE)
                         {
@@ -1142,6 +1146,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 case TEST_STATUS.TEST_FAILED:
                 case TEST_STATUS.TEST_ERROR:
+                case TEST_STATUS.FAIL:
                     {
                         sFirmwareTransferResults = SR.UpdateFirmwareDiag_UpdateFailed(String.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oComResult.Message), oComResult.MsgParameter));
                         UpdateStatusLine(sFirmwareTransferResults);
@@ -1165,7 +1170,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The progress bar is hidden on every outcome, including failure.
             progressBar.Visible = false;
 
-            if (oSelectedInstrument is M7x00Instrument && oComResult.Status == TEST_STATUS.TEST_PASSED)
+            if (oSelectedInstrument is M7x00Instrument && (oComResult.Status == TEST_STATUS.TEST_PASSED || oComResult.Status == TEST_STATUS.FINAL))
             {
                 // This brings the Update Firmware tab forward so the power-cycle message appears
                 // over it.
@@ -1178,7 +1183,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ((M7x00Instrument)oSelectedInstrument).RebootMessageDisplayed = true;
             }
 
-            if (oSelectedInstrument is M5500Instrument && oComResult.Status == TEST_STATUS.TEST_PASSED)
+            if (oSelectedInstrument is M5500Instrument && (oComResult.Status == TEST_STATUS.TEST_PASSED || oComResult.Status == TEST_STATUS.FINAL))
             {
                 DtaDispatcher.MainForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Instrument, EDtaInstrumentTabs.UpdateFirmware, true);
                 MessageBox.Show(SR.UpdateFirmwareDiag_M5500PowerCycle, SR.UpdateFirmwareDiag_Installing, MessageBoxButtons.OK, MessageBoxIcon.Information);
