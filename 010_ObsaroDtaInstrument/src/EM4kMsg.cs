@@ -649,7 +649,5 @@ namespace Obsaro.DtaInstrument
         m_iweWaitingForResistanceDataStable_M4100,
         m_iweWaitingForVoltageStableDataStable_M2100,
         m_iweWaitingForVoltageStableDataStable_M4100,
-        // The code reads "no message" (a result's unset Message) under this name as well.
-        MSG_NONE = None,
     }
 }

@@ -120,8 +120,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
             DataModel oStored = DataModel.NewModel(EApparatus.TwoWindingTransformer);
             oStored.Nameplate.SerialNumber = "DTA-42";
             Directory.CreateDirectory(Path.Combine(m_sData, "Substations", "1"));
-            // As the DTA program (6.2 on) writes it: this program's own version (6.0) would be refused.
-            File.WriteAllText(Path.Combine(m_sData, "Substations", "1", "T2.dtax"), DataModel.SerializeToString(oStored).Replace("-by-version=\"6.0.0.0000\"", "-by-version=\"6.2.0.0\""));
+            File.WriteAllText(Path.Combine(m_sData, "Substations", "1", "T2.dtax"), DataModel.SerializeToString(oStored));
             // Each answer is posted, so that the dialogs it opens are answered too.
             using (DialogDriver oDriver = new DialogDriver(oDlg => oDlg.BeginInvoke((Action)(() =>
             {

@@ -31,7 +31,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected bool m_bAutoStart = false;
         protected bool m_bUserIsControllingVoltage = false; // Indicates user can control voltage in UpTest with arrow keys.
         protected bool m_bAcceptPartialResultsEvent = true;  //  Set to false if the user Cancel's a test.
-        protected EM4kMsg m_eSafeInstrumentFailedMsg = EM4kMsg.MSG_NONE;
+        protected EM4kMsg m_eSafeInstrumentFailedMsg = EM4kMsg.None;
         protected string m_sSaveTestStatusLabel = string.Empty;  
         protected TestProgressMeter m_oMiddleMeter = null;
         protected TestProgressMeter m_oLeftMeter = null;

@@ -203,7 +203,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
               sMessage = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
             }
             break;
-          case EM4kMsg.MSG_NONE:
+          case EM4kMsg.None:
           case EM4kMsg.MSG_TESTRUNNING:
             // These messages carry no new text, so the current status label is kept.
             sMessage = this.TestStatusLabelCtrl.Text;
@@ -212,7 +212,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         // A recorded safing or delete failure overrides every later message. Nothing in this
         // handler clears it again.
-        if (this.m_eSafeInstrumentFailedMsg != EM4kMsg.MSG_NONE)
+        if (this.m_eSafeInstrumentFailedMsg != EM4kMsg.None)
         {
           sMessage = DtaLib.Localizer.EnumString(typeof(EM4kMsg), this.m_eSafeInstrumentFailedMsg);
         }

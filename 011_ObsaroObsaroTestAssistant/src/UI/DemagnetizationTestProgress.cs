@@ -410,13 +410,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
               sMessage = SR.TestProgress_DemagnetizationTestDone;
             }
             break;
-          case EM4kMsg.MSG_NONE:
+          case EM4kMsg.None:
           case EM4kMsg.MSG_TESTRUNNING:
             sMessage = this.TestStatusLabelCtrl.Text;
             break;
         }
 
-        if (this.m_eSafeInstrumentFailedMsg != EM4kMsg.MSG_NONE)
+        if (this.m_eSafeInstrumentFailedMsg != EM4kMsg.None)
         {
           sMessage = DtaLib.Localizer.EnumString(typeof(EM4kMsg), this.m_eSafeInstrumentFailedMsg);
         }

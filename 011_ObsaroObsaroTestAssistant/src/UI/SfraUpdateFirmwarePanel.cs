@@ -1114,7 +1114,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case TEST_STATUS.TEST_PASSED:
                 case TEST_STATUS.FINAL:
                     {
-                        if (oComResult.Message != EM4kMsg.MSG_NONE)
+                        if (oComResult.Message != EM4kMsg.None)
                         {
                             sFirmwareTransferResults = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oComResult.Message), oComResult.MsgParameter);
                         }

@@ -926,7 +926,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             switch (oComResult.Status)
             {
                 case TEST_STATUS.TEST_COMPLETED:
-                    if (oComResult.Message != EM4kMsg.MSG_NONE)
+                    if (oComResult.Message != EM4kMsg.None)
                     {
                         sMessage = String.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oComResult.Message), oComResult.MsgParameter);
                     }
