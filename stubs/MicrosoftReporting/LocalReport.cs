@@ -4,7 +4,7 @@
 // SubreportProcessing for each, once per row of the data set around it when a parameter reads a
 // field) and writes the report's name, parameters and the rows of every data set, one line each,
 // into the asked format: PDF through PDFsharp, Excel through ClosedXML, Word through
-// DocumentFormat.OpenXml, IMAGE as one page image a stream.
+// DocumentFormat.OpenXml, IMAGE as one page image (EMF) a stream.
 using System;
 using System.Collections;
 using System.Collections.Generic;

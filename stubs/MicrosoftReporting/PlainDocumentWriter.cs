@@ -1,8 +1,11 @@
 // Part of the report renderers' stand-ins (Microsoft.Reporting.WinForms LocalReport and
 // Syncfusion ReportWriter): writes a report's lines, one a line, as a PDF (PDFsharp), a Word
-// document (DocumentFormat.OpenXml), an Excel workbook (ClosedXML) or a page image (EMF).
+// document (DocumentFormat.OpenXml), an Excel workbook (ClosedXML) or a page image (EMF, the
+// text as glyph outlines).
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -65,33 +68,53 @@ namespace Microsoft.Reporting.WinForms
             }
         }
 
-        /// <summary>A letter-size EMF page (850 x 1100 units) holding one text record a line.</summary>
+        /// <summary>A letter-size EMF page (850 x 1100 units, each a tenth finer in the records)
+        /// holding each line's glyph outlines as polygons filled black, their counters (figures
+        /// turning the other way) white: records that Mono's graphics library plays too (it plays no
+        /// text records, and fills each polygon of a set on its own). A glyph past the right margin
+        /// is left out.</summary>
         internal static void WritePageImage(Stream oStream, IEnumerable<string> cLines)
         {
+            const int iFine = 10;
             var cRecords = new List<byte[]>();
             int iTop = 40;
             foreach (string sLine in cLines)
             {
-                cRecords.Add(TextRecord(sLine, 40, iTop));
+                using (var oPath = new GraphicsPath())
+                {
+                    oPath.AddString(sLine, FontFamily.GenericSansSerif, (int)FontStyle.Regular, 13 * iFine, new PointF(40 * iFine, iTop * iFine), StringFormat.GenericTypographic);
+                    oPath.Flatten();
+                    List<PointF[]> cFigures = oPath.PointCount == 0 ? new List<PointF[]>() : Figures(oPath.PathPoints, oPath.PathTypes, 810 * iFine);
+                    // The largest figure is an outline; the figures turning the other way are counters.
+                    bool bOutlineSign = cFigures.Count > 0 && Area(cFigures.OrderByDescending(a => Math.Abs(Area(a))).First()) > 0;
+                    foreach (int iColour in new[] { 0, 0xFFFFFF })
+                    {
+                        List<PointF[]> cFill = cFigures.Where(a => (Area(a) > 0 == bOutlineSign) == (iColour == 0)).ToList();
+                        // Brush 1 made solid (LOGBRUSH: style, colour, hatch) in the colour, selected, and
+                        // deleted after the fill.
+                        if (cFill.Count > 0)
+                            cRecords.AddRange(new[] { Record(39, w => { w.Write(1); w.Write(0); w.Write(iColour); w.Write(0); }), Record(37, w => w.Write(1)), PolygonsRecord(cFill), Record(40, w => w.Write(1)) });
+                    }
+                }
                 iTop += 17;
             }
             byte[] aEof = Record(14, w => { w.Write(0); w.Write(16); w.Write(20); });
             int iBytes = 88 + cRecords.Sum(r => r.Length) + aEof.Length;
             byte[] aHeader = Record(1, w =>
             {
-                WriteRect(w, 0, 0, 850, 1100);
+                WriteRect(w, 0, 0, 850 * iFine, 1100 * iFine);
                 WriteRect(w, 0, 0, 21590, 27940);
                 w.Write(0x464D4520);
                 w.Write(0x10000);
                 w.Write(iBytes);
                 w.Write(cRecords.Count + 2);
-                w.Write((short)1);
+                w.Write((short)2);
                 w.Write((short)0);
                 w.Write(0);
                 w.Write(0);
                 w.Write(0);
-                w.Write(850);
-                w.Write(1100);
+                w.Write(850 * iFine);
+                w.Write(1100 * iFine);
                 w.Write(216);
                 w.Write(279);
             });
@@ -103,27 +126,42 @@ namespace Microsoft.Reporting.WinForms
             oWriter.Flush();
         }
 
-        private static byte[] TextRecord(string sLine, int iLeft, int iTop)
+        /// <summary>The path's figures of three points or more that end left of iRight.</summary>
+        private static List<PointF[]> Figures(PointF[] aoPoints, byte[] aTypes, int iRight)
         {
-            byte[] aText = Encoding.Unicode.GetBytes(sLine);
-            int iPadded = (aText.Length + 3) / 4 * 4;
-            return Record(84, w =>
+            var cFigures = new List<PointF[]>();
+            for (int i = 0, iStart = 0; i < aoPoints.Length; i++)
             {
-                WriteRect(w, iLeft, iTop, 810, iTop + 16);
-                w.Write(1);
-                w.Write(1f);
-                w.Write(1f);
-                w.Write(iLeft);
-                w.Write(iTop);
-                w.Write(sLine.Length);
-                w.Write(76);
-                w.Write(0);
-                WriteRect(w, iLeft, iTop, 810, iTop + 16);
-                w.Write(76 + iPadded);
-                w.Write(aText);
-                w.Write(new byte[iPadded - aText.Length]);
-                foreach (char c in sLine)
-                    w.Write(7);
+                if (i + 1 < aoPoints.Length && (aTypes[i + 1] & (byte)PathPointType.PathTypeMask) != (byte)PathPointType.Start)
+                    continue;
+                PointF[] aoFigure = aoPoints.Skip(iStart).Take(i + 1 - iStart).ToArray();
+                if (aoFigure.Length > 2 && aoFigure.All(p => p.X < iRight))
+                    cFigures.Add(aoFigure);
+                iStart = i + 1;
+            }
+            return cFigures;
+        }
+
+        /// <summary>The signed area (shoelace): its sign tells which way the figure turns.</summary>
+        private static double Area(PointF[] aoFigure) =>
+            aoFigure.Select((p, i) => (double)p.X * aoFigure[(i + 1) % aoFigure.Length].Y - (double)aoFigure[(i + 1) % aoFigure.Length].X * p.Y).Sum() / 2;
+
+        /// <summary>An EMR_POLYPOLYGON16 of the figures.</summary>
+        private static byte[] PolygonsRecord(List<PointF[]> cFigures)
+        {
+            List<PointF> cPoints = cFigures.SelectMany(a => a).ToList();
+            return Record(91, w =>
+            {
+                WriteRect(w, (int)cPoints.Min(p => p.X), (int)cPoints.Min(p => p.Y), (int)Math.Ceiling(cPoints.Max(p => p.X)), (int)Math.Ceiling(cPoints.Max(p => p.Y)));
+                w.Write(cFigures.Count);
+                w.Write(cPoints.Count);
+                foreach (PointF[] aoFigure in cFigures)
+                    w.Write(aoFigure.Length);
+                foreach (PointF p in cPoints)
+                {
+                    w.Write((short)Math.Round(p.X));
+                    w.Write((short)Math.Round(p.Y));
+                }
             });
         }
 

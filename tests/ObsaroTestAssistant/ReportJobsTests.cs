@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -229,6 +230,56 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 // The overlay plot item holds its plot image and the trace's row (its name and leads).
                 Assert.Contains("Name: Magnitude; Title: ; Description: ; PlotType: Sfra Plot; Bytes: [image]", sText);
                 Assert.Contains("TestIdentifier: T1; HVWinding: ; LVWinding: ; RedLead: H1; BlackLead: H2", sText);
+            }
+        }
+
+        /// <summary>The dark pixels a control paints on white through its own OnPaint.</summary>
+        private static int Ink(Control oControl)
+        {
+            using (var oPicture = new Bitmap(oControl.Width, oControl.Height))
+            {
+                using (Graphics g = Graphics.FromImage(oPicture))
+                {
+                    g.Clear(Color.White);
+                    typeof(Control).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(oControl, new object[] { new PaintEventArgs(g, oControl.ClientRectangle) });
+                }
+                int iInk = 0;
+                for (int x = 0; x < oPicture.Width; x++)
+                    for (int y = 0; y < oPicture.Height; y++)
+                        iInk += oPicture.GetPixel(x, y).R < 100 ? 1 : 0;
+                return iInk;
+            }
+        }
+
+        [Fact]
+        public void ReportsTab_PreviewShowsTheReportAndLeavesTheMainWindowUsable()
+        {
+            string sFile = SavedFile();
+            int iInk = 0;
+            using (new DialogDriver(oDialog =>
+            {
+                if (oDialog.GetType().Name == "ReportPreviewDialog")
+                    iInk = Ink(oDialog.Controls.OfType<Panel>().First(c => !(c is FlowLayoutPanel)));      // the page
+                Answer(oDialog);
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+
+                ClickReport(oForm, EReportOutput.Preview, "unused");
+                // The message loop goes on, as the program's does, until the report's worker has ended.
+                var oWorker = typeof(ReportProgressDialog).GetField("s_oWorker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                for (int i = 0; i < 500 && oWorker.GetValue(null) != null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+
+                Assert.True(iInk > 5000, "the first page's text is drawn: " + iInk);
+                Assert.All(Descendants(oForm).OfType<Form>().Prepend(oForm), oWindow => Assert.True(oWindow.Enabled));
             }
         }
 
