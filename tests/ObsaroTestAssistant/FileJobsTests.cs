@@ -265,7 +265,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
             string sNew = SfrxFile("P1-2021.sfrx", "SN-P", new DateTime(2021, 1, 1));
             string sMerged = Path.Combine(m_sDir, "reviewed.sfrx");
             int icLayouts = -1;
-            string sSerialShown = null;
+            string sSerialShown = null, sSessionsShown = null;
             using (DialogDriver oDriver = new DialogDriver(oDlg =>
             {
                 if (oDlg is MergePickerDialog)
@@ -274,7 +274,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     int icSeen = 0;
                     oDlg.Layout += (s, e) => icSeen++;
                     Timer oLater = new Timer { Interval = 500 };
-                    oLater.Tick += (s, e) => { oLater.Dispose(); icLayouts = icSeen; sSerialShown = ((BoundGrid)oDlg.Controls.Find("apparatusGrid", true).Single())[3, 2].Text; ((Button)oDlg.Controls.Find("btnMerge", true).Single()).PerformClick(); };
+                    oLater.Tick += (s, e) => { oLater.Dispose(); icLayouts = icSeen; sSerialShown = ((BoundGrid)oDlg.Controls.Find("apparatusGrid", true).Single())[3, 2].Text; sSessionsShown = ((BoundGrid)oDlg.Controls.Find("mergefilesGrid", true).Single())[3, 3].Text; ((Button)oDlg.Controls.Find("btnMerge", true).Single()).PerformClick(); };
                     oLater.Start();
                 }
                 else if (oDlg.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Retry))
@@ -288,6 +288,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 oForm.DtaDispatcher.HandleFileListChanged(Files(sOld, sNew), new IFileDescriptor[0], null);
                 Assert.InRange(icLayouts, 0, 10);
                 Assert.Equal("SN-P", sSerialShown);     // the apparatus grid's serial number value cell
+                Assert.Equal("1", sSessionsShown);      // the first candidate's session count
                 Assert.Equal(2, SFRADataModel.DeserializeFull(sMerged).DtaSession.Count);
             }
         }

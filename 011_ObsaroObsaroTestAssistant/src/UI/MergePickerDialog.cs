@@ -151,13 +151,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Cuts the grid back to banner and header, so each file below appends exactly one row.
 			mergefilesGrid.RowCount = RFIRSTDATA - 1;
 			// A column is filled only if the first file's list has a column with that exact
-			// localized header. That choice then applies to every row.
+			// localized header (the file list names its session count TestSessions). That choice
+			// then applies to every row.
 			FileListColumnInfo[] aoCols = m_aoFiles[ 0 ].ListColumns;
 			int iTestsCol = -1;
 			int iTestDateCol = -1;
 			int iModifiedCol = -1;
 			for ( int c = 0; c < aoCols.Length; c++ ) {
-				if ( aoCols[c].Text == RM.FileBrowser_Tests )
+				if ( aoCols[c].Text == RM.FileBrowser_TestSessions )
 					iTestsCol = c;
 				else if ( aoCols[c].Text == RM.FileBrowser_TestDate )
 					iTestDateCol = c;
