@@ -350,6 +350,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     ClickCell(oGrid, 7, 1);
                     Assert.Single(oModel.GetDETCList());
                     Assert.Equal(1, oModel.LTCCount);
+                    Assert.Equal("*", oGrid[5, 17].FormattedText);     // an empty Oil Volume shows as empty as the Boost beside it, not -1.797E308
                     Assert.True(oForm.DtaDispatcher.SaveTestPlan(false));
                     SFRADataModel oSaved = SFRADataModel.DeserializeFull(sFile);
                     Assert.Single(oSaved.GetDETCList());

@@ -417,7 +417,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				grid1.SetBaseStyle(row, CDELAY, EGridBaseStyle.CalcCell);
 					grid1.SetDecimalBinding(row, CBOOST, this, null, ctrlItem, "Boost", "0.000");
 					grid1.SetDecimalBinding(row, CBUCK, this, null, ctrlItem, "Buck", "0.000");
-					grid1.SetIntegerBinding(row, COILVOLUME, this, null, ctrlItem, "OilVolume", "0");
+					grid1.SetDecimalBinding(row, COILVOLUME, this, null, ctrlItem, "OilVolume", "0");
 
 					grid1.SetMinValidation(row, CSTEPS, SR.AppTaps_Steps, "", 0);
 					grid1.SetMinValidation(row, COILVOLUME, SR.AppTaps_OilVol, "", 0);
@@ -507,7 +507,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					grid1.SetIntegerBinding(row, CDELAY, this, null, ctrlItem, "DelayAfterMovement", "0");
 					grid1.SetDecimalBinding(row, CBOOST, this, null, ctrlItem, "Boost", "0.000");
 					grid1.SetDecimalBinding(row, CBUCK, this, null, ctrlItem, "Buck", "0.000");
-					grid1.SetIntegerBinding(row, COILVOLUME, this, null, ctrlItem, "OilVolume", "0");
+					grid1.SetDecimalBinding(row, COILVOLUME, this, null, ctrlItem, "OilVolume", "0");
 
 					grid1.SetMinValidation(row, CSTEPS, SR.AppTaps_Steps, "", 0);
 					grid1.SetMinValidation(row, COILVOLUME, SR.AppTaps_OilVol, "", 0);
