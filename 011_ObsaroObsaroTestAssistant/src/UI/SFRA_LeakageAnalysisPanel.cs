@@ -31,6 +31,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             lstTraces = new CheckedListBox();
             lstTraces.Dock = DockStyle.Fill;
             lstTraces.CheckOnClick = true;
+            lstTraces.DisplayMember = "ShortDesription";    // the results themselves are listed: Mono keeps the ticks by item
             lstTraces.ItemCheck += new ItemCheckEventHandler(lstTraces_ItemCheck);
             lblResult = new Label();
             lblResult.Dock = DockStyle.Bottom;
@@ -53,7 +54,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_cResults = (oModel != null) ? oModel.GetAllSFRATestResults(oModel.CurrentDtaSession, false) : new List<SFRATestResult>();
             foreach (SFRATestResult oResult in m_cResults)
             {
-                lstTraces.Items.Add(oResult.ShortDesription, oResult.IsSelectedLeakageAnaylsis);
+                lstTraces.Items.Add(oResult, oResult.IsSelectedLeakageAnaylsis);
             }
             lstTraces.EndUpdate();
             m_bResyncing = false;
