@@ -94,8 +94,8 @@ namespace DtaWebServer
                 }
                 if (sMethod == "Authenticate")
                 {
-                    string sKey;
-                    if (Password(sUser) == null || !s_cDamKeys.TryGetValue(sUser, out sKey) || Decrypt(Convert.FromBase64String(Arg(oCall, "password") ?? ""), sKey) != Password(sUser))
+                    string sKey, sPassword = Password(sUser);
+                    if (sPassword == null || !s_cDamKeys.TryGetValue(sUser, out sKey) || Decrypt(Convert.FromBase64String(Arg(oCall, "password") ?? ""), sKey) != sPassword)
                         return "";
                     string sToken = Guid.NewGuid().ToString("N");
                     s_cTokens[sToken] = sUser;

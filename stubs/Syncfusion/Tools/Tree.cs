@@ -720,10 +720,8 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
 
     /// <summary>A tree whose first column holds the node text and whose other columns hold the
     /// node's sub-items.</summary>
-    public class MultiColumnTreeView : TreeViewAdv, ISupportInitialize
+    public class MultiColumnTreeView : TreeViewAdv
     {
-        public void BeginInit() { }
-        public void EndInit() { }
         public event TreeColumnChangedEventHandler ColumnHighlighted;
 
         public MultiColumnTreeView()
