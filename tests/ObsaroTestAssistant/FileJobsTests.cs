@@ -310,15 +310,27 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
-        public void EMailHandsTheFilesToTheMailProgramAndReportsWhenThereIsNone()
+        public void EMailOfTwoFilesLeavesAMessageNamingBothAttachments()
         {
-            string sFile = SfrxFile("E1.sfrx", "SN-E", DateTime.UtcNow);
-            using (DialogDriver oDriver = new DialogDriver(Answer()))
-            using (DtaMainForm oForm = new DtaMainForm())
+            string sOne = SfrxFile("E1.sfrx", "SN-E", DateTime.UtcNow), sTwo = SfrxFile("E2.sfrx", "SN-E", DateTime.UtcNow);
+            string sMail = Path.Combine(m_sDir, "mail");
+            Environment.SetEnvironmentVariable("SFRA_MAIL_DIR", sMail);     // the mail program stand-in's folder
+            try
             {
-                oForm.Show();
-                oForm.DtaDispatcher.EMailFiles(Files(sFile));
-                Assert.Contains(oDriver.Titles, s => s.Contains("Mapi"));
+                using (DialogDriver oDriver = new DialogDriver(Answer()))
+                using (DtaMainForm oForm = new DtaMainForm())
+                {
+                    oForm.Show();
+                    oForm.DtaDispatcher.EMailFiles(Files(sOne, sTwo));
+                    Assert.Empty(oDriver.Titles);
+                    string sMessage = File.ReadAllText(Assert.Single(Directory.GetFiles(sMail)));
+                    Assert.Contains("Attachment: E1.sfrx (" + sOne + ")", sMessage);
+                    Assert.Contains("Attachment: E2.sfrx (" + sTwo + ")", sMessage);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SFRA_MAIL_DIR", null);
             }
         }
     }
