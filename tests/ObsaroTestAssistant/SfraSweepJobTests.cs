@@ -142,10 +142,18 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
                 Assert.False(Descendants(oForm).OfType<ProgressPanel>().Single().Visible);
 
-                // F2 again sweeps the emptied trace anew.
+                // F2 again sweeps the emptied trace anew, drawing it live on the panel's plot, and dates it.
+                DateTime oStart = DateTime.UtcNow;
                 typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), Keys.F2 });
                 WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
-                Assert.InRange(oResult.InstrumentResults.InstrumentResults.Count, 30, 40);
+                int iPoints = oResult.InstrumentResults.InstrumentResults.Count;
+                Assert.InRange(iPoints, 30, 40);
+                PlotChannelTraceXY oChannel = (PlotChannelTraceXY)oResult.SignalInfo.PlotChannel;
+                Assert.Contains(oChannel.Plot, Descendants(oForm));
+                Assert.Equal(iPoints, oChannel.Count);
+                Assert.True(oChannel.Visible && oChannel.XAxis.Min <= oChannel[0].X && oChannel[iPoints - 1].X <= oChannel.XAxis.Min + oChannel.XAxis.Span);
+                Assert.InRange(oResult.DateTested_UTC, oStart, DateTime.UtcNow);
+                Assert.Equal(oResult.DateTested_UTC, DtaDispatcher.Model.CurrentDtaSession.LastTestDate_UTC);
             });
         }
     }

@@ -34,6 +34,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private bool m_bPlotPrefChanged;
         private DtaSession m_oLastSession;
         private SFRARawDataCollection m_oSfraDataPoints;
+        // The result a sweep is about to fill: it gets its plot channel with no points yet.
+        private SFRATestResult m_oLiveResult;
 
         // for real-time plot, track these as we go
         List<double> m_adfXValues;
@@ -365,12 +367,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
             }
 
-            // Spans are kept so the axes do not jump when the live test plot is rebuilt.
-            BuildPlot(oModel, cTests, ESfraPlotType.Magnitude, true);
-
             // The live trace reuses the first result of the last test; with no tests or results,
             // styling is skipped and the live point lists are not recreated.
-            var oTestResult = cTests.LastOrDefault()?.SFRATestResults.FirstOrDefault();
+            var oTestResult = m_oLiveResult = cTests.LastOrDefault()?.SFRATestResults.FirstOrDefault();
+            // Spans are kept so the axes do not jump when the live test plot is rebuilt; a plot
+            // that showed nothing has none worth keeping.
+            BuildPlot(oModel, cTests, ESfraPlotType.Magnitude, SignalControl.PlotModel.HasVisibleSignals);
+            m_oLiveResult = null;
             if (oTestResult == null)
             {
                 return;
@@ -616,9 +619,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void UpdateXAxisMinMax(XAxisInfo oAxisInfo, SFRATestResult oResult)
         {
-            // A trace emptied by a stopped sweep adds no range.
+            // A trace emptied by a stopped sweep adds no range; the live one, the range it is swept over.
             if (oResult.InstrumentResults == null || oResult.InstrumentResults.InstrumentResults.Count == 0)
             {
+                if (oResult == m_oLiveResult)
+                {
+                    oAxisInfo.MinX = Math.Min(oAxisInfo.MinX, oResult.TestReference.LowFrequency);
+                    oAxisInfo.MaxX = Math.Max(oAxisInfo.MaxX, oResult.TestReference.HighFrequency);
+                }
                 return;
             }
 
@@ -762,8 +770,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // last result added.
             m_oSfraDataPoints = oResult.GetSFRACollectionFromInstrumentData(oResult.InstrumentResults);
             int iArrayLength = m_oSfraDataPoints.Frequency.Length;
-            // A result with no frequency points adds no signal, so its SignalInfo stays as it was.
-            if (iArrayLength == 0)
+            // A result with no frequency points adds no signal, so its SignalInfo stays as it was;
+            // the live result of a sweep (a new test, or one a Stop emptied) still gets its own.
+            if (iArrayLength == 0 && oResult != m_oLiveResult)
             {
                 // no data, do nothing
                 return;
@@ -804,7 +813,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // This replaces the ColorizableChannel set in CreateSignalInfo, so the result itself
             // provides the trace color.
             oSignalInfo.ColorizableSource = oResult;
-            oSignalInfo.TraceVisible = oResult.TraceVisible;
+            // The trace being swept is drawn, ticked or not.
+            oSignalInfo.TraceVisible = oResult.TraceVisible || oResult == m_oLiveResult;
 
             PopulateSignalInfoXValues(oSignalInfo, adfFrequency);
             PopulateSignalInfoYValues(oSignalInfo, adfPoints);
