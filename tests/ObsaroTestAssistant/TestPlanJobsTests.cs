@@ -8,6 +8,7 @@ using Obsaro.SFRA6DataModel;
 using Obsaro.UI.Grid;
 using Obsaro.UI.OuterTabPanels;
 using SFRA.Tests.Helpers;
+using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 using static SFRA.Tests.ObsaroTestAssistant.NameplateJobsTests;
@@ -81,6 +82,32 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Invoke(oPanel, "grid1_DoubleClick", oGrid, EventArgs.Empty);
                     TabControlAdv oOuterTabs = (TabControlAdv)typeof(global::Obsaro.UI.Shared.MainFormBase).GetField("m_oOuterTabControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oForm);
                     Assert.Same(oForm.FindOuterTabPageBySelector(EDtaMainTabs.SFRAResults), oOuterTabs.SelectedTab);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void TheReasonPickedInTheTestListsHeaderRowReachesTheSession()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    TestListPanel oPanel = ShowTestPlanTab<TestListPanel>(oForm, EDtaTestPlanTabs.Tests);
+                    BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
+
+                    ClickCell(oGrid, 1, 3);                                         // the Reason cell, in the header rows
+                    Assert.Equal(GridRangeInfo.Cell(1, 3), oGrid.CurrentCell.RangeInfo);
+                    Pick(oGrid, 1, 3, "Maintenance");
+
+                    Assert.Equal(ETestSessionReason.Maintenance, DtaDispatcher.Model.CurrentSessionApparatus.AdminData.TestSessionReason);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
                 }
             }
             finally

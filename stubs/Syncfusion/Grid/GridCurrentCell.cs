@@ -70,8 +70,8 @@ namespace Syncfusion.Windows.Forms.Grid
             try
             {
                 GridRangeInfo cell = GridRangeInfo.Cell(rowIndex, colIndex);
-                if (!m_oGrid.RaiseSelectionChanging(cell, cell, GridSelectionReason.CurrentCell))
-                    return false;
+                // A cancel refuses only the selection that follows the current cell (none is made here), not the move.
+                m_oGrid.RaiseSelectionChanging(cell, cell, GridSelectionReason.CurrentCell);
                 GridCurrentCellActivatingEventArgs e = new GridCurrentCellActivatingEventArgs(rowIndex, colIndex);
                 m_oGrid.RaiseCurrentCellActivating(e);
                 if (e.Cancel)

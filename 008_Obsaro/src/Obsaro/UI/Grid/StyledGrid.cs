@@ -1315,8 +1315,9 @@ namespace Obsaro.UI.Grid
         switch (e.Reason)
         {
           case GridSelectionReason.CurrentCell:
-            // While row selection is on, moving the current cell into a header row
-            // (1..HeaderRowCount) or a footer row (the last FooterRowCount rows) is cancelled.
+            // While row selection is on, the selection that follows the current cell into a header
+            // row (1..HeaderRowCount) or a footer row (the last FooterRowCount rows) is cancelled;
+            // the cell itself is still entered.
             if (this.CurrentCell.IsInMoveTo && ((this.m_icHeaderRows > 0 && this.CurrentCell.MoveToRowIndex <= this.m_icHeaderRows) || (this.m_icFooterRows > 0 && this.CurrentCell.MoveToRowIndex > this.RowCount - this.m_icFooterRows)))
             {
               e.Cancel = true;
