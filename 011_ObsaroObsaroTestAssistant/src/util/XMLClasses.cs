@@ -141,7 +141,7 @@ namespace Obsaro.ObsaroTestAssistant.util
 	}
 
 	/// <summary>
-	/// Used to serialize a CompanyTable to XML (company.xml): the company picklist of the
+	/// Used to serialize a CompanyTable to XML (company.XML): the company picklist of the
 	/// nameplates, one COMPANY element a name under the TABLE root.
 	/// </summary>
 	[XmlRoot( "TABLE" )]
