@@ -16,7 +16,7 @@ using Obsaro.SFRA6DataModel.LocalizedStrings;
 namespace Obsaro.SFRA6DataModel
 {
     [XmlRoot("DataModel-R2", Namespace = "", IsNullable = false)]
-    public partial class DataModel 
+    public partial class DataModel : IFilePathHolder
     {
         #region Constants
 

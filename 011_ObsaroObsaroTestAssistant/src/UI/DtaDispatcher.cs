@@ -1391,9 +1391,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (oModel != null)
             {
                 s_oModel = oModel;
-                // CurrentOpenFile keeps the path the user chose even when an autosave was loaded,
-                // so the next save goes to the user's file.
-                CurrentOpenFile = sTargetFullPath;
+                // CurrentOpenFile and the model's FilePath keep the path the user chose even when an
+                // autosave was loaded (or a model built from an imported file), so the next save goes
+                // to the user's file and the report tree shows it.
+                oModel.FilePath = CurrentOpenFile = sTargetFullPath;
                 DtaMainForm.AdjustMainFormTitle(Path.GetFileName(sTargetFullPath));
                 DtaMainForm.UpdateMRU(aoFileDescriptors[0]);
                 OpenTestFileCommonUISetup();

@@ -50,8 +50,16 @@ namespace Obsaro.Util
         {
             using (StreamReader oReader = new StreamReader(sFilePath))
             {
-                return (T)BasicDeserialize(oReader, GetXmlSerializer(typeof(T), aoExtraTypes));
+                return WithFilePath((T)BasicDeserialize(oReader, GetXmlSerializer(typeof(T), aoExtraTypes)), sFilePath);
             }
+        }
+
+        /// <summary>Models that implement IFilePathHolder are given the path they were read from.</summary>
+        private static T WithFilePath<T>(T oModel, string sFilePath)
+        {
+            if (oModel is IFilePathHolder)
+                ((IFilePathHolder)oModel).FilePath = sFilePath;
+            return oModel;
         }
 
         public static T DeserializeFromString<T>(string sXml, Type[] aoExtraTypes = null)
@@ -83,7 +91,7 @@ namespace Obsaro.Util
 
         public static T DeserializeOldXmlFromFile<T>(string sOldRootTag, string sFilePath, out bool bIsOldFormat)
         {
-            return DeserializeOldXml<T>(sOldRootTag, File.ReadAllText(sFilePath), out bIsOldFormat);
+            return WithFilePath(DeserializeOldXml<T>(sOldRootTag, File.ReadAllText(sFilePath), out bIsOldFormat), sFilePath);
         }
     }
 }
