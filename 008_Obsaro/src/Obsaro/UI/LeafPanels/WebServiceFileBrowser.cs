@@ -87,7 +87,8 @@ namespace Obsaro.UI.LeafPanels
                 Cursor = Cursors.Default;
                 if (!bOK)
                     MessageBox.Show(this, sError, SR.DtaWeb_NotConnected, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                else if (m_oHelper.SelectedDownloadDB == null && m_oHelper.DownloadDbInfos.Length > 0)
+                // A selection from before a log off is none of the new list's databases.
+                else if (Array.IndexOf(m_oHelper.DownloadDbInfos, m_oHelper.SelectedDownloadDB) < 0 && m_oHelper.DownloadDbInfos.Length > 0)
                     m_oHelper.SelectedDownloadDB = m_oHelper.DownloadDbInfos[0];
             }
             ShowConnection();
