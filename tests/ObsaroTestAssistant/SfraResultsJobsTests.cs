@@ -206,12 +206,13 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 AnalysisDetailsDialog oDetails = Application.OpenForms.OfType<AnalysisDetailsDialog>().Single();
                 Assert.True(oDetails.Visible);
 
-                // The user ticks both traces for the analysis in the dialog.
-                SFRADataModel oModel = (SFRADataModel)DtaDispatcher.Model;
-                oModel.GetAllSFRATestResults(true).ForEach(r => r.IsSelectedAnaylsis = true);
-                oDetails.Hide();
-                oDetails.Show();
+                // The user ticks the traces for the analysis in the dialog: the first by a click, the second by Space.
+                BoundGrid oGrid = (BoundGrid)typeof(AnalysisDetailsDialog).GetField("gridSelect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oDetails);
+                NameplateJobsTests.ClickCell(oGrid, 3, 3);
+                oGrid.CurrentCell.MoveTo(4, 3);
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { new KeyPressEventArgs(' ') });
                 Application.DoEvents();
+                SFRADataModel oModel = (SFRADataModel)DtaDispatcher.Model;
 
                 Assert.Equal(2, oModel.CurrentDtaSession.SFRAAnalysisTraces.Count);
                 Assert.Equal(5, oDetails.CorrelationResults.Count);

@@ -678,25 +678,38 @@ namespace Syncfusion.Windows.Forms.Grid
                 DrawText(g, Rectangle.FromLTRB(box.Right + 2, clientRectangle.Top, clientRectangle.Right, clientRectangle.Bottom), style, desc);
         }
 
-        /// <summary>A click toggles the value: unchecked, checked, (with TriState) indeterminate.</summary>
+        /// <summary>A click raises CheckBoxClick (its handlers see clicks on closed boxes too, and may
+        /// toggle them themselves and cancel), then toggles the value: unchecked, checked, (with
+        /// TriState) indeterminate.</summary>
         protected override void OnClick(int rowIndex, int colIndex, MouseEventArgs e)
         {
             GridStyleInfo style = Grid[rowIndex, colIndex];
-            if (!style.Enabled || style.ReadOnly || Grid.Model.ReadOnly || !style.Clickable)
+            if (!style.Clickable)
                 return;
             GridCellClickEventArgs ce = new GridCellClickEventArgs(rowIndex, colIndex, e, false);
             Grid.RaiseCheckBoxClick(ce);
-            if (ce.Cancel)
-                return;
-            Toggle(rowIndex, colIndex, style);
+            if (!ce.Cancel && !IsClosed(style))
+                Toggle(rowIndex, colIndex, style);
         }
 
         protected override void OnKeyDown(KeyEventArgs e) { }
 
+        /// <summary>Space toggles the box, unless the grid's CurrentCellKeyPress handlers take the key.</summary>
         internal override void TypeChar(char c)
         {
-            if (c == ' ' && !IsReadOnly())
+            KeyPressEventArgs e = new KeyPressEventArgs(c);
+            Grid.OnCurrentCellKeyPress(e);
+            if (!e.Handled && c == ' ' && !IsClosed(StyleInfo))
                 Toggle(RowIndex, ColIndex, Grid[RowIndex, ColIndex]);
+        }
+
+        /// <summary>The user cannot toggle a disabled box, or one the cell itself (not a base style)
+        /// makes ReadOnly: the program's bound boxes under the ReadOnlyCheckBoxCell base style are
+        /// the user's to tick (their binding leaves the toggle to the grid).</summary>
+        private bool IsClosed(GridStyleInfo style)
+        {
+            GridStyleInfoStore own = style.Store;
+            return !style.Enabled || Grid.Model.ReadOnly || own != null && Equals(own.GetValue(GridStyleInfoStore.ReadOnly), true);
         }
 
         private void Toggle(int rowIndex, int colIndex, GridStyleInfo style)
