@@ -87,22 +87,29 @@ namespace Obsaro.ObsaroTestAssistant.UI
             List<SFRATestResult> cTraces = m_cResults.FindAll(r => r.IsSelectedLeakageAnaylsis && r.InstrumentResults != null);
             oModel.CurrentDtaSession.SFRALeakageChannelTraces = cTraces;
             m_oPlot.BuildPlot(oModel, cTraces, ESfraPlotType.Magnitude);
+            // The traces ticked here are drawn whether or not they are ticked on the results tab
+            // (BuildPlot shows only those).
+            foreach (SFRATestResult oResult in cTraces)
+            {
+                if (oResult.SignalInfo != null)
+                {
+                    oResult.SignalInfo.TraceVisible = true;
+                }
+            }
 
             LeakageChannelResults oLeakage = (cTraces.Count > 1) ? LeakageAnalysisHelper.PerformLeakageAnalysis(cTraces) : null;
             bool bFound = (oLeakage != null && oLeakage.AlgorithmSuccess);
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
             oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);
-            if (m_aoWindowCursors == null)
+            // A new plot model drops the cursors (ResetCursors): the window cursors are added anew.
+            m_aoWindowCursors = new DataCursor[2];
+            for (int i = 0; i < 2; i++)
             {
-                m_aoWindowCursors = new DataCursor[2];
-                for (int i = 0; i < 2; i++)
-                {
-                    m_aoWindowCursors[i] = oCursorMgr.AddCursor();
-                    m_aoWindowCursors[i].Name = i.ToString();
-                    m_aoWindowCursors[i].TitleText = "$Lim_" + (1 + i);
-                    m_aoWindowCursors[i].Color = Color.DarkBlue;
-                }
+                m_aoWindowCursors[i] = oCursorMgr.AddCursor();
+                m_aoWindowCursors[i].Name = i.ToString();
+                m_aoWindowCursors[i].TitleText = "$Lim_" + (1 + i);
+                m_aoWindowCursors[i].Color = Color.DarkBlue;
             }
             for (int i = 0; i < 2; i++)
             {
