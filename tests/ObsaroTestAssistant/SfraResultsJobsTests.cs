@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -134,7 +135,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     CheckedListBox lstTraces = Child<CheckedListBox>(Assert.IsType<SFRA_ResultsPanel>(oPanel));
                     Assert.Single(lstTraces.Items);
 
-                    // The user ticks the other file's trace in the retrieve traces dialog and presses OK.
+                    // The user ticks the other file's trace in the retrieve traces dialog by a click on its box, and presses OK.
                     using (new DialogDriver(oDialog =>
                     {
                         MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
@@ -143,9 +144,14 @@ namespace SFRA.Tests.ObsaroTestAssistant
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(50);
                         }
-                        foreach (var oNode in Nodes(oTree.Root).Where(n => n.Tag is SFRATestResult))
-                            oNode.Checked = true;
-                        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { EventArgs.Empty });     // the click that checks them
+                        var oNode = Nodes(oTree.Root).Single(n => n.Tag is SFRATestResult);
+                        oNode.Parent.Parent.Parent.ExpandAll();
+                        Application.DoEvents();
+                        Rectangle rBox = oNode.CheckBox.Bounds;
+                        var oPress = new MouseEventArgs(MouseButtons.Left, 1, rBox.X + rBox.Width / 2, rBox.Y + rBox.Height / 2, 0);
+                        foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
+                            typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
+                        Assert.Equal(new object[] { oNode }, oTree.CheckedNodes.Cast<object>());     // not its test, session and file nodes
                         oDialog.AcceptButton.PerformClick();
                         if (oDialog.Visible)
                             oDialog.Close();

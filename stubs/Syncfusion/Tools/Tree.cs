@@ -1,7 +1,8 @@
 // Stand-in for Syncfusion.Windows.Forms.Tools trees (TreeViewAdv, TreeNodeAdv and collection,
 // sub-items, styles, event args) and the MultiColumnTreeView namespace (MultiColumnTreeView,
 // TreeColumnAdv...). The tree keeps its own node model and mirrors it into a WinForms TreeView;
-// the multi-column tree draws each node's sub-items in its columns. Written from the callers in
+// the multi-column tree draws each node's sub-items in its columns (and, without ShowCheckBoxes,
+// the check boxes of the nodes that show one). Written from the callers in
 // 005, 008 and 011.
 using System;
 using System.Collections;
@@ -105,7 +106,8 @@ namespace Syncfusion.Windows.Forms.Tools
     {
     }
 
-    /// <summary>The check box of a node, left of its text.</summary>
+    /// <summary>The check box of a node: left of its text where the view draws the boxes, at the
+    /// start of its text where the multi-column tree draws them itself.</summary>
     public class TreeNodeAdvCheckBox
     {
         private readonly TreeNodeAdv m_oNode;
@@ -120,7 +122,7 @@ namespace Syncfusion.Windows.Forms.Tools
             get
             {
                 Rectangle r = m_oNode.Bounds;
-                return new Rectangle(r.Left - r.Height - 2, r.Top, r.Height, r.Height);
+                return new Rectangle(m_oNode.TreeView?.CheckBoxes == false ? r.Left : r.Left - r.Height - 2, r.Top, r.Height, r.Height);
             }
         }
     }
@@ -154,7 +156,8 @@ namespace Syncfusion.Windows.Forms.Tools
         public TreeNodeAdvStyleInfo ChildStyle { get; } = new TreeNodeAdvStyleInfo();
         public object Tag { get; set; }
         public string HelpText { get; set; }
-        public bool InteractiveCheckBox { get; set; } = true;
+        /// <summary>Whether the node's tick is linked with its children's and parents' (as callers set it where they want that).</summary>
+        public bool InteractiveCheckBox { get; set; }
         public bool ShowPlusMinus { get; set; } = true;
         public bool LabelEdit { get; set; } = true;
         public Color OptionButtonColor { get; set; }
@@ -197,7 +200,7 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 m_bShowCheckBox = value;
                 if (value && TreeView != null)
-                    TreeView.CheckBoxes = true;
+                    TreeView.NodeShowsCheckBox();
             }
         }
 
@@ -322,7 +325,7 @@ namespace Syncfusion.Windows.Forms.Tools
             if (oTree != null)
             {
                 if (oNode.ShowCheckBox)
-                    oTree.CheckBoxes = true;
+                    oTree.NodeShowsCheckBox();
                 oTree.BeginCheckSync();
                 oNode.View.Checked = oNode.Checked;
                 oTree.EndCheckSync();
@@ -456,6 +459,9 @@ namespace Syncfusion.Windows.Forms.Tools
 
         public TreeNodeAdv PointToNode(Point oPoint) => GetNodeAt(oPoint)?.Tag as TreeNodeAdv;
 
+        /// <summary>The view shows check boxes (on every node) once a node shows one.</summary>
+        internal virtual void NodeShowsCheckBox() => CheckBoxes = true;
+
         internal void BeginCheckSync() => m_iCheckSync++;
         internal void EndCheckSync() => m_iCheckSync--;
 
@@ -479,16 +485,7 @@ namespace Syncfusion.Windows.Forms.Tools
         {
             base.OnAfterCheck(e);
             if (m_iCheckSync == 0 && e.Node.Tag is TreeNodeAdv oNode)
-            {
-                if (!oNode.InteractiveCheckBox)
-                {
-                    BeginCheckSync();
-                    e.Node.Checked = oNode.Checked;
-                    EndCheckSync();
-                    return;
-                }
                 oNode.Checked = e.Node.Checked;
-            }
         }
 
         protected override void OnAfterSelect(TreeViewEventArgs e)
@@ -731,6 +728,18 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
 
         protected override Syncfusion.Windows.Forms.Tools.TreeNodeAdv CreateRoot() => new TreeNodeAdv();
 
+        /// <summary>Without ShowCheckBoxes the tree draws the boxes of the nodes that show one itself.</summary>
+        internal override void NodeShowsCheckBox() => Invalidate();
+
+        /// <summary>A press on a box the tree draws itself toggles its node.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            var oNode = PointToNode(e.Location);
+            if (!CheckBoxes && e.Button == MouseButtons.Left && oNode != null && oNode.ShowCheckBox && oNode.CheckBox.Bounds.Contains(e.Location))
+                oNode.Checked = !oNode.Checked;
+            base.OnMouseDown(e);
+        }
+
         public new TreeNodeAdv Root => (TreeNodeAdv)base.Root;
         public new TreeNodeAdvCollection Nodes => Root.Nodes;
 
@@ -772,6 +781,12 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
             var r = Rectangle.FromLTRB(e.Bounds.Left, e.Bounds.Top, Math.Max(e.Bounds.Left, iRight), e.Bounds.Bottom);
             if (bSelected)
                 e.Graphics.FillRectangle(SystemBrushes.Highlight, r);
+            if (!CheckBoxes && oNode.ShowCheckBox)
+            {
+                var rBox = new Rectangle(r.Left, r.Top, e.Bounds.Height, e.Bounds.Height);
+                ControlPaint.DrawCheckBox(e.Graphics, Rectangle.Inflate(rBox, -2, -2), oNode.Checked ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+                r = Rectangle.FromLTRB(Math.Min(rBox.Right + 2, r.Right), r.Top, r.Right, r.Bottom);
+            }
             TextRenderer.DrawText(e.Graphics, e.Node.Text, e.Node.NodeFont ?? Font, r, oFore, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
             for (int i = 0; i < oNode.SubItems.Count && i + 1 < Columns.Count; i++)
             {
