@@ -117,6 +117,31 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void RecoveryDialogTextHoldsTheAutosavedCopysAndTheFilesDates()
+        {
+            DateTime oFileTime = new DateTime(2024, 2, 3, 4, 5, 6), oAutoTime = new DateTime(2025, 7, 8, 9, 10, 11);
+            string sFile = SfrxFile("T3.sfrx", "SN-3", DateTime.UtcNow);
+            Directory.CreateDirectory(Dta.SessionPreferences.AutoSaveFolder);
+            string sAuto = Path.Combine(Dta.SessionPreferences.AutoSaveFolder, "AutoSave_T3_2026-01-01_000000_000.sfrx");
+            File.Copy(sFile, sAuto);
+            File.SetLastWriteTime(sFile, oFileTime);
+            File.SetLastWriteTime(sAuto, oAutoTime);
+            string sText = null;
+            using (DialogDriver oDriver = new DialogDriver(oDlg =>
+            {
+                if (oDlg is FileRecoveryDialog) sText = oDlg.Controls.Find("txtExplanation", true).Single().Text;
+                oDlg.Close();
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+            }
+            foreach (DateTime oTime in new[] { oAutoTime, oFileTime })
+                Assert.Contains(oTime.ToLongDateString() + " " + oTime.ToLongTimeString(), sText);
+        }
+
+        [Fact]
         public void FilesTabBuildsWhenTheLastBrowsedFolderIsGone()
         {
             RegistryKey oKey = Application.UserAppDataRegistry;
