@@ -488,7 +488,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridModelOptions Options { get; }
         public GridModelProperties Properties { get; }
 
-        /// <summary>While true, writes reach read-only cells.</summary>
+        /// <summary>While true, writes reach cells made ReadOnly themselves (see GetCellWriteStore).</summary>
         public bool IgnoreReadOnly { get; set; }
         /// <summary>The user cannot edit any cell.</summary>
         public bool ReadOnly { get; set; }
@@ -565,10 +565,15 @@ namespace Syncfusion.Windows.Forms.Grid
                 yield return b;
         }
 
-        /// <summary>The store a cell's style is written to. ReadOnly keeps the user from changing a
-        /// cell (editing, pasting, clearing); the program still writes its labels and buttons there.</summary>
+        /// <summary>The store a cell's style is written to; null refuses the write. ReadOnly set on the
+        /// cell itself (SetCellReadOnly, SetCellDisabled, a designer range style) refuses the program's
+        /// writes too unless IgnoreReadOnly is set; a ReadOnly the cell takes from a base style (Header,
+        /// Invisible, ReadOnly...), its row or column keeps only the user out (the program writes its
+        /// labels and buttons there).</summary>
         internal StyleInfoStore GetCellWriteStore(int row, int col)
         {
+            if (!IgnoreReadOnly && Equals(Data.GetStore(row, col)?.GetValue(GridStyleInfoStore.ReadOnly), true))
+                return null;
             return Data.GetOrCreate(row, col);
         }
 
@@ -595,7 +600,7 @@ namespace Syncfusion.Windows.Forms.Grid
                     for (int r = range.Top; r <= range.Bottom; r++)
                         for (int c = range.Left; c <= range.Right; c++)
                         {
-                            GetCellWriteStore(r, c).ModifyStyle(src, modifyType);
+                            GetCellWriteStore(r, c)?.ModifyStyle(src, modifyType);
                         }
                     break;
             }
