@@ -91,6 +91,33 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void PlotsLegendAndReadoutsWindowsShowOnlyWithTheirTab()
+        {
+            WithOpenFile(oForm =>
+            {
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                Child<CheckedListBox>(oPanel).SetItemChecked(0, true);
+                Application.DoEvents();
+                var oSignalControl = Child<SFRA_ResultsPlotControl>(oPanel).SignalControl;
+                // The user presses the plot's Cursors and Legend buttons.
+                foreach (string sTag in new[] { "CURSORS", "LEGEND" })
+                {
+                    var oItem = Descendants(oSignalControl).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => (i.Tag as string) == sTag);
+                    typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oItem.Owner, new object[] { new ToolStripItemClickedEventArgs(oItem) });
+                }
+                Assert.True(oSignalControl.CursorReadoutsForm.Visible && oSignalControl.LegendForm.Visible);
+
+                oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+                Application.DoEvents();
+                Assert.False(oSignalControl.CursorReadoutsForm.Visible || oSignalControl.LegendForm.Visible);
+                oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                Assert.True(oSignalControl.CursorReadoutsForm.Visible && oSignalControl.LegendForm.Visible);
+            });
+        }
+
+        [Fact]
         public void ScanEditorDeletesATraceOfTheSelectedTestRow()
         {
             WithOpenFile(oForm =>

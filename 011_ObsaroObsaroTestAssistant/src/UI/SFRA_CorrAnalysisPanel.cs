@@ -116,6 +116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 m_oDetailsDialog = new AnalysisDetailsDialog(DtaDispatcher, this);
             }
             m_oDetailsDialog.Show();
+            m_oPlot.Activate();
         }
 
         public override void OnDeactivated()
@@ -124,6 +125,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 m_oDetailsDialog.Hide();
             }
+            m_oPlot.Deactivate();
             base.OnDeactivated();
         }
 

@@ -45,6 +45,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
             Controls.Add(pnlLeft);
         }
 
+        // The plot's legend and cursor readouts windows are shown with the panel only.
+        public override void OnActivated()
+        {
+            base.OnActivated();
+            m_oPlot.Activate();
+        }
+
+        public override void OnDeactivated()
+        {
+            base.OnDeactivated();
+            m_oPlot.Deactivate();
+        }
+
         protected override void ResyncToModel()
         {
             SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;

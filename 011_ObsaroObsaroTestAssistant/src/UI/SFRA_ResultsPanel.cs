@@ -109,6 +109,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return oModel.GetAllSFRATestResults(oModel.CurrentDtaSession, false);
         }
 
+        // The plot's legend and cursor readouts windows are shown with the panel only.
+        public override void OnActivated()
+        {
+            base.OnActivated();
+            m_oPlot.Activate();
+        }
+
+        public override void OnDeactivated()
+        {
+            base.OnDeactivated();
+            m_oPlot.Deactivate();
+        }
+
         protected override void ResyncToModel()
         {
             SFRADataModel oModel = DtaDispatcher.Model as SFRADataModel;
