@@ -91,6 +91,25 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ATraceOfFewerPointsThanTheSmoothingWindowIsPlottedSmoothed()
+        {
+            WithOpenFile(oForm =>
+            {
+                Dta.SessionPreferences.SFRA_ApplySmoothing = true;
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                // A sweep of 10 points (the SFRA preferences allow from 1), as the simulator leaves it.
+                SFRATestResult oResult = ((SFRADataModel)DtaDispatcher.Model).GetAllSFRATestResults(false).Single();
+                oResult.InstrumentResults.InstrumentResults.RemoveRange(10, oResult.InstrumentResults.InstrumentResults.Count - 10);
+                Child<CheckedListBox>(oPanel).SetItemChecked(0, true);
+                Application.DoEvents();
+                var oChannel = (PlotChannelTraceXY)Assert.Single(Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals).PlotChannel;
+                Assert.Equal(10, oChannel.Count);
+                Assert.All(Enumerable.Range(0, 10), i => Assert.InRange(oChannel[i].Y, -20.0, -3.0));      // the points lie between -16.2 and -4.1 dB
+            });
+        }
+
+        [Fact]
         public void PlotsLegendAndReadoutsWindowsShowOnlyWithTheirTab()
         {
             WithOpenFile(oForm =>

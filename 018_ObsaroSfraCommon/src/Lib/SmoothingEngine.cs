@@ -33,7 +33,8 @@ namespace Obsaro.SfraCommon.Lib
                 Trace1 = trace;
                 Frequencies1 = frequency;
                 m_SamplePointCount = frequency.Length;
-                SmoothedTrace = new double[m_SamplePointCount];
+                // A trace shorter than the edge fits keeps its points as they are.
+                SmoothedTrace = (double[])trace.Clone();
             }
             // Smoothing runs inside the constructor, so SmoothedTrace is already filled when
             // construction returns.
@@ -136,8 +137,9 @@ namespace Obsaro.SfraCommon.Lib
 
             else if (ixData == 0)
             {
-                //left edge calc along with smoothPoint
-                PreprocessData(0);
+                //left edge calc along with smoothPoint (a trace shorter than one window has only its edge fits)
+                if (lastSmoothLeft >= 0)
+                    PreprocessData(0);
                 // Index 0 smooths the window centred at 5 and then overwrites samples 0 to 4 with
                 // the left edge fit.
                 return PreprocessEdgeData(0);
