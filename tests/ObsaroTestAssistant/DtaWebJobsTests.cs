@@ -111,6 +111,11 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 typeof(DtaDispatcher).GetField("s_oModel", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 oForm.DtaDispatcher.OpenFiles(new[] { oListed }, EFileOpenType.UseDefault, false);
                 Assert.Equal("SN-4711", DtaDispatcher.Model.Nameplate.SerialNumber);
+
+                // An upload the server fails is reported as failed.
+                Directory.Delete(Path.Combine(m_sData, "Substations"), true);
+                Assert.False(oForm.DtaDispatcher.SaveTestPlanToDtaWeb());
+                Assert.Contains(CysaRo.LocalizedStrings.SR.DtaWeb_Upload_Title_Fail + ": ", sMessages);
             }
         }
     

@@ -1599,7 +1599,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             base.MainForm.Cursor = Cursors.WaitCursor;
-            if (BasicSaveToDtaWeb(oModel, CurrentOpenFile, ref cList) == true)
+            bool bUploaded = BasicSaveToDtaWeb(oModel, CurrentOpenFile, ref cList);
+            if (bUploaded == true)
             {
                 string newFilename = string.Empty;
                 if (BuildFilename(ref newFilename, true) == true)
@@ -1610,7 +1611,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             base.MainForm.Cursor = Cursors.Default;
 
-            return true;
+            return bUploaded;
         }
 
         internal DataModel OpenOldXFRAFile(string sString, bool bString, List<string> AssociatedFiles)
