@@ -213,6 +213,25 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void LicencePanel_AKeyIsLoadedFromAFile()
+        {
+            string sKeyFile = Path.Combine(m_sDir, "key.txt");
+            File.WriteAllText(sKeyFile, "AAAA-BBBB-CCCC");
+            using (new DialogDriver(oForm =>
+            {
+                Descendants(oForm).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = sKeyFile;
+                Descendants(oForm).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                var oPanel = (DtaLicensePanel)oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Help, EHelpTab.License, true);
+                Descendants(oPanel).OfType<Button>().First(b => b.Text == "License LoadFromFile").PerformClick();
+                Assert.Equal("AAAA-BBBB-CCCC", oPanel.NewLicenseText);
+            }
+        }
+
+        [Fact]
         public void ReportsTab_OneClickPdfOfTheOpenFile()
         {
             string sFile = SavedFile();
