@@ -233,6 +233,32 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void ReportsTab_HtmlOfTheOpenFileUnderTheSyncfusionEngine()
+        {
+            Application.UserAppDataRegistry.SetValue("ReportingEngine", "SyncFusion");     // offers the Html button
+            string sFile = SavedFile();
+            try
+            {
+                using (new DialogDriver(Answer))
+                using (DtaMainForm oForm = new DtaMainForm())
+                {
+                    oForm.Show();
+                    oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+
+                    // The sub-reports' data: the nameplate's serial number and the trace's row.
+                    string sText = File.ReadAllText(ClickReport(oForm, EReportOutput.Html, "oneclick.html"));
+                    Assert.Contains("SN-R1", sText);
+                    Assert.Contains("TestIdentifier: T1; HVWinding: ; LVWinding: ; RedLead: H1; BlackLead: H2", sText);
+                }
+            }
+            finally
+            {
+                Application.UserAppDataRegistry.DeleteValue("ReportingEngine");
+            }
+        }
+
         /// <summary>The dark pixels a control paints on white through its own OnPaint.</summary>
         private static int Ink(Control oControl)
         {

@@ -1,7 +1,8 @@
 // Stand-in for Syncfusion.ReportWriter and Syncfusion.Windows.Reports (used by 005 SFReportImpl).
 // A report renderer is not rebuilt: Save writes the report's path, parameters and data sets, one
-// line each, into the asked format (PDF through PDFsharp, Word through DocumentFormat.OpenXml,
-// Excel through ClosedXML, HTML as text), so the calling code can run on.
+// line each, and those of each sub-report (SubreportProcessing gives their data), into the asked
+// format (PDF through PDFsharp, Word through DocumentFormat.OpenXml, Excel through ClosedXML, HTML
+// as text), so the calling code can run on.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -132,22 +133,23 @@ namespace Syncfusion.ReportWriter
             }
         }
 
+        /// <summary>The lines as the LocalReport stand-in writes them: the rows' fields, and the
+        /// sub-reports of the definition, whose data SubreportProcessing gives.</summary>
         private List<string> Lines()
         {
-            var cLines = new List<string> { "Report: " + ReportPath };
-            foreach (ReportParameter p in m_cParameters)
-                cLines.Add(p.Name + " = " + string.Join(", ", p.Values));
+            var oReport = new Microsoft.Reporting.WinForms.LocalReport { DisplayName = "Report: " + ReportPath, ReportPath = ReportPath };
+            oReport.SetParameters(m_cParameters.Select(p => new Microsoft.Reporting.WinForms.ReportParameter(p.Name, p.Values.ToArray())));
             foreach (ReportDataSource oSource in DataSources ?? new ReportDataSourceCollection())
+                oReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource(oSource.Name, oSource.Value));
+            oReport.SubreportProcessing += (s, e) =>
             {
-                cLines.Add("Data set " + oSource.Name);
-                IEnumerable cRows = oSource.Value is DataTable oTable ? oTable.Rows : oSource.Value as IEnumerable;
-                if (cRows == null || oSource.Value is string)
-                    cLines.Add(Convert.ToString(oSource.Value));
-                else
-                    foreach (object oRow in cRows)
-                        cLines.Add(oRow is DataRow r ? string.Join("; ", r.ItemArray) : Convert.ToString(oRow));
-            }
-            return cLines;
+                var oArgs = new SubreportProcessingEventArgs { ReportPath = e.ReportPath, DataSourceNames = e.DataSourceNames };
+                oArgs.Parameters.AddRange(e.Parameters.Select(p => new ReportParameter { Name = p.Name, Values = p.Values.ToList() }));
+                SubreportProcessing?.Invoke(this, oArgs);
+                foreach (ReportDataSource oSource in oArgs.DataSources)
+                    e.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource(oSource.Name, oSource.Value));
+            };
+            return oReport.ContentLines();
         }
 
         public void Save(string sFileName, WriterFormat eFormat)
