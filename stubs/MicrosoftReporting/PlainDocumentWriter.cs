@@ -16,7 +16,8 @@ namespace Microsoft.Reporting.WinForms
     {
         internal const int LinesPerPage = 60;
 
-        /// <summary>One page a 60 lines, in the standard Helvetica font (nothing embedded).</summary>
+        /// <summary>One page a 60 lines, in the standard Helvetica font (nothing embedded), its
+        /// WinAnsi encoding: letters past Latin-1 are written as '?'.</summary>
         internal static void WritePdf(Stream oStream, IList<string> cLines)
         {
             using (var oDocument = new PdfSharp.Pdf.PdfDocument())
@@ -25,6 +26,7 @@ namespace Microsoft.Reporting.WinForms
                 oFont.Elements["/Type"] = new PdfSharp.Pdf.PdfName("/Font");
                 oFont.Elements["/Subtype"] = new PdfSharp.Pdf.PdfName("/Type1");
                 oFont.Elements["/BaseFont"] = new PdfSharp.Pdf.PdfName("/Helvetica");
+                oFont.Elements["/Encoding"] = new PdfSharp.Pdf.PdfName("/WinAnsiEncoding");
                 oDocument.Internals.AddObject(oFont);
                 for (int iFirst = 0; iFirst == 0 || iFirst < cLines.Count; iFirst += LinesPerPage)
                 {
@@ -34,10 +36,10 @@ namespace Microsoft.Reporting.WinForms
                     oPage.Resources.Elements["/Font"] = oFonts;
                     var oText = new StringBuilder("BT /F1 10 Tf 12 TL 50 800 Td\n");
                     foreach (string s in cLines.Skip(iFirst).Take(LinesPerPage))
-                        oText.Append("(" + new string(s.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T*\n");
+                        oText.Append("(" + new string(s.Select(c => c < 128 || (c > 159 && c < 256) ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj T*\n");
                     oText.Append("ET");
                     var oContent = oPage.Contents.AppendContent();
-                    byte[] aText = Encoding.ASCII.GetBytes(oText.ToString());
+                    byte[] aText = Encoding.GetEncoding(28591).GetBytes(oText.ToString());
                     if (oContent.Stream == null)
                         oContent.CreateStream(aText);
                     else

@@ -76,7 +76,7 @@ namespace SFRA.Tests.Reporting
             using (var oDocument = PdfReader.Open(sFile, PdfDocumentOpenMode.Import))
                 foreach (var oPage in oDocument.Pages)
                     for (int i = 0; i < oPage.Contents.Elements.Count; i++)
-                        oText.Append(Encoding.ASCII.GetString(oPage.Contents.Elements.GetDictionary(i).Stream.UnfilteredValue));
+                        oText.Append(Encoding.GetEncoding(28591).GetString(oPage.Contents.Elements.GetDictionary(i).Stream.UnfilteredValue));
             return oText.ToString();
         }
 
@@ -99,6 +99,15 @@ namespace SFRA.Tests.Reporting
                 Assert.Contains("TitleText = Transformer T1", cCells);
                 Assert.Contains(cCells, s => s.Contains("Name: HV-LV open"));
             }
+        }
+
+        [Fact]
+        public void DoReport_PdfKeepsLatinLetters()
+        {
+            string sPdf = Temp(".pdf");
+            ReportEngine.DoReport(null, Parameters(EReportOutput.Pdf, new ReportOutputToPdf(), sPdf, () => new SourcesBuilder(), "Umspannwerk Süd, 110 kV ±5 %"));
+
+            Assert.Contains("Name: Umspannwerk Süd, 110 kV ±5 %", PdfText(sPdf));
         }
 
         [Fact]
