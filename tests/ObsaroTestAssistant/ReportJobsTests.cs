@@ -232,6 +232,34 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ReportStyling_ALogoIsPickedFromAFile()
+        {
+            string sWas = Dta.SessionPreferences.ReportLogoPath, sLogo = Path.Combine(m_sDir, "logo.png");
+            using (Bitmap oBmp = new Bitmap(8, 8)) oBmp.Save(sLogo);
+            using (new DialogDriver(oForm =>
+            {
+                Descendants(oForm).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = sLogo;
+                Descendants(oForm).OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                try
+                {
+                    oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = SavedFile() } }, EFileOpenType.UseDefault, true);
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+                    Control oStyling = oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Styling, true);
+                    ((Button)Descendants(oStyling).First(c => c.Name == "btnBrowseIcon")).PerformClick();
+                    Assert.Equal(sLogo, Dta.SessionPreferences.ReportLogoPath);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.ReportLogoPath = sWas;
+                }
+            }
+        }
+
+        [Fact]
         public void ReportsTab_OneClickPdfOfTheOpenFile()
         {
             string sFile = SavedFile();
