@@ -227,6 +227,9 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
                 Assert.True(oForm.DtaDispatcher.SaveTestPlan(true));
                 Assert.Equal(sNew, DtaDispatcher.CurrentOpenFile);
+                Assert.Equal(sNew, DtaDispatcher.Model.FilePath);       // the report tree's file column
+                Assert.Contains("T2-copy.sfrx", oForm.Text);
+                Assert.DoesNotContain(m_sDir, oForm.Text);              // the name alone, as after Open
                 Assert.Equal("SAVED", SFRADataModel.DeserializeFull(sNew).Nameplate.SerialNumber);
             }
         }
@@ -276,6 +279,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 oForm.Show();
                 oForm.DtaDispatcher.MergeFiles(Files(sOld, sNew));
                 Assert.Equal(sMerged, DtaDispatcher.CurrentOpenFile);
+                Assert.Equal(sMerged, DtaDispatcher.Model.FilePath);
                 Assert.Equal(2, SFRADataModel.DeserializeFull(sMerged).DtaSession.Count);
                 Assert.True(File.Exists(sOld + "~") && !File.Exists(sOld));
                 Assert.True(File.Exists(sNew + "~") && !File.Exists(sNew));

@@ -2656,7 +2656,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // holds their content.
             CleanupAutosaveFolder(sLastCurrentOpenFile);
             CleanupAutosaveFolder(CurrentOpenFile);
-            DtaMainForm.AdjustMainFormTitle(CurrentOpenFile);
+            s_oModel.FilePath = CurrentOpenFile;
+            DtaMainForm.AdjustMainFormTitle(Path.GetFileName(CurrentOpenFile));
             DtaFileDescriptor oDescriptor = new DtaFileDescriptor();
             oDescriptor.FullPath = CurrentOpenFile;
             oDescriptor.UpdateFromModel(s_oModel);
@@ -2878,8 +2879,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             while (bShowDialog == true);
 
-            CurrentOpenFile = sFileName;
-            DtaMainForm.AdjustMainFormTitle(sFileName);
+            oMergedModel.FilePath = CurrentOpenFile = sFileName;
+            DtaMainForm.AdjustMainFormTitle(Path.GetFileName(sFileName));
 
             //Write file to disk...
             if (SerializeDataModel(oMergedModel, sFileName) == false)
