@@ -235,6 +235,34 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ImportedFileSavedAsSfrxThenCancelledAtTheBackupQuestionKeepsItsPath()
+        {
+            string sFile = Path.Combine(m_sDir, "trace.frax");
+            File.WriteAllText(sFile, ForeignReaderTests.FraxText);
+            string sNew = Path.Combine(m_sDir, "trace.sfrx");
+            using (DialogDriver oDriver = new DialogDriver(oDlg =>
+            {
+                if (oDlg is SFRADTAApparatusPicker)
+                {
+                    ((ComboBox)oDlg.Controls.Find("cboApparatus", true).Single()).SelectedIndex = 1;
+                    ((Button)oDlg.Controls.Find("btnSelect", true).Single()).PerformClick();
+                }
+                else if (oDlg.Text == "Save As")
+                    Answer(sSaveAs: sNew)(oDlg);
+                else
+                    oDlg.DialogResult = DialogResult.Cancel;      // the backup question
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                Assert.False(oForm.DtaDispatcher.SaveTestPlan(false));
+                Assert.False(File.Exists(sNew));
+                Assert.Equal(sFile, DtaDispatcher.CurrentOpenFile);
+            }
+        }
+
+        [Fact]
         public void ReportsTemporaryCopyIsTheFileWrittenAndGoesWithIt()
         {
             string sFile = SfrxFile("R1.sfrx", "SN-R", DateTime.UtcNow);

@@ -2626,11 +2626,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                     // Cancel in the backup prompt aborts the whole save. No only skips the backup.
                     case DialogResult.Cancel:
+                        CurrentOpenFile = sLastCurrentOpenFile;
                         return false;
 
                     case DialogResult.Yes:
                         if (BackupSFRAFiles(sBackupFileSuffix, sLastCurrentOpenFile) == false)
                         {
+                            CurrentOpenFile = sLastCurrentOpenFile;
                             return false;
                         }
                         bDoBackup = true;
