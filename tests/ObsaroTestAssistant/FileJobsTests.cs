@@ -117,6 +117,24 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void AutosavedCopyOfAFileWhoseNameGoesOnIsNotOffered()
+        {
+            string sFile = SfrxFile("T1.sfrx", "SN-1", DateTime.UtcNow);
+            File.SetLastWriteTime(sFile, DateTime.Now.AddHours(-1));
+            Directory.CreateDirectory(Dta.SessionPreferences.AutoSaveFolder);
+            File.Copy(SfrxFile("T10.sfrx", "SN-10", DateTime.UtcNow), Path.Combine(Dta.SessionPreferences.AutoSaveFolder, "AutoSave_T10_2026-01-01_000000_000.sfrx"));
+
+            using (DialogDriver oDriver = new DialogDriver(Answer(sButton: "btnUseRecoveredFile")))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                Assert.Empty(oDriver.Titles);
+                Assert.Equal("SN-1", DtaDispatcher.Model.Nameplate.SerialNumber);
+            }
+        }
+
+        [Fact]
         public void RecoveryDialogTextHoldsTheAutosavedCopysAndTheFilesDates()
         {
             DateTime oFileTime = new DateTime(2024, 2, 3, 4, 5, 6), oAutoTime = new DateTime(2025, 7, 8, 9, 10, 11);

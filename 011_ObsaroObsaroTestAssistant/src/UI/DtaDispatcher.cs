@@ -3144,7 +3144,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sAutoSaveFileRoot = CreateAutosaveFilenameRoot(sFilePath);
 
                 string sExtension = DataModel.SFRA6FileExtension;
-                string sSearchPattern = string.Format("{0}*{1}", CleanedUpFilename(sAutoSaveFileRoot), sExtension);
+                string sSearchPattern = string.Format("{0}_*{1}", CleanedUpFilename(sAutoSaveFileRoot), sExtension);
                 List<string> cFullFileNameList = new List<string>(Directory.EnumerateFiles(sFolder, sSearchPattern));
                 int NumAutosavedFiles = cFullFileNameList.Count;
 
