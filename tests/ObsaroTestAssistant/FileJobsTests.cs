@@ -117,6 +117,24 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void AutosavedCopyOfAFileWhoseNameGoesOnIsNotOffered()
+        {
+            string sFile = SfrxFile("T1.sfrx", "SN-1", DateTime.UtcNow);
+            File.SetLastWriteTime(sFile, DateTime.Now.AddHours(-1));
+            Directory.CreateDirectory(Dta.SessionPreferences.AutoSaveFolder);
+            File.Copy(SfrxFile("T10.sfrx", "SN-10", DateTime.UtcNow), Path.Combine(Dta.SessionPreferences.AutoSaveFolder, "AutoSave_T10_2026-01-01_000000_000.sfrx"));
+
+            using (DialogDriver oDriver = new DialogDriver(Answer(sButton: "btnUseRecoveredFile")))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                Assert.Empty(oDriver.Titles);
+                Assert.Equal("SN-1", DtaDispatcher.Model.Nameplate.SerialNumber);
+            }
+        }
+
+        [Fact]
         public void RecoveryDialogTextHoldsTheAutosavedCopysAndTheFilesDates()
         {
             DateTime oFileTime = new DateTime(2024, 2, 3, 4, 5, 6), oAutoTime = new DateTime(2025, 7, 8, 9, 10, 11);
@@ -227,7 +245,38 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
                 Assert.True(oForm.DtaDispatcher.SaveTestPlan(true));
                 Assert.Equal(sNew, DtaDispatcher.CurrentOpenFile);
+                Assert.Equal(sNew, DtaDispatcher.Model.FilePath);       // the report tree's file column
+                Assert.Contains("T2-copy.sfrx", oForm.Text);
+                Assert.DoesNotContain(m_sDir, oForm.Text);              // the name alone, as after Open
                 Assert.Equal("SAVED", SFRADataModel.DeserializeFull(sNew).Nameplate.SerialNumber);
+            }
+        }
+
+        [Fact]
+        public void ImportedFileSavedAsSfrxThenCancelledAtTheBackupQuestionKeepsItsPath()
+        {
+            string sFile = Path.Combine(m_sDir, "trace.frax");
+            File.WriteAllText(sFile, ForeignReaderTests.FraxText);
+            string sNew = Path.Combine(m_sDir, "trace.sfrx");
+            using (DialogDriver oDriver = new DialogDriver(oDlg =>
+            {
+                if (oDlg is SFRADTAApparatusPicker)
+                {
+                    ((ComboBox)oDlg.Controls.Find("cboApparatus", true).Single()).SelectedIndex = 1;
+                    ((Button)oDlg.Controls.Find("btnSelect", true).Single()).PerformClick();
+                }
+                else if (oDlg.Text == "Save As")
+                    Answer(sSaveAs: sNew)(oDlg);
+                else
+                    oDlg.DialogResult = DialogResult.Cancel;      // the backup question
+            }))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, sFile);
+                Assert.False(oForm.DtaDispatcher.SaveTestPlan(false));
+                Assert.False(File.Exists(sNew));
+                Assert.Equal(sFile, DtaDispatcher.CurrentOpenFile);
             }
         }
 
@@ -276,6 +325,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 oForm.Show();
                 oForm.DtaDispatcher.MergeFiles(Files(sOld, sNew));
                 Assert.Equal(sMerged, DtaDispatcher.CurrentOpenFile);
+                Assert.Equal(sMerged, DtaDispatcher.Model.FilePath);
                 Assert.Equal(2, SFRADataModel.DeserializeFull(sMerged).DtaSession.Count);
                 Assert.True(File.Exists(sOld + "~") && !File.Exists(sOld));
                 Assert.True(File.Exists(sNew + "~") && !File.Exists(sNew));

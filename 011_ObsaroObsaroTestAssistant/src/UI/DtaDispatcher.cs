@@ -2627,11 +2627,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                     // Cancel in the backup prompt aborts the whole save. No only skips the backup.
                     case DialogResult.Cancel:
+                        CurrentOpenFile = sLastCurrentOpenFile;
                         return false;
 
                     case DialogResult.Yes:
                         if (BackupSFRAFiles(sBackupFileSuffix, sLastCurrentOpenFile) == false)
                         {
+                            CurrentOpenFile = sLastCurrentOpenFile;
                             return false;
                         }
                         bDoBackup = true;
@@ -2657,7 +2659,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // holds their content.
             CleanupAutosaveFolder(sLastCurrentOpenFile);
             CleanupAutosaveFolder(CurrentOpenFile);
-            DtaMainForm.AdjustMainFormTitle(CurrentOpenFile);
+            s_oModel.FilePath = CurrentOpenFile;
+            DtaMainForm.AdjustMainFormTitle(Path.GetFileName(CurrentOpenFile));
             DtaFileDescriptor oDescriptor = new DtaFileDescriptor();
             oDescriptor.FullPath = CurrentOpenFile;
             oDescriptor.UpdateFromModel(s_oModel);
@@ -2879,8 +2882,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             while (bShowDialog == true);
 
-            CurrentOpenFile = sFileName;
-            DtaMainForm.AdjustMainFormTitle(sFileName);
+            oMergedModel.FilePath = CurrentOpenFile = sFileName;
+            DtaMainForm.AdjustMainFormTitle(Path.GetFileName(sFileName));
 
             //Write file to disk...
             if (SerializeDataModel(oMergedModel, sFileName) == false)
@@ -3142,7 +3145,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sAutoSaveFileRoot = CreateAutosaveFilenameRoot(sFilePath);
 
                 string sExtension = DataModel.SFRA6FileExtension;
-                string sSearchPattern = string.Format("{0}*{1}", CleanedUpFilename(sAutoSaveFileRoot), sExtension);
+                string sSearchPattern = string.Format("{0}_*{1}", CleanedUpFilename(sAutoSaveFileRoot), sExtension);
                 List<string> cFullFileNameList = new List<string>(Directory.EnumerateFiles(sFolder, sSearchPattern));
                 int NumAutosavedFiles = cFullFileNameList.Count;
 
