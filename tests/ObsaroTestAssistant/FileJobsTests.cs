@@ -247,7 +247,6 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(sNew, DtaDispatcher.CurrentOpenFile);
                 Assert.Equal(sNew, DtaDispatcher.Model.FilePath);       // the report tree's file column
                 Assert.Contains("T2-copy.sfrx", oForm.Text);
-                Assert.DoesNotContain(m_sDir, oForm.Text);              // the name alone, as after Open
                 Assert.Equal("SAVED", SFRADataModel.DeserializeFull(sNew).Nameplate.SerialNumber);
             }
         }

@@ -2660,7 +2660,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             CleanupAutosaveFolder(sLastCurrentOpenFile);
             CleanupAutosaveFolder(CurrentOpenFile);
             s_oModel.FilePath = CurrentOpenFile;
-            DtaMainForm.AdjustMainFormTitle(Path.GetFileName(CurrentOpenFile));
+            DtaMainForm.AdjustMainFormTitle(CurrentOpenFile);
             DtaFileDescriptor oDescriptor = new DtaFileDescriptor();
             oDescriptor.FullPath = CurrentOpenFile;
             oDescriptor.UpdateFromModel(s_oModel);
@@ -2883,7 +2883,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             while (bShowDialog == true);
 
             oMergedModel.FilePath = CurrentOpenFile = sFileName;
-            DtaMainForm.AdjustMainFormTitle(Path.GetFileName(sFileName));
+            DtaMainForm.AdjustMainFormTitle(sFileName);
 
             //Write file to disk...
             if (SerializeDataModel(oMergedModel, sFileName) == false)
