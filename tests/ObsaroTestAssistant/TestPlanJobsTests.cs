@@ -46,12 +46,15 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
                     Edit((BoundGrid)Member(oPanel, "gridAdmin"), 2, 2, "J. Tester");
                     Edit((BoundGrid)Member(oPanel, "gridEnvironment"), 5, 2, 64.5);
-                    Edit((BoundGrid)Member(oPanel, "gridSFRATestConditions"), 7, 2, 50.0);
+                    BoundGrid oConditions = (BoundGrid)Member(oPanel, "gridSFRATestConditions");
+                    Edit(oConditions, 7, 2, 50.0);
+                    Pick(oConditions, 8, 3, "MilliOhms");                           // the SC impedance's units
 
                     Apparatus oApparatus = DtaDispatcher.Model.CurrentSessionApparatus;
                     Assert.Equal("J. Tester", oApparatus.AdminData.Tester);
                     Assert.Equal(64.5, oApparatus.TestConditions.Humidity);
                     Assert.Equal(50.0, oApparatus.SFRAAdminData.RatedFrequency);
+                    Assert.Equal(EOhmUnits.MilliOhms, oApparatus.SFRAAdminData.SCImpedanceUnits);
                     Assert.True(oForm.DtaDispatcher.ModelNeedsSave);
                     oForm.DtaDispatcher.ModelNeedsSave = false;
                 }

@@ -658,7 +658,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // SFRA_AdminData, or the cell will not bind.
             gridSFRATestConditions.SetEnumBinding(RSFRA_UNSHIELDEDCABLELENGTH, CSFRA_UNITS, this, null, oSFRAAD, "UnsheildedCableLengthUnits", Dta7DataModelLib.Localizer, typeof(ECableLengthUnits));
 
-            gridSFRATestConditions.SetEnumBinding(RSFRA_SCIMPEDANCE, CSFRA_UNITS, this, null, oSFRAAD, "SCImpedanceUnits", Dta7DataModelLib.Localizer, typeof(EOhmUnitSymbols));
+            gridSFRATestConditions.SetEnumBinding(RSFRA_SCIMPEDANCE, CSFRA_UNITS, this, null, oSFRAAD, "SCImpedanceUnits", Dta7DataModelLib.Localizer, typeof(EOhmUnits));
 
             gridSFRATestConditions.SetEnumBinding(RSFRA_CABLETYPE, CSFRA_VALUES, this, null, oSFRAAD, "CableType", Dta7DataModelLib.Localizer, typeof(ECableType));
             gridSFRATestConditions.SetEnumBinding(RSFRA_SURROUNDINGCONDITIONS, CSFRA_VALUES, this, null, oSFRAAD, "SurroundingConditions", Dta7DataModelLib.Localizer, typeof(ESurroundingConditions));
