@@ -603,6 +603,8 @@ namespace Obsaro.SFRA6DataModel
                 case IO.EApparatus.TwoWindingTransformer:
                 case IO.EApparatus.ThreeWindingTransformer:
                 case IO.EApparatus.AutotransformerWithoutTertiary:
+                case IO.EApparatus.AutotransformerWithTertiary:
+                case IO.EApparatus.DryTypeTransformer:
                 case IO.EApparatus.GeneralPurposeTransformer:
                 case IO.EApparatus.PhaseShiftingTransformer:
                     ((TransformerNameplate)this.Nameplate).AddTapChanger(oTCNP);

@@ -372,6 +372,35 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void TapChangerIsAddedToADryTypeAndAnAutotransformerWithTertiary()
+        {
+            string sFile = TempFile();
+            try
+            {
+                foreach (EApparatus eApparatus in new[] { EApparatus.DryTypeTransformer, EApparatus.AutotransformerWithTertiary })
+                    using (new DialogDriver(oDialog => oDialog.Close()))
+                    using (DtaMainForm oForm = OpenNewFile(eApparatus, sFile))
+                    {
+                        BoundGrid oGrid = TapChangerGrid(oForm);
+                        ClickCell(oGrid, 4, 1);                            // the DETC row's add button
+                        Assert.Single(DtaDispatcher.Model.GetDETCList());
+                        oForm.DtaDispatcher.ModelNeedsSave = false;
+                    }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        private static BoundGrid TapChangerGrid(DtaMainForm oForm)
+        {
+            oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+            OuterTabPanelBaseSelect(oForm, EDtaApparatusTabs.TapChanger);
+            return (BoundGrid)Member(oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).CurrentLeaf, "grid1");
+        }
+
+        [Fact]
         public void ApparatusNoteTypedInTheNotesTabIsKeptInTheModel()
         {
             string sFile = TempFile();
