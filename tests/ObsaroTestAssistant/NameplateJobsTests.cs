@@ -393,6 +393,29 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void MiscellaneousTapChangersBoostIsChanged()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.Miscellaneous, sFile))
+                {
+                    BoundGrid oGrid = TapChangerGrid(oForm);
+                    ClickCell(oGrid, 4, 1);
+                    Edit(oGrid, 5, 15, 1.5);
+                    Edit(oGrid, 5, 15, 2.5);                               // a change recalculates the turns ratio tests
+                    Assert.Equal(2.5, DtaDispatcher.Model.GetDETCList()[0].Boost);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
         private static BoundGrid TapChangerGrid(DtaMainForm oForm)
         {
             oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);

@@ -1335,7 +1335,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
     /// <param name="eWindingPairs">The selected winding pair for Turns Ratio</param>
     private static void RecalcTurnsRatioLists(Dta.DataModel oModel, Dta.EWindingPairs eWindingPairs)
     {
-      Dta.TurnsRatioFields fields = oModel.CurrentSessionApparatus.TurnsRatioNameplate.TurnsRatioFields;
       // A fresh cap field set is used with only the accuracy copied over. Nominal values are not
       // re-read from the nameplate here, unlike the other two recalculations.
       Dta.ObsaroRatioCapWindingFields capFields = new Dta.ObsaroRatioCapWindingFields();
@@ -1343,8 +1342,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
       Dta.WindingDetails lv = oModel.GetLVWindingDetails(eWindingPairs);
       Obsaro.ObsaroTestAssistant.Test.TTRHelpers.LVTTRHelper oHelper = new Obsaro.ObsaroTestAssistant.Test.TTRHelpers.LVTTRHelper(hv, lv);
 
-      capFields.Accuracy = fields.Accuracy;
-      
       ObsaroRatioTestPlan testPlan = new ObsaroRatioTestPlan(oModel, oHelper.TurnsRatioFormulaType());
       
       foreach(Dta.DtaSession session in oModel.DtaSession)
@@ -1353,6 +1350,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         if(ratioList != null && ratioList.Count > 0)
         {
+          // Read only where there are tests: an apparatus without a turns ratio nameplate
+          // (Miscellaneous) has none.
+          capFields.Accuracy = oModel.CurrentSessionApparatus.TurnsRatioNameplate.TurnsRatioFields.Accuracy;
           testPlan.RecalculateResults(ratioList, eWindingPairs, capFields);
         }
       }
