@@ -368,7 +368,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
-        public void ClonedIntoANewFileWithOneEmptySessionAndMarkedSerial()
+        public void ClonedFromTheFileListsMenuIntoANewFileWithOneEmptySessionAndMarkedSerial()
         {
             string sFile = SfrxFile("C1.sfrx", "SN-C", new DateTime(2019, 1, 1));
             string sClone = Path.Combine(m_sDir, "C1-clone.sfrx");
@@ -376,7 +376,12 @@ namespace SFRA.Tests.ObsaroTestAssistant
             using (DtaMainForm oForm = new DtaMainForm())
             {
                 oForm.Show();
-                oForm.DtaDispatcher.HandleCloneFile(Files(sFile));
+                ListView oList = oForm.FileBrowser.ListView.List;
+                oForm.FileBrowser.ListView.AddItems(m_sDir, Files(sFile), true);
+                oList.Items[0].Selected = true;
+                NameplateJobsTests.Invoke(oList, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));     // a right click in the list
+                ContextMenuStrip oMenu = (ContextMenuStrip)NameplateJobsTests.Member(NameplateJobsTests.Member(oList, "m_oContextMenu"), "m_oStrip");
+                ((ToolStripItem)Assert.Single(oMenu.Items)).PerformClick();      // Clone
                 SFRADataModel oClone = SFRADataModel.DeserializeFull(sClone);
                 Assert.StartsWith("SN-C [", oClone.Nameplate.SerialNumber);
                 Assert.NotEqual(new DateTime(2019, 1, 1), Assert.Single(oClone.DtaSession).SessionCreatedDate_UTC);

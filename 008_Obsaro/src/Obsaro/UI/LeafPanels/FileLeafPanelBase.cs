@@ -357,6 +357,12 @@ namespace Obsaro.UI.LeafPanels {
 			oListViewParent.Controls.Add( (Control)m_oListView );
 
 			FileBrowserInfo fileInfo = m_oFileHandler.FileBrowserInfo;
+			if( fileInfo.EnableBrowserContextMenu && m_oFileHandler is ICloneFileHandler && !(oListViewParent is WebServiceFileBrowser) ) {
+				PopupMenu oListMenu = new PopupMenu();
+				oListMenu.ParentBarItem = MenuHelper.CreateParentItem( string.Empty );
+				oListMenu.ParentBarItem.Items.Add( MenuHelper.CreateItem( LocalizedStrings.SR.FileBrowserMenu_Clone, cloneMenuItem_Clicked, null ) );
+				m_oListView.ContextPopupMenu = oListMenu;
+			}
 
 			//make a place for control buttons
 			List<Control> ar_hintControls = new List<Control>();
@@ -554,6 +560,11 @@ namespace Obsaro.UI.LeafPanels {
 			m_oOpenButtonMenu.ParentBarItem.Items[0].Checked = bClosePrevious;
 			m_oOpenButtonMenu.ParentBarItem.Items[1].Checked = !bClosePrevious;
 			m_oOpenButtonMenu.Show( oControl, new Point( 0, oControl.Height ) );
+		}
+
+
+		private void cloneMenuItem_Clicked( object sender, EventArgs e ) {
+			((ICloneFileHandler)m_oFileHandler).HandleCloneFile( SelectedFileDescriptors );
 		}
 
 
