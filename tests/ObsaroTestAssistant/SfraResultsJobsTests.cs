@@ -166,6 +166,41 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ScanEditorShowsEachTraceOnItsOwnTapChangerRows()
+        {
+            WithOpenFile(oForm =>
+            {
+                // Two scans of the row, both on the HV winding's LTC and DETC.
+                SFRADataModel oModel = (SFRADataModel)DtaDispatcher.Model;
+                SFRATestBase oTest = oModel.GetAllSFRATestResults(false)[0].TestReference;
+                oTest.SFRATestResults.Add(oTest.SFRATestResults[0]);
+                string[] asTCs = new[] { ETapChangerType.LTC, ETapChangerType.DETC }.Select(eType =>
+                {
+                    TapChangerNameplate oTC = oModel.AddTapChanger(eType, EWinding.High);
+                    oTest.TapChangers.References.Add(new TapChangerRefFields(oTC.Id, -1, eType));
+                    return oModel.BuildTapChangerLabel(oTC);
+                }).ToArray();
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                Child<CheckedListBox>(oPanel).SelectedIndex = 0;
+
+                string[] asShown = null;
+                using (new DialogDriver(oDialog =>
+                {
+                    BoundGrid oGrid = Descendants(oDialog).OfType<BoundGrid>().Single();
+                    asShown = Enumerable.Range(4, 4).Select(r => oGrid[r, 1].Text + "|" + oGrid[r, 3].Text).ToArray();
+                    oDialog.Close();
+                }))
+                {
+                    ((Button)oPanel.HintControls[1]).PerformClick();     // Run, then the scans
+                }
+                string sDate = oTest.SFRATestResults[0].DateTested_UTC.ToLocalTime().ToString();
+                Assert.Equal(new[] { sDate + "|" + asTCs[0], "|" + asTCs[1], sDate + "|" + asTCs[0], "|" + asTCs[1] }, asShown);
+                oForm.DtaDispatcher.ModelNeedsSave = false;
+            });
+        }
+
+        [Fact]
         public void OverlayRetrievesTheTracesOfAnotherFileAsForeignTraces()
         {
             string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));

@@ -196,7 +196,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // buttons.
                 this.grid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.ReadOnly, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(RFIRSTDATA, 1, this.grid1.RowCount, CGROUNDED));
 
-                int iRowStart = RFIRSTDATA + iTCMax - 1;
+                int iRowStart = RFIRSTDATA;
 
                 foreach (Obsaro.SFRA6DataModel.SFRATestResult oResult in m_oTest.SFRATestResults)
                 {
@@ -257,7 +257,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // name that CellChanged matches on.
                     SetDeleteButtons(iRowStart, iRowStart, CDELETEBTN, this.grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_DeleteThisTrace, "DeleteTrace", oResult);
 
-                    iRowStart++;
+                    iRowStart += iTCMax;
 
                     if (iThisRelRowMax > iRowStart)
                     {
