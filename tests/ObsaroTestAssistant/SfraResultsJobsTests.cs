@@ -137,6 +137,52 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ATraceHiddenInThePlotsLegendIsUntickedInTheListAndTheModel()
+        {
+            WithOpenFile(oForm =>
+            {
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                Application.DoEvents();
+                CheckedListBox lstTraces = Child<CheckedListBox>(oPanel);
+                lstTraces.SetItemChecked(0, true);
+                Application.DoEvents();
+                // The user unticks the trace in the legend window.
+                Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.LegendForm.AllTraceGroups.Single().GetAllTraceItems().Single().IsChecked = false;
+                Application.DoEvents();
+                Assert.False(lstTraces.GetItemChecked(0));
+                Assert.False(((SFRADataModel)DtaDispatcher.Model).GetAllSFRATestResults(false).Single().TraceVisible);
+            });
+        }
+
+        [Fact]
+        public void AGridColourPickedInPreferencesReachesTheResultsPlot()
+        {
+            WithOpenFile(oForm =>
+            {
+                Color oWas = Dta.SessionPreferences.PlotGridColor;
+                Color oPick = (oWas.ToArgb() == Color.Red.ToArgb()) ? Color.Blue : Color.Red;
+                try
+                {
+                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                    Application.DoEvents();
+                    // The user picks a grid colour on the SFRA preferences tab, then comes back.
+                    Control oPrefs = oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Preferences, EDtaPreferenceTabs.SFRA_Config, true);
+                    var oPicker = (Syncfusion.Windows.Forms.ColorPickerButton)Descendants(oPrefs).First(c => c.Name == "btnPlotGridColorPicker");
+                    Control oSwatch = Descendants(oPicker.ColorUI).First(c => oPick.Equals(c.Tag));
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oSwatch, new object[] { EventArgs.Empty });
+                    oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+                    Application.DoEvents();
+                    Assert.Equal(oPick.ToArgb(), Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotGridColor.ToArgb());
+                }
+                finally
+                {
+                    Dta.SessionPreferences.PlotGridColor = oWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            });
+        }
+
+        [Fact]
         public void ScanEditorDeletesATraceOfTheSelectedTestRow()
         {
             WithOpenFile(oForm =>
@@ -274,6 +320,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(2, oSignalControl.PlotModel.Signals.Count);
                 Assert.All(oSignalControl.PlotModel.Signals, s => Assert.True(s.PlotChannel.Visible && ((PlotChannelTraceXY)s.PlotChannel).Count > 300));
                 Assert.Equal(6, oSignalControl.DataCursorMgr.DataCursors.Count);       // the band lines, after each rebuild
+                Assert.All(oSignalControl.LegendForm.AllTraceGroups.Single().GetAllTraceItems(), t => Assert.True(t.IsChecked));     // as drawn
 
                 oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Results);
                 Application.DoEvents();

@@ -46,13 +46,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             DtaSession oSession = oModel.CurrentDtaSession;
             m_oPlot.BuildPlot(oModel, oSession.SFRAAnalysisTraces, ESfraPlotType.Magnitude);
-            // The traces picked for the analysis are drawn whether or not they are ticked on the
-            // results tab (BuildPlot shows only those).
+            // The traces picked for the analysis are drawn, ticked in the legend, whether or not
+            // they are ticked on the results tab (BuildPlot shows only those).
             foreach (SFRATestResult oResult in oSession.SFRAAnalysisTraces)
             {
                 if (oResult.SignalInfo != null)
                 {
-                    oResult.SignalInfo.TraceVisible = true;
+                    m_oPlot.ForceTraceCheckboxCheckedForSignal(oResult.SignalInfo, true);
                 }
             }
 

@@ -100,13 +100,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             List<SFRATestResult> cTraces = m_cResults.FindAll(r => r.IsSelectedLeakageAnaylsis && r.InstrumentResults != null);
             oModel.CurrentDtaSession.SFRALeakageChannelTraces = cTraces;
             m_oPlot.BuildPlot(oModel, cTraces, ESfraPlotType.Magnitude);
-            // The traces ticked here are drawn whether or not they are ticked on the results tab
-            // (BuildPlot shows only those).
+            // The traces ticked here are drawn, ticked in the legend, whether or not they are
+            // ticked on the results tab (BuildPlot shows only those).
             foreach (SFRATestResult oResult in cTraces)
             {
                 if (oResult.SignalInfo != null)
                 {
-                    oResult.SignalInfo.TraceVisible = true;
+                    m_oPlot.ForceTraceCheckboxCheckedForSignal(oResult.SignalInfo, true);
                 }
             }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Obsaro.ObsaroTestAssistant.Test;
+using Obsaro.Plotting.Model;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SfraInstrument;
 using Obsaro.UI.Shared;
@@ -41,6 +42,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // item, so two traces of one description as strings shared one tick.
             lstTraces.DisplayMember = "ShortDesription";
             lstTraces.ItemCheck += new ItemCheckEventHandler(lstTraces_ItemCheck);
+            m_oPlot.HookTraceVisibilityEventHandler(new EventHandler(plot_TraceVisibilityChanged));
             Controls.Add(m_oPlot);
             Controls.Add(lstTraces);
 
@@ -146,6 +148,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             m_cResults[e.Index].TraceVisible = (e.NewValue == CheckState.Checked);
             BeginInvoke(new MethodInvoker(RebuildPlot));
+        }
+
+        /// <summary>
+        /// A trace shown or hidden in the plot's legend is ticked or unticked here and in the model.
+        /// </summary>
+        private void plot_TraceVisibilityChanged(object sender, EventArgs e)
+        {
+            foreach (SignalInfo oSignal in m_oPlot.SignalControl.PlotModel.Signals)
+            {
+                int ixResult = m_cResults.IndexOf(oSignal.ColorizableSource as SFRATestResult);
+                if (ixResult >= 0)
+                {
+                    lstTraces.SetItemChecked(ixResult, oSignal.TraceVisible);
+                }
+            }
         }
 
         /// <summary>

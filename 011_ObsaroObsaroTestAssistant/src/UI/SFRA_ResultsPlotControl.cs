@@ -231,8 +231,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected override void HandlePreferencesChanged(PreferencesChangedEventArgs e)
         {
             base.HandlePreferencesChanged(e);
-            // The flag is only cleared again by ResyncToModel.
+            // The flag is only cleared again by ResyncToModel, which the panel runs when next shown.
             m_bPlotPrefChanged = true;
+            m_oParentLeafPanel.NeedsResync = true;
         }
 
         protected override void ResyncToModel()
@@ -242,6 +243,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             m_oModel = oDataModel;
 
+            // The plot, just rebuilt by the panel, takes the changed colours, grid lines and line thickness.
+            if (m_bPlotPrefChanged)
+            {
+                SignalControl.RebuildPlot(ERebuildHints.BGColor, ERebuildHints.Lines);
+            }
             m_oLastSession = oNewSession;
             m_bPlotPrefChanged = false;
         }
