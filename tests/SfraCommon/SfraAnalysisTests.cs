@@ -50,6 +50,18 @@ namespace SFRA.Tests.SfraCommon
         }
 
         [Fact]
+        public void OneResponseOnTwoFrequencyGridsCorrelatesAtOneInEveryBand()
+        {
+            double[] adF1 = LogFrequencies(20, 2000000, 600), adF2 = LogFrequencies(20, 2000000, 451);
+            List<double> cCoeffs = CorrelationHelpers.ComputeCorrelationCoefficients(
+                new List<SFRATestResult> { Trace(adF1, f => Response(f, 0)), Trace(adF2, f => Response(f, 0)) },
+                new List<double> { 100, 1000, 10000, 100000, 500000, 1000000 }, new List<double> { 0.95, 0.9 });
+
+            Assert.Equal(5, cCoeffs.Count);
+            Assert.All(cCoeffs, c => Assert.Equal(1.0, c, 4));
+        }
+
+        [Fact]
         public void DifferenceTraceIsTheSecondMinusTheFirstClassedByTheDecibelLimits()
         {
             double[] adF = LogFrequencies(20, 2000000, 50);

@@ -715,10 +715,8 @@ namespace Obsaro.SfraCommon.Util
                     {
 
                         var ret = CommonRoutines.FindEnclosingPoints(Freqs[nFreqId], m_adjustedTrace1, m_adjustedFrequency1);
-                        // The arguments are passed in the order Item4, Item3, Item1, Item2, which
-                        // is what InterpolatePoint expects here. Keep this order if
-                        // FindEnclosingPoints changes.
-                        dblInterpTrace1[nFreqId] = CommonRoutines.InterpolatePoint(ret.Item4, ret.Item3, ret.Item1, ret.Item2, Freqs[nFreqId]);
+                        // FindEnclosingPoints gives (F1, F2, Y1, Y2); InterpolatePoint takes (Y1, Y2, F1, F2).
+                        dblInterpTrace1[nFreqId] = CommonRoutines.InterpolatePoint(ret.Item3, ret.Item4, ret.Item1, ret.Item2, Freqs[nFreqId]);
                     }
 
                     //analyze traces 2 against combined frequency
@@ -737,7 +735,7 @@ namespace Obsaro.SfraCommon.Util
                     else
                     {
                         var ret2 = CommonRoutines.FindEnclosingPoints(Freqs[nFreqId], m_adjustedTrace2, m_adjustedFrequency2);
-                        dblInterpTrace2[nFreqId] = CommonRoutines.InterpolatePoint(ret2.Item4, ret2.Item3, ret2.Item1, ret2.Item2, Freqs[nFreqId]);
+                        dblInterpTrace2[nFreqId] = CommonRoutines.InterpolatePoint(ret2.Item3, ret2.Item4, ret2.Item1, ret2.Item2, Freqs[nFreqId]);
                     }
 
                 }
