@@ -46,15 +46,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             DtaSession oSession = oModel.CurrentDtaSession;
             m_oPlot.BuildPlot(oModel, oSession.SFRAAnalysisTraces, ESfraPlotType.Magnitude);
-            // The traces picked for the analysis are drawn, ticked in the legend, whether or not
-            // they are ticked on the results tab (BuildPlot shows only those).
-            foreach (SFRATestResult oResult in oSession.SFRAAnalysisTraces)
-            {
-                if (oResult.SignalInfo != null)
-                {
-                    m_oPlot.ForceTraceCheckboxCheckedForSignal(oResult.SignalInfo, true);
-                }
-            }
+            // The traces picked for the analysis are drawn, ticked in the legend.
+            m_oPlot.ForceTracesChecked(oSession.SFRAAnalysisTraces);
 
             DataCursorMgr oCursorMgr = m_oPlot.SignalControl.DataCursorMgr;
             oCursorMgr.SetXAxis(m_oPlot.SignalControl.PlotModel.XAxesInfos[0].XAxis);

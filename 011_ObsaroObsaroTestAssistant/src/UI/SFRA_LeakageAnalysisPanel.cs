@@ -100,15 +100,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             List<SFRATestResult> cTraces = m_cResults.FindAll(r => r.IsSelectedLeakageAnaylsis && r.InstrumentResults != null);
             oModel.CurrentDtaSession.SFRALeakageChannelTraces = cTraces;
             m_oPlot.BuildPlot(oModel, cTraces, ESfraPlotType.Magnitude);
-            // The traces ticked here are drawn, ticked in the legend, whether or not they are
-            // ticked on the results tab (BuildPlot shows only those).
-            foreach (SFRATestResult oResult in cTraces)
-            {
-                if (oResult.SignalInfo != null)
-                {
-                    m_oPlot.ForceTraceCheckboxCheckedForSignal(oResult.SignalInfo, true);
-                }
-            }
+            // The traces ticked here are drawn, ticked in the legend.
+            m_oPlot.ForceTracesChecked(cTraces);
 
             LeakageChannelResults oLeakage = (cTraces.Count > 1) ? LeakageAnalysisHelper.PerformLeakageAnalysis(cTraces) : null;
             bool bFound = (oLeakage != null && oLeakage.AlgorithmSuccess);

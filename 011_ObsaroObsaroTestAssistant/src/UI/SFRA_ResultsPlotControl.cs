@@ -51,6 +51,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
             signalControl1.TraceVisibilityChanged += evtHandler;
         }
 
+        /// <summary>
+        /// Ticks the results' traces in the legend, so they are drawn whether or not they are
+        /// ticked on the results tab (BuildPlot shows only those).
+        /// </summary>
+        public void ForceTracesChecked(IEnumerable<SFRATestResult> cResults)
+        {
+            foreach (SFRATestResult oResult in cResults)
+            {
+                if (oResult.SignalInfo != null)
+                {
+                    ForceTraceCheckboxCheckedForSignal(oResult.SignalInfo, true);
+                }
+            }
+        }
+
         public void ForceTraceCheckboxCheckedForSignal(SignalInfo oSigInfo, bool bVisible)
         {
             foreach (TraceGroup tg in SignalControl.LegendForm.AllTraceGroups)
