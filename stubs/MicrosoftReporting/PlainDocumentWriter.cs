@@ -86,12 +86,12 @@ namespace Microsoft.Reporting.WinForms
                 {
                     oPath.AddString(sLine, FontFamily.GenericSansSerif, (int)FontStyle.Regular, 13 * iFine, new PointF(40 * iFine, iTop * iFine), StringFormat.GenericTypographic);
                     oPath.Flatten();
-                    List<PointF[]> cFigures = oPath.PointCount == 0 ? new List<PointF[]>() : Figures(oPath.PathPoints, oPath.PathTypes, 810 * iFine);
+                    var cFigures = (oPath.PointCount == 0 ? new List<PointF[]>() : Figures(oPath.PathPoints, oPath.PathTypes, 810 * iFine)).Select(a => (a, dArea: Area(a))).ToList();
                     // The largest figure is an outline; the figures turning the other way are counters.
-                    bool bOutlineSign = cFigures.Count > 0 && Area(cFigures.OrderByDescending(a => Math.Abs(Area(a))).First()) > 0;
+                    bool bOutlineSign = cFigures.Count > 0 && cFigures.OrderByDescending(f => Math.Abs(f.dArea)).First().dArea > 0;
                     foreach (int iColour in new[] { 0, 0xFFFFFF })
                     {
-                        List<PointF[]> cFill = cFigures.Where(a => (Area(a) > 0 == bOutlineSign) == (iColour == 0)).ToList();
+                        List<PointF[]> cFill = cFigures.Where(f => (f.dArea > 0 == bOutlineSign) == (iColour == 0)).Select(f => f.a).ToList();
                         // Brush 1 made solid (LOGBRUSH: style, colour, hatch) in the colour, selected, and
                         // deleted after the fill.
                         if (cFill.Count > 0)
