@@ -97,7 +97,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 return;
             }
-            List<SFRATestResult> cTraces = m_cResults.FindAll(r => r.IsSelectedLeakageAnaylsis && r.InstrumentResults != null);
+            List<SFRATestResult> cTraces = m_cResults.FindAll(r => r.IsSelectedLeakageAnaylsis && r.InstrumentResults != null && r.InstrumentResults.InstrumentResults.Count > 0);
             oModel.CurrentDtaSession.SFRALeakageChannelTraces = cTraces;
             m_oPlot.BuildPlot(oModel, cTraces, ESfraPlotType.Magnitude);
             // The traces ticked here are drawn, ticked in the legend.
