@@ -305,6 +305,23 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void OverlayRetrieveTracesOnAFreshProfileOpensOnTheDefaultDataFolder()
+        {
+            new MRUList("ForeignTracesFolders", 10).Clear();       // no recent foreign-trace folders
+            WithOpenFile(oForm =>
+            {
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                Application.DoEvents();
+                using (DialogDriver oDriver = new DialogDriver(oDialog => oDialog.Close()))
+                {
+                    ((Button)oPanel.HintControls[0]).PerformClick();
+                    Assert.Contains(oDriver.Titles, s => s.StartsWith(nameof(AddForeignTraceDialog)));
+                }
+                Assert.Equal(new[] { FileHelper.DefaultPersonalDataFolder }, new MRUList("ForeignTracesFolders", 10).Values);
+            });
+        }
+
         private static IEnumerable<Control> Descendants(Control oParent)
         {
             return oParent.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(Descendants(o)));

@@ -791,7 +791,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             this.m_bFirstAccess = false;
 
             // Add folder to MRU list
-            this.FoldersMRU.AddValue(( ( string ) this.cmbFolder.SelectedItem ).Trim());
+            this.FoldersMRU.AddValue(sFolder);
 
 
                 // Get list of file paths.
