@@ -99,6 +99,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Contains(CysaRo.LocalizedStrings.SR.DtaWebError_BadUserPwdCompany, sMessages);
                 WebServiceFileBrowser oTab = LogIn(oForm, "secret");
                 Assert.Equal("Substations", Field<ComboBox>(oTab, "m_cmbDatabase").Text);
+                Assert.Null(Field<object>(Field<object>(oTab, "m_oListView"), "m_oContextMenu"));     // the web list offers no Clone
 
                 oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, false);
                 Assert.True(oForm.DtaDispatcher.SaveTestPlanToDtaWeb());

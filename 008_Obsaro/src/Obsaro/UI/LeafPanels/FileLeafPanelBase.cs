@@ -357,7 +357,7 @@ namespace Obsaro.UI.LeafPanels {
 			oListViewParent.Controls.Add( (Control)m_oListView );
 
 			FileBrowserInfo fileInfo = m_oFileHandler.FileBrowserInfo;
-			if( fileInfo.EnableBrowserContextMenu && m_oFileHandler is ICloneFileHandler && !(oListViewParent is WebServiceFileBrowser) ) {
+			if( fileInfo.EnableBrowserContextMenu && m_oFileHandler is ICloneFileHandler && !(this is IWebFileBrowser) ) {
 				PopupMenu oListMenu = new PopupMenu();
 				oListMenu.ParentBarItem = MenuHelper.CreateParentItem( string.Empty );
 				oListMenu.ParentBarItem.Items.Add( MenuHelper.CreateItem( LocalizedStrings.SR.FileBrowserMenu_Clone, cloneMenuItem_Clicked, null ) );
