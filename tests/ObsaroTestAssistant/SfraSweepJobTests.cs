@@ -104,16 +104,19 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.InRange(iPoints, 30, 40);
                 Assert.Equal(iPoints, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
 
-                // Save keeps the points and, with autosave on, writes the file's autosaved copy.
+                // Save keeps the points, dates the trace and its session and, with autosave on, writes the file's autosaved copy.
                 string sAutoSave = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(sAutoSave);
                 Dta.SessionPreferences.AutoSaveFolder = sAutoSave;
                 Dta.SessionPreferences.AutoSaveTest = true;
                 try
                 {
+                    DateTime oStart = DateTime.UtcNow;
                     Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate).PerformClick();
                     Application.DoEvents();
                     Assert.Equal(iPoints, oResult.InstrumentResults.InstrumentResults.Count);
+                    Assert.InRange(oResult.DateTested_UTC, oStart, DateTime.UtcNow);
+                    Assert.Equal(oResult.DateTested_UTC, DtaDispatcher.Model.CurrentDtaSession.LastTestDate_UTC);
                     Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
                     SFRADataModel oSaved = SFRADataModel.DeserializeFull(Assert.Single(Directory.GetFiles(sAutoSave)));
                     Assert.Equal(iPoints, oSaved.GetSFRACustomTestList().Single().SFRATestResults[0].InstrumentResults.InstrumentResults.Count);
@@ -142,8 +145,9 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
                 Assert.False(Descendants(oForm).OfType<ProgressPanel>().Single().Visible);
 
-                // F2 again sweeps the emptied trace anew, drawing it live on the panel's plot, and dates it.
-                DateTime oStart = DateTime.UtcNow;
+                // F2 again sweeps the emptied trace anew, drawing it live on the panel's plot; Discard leaves its and the session's dates.
+                var oSession = DtaDispatcher.Model.CurrentDtaSession;
+                DateTime[] aDates = { oResult.DateTested_UTC, oSession.FirstTestDate_UTC, oSession.LastTestDate_UTC };
                 typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), Keys.F2 });
                 WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
                 int iPoints = oResult.InstrumentResults.InstrumentResults.Count;
@@ -152,8 +156,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Contains(oChannel.Plot, Descendants(oForm));
                 Assert.Equal(iPoints, oChannel.Count);
                 Assert.True(oChannel.Visible && oChannel.XAxis.Min <= oChannel[0].X && oChannel[iPoints - 1].X <= oChannel.XAxis.Min + oChannel.XAxis.Span);
-                Assert.InRange(oResult.DateTested_UTC, oStart, DateTime.UtcNow);
-                Assert.Equal(oResult.DateTested_UTC, DtaDispatcher.Model.CurrentDtaSession.LastTestDate_UTC);
+                Descendants(oForm).OfType<HintPanelButton>().Last(b => b.Visible && b.Tag is DtaMainForm.SaveTestResultsDelegate).PerformClick();
+                Assert.Equal(aDates, new[] { oResult.DateTested_UTC, oSession.FirstTestDate_UTC, oSession.LastTestDate_UTC });
             });
         }
     }

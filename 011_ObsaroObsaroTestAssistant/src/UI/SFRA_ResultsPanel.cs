@@ -232,9 +232,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
 
                 case ETestProgress.Finished:
-                    // The swept trace and its session are dated, as the test plans date their results.
-                    m_oRunner.CurrentTestResult.DateTested_UTC = DateTime.UtcNow;
-                    DTAInstrument.SetSessionEndDateUtcAndInstrumentTypeAndSerNum(DtaDispatcher.Model.CurrentDtaSession, m_oRunner.CurrentTestResult.DateTested_UTC);
                     oMainForm.StopProgressTimer();
                     oMainForm.AddTestResultsUi(new DtaMainForm.SaveTestResultsDelegate(SaveTestResults));
                     break;
@@ -266,6 +263,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oMainForm.HideProgressPanel();
             if (bSave)
             {
+                // Saved results date the swept trace and its session, as the test plans date their results.
+                m_oRunner.CurrentTestResult.DateTested_UTC = DateTime.UtcNow;
+                DTAInstrument.SetSessionEndDateUtcAndInstrumentTypeAndSerNum(DtaDispatcher.Model.CurrentDtaSession, m_oRunner.CurrentTestResult.DateTested_UTC);
                 m_oPlot.TearDownTestResults(m_oRunningTest);
                 DtaDispatcher.TestCompleted();
             }
