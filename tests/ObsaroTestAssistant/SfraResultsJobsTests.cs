@@ -305,6 +305,55 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void OneClickOnAForeignResultsTextTicksIt()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
+            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
+            try
+            {
+                WithOpenFile(oForm =>
+                {
+                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                    Application.DoEvents();
+                    bool bChecked = false;
+                    string sCount = null, sCountBefore = null;
+                    // The user clicks once on the text of the other file's result (not its box): that ticks it.
+                    using (new DialogDriver(oDialog =>
+                    {
+                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
+                        Label lblSelected = Descendants(oDialog).OfType<Label>().Single(o => o.Name == "lblSelected");
+                        for (int i = 0; i < 100 && !Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult); i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(50);
+                        }
+                        var oNode = Nodes(oTree.Root).Single(n => n.Tag is SFRATestResult);
+                        oNode.Parent.Parent.Parent.ExpandAll();
+                        Application.DoEvents();
+                        sCountBefore = lblSelected.Text;
+                        var oPress = new MouseEventArgs(MouseButtons.Left, 1, oNode.CheckBox.Bounds.Right + 4, oNode.Bounds.Y + oNode.Bounds.Height / 2, 0);
+                        foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
+                            typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
+                        bChecked = oNode.Checked;
+                        sCount = lblSelected.Text;
+                        oDialog.Close();
+                    }))
+                    {
+                        ((Button)oPanel.HintControls[0]).PerformClick();
+                    }
+                    Assert.True(bChecked);
+                    Assert.Equal(sCountBefore.Replace("0", "1"), sCount);
+                });
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+            }
+        }
+
         private static IEnumerable<Control> Descendants(Control oParent)
         {
             return oParent.Controls.Cast<Control>().SelectMany(o => new[] { o }.Concat(Descendants(o)));

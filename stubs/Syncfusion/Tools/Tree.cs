@@ -731,10 +731,13 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
         /// <summary>Without ShowCheckBoxes the tree draws the boxes of the nodes that show one itself.</summary>
         internal override void NodeShowsCheckBox() => Invalidate();
 
-        /// <summary>A press on a box the tree draws itself toggles its node.</summary>
+        /// <summary>A press on a node selects it (before Click, as the tree it stands for does);
+        /// a press on a box the tree draws itself toggles its node.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             var oNode = PointToNode(e.Location);
+            if (e.Button == MouseButtons.Left && oNode != null)
+                base.SelectedNode = oNode;
             if (!CheckBoxes && e.Button == MouseButtons.Left && oNode != null && oNode.ShowCheckBox && oNode.CheckBox.Bounds.Contains(e.Location))
                 oNode.Checked = !oNode.Checked;
             base.OnMouseDown(e);
