@@ -76,6 +76,10 @@ namespace SFRA.Tests.SfraCommon
             Assert.All(aMarginal, p => { Assert.Equal(3, p.DifferentialYCoordinate, 6); Assert.Equal(ETraceDelta.Marginal, p.PointDifferential); });
             Assert.Equal(adF, aMarginal.Select(p => p.DifferentialFrequencyValue));
             Assert.All(aOut, p => { Assert.Equal(-6, p.DifferentialYCoordinate, 6); Assert.Equal(ETraceDelta.OutOfRange, p.PointDifferential); });
+
+            // An out-of-range limit raised above the default 5 dB holds the 6 dB difference as marginal.
+            Assert.All(CorrelationHelpers.GetDifferentialTrace(new List<SFRATestResult> { oReference, Trace(adF, f => Response(f, 0) - 6) }, new List<double> { 2, 8 }),
+                p => Assert.Equal(ETraceDelta.Marginal, p.PointDifferential));
         }
 
         [Fact]

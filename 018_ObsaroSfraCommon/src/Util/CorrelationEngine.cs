@@ -130,11 +130,8 @@ namespace Obsaro.SfraCommon.Util
             set
             {
                 //Prevent invalid configuration
-                if (value < m_MarginalDBLimit)
+                if (value > m_MarginalDBLimit)
                 {
-                    // The guard only accepts a value below the current marginal limit, so the
-                    // out-of-range dB limit can never be raised from its current value. Assigning
-                    // MarginalDBLimit first does not change that.
                     m_OutOfRangeDBLimit = value;
                 }
             }
