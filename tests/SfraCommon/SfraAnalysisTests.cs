@@ -96,6 +96,8 @@ namespace SFRA.Tests.SfraCommon
             Assert.Equal(EAlgorthimResultReason.SUCCESS, oResults.EAlgorthimResultReason);
             Assert.Equal(-20, oResults.SlopeNeighborhood);
             Assert.InRange(oResults.SampleMidpointFrequency, oResults.StartFrequency, oResults.StopFrequency);
+            // The midpoint is snapped to the sample nearest it (here the one below it).
+            Assert.Equal(adF.OrderBy(f => Math.Abs(f - oResults.ActualMidpointFrequency)).First(), oResults.SampleMidpointFrequency);
             Assert.Equal(1.0, oResults.CriticalSampleDifference, 6);
             Assert.Same(oHigh, oResults.TestResultMaxAtSample);
             Assert.Same(oLow, oResults.TestResultMinAtSample);

@@ -379,7 +379,7 @@ namespace Obsaro.SfraCommon.Lib
         }
         /// <summary>
         /// Returns the index and frequency of the reference sample nearest the given frequency,
-        /// choosing between the first sample at or above it and the sample after that. The array
+        /// choosing between the sample before it and the first sample at or above it. The array
         /// must be in ascending order.
         /// </summary>
         private (int, double) snapMidpointToSample(double dfFrequency)
@@ -391,15 +391,15 @@ namespace Obsaro.SfraCommon.Lib
             {
                 if (MasterReferenceFrequency[i] >= dfFrequency)
                 {
-                    // Returning here stops the index + 1 lookup from running past the end.
-                    if (i == MasterReferenceFrequency.Length - 1)
+                    // Returning here stops the index - 1 lookup from running before the start.
+                    if (i == 0)
                     {
                         return (i, MasterReferenceFrequency[i]);
                     }
 
-                    dfFrequencyDifference_After = Math.Abs(dfFrequency - MasterReferenceFrequency[i + 1]);
-                    index = i;
-                    dfFrequencyDifference_Before = Math.Abs(dfFrequency - MasterReferenceFrequency[i]);
+                    dfFrequencyDifference_After = Math.Abs(dfFrequency - MasterReferenceFrequency[i]);
+                    index = i - 1;
+                    dfFrequencyDifference_Before = Math.Abs(dfFrequency - MasterReferenceFrequency[i - 1]);
                     break;
                 }
             }
