@@ -45,6 +45,9 @@ namespace SFRA.Tests.SfraCommon
 
             Assert.Equal(5, cSame.Count);
             Assert.All(cSame, c => Assert.Equal(1.0, c, 9));
+            // The same trace stored from the highest frequency down, as some files hold it, too.
+            Assert.All(CorrelationHelpers.ComputeCorrelationCoefficients(new List<SFRATestResult> {
+                Trace(Enumerable.Reverse(adF).ToArray(), f => Response(f, 0)), Trace(adF, f => Response(f, 0)) }, cBands, cLimits), c => Assert.Equal(1.0, c, 9));
             Assert.Equal(5, cShifted.Count);
             Assert.All(cShifted, c => Assert.InRange(c, -1.0, 0.99));
         }

@@ -500,12 +500,9 @@ namespace Obsaro.SfraCommon.Util
                     traceTemp[i] = temptrace1[temptrace1.Length - 1 - i];
                 }
 
-                // This replaces the public property, so later callers see the ascending copy.
-                // Trace1 is not reordered to match, so the congruent path in
-                // ComputeCorrelationCoefficients pairs these frequencies with the unreversed
-                // Trace1.
+                // This replaces the public properties, so later callers see the ascending copies.
                 Frequencies1 = freqTemp;
-                temptrace1 = traceTemp;
+                Trace1 = temptrace1 = traceTemp;
 
                 //This is the first local binding of variables
                 //Recompute mins, maxes and their values to transfer computation values appropriately
@@ -529,7 +526,7 @@ namespace Obsaro.SfraCommon.Util
                 }
 
                 Frequencies2 = freqTemp;
-                temptrace2 = traceTemp;
+                Trace2 = temptrace2 = traceTemp;
 
                 //This is the first local binding of variables
                 //Recompute mins, maxes and their values to transfer computation values appropriately
