@@ -144,6 +144,16 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     oForm.DtaDispatcher.ModelNeedsSave = false;
                 }
 
+                // A potential transformer's X rating is a Standard cell in a column the designer
+                // makes Invisible: the cell's own base style lets it take the edit.
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.PotentialTransformer, sFile))
+                {
+                    Edit((BoundGrid)Member(NameplateLeaf(oForm), "grid1"), 15, 4, 13.8);
+                    Assert.Equal(13.8, ((PotentialTransformerNameplate)DtaDispatcher.Model.Nameplate).kV1);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+
                 // A coupling capacitor's layout button shows its arrangements from the stored one;
                 // the next one picked (and confirmed) is kept.
                 using (new DialogDriver(oDialog =>

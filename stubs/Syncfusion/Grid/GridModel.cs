@@ -539,13 +539,16 @@ namespace Syncfusion.Windows.Forms.Grid
             if (cell != null)
                 foreach (StyleInfoStore s in WithBase(cell))
                     yield return s;
+            // A base style named on the cell itself takes the place of its row's and column's (a
+            // Standard value cell in an Invisible column is editable); their own values still fill in.
+            bool bOwnBase = !string.IsNullOrEmpty(cell?.GetValue(GridStyleInfoStore.BaseStyle) as string);
             GridStyleInfoStore rowStore = RowStyles.GetStore(row);
             if (rowStore != null)
-                foreach (StyleInfoStore s in WithBase(rowStore))
+                foreach (StyleInfoStore s in bOwnBase ? new StyleInfoStore[] { rowStore } : WithBase(rowStore))
                     yield return s;
             GridStyleInfoStore colStore = ColStyles.GetStore(col);
             if (colStore != null)
-                foreach (StyleInfoStore s in WithBase(colStore))
+                foreach (StyleInfoStore s in bOwnBase ? new StyleInfoStore[] { colStore } : WithBase(colStore))
                     yield return s;
             foreach (StyleInfoStore s in WithBase(m_oTableStore))
                 yield return s;
