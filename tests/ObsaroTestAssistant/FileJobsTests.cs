@@ -122,7 +122,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
             string sFile = SfrxFile("T1.sfrx", "SN-1", DateTime.UtcNow);
             File.SetLastWriteTime(sFile, DateTime.Now.AddHours(-1));
             Directory.CreateDirectory(Dta.SessionPreferences.AutoSaveFolder);
-            File.Copy(SfrxFile("T10.sfrx", "SN-10", DateTime.UtcNow), Path.Combine(Dta.SessionPreferences.AutoSaveFolder, "AutoSave_T10_2026-01-01_000000_000.sfrx"));
+            foreach (string sOther in new[] { "T10", "T1_AT" })
+                File.Copy(SfrxFile(sOther + ".sfrx", "SN-" + sOther, DateTime.UtcNow), Path.Combine(Dta.SessionPreferences.AutoSaveFolder, "AutoSave_" + sOther + "_2026-01-01_000000_000.sfrx"));
 
             using (DialogDriver oDriver = new DialogDriver(Answer(sButton: "btnUseRecoveredFile")))
             using (DtaMainForm oForm = new DtaMainForm())

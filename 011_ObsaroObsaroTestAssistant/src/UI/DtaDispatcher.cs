@@ -2988,7 +2988,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
         /// <summary>
-        /// Deletes autosaves whose names start with "AutoSave_&lt;name&gt;_" and end in .sfrx,
+        /// Deletes autosaves named "AutoSave_&lt;name&gt;_&lt;time&gt;.sfrx" (not those of "&lt;name&gt;_AT"),
         /// except the file given as the second argument, which may be the autosave just written.
         /// Returns the number deleted. Errors are swallowed so cleanup never blocks a save.
         /// </summary>
@@ -3019,7 +3019,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sExtension = DataModel.SFRA6FileExtension;
                 // The root goes through the same cleaning as in AutoSaveModel so the pattern
                 // matches the names written there.
-                string sSearchPattern = string.Format("{0}_*{1}", CleanedUpFilename(sAutoSavefilenameRoot), sExtension);
+                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", CleanedUpFilename(sAutoSavefilenameRoot), sExtension);
                 IEnumerable<string> oFullFileNames = Directory.EnumerateFiles(sFolder, sSearchPattern);
                 foreach (string sFile in oFullFileNames)
                 {
@@ -3145,7 +3145,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sAutoSaveFileRoot = CreateAutosaveFilenameRoot(sFilePath);
 
                 string sExtension = DataModel.SFRA6FileExtension;
-                string sSearchPattern = string.Format("{0}_*{1}", CleanedUpFilename(sAutoSaveFileRoot), sExtension);
+                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", CleanedUpFilename(sAutoSaveFileRoot), sExtension);
                 List<string> cFullFileNameList = new List<string>(Directory.EnumerateFiles(sFolder, sSearchPattern));
                 int NumAutosavedFiles = cFullFileNameList.Count;
 
