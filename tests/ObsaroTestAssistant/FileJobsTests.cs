@@ -136,6 +136,24 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void AutosaveOfAFileWhoseNameDiffersByAPeriodIsNotOffered()
+        {
+            string sFile = SfrxFile("T15.sfrx", "SN-15", DateTime.UtcNow);
+            File.SetLastWriteTime(sFile, DateTime.Now.AddHours(-1));
+            Directory.CreateDirectory(Dta.SessionPreferences.AutoSaveFolder);
+            using (DialogDriver oDriver = new DialogDriver(Answer(sButton: "btnUseRecoveredFile")))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                Open(oForm, SfrxFile("T1.5.sfrx", "SN-1.5", DateTime.UtcNow));
+                Assert.True(oForm.DtaDispatcher.AutoSave());
+                Open(oForm, sFile);
+                Assert.Empty(oDriver.Titles);
+                Assert.Equal("SN-15", DtaDispatcher.Model.Nameplate.SerialNumber);
+            }
+        }
+
+        [Fact]
         public void RecoveryDialogTextHoldsTheAutosavedCopysAndTheFilesDates()
         {
             DateTime oFileTime = new DateTime(2024, 2, 3, 4, 5, 6), oAutoTime = new DateTime(2025, 7, 8, 9, 10, 11);

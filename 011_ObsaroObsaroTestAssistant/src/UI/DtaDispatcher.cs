@@ -3017,9 +3017,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
 
                 string sExtension = DataModel.SFRA6FileExtension;
-                // The root goes through the same cleaning as in AutoSaveModel so the pattern
-                // matches the names written there.
-                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", CleanedUpFilename(sAutoSavefilenameRoot), sExtension);
+                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", sAutoSavefilenameRoot, sExtension);
                 IEnumerable<string> oFullFileNames = Directory.EnumerateFiles(sFolder, sSearchPattern);
                 foreach (string sFile in oFullFileNames)
                 {
@@ -3079,9 +3077,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string sAutoFileName = string.Format ("{0}_{1}", Prefix, DateTime.Now.ToString ("yyyy-MM-dd_HHmmss_fff"));
             string sExtension = DataModel.SFRA6FileExtension;
 
-            // Cleaning removes periods, so the extension is added after cleaning. Otherwise the
-            // extension's dot would be stripped.
-            sAutoFileName = CleanedUpFilename(sAutoFileName) + sExtension;
+            // The file's name is kept as it is (not cleaned of periods), so T1.5 and T15 autosave apart.
+            sAutoFileName = sAutoFileName + sExtension;
             string sFullFilepath = Path.Combine(sAutoSaveFolderpath, sAutoFileName);
 
             // we shouldn't step on other auto save files, so keep re-trying until it works or the user gives up
@@ -3145,7 +3142,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sAutoSaveFileRoot = CreateAutosaveFilenameRoot(sFilePath);
 
                 string sExtension = DataModel.SFRA6FileExtension;
-                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", CleanedUpFilename(sAutoSaveFileRoot), sExtension);
+                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", sAutoSaveFileRoot, sExtension);
                 List<string> cFullFileNameList = new List<string>(Directory.EnumerateFiles(sFolder, sSearchPattern));
                 int NumAutosavedFiles = cFullFileNameList.Count;
 
