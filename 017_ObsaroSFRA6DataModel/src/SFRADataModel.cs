@@ -922,12 +922,12 @@ namespace Obsaro.SFRA6DataModel
                                  // Legacy algorithm seperating the color from the other traces when it exports.
                                  OriginalImportedTraceColorAsString = "",                    //Imported traces (Legacy were only hot)
                                  SFRARawTestResultData = XFRAModel.ConvertToSFRADataPoints(xfraDataModel.DataPoints),
-                                 DateTested_UTC = (DateTime)TemplateBase.TestDate,
+                                 DateTested_UTC = (DateTime)xfraDataModel.TestDate,
                                  CustomColor                         = ColorHelper.DefaultCustomColors[TraceSequence++ % ColorHelper.DefaultCustomColors.Length],
                                  DefaultColor                        = ColorHelper.DefaultCustomColors[TraceSequence++ % ColorHelper.DefaultCustomColors.Length],
                                  ColorSetInConversion                = true,
                                  TraceVisible                        = true,
-                                 TraceName                           = TemplateBase.Identifier
+                                 TraceName                           = xfraDataModel.Identifier
                              }
                          },
                         MetaData =

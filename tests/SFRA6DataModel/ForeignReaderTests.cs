@@ -124,6 +124,20 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void XfraFilesOfOneTransformerEachNameAndDateTheirTrace()
+        {
+            List<XFRAModel> aRead = new List<XFRAModel>();
+            foreach (string[] a in new[] { new[] { "H1-H2 open", "10h15" }, new[] { "X1-X2 open", "11h30" } })
+                aRead.Add((XFRAModel)new XFRAReader(Write(a[0] + ".xfra", "identifier: " + a[0] + "\ndate: 2020-05-01\ntime: " + a[1] +
+                    "\ntransformer manufacturer: ACME\ntransformer serial number: SN-X1\nshorted terminals: none\ngrounded terminals: none\ntap position: 3\ntest instrument: FRA-1\ntested by: JD\ncomments: routine\nfrequency\tmagnitude\tphase\n20\t-10.5\t45\n1000\t-20\t-10\n")).Read());
+            SFRADataModel oModel = SFRADataModel.ConvertXFRAToSFRAObjectFactory(aRead, EApparatus.TwoWindingTransformer);
+
+            SFRATestResult oSecond = Assert.Single(oModel.CurrentSessionApparatus.SFRACustomTestList[1].SFRATestResults);
+            Assert.Equal("X1-X2 open", oSecond.TraceName);
+            Assert.Equal(new DateTime(2020, 5, 1, 11, 30, 0), oSecond.DateTested_UTC);
+        }
+
+        [Fact]
         public void OmicronPtmCsvFileConverted()
         {
             string sFile = Write("trace.csv",
