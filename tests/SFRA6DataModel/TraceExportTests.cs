@@ -53,6 +53,8 @@ namespace SFRA.Tests.SFRA6DataModel
             XFRAModel oCigre = (XFRAModel)new XFRAReader(Directory.GetFiles(m_sDir, "*.XFRA").Single()).Read();
             Assert.Equal("SN-E1", oCigre.SerialNumber);
             Assert.Equal(3, oCigre.DataPoints.frequency.Count);
+            SFRACustomTest oReadBack = SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> { oCigre }, EApparatus.TwoWindingTransformer).CurrentSessionApparatus.SFRACustomTestList.Single();
+            Assert.Equal(new[] { "H1", "H2" }, new[] { oReadBack.RedLead, oReadBack.BlackLead });     // the leads come back on their sides
         }
     }
 }

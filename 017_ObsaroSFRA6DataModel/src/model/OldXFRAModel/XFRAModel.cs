@@ -80,9 +80,9 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel
         /// The two labels cover the two file variants. When both are present, the later one in the
         /// list wins.
         /// </summary>
-        [FileAtribute("response terminal;response terminal(output)", false)]//This field is difrent between sources ie its present in the manual entry file  but with differnt fieldname 
+        [FileAtribute("reference terminal;reference terminal(input)", false)]//This field is difrent between sources ie its present in the manual entry file  but with differnt fieldname 
         public string RedTerminal { get; set; }
-        [FileAtribute("reference terminal;reference terminal(input)", false)]//This field is difrent between sources
+        [FileAtribute("response terminal;response terminal(output)", false)]//This field is difrent between sources
         public string BlackTerminal { get; set; }
         [FileAtribute("shorted terminals", false)]
         public string ShortedTerminals { get; set; }
