@@ -103,6 +103,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 int iPoints = oResult.InstrumentResults.InstrumentResults.Count;
                 Assert.InRange(iPoints, 30, 40);
                 Assert.Equal(iPoints, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
+                Assert.True(oResult.UseInstrumentFrequencies);      // the SFRA preferences' default, which an M5400 sweep reads
 
                 // Save keeps the points, dates the trace and its session and, with autosave on, writes the file's autosaved copy.
                 string sAutoSave = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));

@@ -196,11 +196,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oRunner = oInstrument.TestRunner;
             m_oRunningTest = m_cResults[ixSelected].TestReference;
             m_oPlot.SetupForTestResults(DtaDispatcher.Model, new List<SFRATestBase> { m_oRunningTest });
-            // The sweep refills the test's trace, with the points and scaling of the SFRA preferences.
+            // The sweep refills the test's trace, with the points, scaling and frequency choice of the SFRA preferences.
             SFRATestResult oResult = m_oRunningTest.SFRATestResults[0];
             oResult.InstrumentResults.InstrumentResults.Clear();
             oResult.NumberOfTestPoints = Dta.SessionPreferences.SFRA_NumberOfTestPoints;
             oResult.LogarithmicScaling = Dta.SessionPreferences.SFRA_LogarithmicScaling;
+            oResult.UseInstrumentFrequencies = Dta.SessionPreferences.SFRA_UseInstrumentDefaultFrequencies;
             m_oRunner.StartTest(m_oRunningTest, new TestProgressEventHandler(runner_TestProgress));
         }
 
