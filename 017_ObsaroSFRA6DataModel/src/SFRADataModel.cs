@@ -1430,9 +1430,7 @@ namespace Obsaro.SFRA6DataModel
 
                     double dfValue23;
                     double.TryParse(TemplateBase.RH, out dfValue23);
-                    // The humidity value is written into AirTemperature, overwriting the
-                    // temperature set just above.
-                    oSession.Apparatus.TestConditions.AirTemperature = dfValue23;
+                    oSession.Apparatus.TestConditions.Humidity = dfValue23;
 
                     switch (UserConfirmedDTAApparatusType)
                     {

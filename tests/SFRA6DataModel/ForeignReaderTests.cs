@@ -77,7 +77,7 @@ namespace SFRA.Tests.SFRA6DataModel
             "<?xml version=\"1.0\"?>\n<Frameworx><Nameplate version=\"1\"><Company>Utility</Company><Location>Yard</Location>" +
             "<Manufacturer>ACME</Manufacturer><SerialNumber>SN-F1</SerialNumber><Year>2001</Year><Phase>3</Phase>" +
             "<KV1>138</KV1><KV2>13.8</KV2><KV3>0</KV3><MVA1>25</MVA1><MVA2>25</MVA2><MVA3>0</MVA3><NLTCPos>5</NLTCPos><LTCPos>33</LTCPos>" +
-            "<Tester>JD</Tester><Notes>routine</Notes><Impedance>50</Impedance></Nameplate>" +
+            "<Tester>JD</Tester><Notes>routine</Notes><Impedance>50</Impedance><AmbientTemp>21</AmbientTemp><RH>45</RH></Nameplate>" +
             "<Frax><TestRecord><Date>03/04/2021</Date><Time>10:00:00</Time>" +
             "<Sweep><Name>Short circuit</Name><Date>03/04/2021</Date><Time>10:00:00</Time></Sweep>" +
             "<Sweep><Name>H1-H2</Name><Date>03/04/2021</Date><Time>10:05:00</Time><Color>#FF0000</Color>" +
@@ -178,6 +178,8 @@ namespace SFRA.Tests.SFRA6DataModel
 
             SFRACustomTest oTest = SingleTest(oModel, ESessionOrigin.MEGGER_XML);
             Assert.Equal("SN-F1", oModel.Nameplate.SerialNumber);
+            TestConditions oConditions = oModel.CurrentSessionApparatus.TestConditions;
+            Assert.Equal((21.0, 45.0), (oConditions.AirTemperature, oConditions.Humidity));
             Assert.Equal("H1", oTest.RedLead);
             Assert.Equal("H2", oTest.BlackLead);
             Assert.Equal(2000, oTest.StopFrequency);
