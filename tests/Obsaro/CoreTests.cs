@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Obsaro.Infrastructure;
 using Obsaro.IO;
@@ -23,11 +25,15 @@ namespace SFRA.Tests.Obsaro
             oPrefs.UnitsLength = EDisplayUnitsLength.Inches;
             oPrefs.UnitsTime = EDisplayUnitsTime.Seconds;
             oPrefs.WebServiceUsername = "tester";
+            oPrefs.DefaultRtfEditorFontSize = 12.5f;
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");     // a decimal comma
             oPrefs.SaveAllRegistrySettings(false);
+            Thread.CurrentThread.CurrentCulture = oCulture;
 
             var oBack = new SessionPreferences();
-            Assert.Equal((ELineFrequency.Hertz50, EDisplayUnitsLength.Inches, EDisplayUnitsTime.Seconds, "tester"),
-                (oBack.LineFrequency, oBack.UnitsLength, oBack.UnitsTime, oBack.WebServiceUsername));
+            Assert.Equal((ELineFrequency.Hertz50, EDisplayUnitsLength.Inches, EDisplayUnitsTime.Seconds, "tester", 12.5f),
+                (oBack.LineFrequency, oBack.UnitsLength, oBack.UnitsTime, oBack.WebServiceUsername, oBack.DefaultRtfEditorFontSize));
             // The time and length factors follow the preferences read back.
             Assert.Equal(50.0, oBack.CyclesReferenceFrequency);
             Assert.Equal(25.4e3, oBack.UnitsConversionFactor(EUnitsType.Length));

@@ -246,6 +246,10 @@ namespace Obsaro.Preferences
             {
                 oKeyBase.SetValue(sKey, ((double)oValue).ToString(CultureInfo.InvariantCulture));
             }
+            else if (oValue is float)
+            {
+                oKeyBase.SetValue(sKey, ((float)oValue).ToString(CultureInfo.InvariantCulture));
+            }
             else
             {
                 // A null value makes SetValue throw, so unset folder strings need to be filled
