@@ -40,8 +40,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
         public void Dispose() => Directory.Delete(m_sDir, true);
 
         /// <summary>A two-winding transformer SN-R1 with one custom test (T1) and one result (tested
-        /// yesterday), saved as an .sfrx (T-01).</summary>
-        private string SavedFile(string sName = "T-01", string sTest = "T1", DateTime? dtTested = null)
+        /// yesterday), saved as an .sfrx (T-01); sTest2 adds a second custom test like it.</summary>
+        private string SavedFile(string sName = "T-01", string sTest = "T1", DateTime? dtTested = null, string sTest2 = null)
         {
             string sFile = Path.Combine(m_sDir, sName + ".sfrx");
             SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
@@ -50,6 +50,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
             var oTest = new SFRACustomTest() { TestIdentifier = sTest, RedLead = "H1", BlackLead = "H2", SFRATestResults = new List<SFRATestResult> { oResult } };
             oResult.TestReference = oTest;
             oModel.CurrentSessionApparatus.SFRACustomTestList.Add(oTest);
+            if (sTest2 != null)
+                oModel.CurrentSessionApparatus.SFRACustomTestList.Add(new SFRACustomTest() { TestIdentifier = sTest2, SFRATestResults = new List<SFRATestResult> { new SFRATestResult() { SFRARawTestResultData = oResult.SFRARawTestResultData, DateTested_UTC = oResult.DateTested_UTC, TraceVisible = true } } });
             oModel.Serialize(sFile);
             return sFile;
         }
@@ -375,6 +377,29 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 // The first session is ticked with its tests and results, so the detail holds the result's summary row.
                 Assert.Contains("SerialNumber: SN-R1; SpecialId: ; SessionDate:", ReportEngineTests.PdfText(sPdf));
                 Assert.Equal("T-01", Field<TextBox>(oDetails, "txtReportTitle").Text);
+            }
+        }
+
+        [Fact]
+        public void DetailedReport_SelectNoneThenTickOneTest()
+        {
+            string sFile = SavedFile(sTest2: "T2");
+            using (new DialogDriver(Answer))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
+                Field<RadioButton>(oDetails, "rbDetailsReport").Checked = true;
+                var oSelection = Field<TestSelectionControl>(oDetails, "ctrlTestSelection");
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oSelection.SelectNoneLink, new object[] { EventArgs.Empty });
+                oSelection.TreeView.Nodes[0].Nodes[0].Nodes[0].Nodes[1].Checked = true;     // file, session, test plan, T2
+
+                // The session is partly ticked, so the report buttons are on and report T2 alone.
+                string sText = ReportEngineTests.PdfText(ClickReport(oForm, EReportOutput.Pdf, "ticked.pdf"));
+                Assert.Contains("TestIdentifier: T2", sText);
+                Assert.DoesNotContain("TestIdentifier: T1", sText);
             }
         }
 

@@ -218,8 +218,10 @@ namespace Syncfusion.Windows.Forms.Tools
                     View.Checked = value == CheckState.Checked;
                     TreeView?.EndCheckSync();
                 }
-                TreeView?.NodeCheckChanged(this);
+                // The node's linked ticks settle before its own change reaches CheckedNodes, so
+                // whoever watches that collection sees the whole tree's ticks.
                 CheckStateChanged?.Invoke(this, EventArgs.Empty);
+                TreeView?.NodeCheckChanged(this);
             }
         }
 
