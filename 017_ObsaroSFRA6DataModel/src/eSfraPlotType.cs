@@ -11,10 +11,12 @@ namespace Obsaro.SFRA6DataModel
         Diff,
         RatioMag,
         // names the callers of 017 use
-        Comparison,
         DifferenceDecibels,
         Ratio,
         Scatter,
-        Simple
+        // the report's analysis plots: the comparison plot is the dB difference (scatter) plot,
+        // the simple plot the magnitude plot the band cursors are drawn on
+        Comparison = Scatter,
+        Simple = Magnitude
     }
 }

@@ -404,6 +404,26 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void DataAnalysisPlots_DrawTheTracesAndTheirDifference()
+        {
+            using (new DialogDriver(Answer))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = SavedFile(sTest2: "T2") } }, EFileOpenType.UseDefault, true);
+                DtaSession oSession = DtaDispatcher.Model.CurrentDtaSession;
+                List<SFRATestResult> cResults = ((SFRADataModel)DtaDispatcher.Model).GetAllTraceInfo(oSession);
+                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details, true);
+
+                // The dB difference item's plots, asked for as the report's query engine asks: the traces, then their difference.
+                oDetails.GetPlotImage(DtaDispatcher.Model, oSession, EReportPlotImage.SFRAResponse, cResults, ESfraPlotType.Simple, true, false, true, false);
+                Assert.Equal(-10, cResults[0].SignalInfo.RawData[0] * cResults[0].SignalInfo.RawScale, 3);     // T1's magnitude at 20 Hz
+                oDetails.GetPlotImage(DtaDispatcher.Model, oSession, EReportPlotImage.SFRAResponse, cResults, ESfraPlotType.Comparison, true, false, false, false);
+                Assert.Contains("Difference", cResults[0].SignalInfo.PlotRegion.YAxis.TitleText);
+            }
+        }
+
+        [Fact]
         public void FilesPickedInTheBrowser_ReportByTheDateRangePickedBefore()
         {
             ReportSelectorPreferences oWas = Dta.SessionPreferences.ReportSelectorPreferences;
