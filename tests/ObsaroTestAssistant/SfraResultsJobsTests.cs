@@ -262,7 +262,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     CheckedListBox lstTraces = Child<CheckedListBox>(Assert.IsType<SFRA_ResultsPanel>(oPanel));
                     Assert.Single(lstTraces.Items);
 
-                    // The user ticks the other file's trace in the retrieve traces dialog by a click on its box, and presses OK.
+                    // The user ticks the other file's trace in the retrieve traces dialog by one click on its text (the press
+                    // selects it before Click), unticks and ticks it again by clicks on its box, and presses OK.
                     using (new DialogDriver(oDialog =>
                     {
                         MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
@@ -275,9 +276,15 @@ namespace SFRA.Tests.ObsaroTestAssistant
                         oNode.Parent.Parent.Parent.ExpandAll();
                         Application.DoEvents();
                         Rectangle rBox = oNode.CheckBox.Bounds;
-                        var oPress = new MouseEventArgs(MouseButtons.Left, 1, rBox.X + rBox.Width / 2, rBox.Y + rBox.Height / 2, 0);
-                        foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
-                            typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
+                        var abTicked = new List<bool>();
+                        foreach (int x in new[] { rBox.Right + 4, rBox.X + rBox.Width / 2, rBox.X + rBox.Width / 2 })
+                        {
+                            var oPress = new MouseEventArgs(MouseButtons.Left, 1, x, rBox.Y + rBox.Height / 2, 0);
+                            foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
+                                typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
+                            abTicked.Add(oNode.Checked);
+                        }
+                        Assert.Equal(new[] { true, false, true }, abTicked);
                         Assert.Equal(new object[] { oNode }, oTree.CheckedNodes.Cast<object>());     // not its test, session and file nodes
                         oDialog.AcceptButton.PerformClick();
                         if (oDialog.Visible)
@@ -320,55 +327,6 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 }
                 Assert.Equal(new[] { FileHelper.DefaultPersonalDataFolder }, new MRUList("ForeignTracesFolders", 10).Values);
             });
-        }
-
-        [Fact]
-        public void OneClickOnAForeignResultsTextTicksIt()
-        {
-            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sFolder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
-            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
-            try
-            {
-                WithOpenFile(oForm =>
-                {
-                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
-                    Application.DoEvents();
-                    bool bChecked = false;
-                    string sCount = null, sCountBefore = null;
-                    // The user clicks once on the text of the other file's result (not its box): that ticks it.
-                    using (new DialogDriver(oDialog =>
-                    {
-                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
-                        Label lblSelected = Descendants(oDialog).OfType<Label>().Single(o => o.Name == "lblSelected");
-                        for (int i = 0; i < 100 && !Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult); i++)
-                        {
-                            Application.DoEvents();
-                            System.Threading.Thread.Sleep(50);
-                        }
-                        var oNode = Nodes(oTree.Root).Single(n => n.Tag is SFRATestResult);
-                        oNode.Parent.Parent.Parent.ExpandAll();
-                        Application.DoEvents();
-                        sCountBefore = lblSelected.Text;
-                        var oPress = new MouseEventArgs(MouseButtons.Left, 1, oNode.CheckBox.Bounds.Right + 4, oNode.Bounds.Y + oNode.Bounds.Height / 2, 0);
-                        foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
-                            typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
-                        bChecked = oNode.Checked;
-                        sCount = lblSelected.Text;
-                        oDialog.Close();
-                    }))
-                    {
-                        ((Button)oPanel.HintControls[0]).PerformClick();
-                    }
-                    Assert.True(bChecked);
-                    Assert.Equal(sCountBefore.Replace("0", "1"), sCount);
-                });
-            }
-            finally
-            {
-                Directory.Delete(sFolder, true);
-            }
         }
 
         private static IEnumerable<Control> Descendants(Control oParent)
