@@ -117,7 +117,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
-        public void AutosavedCopyOfAFileWhoseNameGoesOnIsNotOffered()
+        public void AutosavedCopiesOfFilesOfLikeNamesAreNotOffered()
         {
             string sFile = SfrxFile("T1.sfrx", "SN-1", DateTime.UtcNow);
             File.SetLastWriteTime(sFile, DateTime.Now.AddHours(-1));
@@ -129,27 +129,11 @@ namespace SFRA.Tests.ObsaroTestAssistant
             using (DtaMainForm oForm = new DtaMainForm())
             {
                 oForm.Show();
+                Open(oForm, SfrxFile("T.1.sfrx", "SN-T.1", DateTime.UtcNow));
+                Assert.True(oForm.DtaDispatcher.AutoSave());        // T.1's autosave, named by the program
                 Open(oForm, sFile);
                 Assert.Empty(oDriver.Titles);
                 Assert.Equal("SN-1", DtaDispatcher.Model.Nameplate.SerialNumber);
-            }
-        }
-
-        [Fact]
-        public void AutosaveOfAFileWhoseNameDiffersByAPeriodIsNotOffered()
-        {
-            string sFile = SfrxFile("T15.sfrx", "SN-15", DateTime.UtcNow);
-            File.SetLastWriteTime(sFile, DateTime.Now.AddHours(-1));
-            Directory.CreateDirectory(Dta.SessionPreferences.AutoSaveFolder);
-            using (DialogDriver oDriver = new DialogDriver(Answer(sButton: "btnUseRecoveredFile")))
-            using (DtaMainForm oForm = new DtaMainForm())
-            {
-                oForm.Show();
-                Open(oForm, SfrxFile("T1.5.sfrx", "SN-1.5", DateTime.UtcNow));
-                Assert.True(oForm.DtaDispatcher.AutoSave());
-                Open(oForm, sFile);
-                Assert.Empty(oDriver.Titles);
-                Assert.Equal("SN-15", DtaDispatcher.Model.Nameplate.SerialNumber);
             }
         }
 
