@@ -2,9 +2,12 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Obsaro.Infrastructure;
 using Obsaro.IO;
+using Obsaro.ObsaroTestAssistant;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.SFRA6DataModel;
+using Obsaro.UI;
 using Obsaro.UI.Grid;
 using Obsaro.UI.OuterTabPanels;
 using SFRA.Tests.Helpers;
@@ -56,11 +59,18 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.Equal(50.0, oApparatus.SFRAAdminData.RatedFrequency);
                     Assert.Equal(EOhmUnits.MilliOhms, oApparatus.SFRAAdminData.SCImpedanceUnits);
                     Assert.True(oForm.DtaDispatcher.ModelNeedsSave);
+
+                    // 20 °C entered, then the preferences' temperature unit picked: the cell follows at once.
+                    Edit((BoundGrid)Member(oPanel, "gridEnvironment"), 3, 2, 20.0);
+                    Control oPrefs = oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Preferences, EDtaPreferenceTabs.SFRA_Config, true);
+                    ((ComboBox)Member(oPrefs, "cmbTemperature")).SelectedValue = EDisplayUnitsTemperature.Fahrenheit;
+                    Assert.Equal("68 °F", ((BoundGrid)Member(oPanel, "gridEnvironment"))[3, 2].FormattedText);
                     oForm.DtaDispatcher.ModelNeedsSave = false;
                 }
             }
             finally
             {
+                Dta.SessionPreferences.UnitsTemperature = EDisplayUnitsTemperature.Celsius;
                 File.Delete(sFile);
             }
         }

@@ -290,9 +290,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				Dta.SessionPreferences.UnitsTemperature = iTemperature;
 				m_bRegistryUpdateRequired=true;
 				// Unlike the other general settings, temperature units are broadcast at once as a
-				// session hint. The others reach listeners only through NotifyModelChanged when
+				// units hint. The others reach listeners only through NotifyModelChanged when
 				// the panel is left.
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Session,
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Units,
 					Obsaro.Preferences.EPreferenceItem.TemperatureUnits, Dta.SessionPreferences.UnitsTemperature);
 			}
 		}
