@@ -170,6 +170,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     oMainForm.Dispatcher.ModelNeedsSave = true;
                     oMainForm.Close();
                     Assert.Same(oMainForm, Assert.Single(oStarter.Forms));
+                    Assert.StartsWith("MessageBoxForm", Assert.Single(oDriver.Titles));       // no exit confirmation after it
                     oMainForm.Dispatcher.ModelNeedsSave = false;
 
                     // Cancel in the confirmation keeps the window and its file.
@@ -183,7 +184,6 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.Empty(oStarter.Forms);
                     Assert.Null(DtaDispatcher.Model);
                     Assert.True(bEnded);
-                    Assert.StartsWith("MessageBoxForm", oDriver.Titles.First());
                     Assert.StartsWith(nameof(ConfirmExitDialog), oDriver.Titles.Last());
 
                     // With the start screen on the last close, it is asked instead, and a choice

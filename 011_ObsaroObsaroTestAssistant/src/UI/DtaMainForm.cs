@@ -301,7 +301,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       }
 
       // We are ready to close the app, IF no instrument is busy.
-      if (!Dta.SingletonInstance.CanClose())
+      if (!e.Cancel && !Dta.SingletonInstance.CanClose())
       {
         e.Cancel = true;
       }
