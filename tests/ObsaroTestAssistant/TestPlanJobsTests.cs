@@ -39,12 +39,19 @@ namespace SFRA.Tests.ObsaroTestAssistant
             string sFile = TempFile();
             try
             {
-                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DialogDriver oDriver = new DialogDriver(oDialog => oDialog.Close()))
                 using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
                 {
                     AdministrationPanel oPanel = ShowTestPlanTab<AdministrationPanel>(oForm, EDtaTestPlanTabs.Admin);
 
-                    Edit((BoundGrid)Member(oPanel, "gridAdmin"), 2, 2, "J. Tester");
+                    BoundGrid oAdmin = (BoundGrid)Member(oPanel, "gridAdmin");
+                    Edit(oAdmin, 2, 2, "J. Tester");
+                    // A negative travel time pasted is refused, with a message.
+                    oAdmin.CurrentCell.MoveTo(7, 2);
+                    Clipboard.SetText("-3");
+                    oAdmin.CutPaste.Paste();
+                    Assert.Empty(DtaDispatcher.Model.CurrentSessionApparatus.AdminData.TravelTime ?? "");
+                    Assert.StartsWith("MessageBoxForm", Assert.Single(oDriver.Titles));
                     Edit((BoundGrid)Member(oPanel, "gridEnvironment"), 5, 2, 64.5);
                     BoundGrid oConditions = (BoundGrid)Member(oPanel, "gridSFRATestConditions");
                     Edit(oConditions, 7, 2, 50.0);

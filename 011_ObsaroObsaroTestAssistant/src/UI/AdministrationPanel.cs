@@ -526,8 +526,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Validations
             oGrid.SetMinValidation(RCREWSIZE, CDATA1, PL.TestAdmin_CrewSize, string.Empty, 0);
-            oGrid.SetMinValidation(RTRAVELTIME, CDATA2, PL.TestAdmin_TravelTime, string.Empty, 0);
-            oGrid.SetMinValidation(RDURATION, CDATA2, PL.TestAdmin_Duration, string.Empty, 0);
+            oGrid.SetMinValidation(RTRAVELTIME, CDATA1, PL.TestAdmin_TravelTime, string.Empty, 0);
+            oGrid.SetMinValidation(RDURATION, CDATA1, PL.TestAdmin_Duration, string.Empty, 0);
             oGrid.SetMinValidation(RTRAVELTIME, CDATA2, PL.TestAdmin_Copies, string.Empty, 0);
         } // ResyncAdminGridToModel
 
