@@ -40,8 +40,9 @@ namespace SFRA.Tests.ObsaroTestAssistant
         public void Dispose() => Directory.Delete(m_sDir, true);
 
         /// <summary>A two-winding transformer SN-R1 with one custom test (T1) and one result (tested
-        /// yesterday), saved as an .sfrx (T-01); sTest2 adds a second custom test like it.</summary>
-        private string SavedFile(string sName = "T-01", string sTest = "T1", DateTime? dtTested = null, string sTest2 = null)
+        /// yesterday), saved as an .sfrx (T-01); sTest2 adds a second custom test like it, in a new
+        /// session (the first in the file) when bNewSession.</summary>
+        private string SavedFile(string sName = "T-01", string sTest = "T1", DateTime? dtTested = null, string sTest2 = null, bool bNewSession = false)
         {
             string sFile = Path.Combine(m_sDir, sName + ".sfrx");
             SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.TwoWindingTransformer);
@@ -50,6 +51,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
             var oTest = new SFRACustomTest() { TestIdentifier = sTest, RedLead = "H1", BlackLead = "H2", SFRATestResults = new List<SFRATestResult> { oResult } };
             oResult.TestReference = oTest;
             oModel.CurrentSessionApparatus.SFRACustomTestList.Add(oTest);
+            if (bNewSession)
+                oModel.NewTestSession();
             if (sTest2 != null)
                 oModel.CurrentSessionApparatus.SFRACustomTestList.Add(new SFRACustomTest() { TestIdentifier = sTest2, SFRATestResults = new List<SFRATestResult> { new SFRATestResult() { SFRARawTestResultData = oResult.SFRARawTestResultData, DateTested_UTC = oResult.DateTested_UTC, TraceVisible = true } } });
             oModel.Serialize(sFile);
@@ -400,6 +403,27 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 string sText = ReportEngineTests.PdfText(ClickReport(oForm, EReportOutput.Pdf, "ticked.pdf"));
                 Assert.Contains("TestIdentifier: T2", sText);
                 Assert.DoesNotContain("TestIdentifier: T1", sText);
+            }
+        }
+
+        [Fact]
+        public void DetailedReport_AClickOnThePartlyTickedFileTicksAllItsSessions()
+        {
+            string sFile = SavedFile(sTest2: "T2", bNewSession: true);
+            using (new DialogDriver(Answer))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+                oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
+                Field<RadioButton>(oDetails, "rbDetailsReport").Checked = true;
+                var oFileNode = Field<TestSelectionControl>(oDetails, "ctrlTestSelection").TreeView.Nodes[0];
+                oFileNode.Checked = !oFileNode.Checked;     // a click on its box: only the first session (T2's) was ticked
+
+                string sText = ReportEngineTests.PdfText(ClickReport(oForm, EReportOutput.Pdf, "all.pdf"));
+                Assert.Contains("TestIdentifier: T1", sText);
+                Assert.Contains("TestIdentifier: T2", sText);
             }
         }
 

@@ -599,15 +599,22 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
             {
                 if (CheckState != CheckState.Indeterminate)
                     SetChildren(this, CheckState);
-                for (TreeNodeAdv oParent = Parent; oParent != null && !oParent.IsRoot && oParent.InteractiveCheckBox; oParent = oParent.Parent)
-                {
-                    var aeStates = oParent.Nodes.Cast<TreeNodeAdv>().Select(n => n.CheckState).Distinct().ToList();
-                    oParent.CheckState = aeStates.Count == 1 ? aeStates[0] : CheckState.Indeterminate;
-                }
+                ShowInParents();
             }
             finally
             {
                 s_bLinkingChecks = false;
+            }
+        }
+
+        /// <summary>The parents show whether all, none or some of their children are ticked; also
+        /// run when the node joins them (an unticked session added beside a ticked one).</summary>
+        internal void ShowInParents()
+        {
+            for (TreeNodeAdv oParent = Parent; oParent != null && !oParent.IsRoot && oParent.InteractiveCheckBox; oParent = oParent.Parent)
+            {
+                var aeStates = oParent.Nodes.Cast<TreeNodeAdv>().Select(n => n.CheckState).Distinct().ToList();
+                oParent.CheckState = aeStates.Count == 1 ? aeStates[0] : CheckState.Indeterminate;
             }
         }
 
@@ -643,7 +650,13 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
         public TreeNodeAdv this[int index] => (TreeNodeAdv)m_cNodes[index];
         public int Count => m_cNodes.Count;
         public IEnumerator GetEnumerator() => m_cNodes.GetEnumerator();
-        public int Add(TreeNodeAdv oNode) => m_cNodes.Add(oNode);
+        public int Add(TreeNodeAdv oNode)
+        {
+            int i = m_cNodes.Add(oNode);
+            oNode.ShowInParents();
+            return i;
+        }
+
         public void AddRange(TreeNodeAdv[] aoNodes) => m_cNodes.AddRange(aoNodes);
         public void Insert(int index, TreeNodeAdv oNode) => m_cNodes.Insert(index, oNode);
         public void Remove(TreeNodeAdv oNode) => m_cNodes.Remove(oNode);
