@@ -145,7 +145,9 @@ namespace Obsaro.Dta.Reporting.Services
                 if (lastSummaryName != summaryName || firstSessionDate == true)
                     firstInCategory = summaryName;
                 lastSummaryName = summaryName;
-                string dataString = result.TraceName;
+                // A custom test made in the program has no trace name (only imported traces do);
+                // it is labelled by its test identifier, as its plot trace is.
+                string dataString = string.IsNullOrEmpty(result.TraceName) ? result.TestReference.TestIdentifier : result.TraceName;
                 if (result.IsStandardTest)
                 {
                     // Standard tests are labelled by their lead connections. For example, red

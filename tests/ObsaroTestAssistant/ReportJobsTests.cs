@@ -377,8 +377,10 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
                 string sPdf = ClickReport(oForm, EReportOutput.Pdf, "files.pdf");
 
-                // The first session is ticked with its tests and results, so the detail holds the result's summary row.
-                Assert.Contains("SerialNumber: SN-R1; SpecialId: ; SessionDate:", ReportEngineTests.PdfText(sPdf));
+                // The first session is ticked with its tests and results, so the detail holds the result's summary row, named by its test.
+                string sText = ReportEngineTests.PdfText(sPdf);
+                Assert.Contains("SerialNumber: SN-R1; SpecialId: ; SessionDate:", sText);
+                Assert.Contains("TestPlan: DtaReport Summary Custom; TestIdentification: T1;", sText);
                 Assert.Equal("T-01", Field<TextBox>(oDetails, "txtReportTitle").Text);
             }
         }
