@@ -277,14 +277,17 @@ namespace SFRA.Tests.ObsaroTestAssistant
                         Application.DoEvents();
                         Rectangle rBox = oNode.CheckBox.Bounds;
                         var abTicked = new List<bool>();
+                        var asCount = new List<string>();       // the dialog's "Selected n" after each click
                         foreach (int x in new[] { rBox.Right + 4, rBox.X + rBox.Width / 2, rBox.X + rBox.Width / 2 })
                         {
                             var oPress = new MouseEventArgs(MouseButtons.Left, 1, x, rBox.Y + rBox.Height / 2, 0);
                             foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
                                 typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
                             abTicked.Add(oNode.Checked);
+                            asCount.Add(Descendants(oDialog).Single(o => o.Name == "lblSelected").Text);
                         }
                         Assert.Equal(new[] { true, false, true }, abTicked);
+                        Assert.True(asCount[0] == asCount[2] && asCount[0] != asCount[1]);
                         Assert.Equal(new object[] { oNode }, oTree.CheckedNodes.Cast<object>());     // not its test, session and file nodes
                         oDialog.AcceptButton.PerformClick();
                         if (oDialog.Visible)
