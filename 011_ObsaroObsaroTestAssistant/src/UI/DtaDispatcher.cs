@@ -3016,9 +3016,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     return 0;
                 }
 
-                string sExtension = DataModel.SFRA6FileExtension;
-                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", sAutoSavefilenameRoot, sExtension);
-                IEnumerable<string> oFullFileNames = Directory.EnumerateFiles(sFolder, sSearchPattern);
+                IEnumerable<string> oFullFileNames = Directory.EnumerateFiles(sFolder, AutosaveSearchPattern(sAutoSavefilenameRoot));
                 foreach (string sFile in oFullFileNames)
                 {
                     try
@@ -3074,11 +3072,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // The timestamp format yyyy-MM-dd_HHmmss_fff sorts by name in time order.
             // AutosavedFileExists relies on that to pick the newest file.
-            string sAutoFileName = string.Format ("{0}_{1}", Prefix, DateTime.Now.ToString ("yyyy-MM-dd_HHmmss_fff"));
-            string sExtension = DataModel.SFRA6FileExtension;
-
             // The file's name is kept as it is (not cleaned of periods), so T1.5 and T15 autosave apart.
-            sAutoFileName = sAutoFileName + sExtension;
+            string sAutoFileName = string.Format ("{0}_{1}{2}", Prefix, DateTime.Now.ToString ("yyyy-MM-dd_HHmmss_fff"), DataModel.SFRA6FileExtension);
             string sFullFilepath = Path.Combine(sAutoSaveFolderpath, sAutoFileName);
 
             // we shouldn't step on other auto save files, so keep re-trying until it works or the user gives up
@@ -3123,6 +3118,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return Prefix;
         }
 
+        /// <summary>
+        /// The search pattern of a root's autosaves, named as AutoSaveModel names them (its time
+        /// stamp yyyy-MM-dd_HHmmss_fff), so the autosaves of "&lt;name&gt;_AT" are not among them.
+        /// </summary>
+        private static string AutosaveSearchPattern(string sAutoSaveFileRoot)
+        {
+            return sAutoSaveFileRoot + "_????-??-??_??????_???" + DataModel.SFRA6FileExtension;
+        }
+
         public bool AutosavedFileExists(string sFilePath, ref string sAutoSavedFileFullPath, ref DateTime oLastWriteTime)
         {
             if (Dta.SessionPreferences.AutoSaveTest == false)
@@ -3141,9 +3145,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 string sAutoSaveFileRoot = CreateAutosaveFilenameRoot(sFilePath);
 
-                string sExtension = DataModel.SFRA6FileExtension;
-                string sSearchPattern = string.Format("{0}_????-??-??_??????_???{1}", sAutoSaveFileRoot, sExtension);
-                List<string> cFullFileNameList = new List<string>(Directory.EnumerateFiles(sFolder, sSearchPattern));
+                List<string> cFullFileNameList = new List<string>(Directory.EnumerateFiles(sFolder, AutosaveSearchPattern(sAutoSaveFileRoot)));
                 int NumAutosavedFiles = cFullFileNameList.Count;
 
                 if (NumAutosavedFiles > 0)

@@ -752,9 +752,11 @@ namespace Syncfusion.Windows.Forms.Tools.MultiColumnTreeView
         {
             var oNode = PointToNode(e.Location);
             if (e.Button == MouseButtons.Left && oNode != null)
+            {
                 base.SelectedNode = oNode;
-            if (!CheckBoxes && e.Button == MouseButtons.Left && oNode != null && oNode.ShowCheckBox && oNode.CheckBox.Bounds.Contains(e.Location))
-                oNode.Checked = !oNode.Checked;
+                if (!CheckBoxes && oNode.ShowCheckBox && oNode.CheckBox.Bounds.Contains(e.Location))
+                    oNode.Checked = !oNode.Checked;
+            }
             base.OnMouseDown(e);
         }
 
