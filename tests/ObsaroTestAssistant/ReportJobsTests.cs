@@ -385,6 +385,18 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        /// <summary>Shows the main form with the file open on the Reports tab, its detailed report
+        /// picked, and gives the report's selection.</summary>
+        private static TestSelectionControl DetailedReportSelection(DtaMainForm oForm, string sFile)
+        {
+            oForm.Show();
+            oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
+            oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
+            var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
+            Field<RadioButton>(oDetails, "rbDetailsReport").Checked = true;
+            return Field<TestSelectionControl>(oDetails, "ctrlTestSelection");
+        }
+
         [Fact]
         public void DetailedReport_SelectNoneThenTickOneTest()
         {
@@ -392,12 +404,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
             using (new DialogDriver(Answer))
             using (DtaMainForm oForm = new DtaMainForm())
             {
-                oForm.Show();
-                oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
-                oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
-                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
-                Field<RadioButton>(oDetails, "rbDetailsReport").Checked = true;
-                var oSelection = Field<TestSelectionControl>(oDetails, "ctrlTestSelection");
+                var oSelection = DetailedReportSelection(oForm, sFile);
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(oSelection.SelectNoneLink, new object[] { EventArgs.Empty });
                 oSelection.TreeView.Nodes[0].Nodes[0].Nodes[0].Nodes[1].Checked = true;     // file, session, test plan, T2
 
@@ -415,12 +422,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
             using (new DialogDriver(Answer))
             using (DtaMainForm oForm = new DtaMainForm())
             {
-                oForm.Show();
-                oForm.DtaDispatcher.OpenFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sFile } }, EFileOpenType.UseDefault, true);
-                oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Report);
-                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
-                Field<RadioButton>(oDetails, "rbDetailsReport").Checked = true;
-                var oFileNode = Field<TestSelectionControl>(oDetails, "ctrlTestSelection").TreeView.Nodes[0];
+                var oFileNode = DetailedReportSelection(oForm, sFile).TreeView.Nodes[0];
                 oFileNode.Checked = !oFileNode.Checked;     // a click on its box: only the first session (T2's) was ticked
 
                 string sText = ReportEngineTests.PdfText(ClickReport(oForm, EReportOutput.Pdf, "all.pdf"));
