@@ -263,7 +263,8 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.Single(lstTraces.Items);
 
                     // The user ticks the other file's trace in the retrieve traces dialog by one click on its text (the press
-                    // selects it before Click), unticks and ticks it again by clicks on its box, and presses OK.
+                    // selects it before Click), unticks and ticks it again by clicks on its box, unticks it by Select none and ticks it by
+                    // Select all, and presses OK.
                     using (new DialogDriver(oDialog =>
                     {
                         MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
@@ -288,6 +289,14 @@ namespace SFRA.Tests.ObsaroTestAssistant
                         }
                         Assert.Equal(new[] { true, false, true }, abTicked);
                         Assert.True(asCount[0] == asCount[2] && asCount[0] != asCount[1]);
+                        // Select none disables OK, Select all enables it again.
+                        var abOK = new List<bool>();
+                        foreach (LinkLabel oLink in new[] { "lnkSelNone", "lnkSelAll" }.Select(s => Descendants(oDialog).Single(o => o.Name == s)))
+                        {
+                            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oLink, new object[] { new LinkLabelLinkClickedEventArgs(oLink.Links[0]) });
+                            abOK.Add(((Control)oDialog.AcceptButton).Enabled);
+                        }
+                        Assert.Equal(new[] { false, true }, abOK);
                         Assert.Equal(new object[] { oNode }, oTree.CheckedNodes.Cast<object>());     // not its test, session and file nodes
                         oDialog.AcceptButton.PerformClick();
                         if (oDialog.Visible)

@@ -514,11 +514,13 @@ namespace Obsaro.ObsaroTestAssistant.UI {
         private void lnkSelAll_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             this.m_cResultNodeList.ForEach(result => result.Checked = true);
             this.RefreshNodeCount();
+            this.btnOK.Enabled = tree1.CheckedNodes.Count > 0;
         }
 
         private void lnkSelNone_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             this.m_cResultNodeList.ForEach(result => result.Checked = false);
             this.RefreshNodeCount();
+            this.btnOK.Enabled = tree1.CheckedNodes.Count > 0;
         }
 
         private void lnkRefresh_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
