@@ -319,17 +319,59 @@ namespace SFRA.Tests.ObsaroTestAssistant
         public void OverlayRetrieveTracesOnAFreshProfileOpensOnTheDefaultDataFolder()
         {
             new MRUList("ForeignTracesFolders", 10).Clear();       // no recent foreign-trace folders
-            WithOpenFile(oForm =>
+            string sData = FileHelper.DefaultPersonalDataFolder;
+            string sFile = Path.Combine(Directory.CreateDirectory(sData).FullName, Guid.NewGuid().ToString("N") + ".sfrx");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), sFile);
+            try
             {
-                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
-                Application.DoEvents();
-                using (DialogDriver oDriver = new DialogDriver(oDialog => oDialog.Close()))
+                WithOpenFile(oForm =>
                 {
-                    ((Button)oPanel.HintControls[0]).PerformClick();
-                    Assert.Contains(oDriver.Titles, s => s.StartsWith(nameof(AddForeignTraceDialog)));
-                }
-                Assert.Equal(new[] { FileHelper.DefaultPersonalDataFolder }, new MRUList("ForeignTracesFolders", 10).Values);
-            });
+                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                    Application.DoEvents();
+                    string sNode = Path.GetFileName(sFile);
+                    var asSeen = new List<string>();       // the folder box and list, then whether the tree shows the file after each fill
+                    using (DialogDriver oDriver = new DialogDriver(oDialog =>
+                    {
+                        Func<string, Control> oNamed = sName => Descendants(oDialog).Single(o => o.Name == sName);
+                        ComboBox cmbFolder = (ComboBox)oNamed("cmbFolder");
+                        LinkLabel lnkRefresh = (LinkLabel)oNamed("lnkRefresh");
+                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
+                        asSeen.Add(cmbFolder.Text + "|" + string.Join(",", cmbFolder.Items.Cast<string>()));
+                        try
+                        {
+                            // The first fill, then Refresh and Include subfolders as the user clicks them.
+                            foreach (Action oFill in new Action[] { () => { },
+                                () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lnkRefresh, new object[] { new LinkLabelLinkClickedEventArgs(lnkRefresh.Links[0]) }),
+                                () => ((Syncfusion.Windows.Forms.Tools.CheckBoxAdv)oNamed("chkSubfolders")).Checked = true })
+                            {
+                                oFill();
+                                Func<bool> bShown = () => oTree.Root.Nodes.Cast<Syncfusion.Windows.Forms.Tools.TreeNodeAdv>().Any(n => n.Text == sNode);
+                                for (int i = 0; i < 100 && !bShown(); i++)
+                                {
+                                    Application.DoEvents();
+                                    System.Threading.Thread.Sleep(50);
+                                }
+                                asSeen.Add(bShown().ToString());
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            asSeen.Add(ex.ToString());
+                        }
+                        oDialog.Close();
+                    }))
+                    {
+                        ((Button)oPanel.HintControls[0]).PerformClick();
+                        Assert.Contains(oDriver.Titles, s => s.StartsWith(nameof(AddForeignTraceDialog)));
+                    }
+                    Assert.Equal(new[] { sData + "|" + sData, "True", "True", "True" }, asSeen);
+                    Assert.Equal(new[] { sData }, new MRUList("ForeignTracesFolders", 10).Values);
+                });
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
         }
 
         private static IEnumerable<Control> Descendants(Control oParent)

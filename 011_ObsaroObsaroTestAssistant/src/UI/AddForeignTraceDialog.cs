@@ -596,17 +596,17 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             // Set filter button image
             this.SetFilterButtonImage(GeneralImagesHelper.EFilterImage.NotDefined);
 
-            // set Folder Name.
-            this.PopulateMRUCombo();
-
-            // Hook events.
-            this.HookEvents();
             // Guarantees Values[0] exists for the lines below, for the first FillTreeview and for
             // the browse dialog's start folder.
             if ( this.FoldersMRU.Values.Length == 0 ) {
                 this.FoldersMRU.AddValue(FileHelper.DefaultPersonalDataFolder);
             }
 
+            // set Folder Name.
+            this.PopulateMRUCombo();
+
+            // Hook events.
+            this.HookEvents();
             this.cmbFolder.Text = this.FoldersMRU.Values[0];
             toolTip1.SetToolTip(this.cmbFolder, this.FoldersMRU.Values[0]);
             this.FillTreeview();
