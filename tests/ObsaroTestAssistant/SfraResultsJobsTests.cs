@@ -316,6 +316,52 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void OverlaySelectAllAfterAFilteredRefreshTicksEachTraceOnce()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
+            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
+            try
+            {
+                WithOpenFile(oForm =>
+                {
+                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                    Application.DoEvents();
+                    // The user filters the list on the file's name, refreshes it, then presses Select all.
+                    using (new DialogDriver(oDialog =>
+                    {
+                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
+                        Action<string> fClickLink = s => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Descendants(oDialog).Single(o => o.Name == s), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                        Action fWaitForTrace = () =>
+                        {
+                            for (int i = 0; i < 100 && !Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult); i++)
+                            {
+                                Application.DoEvents();
+                                System.Threading.Thread.Sleep(50);
+                            }
+                        };
+                        fWaitForTrace();
+                        ((Button)Descendants(oDialog).Single(o => o.Name == "btnFilter")).PerformClick();
+                        Descendants(oDialog).Single(o => o.Name == "txtFilter").Text = "other";
+                        fClickLink("lnkRefresh");
+                        fWaitForTrace();
+                        fClickLink("lnkSelAll");
+                        Assert.Equal(Nodes(oTree.Root).Where(n => n.Tag is SFRATestResult), oTree.CheckedNodes.Cast<object>());     // what OK retrieves
+                        oDialog.Close();
+                    }))
+                    {
+                        ((Button)oPanel.HintControls[0]).PerformClick();
+                    }
+                });
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+            }
+        }
+
+        [Fact]
         public void OverlayRetrieveTracesOnAFreshProfileOpensOnTheDefaultDataFolder()
         {
             new MRUList("ForeignTracesFolders", 10).Clear();       // no recent foreign-trace folders

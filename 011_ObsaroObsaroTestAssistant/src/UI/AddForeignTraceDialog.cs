@@ -778,6 +778,8 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             // Set this as filling tree, so during the AfterSelect Event the expansion doesn't impact the filling of nodes.
             this.m_bIsFillingTree = true;
             this.tree1.Nodes.Clear();
+            this.m_cLeafNodes.Clear();
+            this.m_cResultNodeList.Clear();
             this.tree1.Refresh();
 
             
