@@ -68,11 +68,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     ((RadioButton)typeof(SfraInstrumentPanel).GetField("rbSimulateOn", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oInstrumentPanel)).Checked = true;
                     Assert.IsType<M5SimulatedTestRunner>(((M5SimulatedInstrument)DTAInstrument.SelectedInstrument).TestRunner);
 
-                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
-                    Application.DoEvents();
-                    oPanel.Controls.OfType<CheckedListBox>().Single().SelectedIndex = 0;
-                    typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), Keys.F2 });
-
+                    F2(oForm);
                     oJob(oForm, ((SFRADataModel)DtaDispatcher.Model).GetAllSFRATestResults(false).Single());
                     DTAInstrument.SelectedInstrument = null;
                     // The panel, gone with its form, no longer listens for discovered instruments.
@@ -83,6 +79,20 @@ namespace SFRA.Tests.ObsaroTestAssistant
             {
                 File.Delete(sFile);
             }
+        }
+
+        /// <summary>
+        /// Picks and ticks the trace on the SFRA results tab and presses F2.
+        /// </summary>
+        private static void F2(DtaMainForm oForm)
+        {
+            var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAResults);
+            Application.DoEvents();
+            CheckedListBox oTraces = oPanel.Controls.OfType<CheckedListBox>().Single();
+            oTraces.SetItemChecked(0, true);
+            Application.DoEvents();
+            oTraces.SelectedIndex = 0;
+            typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), Keys.F2 });
         }
 
         private static void WaitFor(Func<bool> fDone)
@@ -131,33 +141,43 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
-        public void StopEndsTheSweepAndDropsItsPointsAndASecondSweepRuns()
+        public void StopOrDiscardLeavesASavedSweepsPointsOnTheTraceDrawnAndSaved()
         {
             Sweep((oForm, oResult) =>
             {
+                WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
+                Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate).PerformClick();
+                double[] aSaved = oResult.GetMagnitudeTrace();
+
+                // Swept again and stopped midway, the trace is drawn and saved with the points it had.
+                F2(oForm);
                 WaitFor(() => oResult.InstrumentResults.InstrumentResults.Count > 2);
                 Button(oForm, o => o is EProgressButton eButton && eButton == EProgressButton.Stop).PerformClick();
-                WaitFor(() => oResult.InstrumentResults.InstrumentResults.Count == 0);
+                WaitFor(() => !Descendants(oForm).OfType<ProgressPanel>().Single().Visible);
                 System.Threading.Thread.Sleep(300);
                 Application.DoEvents();
-
-                Assert.Empty(oResult.InstrumentResults.InstrumentResults);
-                Assert.Equal(0, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
+                Assert.Equal(aSaved, oResult.GetMagnitudeTrace());
+                Assert.Equal(aSaved.Length, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
                 Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
-                Assert.False(Descendants(oForm).OfType<ProgressPanel>().Single().Visible);
+                Assert.True(oForm.DtaDispatcher.SaveTestPlan(false));
+                Assert.Equal(aSaved.Length, SFRADataModel.DeserializeFull(DtaDispatcher.CurrentOpenFile).GetSFRACustomTestList().Single().SFRATestResults[0].InstrumentResults.InstrumentResults.Count);
 
-                // F2 again sweeps the emptied trace anew, drawing it live on the panel's plot; Discard leaves its and the session's dates.
+                // F2 again sweeps the trace anew, drawing it live on the panel's plot; Discard gives back its points and leaves its and the session's dates.
                 var oSession = DtaDispatcher.Model.CurrentDtaSession;
                 DateTime[] aDates = { oResult.DateTested_UTC, oSession.FirstTestDate_UTC, oSession.LastTestDate_UTC };
-                typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), Keys.F2 });
+                Dta.SessionPreferences.SFRA_NumberOfTestPoints = 20;
+                F2(oForm);
                 WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
                 int iPoints = oResult.InstrumentResults.InstrumentResults.Count;
-                Assert.InRange(iPoints, 30, 40);
+                Assert.InRange(iPoints, 10, 20);
                 PlotChannelTraceXY oChannel = (PlotChannelTraceXY)oResult.SignalInfo.PlotChannel;
                 Assert.Contains(oChannel.Plot, Descendants(oForm));
                 Assert.Equal(iPoints, oChannel.Count);
                 Assert.True(oChannel.Visible && oChannel.XAxis.Min <= oChannel[0].X && oChannel[iPoints - 1].X <= oChannel.XAxis.Min + oChannel.XAxis.Span);
                 Descendants(oForm).OfType<HintPanelButton>().Last(b => b.Visible && b.Tag is DtaMainForm.SaveTestResultsDelegate).PerformClick();
+                Application.DoEvents();
+                Assert.Equal(aSaved, oResult.GetMagnitudeTrace());
+                Assert.Equal(aSaved.Length, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
                 Assert.Equal(aDates, new[] { oResult.DateTested_UTC, oSession.FirstTestDate_UTC, oSession.LastTestDate_UTC });
             });
         }

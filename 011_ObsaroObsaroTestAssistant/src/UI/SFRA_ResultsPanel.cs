@@ -27,6 +27,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private SfraTestRunner m_oRunner;
         private SFRATestBase m_oRunningTest;
+        private List<InstrumentResult> m_cPointsBeforeSweep;
 
         public SFRA_ResultsPanel(EPanelUsage eUsage)
         {
@@ -196,9 +197,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oRunner = oInstrument.TestRunner;
             m_oRunningTest = m_cResults[ixSelected].TestReference;
             m_oPlot.SetupForTestResults(DtaDispatcher.Model, new List<SFRATestBase> { m_oRunningTest });
-            // The sweep refills the test's trace, with the points, scaling and frequency choice of the SFRA preferences.
+            // The sweep refills the test's trace, with the points, scaling and frequency choice of the SFRA preferences;
+            // its earlier points are kept for a discarded or stopped sweep.
             SFRATestResult oResult = m_oRunningTest.SFRATestResults[0];
-            oResult.InstrumentResults.InstrumentResults.Clear();
+            m_cPointsBeforeSweep = oResult.InstrumentResults.InstrumentResults;
+            oResult.InstrumentResults.InstrumentResults = new List<InstrumentResult>();
             oResult.NumberOfTestPoints = Dta.SessionPreferences.SFRA_NumberOfTestPoints;
             oResult.LogarithmicScaling = Dta.SessionPreferences.SFRA_LogarithmicScaling;
             oResult.UseInstrumentFrequencies = Dta.SessionPreferences.SFRA_UseInstrumentDefaultFrequencies;
@@ -245,6 +248,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     DiscardRunningResults();
                     // Final states leave the panel plain, as the dispatcher's progress reports do.
                     oMainForm.HideProgressPanel();
+                    m_oRunningTest = null;
+                    NotifyModelChanged(true);
                     break;
 
                 default:
@@ -255,7 +260,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         /// <summary>
         /// The save or discard button of the progress panel: saved results stay in the model
-        /// (and are autosaved), discarded ones are dropped.
+        /// (and are autosaved), discarded ones give the trace back its earlier points.
         /// </summary>
         private void SaveTestResults(bool bSave)
         {
@@ -282,7 +287,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             if (m_oRunner != null && m_oRunner.CurrentTestResult != null)
             {
-                m_oRunner.CurrentTestResult.InstrumentResults.InstrumentResults.Clear();
+                m_oRunner.CurrentTestResult.InstrumentResults.InstrumentResults = m_cPointsBeforeSweep;
             }
             if (m_oRunningTest != null)
             {
