@@ -249,125 +249,92 @@ namespace SFRA.Tests.ObsaroTestAssistant
         [Fact]
         public void OverlayRetrievesTheTracesOfAnotherFileAsForeignTraces()
         {
-            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sFolder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
-            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
-            try
+            WithOtherFileFolder(oForm =>
             {
-                WithOpenFile(oForm =>
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                Application.DoEvents();
+                CheckedListBox lstTraces = Child<CheckedListBox>(Assert.IsType<SFRA_ResultsPanel>(oPanel));
+                Assert.Single(lstTraces.Items);
+
+                // The user ticks the other file's trace in the retrieve traces dialog by one click on its text (the press
+                // selects it before Click), unticks and ticks it again by clicks on its box, unticks it by Select none and ticks it by
+                // Select all, and presses OK.
+                using (new DialogDriver(oDialog =>
                 {
-                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                    MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
+                    WaitFor(() => Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult));
+                    var oNode = Nodes(oTree.Root).Single(n => n.Tag is SFRATestResult);
+                    oNode.Parent.Parent.Parent.ExpandAll();
                     Application.DoEvents();
-                    CheckedListBox lstTraces = Child<CheckedListBox>(Assert.IsType<SFRA_ResultsPanel>(oPanel));
-                    Assert.Single(lstTraces.Items);
-
-                    // The user ticks the other file's trace in the retrieve traces dialog by one click on its text (the press
-                    // selects it before Click), unticks and ticks it again by clicks on its box, unticks it by Select none and ticks it by
-                    // Select all, and presses OK.
-                    using (new DialogDriver(oDialog =>
+                    Rectangle rBox = oNode.CheckBox.Bounds;
+                    var abTicked = new List<bool>();
+                    var asCount = new List<string>();       // the dialog's "Selected n" after each click
+                    foreach (int x in new[] { rBox.Right + 4, rBox.X + rBox.Width / 2, rBox.X + rBox.Width / 2 })
                     {
-                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
-                        for (int i = 0; i < 100 && !Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult); i++)
-                        {
-                            Application.DoEvents();
-                            System.Threading.Thread.Sleep(50);
-                        }
-                        var oNode = Nodes(oTree.Root).Single(n => n.Tag is SFRATestResult);
-                        oNode.Parent.Parent.Parent.ExpandAll();
-                        Application.DoEvents();
-                        Rectangle rBox = oNode.CheckBox.Bounds;
-                        var abTicked = new List<bool>();
-                        var asCount = new List<string>();       // the dialog's "Selected n" after each click
-                        foreach (int x in new[] { rBox.Right + 4, rBox.X + rBox.Width / 2, rBox.X + rBox.Width / 2 })
-                        {
-                            var oPress = new MouseEventArgs(MouseButtons.Left, 1, x, rBox.Y + rBox.Height / 2, 0);
-                            foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
-                                typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
-                            abTicked.Add(oNode.Checked);
-                            asCount.Add(Descendants(oDialog).Single(o => o.Name == "lblSelected").Text);
-                        }
-                        Assert.Equal(new[] { true, false, true }, abTicked);
-                        Assert.True(asCount[0] == asCount[2] && asCount[0] != asCount[1]);
-                        // Select none disables OK, Select all enables it again.
-                        var abOK = new List<bool>();
-                        foreach (LinkLabel oLink in new[] { "lnkSelNone", "lnkSelAll" }.Select(s => Descendants(oDialog).Single(o => o.Name == s)))
-                        {
-                            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oLink, new object[] { new LinkLabelLinkClickedEventArgs(oLink.Links[0]) });
-                            abOK.Add(((Control)oDialog.AcceptButton).Enabled);
-                        }
-                        Assert.Equal(new[] { false, true }, abOK);
-                        Assert.Equal(new object[] { oNode }, oTree.CheckedNodes.Cast<object>());     // not its test, session and file nodes
-                        oDialog.AcceptButton.PerformClick();
-                        if (oDialog.Visible)
-                            oDialog.Close();
-                    }))
-                    {
-                        ((Button)oPanel.HintControls[0]).PerformClick();
+                        var oPress = new MouseEventArgs(MouseButtons.Left, 1, x, rBox.Y + rBox.Height / 2, 0);
+                        foreach (string sOn in new[] { "OnMouseDown", "OnClick", "OnMouseUp" })
+                            typeof(Control).GetMethod(sOn, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oTree, new object[] { oPress });
+                        abTicked.Add(oNode.Checked);
+                        asCount.Add(Descendants(oDialog).Single(o => o.Name == "lblSelected").Text);
                     }
-                    Application.DoEvents();
+                    Assert.Equal(new[] { true, false, true }, abTicked);
+                    Assert.True(asCount[0] == asCount[2] && asCount[0] != asCount[1]);
+                    // Select none disables OK, Select all enables it again.
+                    var abOK = new List<bool>();
+                    foreach (LinkLabel oLink in new[] { "lnkSelNone", "lnkSelAll" }.Select(s => Descendants(oDialog).Single(o => o.Name == s)))
+                    {
+                        ClickLink(oLink);
+                        abOK.Add(((Control)oDialog.AcceptButton).Enabled);
+                    }
+                    Assert.Equal(new[] { false, true }, abOK);
+                    Assert.Equal(new object[] { oNode }, oTree.CheckedNodes.Cast<object>());     // not its test, session and file nodes
+                    oDialog.AcceptButton.PerformClick();
+                    if (oDialog.Visible)
+                        oDialog.Close();
+                }))
+                {
+                    ((Button)oPanel.HintControls[0]).PerformClick();
+                }
+                Application.DoEvents();
 
-                    SFRATestResult oForeign = Assert.Single(((SFRADataModel)DtaDispatcher.Model).CurrentDtaSession.SFRAForeignTraces);
-                    Assert.True(oForeign.IsForeignTrace);
-                    Assert.Equal(2, lstTraces.Items.Count);
+                SFRATestResult oForeign = Assert.Single(((SFRADataModel)DtaDispatcher.Model).CurrentDtaSession.SFRAForeignTraces);
+                Assert.True(oForeign.IsForeignTrace);
+                Assert.Equal(2, lstTraces.Items.Count);
 
-                    // Both traces, of one description, are ticked and plotted.
-                    lstTraces.SetItemChecked(0, true);
-                    lstTraces.SetItemChecked(1, true);
-                    Application.DoEvents();
-                    Assert.Equal(2, Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals.Count);
-                });
-            }
-            finally
-            {
-                Directory.Delete(sFolder, true);
-            }
+                // Both traces, of one description, are ticked and plotted.
+                lstTraces.SetItemChecked(0, true);
+                lstTraces.SetItemChecked(1, true);
+                Application.DoEvents();
+                Assert.Equal(2, Child<SFRA_ResultsPlotControl>(oPanel).SignalControl.PlotModel.Signals.Count);
+            });
         }
 
         [Fact]
         public void OverlaySelectAllAfterAFilteredRefreshTicksEachTraceOnce()
         {
-            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sFolder);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
-            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
-            try
+            WithOtherFileFolder(oForm =>
             {
-                WithOpenFile(oForm =>
+                var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
+                Application.DoEvents();
+                // The user filters the list on the file's name, refreshes it, then presses Select all.
+                using (new DialogDriver(oDialog =>
                 {
-                    var oPanel = oForm.SelectInnerTabPanelBySelectors(EDtaMainTabs.SFRAResults, EDtaTestPlanTabs.SFRAOverlay);
-                    Application.DoEvents();
-                    // The user filters the list on the file's name, refreshes it, then presses Select all.
-                    using (new DialogDriver(oDialog =>
-                    {
-                        MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
-                        Action<string> fClickLink = s => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Descendants(oDialog).Single(o => o.Name == s), new object[] { new LinkLabelLinkClickedEventArgs(null) });
-                        Action fWaitForTrace = () =>
-                        {
-                            for (int i = 0; i < 100 && !Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult); i++)
-                            {
-                                Application.DoEvents();
-                                System.Threading.Thread.Sleep(50);
-                            }
-                        };
-                        fWaitForTrace();
-                        ((Button)Descendants(oDialog).Single(o => o.Name == "btnFilter")).PerformClick();
-                        Descendants(oDialog).Single(o => o.Name == "txtFilter").Text = "other";
-                        fClickLink("lnkRefresh");
-                        fWaitForTrace();
-                        fClickLink("lnkSelAll");
-                        Assert.Equal(Nodes(oTree.Root).Where(n => n.Tag is SFRATestResult), oTree.CheckedNodes.Cast<object>());     // what OK retrieves
-                        oDialog.Close();
-                    }))
-                    {
-                        ((Button)oPanel.HintControls[0]).PerformClick();
-                    }
-                });
-            }
-            finally
-            {
-                Directory.Delete(sFolder, true);
-            }
+                    MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
+                    Func<string, Control> oNamed = sName => Descendants(oDialog).Single(o => o.Name == sName);
+                    Func<bool> bTraceShown = () => Nodes(oTree.Root).Any(n => n.Tag is SFRATestResult);
+                    WaitFor(bTraceShown);
+                    ((Button)oNamed("btnFilter")).PerformClick();
+                    oNamed("txtFilter").Text = "other";
+                    ClickLink(oNamed("lnkRefresh"));
+                    WaitFor(bTraceShown);
+                    ClickLink(oNamed("lnkSelAll"));
+                    Assert.Equal(Nodes(oTree.Root).Where(n => n.Tag is SFRATestResult), oTree.CheckedNodes.Cast<object>());     // what OK retrieves
+                    oDialog.Close();
+                }))
+                {
+                    ((Button)oPanel.HintControls[0]).PerformClick();
+                }
+            });
         }
 
         [Fact]
@@ -389,23 +356,18 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     {
                         Func<string, Control> oNamed = sName => Descendants(oDialog).Single(o => o.Name == sName);
                         ComboBox cmbFolder = (ComboBox)oNamed("cmbFolder");
-                        LinkLabel lnkRefresh = (LinkLabel)oNamed("lnkRefresh");
                         MultiColumnTreeView oTree = Descendants(oDialog).OfType<MultiColumnTreeView>().Single();
                         asSeen.Add(cmbFolder.Text + "|" + string.Join(",", cmbFolder.Items.Cast<string>()));
                         try
                         {
                             // The first fill, then Refresh and Include subfolders as the user clicks them.
                             foreach (Action oFill in new Action[] { () => { },
-                                () => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lnkRefresh, new object[] { new LinkLabelLinkClickedEventArgs(lnkRefresh.Links[0]) }),
+                                () => ClickLink(oNamed("lnkRefresh")),
                                 () => ((Syncfusion.Windows.Forms.Tools.CheckBoxAdv)oNamed("chkSubfolders")).Checked = true })
                             {
                                 oFill();
                                 Func<bool> bShown = () => oTree.Root.Nodes.Cast<Syncfusion.Windows.Forms.Tools.TreeNodeAdv>().Any(n => n.Text == sNode);
-                                for (int i = 0; i < 100 && !bShown(); i++)
-                                {
-                                    Application.DoEvents();
-                                    System.Threading.Thread.Sleep(50);
-                                }
+                                WaitFor(bShown);
                                 asSeen.Add(bShown().ToString());
                             }
                         }
@@ -427,6 +389,42 @@ namespace SFRA.Tests.ObsaroTestAssistant
             {
                 File.Delete(sFile);
             }
+        }
+
+        /// <summary>
+        /// Runs the job over an open file, with another file's trace in a folder that heads the
+        /// recent foreign-trace folders.
+        /// </summary>
+        private static void WithOtherFileFolder(Action<DtaMainForm> oJob)
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SimParams.dat"), Path.Combine(sFolder, "other.sfrx"));
+            new MRUList("ForeignTracesFolders", 10).AddValue(sFolder);
+            try
+            {
+                WithOpenFile(oJob);
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+            }
+        }
+
+        /// <summary>Lets the dialog's tree fill (on its background scan) until fDone, for up to five seconds.</summary>
+        private static void WaitFor(Func<bool> fDone)
+        {
+            for (int i = 0; i < 100 && !fDone(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>A click on the link label's link.</summary>
+        private static void ClickLink(Control oLink)
+        {
+            typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oLink, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)oLink).Links[0]) });
         }
 
         private static IEnumerable<Control> Descendants(Control oParent)
