@@ -255,6 +255,9 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Application.DoEvents();
                 CheckedListBox lstTraces = Child<CheckedListBox>(Assert.IsType<SFRA_ResultsPanel>(oPanel));
                 Assert.Single(lstTraces.Items);
+                // F2 and F9 on the tab, as the main form takes them, do nothing.
+                foreach (Keys eKey in new[] { Keys.F2, Keys.F9 })
+                    Assert.True((bool)typeof(DtaMainForm).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oForm, new object[] { new Message(), eKey }));
 
                 // The user ticks the other file's trace in the retrieve traces dialog by one click on its text (the press
                 // selects it before Click), unticks and ticks it again by clicks on its box, unticks it by Select none and ticks it by

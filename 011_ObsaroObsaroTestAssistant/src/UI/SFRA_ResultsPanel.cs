@@ -51,7 +51,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // opens the scans of the selected trace's test row, where traces are deleted.
             if (m_eUsage == EPanelUsage.Overlay)
             {
-                HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_RetrieveTraces, new EventHandler(btnRetrieveTraces_Click)) };
+                // F2 reads each hint button's tag as an EButtonHint; this one opens other files' tests, not Run.
+                HintControls = new Control[] { new HintPanelButton(LocalizedStrings.SR.SFRA_RetrieveTraces, new EventHandler(btnRetrieveTraces_Click), EButtonHint.OpenTest) };
             }
             else
             {
