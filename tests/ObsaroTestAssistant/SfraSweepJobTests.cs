@@ -109,7 +109,12 @@ namespace SFRA.Tests.ObsaroTestAssistant
         {
             Sweep((oForm, oResult) =>
             {
+                // Run is off while the sweep runs and Save/Discard is offered: a second F2 starts no second sweep into the trace.
+                HintPanelButton oRun = Button(oForm, o => o is EButtonHint eButton && eButton == EButtonHint.Run);
+                Assert.False(oRun.Enabled);
+                F2(oForm);
                 WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
+                Assert.False(oRun.Enabled);
                 int iPoints = oResult.InstrumentResults.InstrumentResults.Count;
                 Assert.InRange(iPoints, 30, 40);
                 Assert.Equal(iPoints, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
@@ -129,6 +134,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     Assert.InRange(oResult.DateTested_UTC, oStart, DateTime.UtcNow);
                     Assert.Equal(oResult.DateTested_UTC, DtaDispatcher.Model.CurrentDtaSession.LastTestDate_UTC);
                     Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
+                    Assert.True(oRun.Enabled);
                     SFRADataModel oSaved = SFRADataModel.DeserializeFull(Assert.Single(Directory.GetFiles(sAutoSave)));
                     Assert.Equal(iPoints, oSaved.GetSFRACustomTestList().Single().SFRATestResults[0].InstrumentResults.InstrumentResults.Count);
                 }
@@ -145,6 +151,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
         {
             Sweep((oForm, oResult) =>
             {
+                HintPanelButton oRun = Button(oForm, o => o is EButtonHint eButton && eButton == EButtonHint.Run);
                 WaitFor(() => Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate) != null);
                 Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate).PerformClick();
                 double[] aSaved = oResult.GetMagnitudeTrace();
@@ -159,6 +166,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(aSaved, oResult.GetMagnitudeTrace());
                 Assert.Equal(aSaved.Length, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
                 Assert.Null(Button(oForm, o => o is DtaMainForm.SaveTestResultsDelegate));
+                Assert.True(oRun.Enabled);
                 Assert.True(oForm.DtaDispatcher.SaveTestPlan(false));
                 Assert.Equal(aSaved.Length, SFRADataModel.DeserializeFull(DtaDispatcher.CurrentOpenFile).GetSFRACustomTestList().Single().SFRATestResults[0].InstrumentResults.InstrumentResults.Count);
 
@@ -179,6 +187,7 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 Assert.Equal(aSaved, oResult.GetMagnitudeTrace());
                 Assert.Equal(aSaved.Length, ((PlotChannelTraceXY)oResult.SignalInfo.PlotChannel).Count);
                 Assert.Equal(aDates, new[] { oResult.DateTested_UTC, oSession.FirstTestDate_UTC, oSession.LastTestDate_UTC });
+                Assert.True(oRun.Enabled);
             });
         }
     }

@@ -205,6 +205,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oResult.NumberOfTestPoints = Dta.SessionPreferences.SFRA_NumberOfTestPoints;
             oResult.LogarithmicScaling = Dta.SessionPreferences.SFRA_LogarithmicScaling;
             oResult.UseInstrumentFrequencies = Dta.SessionPreferences.SFRA_UseInstrumentDefaultFrequencies;
+            // Run, and with it F2, is off until the sweep is saved, discarded, stopped or failed.
+            HintControls[0].Enabled = false;
             m_oRunner.StartTest(m_oRunningTest, new TestProgressEventHandler(runner_TestProgress));
         }
 
@@ -248,6 +250,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     DiscardRunningResults();
                     // Final states leave the panel plain, as the dispatcher's progress reports do.
                     oMainForm.HideProgressPanel();
+                    HintControls[0].Enabled = true;
                     m_oRunningTest = null;
                     NotifyModelChanged(true);
                     break;
@@ -279,6 +282,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 DiscardRunningResults();
             }
+            HintControls[0].Enabled = true;
             m_oRunningTest = null;
             NotifyModelChanged(true);
         }
