@@ -197,7 +197,8 @@ namespace Obsaro.Dta.Reporting.Services.Builders
                                 data.Add(m_oReportData.CoreGroundTestItemsDictionary[itemId]);
                                 m_impl.AddDataSourceItem(args, datasource, data);
                             }
-                            m_impl.AddDataSourceItem(args, datasource, emptyArray);
+                            else
+                                m_impl.AddDataSourceItem(args, datasource, emptyArray);
                         } break;
                     case dsInsulationResistenceItem:
                         {
@@ -295,7 +296,8 @@ namespace Obsaro.Dta.Reporting.Services.Builders
                                 data.Add(m_oReportData.GasSpaceItemsDictionary[itemId]);
                                 m_impl.AddDataSourceItem(args, datasource, data);
                             }
-                            m_impl.AddDataSourceItem(args, datasource, emptyArray);
+                            else
+                                m_impl.AddDataSourceItem(args, datasource, emptyArray);
                         } break;
                     case dsWaterContentTestItem:
                         {
@@ -307,7 +309,8 @@ namespace Obsaro.Dta.Reporting.Services.Builders
                                 data.Add(m_oReportData.WaterContentTestItemsDictionary[itemId]);
                                 m_impl.AddDataSourceItem(args, datasource, data);
                             }
-                            m_impl.AddDataSourceItem(args, datasource, emptyArray);
+                            else
+                                m_impl.AddDataSourceItem(args, datasource, emptyArray);
                         } break;
                     case dsDiagnosticTestItem:
                         {
@@ -368,7 +371,8 @@ namespace Obsaro.Dta.Reporting.Services.Builders
                                 data.Add(m_oReportData.BushingAdditionalDetailsNameplateItemsDictionary[itemId]);
                                 m_impl.AddDataSourceItem(args, datasource, data);
                             }
-                            m_impl.AddDataSourceItem(args, datasource, emptyArray);
+                            else
+                                m_impl.AddDataSourceItem(args, datasource, emptyArray);
                         } break;
                     case dsPlotItem:
                         {
