@@ -15,15 +15,16 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         }
 
         /// <summary>
-        /// The local starts empty, so whenever applyDefault is given its result is returned at once
-        /// and the bushing list is never read. The list is used only when applyDefault is null, and
-        /// the later fallback check can then never apply.
+        /// When applyDefault is given and the apparatus has no bushing at the index, its result is
+        /// returned at once. Otherwise the bushing designation is read, and applyDefault is used
+        /// when that designation is empty.
         /// </summary>
         internal static string Get(this int index, DtaSession dtaSession, Default applyDefault)
         {
             string bushingDesignation = string.Empty;
 
-            if (string.IsNullOrEmpty(bushingDesignation) && applyDefault != null)
+            if (string.IsNullOrEmpty(bushingDesignation) && applyDefault != null
+                && (dtaSession.Apparatus.Bushings == null || index < 0 || dtaSession.Apparatus.Bushings.Count() <= index))
             {
                 bushingDesignation = applyDefault(index);
                 return bushingDesignation;
