@@ -394,10 +394,9 @@ namespace Obsaro.Dta.Reporting.Services.Preferences
                 {
                     Company = (string)RegistryRead(regKey, "Company", m_sCompany);
                     DataEntryMode = (EDataEntryMode)RegistryRead(regKey, "DataEntryMode", m_eDataEntryMode);
-                    // The read name "LineFrequency" differs from the "Frequency" name that
-                    // WriteConfigParamsToRegistry writes, so a saved frequency is not read back
-                    // here.
-                    Frequency = (ELineFrequency)RegistryRead(regKey, "LineFrequency", m_eFrequency);
+                    // The read name "Frequency" matches the name that WriteConfigParamsToRegistry
+                    // writes, so a saved frequency is read back here.
+                    Frequency = (ELineFrequency)RegistryRead(regKey, "Frequency", m_eFrequency);
                     // bool.Parse expects "True" or "False". A bool stored by RegistryWrite as a
                     // boxed bool passes through SetValue, so the stored form decides whether this
                     // parse succeeds.
