@@ -179,7 +179,7 @@ namespace Obsaro.Dta.Reporting.Services
                     AppendItemPotentialTransformerOverallTests(data, suppItem, dtaModel, lOverall, includeIwc, includeNotes, nSuppColumns);
                     break;
 
-                case EApparatus.RectifierBushing:
+                case EApparatus.CouplingCapacitor:
                     List<CouplingCapacitorOverallTest> lCCOverall = dtaModel.GetCouplingCapacitorOverallSupplementalTest(dtaSession);
                     suppItem.ItemType = "CouplingCapacitorOverallTests";
                     int nSuppCCColumns = 5;
