@@ -356,10 +356,11 @@ namespace Obsaro.Dta.Reporting.Services
                         // from csUnattachedBushings instead of the LineId, and has no voltage or
                         // expert-system rating column. The first such row is named by the first
                         // entry, the second by the second, and so on.
-                        var bushTestlist = ot.Where((test) => test.mA != double.MinValue).Select((test) => new { test, validId = int.TryParse(test.LineId, out UST_LST_id) })
-                            .Where((a) => a.validId && UST_LST_id >= 27).Select((a) => new Dta.OverallTestItem(item.Id) {
+                        var bushTestlist = ot.Select((test) => new { test, validId = int.TryParse(test.LineId, out UST_LST_id) })
+                            .Where((a) => a.validId && UST_LST_id >= 27).Select((a) => new { a.test, name = csUnattachedBushings[idxUnattachedBushing++] })
+                            .Where((a) => a.test.mA != double.MinValue).Select((a) => new Dta.OverallTestItem(item.Id) {
 
-                            Measurement = csUnattachedBushings[idxUnattachedBushing++],
+                            Measurement = a.name,
                             Current = a.test.mA.Report(),
                             Wattage = a.test.Watts.Report(),
                             PercentagePfCorrection = a.test.PfcAsLossFactorDisplay.FormatLossDisplay(),
@@ -445,9 +446,10 @@ namespace Obsaro.Dta.Reporting.Services
                         // csUnattachedBushings in order, as in the two-winding case.
                         int idxUnattachedBushing = 0;
 
-                        var bushTestlist = twt.Where((test) => test.mA != double.MinValue).Select((test) => new { test, validId = int.TryParse(test.LineId, out UST_LST_TST_id) })
-                            .Where((a) => a.validId && UST_LST_TST_id >= 27).Select((a) => new Dta.OverallTestItem(item.Id) {
-                            Measurement = csUnattachedBushings[idxUnattachedBushing++],
+                        var bushTestlist = twt.Select((test) => new { test, validId = int.TryParse(test.LineId, out UST_LST_TST_id) })
+                            .Where((a) => a.validId && UST_LST_TST_id >= 27).Select((a) => new { a.test, name = csUnattachedBushings[idxUnattachedBushing++] })
+                            .Where((a) => a.test.mA != double.MinValue).Select((a) => new Dta.OverallTestItem(item.Id) {
+                            Measurement = a.name,
                             Current = a.test.mA.Report(),
                             Wattage = a.test.Watts.Report(),
                             PercentagePfCorrection = a.test.PfcAsLossFactorDisplay.FormatLossDisplay(),

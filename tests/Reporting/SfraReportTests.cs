@@ -131,6 +131,26 @@ namespace SFRA.Tests.Reporting
         }
 
         [Fact]
+        public void DtaReport_OverallBushingRowKeepsItsNameWhenAnEarlierOneIsUnmeasured()
+        {
+            // Two-winding rows 27 (CH-bush, not measured) and 28 (CL-bush, measured).
+            DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
+            oModel.CurrentDtaSession.Apparatus.OverallTests = new List<OverallTest> { new OverallTest { LineId = "27" }, new OverallTest { LineId = "28", mA = 1.5 } };
+            var oSource = new ReportIndexedFileSource { Name = "D-02", Filename = Path.Combine(m_sDir, "D-02.dta"), Index = 0 };
+            oModel.Serialize(oSource.Filename);
+            var oType = new DefaultDtaReportType();
+            var oParms = new DTAReportParameters { Type = oType, Contents = oType.GetContents() };
+            oParms.Sources.Add(oSource);
+            ((DefaultDtaReportContents)oParms.Contents).OverallTests.Include = true;
+
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(DTAReportParameters), out sParamFile);
+
+            Assert.Equal(new[] { global::Obsaro.Dta.Reporting.Services.LocalizedStrings.SR.DtaReport_OverallTests_CLMinusBush },
+                oData.CalcOverallTestItemsDictionary.Values.SelectMany(l => l).Select(i => i.Measurement));
+        }
+
+        [Fact]
         public void DtaReport_DataForADtaModel()
         {
             DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
