@@ -38,8 +38,8 @@ namespace Obsaro.Dta.Reporting.Services
                     };
 
                 CapacitorBankBalancingCurrents oBalCurent = dtaModel.GetCapacitorBankBalancingCurrents(dtaSession);
-                // The item is registered only when balancing currents exist; the balancing
-                // analysis and notes below still use its Id even when it was never added.
+                // The item is registered here when balancing currents exist; otherwise the
+                // balancing analysis below registers it before using its Id.
                 if (oBalCurent != null)
                 {
                     AddItem(data, oItem);
@@ -63,6 +63,10 @@ namespace Obsaro.Dta.Reporting.Services
                 // directly.
                 if (capacitorBankBatteryList != null && capacitorBankBatteryList.Count > 0)
                 {
+                    if (oBalCurent == null)
+                    {
+                        AddItem(data, oItem);
+                    }
                     #region CapacitorBankBalancingAnalysisItem
                     var oAlist = new List<CapacitorBankBalancingAnalysisItem>();
                     // Create Items for the balancing analysis list
