@@ -479,7 +479,7 @@ namespace Obsaro.Dta.Reporting.Services
                         new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_YearManufactured, ocbNameplate.YearOfMfg.Report(false), SR.DtaReport_MainNameplate_Class, ocbNameplate.Apparatus_Type),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_MfrLocation, ocbNameplate.MfgLocation, SR.DtaReport_MainNameplate_MechanismType, ocbNameplate.MechanismType),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_InterruptingRating, ocbNameplate.InterruptingRating, SR.DtaReport_MainNameplate_BIL, ocbBil),
-                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_OilVolume, ocbNameplate.OilVolume.Report(1, ocbNameplate.VolumeUnits.Report()), SR.DtaReport_MainNameplate_InterruptingRating, ocbNameplate.InterruptingRating),
+                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_OilVolume, ocbNameplate.OilVolume.Report(1, ocbNameplate.VolumeUnits.Report()), SR.DtaReport_MainNameplate_Weight, ocbWeight),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_NumberOfTanks, ocbNameplate.Tanks.Report(), SR.DtaReport_MainNameplate_Counter, string.Empty),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_ControlVolts, ocbNameplate.CtrlVolts.Report(), SR.DtaReport_MainNameplate_Amps, ocbNameplate.Amps.Report()),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_kv, ocbkv, string.Empty, string.Empty)

@@ -131,6 +131,38 @@ namespace SFRA.Tests.Reporting
         }
 
         [Fact]
+        public void OilCircuitBreakerNameplate_ShowsItsWeight()
+        {
+            // SFRA report of the open model.
+            SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.OilCircuitBreaker);
+            ((OilCircuitBreakerNameplate)oModel.Nameplate).Weight = 4321;
+            ((OilCircuitBreakerNameplate)oModel.Nameplate).InterruptingRating = "IR-9";
+            ReportSource oSource = new ReportObjectSource<DataModel, DtaSession> { Name = "B-01", Source = oModel, Reference = oModel.CurrentDtaSession };
+            var oType = new SfraDetailReportType();
+            var oParms = new SFRAReportParameters { Type = oType, Contents = oType.GetContents() };
+            oParms.Sources.Add(oSource);
+            ((SfraReportContents)oParms.Contents).MainNameplate.Include = true;
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(SFRAReportParameters), out sParamFile);
+            Assert.Contains(NameplateValues(oData), s => s != null && s.Contains("4321"));
+            Assert.Single(NameplateValues(oData), "IR-9");
+
+            // DTA report of a stored file.
+            DataModel oDtaModel = DataModel.NewModel(EApparatus.OilCircuitBreaker);
+            ((OilCircuitBreakerNameplate)oDtaModel.Nameplate).Weight = 4321;
+            ((OilCircuitBreakerNameplate)oDtaModel.Nameplate).InterruptingRating = "IR-9";
+            var oFile = new ReportIndexedFileSource { Name = "B-02", Filename = Path.Combine(m_sDir, "B-02.dta"), Index = 0 };
+            oDtaModel.Serialize(oFile.Filename);
+            var oDtaType = new DefaultDtaReportType();
+            var oDtaParms = new DTAReportParameters { Type = oDtaType, Contents = oDtaType.GetContents() };
+            oDtaParms.Sources.Add(oFile);
+            ((DefaultDtaReportContents)oDtaParms.Contents).MainNameplate.Include = true;
+            oData = ExternalData(oDtaParms, typeof(DTAReportParameters), out sParamFile);
+            Assert.Contains(NameplateValues(oData), s => s != null && s.Contains("4321"));
+            Assert.Single(NameplateValues(oData), "IR-9");
+        }
+
+        [Fact]
         public void DtaReport_OverallBushingRowKeepsItsNameWhenAnEarlierOneIsUnmeasured()
         {
             // Two-winding rows 27 (CH-bush, not measured) and 28 (CL-bush, measured).
