@@ -28,8 +28,8 @@ namespace Obsaro.Dta.Reporting.Services
 
             ReportData data = new ReportData();
 
-            // Any exception thrown while appending ends the build quietly, and the caller gets
-            // whatever sections were added before the throw.
+            // Any exception thrown while appending ends the build; it is logged, and the caller
+            // gets whatever sections were added before the throw.
             try
             {
                 foreach (ReportSource source in parameters.Sources)
@@ -55,8 +55,9 @@ namespace Obsaro.Dta.Reporting.Services
                 }
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogManager.GetLogger(typeof(QueryEngine)).Error("Failed to build report data.", ex);
             }
 
 

@@ -49,8 +49,9 @@ namespace Obsaro.Dta.Reporting.Services
                     AppendData(reportData, dtaModel, dtaSession, parameters, oSource);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _log.Error("Failed to build report data.", ex);
             }
             return reportData;
         }
