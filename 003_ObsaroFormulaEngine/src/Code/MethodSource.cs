@@ -204,8 +204,7 @@ namespace Obsaro.FormulaEngine.Code
 
       code.AppendLine( this.CloseMethod() );
 
-      // note, not checking the language here....
-      code.AppendLine( " } " ); // need to close off the open class.
+      code.AppendLine( this.CloseClass() ); // need to close off the open class.
 
       return code.ToString();
     }
@@ -310,6 +309,11 @@ namespace Obsaro.FormulaEngine.Code
       }
       else
       {
+        if( this.ReturnType == typeof( void ) )
+        {
+          return "End Sub";
+        }
+
         return "End Function";
       }
     }
@@ -333,7 +337,12 @@ namespace Obsaro.FormulaEngine.Code
       }
       else
       {
-        // VB always gets an As clause; a void ReturnType is written as its full type name here.
+        // A void ReturnType is written as a Sub; other types get a Function with an As clause.
+        if( this.ReturnType == typeof( void ) )
+        {
+          return String.Format( "Public Sub {0} ( {1} ) ", this.MethodName, this.GetParameters() );
+        }
+
         code = String.Format( "Public Function {0} ( {1} ) As {2} ",
         this.MethodName,
         this.GetParameters(),
