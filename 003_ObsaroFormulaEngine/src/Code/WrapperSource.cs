@@ -214,12 +214,12 @@ namespace Obsaro.FormulaEngine.Code
         oResult.AppendLine(" Dim o = new " + this.TargetTypeName + "()");
         if (m.ReturnType == typeof(void))
         {
-          oResult.AppendLine(" o." + this.m_oTargetMethodNameString + "(" + oparams + ")");
+          oResult.AppendLine(" o.[" + this.TargetMethodName + "](" + oparams + ")");
           oResult.AppendLine(" Return");
         }
         else
         {
-          oResult.AppendLine(" Return o." + this.m_oTargetMethodNameString + "(" + oparams + ")");
+          oResult.AppendLine(" Return o.[" + this.TargetMethodName + "](" + oparams + ")");
         }
       }
       return oResult.ToString();
@@ -321,7 +321,7 @@ namespace Obsaro.FormulaEngine.Code
       }
       else
       {
-        return "End Function";
+        return this.GetMethod().ReturnType == typeof(void) ? "End Sub" : "End Function";
       }
     }
 
@@ -345,8 +345,15 @@ namespace Obsaro.FormulaEngine.Code
       }
       else
       {
-        // The VB form always emits "As" with the return type, including for a void target.
-        oResult = string.Format("Public Function {0} ( {1} ) As {2} ", this.m_oTargetMethodNameString, this.GetParameters(m.GetParameters()), m.ReturnType.ToString());
+        // The VB form emits a Sub for a void target and a Function with "As" and the return type otherwise.
+        if (m.ReturnType == typeof(void))
+        {
+          oResult = string.Format("Public Sub [{0}] ( {1} ) ", this.TargetMethodName, this.GetParameters(m.GetParameters()));
+        }
+        else
+        {
+          oResult = string.Format("Public Function [{0}] ( {1} ) As {2} ", this.TargetMethodName, this.GetParameters(m.GetParameters()), m.ReturnType.ToString());
+        }
       }
       return oResult;
     }
