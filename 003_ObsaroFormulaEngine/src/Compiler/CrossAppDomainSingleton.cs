@@ -16,6 +16,7 @@ namespace Obsaro.FormulaEngine.Compiler
     {
         private static T _instance;
         internal static AppDomain m_oAppDomain;
+        private static readonly object s_oSync = new object();
 
         private static string AppDomainName { get { return "ShadowDomain"; } }
 
@@ -25,12 +26,15 @@ namespace Obsaro.FormulaEngine.Compiler
         /// </summary>
         public static void Recycle()
         {
-            if (m_oAppDomain != null)
+            lock (s_oSync)
             {
-                CrossAppDomainSingleton<T>._instance = null;
-                AppDomainHelper.Unload(m_oAppDomain.FriendlyName);
+                if (m_oAppDomain != null)
+                {
+                    CrossAppDomainSingleton<T>._instance = null;
+                    AppDomainHelper.Unload(m_oAppDomain.FriendlyName);
+                }
+                InitializeInstance();
             }
-            InitializeInstance();
         }
 
         public override object InitializeLifetimeService()
@@ -47,10 +51,13 @@ namespace Obsaro.FormulaEngine.Compiler
                 if (AppDomain.CurrentDomain.FriendlyName == CrossAppDomainSingleton<T>.AppDomainName)
                     return (T)AppDomain.CurrentDomain.GetData(typeof(T).FullName);
 
-                if (CrossAppDomainSingleton<T>._instance == null)
-                    CrossAppDomainSingleton<T>.InitializeInstance();
+                lock (s_oSync)
+                {
+                    if (CrossAppDomainSingleton<T>._instance == null)
+                        CrossAppDomainSingleton<T>.InitializeInstance();
 
-                return CrossAppDomainSingleton<T>._instance;
+                    return CrossAppDomainSingleton<T>._instance;
+                }
             }
         }
 
