@@ -383,7 +383,7 @@ namespace Obsaro.FormulaEngine
                         }
                         // A leading minus is folded into the literal and its separate "-" part
                         // removed, since the evaluator has no unary minus.
-                        if (i > 0 && saElements[i-1] == "-") // Number less sign is known simple number
+                        if (i > 0 && saElements[i-1] == "-" && (i == 1 || saElements[i-2] == "(" || saElements[i-2] == ClassifyString.sListSeparator || saElements[i-2].IsOperator())) // Number less sign is known simple number
                         {
                             sPart = "-" + sPart; // Apply unary less sign. Note that there's no UNARY type or builtin handling of unary less
                             cParts.RemoveAt(cParts.Count - 1);
@@ -460,18 +460,16 @@ namespace Obsaro.FormulaEngine
                     oSymbolResolver.AddReferencedSymbol(sPartU);
 
                     // The first symbol after ISDEFINED becomes TRUE when the resolver knows it,
-                    // otherwise FALSE; a local status keeps an unknown name from being an error.
+                    // otherwise FALSE; testing a name does not make an unknown one an error.
                     if (bIsDefined)
                     {
-                        FormulaStatus oLocalStatus = new FormulaStatus();
-                        sPartU = oSymbolResolver.ResolveUC(sPartU, ref oLocalStatus) != null ? "TRUE" : "FALSE";
+                        sPartU = oSymbolResolver.TestUC(sPartU) ? "TRUE" : "FALSE";
                         bIsDefined = false;
                     }
 
                     if (bIfNameNotExist)
                     {
-                        FormulaStatus oLocalStatus = new FormulaStatus();
-                        sPartU = oSymbolResolver.ResolveUC(sPartU, ref oLocalStatus) == null ? "TRUE" : "FALSE";
+                        sPartU = !oSymbolResolver.TestUC(sPartU) ? "TRUE" : "FALSE";
                         bIfNameNotExist = false;
                     }
 
