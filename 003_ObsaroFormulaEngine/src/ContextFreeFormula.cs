@@ -758,7 +758,7 @@ namespace Obsaro.FormulaEngine
             internal SymbolCollector(ContextFreeFormula oCFF, string sVar, Boolean bInferParameters, string sFormula)
             {
                 m_oCFF = oCFF;
-                m_sVar = sVar.ToUpper();
+                m_sVar = sVar.ToUpperInvariant();
                 m_oVar = new Param(sVar, NewNumCode, m_bInferParameters);
                 m_bInferParameters = bInferParameters;
                 this.RawFormula = sFormula;

@@ -496,7 +496,7 @@ namespace Obsaro.FormulaEngine
 				}
 				else
 				{
-					m_dict.Remove(oFh.Symbol.ToUpper());
+					m_dict.Remove(oFh.Symbol.ToUpperInvariant());
 				}
 				m_FormulaCache = null;
 			}
@@ -981,7 +981,7 @@ namespace Obsaro.FormulaEngine
 				// Ambiguous entries are re-resolved from this context. An entry becomes OK if the
 				// winning definition is in its own context and Hidden otherwise. Entries stay
 				// Ambiguous when resolution still finds more than one.
-				if (oReturn.Resolution == FormulaHolderBaseWithResolution.EResolution.Ambiguous && FindFormulaUC(oReturn.Formula.Symbol.ToUpper(), true, out oResult) != FindSymbolResult.More)
+				if (oReturn.Resolution == FormulaHolderBaseWithResolution.EResolution.Ambiguous && FindFormulaUC(oReturn.Formula.Symbol.ToUpperInvariant(), true, out oResult) != FindSymbolResult.More)
 				{
 					oReturn.Resolution = oReturn.Formula.Context == oResult.Context ? FormulaHolderBaseWithResolution.EResolution.OK : FormulaHolderBaseWithResolution.EResolution.Hidden;
 				}
