@@ -23,6 +23,7 @@ namespace Obsaro.Reporting.Services.Controls
         private ReportParameters m_oParameters;
         private Obsaro.Reporting.Services.Builders.ReportBuilder m_oBuilder;
         private bool m_bIsInitialized;
+        private bool m_bBatchFailed;
         
         // Working variables to facilitate coproration of batched output
         private Syncfusion.Pdf.PdfDocument m_oActivePdfDocument;
@@ -80,7 +81,7 @@ namespace Obsaro.Reporting.Services.Controls
                     ReportParameters oBatchedParameters = oParameters.Type.PrepareNextBatch(oParameters);
                     RunReport(oBatchedParameters, eReportOutput, oParameters.Type.IsMore);
                     oParameters.BatchIndex++;
-                } while (oParameters.Type.IsMore);
+                } while (oParameters.Type.IsMore && !m_bBatchFailed);
             }
             else
             {
@@ -101,6 +102,12 @@ namespace Obsaro.Reporting.Services.Controls
             catch (Exception ex)
             {
                 TraceHelper.Error("InitializeReport", "An exception was thrown: {0}", ex);
+                m_bBatchFailed = true;
+                MessageBox.Show("Error generating file.");
+                if (eReportOutput != EReportOutput.Preview && this.ParentForm != null)
+                {
+                    this.ParentForm.Close();
+                }
             }
         }
 
@@ -238,11 +245,11 @@ namespace Obsaro.Reporting.Services.Controls
 
             if (m_oActiveWordDoc == null)
             {
-                m_oActiveWordDoc = new WordDocument(oMS, FormatType.Doc);
+                m_oActiveWordDoc = new WordDocument(oMS, FormatType.Docx);
             }
             else
             {
-                m_oActiveWordDoc.ImportContent(new WordDocument(oMS, FormatType.Doc));
+                m_oActiveWordDoc.ImportContent(new WordDocument(oMS, FormatType.Docx));
             }
 
             // Update offset to take into account added pages
