@@ -81,11 +81,12 @@ namespace Obsaro.Reporting.Services
         public ReportContent() { }
 
         /// <summary>
-        /// displayName is ignored; DisplayName stays unset.
+        /// displayName sets DisplayName.
         /// </summary>
         public ReportContent(T parent, string parameterName, string displayName)
         {
             ParameterName = parameterName;
+            DisplayName = displayName;
 
             Parent = parent;
             // Constructing an item registers it with the parent, so creating one without a parent
@@ -99,6 +100,7 @@ namespace Obsaro.Reporting.Services
         /// </summary>
         public ReportContent(T parent, string displayName)
         {
+            DisplayName = displayName;
             Parent = parent;
             Parent.Add(this);
             IsIncluded = true;
