@@ -103,7 +103,7 @@ namespace Obsaro.Reporting.Services
 		private Stream LocalReportCreateStreamCallback(string name, string extension, Encoding encoding, string mimeType, bool willSeek)
 		{
 			if (m_cPages.PageCount > 0)
-				m_cPages.Close(m_cPages.PageCount);
+				m_cPages.Close(m_cPages.PageCount - 1);
 			return m_cPages.Add();
 		}
 
