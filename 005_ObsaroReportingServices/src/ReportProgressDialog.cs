@@ -212,6 +212,12 @@ namespace Obsaro.Reporting.Services
             // nothing.
             s_oWorker = null;              
 
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message);
+                this.DialogResult = DialogResult.Abort;
+            }
+
             Close();
         }
 
