@@ -164,9 +164,12 @@ namespace Obsaro.Reporting.Services
 
             // Stores the typed path even when the logo fell back to the default, so the same path
             // comes back next time.
-            TabPanelBase.SessionPreferences.ReportLogoPath = this.txtIconFile.Text;
-            TabPanelBase.SessionPreferences.ReportHeader = this.txtHeader.Text;
-            TabPanelBase.SessionPreferences.ReportFooter = this.txtFooter.Text;
+            if (TabPanelBase.SessionPreferences != null)
+            {
+                TabPanelBase.SessionPreferences.ReportLogoPath = this.txtIconFile.Text;
+                TabPanelBase.SessionPreferences.ReportHeader = this.txtHeader.Text;
+                TabPanelBase.SessionPreferences.ReportFooter = this.txtFooter.Text;
+            }
 
             return true;
         }
