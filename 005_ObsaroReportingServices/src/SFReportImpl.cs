@@ -105,8 +105,9 @@ namespace Obsaro.Reporting.Services
             }
             catch (Exception ex)
             {
-                // Exceptions are only traced here, so a failed build shows the user no message.
+                // Exceptions are traced here and passed on to the caller.
                 TraceHelper.Error("SFReportImpl.Build", "An exception was thrown: {0}", ex);
+                throw;
             }
             finally
             {
