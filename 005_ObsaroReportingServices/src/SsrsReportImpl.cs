@@ -267,8 +267,7 @@ namespace Obsaro.Reporting.Services
                 // Render is expected to ask for exactly one stream. If it asks for a second, the
                 // callback throws.
                 oLocalReport.Render(renderType, CreateStandardDeviceInfo(oMargins), LocalReportCreateStreamCallback, out oWarnings);
-                // m_oStream is closed and cleared only on success. On failure it stays set, and
-                // the next render on this instance then throws from the callback.
+                // m_oStream is closed and cleared here on success, and in the catch on failure.
                 m_oStream.Close();
                 m_oStream = null;
                 bRendered = true;
@@ -277,6 +276,11 @@ namespace Obsaro.Reporting.Services
             {
                 // Failures are reported only through a message box. The Boolean result is ignored
                 // by the callers.
+                if (m_oStream != null)
+                {
+                    m_oStream.Close();
+                    m_oStream = null;
+                }
                 System.Windows.Forms.MessageBox.Show("Error generating file.");
                 bRendered = false;
             }
