@@ -1204,10 +1204,10 @@ namespace BelreLio
       {
         byte b2 = (byte)((abPacked[i] >> 4) & 0x0F);
         byte b1 = (byte)(abPacked[i] & 0x0F);
-        abUnpacked[2 * i] = m_bHighByteFirst ? b1 : b2;
+        abUnpacked[2 * i] = m_bHighByteFirst ? b2 : b1;
         if ((2 * i + 1) < iLength)
         {
-          abUnpacked[2 * i + 1] = m_bHighByteFirst ? b2 : b1;
+          abUnpacked[2 * i + 1] = m_bHighByteFirst ? b1 : b2;
         }
       }
       return abUnpacked;
