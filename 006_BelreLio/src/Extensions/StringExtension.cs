@@ -32,9 +32,9 @@ namespace BelreLio.Extensions
       string directoryName = Path.GetDirectoryName(path);
       string updatedFileName = Path.GetFileNameWithoutExtension(path).AppendTimestamp(format);
       string extension = Path.GetExtension(path);
-      // "logs\run.txt" becomes "logs\run" plus the timestamp plus ".txt". A format containing '.'
-      // would be taken as the start of an extension and replaced.
-      string updatedPath = Path.Combine(directoryName, Path.ChangeExtension(updatedFileName, extension));
+      // "logs\run.txt" becomes "logs\run" plus the timestamp plus ".txt". The extension is
+      // appended as is, and a path without one gets none.
+      string updatedPath = Path.Combine(directoryName, updatedFileName + extension);
       return updatedPath;
     }
 
