@@ -35,6 +35,6 @@ namespace Obsaro.Plotting.Model
         Lines = 0x00020000,
         Layout = 0x00040000,
 
-        PlotMarkerSize = 0x00003374
+        PlotMarkerSize = 0x00080000
     }
 }
