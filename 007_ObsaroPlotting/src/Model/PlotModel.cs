@@ -30,7 +30,7 @@ namespace Obsaro.Plotting.Model
 		/// region's unit symbol. "ΜV" starts with a Greek capital mu, which is what ToUpper makes
 		/// of a micro sign.
 		/// </summary>
-		private static string[] s_asVoltageCurrentUnitKeys = { "V", "KV", "MV", "A", "KA", "MA", "ΜV" };
+		private static string[] s_asVoltageCurrentUnitKeys = { "V", "KV", "MV", "A", "KA", "MA", "ΜV", "ΜA" };
 		public static Solvonex.Types.PlotAutoRotation Y_AxesTitleRotation = Solvonex.Types.PlotAutoRotation.Rotated270;
 
 		private int m_icSamplesMax;
@@ -400,6 +400,10 @@ namespace Obsaro.Plotting.Model
 
 		public bool Contains(object oDataModel)
 		{
+			if (m_cOverlays == null)
+			{
+				return false;
+			}
 			foreach (OverlayInfo info in m_cOverlays)
 			{
 				if (info.DataModel == oDataModel)
