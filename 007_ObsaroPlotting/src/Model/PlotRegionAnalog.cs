@@ -221,11 +221,10 @@ namespace Obsaro.Plotting.Model
 			{
 				ixFirst = 0;
 			}
-			// Stops at the end of the data; this can go negative when ixFirst is past the end, and
-			// then the loop does not run.
+			// Stops at the end of the data; nothing is filled when ixFirst is past the end.
 			if (icSamplesToApp > icSamplesTotal - ixFirst)
 			{
-				icSamplesToApp = icSamplesTotal - ixFirst;
+				icSamplesToApp = System.Math.Max(0, icSamplesTotal - ixFirst);
 			}
 
 			// Start out with a reasonable capacity to prevent many resizes on large signals

@@ -61,10 +61,10 @@ namespace Obsaro.Plotting.Model
 				double dfSpan = oInfo.XAxisInfo.XAxis.Span;
 				// Three spans are filled on each side of the visible range, seven in all. Example:
 				// Min 10, Span 2, no pretrigger gives first 4 and span 14.
-				m_dFirstFilled = oInfo.XAxisInfo.XAxis.Min - 3.0 * dfSpan + dfPretrigger;
+				m_dFirstFilled = oInfo.XAxisInfo.XAxis.Min - 3.0 * dfSpan;
 				m_dSpanFilled = 7.0 * dfSpan;
 
-				nStart = (int)Math.Floor(m_dFirstFilled / dfWidth);
+				nStart = (int)Math.Floor((m_dFirstFilled - dfPretrigger) / dfWidth);
 				nLength = (int)Math.Ceiling(m_dSpanFilled / dfWidth);
 
 				// Clamping keeps the range inside the sample array.
@@ -72,6 +72,8 @@ namespace Obsaro.Plotting.Model
 					nStart = 0;
 				if (nLength > nCount - nStart)
 					nLength = nCount - nStart;
+				if (nLength < 0)
+					nLength = 0;
 			}
 			else if (oXYInfo.IsDescendingX)
 			{
