@@ -122,9 +122,9 @@ namespace Obsaro.Plotting.Model
             foreach (SignalInfo oInfo in m_cSignalInfo)
             {
                 // Each signal's range is widened by 2.5% on both ends, e.g. data 10..20 gives
-                // 9.75..20.5; for negative values this multiplication narrows instead of widens.
-                double dfMinY = oInfo.PlotDataMin * .975;
-                double dfMaxY = oInfo.PlotDataMax * 1.025;
+                // 9.75..20.5; the widening uses the magnitude so negative values widen as well.
+                double dfMinY = oInfo.PlotDataMin - Math.Abs(oInfo.PlotDataMin) * .025;
+                double dfMaxY = oInfo.PlotDataMax + Math.Abs(oInfo.PlotDataMax) * .025;
 
                 if (AutoScaleVisibleSignals == false || oInfo.TraceVisible == true)
                 {
@@ -135,13 +135,13 @@ namespace Obsaro.Plotting.Model
                     {
                         //The bar chart plot region does not use the y-axis to datapoint the 
                         //oInfo.PlotMin, oInfo.PlotMax calculations, calculate it directly...
+                        double dfAxisMax = (oYAxis.Max == double.MinValue || dfMaxY > oYAxis.Max) ? dfMaxY : oYAxis.Max;
                         if (oYAxis.Min == double.MaxValue || dfMinY < oYAxis.Min)
                             oYAxis.Min = dfMinY;
 
                         // Only the span is set here, measured from the axis minimum just adjusted
                         // above; the maximum follows as Min plus Span.
-                        if (oYAxis.Max == double.MinValue || dfMaxY > oYAxis.Max)
-                            oYAxis.Span = dfMaxY - oYAxis.Min;
+                        oYAxis.Span = dfAxisMax - oYAxis.Min;
                     }
                     else
                     {
@@ -159,12 +159,12 @@ namespace Obsaro.Plotting.Model
             if (dMax == double.MinValue)
                 dMax = 1.00001;
             else
-                dMax *= 1.025; //the amount to expand the y-axis 
+                dMax += Math.Abs(dMax) * .025; //the amount to expand the y-axis 
             
             if (dMin == double.MaxValue)
                 dMin = 0;
             else
-                dMin *= .975; //the amount to expand the y-axis 
+                dMin -= Math.Abs(dMin) * .025; //the amount to expand the y-axis 
 
             
             // The region's own axis is rescaled only when there are no additional axes; otherwise
