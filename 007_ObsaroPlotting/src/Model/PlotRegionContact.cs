@@ -182,7 +182,7 @@ namespace Obsaro.Plotting.Model
 			double dfUnits = -oInfo.XAxisInfo.PretriggerCount * dfSampleWidthUnits;
 			// Transient steps inside a sample are offset by this half-width so several points can
 			// share one sample slot.
-			double dfHalfSampleWidth = oInfo.XAxisInfo.SamplePeriod * ixLen * 1e-15 / 2.0;
+			double dfHalfSampleWidth = oInfo.XAxisInfo.SamplePeriod * 1e-15 / 2.0;
 			// Note: intentionally not adjusting for whether the x-axis min/max are valid & reasonable, even in the case of the last valid index
 
 			int[] aiData = ((SignalInfoContact)oInfo).DisambiguatedData;
