@@ -62,11 +62,11 @@ namespace Obsaro.Plotting.Model
 		public override void SetRegionVisible(bool bShow)
 		{
 			base.SetRegionVisible(bShow);
-			// The foreach casts every annotation to PlotAnnotationText, so any other annotation
-			// type in the collection throws InvalidCastException.
-			foreach (PlotAnnotationText oPlotAnnotation in m_oPlotControl.Annotations)
-				if (oPlotAnnotation.Name.StartsWith(STATE_LABEL_NAME_PREFIX))
-					oPlotAnnotation.Visible = bShow;
+			// Only text annotations carrying the state prefix are shown or hidden; other
+			// annotation types in the collection are left alone.
+			foreach (PlotAnnotationBase oPlotAnnotation in m_oPlotControl.Annotations)
+				if (oPlotAnnotation is PlotAnnotationText && oPlotAnnotation.Name.StartsWith(STATE_LABEL_NAME_PREFIX))
+					((PlotAnnotationText)oPlotAnnotation).Visible = bShow;
 		}
 
 		public void RebuildStateMarkers(SignalControl oSC, SignalInfoState oStateSignalInfo)
