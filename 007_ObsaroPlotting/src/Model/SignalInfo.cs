@@ -211,8 +211,8 @@ namespace Obsaro.Plotting.Model
 
 		public bool IsRotary
 		{
-			// True only for motion regions whose IsLinear is set.
-			get { return m_oPlotRegion is PlotRegionMotion && ((PlotRegionMotion)m_oPlotRegion).IsLinear; }
+			// True only for motion regions whose IsLinear is not set.
+			get { return m_oPlotRegion is PlotRegionMotion && !((PlotRegionMotion)m_oPlotRegion).IsLinear; }
 		}
 
 		public bool IsDigitalXYSignal
