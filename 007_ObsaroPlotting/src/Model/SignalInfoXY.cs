@@ -182,17 +182,17 @@ namespace Obsaro.Plotting.Model
                     {
                         // On an exact hit a nonzero direction steps one sample past it; zero keeps
                         // the hit.
-                        index += iDirection;
+                        index += IsDescendingX ? -iDirection : iDirection;
                     }
                     else
                     {
                         if (iDirection < 0)
                         {
-                            // Ascending insertion point is the next larger value, so stepping back
-                            // gives the next smaller one.
-                            index--;
+                            // The insertion point is the next larger value, so stepping toward smaller
+                            // X gives the next smaller one.
+                            index += IsDescendingX ? 1 : -1;
                         }
-                        else if (iDirection == 0 && index < DataLength)
+                        else if (iDirection == 0 && index >= 0 && index < DataLength)
                         {
                             // The other candidate is the neighbour on the opposite side of the
                             // insertion point; it is clamped so the comparison never reads outside
@@ -269,9 +269,8 @@ namespace Obsaro.Plotting.Model
             var iIndex2 = 0;
             var dfData1 = 0.0;
             var dfData2 = 0.0;
-            // Without an X list XMax stands in for the length, so it is only meaningful when it
-            // matches the sample count.
-            var iLength = SampleXValues != null ? SampleXValues.Length : (int) XMax;
+            // Without an X list the sample count gives the length.
+            var iLength = SampleXValues != null ? SampleXValues.Length : DataLength;
 
             // Get the X values that bound the input X value.
             if (IsFixedWidthX)
