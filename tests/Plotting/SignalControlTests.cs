@@ -92,6 +92,24 @@ namespace SFRA.Tests.Plotting
         }
 
         [Fact]
+        public void ArrowKeysMoveNoCursorAfterAClickBesideTheCursorsWhileTheSnapToPopupKeepsTheMarker()
+        {
+            using (var oForm = new Form())
+            {
+                var oControl = ShowPlot(oForm, out SignalInfoXY oSignal);
+                var oCursors = oControl.DataCursorMgr;
+                oCursors.CursorsVisible = true;
+                var oCursor = oCursors.SelectCursor(0);
+                oCursor.XReference = 100;
+                // The readouts' snap-to popup keeps the marker shown while it is open.
+                oCursors.IgnoreHideMarker = true;
+                Assert.False(oCursors.HitDetect(new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                oCursors.JogDataCursorPointer(true, false, false, false);
+                Assert.Equal(100.0, oCursor.XReference);
+            }
+        }
+
+        [Fact]
         public void LegendListsTheTracesAndHidesATraceWhenItIsUnchecked()
         {
             using (var oForm = new Form())

@@ -416,9 +416,10 @@ namespace Obsaro.Plotting.UI
 
         public virtual void JogDataCursorPointer(bool bRight, bool bIsShift, bool bIsControl, bool bIsAlt)
         {
-            // Jogging needs a visible marker, which implies a selected cursor. Cursor 0's axis
-            // supplies the step size for every cursor.
-            if (!m_oSelectedCursorMarker.Visible || !m_bDataCursorsVisible)
+            // Jogging needs a visible marker and a selected cursor; IgnoreHideMarker can keep the
+            // marker shown with no cursor selected. Cursor 0's axis supplies the step size for
+            // every cursor.
+            if (!m_oSelectedCursorMarker.Visible || !m_bDataCursorsVisible || m_oSelectedCursor == null)
             {
                 return;
             }
@@ -759,9 +760,9 @@ namespace Obsaro.Plotting.UI
 
                 FireCursorTrackingNotification(oCursor, fCursorsReodered);
 
-                // Only cursors 0 and 1 bound the band, so moving any other cursor leaves the band
-                // alone.
-                if (m_bShowCursorBand && DataCursors.IndexOf(oCursor) < 2)
+                // Only cursors 0 and 1 bound the band, so moving any other cursor without a re-sort
+                // leaves the band alone.
+                if (m_bShowCursorBand && (fCursorsReodered || DataCursors.IndexOf(oCursor) < 2))
                 {
                     AdjustCursorBand();
                 }
