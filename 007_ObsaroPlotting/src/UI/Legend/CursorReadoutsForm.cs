@@ -863,7 +863,7 @@ namespace Obsaro.Plotting.UI.Legend
                             dataCursorValues[i] = dVal;
                         }
                     }
-                    if (m_bShowDeltas)
+                    if (m_bShowDeltas && cCursors.Count == 2)
                     {
                         int ixColDelta = s_ixColFirst + 2 * s_icColsPer;
  
@@ -965,6 +965,17 @@ namespace Obsaro.Plotting.UI.Legend
 
         private void SetSignalControl(SignalControl oSignalControl)
         {
+            if (oSignalControl != m_oSignalControl)
+            {
+                if (m_oSignalControl != null)
+                {
+                    m_oSignalControl.DataCursorMgr.DropCursorTrackingListener(this);
+                }
+                if (oSignalControl != null)
+                {
+                    oSignalControl.DataCursorMgr.AddCursorTrackingListener(this);
+                }
+            }
             m_oSignalControl = oSignalControl;
 
             RebuildAll();
@@ -1061,9 +1072,10 @@ namespace Obsaro.Plotting.UI.Legend
                 // Add the color swatch of the cursor
                 DrawColorSwatchCell(iWidthForColCursor, 1 + ixCurrCursor, oCursor.Line.Color);
 
+                int ixSignalRow = s_ixRowFirst;
                 for (int ixSignal = 0; ixSignal < icSignals; ++ixSignal)
                 {
-                    ixRow = s_ixRowFirst + ixSignal;
+                    ixRow = ixSignalRow;
                     SignalInfo oInfo = cSignalInfos[ixSignal];
                     // State signals get a readout only when enabled
                     if ( !(oInfo is SignalInfoState) || m_bShowStateReadout )
@@ -1088,6 +1100,7 @@ namespace Obsaro.Plotting.UI.Legend
                         int wValue = ixCurrCursor + s_icColsPer - 1;
                         grid1.ColWidths[wValue] = 5;
                         grid1.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Col(wValue));
+                        ++ixSignalRow;
                     }
                 }
 
@@ -1329,6 +1342,11 @@ namespace Obsaro.Plotting.UI.Legend
 
             int icSignals = m_oSignalControl.PlotModel.Signals.Count;
             int icXAxisInfos = m_oSignalControl.PlotModel.XAxesInfos.Count;
+            // A hidden state readout has no row
+            if (m_oSignalControl.PlotModel.HasStateSignal && !m_bShowStateReadout)
+            {
+                --icSignals;
+            }
 
             // The delta column is the last column, so later refreshes find it through
             // grid1.ColCount.
