@@ -190,7 +190,10 @@ namespace Obsaro.Plotting.UI.Legend
 		/// </summary>
 		void ghost_Closing(Object oSender, System.ComponentModel.CancelEventArgs e)
 		{
-			// Closing is cancelled so the shared instance survives. It is hidden instead.
+			// Unless the owner is closing, closing is cancelled so the shared instance survives. It is hidden instead.
+			FormClosingEventArgs oArgs = e as FormClosingEventArgs;
+			if (oArgs != null && oArgs.CloseReason == CloseReason.FormOwnerClosing)
+				return;
 			e.Cancel = true;
 			Hide();
 		}
