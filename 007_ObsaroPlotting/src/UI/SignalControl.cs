@@ -551,7 +551,7 @@ namespace Obsaro.Plotting.UI
 
                     foreach (PlotYAxis oYAxis in plot1.YAxes)
                     {
-                        bInScaleArea = oYAxis.BoundsClip.Contains(e.X, e.Y);
+                        bInScaleArea = oYAxis == oRegionInfo.YAxis && oYAxis.BoundsClip.Contains(e.X, e.Y);
 
                         if (bInScaleArea)
                         {
@@ -1679,8 +1679,8 @@ namespace Obsaro.Plotting.UI
         }
 
         /// <summary>
-        /// Adds a thick yellow clone on layer 1 that shares the original's data for every signal
-        /// bound to this domain channel. Dictionary.Add throws if the channel is already
+        /// Adds a thick yellow clone on layer 1 that shares the original's data for the first
+        /// cloneable signal bound to this domain channel. Dictionary.Add throws if the channel is already
         /// highlighted, so highlights are cleared before repeating.
         /// </summary>
         public void HighlightSignal(IColorizable oDomainChannel)
@@ -1704,6 +1704,7 @@ namespace Obsaro.Plotting.UI
                         GetChannelTrace(oClone).Thickness = 10;
                         plot1.Channels.Add(oClone);
                         m_cHighlightedSignals.Add(oDomainChannel, oClone);
+                        break;
                     }
                 }
             }
@@ -1970,7 +1971,7 @@ namespace Obsaro.Plotting.UI
             oAxisInfo.XAxis.Min = oAxisInfo.MinX;
             oAxisInfo.XAxis.Span = System.Math.Max(oAxisInfo.MaxX - oAxisInfo.MinX, dfExtent);
             // Recorded as the reference for the next RebuildPlotTimebase ratio.
-            m_dfPreviousSampleWidthInTimeDisplayUnits = dfExtent;
+            m_dfPreviousSampleWidthInTimeDisplayUnits = m_oPlotModel.SampleWidthInTimeDisplayUnits;
         }
 
         /// <summary>
