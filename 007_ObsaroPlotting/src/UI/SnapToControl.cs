@@ -204,7 +204,7 @@ namespace Obsaro.Plotting.UI
 
             // Reselect the previously chosen signal if it is still valid for the new feature,
             // otherwise the first one.
-            if (m_cSnapToSignalInfos.Count > 0)
+            if (cmbSignal.Items.Count > 0)
                 cmbSignal.SelectedIndex = (oInfoOld == null || !m_cSnapToSignalInfos.Contains(oInfoOld))
                     ? 0
                     : m_cSnapToSignalInfos.IndexOf(oInfoOld);
