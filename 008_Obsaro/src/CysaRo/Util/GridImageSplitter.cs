@@ -11,6 +11,7 @@ namespace CysaRo.Util
     public class GridImageSplitter : ImageSplitter, IDisposable
     {
         private StyledGrid m_oGrid;
+        private Rectangle m_oOriginalRect;
 
         public GridImageSplitter (StyledGrid oGrid) : base(null)
         {
@@ -23,9 +24,10 @@ namespace CysaRo.Util
             m_oImage = new Bitmap(nRequiredWidth, nRequiredHeight);
             using (Graphics gfx = Graphics.FromImage(m_oImage))
             {
-                Rectangle oOriginalRect = oGrid.GridBounds;
+                m_oOriginalRect = oGrid.GridBounds;
 
-                // The grid's bounds are set to the full size so that DrawGrid paints every cell.
+                // The grid's bounds are set to the full size so that DrawGrid paints every cell
+                // and GetClippingRectangle finds every row and column; Dispose restores them.
                 oGrid.GridBounds = new Rectangle(0, 0, nRequiredWidth, nRequiredHeight);
                 oGrid.DrawGrid(gfx);
                 
@@ -68,19 +70,22 @@ namespace CysaRo.Util
 
             // For example, if the corner falls at x=530 inside a column that starts at x=500, the
             // width shrinks by 30.
-            ClipRect.Width -= (nClientX - oPt2.X);
-            ClipRect.Height -= (nClientY - oPt2.Y);
+            if (oPt2.X > ClipRect.X)
+                ClipRect.Width -= (nClientX - oPt2.X);
+            if (oPt2.Y > ClipRect.Y)
+                ClipRect.Height -= (nClientY - oPt2.Y);
 
             return ClipRect;
         }
 
         #region Dispose Pattern
         /// <summary>
-        /// Releases the rendered grid bitmap; images that GetImages has returned must be disposed
-        /// separately.
+        /// Releases the rendered grid bitmap and restores the grid's bounds; images that GetImages
+        /// has returned must be disposed separately.
         /// </summary>
         public void Dispose()
         {
+            m_oGrid.GridBounds = m_oOriginalRect;
             if (m_oImage != null)
             {
                 m_oImage.Dispose();

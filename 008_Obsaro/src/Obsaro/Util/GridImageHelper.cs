@@ -63,7 +63,9 @@ namespace Obsaro.Util
             // 7.2 by 10 inches at 96 dpi gives 691.2 by 960. Rows are never squeezed to fit;
             // columns are only when asked.
             oSplitter.PrintableArea = new RectangleF(0, 0, 7.2f * 96f, 10f * 96f);
-            return oSplitter.GetImages();
+            List<Image> cImages = oSplitter.GetImages();
+            oSplitter.Dispose();
+            return cImages;
         }
     }
 
