@@ -334,8 +334,11 @@ namespace Obsaro.IO
 					oNodeToSelect = SelectedNodeWithTag(oOldSelectedDB, oTree.Root);
 				}
 
-				// Nodes[0] throws on an empty but non-null info array.
-				oTree.SelectedNode = oNodeToSelect ?? oTree.Nodes[0];
+				// An empty but non-null info array leaves nothing to select.
+				if (oTree.Nodes.Count > 0)
+				{
+					oTree.SelectedNode = oNodeToSelect ?? oTree.Nodes[0];
+				}
 
 				return true;
 			}
