@@ -320,7 +320,7 @@ namespace Obsaro.Infrastructure
             // Zero-filled by default, so short strings are padded with 0 bytes.
             var aByteArray = new byte[length];
             if (stringValue != null)
-                System.Text.Encoding.ASCII.GetBytes(stringValue, 0, stringValue.Length, aByteArray, 0);
+                System.Text.Encoding.ASCII.GetBytes(stringValue, 0, Math.Min(stringValue.Length, length), aByteArray, 0);
             return aByteArray;
         }
 
