@@ -147,7 +147,7 @@ namespace Obsaro.Metadata
 		/// </summary>
 		public bool IsEqual(Picklist oOther)
 		{
-			if (oOther.Items.Count != m_cList.Count || oOther.Code != this.Code ||
+			if (oOther.Items.Count != this.Items.Count || oOther.Code != this.Code ||
 				oOther.Name != this.Name)
 			{
 				return false;
@@ -331,8 +331,8 @@ namespace Obsaro.Metadata
             set
             {
                 // Adds to the existing set without clearing it. A null value throws, and so does
-                // any name Enum.Parse rejects, including an empty string.
-                foreach (string str in value.Split(new[] { ',' }))
+                // any name Enum.Parse rejects. An empty string adds nothing.
+                foreach (string str in value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     this.SupportedApparatusTypes.Add((Obsaro.IO.EApparatus)Enum.Parse(typeof(Obsaro.IO.EApparatus), str));
                 }
