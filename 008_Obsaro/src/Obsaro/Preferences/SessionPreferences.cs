@@ -688,6 +688,9 @@ public class SessionPreferences : PreferencesBase
 	public override void SaveAllRegistrySettings(bool bCloseKey)
 	{
 		RWLineFrequency();
+		RWNominalVoltage();
+		RWNominalVoltageOrientation();
+		RWNominalCurrent();
 		RWCustomFrequency();
 		RWPhaseNaming();
 		RWPhaseRotation();
