@@ -249,7 +249,7 @@ namespace Obsaro.Reports
             }
             for (int ixNote = m_ixNotePad; ixNote < m_aoNoteControl.Length; ixNote++)
             {
-                if (m_aoNoteControl[m_ixNotePad].PageCount > 0){
+                if (m_aoNoteControl[ixNote].PageCount > 0){
                     return true;
                 }
             }
@@ -335,8 +335,16 @@ namespace Obsaro.Reports
                 { 
                     return; 
                 }
-                if (ixRowMax <= m_ixRowPrintStart || ixColMax <= m_ixColPrintStart)
+                if (ixRowMax < m_ixRowPrintStart || ixColMax <= m_ixColPrintStart)
+                {
+                    if (bFirstPage)
+                    {
+                        m_ixColPrintStart = m_ixRowPrintStart = 0;
+                        m_ixGrid++;
+                        continue;
+                    }
                     return;
+                }
                 oRange = GridRangeInfo.Cells(m_ixRowPrintStart, m_ixColPrintStart, ixRowMax, ixColMax);
                 bool bBothStarts = (m_ixColPrintStart == 0 && m_ixRowPrintStart == 0);
                 bool bNeedsMultiplePages = !bBothStarts || ixColMax < oGrid.ColCount || ixRowMax < oGrid.RowCount;
@@ -406,7 +414,15 @@ namespace Obsaro.Reports
                 return -1;
             if(ixRowStart<=oGrid.Rows.FrozenCount)
                 ixRowStart = oGrid.Rows.FrozenCount+1;
-            return oGrid.RowCount;
+            // Rows after the frozen ones are added while they fit; at least one row is taken so
+            // the grid always moves on.
+            int ixRowLast = ixRowStart;
+            while (ixRowLast < oGrid.RowCount &&
+                iHeightOfFrozenRows + oGrid.RowHeights.GetTotal(ixRowStart, ixRowLast + 1) <= rLimit.Height)
+            {
+                ixRowLast++;
+            }
+            return Math.Min(ixRowLast, oGrid.RowCount);
         }
 
         private Rectangle BasicPrintGrid(StyledGrid oGrid, Point oLocation,
