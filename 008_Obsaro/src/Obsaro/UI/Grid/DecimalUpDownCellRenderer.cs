@@ -137,7 +137,7 @@ namespace Obsaro.UI.Grid {
 			base.OnKeyPress(e);
 
 			// Don't allow anything but these keys
-			if (!Char.IsDigit(e.KeyChar) && e.KeyChar != '.') {
+			if (!Char.IsDigit(e.KeyChar) && e.KeyChar != '.' && e.KeyChar != '\b' && e.KeyChar != '-') {
 				e.Handled = true;
 			}
 
