@@ -173,7 +173,7 @@ namespace Obsaro.UI.Grid
                     // show the formula that's calculating the number of x values, not the formula that is the y values.
                     VectorFormula oVF = ((IFormulaHolderVector)m_oDataSource).ParentVector;
                     EFormulaState e1 = GetState(oVF.FormulaHolder1);
-                    EFormulaState e2 = GetState(oVF.FormulaHolder1);
+                    EFormulaState e2 = GetState(oVF.FormulaHolder2);
                     // Returns the lower of the two states in enum order, None first and OK last.
                     if (e1.CompareTo(e2) >= 0) {
                         return e2;
