@@ -365,7 +365,7 @@ namespace Obsaro.UI.Grid
 				case EType.Double:
 					return ((double)oValue) / m_dfScaleFactor;
 				case EType.Decimal:
-					return (decimal)(((double)oValue) / m_dfScaleFactor);
+					return (decimal)(((double)(decimal)oValue) / m_dfScaleFactor);
 				case EType.Int:
 					return ((int)oValue) / m_dfScaleFactor;
 				case EType.Long:
