@@ -130,8 +130,8 @@ namespace Obsaro.UI.LeafPanels {
 		}
 
 		protected virtual void fileListView_SelectedIndexChanged( object sender, EventArgs e ) {
-			// An empty list disables every hint control, including New, which otherwise is never
-			// touched here.
+			// An empty list disables every hint control, including New, which the non-empty
+			// branch enables again.
 			if( m_oListView.List.Items.Count < 1 ) {
 				foreach( Control oControl in HintControls ) {
 					oControl.Enabled = false;
@@ -139,6 +139,9 @@ namespace Obsaro.UI.LeafPanels {
 			} else {
 				bool bEnableBtnsMayNeedsOneSel = m_oFileHandler.FileBrowserInfo.CanMultiWindow || m_oFileHandler.FileBrowserInfo.CanMultiFileOpen;
 				bool bEnableBtns = !m_oListView.ValidSelectedCountEmpty;
+				if( m_oBtnNew != null ) {
+					m_oBtnNew.Enabled = true;
+				}
 				// Handlers that cannot open several files or windows allow Open only with exactly
 				// one valid selection.
 				m_oBtnOpen.Enabled = bEnableBtnsMayNeedsOneSel ? bEnableBtns : m_oListView.ValidSelectedCountExactly1;
