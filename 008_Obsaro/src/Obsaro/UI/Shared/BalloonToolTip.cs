@@ -328,6 +328,9 @@ namespace Obsaro.UI.Shared
             NativeMethods.TOOLINFO toolInfo = GetToolInfo(control, controlText, TTF_TRANSPARENT | TTF_SUBCLASS);
             NativeMethods.SendMessage(m_window.Handle, TTM_ADDTOOL, 0, ref toolInfo);
 
+            if (m_showAlways)
+                NativeMethods.SendMessage(m_window.Handle, TTM_TRACKACTIVATE, 1, ref toolInfo);
+
         }
 
         private void UpdateControlText(Control control, string text)
