@@ -118,6 +118,10 @@ namespace Obsaro.UI.Shared
         /// event. Each constructed instance adds its own handler, and Teardown removes it.
         /// </summary>
         private static System.Timers.Timer _Timer = new System.Timers.Timer();
+        /// <summary>
+        /// Number of instances currently blinking; the shared timer stops only when it reaches zero.
+        /// </summary>
+        private static int _BlinkingCount;
 
 
         /// <summary>
@@ -168,8 +172,10 @@ namespace Obsaro.UI.Shared
         /// </summary>
         protected virtual void Teardown()
         {
-            // Removes this instance's handler from the shared timer.
+            // Removes this instance's handler from the shared timer, and its count while it blinks.
             _Timer.Elapsed -= TimerEventProcessor;
+            if (_Blink)
+                Blink = false;
         }
 
         /// <summary>
@@ -188,8 +194,8 @@ namespace Obsaro.UI.Shared
                 _BlinkOn = value;
                 if (Blink)
                 {
-                    // This setter runs on the timer's thread from TimerEventProcessor and on the
-                    // UI thread from Blink. The lock keeps the interval and both colours changing
+                    // This setter runs on the UI thread from TimerEventProcessor and from Blink.
+                    // The lock keeps the interval and both colours changing
                     // together.
                     lock (this)
                     {
@@ -336,7 +342,11 @@ namespace Obsaro.UI.Shared
                 {
                     if (WasBlinking)   // stop blinking cycles
                     {
-                        _Timer.Stop();
+                        if (--_BlinkingCount <= 0)
+                        {
+                            _BlinkingCount = 0;
+                            _Timer.Stop();
+                        }
                         BlinkOn = false;
                         // Restores the colours saved at start, so anything written to NormalColorA
                         // or NormalColorB while blinking is discarded.
@@ -356,6 +366,7 @@ namespace Obsaro.UI.Shared
                     BlinkOn = true;
                     // Start the timer after BlinkOn has set the interval, so the first tick comes
                     // BlinkOnTime ms later.
+                    _BlinkingCount++;
                     _Timer.Start();
 
                     // start blinking
@@ -1191,6 +1202,20 @@ namespace Obsaro.UI.Shared
         private void TimerEventProcessor(Object myObject,
                                         System.Timers.ElapsedEventArgs myEventArgs)
         {
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated && !IsDisposed)
+                {
+                    try
+                    {
+                        BeginInvoke(new System.Timers.ElapsedEventHandler(TimerEventProcessor), myObject, myEventArgs);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                }
+                return;
+            }
             // toggle blink flag
             if (!BlinkOn)
             {
