@@ -215,7 +215,7 @@ namespace Obsaro.UI.Shared
             TreeNodeAdv oNode = ((TreeNodeAdv)((BarItem)m_oFolderMenu.ParentBarItem).Tag);
             // The disk path is built as the directory above RootPath plus the node's FullPath,
             // which starts at the root folder name.
-            string sPath = Path.Combine(Path.GetDirectoryName(m_sRootPath), oNode.FullPath);
+            string sPath = Path.Combine(Path.GetDirectoryName(m_sRootPath) ?? string.Empty, oNode.FullPath);
             string sMessage;
             DialogResult eOverwrite = DialogResult.None;
 
@@ -298,6 +298,7 @@ namespace Obsaro.UI.Shared
                     // The node is added before the folder is created, so a failed create still
                     // leaves a node, and that node then goes to rename.
                     oNode.Nodes.Add(oNew);
+                    oNode.Nodes.Sort();
                     string sNewFolder = Path.Combine(sPath, oNew.Text);
                     try
                     {
@@ -398,7 +399,7 @@ namespace Obsaro.UI.Shared
         {
             if (m_bIsEditingFolder)
             {
-                string sRootDir = Path.GetDirectoryName(m_sRootPath);
+                string sRootDir = Path.GetDirectoryName(m_sRootPath) ?? string.Empty;
                 // The folder is renamed inside the same parent. The new name from the editor is
                 // joined to the parent of ActiveNode's path, and that is rooted at the directory
                 // above RootPath. For example, with RootPath C:\Data\Proj and node Proj\A\Old
@@ -427,7 +428,10 @@ namespace Obsaro.UI.Shared
 
                 // The base EndEdit is called only after the folder move, so the label is committed
                 // only when the move succeeded.
+                TreeNodeAdv oEditedNode = this.ActiveNode;
                 base.EndEdit(bShouldAbort);
+                if (!bShouldAbort)
+                    oEditedNode.Parent.Nodes.Sort();
 
                 m_bIsEditingFolder = false;
             }
