@@ -140,7 +140,9 @@ namespace Obsaro.UI.Shared
             FormBorderStyle = FormBorderStyle.None;
             // The static flag and the saved preference are set together so that IsIgnore, which
             // reads the preference, agrees with IsMaximized.
-            IsMaximized = m_oSessionPreferences.InnerFormStateMaximized = true;
+            IsMaximized = true;
+            if (m_oSessionPreferences != null)
+                m_oSessionPreferences.InnerFormStateMaximized = true;
             btnMaximize.Visible = false;
             HandleMaximizedStateChanged();
         }
@@ -194,7 +196,9 @@ namespace Obsaro.UI.Shared
             if (!IsMaximized && !m_bWasShown)
                 m_oNormalizedSize = Size;
 
-            IsMaximized = m_oSessionPreferences.InnerFormStateMaximized = !IsMaximized;
+            IsMaximized = !IsMaximized;
+            if (m_oSessionPreferences != null)
+                m_oSessionPreferences.InnerFormStateMaximized = IsMaximized;
             HandleMaximizedStateChanged();
         }
 
@@ -250,7 +254,7 @@ namespace Obsaro.UI.Shared
                 case HTRIGHT:
                 case HTBOTTOM:
                 case HTBOTTOMRIGHT:
-                    return m_oSessionPreferences.InnerFormStateMaximized;
+                    return m_oSessionPreferences != null ? m_oSessionPreferences.InnerFormStateMaximized : IsMaximized;
             }
 
             return false;
