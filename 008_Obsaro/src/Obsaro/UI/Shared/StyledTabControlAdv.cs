@@ -136,9 +136,9 @@ namespace Obsaro.UI.Shared
                 // 100x40, image 30x20 gives scale 2, scaled width 60, xPos (100 - 60) / 2 = 20.
                 float scale = (float)bounds.Height / (float)oImage.Height;
                 int xPos = (int)(bounds.Width - oImage.Width * scale) / 2;
-                // With the example above the draw rectangle becomes X 19, width 80.
-                bounds.X = xPos - 1;
-                bounds.Width = bounds.Width - xPos;
+                // With the example above the draw rectangle starts 19 pixels into the tab, width 60.
+                bounds.X = bounds.X + xPos - 1;
+                bounds.Width = (int)(oImage.Width * scale);
                 drawItemInfo.Graphics.DrawImage(oTabControl.TabPages[drawItemInfo.Index].Image, bounds);
             }
             else
