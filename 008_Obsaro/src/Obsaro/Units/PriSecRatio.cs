@@ -47,6 +47,12 @@ namespace Obsaro.Units
             this.PrimaryPrefix = string.Empty;
         }
 
+        private PriSecRatio(FormulaHolder<double> oPrimary, FormulaHolder<double> oSecondary)
+        {
+            m_oPrimary = oPrimary;
+            m_oSecondary = oSecondary;
+        }
+
         #region Serialization Properties
 
         /// <summary>Gets or sets a formula whose result is the value of the primary end of this <see cref="PriSecRatio"/>.</summary>
@@ -93,11 +99,10 @@ namespace Obsaro.Units
         /// <returns></returns>
         public object Clone()
         {
-            // MemberwiseClone shares the holders; the Clone calls below copy into those shared
-            // holders through CopyFrom, so this object's holders change too.
-            var oRet = (PriSecRatio)this.MemberwiseClone();
-            oRet.Primary = (FormulaHolder<double>)this.Primary.Clone();
-            oRet.Secondary = (FormulaHolder<double>)this.Secondary.Clone();
+            // The clone gets its own holder copies, so edits to it do not reach this object.
+            var oRet = new PriSecRatio((FormulaHolder<double>)this.Primary.Clone(), (FormulaHolder<double>)this.Secondary.Clone());
+            oRet.Units = this.Units;
+            oRet.PrimaryPrefix = this.PrimaryPrefix;
 
             return oRet;
         }
