@@ -60,9 +60,9 @@ namespace Obsaro.Util
 
                 String sKey = iComp <= 0 ? sKey1 : sKey2;
 
-                // With equal keys, values are compared through Equals on the first value, so a
-                // null first value cannot be compared here.
-                if (iComp != 0 || !oValue1.Equals(oValue2))
+                // With equal keys, values are compared through the static Equals, so a null
+                // first value is compared as well.
+                if (iComp != 0 || !object.Equals(oValue1, oValue2))
                 {
                     m_cDiffs.Add(new CollectionDifference<T>(sKey, iComp > 0, oValue1, iComp < 0, oValue2));
                 }
