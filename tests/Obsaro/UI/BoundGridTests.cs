@@ -1,10 +1,12 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using CysaRo.LocalizedStrings;
 using Obsaro.UI.Grid;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.Shared;
 using Obsaro.Util;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace SFRA.Tests.Obsaro.UI
@@ -78,6 +80,23 @@ namespace SFRA.Tests.Obsaro.UI
                 oGrid.CurrentCell.MoveTo(1, 1);
                 oGrid.CurrentCell.MoveTo(2, 2);
                 Assert.Single(oListener.Changes);
+            }
+        }
+
+        [Fact]
+        public void CopyAllWritesEveryCellOfTheGridAsCsv()
+        {
+            using (var oForm = new Form())
+            {
+                BoundGrid oGrid = ShowGrid(oForm);
+                string[] asTexts = { "a", "", "c", "d", "e", "f", "g", "h", "i" };
+                for (int i = 0; i < asTexts.Length; i++)
+                    if (asTexts[i].Length > 0)
+                        oGrid[1 + i / 3, 1 + i % 3].Text = asTexts[i];
+
+                // The CSV that the context menu's Copy All puts on the clipboard.
+                MemoryStream oCsv = GridClipboardHelper.GridToCsv(oGrid, GridRangeInfo.Cells(1, 1, oGrid.RowCount, oGrid.ColCount));
+                Assert.Equal("a,,c,\r\nd,e,f,\r\ng,h,i,\r\n", new StreamReader(oCsv).ReadToEnd());
             }
         }
 

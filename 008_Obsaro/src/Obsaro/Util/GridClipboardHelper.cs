@@ -33,7 +33,7 @@ namespace Obsaro.Util
 		public static void PasteRangeFromClipboardBiff(GridControl oGrid, int ixTop, int ixLeft)
 		{
 			IDataObject dataObject = Clipboard.GetDataObject();
-			if (dataObject != null && dataObject.GetDataPresent("Biff", true))
+			if (dataObject != null && dataObject.GetDataPresent("Biff8", true))
 			{
 				ExcelEngine excelEngine = new ExcelEngine();
 				IWorkbooks workbooks = excelEngine.Excel.Workbooks;
@@ -77,9 +77,9 @@ namespace Obsaro.Util
 			IWorksheet worksheet = workbook.Worksheets[0];
 			oGrid.CurrentCell.MoveTo(-1, -1);
 			GridRangeInfo gridRangeInfo = oRange.ExpandRange(1, 1, oGrid.RowCount, oGrid.ColCount);
-			for (int i = gridRangeInfo.Top; i <= gridRangeInfo.Height; i++)
+			for (int i = gridRangeInfo.Top; i <= gridRangeInfo.Bottom; i++)
 			{
-				for (int j = gridRangeInfo.Left; j <= gridRangeInfo.Width; j++)
+				for (int j = gridRangeInfo.Left; j <= gridRangeInfo.Right; j++)
 				{
 					GridStyleInfo gridStyleInfo = oGrid[i, j];
 					if (gridStyleInfo.HasFormulaTag && gridStyleInfo.FormulaTag != null)
@@ -127,9 +127,9 @@ namespace Obsaro.Util
 		{
 			StringBuilder stringBuilder = new StringBuilder();
 			GridRangeInfo gridRangeInfo = oRange.ExpandRange(1, 1, oGrid.RowCount, oGrid.ColCount);
-			for (int i = gridRangeInfo.Top; i <= gridRangeInfo.Height; i++)
+			for (int i = gridRangeInfo.Top; i <= gridRangeInfo.Bottom; i++)
 			{
-				for (int j = gridRangeInfo.Left; j < gridRangeInfo.Width; j++)
+				for (int j = gridRangeInfo.Left; j <= gridRangeInfo.Right; j++)
 				{
 					if (!oGrid[i, j].IsEmpty)
 					{
@@ -144,8 +144,8 @@ namespace Obsaro.Util
 						{
 							stringBuilder.Append(text);
 						}
-						stringBuilder.Append(',');
 					}
+					stringBuilder.Append(',');
 				}
 				stringBuilder.Append('\r');
 				stringBuilder.Append('\n');
@@ -182,7 +182,7 @@ namespace Obsaro.Util
 					while (!textFieldParser.EndOfData)
 					{
 						string[] array = textFieldParser.ReadFields();
-						if (!textFieldParser.EndOfData)
+						if (!textFieldParser.EndOfData || !IsBlankRow(array))
 						{
 							icCols = Math.Max(icCols, array.Length);
 							icRows++;
