@@ -27,7 +27,7 @@ namespace Obsaro.Util
 
 		public void FillFromEnumList(ListControl oList, Type oEnumType, IEnumerable cUseValues)
 		{
-			FillFromEnum(oList, oEnumType, AsExcludes(oEnumType, cUseValues));
+			FillFromEnum(oList, oEnumType, string.Empty, (IEnumerable)AsExcludes(oEnumType, cUseValues));
 		}
 
 		public void FillFromEnum(ListControl oList, Type oEnum, string sVariant, IEnumerable cRemoveValues)
@@ -54,12 +54,12 @@ namespace Obsaro.Util
 
 		public void FillFromEnumList(ComboBoxBaseDataBound oCmb, Type oEnumType, params object[] aUseValues)
 		{
-			FillFromEnum(oCmb, oEnumType, AsExcludes(oEnumType, aUseValues));
+			FillFromEnum(oCmb, oEnumType, (string)null, (IEnumerable)AsExcludes(oEnumType, aUseValues));
 		}
 
 		public void FillFromEnumList(ComboBoxBaseDataBound oCmb, Type oEnumType, IEnumerable cUseValues)
 		{
-			FillFromEnum(oCmb, oEnumType, AsExcludes(oEnumType, cUseValues));
+			FillFromEnum(oCmb, oEnumType, (string)null, (IEnumerable)AsExcludes(oEnumType, cUseValues));
 		}
 
 		public void FillFromEnum(ComboBoxBaseDataBound oCmb, Type oEnum, string sVariant, IEnumerable cRemoveValues)
