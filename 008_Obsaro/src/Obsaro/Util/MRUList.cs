@@ -51,6 +51,8 @@ namespace Obsaro.Util
         /// </summary>
         public void Clear()
         {
+            m_cValues.Clear();
+
             //remove the list's key from the user application data registry
             Application.UserAppDataRegistry.DeleteSubKey(m_sRegistrySubKey, false);
         }
@@ -140,10 +142,7 @@ namespace Obsaro.Util
             //remove the extra values
             TrimList();
 
-            //remove the old values
-            Clear();
-
-            //and cleanup the registry as well
+            //remove the old values from the registry
             Application.UserAppDataRegistry.DeleteSubKey(m_sRegistrySubKey, false);
 
             //set up the values
