@@ -86,9 +86,14 @@ namespace Obsaro.Util
         /// <returns></returns>
         public int GetLastPageStart()
         {
-            // With PageSize 5 and TotalSize 14 this is 10; with TotalSize 15 it is 15, one row
-            // past the last item.
-            return GetPageStart(GetMaxPageNumber());
+            // With PageSize 5 and TotalSize 14 this is 10; with TotalSize 15 it is also 10, the
+            // start of the page holding the last item.
+            int lastPage = GetMaxPageNumber();
+            if (lastPage > 0 && lastPage * PageSize == TotalSize)
+            {
+                lastPage--;
+            }
+            return GetPageStart(lastPage);
         }
     }
 }
