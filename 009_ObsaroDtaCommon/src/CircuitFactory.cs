@@ -2509,7 +2509,7 @@ namespace Obsaro.DtaCommon
                 ECircuitDescription.CIRC_GND_RB,
                 ECircuitDescription.CIRC_GND_RB,
                 ECircuitDescription.CIRC_UST_R,
-                ECircuitDescription.CIRC_UST_R,
+                ECircuitDescription.CIRC_UST_B,
                 ECircuitDescription.CIRC_UST_R,
                 ECircuitDescription.CIRC_GND_RB
             }
