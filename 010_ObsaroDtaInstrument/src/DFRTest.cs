@@ -364,6 +364,7 @@ namespace Obsaro.DtaInstrument
 						m_oRunner.ReportProgress(0, oMessage);
 
 						iNakRetryCount = iStateMachineVarCount = 0;
+						bRejectOnFreqShift = false;
 
 						bResetForNextFreq = true;
 					}
@@ -445,10 +446,10 @@ namespace Obsaro.DtaInstrument
 									oInitialTestResults.Status = TEST_STATUS.DFR_SKIP_FREQUENCY;
 									oMessage.Message = oInitialTestResults;
 									m_oRunner.ReportProgress(0, oMessage);
+									iNakRetryCount = 0;
 								}
-								// A skip here leaves iNakRetryCount at its limit until a later
-								// valid result or user skip clears it. Until then, each following
-								// NAK skips on the first occurrence.
+								// A skip here clears iNakRetryCount, so the next frequency gets
+								// its own full set of retries.
 								bRetryingAfterNak = bResetForNextFreq = true;
 								break;
 							default:
