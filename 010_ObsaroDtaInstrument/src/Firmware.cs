@@ -90,9 +90,9 @@ namespace Obsaro.DtaInstrument
 			uint fwChkSum = 0;
 			int iBlockCount = 0;
 			// Integer division drops a partial last packet, so progress can briefly pass 100. A
-			// file shorter than one packet gives 0 here, and the percentage below then divides by
-			// zero.
-			int iTotalBlocks = (int)m_oFirmwareParameters.FilePathAndName.Length / iMaxDataPacketSize;	//since the length isn't always a mult of 496...
+			// file shorter than one packet still counts as one block, so the percentage below
+			// never divides by zero.
+			int iTotalBlocks = Math.Max(1, (int)m_oFirmwareParameters.FilePathAndName.Length / iMaxDataPacketSize);	//since the length isn't always a mult of 496...
 			s_oLog.Info(string.Format("Total Blocks: {0}", iTotalBlocks));
 			BinaryReader fileReader = new BinaryReader(m_oFirmwareParameters.FilePathAndName.OpenRead());
 			while (bLastBlock != true)
