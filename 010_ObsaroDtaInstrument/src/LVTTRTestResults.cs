@@ -46,6 +46,7 @@ namespace Obsaro.DtaInstrument
         public void Copy(LVTTRTestResults oLVTTRtr)
         {
             base.Copy(oLVTTRtr);
+            m_iPhase = oLVTTRtr.PhaseNumber;
         }
     }
 }
