@@ -614,10 +614,9 @@ namespace Obsaro.DtaInstrument
             }
 
             FinalResults(oTestResults, oTestData, oThermalTestData, oTestParam.RequestedTestkV);
-            // Only the reverse-phase power factor is kept, because the second assignment
-            // overwrites the first.
-            oTestResults.PowerFactor = CalculateM4100PowerFactor(oTestData[0].fWatts, oTestData[0].fAmpsMeasured1);
-            oTestResults.PowerFactor = CalculateM4100PowerFactor(oTestData[1].fWatts, oTestData[1].fAmpsMeasured1);
+            // The reported power factor combines the normal and the second-phase values.
+            oTestResults.PowerFactor = CalcResult(CalculateM4100PowerFactor(oTestData[0].fWatts, oTestData[0].fAmpsMeasured1),
+                CalculateM4100PowerFactor(oTestData[1].fWatts, oTestData[1].fAmpsMeasured1));
         }
 
         /// <summary>
@@ -904,9 +903,9 @@ namespace Obsaro.DtaInstrument
             }
 
             CombineResults(m_oInstrument.ConfigParams, oTestResults, oTestData, oThermalTestData);
-            oTestResults.PowerFactor = CalculateM4100PowerFactor(oTestData[0].fWatts, oTestData[0].fAmpsMeasured1);
-            // This overwrites the previous line, so the reverse-phase power factor is reported.
-            oTestResults.PowerFactor = CalculateM4100PowerFactor(oTestData[1].fWatts, oTestData[1].fAmpsMeasured1);
+            // The reported power factor combines the normal and reverse-phase values.
+            oTestResults.PowerFactor = CalcResult(CalculateM4100PowerFactor(oTestData[0].fWatts, oTestData[0].fAmpsMeasured1),
+                CalculateM4100PowerFactor(oTestData[1].fWatts, oTestData[1].fAmpsMeasured1));
             oTestResults.Status = TEST_STATUS.FINAL;
             oTestResults.Message = EM4kMsg.PFtestDone;
         }
