@@ -175,6 +175,8 @@ namespace Obsaro.DtaInstrument
             M4RequestResults oMRR = new M4RequestResults(ETest.LRT_100);
             bool bRamping = true;
 
+            try
+            {
             while (!bTestStopped)
             {
                 if (m_oRunner.CancellationPending)
@@ -304,11 +306,15 @@ namespace Obsaro.DtaInstrument
 
             s_oLog.Debug("Stopping leakage reactance test");
             // Dispose runs before StopTest, so the current channel scale is restored even though
-            // the test is stopped afterward. If the reset fails, the IChannelException thrown
-            // there prevents StopTest from being sent.
+            // the test is stopped afterward. If the reset fails, StopTest is still sent before
+            // the IChannelException propagates.
             Dispose();
+            }
+            finally
+            {
             StopTest stopTest = new StopTest();
             stopTest.Execute(m_oChannel);
+            }
 
             return bRetVal;
         }
