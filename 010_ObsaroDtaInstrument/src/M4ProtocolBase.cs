@@ -80,15 +80,24 @@ namespace Obsaro.DtaInstrument
 
 			Random random = new Random();
 
-			// Each value is a base plus up to 1, for example 20 to 21 for the external
+			// Each float is a base plus up to 1, for example 20 to 21 for the external
 			// temperature.
 			oSerializer.ByteSerialize("fExtTemperature", (float)(20 + random.NextDouble()));
 			oSerializer.ByteSerialize("fExtHumidity", (float)(45 + random.NextDouble()));
-			oSerializer.ByteSerialize("fCardCageTemp", (float)(35 + random.NextDouble()));
 			oSerializer.ByteSerialize("fEstXfmrTemp", (float)(35 + random.NextDouble()));
+			oSerializer.ByteSerialize("fCardCageTemp", (float)(35 + random.NextDouble()));
+			oSerializer.ByteSerialize("fXfmrCurrent", (float)random.NextDouble());
+			oSerializer.ByteSerialize("fAmpInputCurrent", (float)random.NextDouble());
 			oSerializer.ByteSerialize("fAmplifierTemp", (float)(26 + random.NextDouble()));
 			oSerializer.ByteSerialize("fMainRefTemp", (float)(26 + random.NextDouble()));
 			oSerializer.ByteSerialize("fCalRefTemp", (float)(23 + random.NextDouble()));
+			oSerializer.ByteSerialize("fOvertempVal", (float)random.NextDouble());
+			oSerializer.ByteSerialize("fCooldownTemp", (float)random.NextDouble());
+			oSerializer.ByteSerialize("iHeatingStatus", (Int16)0);
+			oSerializer.ByteSerialize("iXfmrOverheatTime", (Int16)0);
+			oSerializer.ByteSerialize("iXfmrCooldownTime", (Int16)0);
+			oSerializer.ByteSerialize("iExtSensorInserted", (Int16)0);
+			oSerializer.ByteSerialize("iIntCurrentCounter", (Int16)0);
 		}
 	}
 

@@ -79,5 +79,21 @@ namespace SFRA.Tests.DtaInstrument
             Assert.Equal(new[] { 45.0, 65.0 }, aoResults.Select(r => r.RequestedFrequency));
             Assert.Equal(new[] { 0, 1 }, aoResults.Select(r => r.SEVMSTestParametersIdx));
         }
+
+        [Fact]
+        public void ASimulatedM4100ReportsItsThermalData()
+        {
+            var oInstrument = new M4100Instrument();
+            oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M4100);
+            oInstrument.IsSimulated = true;
+            oInstrument.Channel = new MChannelSerial("COM3", 115200, M4100Instrument.s_iM4100MaxDataPacketSize, 0, M4100Instrument.s_iM4100DefaultChannelTimeout);
+            oInstrument.Channel.Open();
+            var oThermal = new RequestThermal();
+
+            oThermal.Execute(oInstrument.Channel);
+
+            Assert.InRange(oThermal.ThermalData.fAmplifierTemp, 26f, 27f);
+            Assert.InRange(oThermal.ThermalData.fCalRefTemp, 23f, 24f);
+        }
     }
 }
