@@ -97,8 +97,8 @@ namespace Obsaro.DtaInstrument
             M7100TestBase.NormalTestState eM4kState = NormalTestState.Settling;
             bool bFinished = false;
             int iSettlingTimer = (int)m_oInstrument.ConfigParams.SettlingTime;
-            // The give-up time is fixed at 20 s here and does not grow with the settling time.
-            int iGiveUpTimer = 20 ;
+            // The give-up time covers the settling time plus 20 s.
+            int iGiveUpTimer = 20 + iSettlingTimer;
             oTestResults.Status = TEST_STATUS.UNDEFINED;
             M4kTestData testData = null;
             M4kThermalData ThermalData = null;
@@ -499,7 +499,7 @@ namespace Obsaro.DtaInstrument
             bool bFinished = false;
             int iSettlingTimer = (int)m_oInstrument.ConfigParams.SettlingTime;
             // The give-up time covers the settling time plus 20 s. For example, a settling time of
-            // 10 gives 30 s. The automatic ramp test uses a fixed 20 s instead.
+            // 10 gives 30 s. The automatic ramp test uses the same rule.
             int iGiveUpTimer = 20 + iSettlingTimer;
 
             oTestResults.Status = TEST_STATUS.UNDEFINED;
