@@ -108,9 +108,9 @@ namespace Obsaro.DtaInstrument
 
             m_oInstrument.ResetInstrumentCablesActiveState(m_oLedSet);
 
-            // Checked again after the loop, because the loop also ends on timeout without marking
-            // failure.
-            if (CurrentLevelOk() == true)
+            // A give-up has already marked the results failed; otherwise this checks the settled
+            // measurement.
+            if (m_oFinalResults.Status != TEST_STATUS.FAIL && CurrentLevelOk() == true)
             {
                 m_oFinalResults.Message = EM4kMsg.CRTestDone;
             }
@@ -226,6 +226,7 @@ namespace Obsaro.DtaInstrument
                     if (oGiveUpTimer.TimeOut == true)
                     {
                         bFinished = true;
+                        m_oFinalResults.Status = TEST_STATUS.FAIL;
                         s_oLog.Debug("CR - Current Not Achieved");
                     }
                 }

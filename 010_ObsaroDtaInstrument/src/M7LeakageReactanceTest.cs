@@ -107,9 +107,9 @@ namespace Obsaro.DtaInstrument
             m_oInstrument.M7StopTestSequence(m_oRunner, m_oTestSetup.TestType);
             m_oInstrument.ResetInstrumentCablesActiveState(m_oLedSet);
 
-            // Checks the last reading held by the test, which on give-up is the final poll, not a
-            // settled measurement.
-            if (VoltageLevelOk())
+            // A give-up has already marked the results failed; otherwise this checks the settled
+            // measurement.
+            if (m_oFinalResults.Status != TEST_STATUS.FAIL && VoltageLevelOk())
             {
                 m_oFinalResults.Message = EM4kMsg.LRtestDone;
             }
@@ -291,6 +291,7 @@ namespace Obsaro.DtaInstrument
                     if (oGiveUpTimer.TimeOut)
                     {
                         bDone = true;
+                        m_oFinalResults.Status = TEST_STATUS.FAIL;
                         s_oLog.Debug("LR - Voltage Not Achieved");
                     } 
                 }
