@@ -53,11 +53,12 @@ namespace Obsaro.DtaInstrument
         }
 
         /// <summary>
-        /// This constructor leaves ControlMask at 0.
+        /// This constructor sets ControlMask to the bit of the given LED only.
         /// </summary>
         public M7NewLedControl(int ixLED, ELedState eState)
         {
             ChangeLEDState(ixLED, eState);
+            ControlMask = (ushort)(1 << ixLED);
         }
         public void ChangeLEDState(int ixLED, ELedState eState)
         {
