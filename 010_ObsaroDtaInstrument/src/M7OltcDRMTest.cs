@@ -294,11 +294,10 @@ namespace Obsaro.DtaInstrument
                         if (bDataStable)
                         {
                             eTestState = OltcDRMTestState.TakeWRMeasurement;
+                            // The timer is restarted on the pass that moves on.
+                            tTimer.RestartTimeOutTimer();
                         }
 
-                        // The timer is restarted on every pass in this state, including the pass
-                        // that moves on.
-                        tTimer.RestartTimeOutTimer();
                         break;
 
                     case OltcDRMTestState.TakeWRMeasurement:
@@ -312,7 +311,7 @@ namespace Obsaro.DtaInstrument
                             oOltcDRMTestResults.TestkV = oOltcDRMTestResults1.kVoltsMeasured1;
                             oOltcDRMTestResults.ActualAmps = oOltcDRMTestResults1.MilliAmpsMeasured1 / 1000.0;
 
-                            eTestState = OltcDRMTestState.MoveTap;
+                            eTestState = iCurrentTapPosition == oOltcDRMTestParams.EndingTapPosition ? OltcDRMTestState.TestsCompleted : OltcDRMTestState.MoveTap;
 
                             // Use the max time to allow tap movement, to insure the timeout doesn't occur in the
                             // middle of a tap movement 
@@ -330,7 +329,13 @@ namespace Obsaro.DtaInstrument
 
                         // this sets oTCTestResults
                         iCurrentTapPosition += iTapStep;
-                        OltcDRM_MoveTapChanger(iCurrentTapPosition);
+                        if (!OltcDRM_MoveTapChanger(iCurrentTapPosition))
+                        {
+                            oOltcDRMTestResults.Status = TEST_STATUS.FAIL;
+                            oOltcDRMTestResults.Message = EM4kMsg.ETCMoveOLTCError;
+                            bTestIsDone = true;
+                            break;
+                        }
 
                         eTestState = OltcDRMTestState.WaitingForTCData;
 

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Threading.Tasks;
 using System.Linq;
 using System.Net;
 using Obsaro.DtaCommon;
@@ -94,6 +95,24 @@ namespace SFRA.Tests.DtaInstrument
 
             Assert.InRange(oThermal.ThermalData.fAmplifierTemp, 26f, 27f);
             Assert.InRange(oThermal.ThermalData.fCalRefTemp, 23f, 24f);
+        }
+        [Fact]
+        public void ASimulatedM7100OltcDrmTestStartingAtItsEndingTapTakesOneMeasurementAndEnds()
+        {
+            M7x00Instrument oInstrument = SimulatedM7100();
+            oInstrument.PerformMeasurement = true;
+            var oConfig = new ConfigurationParameters { SettlingTime = 1, RampingMode = EVoltageRampingMode.AUTOMATIC };
+            var oParams = new OltcDRMTestParameters { TestPhase = ETestPhase.PhaseA, StartingTapPosition = 5, EndingTapPosition = 5, SamplingRate = 1000 };
+            var oResults = new OltcDRMTestResults(ETestPhase.PhaseA, 5, 5);
+            var oRunner = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+
+            Task<bool> oRun = Task.Run(() => oInstrument.RunTest(oConfig, new[] { oParams }, new[] { oResults }, oRunner, new DoWorkEventArgs(null)));
+            bool bEnded = oRun.Wait(30000);
+            oRunner.CancelAsync();
+
+            Assert.True(bEnded);
+            Assert.Equal(TEST_STATUS.OLTCDRM_FINAL, oResults.Status);
+            Assert.Empty(oResults.TapChangerResults);
         }
     }
 }
