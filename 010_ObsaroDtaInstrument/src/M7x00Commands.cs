@@ -184,10 +184,18 @@ namespace Obsaro.DtaInstrument
 
         protected override void Simulate(BelreLio.ByteSerializer oSerializer)
         {
+            oSerializer.ByteSerialize("M7 Instrument Type", System.Text.Encoding.ASCII.GetBytes("M7100".PadRight(16, '\0')));
             oSerializer.ByteSerialize("HV Power Factor Capable", (byte)1);
             oSerializer.ByteSerialize("Max AC Voltage", (short)12000);
+            oSerializer.ByteSerialize("Min AC Voltage", (short)0);
+            oSerializer.ByteSerialize("Max LV DFR AC Voltage", (short)0);
+            oSerializer.ByteSerialize("Min LV DFR AC Voltage", (short)0);
+            oSerializer.ByteSerialize("Max LV AC Voltage", (short)0);
+            oSerializer.ByteSerialize("Min LV AC Voltage", (short)0);
             oSerializer.ByteSerialize("Max DC Voltage", (short)250);
+            oSerializer.ByteSerialize("Min DC Voltage", (short)0);
             oSerializer.ByteSerialize("Max DC Current", (short)10);
+            oSerializer.ByteSerialize("Min DC Amps", (short)0);
             oSerializer.ByteSerialize("Max HV Leads", (short)2);
             oSerializer.ByteSerialize("Has LV AC Voltage Source", (byte)1);
             oSerializer.ByteSerialize("Has LV DC Voltage Source", (byte)1);
