@@ -1322,7 +1322,8 @@ namespace Obsaro.DtaInstrument
 
                         if (lTimeElapsed > 15000)
                         {
-                            bQuitSafing = bReadTimeoutExceptionOccurred = true;
+                            bReadTimeoutExceptionOccurred = true;
+                            eFailOccurred = eTestCycleException;
 
                         }
                     }
