@@ -227,16 +227,23 @@ namespace Obsaro.DtaInstrument
             _OutBuffer[iByteCount++] = bCheckSumHigh;
 
             ErrorCode eErrorCode = ErrorCode.None;
+            bool bWriteFailed = false;
             try
             {
                 int iBytesWritten = 0;
                 // Writes use a fixed 2000 ms timeout, independent of the read timeout. Exceptions
-                // are caught, so the frame is logged whether or not the transfer succeeded.
+                // are caught, and a failed transfer is reported before the frame is logged.
                 eErrorCode = m_oWriter.Write(_OutBuffer, 0, iByteCount, 2000, out iBytesWritten);
             }
             catch (Exception ex)
             {
                 String sMsg = String.Format("{0} ErrorCode:{1}", ex.Message, (int)eErrorCode);
+                bWriteFailed = true;
+            }
+
+            if (bWriteFailed || eErrorCode != ErrorCode.None)
+            {
+                LogHelper.Throw(new ReadTimeoutException(), this);
             }
 
             // Log sent data
