@@ -130,10 +130,10 @@ namespace Obsaro.DtaInstrument
                                             new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.Undefined);
 
         /// <summary>
-        /// A static mutex, so one lock is shared by every instrument instance in the process. Only
-        /// the thread that acquired it can release it.
+        /// The instrument lock used by LockInstrument and UnlockInstrument. It is shared by every
+        /// instance and may be released from a thread other than the one that acquired it.
         /// </summary>
-        private static System.Threading.Mutex InstrumentInUse = new System.Threading.Mutex();
+        private static System.Threading.Semaphore s_oInstrumentInUseGate = new System.Threading.Semaphore(1, 1);
         /// <summary>
         /// Attempts to lock the instrument.
         /// </summary>
@@ -142,9 +142,9 @@ namespace Obsaro.DtaInstrument
         /// </returns>
         public static bool LockInstrument()
         {
-            // WaitOne with no timeout blocks until the mutex is free and returns true, so the
+            // WaitOne with no timeout blocks until the lock is free and returns true, so the
             // false branch is only a guard.
-            if (!InstrumentInUse.WaitOne())
+            if (!s_oInstrumentInUseGate.WaitOne())
                 return false;
             return true;
         }
@@ -155,9 +155,9 @@ namespace Obsaro.DtaInstrument
         {
             try
             {
-                // ReleaseMutex throws when the calling thread does not own the mutex. The empty
+                // Release throws when the instrument is not locked. The empty
                 // catch means an unbalanced unlock is ignored silently.
-                InstrumentInUse.ReleaseMutex();
+                s_oInstrumentInUseGate.Release();
             }
             catch
             {  // For some reason this happens sometimes. Haven't figured out why.
