@@ -29,11 +29,13 @@ namespace Obsaro.DtaInstrument
         }
 
         /// <summary>
-        /// Each call builds a new timer without stopping an existing one, so calling it twice
-        /// leaves the earlier timer running and able to fire.
+        /// Each call stops and releases any existing timer before building a new one, so only
+        /// one timer runs at a time.
         /// </summary>
         public void StartTimeOutTimer()
         {
+            StopTimeOutTimer();
+
             TimeOut = false;
 
             TimeOutTimer = new System.Timers.Timer();
