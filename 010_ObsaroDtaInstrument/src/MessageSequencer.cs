@@ -17,7 +17,7 @@ namespace Obsaro.DtaInstrument
                 lock (this)
                 {
                     TestResults oTemp;
-                    // Equal indexes mean the queue is empty. The ring holds 10 slots.
+                    // Equal indexes mean the queue is empty. The ring starts with 10 slots.
                     if (InputPtr == OutputPtr)
                     {
                         oTemp = new TestResults();
@@ -37,12 +37,21 @@ namespace Obsaro.DtaInstrument
             {
                 lock (this)
                 {
-                    // A write never checks for a full queue. An eleventh unread message moves
-                    // InputPtr onto OutputPtr, so the queue then looks empty and the pending
-                    // messages are lost.
+                    // When a write fills the ring, InputPtr would land on OutputPtr and the queue
+                    // would look empty, so the ring is enlarged with the pending messages kept in order.
                     MsgQueue[InputPtr++] = value;
                     if (InputPtr == MsgQueue.Length)
                         InputPtr = 0;
+                    if (InputPtr == OutputPtr)
+                    {
+                        TestResults[] oGrown = new TestResults[MsgQueue.Length * 2];
+                        int iTail = MsgQueue.Length - OutputPtr;
+                        System.Array.Copy(MsgQueue, OutputPtr, oGrown, 0, iTail);
+                        System.Array.Copy(MsgQueue, 0, oGrown, iTail, OutputPtr);
+                        OutputPtr = 0;
+                        InputPtr = MsgQueue.Length;
+                        MsgQueue = oGrown;
+                    }
                 }
             }
         }

@@ -96,6 +96,18 @@ namespace SFRA.Tests.DtaInstrument
             Assert.InRange(oThermal.ThermalData.fAmplifierTemp, 26f, 27f);
             Assert.InRange(oThermal.ThermalData.fCalRefTemp, 23f, 24f);
         }
+
+        [Fact]
+        public void TenProgressMessagesPostedBeforeAnyIsReadAreAllReadInOrder()
+        {
+            var oSequencer = new MessageSequencer();
+            TestResults[] aoPosted = Enumerable.Range(0, 10).Select(i => new TestResults { Status = TEST_STATUS.INTERMEDIATE }).ToArray();
+            foreach (TestResults oPosted in aoPosted)
+                oSequencer.Message = oPosted;
+
+            Assert.All(aoPosted, oPosted => Assert.Same(oPosted, oSequencer.Message));
+        }
+
         [Fact]
         public void ASimulatedM7100OltcDrmTestStartingAtItsEndingTapTakesOneMeasurementAndEnds()
         {
