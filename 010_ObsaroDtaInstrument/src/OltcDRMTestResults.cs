@@ -237,7 +237,10 @@ namespace Obsaro.DtaInstrument
 				this.TapChangerResults.Add(oUserTapChangerResult);
 			}
 
-			// MeasuredResistance, TestkV and ActualAmps are not copied here.
+			// MeasuredResistance, TestkV and ActualAmps are copied from the source.
+			this.MeasuredResistance = oOltcDRMTestResult.MeasuredResistance;
+			this.TestkV = oOltcDRMTestResult.TestkV;
+			this.ActualAmps = oOltcDRMTestResult.ActualAmps;
 			s_oLog.Debug(string.Format("PhaseTested: {0} SamplingDuration: {1}  NumResults: {2}", this.PhaseTested, this.SamplingDuration, TapChangerResults.Count));
 		}
 	}
