@@ -369,11 +369,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oSession.FirstTestDate_UTC = oEndTime_UTC;
             }
 
-            // Throws if SelectedInstrument is null, even though the null check below suggests it
-            // could be null. Test set details are written only for real instruments or the
+            // A null SelectedInstrument is treated as not simulated. Test set details are written
+            // only for real instruments or the
             // simulated M5300. Other simulated sessions keep their stored test set type and serial
             // number.
-            if ((SelectedInstrument.IsSimulated == false)       ||
+            if ((SelectedInstrument == null)                    ||
+                (SelectedInstrument.IsSimulated == false)       ||
                 (SessionInstrumentType == ETestSetType.eTestSetM5300))
             {
                 ETestSetType eTestSetType = SessionInstrumentType;
