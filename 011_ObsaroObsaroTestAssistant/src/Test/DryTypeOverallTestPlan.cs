@@ -58,13 +58,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         public DryTypeOverallTestPlan(DataModel oModel, EDryTypeOverall eType) : base(oModel)
         {
+            m_eTestRowCircuits = new ECircuitDescription[0];
             m_eOverallType = eType;
         }
 
         /// <summary>
         /// This overload does not chain to base(oModel) and assigns m_oModel directly. The other
-        /// constructor never sets m_eTestRowCircuits, so GetCircuitDescription would throw on a
-        /// null array for plans built through it.
+        /// constructor sets m_eTestRowCircuits to an empty array, so GetCircuitDescription returns
+        /// Unknown for plans built through it.
         /// </summary>
         public DryTypeOverallTestPlan(DataModel oModel, ECircuitDescription[] eTestRowCircuits, EDryTypeOverall eType)
         {
