@@ -100,18 +100,17 @@ namespace Obsaro.ObsaroTestAssistant.Test
             if (ConfigurationParams.ManualDataEntry)
             {
                 IwcData[] cIwcData = new IwcData[cEXTestResults.Length];
-                int iIdx = 0;
-                foreach (int ii in cSelectedRows)
+                for (int iIdx = 0; iIdx < cEXTestParams.Length; iIdx++)
                 {
-                    ExcitingTest oEx = cExcitingTests[ii];
+                    ExcitingTest oEx = cExcitingTests[cEXTestParams[iIdx].TestRow];
+                    int iPhase = cEXTestResults[iIdx].PhaseNumber;
 
-                    for (int jj = 0; jj < cEPhaseDesignations.Length; iIdx++, jj++)
                     {
                         // Phase enum values start at 1, so 1 is subtracted to index IwcData. A
                         // phase outside 1 to 3 would read the wrong slot or go out of range.
-                        cIwcData[iIdx] = oEx.IwcData[(int)cEPhaseDesignations[jj] - 1];
+                        cIwcData[iIdx] = oEx.IwcData[iPhase - 1];
                         string sLC = string.Empty;
-                        switch ((int)cEPhaseDesignations[jj])
+                        switch (iPhase)
                         {
                             case 1:
                                 sLC = oEx.ExcitingFields.LorC1;
