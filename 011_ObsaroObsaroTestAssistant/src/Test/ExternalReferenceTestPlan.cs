@@ -488,7 +488,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 			{
 				oCombinedFields.CorrectionFactor = 1.0;
 			}
-			oCombinedFields.Pfc = oCombinedFields.CorrectionFactor * oCombinedFields.Pfm;
+			oCombinedFields.Pfc = (oCombinedFields.Pfm == double.MinValue) ? double.MinValue : oCombinedFields.CorrectionFactor * oCombinedFields.Pfm;
 		}
 
 		/// <summary>
@@ -731,14 +731,20 @@ namespace Obsaro.ObsaroTestAssistant.Test
 						double dPowerFactor_MLG = 100.0 * ((dWLTH + dWLTHG) / 2.0) / (dmAH * dHighTestkV);
 
 						// A value outside plus or minus 110 percent comes back as double.MinValue,
-						// and that sentinel is then multiplied into the weighted result as a
-						// number.
+						// and that sentinel then marks the weighted result as no result.
 						dPowerFactor_MH = this.PowerFactorRangeCheck(dPowerFactor_ML);
 						dPowerFactor_MHG = this.PowerFactorRangeCheck(dPowerFactor_MLG);
 					}
 					if (dCap != 0.0)
 					{
-						dPowerFactorM = ((dPowerFactor_MH * dCapL) - (dPowerFactor_MHG * dCapH)) / dCap;
+						if ((dPowerFactor_MH == double.MinValue) || (dPowerFactor_MHG == double.MinValue))
+						{
+							dPowerFactorM = double.MinValue;
+						}
+						else
+						{
+							dPowerFactorM = ((dPowerFactor_MH * dCapL) - (dPowerFactor_MHG * dCapH)) / dCap;
+						}
 					}
 				}
 			}
@@ -752,7 +758,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 				dCorrectionFactor = 1.0;
 			}
 			oCorrected.CorrectionFactor = dCorrectionFactor;
-			oCorrected.Pfc = dPowerFactorM * dCorrectionFactor;
+			oCorrected.Pfc = (dPowerFactorM == double.MinValue) ? double.MinValue : dPowerFactorM * dCorrectionFactor;
 		}
 
 		/// <summary>
