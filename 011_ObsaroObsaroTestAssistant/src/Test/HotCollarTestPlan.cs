@@ -95,11 +95,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iRowsToRetest = 0;
             if (ConfigurationParams.ManualDataEntry)
             {
-                // Sized by the number of passes, yet filled for every selected row. With two
-                // selected rows and two passes, the fifth write runs past the end of the array.
+                // Sized by the number of passes and filled for the tested row only, so each entry
+                // lines up with its pass parameters.
                 IwcData[] cIwcData = new IwcData[cHotCollarTestResults.Length];
                 iIdx = 0;
-                foreach (int ii in iSelectedRows)
+                foreach (int ii in new int[] { iTestRow })
                 {
                     foreach (EHotCollarTestType eType in cETestTypes)
                     {
