@@ -435,14 +435,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             // The delta is a percent of the benchmark. For example, a percent of 10.5 against a
             // benchmark of 10 gives 5.0.
-            if (dPercentReactance != double.MinValue)
+            if (dPercentReactance != double.MinValue && dBenchmarkReactance != double.MinValue && dBenchmarkReactance != 0)
             {
                 oLR3PhaseEquiv.LRReaFields.DeltaBmpReactance = Math.Round(100 * (dPercentReactance - dBenchmarkReactance) / dBenchmarkReactance, 3);
             }
             else
                 oLR3PhaseEquiv.LRReaFields.DeltaBmpReactance = double.MinValue;
 
-            if (dPercentImpedance != double.MinValue)
+            if (dPercentImpedance != double.MinValue && dBenchmarkImpedance != double.MinValue && dBenchmarkImpedance != 0)
             {
                 oLR3PhaseEquiv.LRImpFields.DeltaBmpImpedance = Math.Round(100 * (dPercentImpedance - dBenchmarkImpedance) / dBenchmarkImpedance, 3);
 

@@ -416,14 +416,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
             double dDeltaBmpReactance = double.MinValue;
             double dDeltaBmpImpedance = double.MinValue;
 
-            if (dPercentReactance != double.MinValue)
+            if (dPercentReactance != double.MinValue && dBmpReactance != double.MinValue && dBmpReactance != 0)
             {
                 // Percent deviation from the benchmark. A measured 10.5 against a benchmark of 10
                 // gives 100 * 0.5 / 10 = 5.0. The result stays double.MinValue when the percent
-                // could not be computed.
+                // could not be computed or the benchmark is missing or zero.
                 dDeltaBmpReactance = Math.Round(100.0 * (dPercentReactance - dBmpReactance) / dBmpReactance, 3);
             }
-            if (dPercentImpedance != double.MinValue)
+            if (dPercentImpedance != double.MinValue && dBmpImpedance != double.MinValue && dBmpImpedance != 0)
             {
                 dDeltaBmpImpedance = Math.Round(100.0 * (dPercentImpedance - dBmpImpedance) / dBmpImpedance, 3);
             }

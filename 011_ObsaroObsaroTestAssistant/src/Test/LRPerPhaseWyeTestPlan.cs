@@ -336,14 +336,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
       // Calculate Delta BMP
       double dDeltaBmpReactance = double.MinValue;
       double dDeltaBmpImpedance = double.MinValue;
-      // The change against the benchmark is worked out only when the percent value exists, and it
-      // is expressed as a percent of the benchmark. Example: 10.5 against 10 gives 5.
-      if (dPercentReactance != double.MinValue)
+      // The change against the benchmark is worked out only when the percent value and a non-zero
+      // benchmark exist, and it is expressed as a percent of the benchmark. Example: 10.5 against
+      // 10 gives 5.
+      if (dPercentReactance != double.MinValue && dBenchmarkReactance != double.MinValue && dBenchmarkReactance != 0)
       {
         dDeltaBmpReactance = (dPercentReactance - dBenchmarkReactance) * 100.0 / dBenchmarkReactance;
         dDeltaBmpReactance = Math.Round(dDeltaBmpReactance, 3);
       }
-      if (dPercentImpedance != double.MinValue)
+      if (dPercentImpedance != double.MinValue && dBenchmarkImpedance != double.MinValue && dBenchmarkImpedance != 0)
       {
         dDeltaBmpImpedance = (dPercentImpedance - dBenchmarkImpedance) * 100.0 / dBenchmarkImpedance;
         dDeltaBmpImpedance = Math.Round(dDeltaBmpImpedance, 3);

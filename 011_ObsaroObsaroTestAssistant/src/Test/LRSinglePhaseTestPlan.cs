@@ -335,15 +335,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
             double dDeltaBenchReactance = double.MinValue;
             double dDeltaBenchImpedance = double.MinValue;
 
-            if (dPercentReactance != double.MinValue)
+            if (dPercentReactance != double.MinValue && dBenchReactance != double.MinValue && dBenchReactance != 0)
             {
                 // The delta is the percent deviation from the benchmark. For example, a measured
-                // 10.5 % against a benchmark of 10 % gives +5.000. A benchmark of 0 or the
-                // sentinel is not guarded here.
+                // 10.5 % against a benchmark of 10 % gives +5.000.
                 dDeltaBenchReactance = System.Math.Round(100.0 * (dPercentReactance - dBenchReactance) / dBenchReactance, 3);
             }
 
-            if (dPercentImpedance != double.MinValue)
+            if (dPercentImpedance != double.MinValue && dBenchImpedance != double.MinValue && dBenchImpedance != 0)
             {
                 dDeltaBenchImpedance = System.Math.Round(100.0 * (dPercentImpedance - dBenchImpedance) / dBenchImpedance, 3);
             }
