@@ -312,7 +312,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 DtaSession oSession = m_oModel.DtaSession[i];
 
-                List<LRSinglePhase> cFilteredLRPerPhase = m_oModel.GetLRSinglePhaseList(m_eWindingPair);
+                List<LRSinglePhase> cFilteredLRPerPhase = m_oModel.GetLRSinglePhaseList(oSession, m_eWindingPair);
 
                 foreach (LRSinglePhase oLRPerPhase in cFilteredLRPerPhase)
                 {
