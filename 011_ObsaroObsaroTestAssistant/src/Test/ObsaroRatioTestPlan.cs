@@ -134,8 +134,9 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 var oIwcData = new IwcData[cTestResults.Length];
                 int i = 0;
-                foreach (int j in cSelectedRows)
+                foreach (var oParams in cTestParams)
                 {
+                    int j = oParams.TestRow;
                     // Called before indexing so that the IwcData list exists for this row before
                     // slot iConnectionGroup - 1 is read.
                     cTestRows[j].InitializeIwcDataList();
@@ -143,8 +144,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oIwcData[i++] = cTestRows[j].IwcData[iConnectionGroup - 1];
                 }
 
-                // The Iwc entries here follow cSelectedRows order, while cTestParams follows the
-                // reordered moves, so slot i of each can refer to different rows.
+                // The Iwc entries here follow the same reordered moves as cTestParams, so slot i
+                // of each refers to the same row.
                 using (var oDlg = new ManualPowerFactorDialog(cTestParams, cTestResults, oIwcData, false, false, true))
                     iDialogResult = oDlg.ShowDialog();
 
