@@ -647,9 +647,9 @@ namespace Obsaro.ObsaroTestAssistant.Test
             TestCoefficients cTestCoefficient = null;
 
             // A year of 0 or int.MinValue counts as unknown, and then no kVA rule applies. The 500
-            // limit is compared against the value after ConvertUnits.
+            // kVA limit is compared in volt-amperes, against the value after ConvertUnits.
             if ((dkVA != double.MinValue) &&
-                (dkVA <= 500) &&
+                (dkVA <= 500 * 1000.0) &&
                 (iYear != 0) &&
                 (iYear != int.MinValue))
             {
