@@ -55,7 +55,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 		{
 			// Any missing input (double.MinValue) marks the reading as skipped and leaves the
 			// stored values at their default of 0.
-			SkippedFrequency = (kVolts == double.MinValue || kVolts == double.MinValue ||
+			SkippedFrequency = (frequency == double.MinValue || kVolts == double.MinValue ||
 				mAmps == double.MinValue || powerFactorPercent == double.MinValue);
 
             m_dFrequency = frequency;
