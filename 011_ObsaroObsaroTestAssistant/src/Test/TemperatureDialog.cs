@@ -112,6 +112,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 				grid1.HideRows[RAIRTEMP] = true;
 				grid1.HideRows[RHUMIDITY] = true;
 			}
+			grid1.HideRows[ROILLEVEL] = true;
+			MoveToFirstVisibleRow();
 		}
 
 		private void CommonInitialization()
@@ -182,18 +184,30 @@ namespace Obsaro.ObsaroTestAssistant.Test
 		{
 			if(e.KeyData == Keys.Tab || e.KeyData == Keys.Return)
 			{
-				// Tab and Return walk down to the humidity row, then wrap to the weather row. Rows
-				// from humidity down jump straight back to weather.
-				if(grid1.CurrentCell.RowIndex < RHUMIDITY)
+				// Tab and Return walk down to the humidity row, then wrap to the first visible row.
+				// Rows from humidity down jump straight back to the first visible row.
+				if(grid1.CurrentCell.RowIndex < RHUMIDITY && !grid1.HideRows[RHUMIDITY])
 				{
 					grid1.CurrentCell.MoveDown();
 				}
 				else
 				{
-					grid1.CurrentCell.MoveTo(RWEATHER, CWDATA1);
+					MoveToFirstVisibleRow();
 				}
 				// Marking the key handled stops the grid's own Tab and Return handling.
 				e.Handled = true;
+			}
+		}
+
+		private void MoveToFirstVisibleRow()
+		{
+			for(int nRow = RWEATHER; nRow <= RHUMIDITY; nRow++)
+			{
+				if(!grid1.HideRows[nRow])
+				{
+					grid1.CurrentCell.MoveTo(nRow, CWDATA1);
+					break;
+				}
 			}
 		}
 
