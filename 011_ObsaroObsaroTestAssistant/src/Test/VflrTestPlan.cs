@@ -102,6 +102,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 cFrequencyPoints.Reverse();
             }
 
+            if (cFrequencyPoints.Count == 0)
+            {
+                return false;
+            }
+
             // Include a start frequency point of 100 Hz for all traces which start less than 20 Hz
             if (cFrequencyPoints[0] < 20)
             {
