@@ -417,9 +417,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             DtaSession oDtaSession = oModel?.CurrentDtaSession;
             m_oModel = oModel;
             m_oDtaSession = oDtaSession;
-            // m_oModel is used without a null check here, while the line before it allows a null
-            // model.
-            m_ePhaseConfiguration = m_oModel.TransformerPhaseConfiguration; // top level transformer's configuration
+            // The phase configuration is read only when a model is loaded, as the line before it
+            // allows a null model.
+            if (m_oModel != null)
+                m_ePhaseConfiguration = m_oModel.TransformerPhaseConfiguration; // top level transformer's configuration
 
             UpdateDateBrowser();
             // The model and session fields are set above, before this resync and the KB run.
