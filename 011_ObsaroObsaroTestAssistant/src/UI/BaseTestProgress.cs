@@ -367,11 +367,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_cAllGridRowLists = cDisplayList;
             m_oConfigParams = oConfigParams;
             // The test type is taken from the first parameter set only. So the whole run is
-            // treated as that one type, and an empty array throws here.
-            m_eTestType = m_cTestParams[0].TestType;
+            // treated as that one type, and an empty array leaves the default type.
+            if (m_cTestParams.Length > 0)
+            {
+                m_eTestType = m_cTestParams[0].TestType;
+            }
             // The instrument is constructed with no test marked as starting. The background run is
             // expected to set this flag when it begins.
-            m_oInstrument.TestStarting = false;
+            if (m_oInstrument != null)
+            {
+                m_oInstrument.TestStarting = false;
+            }
 
             InitializeComponent();
             ConfigureMeters();
