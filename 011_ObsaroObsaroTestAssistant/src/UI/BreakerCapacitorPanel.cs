@@ -159,7 +159,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Validation looks only at the selected rows.
 			if ( ValidateRows() )
 			{
-				int nSelectedRow = grid1.SelectedRow - RFIRSTDATA;
+				int nSelectedRow = grid1.SelectedRow;
 
 				CapacitorTestPlan exe = new CapacitorTestPlan( DtaDispatcher.Model );
 				ECircuitDescription[] arrMyCircuits = CircuitFactory.GetCircuits( EApparatus.CurrentTransformer, 
