@@ -256,7 +256,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void InitRecloserMfgGrid(BoundGrid oGrid)
         {
-            this.HideColumns(oGrid, new int[] { CIMA, CIUNITS});
+            this.HideColumns(oGrid, new int[] { CIMA });
             oGrid.SetBaseStyle(RIDATA, CIVOLTSUNITS, EGridBaseStyle.ReadOnlyNotSelectable);
             oGrid.SetBaseStyle(RIDATA, CIUNITS, EGridBaseStyle.ReadOnlyNotSelectable);
         }
