@@ -213,10 +213,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				// Recalculate the PI.
 				double dPIRatio = double.MinValue;
-				// PI is T2 / T1, e.g. T1 = 50 and T2 = 100 give 2.00. When T2 does not exceed T1
-				// or T1 is zero, the ratio stays double.MinValue and that is stored as Pi.
-				if( oIRField.T2 > oIRField.T1 &&
-					oIRField.T1 != 0.0)
+				// PI is T2 / T1, e.g. T1 = 50 and T2 = 100 give 2.00. When T1 is zero, the ratio
+				// stays double.MinValue and that is stored as Pi.
+				if( oIRField.T1 != 0.0)
 					dPIRatio = oIRField.T2 / oIRField.T1;
 
 				// A zero ratio (e.g. T1 = -5, T2 = 0) is also stored as double.MinValue.

@@ -157,11 +157,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // stored PI is left as it was and nothing is saved.
                 if (d1 != double.MinValue && d2 != double.MinValue)
                 {
-                    // PI is T2/T1 rounded to 4 places, so T1 = 120 and T2 = 300 give 2.5. When T2
-                    // does not exceed T1, any earlier PI is reset to no value.
+                    // PI is T2/T1 rounded to 4 places, so T1 = 120 and T2 = 300 give 2.5. When T1
+                    // is zero, any earlier PI is reset to no value.
                     double d3 = double.MinValue;
 
-                    if (d2 > d1) // Dividing by zero is our upper bound, so we don't need to check this ... and we therefore leave PI at no-value
+                    if (d1 != 0.0)
                         d3 = Math.Round(d2/d1,4);
 
                     mcf.InsulationResistancePi = d3;                     //Set PI in manual test model
