@@ -218,7 +218,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				for ( int i = 0; i != iSession; ++i ) 
 				{
 					DtaSession oSession = vSessions[i];
-					List<BreakerOverallTestBase> coOverallTests  = oSession.Breaker.BaseOverallTests;
+					List<BreakerOverallTestBase> coOverallTests  = (m_eTestName == ETestNames.eAirMagneticBreakerOverallInvestigate)
+						? ((AirMagneticBreaker)oSession.Apparatus).OverallInvestigateTest.Cast<BreakerOverallTestBase>().ToList()
+						: oSession.Breaker.BaseOverallTests;
 					oGrid.SetCellValue(s_ixRow1st+i, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString() );   
 
 					// Sessions without overall tests keep only their date cell, leaving a visible
