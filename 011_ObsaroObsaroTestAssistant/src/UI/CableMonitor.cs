@@ -110,7 +110,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             s_oLog.Debug(String.Format("{0} SuspendCableMonitor({1}) {2}", m_sLogMsgPrefix, Thread.CurrentThread.ManagedThreadId, m_sLogMsgSuffix));
             // Only pauses the loop: the thread keeps running and resumes polling at the next Set.
             m_oWaitHandle.Reset();
-            m_dlgCableMonitorStatus.Hide();
+            if (m_dlgCableMonitorStatus != null)
+                m_dlgCableMonitorStatus.Hide();
         }
 
         public void ResumeCableMonitor()
@@ -154,7 +155,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return;
             }
 
-            s_oLog.Debug(String.Format("{0} StopCableMonitor({1}):  bKeepRunning:{2} CableDlgVisible:{3} {4}", m_sLogMsgPrefix, Thread.CurrentThread.ManagedThreadId, m_bKeepRunning, m_dlgCableMonitorStatus.Visible, m_sLogMsgSuffix));
+            s_oLog.Debug(String.Format("{0} StopCableMonitor({1}):  bKeepRunning:{2} CableDlgVisible:{3} {4}", m_sLogMsgPrefix, Thread.CurrentThread.ManagedThreadId, m_bKeepRunning, (m_dlgCableMonitorStatus != null && m_dlgCableMonitorStatus.Visible), m_sLogMsgSuffix));
             if (m_bKeepRunning)
             {
                 // Clearing the flag is what actually stops the loop, which checks it every second
