@@ -81,6 +81,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
        
             lblCheckCable.Text = oStatus.Label;
+            lblCheckCable.Visible = !string.IsNullOrWhiteSpace(oStatus.Label);
 
             //convert the cable data  into led
             ELedState[] aoLedState = RelayUtil.DetermineRequiredCablesELedStates(aoReqs, usCabs);
