@@ -351,7 +351,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						}
 						if (bCompleted == true)
 						{
-							VerifyLossTests(oInstrument);
+							bCompleted = VerifyLossTests(oInstrument);
 						}
 
 						bool bUpdateEEPROM;
@@ -871,6 +871,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					break;
 				case EFieldCalibrationTest.kResGST10kV:
 					ClearErrorBit(19);
+					ClearErrorBit(20);
 					oTestResults.GainRating = ERating.Pass;
 					oTestResults.PhaseRating = ERating.Pass;
 
