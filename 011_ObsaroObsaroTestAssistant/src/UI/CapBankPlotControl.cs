@@ -185,10 +185,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         ScaleTickMajor oTick = oDisplay.AddTickMajor(iTotalNumUnits, true);
                         oTick.Font = oFont;
 
-                        // Only ticks whose position leaves remainder 1 get a section/group/unit
-                        // label. With a skip factor of 3 these are ticks 1, 4, 7 and so on. Every
+                        // Only ticks whose position minus 1 is a multiple of the skip factor get a
+                        // section/group/unit label. With a skip factor of 3 these are ticks 1, 4, 7 and so on. Every
                         // other tick still gets a major tick, but with empty text.
-                        if (iTotalNumUnits % iSkipFactor == 1)
+                        if ((iTotalNumUnits - 1) % iSkipFactor == 0)
                         {
                             sLabel = string.Format(SR.CapBank_Analysis_SectionGroupUnit, iSection, iGroup, iUnit);
                         }
