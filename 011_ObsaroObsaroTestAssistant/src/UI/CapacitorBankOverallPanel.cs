@@ -1058,6 +1058,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             bChanged = true;
                             bReselect = true;
                         }
+                        else if (!oTestRow.CapId.Equals(oNewCapId))
+                        {
+                            oTestRow.CapId = oNewCapId;
+
+                            bChanged = true;
+                            bReselect = true;
+                        }
                     }
                 }
                 break;
