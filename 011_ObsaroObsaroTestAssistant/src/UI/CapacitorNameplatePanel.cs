@@ -145,7 +145,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// double.MinValue marks a capacitance not yet entered, so nothing is derived
 					// until both outer values exist.
 					if(cNP[L1].Cap != double.MinValue &&
-						cNP[L3].Cap != double.MinValue)
+						cNP[L3].Cap != double.MinValue &&
+						cNP[L1].Cap != cNP[L3].Cap)
 					{
 						// Series formula solved for the middle stack: 1/C2 = |1/C1 - 1/C3|. For
 						// example, C1 = 2000 and C3 = 3000 give 6,000,000 / 1000 = 6000.
