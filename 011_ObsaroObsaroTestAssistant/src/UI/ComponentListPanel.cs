@@ -231,6 +231,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             m_oResults.oComResult.Message = EM4kMsg.eNoError;
             m_oResults.oComResult.MsgParameter = string.Empty;
+            m_oResults.oComResult.Status = TEST_STATUS.NONE;
             m_oResults.AmpVersion = string.Empty;
             m_oResults.BoardRev = string.Empty;
             m_oResults.Date = string.Empty;
@@ -302,6 +303,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void backgroundWorker_RunWorkerCompleted(object sender,
             RunWorkerCompletedEventArgs e)
         {
+
+            if (e.Error != null)
+            {
+                UpdateStatusLine(SR.Diagnostic_DiagnosticFailed(e.Error.Message));
+                SetRunButtonEnabled(true);
+                m_oInstrument = null;
+                return;
+            }
 
             // Work with results
             ComResult oResult = m_oResults.oComResult;
