@@ -88,9 +88,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 PopulateSpecimenChoiceBox();
                 if (m_cTestSelection.Count > 0)
                 {
-                    // The list style is applied to column 29, while the binding and value go to
-                    // CSELCB.
-                    oGrid.SetBaseStyle(EGridBaseStyle.ListCentered, GridRangeInfo.Cells((int)EGridRows.TestTitle, 29, (int)EGridRows.TestTitle, 29));
+                    // The list style, the binding and the value all go to CSELCB.
+                    oGrid.SetBaseStyle(EGridBaseStyle.ListCentered, GridRangeInfo.Cells((int)EGridRows.TestTitle, CSELCB, (int)EGridRows.TestTitle, CSELCB));
                     oGrid.SetChoiceListBinding((int)EGridRows.TestTitle, CSELCB, this, null, null, "Designation", this.m_cTestSelection );
                     // An empty designation here means a new model or a first load, so the first
                     // specimen in sorted order is chosen.
