@@ -387,7 +387,7 @@ namespace Obsaro.ObsaroTestAssistant.UI.Controls
 
         /// <summary>
         /// XStop is placed far outside the axis on the boundary side, e.g. boundary 5 at or above
-        /// Max gives 500, boundary -2 at or below Min gives -0.02. A boundary strictly inside the
+        /// Max gives 500, boundary -2 at or below Min gives -200. A boundary strictly inside the
         /// axis leaves XStop unchanged.
         /// </summary>
         internal void SetBoundary(double dMinMaxLimit)
@@ -395,7 +395,7 @@ namespace Obsaro.ObsaroTestAssistant.UI.Controls
             this.Boundary = dMinMaxLimit;
 
             if (dMinMaxLimit <= this.XAxis.Min)
-                this.XStop = dMinMaxLimit / 100;
+                this.XStop = dMinMaxLimit < 0 ? dMinMaxLimit * 100 : dMinMaxLimit / 100;
 
             if (dMinMaxLimit >= this.XAxis.Max)
                 this.XStop = dMinMaxLimit * 100;
