@@ -379,7 +379,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
 				//Ratings and Expert Sections
                 // Set ratings and notes cells
-                SetupRatingCells(oGrid, x, CEXPSYS, oLTTest, m_cixRatedTests.Contains(ixInsulation-1));
+                SetupRatingCells(oGrid, x, CEXPSYS, oLTTest, m_cixRatedTests.Contains(ixInsulation));
 				
 				//Notes
                 SetupInlineNoteCells(oGrid, x, CNOTES, CNOTESBUTTON, oLTTest);
