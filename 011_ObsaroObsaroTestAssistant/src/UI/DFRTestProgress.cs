@@ -851,6 +851,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         }
                         ProgressBar2Ctrl.Value = 0;
                         m_iVLFCycleCompletionCount = oDFRTestParameters.VLFSettlingTimeCounter;
+                        ProgressBar2Ctrl.Maximum = m_iVLFCycleCompletionCount;
                         m_oFirstSubCycleTime = m_oLastSubCycleUpdate = DateTime.Now;
                     }
                     break;
