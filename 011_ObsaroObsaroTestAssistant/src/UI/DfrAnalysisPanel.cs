@@ -250,7 +250,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                   }
                   // LMWA is kept on the session apparatus test set, not on the test, so it
                   // survives a baseline change.
-                  m_oModel.CurrentSessionApparatus.DfrTestSet.LMWA = (double)oNewValue;
+                  if (m_oModel != null && m_oModel.CurrentSessionApparatus != null && m_oModel.CurrentSessionApparatus.DfrTestSet != null)
+                  {
+                      m_oModel.CurrentSessionApparatus.DfrTestSet.LMWA = (double)oNewValue;
+                  }
               }
             }
             
