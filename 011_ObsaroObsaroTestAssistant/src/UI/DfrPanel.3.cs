@@ -517,7 +517,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 CreateGeneratedFrequencyPoints(1000, 0.0001);
 
 
-            using (ChoiceListForm oChoiceList = new ChoiceListForm(DTAInstrument.MinimumLV_Frequency, DTAInstrument.MaximumLV_Frequency))
+            ChoiceListForm oChoiceList = new ChoiceListForm(DTAInstrument.MinimumLV_Frequency, DTAInstrument.MaximumLV_Frequency);
             {
                 oChoiceList.Tag = oTest;                
                 Rectangle oRangeInfo = oSrcGrid.RangeInfoToRectangle(GridRangeInfo.Cell(ixRow, ixCol));
@@ -526,6 +526,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 oRangeInfo.X -= oChoiceList.popupControlContainer1.Width;
                 oChoiceList.SetChoiceList(cPoints, cPredefinedChoiceList);
                 oChoiceList.popupControlContainer1.CloseUp += popupControlContainer1_CloseUp;
+                oChoiceList.popupControlContainer1.CloseUp += (s, a) => oSrcGrid.BeginInvoke((MethodInvoker)oChoiceList.Dispose);
 
                 oChoiceList.popupControlContainer1.ShowPopup(oSrcGrid.PointToScreen(oRangeInfo.Location));
             }
