@@ -363,11 +363,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool isChecked = m_cOverlayPlots.Count > 0;
             oParent.Items.Add(MenuHelper.CreateItem(SR.TestDFR_NoOverlay, menuItem_Clicked_EventHandler, new TraceItem(null, null, null), isChecked));
 
-            //Add Current file to overlay options
-            oParent.Items.Add(CreateSessionMenuItem(m_oModel, m_oModel.CurrentDtaSession));
+            if (m_oModel != null)
+            {
+                //Add Current file to overlay options
+                oParent.Items.Add(CreateSessionMenuItem(m_oModel, m_oModel.CurrentDtaSession));
 
-            // Process the current File that was loaded into this model
-            oParent.Items.Add(CreateApparatusMenuItem(m_oModel));
+                // Process the current File that was loaded into this model
+                oParent.Items.Add(CreateApparatusMenuItem(m_oModel));
+            }
 
             if (m_coLoadedDataModels.Count > 0)
             {
@@ -496,10 +499,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     string sText = CreateTestLabelMenuText(cDfrTests[i]);
 
-                    // The value is inverted: a test already in the plot, whether as the baseline
-                    // or as an overlay, is created unchecked, and every other test is created
-                    // checked. Together with the inverted check in the click handler, this decides
-                    // whether a click adds or removes the trace.
+                    // The value is the item's Enabled flag (CreateItem's fourth argument): a test
+                    // already in the plot, whether as the baseline or as an overlay, is greyed out,
+                    // so a click on an enabled item adds its trace.
                     bool isChecked = !IsTestAlreadyInPlot(oModel, oSession, cDfrTests[i]);
                     TraceItem oTag = new TraceItem(oModel, oSession, cDfrTests[i]);
                     oReturnItems.Add(MenuHelper.CreateItem(sText, menuItem_Clicked_EventHandler, oTag, isChecked));
@@ -630,11 +632,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             foreach (TraceItem oTrace in m_cOverlayPlots)
             {
-                // Removal matches on model, session and Insulation, which is a different key from
-                // the one used when adding. Only the first match is removed.
+                // Removal matches on model, session and test. Only the first match is removed.
                 if (oMenuTag.DataModel == oTrace.DataModel &&
                     oMenuTag.Session == oTrace.Session &&
-                    oMenuTag.Test.Insulation.Equals(oTrace.Test.Insulation))
+                    oMenuTag.Test == oTrace.Test)
                 {
                     // Removing from the list while looping over it is only valid because the loop
                     // breaks straight after.
