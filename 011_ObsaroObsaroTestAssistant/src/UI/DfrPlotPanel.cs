@@ -121,7 +121,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             var cNewItems = new List<TraceItem>();
 
             // Selections are dropped when there is no previous model or nothing was chosen;
-            // otherwise only overall tests with results whose display row matches an earlier
+            // otherwise only tests with results whose type and display row match an earlier
             // selection survive, rebound to the new model and session.
             if (m_oModel == null || BaselineSelections.Count == 0)
             {
@@ -130,6 +130,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             var cTests = oNewModel.GetDfrTestListOverallBase(oCurrentSession);
+            cTests.AddRange(oNewModel.GetDfrTestListBushingBase(oCurrentSession));
+            cTests.AddRange(oNewModel.GetDfrTestListMiscBase(oCurrentSession));
 
             for (int n = 0; n < cTests.Count; n++)
             {
@@ -140,9 +142,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     foreach (var oItem in BaselineSelections)
                     {
 
-                        // Matching is by display row number rather than by object, because the new
+                        // Matching is by test type and display row number rather than by object, because the new
                         // model holds different test instances.
-                        if (oItem.Test.DisplayRowNum.Equals(oTest.DisplayRowNum))
+                        if (oItem.Test.GetType() == oTest.GetType() && oItem.Test.DisplayRowNum.Equals(oTest.DisplayRowNum))
                         {
                             var oNewItem = new TraceItem(oNewModel, oCurrentSession, oTest);
                             cNewItems.Add(oNewItem);
@@ -561,7 +563,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EDfrParameterModel.Capacitance:
                     // The unit chosen by DetermineBestCapacitanceUnit must already be set before
                     // this runs, since the axis label and channel label read the same field.
-                    // Example: 2.2E-9 F with the nF factor 1E-6 on top of the model factor gives
+                    // Example: 2.2E-9 F with the nF factor 1E-9 on top of the model factor gives
                     // the value in the chosen unit.
                     dScaleFactor *= GetCapacitanceMultiplier();
                     break;
@@ -600,7 +602,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return 1E-12;
             }
 
-            return 1E-6;
+            return 1E-9;
         }
 
 
