@@ -71,6 +71,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected override void ResyncToModel()
         {
             m_oModel = Obsaro.ObsaroTestAssistant.UI.DtaDispatcher.Model;  // sync the panels model to that of the global model
+            m_bIsTransformer        = ExcitingCurrentPanel.IsTransformer        (m_oModel);
+            m_bIsVoltageRegulator   = ExcitingCurrentPanel.IsVoltageRegulator   (m_oModel);
             base.ResyncSingleGridToModel(HistoryGrid, true);
         }
         
@@ -214,10 +216,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                         SetupHistoryPanelRatingCells(oGrid, ixLastConfiguredRow, CDETC + 24, arFieldData);
 
-                        // The note cells are addressed by s_ixRow1st + ixSession, not by
-                        // ixLastConfiguredRow. This matches the current row only while every
-                        // earlier session produced exactly one row.
-                        SetupInlineNoteCells    (oGrid, s_ixRow1st + ixSession, CDETC + 29   , CDETC + 30 
+                        // The note cells are addressed by ixLastConfiguredRow, the row of the
+                        // current test.
+                        SetupInlineNoteCells    (oGrid, ixLastConfiguredRow, CDETC + 29   , CDETC + 30 
                             , arFieldData);
 
                         ++nTests;
