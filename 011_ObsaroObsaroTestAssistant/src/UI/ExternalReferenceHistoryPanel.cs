@@ -276,7 +276,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// type name that contains a hyphen is cut off at it.
 			string[] lLine = sCurrentDesignation.Split(new char[] { '-' });
 			string[] lPart1 = lLine[0].Split(new char[] { '#' });
-			if(lLine.Length == 0 || lPart1.Length == 0)
+			if(lLine.Length < 2 || lPart1.Length < 2)
 			{
 				return false;
 			}
@@ -286,11 +286,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// The designation numbers from 1 and the list index from 0, so "Test #1" reads element
 			// 0.
-			int ixExtRefTest = System.Convert.ToInt32(lPart1[1].Trim()) - 1;
+			int ixExtRefTest;
+			if (!int.TryParse(lPart1[1].Trim(), out ixExtRefTest))
+			{
+				return false;
+			}
+			ixExtRefTest -= 1;
 
 			// A session can have fewer tests than the highest number in the list, and then it has
 			// no value for this designation.
-			if (ixExtRefTest >= cExtRefTestBase.Count)
+			if (ixExtRefTest < 0 || ixExtRefTest >= cExtRefTestBase.Count)
 			{
 				return false;
 			}
