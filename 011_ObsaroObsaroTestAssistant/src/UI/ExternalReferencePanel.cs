@@ -496,6 +496,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
 
                 case "TestMode":
+                case "SingleM7TestMode":
+                case "DualM7TestMode":
                 case "ExtReferenceType":
                 case "ReferenceResistance":
                 case "ReferenceCapacitance":
@@ -517,6 +519,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             switch (sDataMember)
                             {
                                 case "TestMode":
+                                case "SingleM7TestMode":
+                                case "DualM7TestMode":
                                     sMessageString = SR.ExtRef_ChangingTestModesWillClearResults;
                                     break;
                                 case "ExtReferenceType":
