@@ -283,10 +283,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						}
 						else
 						{
-							// The entries are cast to CapBankOverallM4TestParameters here, so this
+							// The entries are cast to ExternalReferenceTestParameters here, so this
 							// branch relies on the run holding entries of that type.
-							sProgressMessage = SR.TestProgress_CapBank_TestCompletedForUnit(((TestParameters)((CapBankOverallM4TestParameters)m_cTestParams[NumberOfRowsTested - 1])).TestLabel);
-							UserInstructionsLabelCtrl.Text = SR.TestProgress_CapBank_AttachProbe(((TestParameters)((CapBankOverallM4TestParameters)m_cTestParams[NumberOfRowsTested])).TestLabel,
+							sProgressMessage = SR.TestProgress_CapBank_TestCompletedForUnit(((TestParameters)((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested - 1])).TestLabel);
+							UserInstructionsLabelCtrl.Text = SR.TestProgress_CapBank_AttachProbe(((TestParameters)((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested])).TestLabel,
 									SR.TestProgress_ContinueTest);
 						} // end if
 						break;
@@ -341,7 +341,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				int iNextRow = NumberOfRowsTested + 1;
 				if (iNextRow < m_cTestParams.Length)
 				{
-					RowBeingTestedLabelCtrl.Text = SR.TestProgress_CapBank_TestingUnit(((TestParameters)((CapBankOverallM4TestParameters)m_cTestParams[iNextRow])).TestLabel);
+					RowBeingTestedLabelCtrl.Text = SR.TestProgress_CapBank_TestingUnit(((TestParameters)((ExternalReferenceTestParameters)m_cTestParams[iNextRow])).TestLabel);
 				}
 				if (TestRunState == eTestRunState.Pausing || iNextRow >= m_cTestParams.Length)
 				{
