@@ -210,6 +210,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         iEndPos--;
                     }
+                    if (iEndPos == iStart)
+                    {
+                        // No break point in the run, so cut it at the column.
+                        iEndPos = iStart + iMaxLength - 1;
+                    }
                 }
 
                 if (oLinesBuilder.Length > 0)
