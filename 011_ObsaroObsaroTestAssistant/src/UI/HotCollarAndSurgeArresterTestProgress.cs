@@ -179,9 +179,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <param name="oTestResults">Results used to update meters.</param>
         protected override void UpdateTestResultsGrid(TestResults oTestResults)
         {
-            // Whatever the instrument, only the output current cell is written; the current and
-            // watts rows shown on M7x00 instruments get no value from this method.
+            // The output current cell is always written; on M7x00 instruments the current and
+            // watts rows are filled as well.
             M7x00Instrument oM7x00 = m_oInstrument as M7x00Instrument;
+            PowerFactorTestResults oPfResults = oTestResults as PowerFactorTestResults;
+            if (oM7x00 != null && oPfResults != null)
+            {
+                Grid2[2, 2].Text = oPfResults.MilliAmpsForMeters.ToString("0.000");
+                Grid2[3, 2].Text = oPfResults.Watts.ToString("0.000");
+            }
 
             //output milliamps
             Grid2[4, 2].Text = oTestResults.OutputMilliAmps.ToString("0.000");
