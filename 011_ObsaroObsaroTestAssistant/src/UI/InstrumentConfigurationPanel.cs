@@ -502,6 +502,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				return;
 
 			Dta.SessionPreferences.TestingAllowedInOldTestSessions = cbTestingAllowedInOldSessions.SelectedIndex != 0;
+			m_bRegistryUpdateRequired = true;
 			NotifyModelChanged(false);
 		}
 
