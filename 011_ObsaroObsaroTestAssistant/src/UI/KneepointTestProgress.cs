@@ -36,8 +36,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The meter scale is in volts: MaxkV times 1000. For example, the 0.4 kV fallback
             // gives a 400 V full scale.
             m_oLeftMeter = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, dVoltageMax);
-            // No middle meter is created here. UpdateMeters still passes m_oMiddleMeter and the
-            // middle labels to the current scaling call.
+            // No middle meter is created here. UpdateMeters passes m_oRightMeter and the
+            // right labels to the current scaling call.
             m_oRightMeter = new TestProgressMeter(RightMeter, "AmpsMeter", TestProgressMeter.ScaleUse.Amp);
 
             // Center meter of this test type is not used -- Hide controls
@@ -140,7 +140,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // display CURRENT readings
                 double mA_full = oTestResults.MilliAmpsForMeters * 1e9;
-                double dCurrentScaled = ScaleCurrentMeterDisplayValue(mA_full, this.m_oMiddleMeter, this.MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
+                double dCurrentScaled = ScaleCurrentMeterDisplayValue(mA_full, this.m_oRightMeter, this.RightMeterLabelCtrl, RightMeterUnitsLabelCtrl);
                 m_oRightMeter.DisplayValue(dCurrentScaled);
                 this.RightMeterTextCtrl.Text = String.Format("{0:0.000}", dCurrentScaled);
             }
