@@ -2077,8 +2077,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				else
 				{
 					LREqTest oPhaseA = oLrItem_PhaseA == null ? null : ((LR3PhaseEquiv)oLrItem_PhaseA).LREqTestA;
-					LREqTest oPhaseB = oLrItem_PhaseB == null ? null : ((LR3PhaseEquiv)oLrItem_PhaseB).LREqTestA;
-					LREqTest oPhaseC = oLrItem_PhaseC == null ? null : ((LR3PhaseEquiv)oLrItem_PhaseC).LREqTestA;
+					LREqTest oPhaseB = oLrItem_PhaseB == null ? null : ((LR3PhaseEquiv)oLrItem_PhaseB).LREqTestB;
+					LREqTest oPhaseC = oLrItem_PhaseC == null ? null : ((LR3PhaseEquiv)oLrItem_PhaseC).LREqTestC;
 
 					LRResultsFields oFieldsA = oPhaseA == null ? null : oPhaseA.LRResultsFields;
 					LRResultsFields oFieldsB = oPhaseB == null ? null : oPhaseB.LRResultsFields;
