@@ -981,6 +981,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 this.UseWaitCursor = false;
                 progbarSendLogFiles.Visible = false;
                 lblSendFileStatus.Text = String.Empty;
+                this.EnableControls(EControlType.All);
             }
         }
 
