@@ -54,7 +54,7 @@ public class M7DiagnosticsLogFileViewerDialog : System.Windows.Forms.Form {
 		dlgBrowse.InitialDirectory = ((Obsaro.Preferences.PreferencesBase) Dta.SessionPreferences).LogsFolder;
 		dlgBrowse.Multiselect = false;
 		dlgBrowse.Title = LocalizedStrings.SR.M7DiagLogFileViewer_Title( m_sLogFilePrefix ) ;
-		string sFilter = string.Format( "{0} | {1} *.txt" ,
+		string sFilter = string.Format( "{0}|{1}*.txt" ,
 		                 				LocalizedStrings.SR.M7DiagLogFileViewer_DiagnosticLogFiles ,
 		                 				m_sLogFilePrefix ) ;
 		dlgBrowse.Filter = sFilter ;
@@ -81,7 +81,7 @@ public class M7DiagnosticsLogFileViewerDialog : System.Windows.Forms.Form {
 		try {
 			// A missing file throws here and is not caught; the finally block still releases
 			// whatever was opened.
-			fsLogView = new FileStream( m_sLogFilePath , FileMode.Open ) ;
+			fsLogView = new FileStream( m_sLogFilePath , FileMode.Open , FileAccess.Read , FileShare.ReadWrite ) ;
 			fsLogView.Position = 0 ;
 			sr = new StreamReader( fsLogView ) ;
 
