@@ -337,10 +337,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 M7DiagnosticTestPlan oTestPlan = new M7DiagnosticTestPlan(DtaDispatcher.Model);
 
                 //run the tests
-                List<int> cSelectedRows = GetSelectedRowsForTest(grid1, CTESTKV);
-                // cSelectedRows holds row offsets relative to CTESTKV. GridRowToDisplayRow
+                List<int> cSelectedRows = GetSelectedRowsForTest(grid1, CTESTKV, s_iRowsPerRecord);
+                // cSelectedRows holds test indexes, one per 12-row record. GridRowToDisplayRow
                 // supplies the numbering the sequencer uses when it reports rows.
-                bool bAborted = oTestPlan.TestSequencer(cSelectedRows, m_cM7DiagTests, GridRowToDisplayRow(grid1, CTESTKV));
+                bool bAborted = oTestPlan.TestSequencer(cSelectedRows, m_cM7DiagTests, GridRowToDisplayRow(grid1, CTESTKV, s_iRowsPerRecord));
 
                 // Only when the sequencer reports an abort does the panel signal completion and
                 // restore the user's selection. Otherwise the selection is left to whatever the
@@ -352,9 +352,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // mark the rows as selected
                     for (int i = 0; i < cSelectedRows.Count; i++)
                     {
-                        // Adding CTESTKV turns each stored offset back into a grid row, for
-                        // example offset 24 to grid row 29.
-                        grid1.SelectRow(cSelectedRows[i] + CTESTKV);
+                        // Each test index is turned back into its record's first grid row, for
+                        // example test 2 to grid row 29.
+                        grid1.SelectRow(cSelectedRows[i] * s_iRowsPerRecord + CTESTKV);
                     }
 
                     this.SetRunButtonEnabled(grid1);
@@ -917,7 +917,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (cInvalidRows.Count == 1)
             {
-                sResult = String.Format(LocalizedStrings.SR.TestPlanDiag_ErrorTwoValues, sField, cInvalidRows[0] - CTESTKV + 1);
+                sResult = String.Format(LocalizedStrings.SR.TestPlanDiag_ErrorTwoValues, sField, GridRowToTestRow(cInvalidRows[0]) + 1);
             }
             else if (cInvalidRows.Count > 1)
             {
@@ -940,7 +940,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 if (iCount != cInvalidRows.Count - 1)
                 {
-                    sResult.Append(iRow - CTESTKV + 1).Append(", ");
+                    sResult.Append(GridRowToTestRow(iRow) + 1).Append(", ");
                 }
                 else
                 {
@@ -955,7 +955,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         sResult.Length = sResult.Length;
                     }
 
-                    sResult.Append(LocalizedStrings.SR.TestPlanDiag_ErrorAnd).Append(" ").Append(iRow - CTESTKV + 1);
+                    sResult.Append(LocalizedStrings.SR.TestPlanDiag_ErrorAnd).Append(" ").Append(GridRowToTestRow(iRow) + 1);
                 }
 
                 iCount++;
@@ -966,7 +966,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private int GridRowToTestRow(int iRow)
         {
-            return (iRow - CTESTKV);
+            return (iRow - CTESTKV) / s_iRowsPerRecord;
         }
 
 
