@@ -522,8 +522,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             lblPowerCycleRequired.ForeColor = System.Drawing.Color.Red;
             lblPowerCycleRequired.Text = SR.M7Diagnostics_M7100MustBePowerCycled;
             lblPowerCycleRequired.Visible = true;
-            ((M7x00Instrument)Obsaro.ObsaroTestAssistant.Test.DTAInstrument.SelectedInstrument).RebootRequired = true;
-            ((M7x00Instrument)Obsaro.ObsaroTestAssistant.Test.DTAInstrument.SelectedInstrument).RebootMessageDisplayed = true;
+            M7x00Instrument oM7100Instrument = Obsaro.ObsaroTestAssistant.Test.DTAInstrument.SelectedInstrument as M7x00Instrument;
+            if (oM7100Instrument != null)
+            {
+                oM7100Instrument.RebootRequired = true;
+                oM7100Instrument.RebootMessageDisplayed = true;
+            }
 
             // M7 Diagnostics Log File
             m_oResults.LogFileStream.Close();

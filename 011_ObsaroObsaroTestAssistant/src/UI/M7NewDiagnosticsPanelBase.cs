@@ -798,9 +798,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Marks the instrument as needing a power cycle after every finished run.
             // SetButtonsState then keeps Run disabled while RebootRequired stays true.
-            M7x00Instrument oM7100Instrument = (M7x00Instrument)Test.DTAInstrument.SelectedInstrument;
-            oM7100Instrument.RebootRequired = true;
-            oM7100Instrument.RebootMessageDisplayed = true;
+            M7x00Instrument oM7100Instrument = Test.DTAInstrument.SelectedInstrument as M7x00Instrument;
+            if (oM7100Instrument != null)
+            {
+                oM7100Instrument.RebootRequired = true;
+                oM7100Instrument.RebootMessageDisplayed = true;
+            }
 
             // Closes the log file opened in RunButton_Clicked for this run.
             m_oResults.LogFileStream.Close();
