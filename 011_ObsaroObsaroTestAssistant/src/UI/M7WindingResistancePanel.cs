@@ -401,10 +401,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						sTemp = $"{cdTempRises[i]}°C";
 						break;
 					case EDisplayUnitsTemperature.Fahrenheit:
-						sTemp = $"{TemperatureCheck.CelsiusToFarenheit(cdTempRises[i])}°F";
+						sTemp = $"{cdTempRises[i] * 9d / 5d}°F";
 						break;
 					case EDisplayUnitsTemperature.Kelvin:
-						sTemp = $"{TemperatureCheck.CelsiusToKelvin(cdTempRises[i])}°K";
+						sTemp = $"{cdTempRises[i]}°K";
 						break;
 				}
 				cTempRiseList.Add(new DataSourceElement(cdTempRises[i], sTemp));
@@ -686,7 +686,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						// oTag is the first grid row given to SetDeleteButtons. The count check
 						// skips the delete when the computed index lies past the end of the list.
-						int ixTest = (int) oTag - s_ixRow1stTestGrid1;
+						int ixTest = ((int) oTag - s_ixRow1stTestGrid1) / TapChangerRowsPerApparatus();
 						var cList = m_oModel.GetM7WindingResistanceTestList(m_eWindingView);
 						if (cList != null && ixTest < cList.Count)
 							m_oModel.DeleteM7WindingResistanceTest(m_eWindingView, cList[ixTest]);
