@@ -290,6 +290,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     IsResistanceMissing = true;
                     IsFieldMissing = true;
                 }
+                if (m_cTestResults[ix].Impedance == double.MinValue)
+                {
+                    IsImpedanceMissing = true;
+                    IsFieldMissing = true;
+                }
+                if (m_cTestResults[ix].Watts == double.MinValue)
+                {
+                    IsWattsMissing = true;
+                    IsFieldMissing = true;
+                }
+                if (m_cTestResults[ix].PowerFactor == double.MinValue)
+                {
+                    IsPowerFactorMissing = true;
+                    IsFieldMissing = true;
+                }
                 if (m_cTestResults[ix].Inductance == double.MinValue)
                 {
                     IsInductanceMissing = true;
