@@ -544,6 +544,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		    this.capacitorsGrid.VScrollPixel = true;
 		    this.capacitorsGrid.WatermarkString = null;
 		    this.capacitorsGrid.WrapByColumns = false;
+		    this.capacitorsGrid.CellClick += new Syncfusion.Windows.Forms.Grid.GridCellClickEventHandler(this.arrestersGrid_CellClick);
 		    // 
 		    // lbl_MoveInstructions
 		    // 
