@@ -73,18 +73,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// trigger a save; any other list is ignored.
 			if ((object)cList == (object)s_cCompanies)
 			{
-				// The whole table is written back after each addition, keeping the file in step
-				// with the shared list.
+				// When a table was loaded, the whole table is written back after each addition,
+				// keeping the file in step with the shared list.
+				if (s_oCompanyTable==null) { cList.Add(sNewValue); return; }
 				s_oCompanyTable.AddCompany(sNewValue);
 				CompanyTable.Serializer.Serialize(s_oCompanyTable, s_sCompanyFilePath);
 			}
 			else if ((object)cList == (object)s_cDivisions)
 			{
+				if (s_oDivisionTable==null) { cList.Add(sNewValue); return; }
 				s_oDivisionTable.AddDivision(sNewValue);
 				DivisionTable.Serializer.Serialize(s_oDivisionTable, s_sDivisionFilePath);
 			}
 			else if ((object)cList == (object)s_cLocations)
 			{
+				if (s_oLocationTable==null) { cList.Add(sNewValue); return; }
 				s_oLocationTable.AddLocation(sNewValue);
 				LocationTable.Serializer.Serialize(s_oLocationTable, s_sLocationFilePath);
 			}
