@@ -170,6 +170,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
       // box checked, the dialog closes with OK.
       DialogResult eUserInput = DialogResult.OK;
 
+      if ( lvApparatus.SelectedItems.Count == 0                  &&
+           ( chkGetNameplateFromLocalFile.Checked == true       ||
+             chkGetNameplateFromDTAWeb.Checked    == true     ) )
+      {
+        // No apparatus selected for the nameplate picker, so the dialog stays open.
+        this.DialogResult      = DialogResult.None;
+        return;
+      }
+
       if ( chkGetNameplateFromLocalFile.Checked == true )
       {
         using ( DTAFilePickerForNameplate oDialog = new DTAFilePickerForNameplate( Dta.DefaultDataFolder, SelectedApparatusType ) )
