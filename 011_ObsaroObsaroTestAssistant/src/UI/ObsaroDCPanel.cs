@@ -119,8 +119,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// Grid rows that may be selected together. A selection change is accepted only when its
         /// first and last rows lie in the same list.
         /// </summary>
-        private List<int> m_cGroup1 = new List<int>(){ROW1,ROW2,ROW3};
-        private List<int> m_cGroup2 = new List<int>(){ROW5,ROW6,ROW7};
+        private List<int> m_cGroup1 = new List<int>(){ROW2,ROW3,ROW4,ROW5,ROW6,ROW6 + 1};
+        private List<int> m_cGroup2 = new List<int>(){ROW8,ROW8 + 1};
         private List<List<int>> m_cGroups = new List<List<int>>();
 
         private int[] m_iSelectableDisplayRowToGridRowMapping;  //mapping between  display row
@@ -351,7 +351,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 int iTestRow = GridRowToTestRow(iRow);
 
-                OverallTest oTest = m_oModel.CurrentSessionApparatus.OverallTests[iTestRow];
+                ObsaroDCTest oTest = m_oModel.CurrentSessionApparatus.ObsaroDCTests[iTestRow];
 
                 // A requested voltage of 0 and double.MinValue are treated alike, as no test
                 // voltage given.
