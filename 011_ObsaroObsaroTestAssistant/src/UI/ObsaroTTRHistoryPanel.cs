@@ -129,8 +129,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.HideCols[9] = true;
                     oGrid.HideCols[6] = true;
                     oGrid.HideCols[11] = true;
-                    oGrid.HideCols[4] = true;
-                    oGrid.HideCols[10] = true;
+                    oGrid.HideCols[4] = false;
+                    oGrid.HideCols[10] = false;
                     break;
                 // Regulators and phase shifters keep winding id, tap and voltage columns and hide
                 // the current columns 7 and 12.
