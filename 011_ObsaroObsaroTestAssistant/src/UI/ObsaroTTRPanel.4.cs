@@ -190,9 +190,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             /* Check for Type DETC/OLTC/SELTC */
             foreach (TapChangerRefFields oTapChangerRefFields in oTest.RatioFields.TapChangers.References)
             {
-               // A position of -1 means no tap has been chosen. The loop stops at the first tap
-               // changer without a position, whatever its type, so later tap changers in the same
-               // test are not examined.
+               // A position of -1 means no tap has been chosen. The loop stops at the first OLTC or
+               // DETC without a position, so later tap changers in the same test are not examined.
                if (oTapChangerRefFields.Position == -1)
                {
                   if (oTapChangerRefFields.TapChangerType == ETapChangerType.LTC)
@@ -204,7 +203,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                      bMissingDETCPosition = bTestHasProblem = true;
                   }
                   /* Else if tap changer type = NoLoadDisconnect or NoLoadSelection nothing happens*/
-                  break; //All we need is one
+                  if (oTapChangerRefFields.TapChangerType == ETapChangerType.LTC || oTapChangerRefFields.TapChangerType == ETapChangerType.DETC)
+                  {
+                     break; //All we need is one
+                  }
                }
             }
 
