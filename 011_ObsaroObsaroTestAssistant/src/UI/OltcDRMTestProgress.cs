@@ -628,9 +628,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void RefreshProgressBar(int iSteps)
         {
             // Integer division, so the steps can add up to less than 100. Example: 3 segments is
-            // 33 per step and reaches only 99. A zero segment count, when start equals end, throws
-            // DivideByZeroException.
-            int iStepSize = 100 / iSteps;
+            // 33 per step and reaches only 99. A zero segment count, when start equals end, is
+            // treated as one step.
+            int iStepSize = 100 / System.Math.Max(1, iSteps);
 
             // force 100% if oTestParams.TapChangerStepSize is not a factor of 100
             // we may have a progress value of 90% and then not get to 100 after the last step
@@ -746,10 +746,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             OltcDRMTestParameters oCurrTestParams = (OltcDRMTestParameters)m_cTestParams[0];
 
-            // Reads results at NumberOfRowsTested, so that must be a valid index into
+            // Reads results at NumberOfRowsTested, held to the last valid index of
             // m_cTestResults whenever the plot is refreshed.
-            OltcDRMTestResults oTestResults = (OltcDRMTestResults)m_cTestResults[NumberOfRowsTested];
-            OltcDRMTestParameters oTestParams = (OltcDRMTestParameters)m_cTestParams[NumberOfRowsTested];
+            OltcDRMTestResults oTestResults = (OltcDRMTestResults)m_cTestResults[PlotResultsIndex()];
+            OltcDRMTestParameters oTestParams = (OltcDRMTestParameters)m_cTestParams[PlotResultsIndex()];
 
             int iSamples = 0;
             foreach (OltcDRMTestTapChangerResults oPhaseResults in oTestResults.TapChangerResults)
@@ -775,7 +775,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dAmpsMin = double.MaxValue;
             double dAmpsMax = double.MinValue;
                 
-            OltcDRMTestResults oTestResults = (OltcDRMTestResults)m_cTestResults[NumberOfRowsTested];
+            OltcDRMTestResults oTestResults = (OltcDRMTestResults)m_cTestResults[PlotResultsIndex()];
             int iPlotIdx = 0;
             foreach (OltcDRMTestTapChangerResults oPhaseResults in oTestResults.TapChangerResults)
             {
@@ -870,6 +870,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return dAdjMax;
         }
 
+        private int PlotResultsIndex()
+        {
+            return System.Math.Min(NumberOfRowsTested, System.Math.Min(m_cTestResults.Length, m_cTestParams.Length) - 1);
+        }
+
         private void PlotOltcDRMResults()
         {
             ResultsPlot.ClearAllData();
@@ -879,8 +884,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             SetupYAxis();
 
             PlotChannelTrace oChannel = (PlotChannelTrace)ResultsPlot.Channels[CHNL_AMPS1];
-            OltcDRMTestResults oTestResults = (OltcDRMTestResults)m_cTestResults[NumberOfRowsTested];
-            OltcDRMTestParameters oTestParams = (OltcDRMTestParameters)m_cTestParams[NumberOfRowsTested];
+            OltcDRMTestResults oTestResults = (OltcDRMTestResults)m_cTestResults[PlotResultsIndex()];
+            OltcDRMTestParameters oTestParams = (OltcDRMTestParameters)m_cTestParams[PlotResultsIndex()];
 
             double dMeasurementPeriod = 1.0 / oTestParams.SamplingRate;
 
