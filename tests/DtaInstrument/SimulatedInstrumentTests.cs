@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Threading.Tasks;
 using System.Linq;
 using System.Net;
 using Obsaro.DtaCommon;
@@ -78,6 +79,52 @@ namespace SFRA.Tests.DtaInstrument
             Assert.All(aoResults, r => Assert.Equal(TEST_STATUS.FINAL, r.Status));
             Assert.Equal(new[] { 45.0, 65.0 }, aoResults.Select(r => r.RequestedFrequency));
             Assert.Equal(new[] { 0, 1 }, aoResults.Select(r => r.SEVMSTestParametersIdx));
+        }
+
+        [Fact]
+        public void ASimulatedM4100ReportsItsThermalData()
+        {
+            var oInstrument = new M4100Instrument();
+            oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M4100);
+            oInstrument.IsSimulated = true;
+            oInstrument.Channel = new MChannelSerial("COM3", 115200, M4100Instrument.s_iM4100MaxDataPacketSize, 0, M4100Instrument.s_iM4100DefaultChannelTimeout);
+            oInstrument.Channel.Open();
+            var oThermal = new RequestThermal();
+
+            oThermal.Execute(oInstrument.Channel);
+
+            Assert.InRange(oThermal.ThermalData.fAmplifierTemp, 26f, 27f);
+            Assert.InRange(oThermal.ThermalData.fCalRefTemp, 23f, 24f);
+        }
+
+        [Fact]
+        public void TenProgressMessagesPostedBeforeAnyIsReadAreAllReadInOrder()
+        {
+            var oSequencer = new MessageSequencer();
+            TestResults[] aoPosted = Enumerable.Range(0, 10).Select(i => new TestResults { Status = TEST_STATUS.INTERMEDIATE }).ToArray();
+            foreach (TestResults oPosted in aoPosted)
+                oSequencer.Message = oPosted;
+
+            Assert.All(aoPosted, oPosted => Assert.Same(oPosted, oSequencer.Message));
+        }
+
+        [Fact]
+        public void ASimulatedM7100OltcDrmTestStartingAtItsEndingTapTakesOneMeasurementAndEnds()
+        {
+            M7x00Instrument oInstrument = SimulatedM7100();
+            oInstrument.PerformMeasurement = true;
+            var oConfig = new ConfigurationParameters { SettlingTime = 1, RampingMode = EVoltageRampingMode.AUTOMATIC };
+            var oParams = new OltcDRMTestParameters { TestPhase = ETestPhase.PhaseA, StartingTapPosition = 5, EndingTapPosition = 5, SamplingRate = 1000 };
+            var oResults = new OltcDRMTestResults(ETestPhase.PhaseA, 5, 5);
+            var oRunner = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+
+            Task<bool> oRun = Task.Run(() => oInstrument.RunTest(oConfig, new[] { oParams }, new[] { oResults }, oRunner, new DoWorkEventArgs(null)));
+            bool bEnded = oRun.Wait(30000);
+            oRunner.CancelAsync();
+
+            Assert.True(bEnded);
+            Assert.Equal(TEST_STATUS.OLTCDRM_FINAL, oResults.Status);
+            Assert.Empty(oResults.TapChangerResults);
         }
     }
 }

@@ -131,6 +131,58 @@ namespace SFRA.Tests.Reporting
         }
 
         [Fact]
+        public void OilCircuitBreakerNameplate_ShowsItsWeight()
+        {
+            // SFRA report of the open model.
+            SFRADataModel oModel = SFRADataModel.NewSFRAModel(EApparatus.OilCircuitBreaker);
+            ((OilCircuitBreakerNameplate)oModel.Nameplate).Weight = 4321;
+            ((OilCircuitBreakerNameplate)oModel.Nameplate).InterruptingRating = "IR-9";
+            ReportSource oSource = new ReportObjectSource<DataModel, DtaSession> { Name = "B-01", Source = oModel, Reference = oModel.CurrentDtaSession };
+            var oType = new SfraDetailReportType();
+            var oParms = new SFRAReportParameters { Type = oType, Contents = oType.GetContents() };
+            oParms.Sources.Add(oSource);
+            ((SfraReportContents)oParms.Contents).MainNameplate.Include = true;
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(SFRAReportParameters), out sParamFile);
+            Assert.Contains(NameplateValues(oData), s => s != null && s.Contains("4321"));
+            Assert.Single(NameplateValues(oData), "IR-9");
+
+            // DTA report of a stored file.
+            DataModel oDtaModel = DataModel.NewModel(EApparatus.OilCircuitBreaker);
+            ((OilCircuitBreakerNameplate)oDtaModel.Nameplate).Weight = 4321;
+            ((OilCircuitBreakerNameplate)oDtaModel.Nameplate).InterruptingRating = "IR-9";
+            var oFile = new ReportIndexedFileSource { Name = "B-02", Filename = Path.Combine(m_sDir, "B-02.dta"), Index = 0 };
+            oDtaModel.Serialize(oFile.Filename);
+            var oDtaType = new DefaultDtaReportType();
+            var oDtaParms = new DTAReportParameters { Type = oDtaType, Contents = oDtaType.GetContents() };
+            oDtaParms.Sources.Add(oFile);
+            ((DefaultDtaReportContents)oDtaParms.Contents).MainNameplate.Include = true;
+            oData = ExternalData(oDtaParms, typeof(DTAReportParameters), out sParamFile);
+            Assert.Contains(NameplateValues(oData), s => s != null && s.Contains("4321"));
+            Assert.Single(NameplateValues(oData), "IR-9");
+        }
+
+        [Fact]
+        public void DtaReport_OverallBushingRowKeepsItsNameWhenAnEarlierOneIsUnmeasured()
+        {
+            // Two-winding rows 27 (CH-bush, not measured) and 28 (CL-bush, measured).
+            DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
+            oModel.CurrentDtaSession.Apparatus.OverallTests = new List<OverallTest> { new OverallTest { LineId = "27" }, new OverallTest { LineId = "28", mA = 1.5 } };
+            var oSource = new ReportIndexedFileSource { Name = "D-02", Filename = Path.Combine(m_sDir, "D-02.dta"), Index = 0 };
+            oModel.Serialize(oSource.Filename);
+            var oType = new DefaultDtaReportType();
+            var oParms = new DTAReportParameters { Type = oType, Contents = oType.GetContents() };
+            oParms.Sources.Add(oSource);
+            ((DefaultDtaReportContents)oParms.Contents).OverallTests.Include = true;
+
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(DTAReportParameters), out sParamFile);
+
+            Assert.Equal(new[] { global::Obsaro.Dta.Reporting.Services.LocalizedStrings.SR.DtaReport_OverallTests_CLMinusBush },
+                oData.CalcOverallTestItemsDictionary.Values.SelectMany(l => l).Select(i => i.Measurement));
+        }
+
+        [Fact]
         public void DtaReport_DataForADtaModel()
         {
             DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
