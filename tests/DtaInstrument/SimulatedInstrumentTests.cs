@@ -22,6 +22,17 @@ namespace SFRA.Tests.DtaInstrument
             return oInstrument;
         }
 
+        private static M4100Instrument SimulatedM4100()
+        {
+            var oInstrument = new M4100Instrument();
+            oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M4100);
+            oInstrument.IsSimulated = true;
+            oInstrument.Channel = new MChannelSerial("COM3", 115200, M4100Instrument.s_iM4100MaxDataPacketSize, 0, M4100Instrument.s_iM4100DefaultChannelTimeout);
+            oInstrument.Channel.Open();
+            Assert.True(oInstrument.CanConnect());
+            return oInstrument;
+        }
+
         [Fact]
         public void ASimulatedM7100RunsAnExcitationTestAndReturnsItsResults()
         {
@@ -48,12 +59,7 @@ namespace SFRA.Tests.DtaInstrument
         [Fact]
         public void ASimulatedM4100RunsAPowerFactorTest()
         {
-            var oInstrument = new M4100Instrument();
-            oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M4100);
-            oInstrument.IsSimulated = true;
-            oInstrument.Channel = new MChannelSerial("COM3", 115200, M4100Instrument.s_iM4100MaxDataPacketSize, 0, M4100Instrument.s_iM4100DefaultChannelTimeout);
-            oInstrument.Channel.Open();
-            Assert.True(oInstrument.CanConnect());
+            M4100Instrument oInstrument = SimulatedM4100();
             var oConfig = new ConfigurationParameters { SettlingTime = 1, RampingMode = EVoltageRampingMode.AUTOMATIC, AutoVoltageStep = 1000 };
             var oParams = new PowerFactorTestParameters(2.0, ECircuitDescription.CIRC_GAR_RB, EInstrumentTestMode.NORMAL, EBaseFrequency.FREQ_60HZ) { TestType = ETest.POWERFACTOR };
             var oResults = new PowerFactorTestResults();
@@ -84,11 +90,7 @@ namespace SFRA.Tests.DtaInstrument
         [Fact]
         public void ASimulatedM4100ReportsItsThermalData()
         {
-            var oInstrument = new M4100Instrument();
-            oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M4100);
-            oInstrument.IsSimulated = true;
-            oInstrument.Channel = new MChannelSerial("COM3", 115200, M4100Instrument.s_iM4100MaxDataPacketSize, 0, M4100Instrument.s_iM4100DefaultChannelTimeout);
-            oInstrument.Channel.Open();
+            M4100Instrument oInstrument = SimulatedM4100();
             var oThermal = new RequestThermal();
 
             oThermal.Execute(oInstrument.Channel);

@@ -51,6 +51,17 @@ namespace SFRA.Tests.Reporting
             return oParms;
         }
 
+        /// <summary>The default DTA report of oModel, saved to the file sName.dta as an external process loads it.</summary>
+        private DTAReportParameters DtaParameters(DataModel oModel, string sName)
+        {
+            var oSource = new ReportIndexedFileSource { Name = sName, Filename = Path.Combine(m_sDir, sName + ".dta"), Index = 0 };
+            oModel.Serialize(oSource.Filename);
+            var oType = new DefaultDtaReportType();
+            var oParms = new DTAReportParameters { Type = oType, Contents = oType.GetContents() };
+            oParms.Sources.Add(oSource);
+            return oParms;
+        }
+
         private ReportData ExternalData(ReportParameters oParms, Type tParameters, out string sParamFile)
         {
             string sDataFile;
@@ -151,11 +162,7 @@ namespace SFRA.Tests.Reporting
             DataModel oDtaModel = DataModel.NewModel(EApparatus.OilCircuitBreaker);
             ((OilCircuitBreakerNameplate)oDtaModel.Nameplate).Weight = 4321;
             ((OilCircuitBreakerNameplate)oDtaModel.Nameplate).InterruptingRating = "IR-9";
-            var oFile = new ReportIndexedFileSource { Name = "B-02", Filename = Path.Combine(m_sDir, "B-02.dta"), Index = 0 };
-            oDtaModel.Serialize(oFile.Filename);
-            var oDtaType = new DefaultDtaReportType();
-            var oDtaParms = new DTAReportParameters { Type = oDtaType, Contents = oDtaType.GetContents() };
-            oDtaParms.Sources.Add(oFile);
+            DTAReportParameters oDtaParms = DtaParameters(oDtaModel, "B-02");
             ((DefaultDtaReportContents)oDtaParms.Contents).MainNameplate.Include = true;
             oData = ExternalData(oDtaParms, typeof(DTAReportParameters), out sParamFile);
             Assert.Contains(NameplateValues(oData), s => s != null && s.Contains("4321"));
@@ -168,11 +175,7 @@ namespace SFRA.Tests.Reporting
             // Two-winding rows 27 (CH-bush, not measured) and 28 (CL-bush, measured).
             DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
             oModel.CurrentDtaSession.Apparatus.OverallTests = new List<OverallTest> { new OverallTest { LineId = "27" }, new OverallTest { LineId = "28", mA = 1.5 } };
-            var oSource = new ReportIndexedFileSource { Name = "D-02", Filename = Path.Combine(m_sDir, "D-02.dta"), Index = 0 };
-            oModel.Serialize(oSource.Filename);
-            var oType = new DefaultDtaReportType();
-            var oParms = new DTAReportParameters { Type = oType, Contents = oType.GetContents() };
-            oParms.Sources.Add(oSource);
+            DTAReportParameters oParms = DtaParameters(oModel, "D-02");
             ((DefaultDtaReportContents)oParms.Contents).OverallTests.Include = true;
 
             string sParamFile;
@@ -187,11 +190,7 @@ namespace SFRA.Tests.Reporting
         {
             DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
             oModel.Nameplate.SerialNumber = "SN-D1";
-            var oSource = new ReportIndexedFileSource { Name = "D-01", Filename = Path.Combine(m_sDir, "D-01.dta"), Index = 0 };
-            oModel.Serialize(oSource.Filename);
-            var oType = new DefaultDtaReportType();
-            var oParms = new DTAReportParameters { Type = oType, Contents = oType.GetContents() };
-            oParms.Sources.Add(oSource);
+            DTAReportParameters oParms = DtaParameters(oModel, "D-01");
             ((DefaultDtaReportContents)oParms.Contents).MainNameplate.Include = true;
 
             string sParamFile;
