@@ -287,9 +287,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         else
                         {
                             int iLabelRow = GetLabelRowNumber(iSelectedRows[iIdx]);
-                            // Rows whose display number is not below the connection count stay
+                            // Rows whose display number is above the connection count stay
                             // selected without any lead comparison.
-                            if (iLabelRow < m_oConnections.Count)
+                            if (iLabelRow <= m_oConnections.Count)
                             {
                                 string[] strConnectorsCheck = m_oConnections[iLabelRow];
                                 // Leads are compared position by position, so both arrays are
@@ -718,7 +718,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             DefineGrouping(iSecondaries);
 
             // Set up a vector which can map a selectable row label to the actual grid row number
-            m_iSelectableDisplayRowToGridRowMapping = new int[(m_oModel.GetPotentialTransformerOverallTestList().Count + 1 + m_oModel.GetPotentialTransformerSupplementalTestList().Count + 1)];
+            m_iSelectableDisplayRowToGridRowMapping = new int[(Math.Max(m_oModel.GetPotentialTransformerOverallTestList().Count, RINS_6 - RINS_1 + 1) + 1 + m_oModel.GetPotentialTransformerSupplementalTestList().Count + 1)];
             for (int i = 0; i < m_iSelectableDisplayRowToGridRowMapping.Length; i++)
             {
                 m_iSelectableDisplayRowToGridRowMapping[i] = -1;
@@ -766,12 +766,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // make up victories to get us to the right number of rows
-            for (int iIdx = m_iLastDisplayRowNumber; iIdx < RINS_5 - RINS_1; iIdx++)
+            for (int iIdx = m_iLastDisplayRowNumber; iIdx < RINS_6 - RINS_1 + 1; iIdx++)
             {
                 m_iLastDisplayRowNumber++;
                 m_iSelectableDisplayRowToGridRowMapping[m_iLastDisplayRowNumber] = iCurrentRow;
 
                 oGrid[iCurrentRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
+
+                iCurrentRow++;
             }
 
             ShowSupplementalTestRows(oGrid, iCurrentRow);
