@@ -357,7 +357,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // from lead A through phase-or-ground merge into one cell. Otherwise each lead
                     // column merges on its own down the iRowsPerGroup rows, since all voltages in
                     // a group share the same leads.
-                    if (m_cLeadLabels[test.GroupNumber][CPHASEB - CPHASEA] == string.Empty)
+                    if (ix % iRowsPerGroup == 0 && m_cLeadLabels[test.GroupNumber][CPHASEB - CPHASEA] == string.Empty)
                     {
                         oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iDisplayRow, CPHASEA, iDisplayRow + iRowsPerGroup - 1, CPHORGROUND));
                         if (iRowsPerGroup > 1)
@@ -365,7 +365,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iDisplayRow, CINSULATION, iDisplayRow + iRowsPerGroup - 1, CINSULATION));
                         }
                     }
-                    else if (iRowsPerGroup > 1)
+                    else if (ix % iRowsPerGroup == 0 && iRowsPerGroup > 1)
                     {
                         oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iDisplayRow, CPHASEA, iDisplayRow + iRowsPerGroup - 1, CPHASEA));
                         oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iDisplayRow, CPHASEB, iDisplayRow + iRowsPerGroup - 1, CPHASEB));
@@ -905,7 +905,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                 // assumes that group numbers are sorted in the existing list
                                 break;
                             }
-                            else if (oExisting.RequestedTestkV == dTestVoltage)
+                            else if (oExisting.RequestedTestkV == dTestVoltage && !cGeneratedTestList.Exists(o => ReferenceEquals(o, oExisting)))
                             {
                                 oExisting.LineId = iNewLineId.ToString();
                                 cGeneratedTestList.Add(oExisting);
