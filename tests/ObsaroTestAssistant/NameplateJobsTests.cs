@@ -426,6 +426,30 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void ReactorConfigurationIsPickedAfterTheReactorGoesFromSingleBackToThreePhase()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.DialogResult = DialogResult.Yes))     // confirms each phase change
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.Reactor, sFile))
+                {
+                    BoundGrid oGrid = (BoundGrid)Member(Assert.IsType<ReactorNameplatePanel>(NameplateLeaf(oForm)), "grid1");
+                    ReactorNameplate oNameplate = (ReactorNameplate)DtaDispatcher.Model.Nameplate;
+                    Edit(oGrid, 8, 3, ENumPhases.Single);
+                    Edit(oGrid, 8, 3, ENumPhases.Three);
+                    Edit(oGrid, 9, 3, EReactorConfig.Separable_Phases);
+                    Assert.Equal(EReactorConfig.Separable_Phases, oNameplate.ReactorConfiguration);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
         private static BoundGrid TapChangerGrid(DtaMainForm oForm)
         {
             oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);

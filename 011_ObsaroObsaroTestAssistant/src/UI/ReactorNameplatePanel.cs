@@ -1079,9 +1079,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <param name="oNP"></param>
         private void Setup3PhaseConfiguration(ReactorNameplate oNP)
         {
-            // The Edit style is restored before binding because a previous single-phase setup left
-            // this cell ReadOnly.
+            // The Edit style and the enabled state are restored before binding because a previous
+            // single-phase setup left this cell ReadOnly and disabled.
             grid1.SetBaseStyle(RCONFIG_VALUE, CCONFIG_VALUE, EGridBaseStyle.Edit);
+            grid1.SetCellDisabled(RCONFIG_VALUE, CCONFIG_VALUE, false);
             grid1.SetEnumBinding(RCONFIG_VALUE, CCONFIG_VALUE, this, null, oNP, "ReactorConfiguration",
                 Dta7DataModelLib.Localizer, typeof(EReactorConfig), null);
         }
