@@ -206,9 +206,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             if (m_bControlsInitialized && rbFilterAll.Checked)
             {
-                // The mask only becomes all three flags, 1 + 2 + 4 = 7, and only once loaded with
-                // Show all chosen. Choosing Show only leaves the mask at its last value.
+                // The mask becomes all three flags, 1 + 2 + 4 = 7, once loaded with Show all
+                // chosen. Show only builds the mask from the checked status boxes.
                 m_iPassFailMask = PASS_FLAG + FAIL_FLAG + WARN_FLAG;
+            }
+            else if (m_bControlsInitialized)
+            {
+                m_iPassFailMask = (chkFilterPassed.Checked ? PASS_FLAG : 0) +
+                    (chkFilterFailed.Checked ? FAIL_FLAG : 0) + (chkFilterWarning.Checked ? WARN_FLAG : 0);
             }
 
             // The status boxes can be edited only under Show only. The latest-run box is not
@@ -257,9 +262,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void RebuildTree()
         {
             // Make sure there is a model to work from.  If no files are specified and
-            // there is no current file then there is nothing to do...
+            // there is no current file then the tree is only cleared...
 
-            if (m_aoFileDescriptors == null && DtaDispatcher.Model == null) { return; }
+            if (m_aoFileDescriptors == null && DtaDispatcher.Model == null)
+            {
+                m_oTree.Nodes.Clear();
+                m_bIsTreeEmpty = true;
+                ctrlTestSelection.TestCountText = string.Empty;
+                ctrlTestSelection_TestCountChanged(null, null);
+                return;
+            }
 
             m_oTree.BeginUpdate();
 
