@@ -76,7 +76,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 RowsSelectedLabelCtrl.Text = string.Format(SR.TestProgress_RowX_Selected, aRows[0]);
             }
-            else if (bSequential)
+            else if (bSequential && (aRows.Count > 1))
             {
                 RowsSelectedLabelCtrl.Text = string.Format(SR.TestProgress_RowsXtoY_Selected, aRows[0], aRows[aRows.Count - 1]);
             }

@@ -112,7 +112,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				RowsSelectedLabelCtrl.Text = string.Format(SR.TestProgress_RowX_Selected, cGridRowList[0]);
 			}
-			else if (bContinuousSequence)
+			else if (bContinuousSequence && (cGridRowList.Count > 1))
 			{
 				// All rows from A to B were selected
 				RowsSelectedLabelCtrl.Text = string.Format(SR.TestProgress_RowsXtoY_Selected,
