@@ -457,6 +457,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void PopulateGridAndFilterDropLists(List<SurgeArresterInfo> cSAInfo, int iFirstRecord, int iLastRecord)
 		{
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+			m_iSelectedArrester = -1;
+			btnOK.Enabled = false;
 			// Suppression is only needed when a list will be cleared and reselected.
 			m_bLoadingComboBoxes = (m_bReloadOverallCombo || m_bReloadUnitCombo);
 			grid1.BeginUpdate();
