@@ -360,8 +360,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else if (this.rbSelectedGroups.Checked)
             {
-                // Hidden group controls are skipped. One visible, ticked group with a valid
-                // voltage is enough to enable OK.
+                // Hidden group controls are skipped. Every visible, ticked group must hold a
+                // valid voltage, and at least one must be ticked, to enable OK.
                 for (int i = 0; i < m_oGroupCheckBoxControls.Length; i++)
                 {
                     var oCB = m_oGroupCheckBoxControls[i];
@@ -369,6 +369,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if (ValidVoltage(m_oGroupTextBoxControls[i].Text))
                         {
                             bEnableOKButton = true;
+                        }
+                        else
+                        {
+                            bEnableOKButton = false;
                             break;
                         }
                 }
