@@ -641,6 +641,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             MessageBox.Show(SR.UpdateFirmwareDiag_UpdateToAmpFirmwareNotAllowed, SharedSR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             oFirmwareFile.m_bInstall = false;
                             bResetfirmwaregrid = true;
+                            iInstallCount--;
                         }
                         else
                         {
@@ -1102,6 +1103,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <param name="e">The <see cref="RunWorkerCompletedEventArgs" /> instance containing the event data.</param>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || m_oResults == null)
+            {
+                if (e.Error != null)
+                {
+                    s_oLog.Error("Firmware update failed.", e.Error);
+                }
+                UpdateStatusLine(SR.UpdateFirmwareDiag_UpdateFailed(e.Error != null ? e.Error.Message : string.Empty));
+                progressBar.Visible = false;
+                SetRunAndBrowseButtonsState();
+                return;
+            }
+
             // This is the last processed file's result. A failure on an earlier file shows here
             // only if it was the last one.
             ComResult oComResult = m_oResults.oComResult;
@@ -1264,11 +1277,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // When nothing is ticked the family keeps its previous value, but FileSelected is then
-            // false, which disables Run anyway. Amplifier files map to None here.
+            // false, which disables Run anyway. Amplifier files map to M4100 here.
             FirmwareFile oSelectedFirmwareFile = m_cFirmwareFiles.FirstOrDefault(x => x.m_bInstall);
             if (oSelectedFirmwareFile != null)
             {
-                m_eSelectedFirmwareType = (oSelectedFirmwareFile.m_eFirmwareType == FirmwareFile.EFirmwareType.M4100Firmware) ? EFirmwareType.M4100 :
+                m_eSelectedFirmwareType = (oSelectedFirmwareFile.m_eFirmwareType == FirmwareFile.EFirmwareType.M4100Firmware ||
+                    oSelectedFirmwareFile.m_eFirmwareType == FirmwareFile.EFirmwareType.AmplifierFirmware) ? EFirmwareType.M4100 :
                     (oSelectedFirmwareFile.m_eFirmwareType == FirmwareFile.EFirmwareType.M5500Firmware) ? EFirmwareType.M5500 :
                     (oSelectedFirmwareFile.m_eFirmwareType == FirmwareFile.EFirmwareType.M7100Firmware) ? EFirmwareType.M7100 : EFirmwareType.None;
             }
