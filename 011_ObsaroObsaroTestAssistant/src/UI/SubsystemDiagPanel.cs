@@ -233,6 +233,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 UpdateStatusLine(SR.TestProgress_NoInstrumentConnected);
                 MessageBox.Show(SR.TestProgress_NoInstrumentConnected, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SetRunButtonEnabled(true);
                 return;
             }
 
