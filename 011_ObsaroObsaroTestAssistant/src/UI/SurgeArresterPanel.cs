@@ -756,7 +756,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     ECircuitDescription [] oSingleM7Stack   = CircuitFactory.GetSurgeArresterCircuitsForStack(EHVMode.SingleM7, iStackHeight);
                     ECircuitDescription [] oDualM7Stack     = CircuitFactory.GetSurgeArresterCircuitsForStack(EHVMode.DualM7, iStackHeight);
 
-                    if (oArr.StackOrder <= iStackHeight)
+                    if (oArr.StackOrder > 0 && oArr.StackOrder <= iStackHeight)
                     {
                         oNewTest.M4CircuitDescription       = oStarPointStack[oArr.StackOrder-1];
                         oNewTest.SingleM7CircuitDescription = oSingleM7Stack[oArr.StackOrder-1];
@@ -1376,6 +1376,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				oANP = m_oModel.GetNameplateArrester(oTest.ArresterId);
                 oArr = m_oModel.FindArresterInCurrentSessionByID(oTest.ArresterId);
+                if (oANP == null || oArr == null)
+                    continue;
 				SurgeArresterInfo oInfo = SurgeArresterTable.GetSurgeArresterLimits(ManufacturerTable.MfrCode(oANP.Mfr),
 																						 oANP.Type,
 																						 oANP.OverallCatalog,
