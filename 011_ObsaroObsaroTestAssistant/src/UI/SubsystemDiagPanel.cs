@@ -329,6 +329,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				UpdateStatusLine(SR.Diagnostic_DiagnosticFailed(e.Error.Message));
+				SetRunButtonEnabled(true);
+				m_oInstrument = null;
+				return;
+			}
 			ComResult oResult=m_oResults.oComResult;
 			string sString = string.Empty;
 

@@ -329,6 +329,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void backgroundWorker_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
         {
+            if (e.Error != null)
+            {
+                UpdateStatusLine(LocalizedStrings.SR.Diagnostic_DiagnosticFailed(e.Error.Message));
+                SetRunButtonEnabled(true);
+                m_oInstrument = null;
+                return;
+            }
             ComResult oRes = m_oResults.oComResult;
             string strRes = string.Empty;
             switch(oRes.Status)
