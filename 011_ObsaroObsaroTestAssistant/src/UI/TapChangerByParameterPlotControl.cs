@@ -1002,14 +1002,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 double dMaxValue = double.MinValue;
                 foreach (double d in dValues)
                 {
-                    dMaxValue = Math.Max(dMaxValue, d);
+                    dMaxValue = Math.Max(dMaxValue, Math.Abs(d));
                 }
 
-                // The largest value maps to Int32.MaxValue. For example, a maximum of 2.5 gives a
-                // factor of about 1.16e-9. If every value is 0 the factor is 0, and the later
-                // division produces non-finite values. If the maximum is negative, the factor is
-                // negative as well.
-                dScaleFactor = dMaxValue / Int32.MaxValue;
+                // The largest magnitude maps to Int32.MaxValue. For example, a maximum of 2.5 gives a
+                // factor of about 1.16e-9. If every value is 0 the factor stays 1. The factor is
+                // always positive.
+                if (dMaxValue > 0)
+                    dScaleFactor = dMaxValue / Int32.MaxValue;
             }
 
             return dScaleFactor;
