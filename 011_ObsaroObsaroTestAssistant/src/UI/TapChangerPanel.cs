@@ -583,14 +583,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// Hide the CGCUST_ADDBTN cells of the data rows
 				customTapsGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RCUST_FIRSTDATA, CGCUST_ADDBTN, customTapsGrid.RowCount, CGCUST_ADDBTN));
 
-				// Step positions, loaded once per tap changer type
-				StringCollection DETC1OKPositions = new StringCollection();
-				StringCollection DETC2OKPositions = new StringCollection();
-
 				int rowCount = RCUST_FIRSTDATA;		// First custom tap data row in the grid
 				// A tap changer's index in this list picks its position column, so the order must
 				// match ConfigureTapChangerPositionColumns.
 				List<TapChangerNameplate> cTCNPlist = m_oModel.GetTapChangerListByWinding(SelectedWinding);	// List of TCs in that winding
+				StringCollection[] aOKPositions = new StringCollection[cTCNPlist.Count];	// Step positions, loaded once per tap changer
 
 				// For each CustomTap for the selected winding
 				foreach (CustomTap CustTap in cLoadCustomTaps)
@@ -616,19 +613,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 							if (cTCNPlist[ixFoundTCNP].TapChangerType == ETapChangerType.DETC)
 							{
-								if (DETC1OKPositions.Count == 0)
+								if (aOKPositions[ixFoundTCNP] == null)
 								{
-									DETC1OKPositions = cTCNPlist[ixFoundTCNP].GetAllStepPositions(false);
+									aOKPositions[ixFoundTCNP] = cTCNPlist[ixFoundTCNP].GetAllStepPositions(false);
 								}
-								AllPositionsOKData = DETC1OKPositions;
+								AllPositionsOKData = aOKPositions[ixFoundTCNP];
 							}
 							else if (cTCNPlist[ixFoundTCNP].TapChangerType == ETapChangerType.LTC)
 							{
-								if (DETC2OKPositions.Count == 0)
+								if (aOKPositions[ixFoundTCNP] == null)
 								{
-									DETC2OKPositions = cTCNPlist[ixFoundTCNP].GetAllStepPositions(false);
+									aOKPositions[ixFoundTCNP] = cTCNPlist[ixFoundTCNP].GetAllStepPositions(false);
 								}
-								AllPositionsOKData = DETC2OKPositions;
+								AllPositionsOKData = aOKPositions[ixFoundTCNP];
 							}
 							else
 							{
