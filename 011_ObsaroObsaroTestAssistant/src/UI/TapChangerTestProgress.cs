@@ -465,10 +465,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 					case EM4kMsg.IDS_WAITING_FOR_TAP_CHANGE_OPERATOR:
 						m_sSaveTestStatusLabel = TestStatusLabelCtrl.Text;
-						// A false return means the operator must move the tap changer by hand. The
+						// A true return means the operator must move the tap changer by hand. The
 						// override prompt replaces the instrument message; the dialog is already
 						// in the Pausing state.
-						if (!RequestTapChangerMovement(oTestResults))
+						if (RequestTapChangerMovement(oTestResults))
 						{
 							sMessage =
 								string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg),
