@@ -111,6 +111,32 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ReturnAfterAClickOnTheTestListsHeaderRowsKeepsThePanel()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    TestListPanel oPanel = ShowTestPlanTab<TestListPanel>(oForm, EDtaTestPlanTabs.Tests);
+                    BoundGrid oGrid = (BoundGrid)Member(oPanel, "grid1");
+
+                    System.Drawing.Rectangle rCell = oGrid.RangeInfoToRectangle(GridRangeInfo.Cell(2, 1));
+                    Invoke(oPanel, "grid1_Click", oGrid, new MouseEventArgs(MouseButtons.Left, 1, rCell.X + 2, rCell.Y + 2, 0));
+                    Assert.Equal(-1, oGrid.SelectedRow);                            // a header row selects no test
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { new KeyEventArgs(Keys.Return) });
+
+                    Assert.Same(oPanel, oForm.FindOuterTabPanelBySelector(EDtaMainTabs.TestPlan).CurrentLeaf);
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
         public void TheReasonPickedInTheTestListsHeaderRowReachesTheSession()
         {
             string sFile = TempFile();

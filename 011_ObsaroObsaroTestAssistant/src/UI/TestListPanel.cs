@@ -140,6 +140,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             int nRow = grid1.SelectedRow;
             m_ixRowSelected = nRow;
+            if (nRow < 0)
+            {
+                return;
+            }
             DtaDispatcher.TabSelector.ReplacePanel((ETestNames)grid1[nRow, 2].Tag);
             // The TestDetail tab is enabled once, on the first selection. After that the flag
             // skips the call.
@@ -172,6 +176,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 int nRow = grid1.SelectedRow;
                 m_ixRowSelected = nRow;
+                if (nRow < 0)
+                {
+                    return;
+                }
                 DtaDispatcher.TabSelector.SelectTab((ETestNames)grid1[nRow, 2].Tag);
                 // The Return key is consumed here, so the grid does not also act on it once the
                 // test tab is opened.
