@@ -355,7 +355,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             string sStatus = string.Empty;
 
-            switch (oComResult.Status)
+            if (e.Error != null)
+            {
+                // The diagnostic threw, so the stored status may belong to an earlier run.
+                UpdateStatusLine(SR.Diagnostic_DiagnosticFailed(e.Error.Message));
+            }
+            else switch (oComResult.Status)
             {
                 case TEST_STATUS.PASSED:
                     if (oComResult.Message != EM4kMsg.NONE)
