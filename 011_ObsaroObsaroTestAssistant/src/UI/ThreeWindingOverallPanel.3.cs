@@ -164,11 +164,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected override void ResyncToModel()
         {
             DataModel oModel = DtaDispatcher.Model;
-            // The session is taken as null when there is no model. However, the next lines read
-            // from m_oModel without a guard.
+            // The session is taken as null when there is no model. In that case nothing more is
+            // read from m_oModel.
             DtaSession oDtaSession = (oModel == null ? null : oModel.CurrentDtaSession);
             m_oModel = oModel;
             m_oDtaSession = oDtaSession;
+            if (m_oModel == null)
+                return;
             m_ePhaseConfiguration = m_oModel.TransformerPhaseConfiguration;
             ResyncSingleGridToModel(grid1, true);
             TestRunKb(true);
