@@ -662,7 +662,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             ROW941.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(11, 6);
             ROW941.StyleInfo.BaseStyle = "RowHeader4";
             ROW941.StyleInfo.HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Center;
-            ROW941.StyleInfo.Text = "CHL";
+            ROW941.StyleInfo.Text = "CLT";
             ROW951.Range = Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(11, 7);
             ROW951.StyleInfo.BaseStyle = "Invisible";
             ROW951.StyleInfo.ImageList = null;
