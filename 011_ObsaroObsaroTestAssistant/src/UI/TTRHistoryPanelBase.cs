@@ -210,8 +210,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oGrid.SetChoiceListBinding(RSELECTROW, CSELCB, this, null, null, "Designation", m_cTestSelection);
 
                 // current designation empty means it's the first time or reset after a test execution;
-                // show the first item in the list
-                if (m_sCurrentDesignation.Length == 0)
+                // show the first item in the list, as also when the chosen row is no longer listed
+                if (m_sCurrentDesignation.Length == 0 || !m_cTestSelection.Contains(m_sCurrentDesignation))
                     m_sCurrentDesignation = m_cTestSelection[0];
 
                 // setup the cell

@@ -221,9 +221,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // that has since been replaced.
             oGrid.SetChoiceListBinding(CSELECTROW, CSELCB, this, null, null, "Designation", m_cTestSelection);
             
-            // The choice survives resyncs. It defaults to the first designation, "1", only while
-            // nothing has been chosen yet.
-            if (m_sCurrentDesignation.Length == 0)
+            // The choice survives resyncs. It defaults to the first designation, "1", while
+            // nothing has been chosen yet or the chosen row is no longer in the list.
+            if (m_sCurrentDesignation.Length == 0 || !m_cTestSelection.Contains(m_sCurrentDesignation))
             {
                 m_sCurrentDesignation = m_cTestSelection[0];
             }
