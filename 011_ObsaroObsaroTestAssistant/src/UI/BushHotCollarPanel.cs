@@ -261,6 +261,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // m_oModel.
             m_oModel = oModel;
             m_oDtaSession = oSession;
+            if (m_oModel == null)
+                return;
             this.ResyncSingleGridToModel(this.grid1, true);
             this.TestRunKb(true);
         }

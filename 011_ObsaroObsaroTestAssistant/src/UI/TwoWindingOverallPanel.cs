@@ -452,6 +452,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
          DtaSession oSession = oModel == null ? null : oModel.CurrentDtaSession;
          m_oModel = oModel;
          m_oDtaSession = oSession;
+         if (m_oModel == null)
+            return;
          // The model must be set before the grid resync, since ResyncGridToModel reads m_oModel.
          m_ePhaseConfiguration = m_oModel.TransformerPhaseConfiguration;
          ResyncSingleGridToModel(grid1, true);
