@@ -932,6 +932,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (Test.DTAInstrument.SelectedInstrument is M4100Instrument oM4100Instrument)
                     {
                         m_oResults = oM4100Instrument.RunM4100FirmwareUpgrade(m_oParameters, oWorker, e);
+                        // A failed file ends the run, so its result is the one reported.
+                        if (m_oResults.oComResult.Status != TEST_STATUS.FINAL)
+                            break;
 
                         // A restart follows the ramdisk file and the amplifier file. When kernel,
                         // ramdisk and amplifier are all selected, this gives two restarts and two

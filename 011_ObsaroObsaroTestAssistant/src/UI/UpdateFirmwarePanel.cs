@@ -508,6 +508,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             MessageBox.Show(SR.UpdateFirmwareDiag_UpdateToAmpFirmwareNotAllowed, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             oFirmwareFile.m_bInstall = false;
                             bVersionNotAllowedWarningShown = true;
+                            --iAnOkToContinueCount;
                         }
                         else
                         {
@@ -766,6 +767,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 MInstrumentPanel.InstrumentDiagnosticInProgress = true;
 
                 BackgroundWorker worker = (BackgroundWorker)sender;
+                m_oResults = null;
                 //
                 // Now perform the firmware download
                 //
@@ -779,9 +781,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (Test.DTAInstrument.SelectedInstrument is M4100Instrument)
                     {
                         M4100Instrument oCurrentInstrument = (M4100Instrument)Test.DTAInstrument.SelectedInstrument;
-                        // m_oResults is overwritten on each step, so RunWorkerCompleted sees only
-                        // the result of the last step.
+                        // m_oResults is overwritten on each step. A step that does not end in
+                        // FINAL (010's FAIL or NAK) ends the run, so RunWorkerCompleted sees that
+                        // failure, or else the result of the last step.
                         m_oResults = oCurrentInstrument.RunM4100FirmwareUpgrade(m_oParameters, worker, e);
+                        if (m_oResults.oComResult.Status != TEST_STATUS.FINAL)
+                            break;
                         // After the RAM disk (the second half of an M4100 pair) or the amplifier,
                         // the instrument is restarted. The progress bar then runs 100 steps of 600
                         // ms, about 60 seconds.
@@ -920,6 +925,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // background complete
         private void backgroundWorker_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
         {
+            if ((e.Error != null) || (m_oResults == null))
+            {
+                UpdateStatusLine((e.Error != null) ? SR.UpdateFirmwareDiag_UpdateFailed(e.Error.Message) : String.Empty);
+                progressBar.Visible = false;
+                SetRunAndBrowseButtonsState();
+                return;
+            }
             ComResult oComResult = m_oResults.oComResult;
             String sMessage = String.Empty;
             MInstrument oInstrument = Test.DTAInstrument.SelectedInstrument;
@@ -950,6 +962,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
                 case TEST_STATUS.INSTRUMENT_STOPPED:
                 case TEST_STATUS.INSTRUMENT_RESPONDING:
+                case TEST_STATUS.FAIL:
+                case TEST_STATUS.NAK:
                     sMessage = SR.UpdateFirmwareDiag_UpdateFailed(String.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oComResult.Message), oComResult.MsgParameter));
                     UpdateStatusLine(sMessage);
                     break;
@@ -1002,7 +1016,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             //
             // Limit selection to one M7100 firmware download at a time.
             //
-            if (Test.DTAInstrument.SelectedInstrument.Capabilities.IsM7x00)
+            if ((Test.DTAInstrument.SelectedInstrument != null) && Test.DTAInstrument.SelectedInstrument.Capabilities.IsM7x00)
             {
                 // For the M7100, limit the selection to only one firmware file type to install.
                 Int32 iCurrentRow = RFIRSTDATA;
@@ -1032,7 +1046,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (FileSelected)
                 UpdateStatusLine(SR.UpdateFirmwareDiag_ClickOnInstallFirmwareToUpdate);
             else
-                UpdateStatusLine((Test.DTAInstrument.SelectedInstrument.Capabilities.IsM7x00) ? SR.UpdateFirmwareDiag_ClickCheckboxBesideM7Firmware : SR.UpdateFirmwareDiag_ClickCheckboxBesideFirmware);
+                UpdateStatusLine(((Test.DTAInstrument.SelectedInstrument != null) && Test.DTAInstrument.SelectedInstrument.Capabilities.IsM7x00) ? SR.UpdateFirmwareDiag_ClickCheckboxBesideM7Firmware : SR.UpdateFirmwareDiag_ClickCheckboxBesideFirmware);
             //
             // Enable or disable the browse and run buttons
             //
