@@ -251,9 +251,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				return;
 
 			VflrTestPlan testPlan = new VflrTestPlan(m_oModel);
-			// For grid row 7, the first argument is (7 - 3) / 3 = 1 and the third is the 1-based
-			// display row 5.
-			if (testPlan.TestSequencer((iGridRow - RFIRSTDATA) / 3, vflrPhase, iGridRow - RFIRSTDATA + 1, DTAInstrument.InstrumentConfiguration))
+			// With three phases, for grid row 7, the first argument is (7 - 3) / 3 = 1 and the third
+			// is the 1-based display row 5.
+			if (testPlan.TestSequencer((iGridRow - RFIRSTDATA) / m_iNumPhases, vflrPhase, iGridRow - RFIRSTDATA + 1, DTAInstrument.InstrumentConfiguration))
 			{
 				vflrSetupGrid.SelectRow(iGridRow);
 				// A run may complete a phase, so the tabulation combo must list it.
@@ -276,7 +276,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private VflrPhase GetSelectedPhase(int iSelectedGridRow)
 		{
 			int iTest = (iSelectedGridRow - RFIRSTDATA) / m_iNumPhases;
-			int iPhase = (iSelectedGridRow - RFIRSTDATA) % 3;
+			int iPhase = (iSelectedGridRow - RFIRSTDATA) % m_iNumPhases;
 
 			VflrTest vflrTest = m_oModel.GetVflrTestList(m_eWindingPair)[iTest];
 
@@ -1169,7 +1169,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			oSrcGrid.CurrentCell.MoveTo(ixRow, ixCol);
 			object[] oFreqArr = ConvertToObjectArray(GetFrequencyTestPoints(oTest));
 			object[] oDefaultFreqArr = ConvertToObjectArray(VflrTest.VflrDefaultFrequencies);
-			using (ChoiceListForm oChoiceList = new ChoiceListForm(DTAInstrument.MinimumVFLR_LV_Frequency, DTAInstrument.MaximumLV_Frequency))
+			ChoiceListForm oChoiceList = new ChoiceListForm(DTAInstrument.MinimumVFLR_LV_Frequency, DTAInstrument.MaximumLV_Frequency);
 			{
 				// The Tag carries the phase through to the CloseUp handler.
 				oChoiceList.Tag = oTest;
@@ -1178,6 +1178,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				rc.X -= oChoiceList.popupControlContainer1.Width;
 				oChoiceList.SetChoiceList(oFreqArr, oDefaultFreqArr);
 				oChoiceList.popupControlContainer1.CloseUp += popupControlContainer1_CloseUp;
+				oChoiceList.popupControlContainer1.CloseUp += (s, e) => oSrcGrid.BeginInvoke((MethodInvoker)oChoiceList.Dispose);
 				oChoiceList.popupControlContainer1.ShowPopup(oSrcGrid.PointToScreen(rc.Location));
 			}
 		}
