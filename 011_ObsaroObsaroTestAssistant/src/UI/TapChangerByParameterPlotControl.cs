@@ -1260,9 +1260,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         if (oSigInfo.PlotModel.Overlays[i].ID == oSigInfo.OverlayInfo.ID)
                         {
-                            // The marker follows the overlay's index, and only seven styles exist.
-                            // An eighth overlay would index past the end of the array.
-                            markerStyle = arMarkerStyle[i];
+                            // The marker follows the overlay's index, cycling through the seven
+                            // styles, so an eighth overlay gets the first style again.
+                            markerStyle = arMarkerStyle[i % arMarkerStyle.Length];
                             break;
                         }
                     }

@@ -952,7 +952,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         if (oSigInfo.PlotModel.Overlays[i].ID == oSigInfo.OverlayInfo.ID)
                         {
-                            markerStyle = markerStyles[i];
+                            markerStyle = markerStyles[i % markerStyles.Length];
                             break;
                         }
                     }
