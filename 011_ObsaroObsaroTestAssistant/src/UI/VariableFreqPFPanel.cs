@@ -1275,7 +1275,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oSrcGrid.CurrentCell.MoveTo(ixRow, ixCol);
 
             object [] choices = this.GetFrequencyTestPoints(oTest).ToArray();
-            using (ChoiceListForm oForm = new ChoiceListForm(15d, 400d))
+            // The form is disposed after the popup closes, because ShowPopup returns at once.
+            ChoiceListForm oForm = new ChoiceListForm(15d, 400d);
             {
                 oForm.Tag = oTest;
                 Rectangle r = oSrcGrid.RangeInfoToRectangle(GridRangeInfo.Cell(ixRow, ixCol));
@@ -1284,6 +1285,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 r.X -= oForm.popupControlContainer1.Width;
                 oForm.SetChoiceList(choices, m_cDefaultFrequencyPoints.ToArray());
                 oForm.popupControlContainer1.CloseUp += popupControlContainer1_CloseUp;
+                oForm.popupControlContainer1.CloseUp += delegate { BeginInvoke(new MethodInvoker(oForm.Dispose)); };
                 oForm.popupControlContainer1.ShowPopup(oSrcGrid.PointToScreen(r.Location));
             }
 
