@@ -255,7 +255,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                                        bHasOverlay));
 
             // add the current model
-            oMenuItems.Items.Add(this.CreateApparatusMenuItem(this.m_oModel));
+            if (this.m_oModel != null)
+                oMenuItems.Items.Add(this.CreateApparatusMenuItem(this.m_oModel));
 
             // add the loaded models
             if (this.m_coLoadedDataModels.Count > 0)
