@@ -740,10 +740,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else
             {
+                // The largest magnitude is used, so a negative value larger than the maximum
+                // still fits in an int.
                 double dMax = double.MinValue;
                 foreach (double dVal in dValues)
                 {
-                    dMax = Math.Max(dMax, dVal);
+                    dMax = Math.Max(dMax, Math.Abs(dVal));
                 }
 
                 // When every value is zero, the factor is zero.

@@ -373,7 +373,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     new TraceItem(null, null, m_eWindingPair), bHasMultipleTraces));
 
             // data model
-            parent.Items.Add(CreateApparatusMenuItem(m_oModel));
+            if (m_oModel != null)
+            {
+                parent.Items.Add(CreateApparatusMenuItem(m_oModel));
+            }
 
             // overlay models
             if (m_coLoadedDataModels.Count > 0)
@@ -616,9 +619,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             foreach (TraceItem opi in m_cOverlayPlots)
             {
-                // Duplicates are detected by model and session only, not by winding pair; a second
-                // winding pair of an already-selected session is not added.
-                if (oItem.DataModel == opi.DataModel && oItem.Session == opi.Session)
+                // Duplicates are detected by model, session and winding pair; a second winding
+                // pair of an already-selected session is added as its own selection.
+                if (oItem.DataModel == opi.DataModel && oItem.Session == opi.Session &&
+                    oItem.WindingPair == opi.WindingPair)
                 {
                     bAdd = false;
                     break;
@@ -927,19 +931,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dScaleFactor = 1.0f;
             if (dValues.Length > 0)
             {
-                double dMaxVal = double.MinValue;
+                double dMaxVal = 0.0;
 
-                // get the max value
+                // get the largest magnitude
                 foreach (double dValue in dValues)
                 {
-                    dMaxVal = Math.Max(dMaxVal, dValue);
+                    dMaxVal = Math.Max(dMaxVal, Math.Abs(dValue));
                 }
-                // Maps the largest sample onto int.MaxValue so every trace keeps full integer
+                // Maps the largest magnitude onto int.MaxValue so every trace keeps full integer
                 // resolution. Example: max 0.02 gives a factor of about 9.3e-12, and 0.01 becomes
-                // roughly 1073741823. If every value is zero the factor is zero and the later
-                // division yields NaN or infinity; with negative maxima the factor is negative and
-                // signs flip in the raw data.
-                dScaleFactor = dMaxVal / 2147483647.0; // int.MaxValue
+                // roughly 1073741823. If every value is zero the factor stays 1.0.
+                if (dMaxVal > 0.0)
+                {
+                    dScaleFactor = dMaxVal / 2147483647.0; // int.MaxValue
+                }
             }
 
             return dScaleFactor;
