@@ -232,7 +232,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Apparatus types without a case leave labelsWind null, and an index past the array
             // end or an empty entry falls back to the bare name.
-            if (testIndex != -1 && testIndex < labelsWind.Length && labelsWind[testIndex].Length > 0)
+            if (labelsWind != null && testIndex != -1 && testIndex < labelsWind.Length && labelsWind[testIndex].Length > 0)
             {
                 return string.Format("{0}\n{1}", labelsWind[testIndex], name);
             }
