@@ -408,7 +408,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// there would normally be only ONE such test in an all tap changer session, but...
 				foreach ( LV_TTRatioTest oCurrentTransformerRatio in  oAllTapChangerFinalRatios )
 				{
-					for (int ixTerminal = 0; ixTerminal < G2_CRATIO15; ixTerminal++) // index into terminals array
+					for (int ixTerminal = 0; ixTerminal <= G2_CRATIO15 - G2_CRATIO1; ixTerminal++) // index into terminals array
 					{
 						// Benchmarks are written only when there are exactly two ratio rows. Row 0
 						// (Input) goes to HV winding volts and row 1 (Output) goes to LV winding
@@ -447,7 +447,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			int ixTerminal = ixColumn - G2_CRATIO1; // ixColumn is (value column + grid label offset)
 			CurrentTransformerNameplate oNameplate	= (CurrentTransformerNameplate)this.m_oModel.Nameplate;
 
-			for (int i =0; i < G2_CRATIO15; i++)
+			for (int i =0; i <= G2_CRATIO15 - G2_CRATIO1; i++)
 			{
 				if (i != ixTerminal && oNameplate.CurrentRatiosTerminal.GetCRTerminal(i).Trim().Equals(sTerminalWithLeadingAndTrailingSpacesRemoved))
 				{
