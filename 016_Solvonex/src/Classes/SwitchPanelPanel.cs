@@ -1132,19 +1132,18 @@ namespace Solvonex.Classes
 			//calc rects for each label
 			CalcRects(p);
 
-			//draw the outline if its wanted
-			if (DrawOutline)
-			{
-				// The outline is drawn before the background fill, so a fill covering the pen
-				// rectangle paints over it; it also uses BackColor, the same color as the fill.
-				p.Graphics.DrawRectangle(p.Graphics.Pen(BackColor), p.PenRectangle);
-			}
-			
 			//fill the background
 			Rectangle drawRect = new Rectangle(p.Left, p.Top, p.Width, m_Height);
 			// The fill covers only the computed height, not the full paint height, so any space
 			// below the panel stays unpainted.
 			p.Graphics.FillRectangle(p.Graphics.Brush(BackColor), drawRect);
+
+			//draw the outline if its wanted
+			if (DrawOutline)
+			{
+				// The outline is drawn after the background fill, in the inactive label color.
+				p.Graphics.DrawRectangle(p.Graphics.Pen(ForeColorInactive), p.PenRectangle);
+			}
 
             //Setup the genric format
             drawFormat = DrawStringFormat.GenericTypographic;
