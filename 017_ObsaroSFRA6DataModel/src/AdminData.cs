@@ -672,9 +672,9 @@ namespace Obsaro.SFRA6DataModel
         public DateTime ConversionDate { get; set; }
 
         /// <summary>
-        /// Always copies the test-set text, insurance book and resonator data. Tester, dates,
+        /// Always copies the test-set text and type, insurance book and resonator data. Tester, dates,
         /// counters, calibration and line frequency are copied only when bIncludeResults is true.
-        /// TestSetType, TestSessionReason, firmware and DTA versions, SessionOrigin and
+        /// TestSessionReason, firmware and DTA versions, SessionOrigin and
         /// ConversionDate are never copied, and oModel is not used.
         /// </summary>
         public AdminData Copy(DataModel oModel, bool bIncludeResults)
@@ -682,6 +682,7 @@ namespace Obsaro.SFRA6DataModel
             AdminData oData = new AdminData
             {
                 m_sTestSet = m_sTestSet,
+                m_eTestSetType = m_eTestSetType,
                 m_sInsuranceBook = m_sInsuranceBook,      
                 m_sResonatorCounter = m_sResonatorCounter,
                 m_oResonatorTestDate = m_oResonatorTestDate,
