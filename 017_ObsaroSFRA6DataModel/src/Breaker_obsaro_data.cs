@@ -854,9 +854,7 @@ namespace Obsaro.SFRA6DataModel
         {
             List<BushingNameplate> cBushings = oNew.InServiceBushings;
             List<BreakerOverallTestBase> cBOverallTests;
-            // The breaker is read once, before the loop. Each pass over the sessions works on this
-            // same breaker's overall tests.
-            Breaker oBreaker = oNew.CurrentSessionBreaker;
+            // Each pass over the sessions works on that session's own breaker's overall tests.
             // Six slots, two bushings for each of three phases.
             int TWO_X_THREE = 6;
 
@@ -864,7 +862,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 foreach (DtaSession dta in oNew.DtaSession)
                 {
-                    cBOverallTests = oBreaker.BaseOverallTests;
+                    cBOverallTests = dta.Breaker.BaseOverallTests;
 
                     if ((cBOverallTests != null) && (cBOverallTests.Count > 0))
                     {
