@@ -77,8 +77,8 @@ namespace Obsaro.SFRA6DataModel
     }
 
     /// <summary>
-    /// Only the four test and rating lists are passed to the new instance. The constructor sets up
-    /// the circuits again.
+    /// The four test and rating lists, the current attenuation and the balancing currents are passed
+    /// to the new instance. The constructor sets up the circuits again.
     /// </summary>
     public CapacitorBank Copy(DataModel oModel, bool bIncludeResults)
     {
@@ -87,7 +87,9 @@ namespace Obsaro.SFRA6DataModel
         OverallTest = DataModel.CopyApparatusList(OverallTest, oModel, bIncludeResults),
         OverallTestGroup = DataModel.CopyApparatusList(OverallTestGroup, oModel, bIncludeResults),
         NeutralTestGroup = DataModel.CopyApparatusList(NeutralTestGroup, oModel, bIncludeResults),
-        GroupAnalysisRating = DataModel.CopyApparatusList(GroupAnalysisRating, oModel, bIncludeResults)
+        GroupAnalysisRating = DataModel.CopyApparatusList(GroupAnalysisRating, oModel, bIncludeResults),
+        CurrentAttenuation = CurrentAttenuation,
+        BalancingCurrents = BalancingCurrents.Copy(oModel, bIncludeResults)
       };
     }
 
