@@ -69,9 +69,11 @@ namespace Obsaro.SFRA6DataModel {
                                     //  not found in the new set, so set nameplate status to Replaced.
                                     if (!match) {
                                         // This looks up a nameplate by the older bushing's Id and
-                                        // dereferences it without a null check, so a nameplate has
-                                        // to exist for that Id.
+                                        // skips the older bushing when no nameplate exists for
+                                        // that Id.
                                         BushingNameplate oBNP = oModel.GetNameplateBushing(b2.Id);
+                                        if (oBNP == null)
+                                            continue;
                                         oBNP.Status = EBushingStatus.Replaced;
                                         oBNP.ReplacementDate_UTC = oSession.SessionCreatedDate_UTC;
                                     }
@@ -1130,7 +1132,8 @@ namespace Obsaro.SFRA6DataModel {
 
             //  Replace RTF special charactes
             StringBuilder sbRawString = new StringBuilder(sRawString);
-            // Carriage returns are dropped first so "\r\n\r\n" collapses to "\n\n" and is then
+            sbRawString.Replace("\\", "\\\\");     //  Escape backslashes before any RTF control words are added
+            // Carriage returns are dropped before linefeeds so "\r\n\r\n" collapses to "\n\n" and is then
             // seen as a paragraph break.
             sbRawString.Replace("\r", "");     //  Get rid of carriage returns
             // Doubled linefeeds must be replaced before single ones; reversed, "\n\n" would become
