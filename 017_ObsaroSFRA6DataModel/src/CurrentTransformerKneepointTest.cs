@@ -193,6 +193,14 @@ namespace Obsaro.SFRA6DataModel
             {
                 foreach (CTKneepointResults oTest in m_oCTKneepointResults)
                     oNew.m_oCTKneepointResults.Add(oTest.Copy());
+
+                oNew.m_dIEEE30kV = m_dIEEE30kV;
+                oNew.m_dIEEE45kV = m_dIEEE45kV;
+                oNew.m_dIEC1050kV = m_dIEC1050kV;
+                oNew.m_nIEEE30idx = m_nIEEE30idx;
+                oNew.m_nIEEE45idx = m_nIEEE45idx;
+                oNew.m_nIEC10idx = m_nIEC10idx;
+                oNew.m_nIEC50idx = m_nIEC50idx;
             }
 
             return oNew;
