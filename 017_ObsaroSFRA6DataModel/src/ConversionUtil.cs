@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 using Obsaro.Preferences;
@@ -1080,6 +1081,18 @@ namespace Obsaro.SFRA6DataModel {
         /// </summary>
         public static double FahrenheitToCelsius(double dFTemp) {
             return Math.Round(((5d / 9d) * (dFTemp - 32)), 2);
+        }
+
+        /// <summary>
+        /// Reads a stored "yyyy-MM-dd HH:mm:ss" date with the invariant culture. Text it cannot read,
+        /// such as a date saved with another culture's time separator, is read with the current
+        /// culture as before, and text neither can read throws.
+        /// </summary>
+        public static DateTime ParseXmlDate(string sValue) {
+            DateTime oDate;
+            if (DateTime.TryParse(sValue, CultureInfo.InvariantCulture, DateTimeStyles.None, out oDate))
+                return oDate;
+            return DateTime.Parse(sValue);
         }
 
         //  Create ApparatusNote out of Session notes

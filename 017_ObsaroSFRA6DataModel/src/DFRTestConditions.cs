@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 
 namespace Obsaro.SFRA6DataModel
 {
@@ -15,13 +16,13 @@ namespace Obsaro.SFRA6DataModel
             {
                 // Written without an offset or zone marker, so the reader must know the value is
                 // UTC; seconds are the finest precision that survives a save and reload.
-                return m_oTimeStamp.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oTimeStamp.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
             set
             {
-                // DateTime.Parse uses the current culture and throws on text it cannot read, which
+                // Text that neither the invariant nor the current culture can read throws, which
                 // stops loading of the whole record.
-                m_oTimeStamp = DateTime.Parse( value );
+                m_oTimeStamp = ConversionUtil.ParseXmlDate( value );
             }
         }
 
