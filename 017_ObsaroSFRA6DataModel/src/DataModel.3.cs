@@ -881,8 +881,8 @@ namespace Obsaro.SFRA6DataModel
 
         private void RemoveTapChangerReferenceFromTests(TapChangerNameplate oTapChangerToDelete, EWindingPairs eWindingPair)
         {
-            // The pair argument is not used to select tests below; every SFRA standard and custom
-            // test in each session is cleared whenever the pair is defined.
+            // The pair selects the ratio tests below; every SFRA standard and custom test in each
+            // session is cleared whenever the pair is defined.
             if (eWindingPair == EWindingPairs.Undefined)
             {
                 return;
@@ -905,6 +905,33 @@ namespace Obsaro.SFRA6DataModel
                     foreach (SFRACustomTest oSFRACustomTest in oCustomTest)
                     {
                         oSFRACustomTest.TapChangers.Remove(oTapChangerToDelete);
+                    }
+                }
+
+                List<ObsaroRatioTest> oObsaroRatioTest = GetObsaroRatioTestList(oDtaSession, eWindingPair);
+                if (oObsaroRatioTest != null && oObsaroRatioTest.Count > 0)
+                {
+                    foreach (ObsaroRatioTest oTest in oObsaroRatioTest)
+                    {
+                        oTest.RatioFields.TapChangers.Remove(oTapChangerToDelete);
+                    }
+                }
+
+                List<TurnsRatioTest> oTurnsRatioTest = GetTurnsRatioTestList(oDtaSession, eWindingPair);
+                if (oTurnsRatioTest != null && oTurnsRatioTest.Count > 0)
+                {
+                    foreach (TurnsRatioTest oTest in oTurnsRatioTest)
+                    {
+                        oTest.RatioFields.TapChangers.Remove(oTapChangerToDelete);
+                    }
+                }
+
+                List<LV_TTRatioTest> oLV_TTRatioTest = GetLVTTRatioTestList(oDtaSession, eWindingPair);
+                if (oLV_TTRatioTest != null && oLV_TTRatioTest.Count > 0)
+                {
+                    foreach (LV_TTRatioTest oTest in oLV_TTRatioTest)
+                    {
+                        oTest.LV_TTRatioFields.TapChangers.Remove(oTapChangerToDelete);
                     }
                 }
             }
