@@ -393,24 +393,12 @@ namespace Obsaro.SFRA6DataModel
 		/// <summary>
 		/// Produces one entry per reference, joined by sMultipleTapSeparator, for example
 		/// "DETC-1/3; OLTC-2/N/A". A position of -1 means unset and shows the N/A text. When labels
-		/// are included, sTCLabel[i] is matched to cTCRefs[i] by index.
+		/// are included, each entry's label is built from the tap changer of that reference.
 		/// </summary>
 		public string BuildLRTapChangerLabel(List<TapChangerRefFields> cTCRefs, string sTapPosSeparator, string sMultipleTapSeparator, bool bIncludeLabel)
 		{
 			if (cTCRefs.Count == 0)
 				return string.Empty;
-
-			StringCollection sTCLabel = new StringCollection();
-
-			if (bIncludeLabel)
-			{
-				// Labels are numbered against the full model list, not against cTCRefs. Refs whose
-				// tap changer is not found are dropped here, which shifts the indices.
-				List<TapChangerNameplate> cTCNPList = BuildTapChangerListFromReferences(cTCRefs);
-				// NOTE: By invoking BuildLabels() with the entire cTCNPList, we will ensure that the numbering of the
-				//  DETC labels and OLTC labels will be the same as those generated in the chkTCs CheckedListBox.
-				sTCLabel = BuildTapChangerLabels(cTCNPList);
-			}
 
 			StringBuilder sb = new StringBuilder();
 			for(int i = 0; i < cTCRefs.Count; i++)
@@ -423,11 +411,12 @@ namespace Obsaro.SFRA6DataModel
 				TapChangerRefFields oTCRef = cTCRefs[i];
 
 				TapChangerNameplate oTC = this.FindTapChanger(oTCRef.TCId);
+				string sRefLabel = (bIncludeLabel && oTC != null) ? BuildTapChangerLabel(oTC) : String.Empty;
 
 				if (oTCRef.TapChangerType == ETapChangerType.DETC)
 				{
 					if (bIncludeLabel)
-						sb.Append(sTCLabel[i]).Append(sTapPosSeparator);	// DETC1:
+						sb.Append(sRefLabel).Append(sTapPosSeparator);	// DETC1:
 
 					if (oTCRef.Position != -1)
 					{
@@ -445,7 +434,7 @@ namespace Obsaro.SFRA6DataModel
 				else
 				{
 					if (bIncludeLabel)
-						sb.Append(sTCLabel[i]).Append(sTapPosSeparator);	// OLTC1:
+						sb.Append(sRefLabel).Append(sTapPosSeparator);	// OLTC1:
 
 					if (oTCRef.Position != -1)
 					{
@@ -462,21 +451,6 @@ namespace Obsaro.SFRA6DataModel
 			}
 
 			return sb.ToString();
-		}
-
-		private List<TapChangerNameplate> BuildTapChangerListFromReferences( List<TapChangerRefFields> cRefs )
-		{
-			List<TapChangerNameplate> cList = new List<TapChangerNameplate>();
-
-			foreach ( TapChangerRefFields oTCRef in cRefs )
-			{
-				TapChangerNameplate oTC = FindTapChanger( oTCRef.TCId );
-				if (oTC != null)
-				{
-					cList.Add(oTC);
-				}
-			}
-			return cList;
 		}
 
 		/// <summary>
