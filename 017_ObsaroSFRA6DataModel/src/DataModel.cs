@@ -493,8 +493,8 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                // No bounds check: an index left pointing past the list after DeleteSession, or a
-                // list left empty, throws ArgumentOutOfRangeException.
+                // No bounds check: an index past the list, or a list left empty, throws
+                // ArgumentOutOfRangeException.
                 return this.DtaSession[CurrentDtaSessionIndex];
             }
         }
@@ -565,9 +565,11 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="oSession"></param>
         public void DeleteSession(DtaSession oSession)
         {
-            // The current index is not adjusted here; deleting a session at or before it shifts
-            // which session CurrentDtaSession returns.
+            // The current index is only kept within the list here; deleting a session at or before
+            // it shifts which session CurrentDtaSession returns.
             this.DtaSession.Remove(oSession);
+            if (CurrentDtaSessionIndex >= this.DtaSession.Count)
+                CurrentDtaSessionIndex = Math.Max(0, this.DtaSession.Count - 1);
         }
 
         private void SetApparatusType(DtaSession oCurrentSession, DtaSession oSession)
