@@ -396,7 +396,7 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public static void Merge(EApparatus eApparatusType, List<BushingNameplate> cMaster, List<BushingNameplate> cSlave, List<MergedGUIDs> cGuidFixup)
     {
-      if (cSlave == null)
+      if (cSlave == null || cMaster == null)
       {
         return;
       }
@@ -406,7 +406,6 @@ namespace Obsaro.SFRA6DataModel
       {
         //If no nameplate exists in the master list with that ID, add it.
         bool bNameplateMatch = false;
-        // When cMaster is null every slave counts as unmatched, and the Add below then throws.
         if (cMaster != null)
         {
           foreach (BushingNameplate oMasterNameplate in cMaster)

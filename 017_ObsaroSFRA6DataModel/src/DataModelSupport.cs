@@ -207,7 +207,7 @@ namespace Obsaro.SFRA6DataModel
         public static void Merge(System.Collections.Generic.List<CapBankCapacitorFields> cMaster, System.Collections.Generic.List<CapBankCapacitorFields> cSlave, System.Collections.Generic.List<MergedGUIDs> cGuidFixup)
         {
             // With no slave list the master is left as it is.
-            if (cSlave == null) return;
+            if (cSlave == null || cMaster == null) return;
 
             // Merge Phase 1: Look at each Slave entry and see if there is a Master equivelent (by GUID / name)
             foreach (CapBankCapacitorFields oCapacitorSlave in cSlave)
@@ -445,7 +445,7 @@ namespace Obsaro.SFRA6DataModel
         }
         public static void Merge(System.Collections.Generic.List<CapBankReactorFields> cMaster, System.Collections.Generic.List<CapBankReactorFields> cSlave, System.Collections.Generic.List<MergedGUIDs> cGuidFixup)
         {
-            if (cSlave == null) return;
+            if (cSlave == null || cMaster == null) return;
 
             // Merge Phase 1: Look at each Slave entry and see if there is a Master equivelent (by GUID / name)
             foreach (CapBankReactorFields oReactorSlave in cSlave)
@@ -823,7 +823,7 @@ namespace Obsaro.SFRA6DataModel
         }
         public static void Merge(System.Collections.Generic.List<CapacitorNameplate> cMaster, System.Collections.Generic.List<CapacitorNameplate> cSlave, System.Collections.Generic.List<MergedGUIDs> cGuidFixup)
         {
-            if (cSlave == null) return;
+            if (cSlave == null || cMaster == null) return;
 
             // Merge Phase 1: Look at each Slave entry and see if there is a Master equivelent (by GUID / name)
             foreach (CapacitorNameplate oCapacitorSlave in cSlave)

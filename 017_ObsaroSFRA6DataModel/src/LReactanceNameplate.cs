@@ -237,7 +237,7 @@ namespace Obsaro.SFRA6DataModel
                                 List<TapChangerNameplate>cMasterTapChangers, List<TapChangerNameplate> cSlaveTapChangers,
                                 List<MergedGUIDs> cGuidFixup)
         {
-            if (cSlave == null) return;
+            if (cSlave == null || cMaster == null) return;
 
             foreach (LReactanceNameplate oSlaveNP in cSlave)
             {
@@ -288,8 +288,6 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                // cMaster is not checked for null here, so a null master list with a slave entry
-                // that has no match throws.
                 if (!bMatchFound)
                 {
                     // Any Tap Changer ID's have to be fixed up, they will not be the same.
