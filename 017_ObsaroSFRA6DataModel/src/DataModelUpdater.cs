@@ -1424,9 +1424,9 @@ namespace Obsaro.SFRA6DataModel
                         delegate(HotCollarTest hc)
                         {
                             return
-                                (oOldTest.CircuitDescription != ECircuitDescription.GND || hc.TestCircuitDescription == ECircuitDescription.Undefined) &&
+                                ((oOldTest.CircuitDescription != ECircuitDescription.GND && oOldTest.CircuitDescription != ECircuitDescription.EX && oOldTest.CircuitDescription != ECircuitDescription.EH) || hc.TestCircuitDescription == ECircuitDescription.Undefined) &&
                                 (oOldTest.CircuitDescription != ECircuitDescription.GST || hc.LegacyGST_TestCircuitDescription == ECircuitDescription.Undefined) &&
-                                (oOldTest.CircuitDescription != ECircuitDescription.GAR || hc.LegacyGAR_TestCircuitDescription == ECircuitDescription.Undefined) &&
+                                ((oOldTest.CircuitDescription != ECircuitDescription.GAR && oOldTest.CircuitDescription != ECircuitDescription.Tap1 && oOldTest.CircuitDescription != ECircuitDescription.Tap2) || hc.LegacyGAR_TestCircuitDescription == ECircuitDescription.Undefined) &&
                                 hc.BushingId == oOldTest.BushingId &&
                                 hc.SkirtNumber == oOldTest.SkirtNumber &&
                                 hc.RequestedTestkV == oOldTest.RequestedTestkV;
@@ -3116,7 +3116,7 @@ namespace Obsaro.SFRA6DataModel
                                         iCount = iStackOrder;
                                     }
 
-                                    if (iCount > 0 && iStackOrder <= iCount)
+                                    if (iCount > 0 && iStackOrder > 0 && iStackOrder <= iCount)
                                     {
                                         // Circuit tables are indexed from zero while stack order
                                         // counts from one.
@@ -3163,7 +3163,7 @@ namespace Obsaro.SFRA6DataModel
                                     if (cArresterStackList != null)
                                     {
                                         int iCount = cArresterStackList.Count;
-                                        if (iCount > 0 && iStackOrder <= iCount)
+                                        if (iCount > 0 && iStackOrder > 0 && iStackOrder <= iCount)
                                         {
                                             if (oTest.M4CircuitDescription == ECircuitDescription.Undefined)
                                             {
@@ -3206,13 +3206,12 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 List<BreakerOverallTestBase> cBreakerOverallTestList = null;
-                if (m_oModel.CurrentSessionApparatus is Breaker)
+                if (oSession.Apparatus is Breaker)
                 {
                     ECircuitDescription[] cM4100Circuit = null;
-                    // The breaker rows and circuit table come from the current session and are
-                    // assigned again on each pass of the session loop. The table is indexed by row
-                    // position.
-                    cBreakerOverallTestList = ((Breaker)m_oModel.CurrentDtaSession.Apparatus).BaseOverallTests;
+                    // Each session's breaker rows are set from the circuit table, which is indexed
+                    // by row position.
+                    cBreakerOverallTestList = ((Breaker)oSession.Apparatus).BaseOverallTests;
 
                     if (m_oModel.ApparatusType == EApparatus.LiveTankBreaker)
                     {
@@ -3230,7 +3229,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                List<SpareBushingOverallTest> cSparebushingOverallTestList = m_oModel.GetSpareBushingOverallTestList();
+                List<SpareBushingOverallTest> cSparebushingOverallTestList = m_oModel.GetSpareBushingOverallTestList(oSession);
                 if (cSparebushingOverallTestList != null && cSparebushingOverallTestList.Count > 0)
                 {
                     foreach (SpareBushingOverallTest oTest in cSparebushingOverallTestList)
@@ -3275,9 +3274,9 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                if (m_oModel.CurrentSessionApparatus.ObsoleteDiagnosticTests != null && m_oModel.CurrentSessionApparatus.ObsoleteDiagnosticTests.Count > 0)
+                if (oSession.Apparatus.ObsoleteDiagnosticTests != null && oSession.Apparatus.ObsoleteDiagnosticTests.Count > 0)
                 {
-                    foreach (DiagnosticTest oTest in m_oModel.CurrentSessionApparatus.ObsoleteDiagnosticTests)
+                    foreach (DiagnosticTest oTest in oSession.Apparatus.ObsoleteDiagnosticTests)
                     {
                         oTest.TestCircuitDescription = oTest.M4100CircuitDescription;
                     }
