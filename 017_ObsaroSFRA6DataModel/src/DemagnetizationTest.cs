@@ -190,8 +190,8 @@ namespace Obsaro.SFRA6DataModel
         #region Methods
 
         /// <summary>
-        /// Only the DC current is carried over; the AC voltage, the voltage limit and the frequency
-        /// fall back to the constructor defaults in the copy.
+        /// The DC current, the AC voltage and the voltage limit are carried over to the copy; the
+        /// measured frequency only with the results.
         /// </summary>
         public DemagTestResult Copy(DataModel oModel, bool bIncludeResults)
         {
@@ -200,10 +200,13 @@ namespace Obsaro.SFRA6DataModel
             // The copy gets the rounded current again through the setter, which leaves an already
             // whole value unchanged.
             oTest.RequestedDCCurrent = RequestedDCCurrent;
+            oTest.RequestedACVoltage = RequestedACVoltage;
+            oTest.DCVoltageLimit = DCVoltageLimit;
 
             // Without results the phase flags stay false and the date stays DateTime.MinValue.
             if (bIncludeResults)
             {
+                oTest.Frequency = Frequency;
                 oTest.PhaseATestCompleted = PhaseATestCompleted;
                 oTest.PhaseBTestCompleted = PhaseBTestCompleted;
                 oTest.PhaseCTestCompleted = PhaseCTestCompleted;
