@@ -382,6 +382,7 @@ namespace Obsaro.SFRA6DataModel
             if (bIncludeResults)
             {
                 oNewTest.m_dTemperature = m_dTemperature;
+                oNewTest.m_dInsTemperature = m_dInsTemperature;
                 oNewTest.InitialTestConditions = InitialTestConditions.Copy (oModel, bIncludeResults);
                 oNewTest.FinalTestConditions = FinalTestConditions.Copy (oModel, bIncludeResults);
 
