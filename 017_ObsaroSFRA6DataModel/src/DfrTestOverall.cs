@@ -1,5 +1,6 @@
 using Obsaro.SFRA6DataModel.model.Tests;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
 
@@ -56,9 +57,21 @@ namespace Obsaro.SFRA6DataModel
 			BasicCopy (oNewDfrTestOverall, oModel, bIncludeResults);
 
 			// Moisture and conductivity are copied regardless of bIncludeResults. The modelled
-			// results are not copied.
+			// results are copied only when bIncludeResults is set.
 			oNewDfrTestOverall.Moisture = Moisture;
 			oNewDfrTestOverall.Conductivity = Conductivity;
+			if (bIncludeResults)
+			{
+				oNewDfrTestOverall.DfrOverallModeledResults = new DfrTestModeledResults
+				{
+					DfrModeledResults_PowerFactor = new List<double>(DfrOverallModeledResults.DfrModeledResults_PowerFactor),
+					DfrModeledResults_ImagineryCapacitance = new List<double>(DfrOverallModeledResults.DfrModeledResults_ImagineryCapacitance),
+					DfrModeledResults_Capacitance = new List<double>(DfrOverallModeledResults.DfrModeledResults_Capacitance),
+					DfrModeledResults_ImagineryPermitivity = new List<double>(DfrOverallModeledResults.DfrModeledResults_ImagineryPermitivity),
+					DfrModeledResults_RealPermitivity = new List<double>(DfrOverallModeledResults.DfrModeledResults_RealPermitivity),
+					DfrModeledResults_TanDelta = new List<double>(DfrOverallModeledResults.DfrModeledResults_TanDelta)
+				};
+			}
 			return (oNewDfrTestOverall);
 		}
 	}
