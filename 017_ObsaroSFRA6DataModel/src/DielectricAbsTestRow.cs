@@ -141,7 +141,7 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// Not copied by Copy, so a copied row always has group number 0.
+        /// Sets or gets the group number of the row. Copied by Copy.
         /// </summary>
         [XmlAttribute("group-number")]
         public int GroupNumber
@@ -155,8 +155,7 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Copies the test settings, which are kV, time and time units. The measured values are
         /// copied only with results. LineId, the energize, ground, guard and UST labels, and
-        /// GroupNumber are not copied here, so the copy keeps their defaults unless BasicCopy sets
-        /// them.
+        /// GroupNumber are copied as part of the test setup.
         /// </summary>
         public DielectricAbsTestRow Copy(DataModel oModel, bool bIncludeResults)
         {
@@ -164,6 +163,12 @@ namespace Obsaro.SFRA6DataModel
             oEntry.m_dTestkV = m_dTestkV;
             oEntry.m_sTime = m_sTime;
             oEntry.m_eTimeUnits = m_eTimeUnits;
+            oEntry.m_sLineId = m_sLineId;
+            oEntry.m_sEnergize = m_sEnergize;
+            oEntry.m_sGround = m_sGround;
+            oEntry.m_sGuard = m_sGuard;
+            oEntry.m_sUst = m_sUst;
+            oEntry.m_iGroupNumber = m_iGroupNumber;
 
             if (bIncludeResults)
             {
