@@ -160,7 +160,7 @@ namespace Obsaro.SFRA6DataModel
 
         /// <summary>
         /// The stored text uses the invariant pattern "yyyy-MM-dd HH:mm:ss" with no zone marker,
-        /// and reading it back uses DateTime.Parse under the current culture. The Kind of the
+        /// and is read back with the invariant culture. The Kind of the
         /// parsed value is not set to UTC, so ToLocalTime in the local views treats it as local
         /// time.
         /// </summary>
@@ -169,12 +169,12 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_oRetestDate.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oRetestDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
-                // DateTime.Parse throws on empty or malformed text, which stops deserialization.
-                m_oRetestDate = DateTime.Parse(value); ;
+                // Empty or malformed text throws, which stops deserialization.
+                m_oRetestDate = ConversionUtil.ParseXmlDate(value); ;
             }
         }
 
@@ -209,11 +209,11 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_oCheckDate.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oCheckDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
-                m_oCheckDate = DateTime.Parse(value); ;
+                m_oCheckDate = ConversionUtil.ParseXmlDate(value); ;
             }
         }
 
@@ -320,12 +320,12 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_oLastDate.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oLastDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             set
             {
-                m_oLastDate = DateTime.Parse(value);
+                m_oLastDate = ConversionUtil.ParseXmlDate(value);
             }
         }
 
@@ -555,12 +555,12 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_oResonatorTestDate.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oResonatorTestDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             set
             {
-                m_oResonatorTestDate = DateTime.Parse(value);
+                m_oResonatorTestDate = ConversionUtil.ParseXmlDate(value);
             }
         }
 

@@ -195,13 +195,12 @@ namespace Obsaro.SFRA6DataModel
             {
                 // Fixed, culture-independent pattern with a 24-hour clock, so a file written on
                 // one machine reads back the same elsewhere.
-                return m_oReplacementDate.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oReplacementDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
-                // DateTime.Parse uses the current culture and throws on text it cannot read, so a
-                // malformed attribute fails the whole load.
-                m_oReplacementDate = DateTime.Parse(value);
+                // Text that cannot be read throws, so a malformed attribute fails the whole load.
+                m_oReplacementDate = ConversionUtil.ParseXmlDate(value);
             }
         }
 

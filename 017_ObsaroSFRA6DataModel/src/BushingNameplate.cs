@@ -268,13 +268,12 @@ namespace Obsaro.SFRA6DataModel
       get
       {
         // The fixed, culture-neutral format writes the same text whatever the machine's locale.
-        return m_oReplacementDate.ToString("yyyy-MM-dd HH:mm:ss");
+        return m_oReplacementDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
       }
       set
       {
-        // DateTime.Parse uses the current culture, and a missing or malformed attribute throws
-        // during deserialization.
-        m_oReplacementDate = DateTime.Parse(value);
+        // A missing or malformed attribute throws during deserialization.
+        m_oReplacementDate = ConversionUtil.ParseXmlDate(value);
       }
     }
 

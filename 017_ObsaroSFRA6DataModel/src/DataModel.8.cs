@@ -961,10 +961,9 @@ namespace Obsaro.SFRA6DataModel
         {
             // Seconds precision with no zone marker, so milliseconds and DateTime.Kind are lost in
             // a round trip. MinValue writes as "0001-01-01 00:00:00".
-            get { return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss"); }
-            // DateTime.Parse uses the current culture and throws on a missing or unparsable
-            // attribute value.
-            set { m_oDateTested = DateTime.Parse(value); }
+            get { return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture); }
+            // A missing or unparsable attribute value throws.
+            set { m_oDateTested = ConversionUtil.ParseXmlDate(value); }
         }
 
 

@@ -746,10 +746,9 @@ namespace Obsaro.SFRA6DataModel
         {
             // The written text has whole seconds and no time zone marker. Fractional seconds are
             // lost on a save and load round trip.
-            get { return ReplacementDate_UTC.ToString("yyyy-MM-dd HH:mm:ss"); }
-            // Parse reads the text using the current culture settings. The value is taken as
-            // stored and is not converted to UTC.
-            set { ReplacementDate_UTC = System.DateTime.Parse(value); }
+            get { return ReplacementDate_UTC.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture); }
+            // The value is taken as stored and is not converted to UTC.
+            set { ReplacementDate_UTC = ConversionUtil.ParseXmlDate(value); }
         }
         #endregion Replacement Date
 

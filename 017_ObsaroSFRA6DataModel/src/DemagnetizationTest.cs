@@ -158,16 +158,14 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                // The format has no offset or kind, so the value is written as given;
-                // DateTime.Parse reads it back with the current culture and
-                // DateTimeKind.Unspecified.
-                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss");
+                // The format has no offset or kind, so the value is written as given and is
+                // read back with DateTimeKind.Unspecified.
+                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
-                // An empty or malformed attribute makes DateTime.Parse throw during
-                // deserialization.
-                m_oDateTested = DateTime.Parse(value);
+                // An empty or malformed attribute throws during deserialization.
+                m_oDateTested = ConversionUtil.ParseXmlDate(value);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Serialization;
 using Obsaro.DtaCommon;
 using Obsaro.IO;
@@ -114,8 +115,8 @@ namespace Obsaro.SFRA6DataModel
         [XmlAttribute("session-created-date-utc")]
         public string XML_SessionCreatedDate_UTC
         {
-            get { return m_oSessionCreatedDate.ToString("yyyy-MM-dd HH:mm:ss"); }
-            set { m_oSessionCreatedDate = DateTime.Parse(value); }
+            get { return m_oSessionCreatedDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture); }
+            set { m_oSessionCreatedDate = ConversionUtil.ParseXmlDate(value); }
         }
 
 
@@ -139,8 +140,8 @@ namespace Obsaro.SFRA6DataModel
         [XmlAttribute("first-test-date-utc")]
         public string XML_FirstTestDate_UTC
         {
-            get { return m_oFirstTestDate.ToString("yyyy-MM-dd HH:mm:ss"); }
-            set { m_oFirstTestDate = DateTime.Parse(value); }
+            get { return m_oFirstTestDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture); }
+            set { m_oFirstTestDate = ConversionUtil.ParseXmlDate(value); }
         }
 
 
@@ -164,8 +165,8 @@ namespace Obsaro.SFRA6DataModel
         [XmlAttribute("last-test-date-utc")]
         public string XML_LastTestDate_UTC
         {
-            get { return m_oLastTestDate.ToString("yyyy-MM-dd HH:mm:ss"); }
-            set { m_oLastTestDate = DateTime.Parse(value); }
+            get { return m_oLastTestDate.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture); }
+            set { m_oLastTestDate = ConversionUtil.ParseXmlDate(value); }
         }
 
         /// <summary>

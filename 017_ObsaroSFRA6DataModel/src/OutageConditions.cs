@@ -94,13 +94,13 @@ namespace Obsaro.SFRA6DataModel
             // write.
             get 
             {
-                return m_oOutageDate.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oOutageDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
             set 
             {
                 // The text holds no zone, so the parsed value has Kind Unspecified. Null or
                 // unparseable text throws here during deserialization.
-                m_oOutageDate = DateTime.Parse(value);
+                m_oOutageDate = ConversionUtil.ParseXmlDate(value);
             }
         }
 

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
 using Xunit;
@@ -48,6 +50,34 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal(12, oLoadedBreaker.InsulationTest.IRFields.Count);
             Assert.Equal(9, oLoadedBreaker.BreakerOverallTests.Count);
             Assert.False(oLoaded.IsImportedFromOlderDataModelVersion);
+        }
+
+        [Fact]
+        public void DtaModelDatesReadBackAlikeOnAnotherCulture()
+        {
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                DateTime oCreated = new DateTime(2024, 5, 1, 10, 20, 30);
+                DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
+                oModel.CurrentDtaSession.SessionCreatedDate_UTC = oCreated;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");     // a Buddhist-era calendar
+                string sXml = DataModel.SerializeToString(oModel);
+
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal(oCreated, DataModel.DeserializeFromString(sXml).CurrentDtaSession.SessionCreatedDate_UTC);
+
+                // A file saved before on a machine whose time separator is a dot still loads there.
+                string sCreated = "session-created-date-utc=\"2024-05-01 10:20:30\"";
+                Assert.Contains(sCreated, sXml);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
+                DataModel oOld = DataModel.DeserializeFromString(sXml.Replace(sCreated, sCreated.Replace(':', '.')));
+                Assert.Equal(oCreated, oOld.CurrentDtaSession.SessionCreatedDate_UTC);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
         }
 
         [Fact]

@@ -137,13 +137,13 @@ namespace Obsaro.SFRA6DataModel.model.Tests
 
 		/// <summary>
 		/// The stored text is whole seconds, so milliseconds are lost on a save and reload.
-		/// DateTime.Parse on reading does not mark the value as UTC.
+		/// Reading does not mark the value as UTC.
 		/// </summary>
 		[XmlAttribute("starttest-timestamp-utc")]
 		public string XML_StartTestTimeStampString_UTC
 		{
-			get{return m_oStartTestTimeStamp.ToString("yyyy-MM-dd HH:mm:ss");}
-			set{m_oStartTestTimeStamp = DateTime.Parse(value);}
+			get{return m_oStartTestTimeStamp.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);}
+			set{m_oStartTestTimeStamp = ConversionUtil.ParseXmlDate(value);}
 		}
 
 		[XmlIgnore]
@@ -156,8 +156,8 @@ namespace Obsaro.SFRA6DataModel.model.Tests
 		[XmlAttribute("endtest-timestamp-utc")]
 		public string XML_EndTestTimeStampString_UTC
 		{
-			get{return m_oEndTestTimeStamp.ToString("yyyy-MM-dd HH:mm:ss");}
-			set{m_oEndTestTimeStamp = DateTime.Parse(value);}
+			get{return m_oEndTestTimeStamp.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);}
+			set{m_oEndTestTimeStamp = ConversionUtil.ParseXmlDate(value);}
 		}
 
         /// <summary>
