@@ -423,8 +423,8 @@ namespace Obsaro.SFRA6DataModel
             if (mA == double.MinValue || mA == 0) return mA;
             // This scales linearly with voltage. For example, 5 mA read with 8 kV actual gives a
             // ratio of 10/8 = 1.25, and 5 / 1.25 = 4 mA. If actual kV is still double.MinValue,
-            // the ratio is a tiny negative number and the result is a huge negative value, not the
-            // marker.
+            // the marker is returned instead.
+            if (dActualkV == double.MinValue) return double.MinValue;
             double dkVRatio = 10 / dActualkV;
             return mA / dkVRatio;
         }
@@ -432,6 +432,7 @@ namespace Obsaro.SFRA6DataModel
         private double RecalculateForActualWatts(double dWatts, double dActualkV)
         {
             if (dWatts == double.MinValue || dWatts == 0) return dWatts;
+            if (dActualkV == double.MinValue) return double.MinValue;
             double dkVRatio = 10 / dActualkV;
 
             // Watts scale with the square of voltage. For example, 100 W with 8 kV actual gives
