@@ -344,6 +344,7 @@ namespace Obsaro.SFRA6DataModel
 
             if (bIncludeResults)
             {
+                oNewFDS.m_eTestCircuitDescription = m_eTestCircuitDescription;
                 foreach (FdsResult oResult in m_oVFPFResults)
                 {
                     FdsResult oNewResult = new FdsResult();
