@@ -272,9 +272,9 @@ namespace Obsaro.SFRA6DataModel
             {
                 if (HCIwcData != null)
                 {
-                    // Assigns the same array reference, so the copy and the source share one
-                    // IwcData array and its elements.
-                    oCopy.HCIwcData = HCIwcData;
+                    // Assigns a separate copy of the array and its elements, so the copy and
+                    // the source do not share readings.
+                    oCopy.HCIwcData = Array.ConvertAll(HCIwcData, oData => oData.Copy(oModel, bIncludeResults));
                 }
 
                 oCopy.LegacyGST_TestkV = LegacyGST_TestkV;
