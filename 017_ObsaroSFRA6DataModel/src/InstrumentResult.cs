@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
@@ -58,16 +59,16 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return string.Format("{0:F6},{1:F6},{2:F6}", Frequency, Magnitude, Phase);
+                return string.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", Frequency, Magnitude, Phase);
             }
 
             set
             {
                 try
                 {
-                    // double.Parse uses the current culture, so a locale with a decimal comma
-                    // mis-splits or fails on the "F6" text written by the getter.
-                    double[] data = (from x in value.Split(',') select double.Parse(x)).ToArray();
+                    // double.Parse uses the invariant culture, matching the "F6" text written by
+                    // the getter.
+                    double[] data = (from x in value.Split(',') select double.Parse(x, CultureInfo.InvariantCulture)).ToArray();
                     // With fewer than three fields the point stays at zero and is still treated as
                     // valid.
                     if (data.Length >= 3)
@@ -109,7 +110,7 @@ namespace Obsaro.SFRA6DataModel
 
         public override string ToString()
         {
-            return String.Format("{0:F6},{1:F6},{2:F6}", Frequency, Magnitude, Phase);
+            return String.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", Frequency, Magnitude, Phase);
         }
 
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
@@ -60,7 +61,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public string GetSFRAPointCollection()
         {
-           return string.Join("\n", (from x in InstrumentResults orderby x.Frequency select string.Format("{0:F6},{1:F6},{2:F6}", x.Frequency, x.Magnitude, x.Phase)));
+           return string.Join("\n", (from x in InstrumentResults orderby x.Frequency select string.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", x.Frequency, x.Magnitude, x.Phase)));
         }
 
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SFRA6DataModel.model.IECFraModel;
@@ -55,6 +57,29 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal(3, oCigre.DataPoints.frequency.Count);
             SFRACustomTest oReadBack = SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> { oCigre }, EApparatus.TwoWindingTransformer).CurrentSessionApparatus.SFRACustomTestList.Single();
             Assert.Equal(new[] { "H1", "H2" }, new[] { oReadBack.RedLead, oReadBack.BlackLead });     // the leads come back on their sides
+        }
+
+        [Fact]
+        public void TraceSavedAndLoadedBackUnderDecimalComma()
+        {
+            SFRATestResult oResult;
+            SFRADataModel oModel = ModelWithOneTrace(out oResult);
+            string sFile = Path.Combine(m_sDir, "model.sfrx");
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");     // a decimal comma
+            SFRADataModel oLoaded;
+            try
+            {
+                Assert.True(oModel.Serialize(sFile));
+                oLoaded = SFRADataModel.DeserializeFull(sFile);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+
+            InstrumentResult oPoint = oLoaded.CurrentSessionApparatus.SFRACustomTestList.Single().SFRATestResults.Single().InstrumentResults.InstrumentResults.First();
+            Assert.Equal((20.0, -10.0, 45.0), (oPoint.Frequency, oPoint.Magnitude, oPoint.Phase));
         }
     }
 }
