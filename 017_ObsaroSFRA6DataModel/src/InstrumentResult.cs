@@ -69,13 +69,16 @@ namespace Obsaro.SFRA6DataModel
                     // double.Parse uses the invariant culture, matching the "F6" text written by
                     // the getter.
                     double[] data = (from x in value.Split(',') select double.Parse(x, CultureInfo.InvariantCulture)).ToArray();
-                    // With fewer than three fields the point stays at zero and is still treated as
-                    // valid.
+                    // With fewer than three fields nothing is set, and the point is marked invalid.
                     if (data.Length >= 3)
                     {
                         Frequency = data[0];
                         Magnitude = data[1];
                         Phase = data[2];
+                    }
+                    else
+                    {
+                        m_bInvalid = true;
                     }
                 }
                 catch

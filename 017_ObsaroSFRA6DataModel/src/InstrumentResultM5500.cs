@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
@@ -40,16 +41,16 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return string.Format("{0:F3},{1:F9},{2:F3},{3:F9},{4:F3},{5:F9},{6:F3}", Frequency, ReferenceAmplitude, ReferencePhase, SignalAmplitude, SignalPhase, ImpedanceAmplitude, ImpedancePhase);
+                return string.Format(CultureInfo.InvariantCulture, "{0:F3},{1:F9},{2:F3},{3:F9},{4:F3},{5:F9},{6:F3}", Frequency, ReferenceAmplitude, ReferencePhase, SignalAmplitude, SignalPhase, ImpedanceAmplitude, ImpedancePhase);
             }
 
             set
             {
                 try
                 {
-                    double[] data = (from x in value.Split(',') select double.Parse(x)).ToArray();
-                    // With fewer than seven fields nothing is set, but the point is still treated
-                    // as valid.
+                    double[] data = (from x in value.Split(',') select double.Parse(x, CultureInfo.InvariantCulture)).ToArray();
+                    // With fewer than seven fields nothing is set, and the point is marked
+                    // invalid.
                     if (data.Length >= 7)
                     {
                         Frequency = data[0];
@@ -63,6 +64,10 @@ namespace Obsaro.SFRA6DataModel
                         // assignment.
                         UpdateMagnitude();
                         UpdatePhase();
+                    }
+                    else
+                    {
+                        m_bInvalid = true;
                     }
                 }
                 catch
@@ -131,7 +136,7 @@ namespace Obsaro.SFRA6DataModel
 
         public override string ToString()
         {
-            return String.Format("{0:F3},{1:F9},{2:F3},{3:F9},{4:F3},{5:F9},{6:F3}", Frequency, ReferenceAmplitude, ReferencePhase, SignalAmplitude, SignalPhase, ImpedanceAmplitude, ImpedancePhase);
+            return String.Format(CultureInfo.InvariantCulture, "{0:F3},{1:F9},{2:F3},{3:F9},{4:F3},{5:F9},{6:F3}", Frequency, ReferenceAmplitude, ReferencePhase, SignalAmplitude, SignalPhase, ImpedanceAmplitude, ImpedancePhase);
         }
 
     }
