@@ -388,8 +388,6 @@ namespace Obsaro.SFRA6DataModel
         public ExcitingFields Copy(DataModel oModel, bool bIncludeResults)
         {
             ExcitingFields oNewField = new ExcitingFields();
-            // The circuit descriptions are never copied, so a copy always starts with eUnknown on
-            // every phase.
             oNewField.m_dRequestedTestkV = m_dRequestedTestkV;
             oNewField.HighVoltage = this.HighVoltage;
             oNewField.LowVoltage = this.LowVoltage;
@@ -397,6 +395,9 @@ namespace Obsaro.SFRA6DataModel
             oNewField.WindingTap = this.WindingTap;
             if (bIncludeResults)
             {
+                oNewField.m_eTestCircuitDescription1 = m_eTestCircuitDescription1;
+                oNewField.m_eTestCircuitDescription2 = m_eTestCircuitDescription2;
+                oNewField.m_eTestCircuitDescription3 = m_eTestCircuitDescription3;
                 oNewField.m_dmA1 = m_dmA1;
                 oNewField.m_dmA2 = m_dmA2;
                 oNewField.m_dmA3 = m_dmA3;

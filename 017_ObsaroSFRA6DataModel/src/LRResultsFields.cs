@@ -56,7 +56,7 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// The stored value is written without a zone marker, and Parse uses the current culture.
+        /// The stored value is written with the invariant culture and no zone marker.
         /// An empty or invalid string throws during deserialization.
         /// </summary>
         [XmlAttribute("date-tested-utc")]
@@ -64,8 +64,8 @@ namespace Obsaro.SFRA6DataModel
         {
             // An unset date is written as 0001-01-01 00:00:00, because this attribute has no
             // DefaultValue.
-            get { return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss"); }
-            set { m_oDateTested = DateTime.Parse(value); }
+            get { return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture); }
+            set { m_oDateTested = ConversionUtil.ParseXmlDate(value); }
         }
 
 
@@ -202,6 +202,7 @@ namespace Obsaro.SFRA6DataModel
             oNewField.VoltageOut = VoltageOut;
             if (bIncludeResults)
             {
+                oNewField.m_eTestCircuitDescription = m_eTestCircuitDescription;
                 oNewField.m_sNote = m_sNote;
                 oNewField.m_dCurrent = m_dCurrent;
                 oNewField.m_dVoltage= m_dVoltage;
