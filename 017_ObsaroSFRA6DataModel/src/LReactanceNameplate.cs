@@ -259,6 +259,7 @@ namespace Obsaro.SFRA6DataModel
                             // The master list can get added to when the first LR-nameplate is merged into the master file.
                             // To prevent adding  a new Master-Slave GUID pair for every existing nameplate, step through these tap changers and see if we already have a GUID match.
                             MergedGUIDs oGUIDPair = new MergedGUIDs(MergedGUIDs.NameplateType.LReactance, oMasterNP.Id, oSlaveNP.Id);
+                            cGuidFixup.Add(oGUIDPair);
 
                             foreach( TapChangerRefFields oSlaveTCRef in oSlaveNP.TapChangers.References)
                             {
