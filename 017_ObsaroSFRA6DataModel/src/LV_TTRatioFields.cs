@@ -316,8 +316,9 @@ namespace Obsaro.SFRA6DataModel
        }
 
         /// <summary>
-        /// Setup fields are always carried over. Measured values and circuit descriptions are
-        /// copied only with bIncludeResults; otherwise they stay at their defaults.
+        /// Setup fields are always carried over. Measured values, the limits worked out with them
+        /// and circuit descriptions are copied only with bIncludeResults; otherwise they stay at
+        /// their defaults.
         /// </summary>
         public LV_TTRatioFields Copy(DataModel oModel, bool bIncludeResults)
         {
@@ -330,7 +331,6 @@ namespace Obsaro.SFRA6DataModel
             oNewRecord.m_oDETCId        = this.m_oDETCId;
             oNewRecord.m_oLTCId         = this.m_oLTCId;
             oNewRecord.m_dHVWindingVolts  = this.m_dHVWindingVolts;
-            // MinLimit and MaxLimit are not in this list, so a copy starts with both limits unset.
             oNewRecord.m_dBenchmarkRatio  = this.m_dBenchmarkRatio;
             oNewRecord.m_dLVWindingVolts = this.m_dLVWindingVolts;
 
@@ -339,6 +339,8 @@ namespace Obsaro.SFRA6DataModel
             oNewRecord.m_oTCReferences  = this.TapChangers.Copy();
             if (bIncludeResults)
             {
+                oNewRecord.m_dMinLimit        = this.m_dMinLimit;
+                oNewRecord.m_dMaxLimit        = this.m_dMaxLimit;
                 oNewRecord.HVMeasuredkV1 = this.HVMeasuredkV1;
                 oNewRecord.HVMeasuredkV2 = this.HVMeasuredkV2;
                 oNewRecord.HVMeasuredkV3 = this.HVMeasuredkV3;
