@@ -71,9 +71,8 @@ namespace Obsaro.SFRA6DataModel
             //else is extCapacitor
             else
             {
-                // With no refType, the type is still set to Resistance, though the value comes
-                // from extCapacitance.
-                oExtRefTestBase.ExtReferenceType = EExtReferenceType.Resistance;
+                // With no refType, the value comes from extCapacitance, so the type is Capacitance.
+                oExtRefTestBase.ExtReferenceType = EExtReferenceType.Capacitance;
                 oExtRefTestBase.ReferenceCapacitance = m_dExtCapacitance;
                 oExtRefTestBase.ReferenceResistance = m_dExtCapacitance;
             }
