@@ -57,15 +57,14 @@ namespace Obsaro.SFRA6DataModel
         public string Weather { get { return m_eWeather.ToString(); } set { m_eWeather = WeatherStringToEnum(value); } }
         /// <summary>
         /// An empty element gives MinValue. Non-numeric text throws inside the setter, so the whole
-        /// file fails to deserialize. The getter formats in the current culture, unlike the
-        /// invariant parse.
+        /// file fails to deserialize. The getter formats in the invariant culture, like the parse.
         /// </summary>
         [XmlElement("airTemperature")]
-        public string AirTemperature { get { return m_dAirTemperature.ToString(); } set { m_dAirTemperature = value.Length > 0 ? double.Parse(value, CultureInfo.InvariantCulture) : double.MinValue; } }
+        public string AirTemperature { get { return m_dAirTemperature.ToString("R", CultureInfo.InvariantCulture); } set { m_dAirTemperature = value.Length > 0 ? double.Parse(value, CultureInfo.InvariantCulture) : double.MinValue; } }
         [XmlElement("oilTemperature")]
-        public string OilTemperature { get { return m_dOilTemperature.ToString(); } set { m_dOilTemperature = value.Length > 0 ? double.Parse(value, CultureInfo.InvariantCulture) : double.MinValue; } }
+        public string OilTemperature { get { return m_dOilTemperature.ToString("R", CultureInfo.InvariantCulture); } set { m_dOilTemperature = value.Length > 0 ? double.Parse(value, CultureInfo.InvariantCulture) : double.MinValue; } }
         [XmlElement("humidity")]
-        public string Humidity { get { return m_dHumidity.ToString(); } set { m_dHumidity = value.Length > 0 ? double.Parse(value, CultureInfo.InvariantCulture) : double.MinValue; } }
+        public string Humidity { get { return m_dHumidity.ToString("R", CultureInfo.InvariantCulture); } set { m_dHumidity = value.Length > 0 ? double.Parse(value, CultureInfo.InvariantCulture) : double.MinValue; } }
 
         #endregion Public Properties
     }

@@ -106,13 +106,13 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_dAirTemperature.ToString();
+                return m_dAirTemperature.ToString("R", NumberFormatInfo.InvariantInfo);
             }
             set
             {
                 // Parsed with the invariant culture, so "21.5" reads the same on any machine
                 // locale. An empty string gives Double.MinValue, and the getter writes with the
-                // current culture.
+                // invariant culture.
                 m_dAirTemperature = value.Length > 0 ? Double.Parse(value, NumberFormatInfo.InvariantInfo) : Double.MinValue;
             }
         }
@@ -127,7 +127,7 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_dOilTemperature.ToString();
+                return m_dOilTemperature.ToString("R", NumberFormatInfo.InvariantInfo);
             }
             set
             {
@@ -147,7 +147,7 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_dHumidity.ToString();
+                return m_dHumidity.ToString("R", NumberFormatInfo.InvariantInfo);
             }
             set
             {
