@@ -152,18 +152,18 @@ namespace Obsaro.SFRA6DataModel
                     oDictionary.Add(EBushingInsulation.C1, oConnections);
 
                     oConnections = new string[2];
-                    oConnections[0] = SR.Connection_HV1;
-                    oConnections[1] = SR.Connection_HV2;
+                    oConnections[0] = SR.Connection_HV2;
+                    oConnections[1] = SR.Connection_HV1;
                     oDictionary.Add(EBushingInsulation.C2, oConnections);
 
                     oConnections = new string[2];
-                    oConnections[0] = SR.Connection_HV1;
-                    oConnections[1] = SR.Connection_HV2;
+                    oConnections[0] = SR.Connection_HV2;
+                    oConnections[1] = SR.Connection_HV1;
                     oDictionary.Add(EBushingInsulation.C1_PLUS_C2, oConnections);
 
                     oConnections = new string[2];
-                    oConnections[0] = SR.Connection_HV1;
-                    oConnections[1] = SR.Connection_HV2;
+                    oConnections[0] = SR.Connection_HV2;
+                    oConnections[1] = SR.Connection_HV1;
                     oDictionary.Add(EBushingInsulation.C1_INV, oConnections);
                     break;
 
