@@ -127,9 +127,12 @@ namespace Obsaro.SFRA6DataModel
             oCopy.M7ModeGuard = this.M7ModeGuard;
             oCopy.M7ModeGround = this.M7ModeGround;
             oCopy.M7_10kVEquivalent = this.M7_10kVEquivalent;
-            // Resistance and angle are copied even when bIncludeResults is false.
-            oCopy.M7Resistance = this.M7Resistance;
-            oCopy.M7Angle = this.M7Angle;
+            // Resistance and angle are copied only when bIncludeResults is true.
+            if (bIncludeResults)
+            {
+                oCopy.M7Resistance = this.M7Resistance;
+                oCopy.M7Angle = this.M7Angle;
+            }
 
             base.BasicCopy(oCopy, oModel, bIncludeResults);
 
