@@ -87,6 +87,7 @@ namespace Obsaro.SFRA6DataModel
             oWATest.m_dTestAmps = m_dTestAmps;
             oWATest.m_bIncludeInPlot = m_bIncludeInPlot;
             oWATest.m_eSwitch = m_eSwitch;
+            oWATest.m_dVoltageLimit = m_dVoltageLimit;
             oWATest.WindingResistanceFields = m_oFields.Copy(oModel, bIncludeResults);
 
             // BasicCopy runs last, after the fields of this class have been set.
