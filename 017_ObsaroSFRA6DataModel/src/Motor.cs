@@ -215,6 +215,7 @@ namespace Obsaro.SFRA6DataModel
 			oMaster.NEMA= Nameplate.Merge(oMaster.NEMA, oSlave.NEMA);
 			oMaster.Frame = Nameplate.Merge(oMaster.Frame, oSlave.Frame);
 			oMaster.Code = Nameplate.Merge(oMaster.Code, oSlave.Code);
+			oMaster.Enclosure = oMaster.Enclosure == RMMotor_Enclosure.Undefined ? oSlave.Enclosure : oMaster.Enclosure;
 			oMaster.MaxAmbient = Nameplate.Merge(oMaster.MaxAmbient, oSlave.MaxAmbient);
 			oMaster.Phase = Nameplate.Merge(oMaster.Phase, oSlave.Phase);
 		}//end Merge
