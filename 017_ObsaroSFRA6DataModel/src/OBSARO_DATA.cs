@@ -645,7 +645,7 @@ namespace Obsaro.SFRA6DataModel
 
 
                 eWindingHL = ConvertWinding(OldDta.AutoTransformerWithTertiary.DRCapWindingsLT.HVWinding);
-                eWindingHL = ConvertWinding(OldDta.AutoTransformerWithTertiary.DRCapWindingsLT.LVWinding);
+                eWindingLH = ConvertWinding(OldDta.AutoTransformerWithTertiary.DRCapWindingsLT.LVWinding);
 
                 if (eWindingHL == EWindingLine.Undefined)
                 {
@@ -743,7 +743,7 @@ namespace Obsaro.SFRA6DataModel
 
 
                 eWindingHL = ConvertWinding(OldDta.ThreeWindingTransformer.DRCapWindingsLT.HVWinding);
-                eWindingHL = ConvertWinding(OldDta.ThreeWindingTransformer.DRCapWindingsLT.LVWinding);
+                eWindingLH = ConvertWinding(OldDta.ThreeWindingTransformer.DRCapWindingsLT.LVWinding);
 
                 if (eWindingHL == EWindingLine.Undefined)
                 {
@@ -2699,7 +2699,7 @@ namespace Obsaro.SFRA6DataModel
                 string sMsg = e.Message;
                 // The inner exception message is added to the log line to give the underlying
                 // cause.
-                if (e.InnerException.Message.Length > 0)
+                if (e.InnerException != null && e.InnerException.Message.Length > 0)
                     sMsg += " " + e.InnerException.Message;
                 s_oLog.Error("Deserialize Failed: " + sFilePath + ": " + sMsg);
             }
