@@ -121,8 +121,8 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// BasicCopy runs first, then the test-specific values are assigned. They are copied
-        /// whether or not bIncludeResults is set, including the measured Ohms, RTCF and PI values.
+        /// BasicCopy runs first, then the test-specific values are assigned. The TCF and the
+        /// measured Ohms, RTCF and PI values are copied only when bIncludeResults is set.
         /// </summary>
         public ObsaroDCTest Copy(DataModel oModel, bool bIncludeResults)
         {
@@ -131,13 +131,16 @@ namespace Obsaro.SFRA6DataModel
             oCopy.InsulationSystem = this.InsulationSystem;
             oCopy.HV = this.HV;
             oCopy.LV = this.LV;
-            oCopy.TCF = this.TCF;
-            oCopy.Ohms = this.Ohms;
-            oCopy.mA_2 = this.mA_2;
-            oCopy.Ohms_2 = this.Ohms_2;
-            oCopy.RTCF = this.RTCF;
-            oCopy.RTCF_2 = this.RTCF_2;
-            oCopy.PI = this.PI;
+            if (bIncludeResults)
+            {
+                oCopy.TCF = this.TCF;
+                oCopy.Ohms = this.Ohms;
+                oCopy.mA_2 = this.mA_2;
+                oCopy.Ohms_2 = this.Ohms_2;
+                oCopy.RTCF = this.RTCF;
+                oCopy.RTCF_2 = this.RTCF_2;
+                oCopy.PI = this.PI;
+            }
             return oCopy;
         }
     }
