@@ -193,12 +193,12 @@ namespace Obsaro.SFRA6DataModel
                     int lineIdSlot = (oldLineId - 1) / perPhaseRowCount;
                     int tempIndex = (oldLineId - 1) % perPhaseRowCount;
 
-                    // A tempIndex of rowsPerPhase or more reaches into the next phase's rows,
-                    // because only the upper bound is checked below. A slot above 2 would fall
-                    // outside the three-entry phase array.
+                    // A tempIndex of rowsPerPhase or more is one of the three extra old rows of the
+                    // block and has no place in the new layout, so it is skipped below. A slot
+                    // above 2 would fall outside the three-entry phase array.
                     int newLineId = lineIdSlot * rowsPerPhase + tempIndex;
 
-                    if (newLineId >= oNew.BreakerOverallTests.Count)
+                    if (tempIndex >= rowsPerPhase || newLineId >= oNew.BreakerOverallTests.Count)
                     {
                         continue;
                     }

@@ -94,5 +94,20 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.True(oOld.IsImportedFromOlderDataModelVersion);
             Assert.IsType<TwoWindingTransformer>(oOld.CurrentSessionApparatus);
         }
+
+        [Fact]
+        public void OldLiveTankBreakerFileKeepsEachPhasesOverallRows()
+        {
+            // Layout 1 has three rows a phase; the old file has three more in each phase block.
+            string sRows = "";
+            for (int i = 1; i <= 18; i++)
+                sRows += "<ov_23_test line_id=\"" + i + "\" eng=\"HV\" test_kV=\"" + i + "\" />";
+            Breaker_obsaro_data oOld = Breaker_obsaro_data.DeserializeFromString("<obsaro_data><nameplate apparatus_type=\"live_tank_breaker\"><BX_nameplate num_modules=\"1\" /></nameplate>" +
+                "<dta_data><live_tank_breaker>" + sRows + "</live_tank_breaker></dta_data></obsaro_data>");
+            DataModel oModel = oOld.ConvertObject(m_sDir);
+
+            LiveTankBreaker oBreaker = Assert.IsType<LiveTankBreaker>(oModel.CurrentSessionApparatus);
+            Assert.Equal(new double[] { 1, 2, 3, 7, 8, 9, 13, 14, 15 }, oBreaker.BreakerOverallTests.Select(t => t.TestkV));
+        }
     }
 }
