@@ -11,7 +11,7 @@ namespace Obsaro.SFRA6DataModel
       oNew.YearOfMfg = m_iYearOfMfg;
       oNew.MfgLocation = m_sMfgLocation;
       oNew.kV = m_dkV;
-      oNew.Amps = m_dVa0;
+      oNew.Amps = m_dAmps;
       oNew.BIL = m_dBIL;
       oNew.Weight = m_dWeight;
       // Unit fields are strings in the old format and are mapped to the new unit types here. An

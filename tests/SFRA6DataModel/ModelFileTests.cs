@@ -109,5 +109,15 @@ namespace SFRA.Tests.SFRA6DataModel
             LiveTankBreaker oBreaker = Assert.IsType<LiveTankBreaker>(oModel.CurrentSessionApparatus);
             Assert.Equal(new double[] { 1, 2, 3, 7, 8, 9, 13, 14, 15 }, oBreaker.BreakerOverallTests.Select(t => t.TestkV));
         }
+
+        [Fact]
+        public void OldDtaCurrentTransformerFileKeepsItsAmps()
+        {
+            obsaro_data oOld = obsaro_data.DeserializeFromString(
+                "<obsaro_data><nameplate apparatus_type=\"current_transformer\"><CT_nameplate amps=\"1200\" Va_0=\"30\" /></nameplate></obsaro_data>");
+            DataModel oModel = oOld.ConvertObject(m_sDir);
+
+            Assert.Equal(1200, Assert.IsType<CurrentTransformerNameplate>(oModel.Nameplate).Amps);
+        }
     }
 }
