@@ -1,5 +1,6 @@
 using System;
 using System.Xml.Serialization;
+using System.Globalization;
 using Obsaro.DtaCommon;
 
 namespace Obsaro.SFRA6DataModel
@@ -32,15 +33,15 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// Writes "amps,volts" using the current culture. A culture whose decimal separator is a
-        /// comma splits differently on read, so writer and reader must use the same culture.
+        /// Writes "amps,volts" using the invariant culture, so the decimal separator never clashes
+        /// with the comma between the two values.
         /// </summary>
         [XmlAttribute("y")]
         public string PackedResult
         {
             get
             {
-                return string.Format("{0},{1}", MeasuredAmps, MeasuredVolts);
+                return string.Format(CultureInfo.InvariantCulture, "{0},{1}", MeasuredAmps, MeasuredVolts);
 
             }
 
@@ -52,7 +53,7 @@ namespace Obsaro.SFRA6DataModel
                 String[] lArr = value.Split(',');
                 if (lArr.Length > 0)
                 {
-                    MeasuredAmps = Convert.ToSingle(lArr[0]);
+                    MeasuredAmps = Convert.ToSingle(lArr[0], CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -61,7 +62,7 @@ namespace Obsaro.SFRA6DataModel
 
                 if (lArr.Length > 1)
                 {
-                    MeasuredVolts = Convert.ToSingle(lArr[1]);
+                    MeasuredVolts = Convert.ToSingle(lArr[1], CultureInfo.InvariantCulture);
                 }
                 else
                 {
