@@ -354,7 +354,7 @@ namespace Obsaro.SFRA6DataModel
                                {SR.Connection_Red, SR.Connection_HV, SR.Connection_Blue, string.Empty, sPhaseB}, // 1
                                {SR.Connection_Red, SR.Connection_Blue, SR.Connection_HV, string.Empty, sPhaseC}, // 2
                                {SR.Connection_HV, SR.Connection_Red, SR.Connection_Blue, string.Empty, string.Format(SR.TestPlanOverall_TwoPhaseFormat, sPhaseA, sPhaseB)}, // 3
-                               {SR.Connection_Blue, SR.Connection_HV, SR.Connection_Red, string.Empty, string.Format(SR.TestPlanOverall_TwoPhaseFormat, sPhaseB, sPhaseC)}, // 4
+                               {SR.Connection_Red, SR.Connection_HV, SR.Connection_Blue, string.Empty, string.Format(SR.TestPlanOverall_TwoPhaseFormat, sPhaseB, sPhaseC)}, // 4
                                {SR.Connection_Red, SR.Connection_Blue, SR.Connection_HV, string.Empty, string.Format(SR.TestPlanOverall_TwoPhaseFormat, sPhaseC, sPhaseA)}, // 5
                                {SR.Connection_HV, string.Empty, string.Empty, string.Empty, string.Format(SR.TestPlanOverall_ThreePhaseFormat, sPhaseA, sPhaseB, sPhaseC)} // 6
                         };
