@@ -102,6 +102,8 @@ namespace Obsaro.SFRA6DataModel
             if (bIncludeResults)
             {
                 oCopy.RIV = this.RIV;
+                oCopy.Units = this.Units;
+                oCopy.ACWatts = this.ACWatts;
                 oCopy.Tipup = this.Tipup;
             }
 
