@@ -157,10 +157,9 @@ namespace Obsaro.SFRA6DataModel
                 if (oStatorCoilsTest != null && oStatorCoilsTest.TestRows.Count > 0)
                 {
                     bool bAddToList = false;
-                    // The list is read from CurrentSessionApparatus, but a newly created list is
-                    // assigned to this session's apparatus. When the list already exists, rows
-                    // from every session are appended to that single list.
-                    List<DiagnosticTest> cNewList = oNew.CurrentSessionApparatus.ObsoleteDiagnosticTests;
+                    // The list is read from this session's apparatus, and a newly created list is
+                    // assigned back to it, so each session keeps its own rows.
+                    List<DiagnosticTest> cNewList = oRotatingMachinery.ObsoleteDiagnosticTests;
                     if (cNewList == null)
                     {
                         cNewList = new List<DiagnosticTest>();
