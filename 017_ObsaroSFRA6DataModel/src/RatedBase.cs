@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Serialization;
 
 namespace Obsaro.SFRA6DataModel
@@ -39,13 +40,14 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             set
             {
-                // DateTime.Parse uses the current culture and throws on text it cannot read.
-                m_oDateTested = DateTime.Parse(value);
+                // Read with the invariant culture; text saved before under another culture's time
+                // separator is read with the current culture, and text neither can read throws.
+                m_oDateTested = ConversionUtil.ParseXmlDate(value);
             }
         }
 
