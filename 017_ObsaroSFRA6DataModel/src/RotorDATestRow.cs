@@ -77,6 +77,7 @@ namespace Obsaro.SFRA6DataModel
             RotorDATestRow oRow = new RotorDATestRow();
 
             // Test voltage and time setup are kept even in a setup-only copy.
+            oRow.m_sConnection = this.m_sConnection;
             oRow.m_dTestkV = this.m_dTestkV;
             oRow.m_sTime = this.m_sTime;
             oRow.m_eTimeUnits = this.m_eTimeUnits;
