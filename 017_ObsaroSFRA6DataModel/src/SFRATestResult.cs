@@ -2,6 +2,7 @@ using Obsaro.SFRA6DataModel.model.OldSFRAModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Drawing;
 using Obsaro.Plotting.Model;
 using System.Xml.Serialization;
@@ -42,22 +43,23 @@ namespace Obsaro.SFRA6DataModel
         }
 
         /// <summary>
-        /// Written in a fixed 24-hour form for XML; the setter uses DateTime.Parse, so reading
-        /// depends on the current culture and a bad string throws FormatException.
+        /// Written in a fixed 24-hour form for XML with the invariant culture and read back with
+        /// it; text saved before under another culture's time separator is read with the current
+        /// culture, and a string neither can read throws FormatException.
         /// </summary>
         [XmlAttribute("date-tested-utc")]
         public String XML_DateTestedString_UTC
         {
             get
             {
-                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss");
+                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
             }
 
             set
             {
                 // The parsed value keeps whatever Kind Parse gives it; nothing here marks it as
                 // UTC.
-                m_oDateTested = DateTime.Parse(value);
+                m_oDateTested = ConversionUtil.ParseXmlDate(value);
             }
         }
 
@@ -473,11 +475,17 @@ namespace Obsaro.SFRA6DataModel
             if (TestDataPoints.Frequency[0] > TestDataPoints.Frequency[numDataPoints - 1])
             {
                 // Reverses the source arrays in place to make them ascending, so the caller's
-                // sfdata is changed too. Reference arrays are left unreversed.
+                // sfdata is changed too. Reference arrays are reversed as well when present.
                 Array.Reverse(TestDataPoints.Frequency);
                 Array.Reverse(TestDataPoints.NormalData.Magnitude);
                 Array.Reverse(TestDataPoints.NormalData.Phase);
                 Array.Reverse(TestDataPoints.NormalData.Impedance);
+                if (TestDataPoints.HasReferenceData)
+                {
+                    Array.Reverse(TestDataPoints.ReferenceData.Magnitude);
+                    Array.Reverse(TestDataPoints.ReferenceData.Phase);
+                    Array.Reverse(TestDataPoints.ReferenceData.Impedance);
+                }
             }
 
 
@@ -497,7 +505,7 @@ namespace Obsaro.SFRA6DataModel
                     // at 0 dB and 0° is skipped.
                     if (TestDataPoints.NormalData.Magnitude[i] != 0 || TestDataPoints.Frequency[0] != 0 || TestDataPoints.NormalData.Phase[i] != 0)
                     {
-                        listRows.Add(String.Format("{0:F6},{1:F6},{2:F6}", TestDataPoints.Frequency[i], TestDataPoints.NormalData.Magnitude[i], TestDataPoints.NormalData.Phase[i]));
+                        listRows.Add(String.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", TestDataPoints.Frequency[i], TestDataPoints.NormalData.Magnitude[i], TestDataPoints.NormalData.Phase[i]));
                     }
 
                 }
@@ -511,14 +519,14 @@ namespace Obsaro.SFRA6DataModel
                     for (int i = 0; i < numDataPoints; i++)
                     {
 
-                        strNormData = String.Format("{0:F6},{1:F6},{2:F6},{3:F6}",
+                        strNormData = String.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6},{3:F6}",
                                                             TestDataPoints.Frequency[i],
                                                             TestDataPoints.NormalData.Magnitude[i],
                                                             TestDataPoints.NormalData.Phase[i],
                                                             TestDataPoints.NormalData.Impedance[i]);
 
 
-                        strRefData = String.Format("{0:F6},{1:F6},{2:F6}",
+                        strRefData = String.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}",
                                                             TestDataPoints.ReferenceData.Magnitude[i],
                                                             TestDataPoints.ReferenceData.Phase[i],
                                                             TestDataPoints.ReferenceData.Impedance[i]);
@@ -538,7 +546,7 @@ namespace Obsaro.SFRA6DataModel
                         // least 1, not just nonzero.
                         if (TestDataPoints.NormalData.Magnitude[i] != 0 || TestDataPoints.Frequency[0] >= 1 || TestDataPoints.NormalData.Phase[i] != 0)
                         {
-                            listRows.Add(String.Format("{0:F6},{1:F6},{2:F6}", TestDataPoints.Frequency[i], TestDataPoints.NormalData.Magnitude[i], TestDataPoints.NormalData.Phase[i]));
+                            listRows.Add(String.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", TestDataPoints.Frequency[i], TestDataPoints.NormalData.Magnitude[i], TestDataPoints.NormalData.Phase[i]));
                         }
                     }
                 }
@@ -625,9 +633,9 @@ namespace Obsaro.SFRA6DataModel
 
                 strDataRow.ForEach(datarow =>
                 {
-                    // double.Parse uses the current culture, so decimal commas in the locale would
-                    // break parsing.
-                    double[] sAnalysisValues = Array.ConvertAll(datarow.Trim().Replace(";", "").Split(','), double.Parse);
+                    // Values are parsed with the invariant culture, matching how the rows are
+                    // written.
+                    double[] sAnalysisValues = Array.ConvertAll(datarow.Trim().Replace(";", "").Split(','), s => double.Parse(s, CultureInfo.InvariantCulture));
                     // Two-value rows carry no frequency, so the test's frequency list is used
                     // instead; it must have at least as many entries as there are rows.
                     SFRAPointCollection.Frequency = (sAnalysisValues.Count() == 2 ? GetFrequencyList() : SFRAPointCollection.Frequency);

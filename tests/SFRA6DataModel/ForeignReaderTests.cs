@@ -307,6 +307,30 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void OldSfraTraceConvertedUnderADecimalCommaKeepsItsValues()
+        {
+            SfraData oOld = new SfraData();
+            oOld.Transformer.WindingCount = 2;
+            oOld.TestSetup.TraceName = "H1-H2";
+            oOld.TestSetup.TestSetting = new TestSetting("H1", "H2");
+            oOld.Initialize(2);
+            oOld.SetSingleResult(new SingleFrequencyResult(0, 20.5, -10.25, 45.5));
+            oOld.SetSingleResult(new SingleFrequencyResult(1, 200, -12.5, 30));
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                SFRADataModel oModel = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData> { oOld }, EApparatus.TwoWindingTransformer);
+                Assert.Equal(new[] { "20.500000,-10.250000,45.500000", "200.000000,-12.500000,30.000000" },
+                    Points(SingleTest(oModel, ESessionOrigin.SFRA_3_5_XML)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+        }
+
+        [Fact]
         public void OldSfraCsvFileConverted()
         {
             SfraCsvData oCsv = new SfraCsvData();
