@@ -155,16 +155,15 @@ namespace Obsaro.SFRA6DataModel
                oNewTest.LegacyGST_TestkV = TestkV;
                oNewTest.LegacyGST_mA = mA;
                oNewTest.LegacyGST_Watts = Watts;
-               // Chained assignment: oNewTest.TestkV is set to MinValue, and so are mA and Watts
-               // of this spare test, since they are not qualified. The readings live on only in
-               // the legacy fields.
-               oNewTest.TestkV = mA = Watts = double.MinValue;
+               // Chained assignment: TestkV, mA and Watts of the new test are all set to MinValue.
+               // On the new test the readings live on only in the legacy fields.
+               oNewTest.TestkV = oNewTest.mA = oNewTest.Watts = double.MinValue;
                break;
             case ECircuitDescription.GroundedSpecimenTest_M7:
                oNewTest.LegacyGAR_TestkV = TestkV;
                oNewTest.LegacyGAR_mA = mA;
                oNewTest.LegacyGAR_Watts = Watts;
-               oNewTest.TestkV = mA = Watts = double.MinValue;
+               oNewTest.TestkV = oNewTest.mA = oNewTest.Watts = double.MinValue;
                break;
             case ECircuitDescription.GroundedSpecimenTestM4Grounded:
             // These descriptions have no legacy fields, so the values from BasicCopy stay as they
