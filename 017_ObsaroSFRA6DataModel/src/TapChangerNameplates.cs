@@ -87,7 +87,7 @@ namespace Obsaro.SFRA6DataModel
          foreach(CustomTap oExistingCustomTap in CustomTapList)
          {
             // Duplicates are found through TapChangerReferences.Equals, which is false when either
-            // set is empty and ignores tap changers present on only one side.
+            // set is empty or when the sets reference different tap changers.
             if (oExistingCustomTap.Winding == oNewCustomTap.Winding && oExistingCustomTap.TapChangers.Equals(oNewCustomTap.TapChangers))
             {
                bExists = true;
@@ -1017,16 +1017,22 @@ namespace Obsaro.SFRA6DataModel
          if (oRef.References.Count == 0 || References.Count == 0)
             return false;
 
-         // Only tap changers present in both sets are compared; references found on one side only
-         // are ignored. For example, {A:3} equals {A:3, B:5}, so the result is not a strict set
-         // equality.
+         // Both sets must reference the same tap changers at the same positions. For example,
+         // {A:3} does not equal {A:3, B:5}.
+         if (oRef.References.Count != References.Count)
+            return false;
          foreach (TapChangerRefFields oCurrent in References)
          {
+            bool bFound = false;
             foreach (TapChangerRefFields loopRef in oRef.References)
             {
                if (oCurrent.TCId == loopRef.TCId && oCurrent.Position != loopRef.Position)
                   return false;
+               if (oCurrent.TCId == loopRef.TCId)
+                  bFound = true;
             }
+            if (!bFound)
+               return false;
          }
          return true;
       }
