@@ -78,10 +78,11 @@ namespace Obsaro.SFRA6DataModel
                 oTP.Position = oData.CurrentPosition;
                 cRetVal.Add(oTP);
             }
-            // An empty nameplate list gives index -1, and Increment then throws when it reads the
-            // list.
+            // An empty nameplate list gives index -1; there is nothing to advance, so the single
+            // empty combination is the last one.
             int iIdx = m_cTCData.Count - 1;
-            Increment(iIdx);
+            if (iIdx >= 0)
+                Increment(iIdx);
             // Checked after advancing: all positions back at zero means the counter has wrapped
             // past the last combination.
             IterationsCompleted = CheckIterationsCompleted();
