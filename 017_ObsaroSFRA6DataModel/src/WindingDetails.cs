@@ -98,7 +98,7 @@ namespace Obsaro.SFRA6DataModel
 
         /// <summary>
         /// Maps winding type to the letter used in IECVectorGroup; there is no entry for ScottTee,
-        /// so that type throws KeyNotFoundException there.
+        /// so that type gives Undefined there.
         /// </summary>
         private Dictionary<EWindingType, string> IEC_WindingDefs = new Dictionary<EWindingType, string>()
         {
@@ -427,6 +427,9 @@ namespace Obsaro.SFRA6DataModel
         public EIECVectorGroup IECVectorGroup()
         {
             if (TerminalRotation == ETerminalRotation.Undefined)
+                return EIECVectorGroup.Undefined;
+
+            if (!IEC_WindingDefs.ContainsKey(WindingType) || !IEC_NeutralDefs.ContainsKey(WindingSubType))
                 return EIECVectorGroup.Undefined;
 
             string sRotation = TerminalRotation == ETerminalRotation.Clockwise ? "CW" : "CC";
