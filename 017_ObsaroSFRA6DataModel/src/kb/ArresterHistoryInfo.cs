@@ -42,10 +42,10 @@ namespace Obsaro.SFRA6DataModel.kb
                 }
                 else
                 {
-                    // Prev is copied from Init, not from oTest, so Prev always equals the Init
+                    // Prev is copied from oTest, so Prev holds the latest test's
                     // values.
-                    this.mA_Prev = this.mA_Init;
-                    this.WattsPrev = this.WattsInit;
+                    this.mA_Prev = oTest.mA;
+                    this.WattsPrev = oTest.Watts;
                 }
             }
         }
