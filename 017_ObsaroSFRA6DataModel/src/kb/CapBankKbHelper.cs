@@ -121,10 +121,9 @@ namespace Obsaro.SFRA6DataModel.kb
             // Overall group tests
             foreach (CapacitorBankOverallTest oGroupOverall in oModel.GetCapacitorBankOverallGroupTestList())
             {
-                // This loop writes every group overall for the phase again, after the per-unit
-                // rows. A group test can therefore appear twice in both the text and the list,
-                // with two different row numbers.
-                if (oGroupOverall.Connections.PhaseDesignation == ePhaseDesignation)
+                // This loop writes, after the per-unit rows, every group overall for the phase
+                // that the unit loop did not already write, so each group test appears once.
+                if ((oGroupOverall.Connections.PhaseDesignation == ePhaseDesignation) && !cKbOverallTests.Contains(oGroupOverall))
                 {
                     cKbOverallTests.Add(oGroupOverall);
 
