@@ -121,7 +121,7 @@ namespace Obsaro.SFRA6DataModel.kb
 
                 try
                 {
-                    if ( m_oThread != null && m_oThread.ThreadState == System.Threading.ThreadState.Running )
+                    if ( m_oThread != null && m_oThread.IsAlive )
                     {
                         // Join waits for the aborted thread to finish, so it cannot touch the
                         // shared fields after the new request is set up.
@@ -233,8 +233,16 @@ namespace Obsaro.SFRA6DataModel.kb
             {
                 // Deleting the runtime folder on the first run forces a fresh copy of the master
                 // files. After that, only newer files are copied.
-                if( Directory.Exists( sKBRuntimeFolder ) )
-                    Directory.Delete( sKBRuntimeFolder, true );
+                try
+                {
+                    if( Directory.Exists( sKBRuntimeFolder ) )
+                        Directory.Delete( sKBRuntimeFolder, true );
+                }
+                catch( Exception e )
+                {
+                    Console.WriteLine("failed\n\n" + e.Message);
+                    return;
+                }
                 m_abFirstTimeIn[ (int)m_eKB ] = false;
             }
 
@@ -259,19 +267,27 @@ namespace Obsaro.SFRA6DataModel.kb
 
             // get the input data
 
-            if( string.IsNullOrEmpty( m_sInputData ) )
+            try
             {
-                // no input specified, use the canned input data as default
-
-                File.Copy( Path.Combine( sKBMasterFolder, @"canned_" + oInfo.Input ), sInputFilePath, true );
-            }
-            else
-            {
-                // The input file is overwritten on every run.
-                using( StreamWriter oWriter = new StreamWriter( sInputFilePath, false ) )
+                if( string.IsNullOrEmpty( m_sInputData ) )
                 {
-                    oWriter.Write( m_sInputData );
+                    // no input specified, use the canned input data as default
+
+                    File.Copy( Path.Combine( sKBMasterFolder, @"canned_" + oInfo.Input ), sInputFilePath, true );
                 }
+                else
+                {
+                    // The input file is overwritten on every run.
+                    using( StreamWriter oWriter = new StreamWriter( sInputFilePath, false ) )
+                    {
+                        oWriter.Write( m_sInputData );
+                    }
+                }
+            }
+            catch( Exception e )
+            {
+                Console.WriteLine("failed\n\n" + e.Message);
+                return;
             }
 
             //
@@ -473,6 +489,9 @@ namespace Obsaro.SFRA6DataModel.kb
         /// </summary>
         private bool CopyRuntime( string sKBMasterFolder, string sKBRuntimeFolder, KbInfo oInfo )
         {
+            if( !Directory.Exists( sKBMasterFolder ) )
+                return false;
+
             string[] cvrFiles = Directory.GetFiles(sKBMasterFolder, "*.cvr"); // each kb now has an associated .cvr file
             foreach (String file in cvrFiles)
             {
