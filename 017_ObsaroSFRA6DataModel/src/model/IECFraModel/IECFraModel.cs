@@ -3,6 +3,7 @@ using Obsaro.SFRA6DataModel.LocalizedStrings;
 using Obsaro.Util;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Serialization;
 using Obsaro.IO;
 using System.Linq;
@@ -63,9 +64,8 @@ namespace Obsaro.SFRA6DataModel.model.IECFraModel
             IECPointBuffer.ForEach(q =>
             {
                 double dOut = 0.0;
-                // double.TryParse uses the current culture, so a file written with '.' decimals
-                // may parse differently under a comma-decimal locale.
-                double.TryParse(q.Frequency, out dOut);
+                // Parsed with the invariant culture, so '.' decimals read the same under any locale.
+                double.TryParse(q.Frequency, NumberStyles.Float, CultureInfo.InvariantCulture, out dOut);
                 FrequencyList[ct++] = dOut;
             });
             return FrequencyList;
