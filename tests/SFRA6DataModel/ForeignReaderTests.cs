@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.SFRA6DataModel;
@@ -26,6 +27,8 @@ using Obsaro.SFRA6DataModel.model.Vanguard.JSON.Readers;
 using Obsaro.SFRA6DataModel.model.Vanguard.XML;
 using Obsaro.SFRA6DataModel.model.Vanguard.XML.Readers;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV.Reader;
+using SFRA.Tests.Helpers;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace SFRA.Tests.SFRA6DataModel
@@ -361,6 +364,36 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Equal("H1", oTest.RedLead);
             Assert.Equal("H2", oTest.BlackLead);
             Assert.Equal(3, Points(oTest).Length);
+        }
+
+        [Fact]
+        public void OldSfraCsvNameplateEditedOnImport()
+        {
+            SfraCsvData oCsv = new SfraCsvData();
+            oCsv.Nameplate.VoltagePrimary = 138;
+            SfraWaveform oTrace = new SfraWaveform() { Tracename = "H1H2" };
+            foreach (double dfFrequency in new[] { 20.0, 2000 })
+            {
+                oTrace.Frequency.Add(dfFrequency);
+                oTrace.MagnitudeRms.Add(-10);
+                oTrace.MagnitudePeak.Add(-10);
+                oTrace.Phase.Add(45);
+            }
+            oCsv.Waveforms.Add(oTrace);
+            string sFile = Path.Combine(m_sDir, "edit.csv");
+            oCsv.Save(sFile);
+
+            bool bConfirm = true;
+            SfraData[] aRead;
+            using (new DialogDriver(oDlg =>
+            {
+                ((GridControl)oDlg.Controls.Find("grid1", true).Single())[11, 2].Text = "140";     // kV Primary, as typed
+                ((Button)oDlg.Controls.Find("btnOK", true).Single()).PerformClick();
+            }))
+            {
+                aRead = SFRACSVReader.ImportCsv(sFile, out bool bSuccess, out string sMessage, ref bConfirm, out bool bSkipOne, out bool bSkipAll);
+            }
+            Assert.Equal(140, Assert.Single(aRead).Transformer.HV);
         }
 
         [Fact]

@@ -661,14 +661,14 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.ConversionUI
             m_oNameplate.WindingConfigString = grid1[10, 2].Text;
             m_oNameplate.Impedance = grid1[10, 4].Text;
             // These six cells are written through CellValue in InitializeGrid and read back here
-            // with a cast to double. Changing how either side stores the values breaks the
+            // with a conversion to double. Changing how either side stores the values breaks the
             // pairing.
-            m_oNameplate.VoltagePrimary = (double)grid1[11, 2].CellValue;
-            m_oNameplate.PowerPrimary = (double)grid1[11, 4].CellValue;
-            m_oNameplate.VoltageSecondary = (double)grid1[12, 2].CellValue;
-            m_oNameplate.PowerSecondary = (double)grid1[12, 4].CellValue;
-            m_oNameplate.VoltageTertiary = (double)grid1[13, 2].CellValue;
-            m_oNameplate.PowerTertiary = (double)grid1[13, 4].CellValue;
+            m_oNameplate.VoltagePrimary = Convert.ToDouble(grid1[11, 2].CellValue);
+            m_oNameplate.PowerPrimary = Convert.ToDouble(grid1[11, 4].CellValue);
+            m_oNameplate.VoltageSecondary = Convert.ToDouble(grid1[12, 2].CellValue);
+            m_oNameplate.PowerSecondary = Convert.ToDouble(grid1[12, 4].CellValue);
+            m_oNameplate.VoltageTertiary = Convert.ToDouble(grid1[13, 2].CellValue);
+            m_oNameplate.PowerTertiary = Convert.ToDouble(grid1[13, 4].CellValue);
             m_oNameplate.PowerUnits = grid1[14, 4].Text;
 
             m_oNameplate.TestDate = grid1[16, 2].Text;
