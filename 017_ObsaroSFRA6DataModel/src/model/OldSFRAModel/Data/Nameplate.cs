@@ -114,8 +114,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Data
 		}
 
 		/// <summary>
-		/// Maps a configuration to its stored text; DeltaDelta, Unknown and any unlisted value map
-		/// to "", even though the reverse parser accepts "D-D".
+		/// Maps a configuration to its stored text; Unknown and any unlisted value map to "".
 		/// </summary>
 		private String WindingConfigurationToString(ECSVWindingConfiguration wc)
 		{
@@ -131,6 +130,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Data
 					break;
 				case ECSVWindingConfiguration.WyeWye:
 					windingConfiguration = "Y-Y";
+					break;
+				case ECSVWindingConfiguration.DeltaDelta:
+					windingConfiguration = "D-D";
 					break;
 				case ECSVWindingConfiguration.ZigZag:
 					windingConfiguration = "ZIG-ZAG";
