@@ -125,7 +125,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         public void SaveLocations(string filename, int[] ListIndicies)
         {
             // Only the name is checked up front; a null index array, a bad index or a failed write
-            // is swallowed below, which can leave no file written.
+            // is passed on to the caller.
             if ((filename == null) || (filename.Length == 0))
             {
                 throw new ArgumentException();
@@ -151,7 +151,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
             }
             catch
             {
-                //Suppressing all exceptions
+                throw;
             }
 
         }
