@@ -255,12 +255,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
                 {
                     var ltc = new OldTapChangerNameplate();
                     ltc.ParseXmlNode(result);
+                    // Assigning LTC stores this tap changer as the first entry of LTCx, which the
+                    // LTC getter reads. Parsing into the same instance again replaces that entry.
                     LTC = ltc;
-                    // Adding to LTCx is what makes this tap changer visible through the LTC
-                    // getter, which reads the list rather than the field set above. Parsing into
-                    // the same instance again appends, and the getter keeps returning the first
-                    // entry.
-                    LTCx.Add(ltc);
                 }
                 result = root.SelectSingleNode(_detcXPath);
                 if (result != null)
@@ -268,7 +265,6 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
                     var detc = new OldTapChangerNameplate();
                     detc.ParseXmlNode(result);
                     DETC = detc;
-                    DETCx.Add(detc);
                 }
             }
             else
@@ -1110,6 +1106,14 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
                 }
 
                 _ltc = value;
+                if (_ltcx.Count == 0)
+                {
+                    _ltcx.Add(value);
+                }
+                else
+                {
+                    _ltcx[0] = value;
+                }
             }
         }
 
@@ -1129,6 +1133,14 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
                     throw new NullReferenceException();
                 }
                 _detc = value;
+                if (_detcx.Count == 0)
+                {
+                    _detcx.Add(value);
+                }
+                else
+                {
+                    _detcx[0] = value;
+                }
             }
         }
         //constants for input validation
@@ -1184,7 +1196,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
 
         public static int WindingCountMax
         {
-            get { return 3; }
+            get { return 4; }
         }
 
         public static int WindingCountMin
