@@ -122,7 +122,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
 			if ((filename==null) || (filename.Length==0))
 				throw new ArgumentException();
 			// Any failure here, such as a bad index, a null ListIndicies or an I/O error, is
-			// swallowed, so the caller gets no signal and the file may not be written.
+			// passed on to the caller.
 			try
 			{
 				System.Xml.XmlDocument doc = 
@@ -142,6 +142,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
 			}
 			catch
 			{
+				throw;
 			}
 		
 		}
