@@ -407,5 +407,14 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Null(new OmicronPTMCSVReader(Write("broken.csv", "[Transformer]\nSerialNumber\nSN\n")).ReadOmicronPTMCSVModel());
             Assert.Null(SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile>(), EApparatus.TwoWindingTransformer));
         }
+
+        [Fact]
+        public void UnloadableCsvListedInvalid()
+        {
+            // SfraCsvData cannot load an empty file, and ImportCsv then gives null.
+            DtaFileDescriptor oDescriptor = new DtaFileDescriptor { FullPath = Write("empty.csv", "") };
+            Assert.True(oDescriptor.ReadModel());
+            Assert.False(oDescriptor.IsValid);
+        }
     }
 }

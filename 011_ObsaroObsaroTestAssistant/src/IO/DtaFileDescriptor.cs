@@ -793,8 +793,9 @@ namespace Obsaro.ObsaroTestAssistant.IO
             string sCsvFormat;
             // bIsPMVersion2 is passed by ref and starts false. The other flags are outputs that
             // are not used here.
-            _srfaData = SFRACSVReader.ImportCsv(m_sFullPath, out bIsBaselineMultiChannel, out sCsvFormat,
-                   ref bIsPMVersion2, out bIsTauTest, out bIsVanguardSFRAData).ToList();
+            // ImportCsv gives null for a file it cannot load (an empty file, for one).
+            _srfaData = (SFRACSVReader.ImportCsv(m_sFullPath, out bIsBaselineMultiChannel, out sCsvFormat,
+                   ref bIsPMVersion2, out bIsTauTest, out bIsVanguardSFRAData) ?? new SfraData[0]).ToList();
             if (_srfaData.Count == 0)
             {
                 return false;

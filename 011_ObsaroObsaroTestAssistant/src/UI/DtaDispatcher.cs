@@ -1903,7 +1903,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool bDoubleQuoteCommentRemoved = false;
             bool bMissingCommentRowAdjusted = false;
             bool bCsvRowsAdjusted = false;
-            List<SfraData> oRecords = SFRACSVReader.ImportCsv(sFilePath, out isStaticTips, out sFileType, ref bDoubleQuoteCommentRemoved, out bMissingCommentRowAdjusted, out bCsvRowsAdjusted).ToList();
+            List<SfraData> oRecords = (SFRACSVReader.ImportCsv(sFilePath, out isStaticTips, out sFileType, ref bDoubleQuoteCommentRemoved, out bMissingCommentRowAdjusted, out bCsvRowsAdjusted) ?? new SfraData[0]).ToList();
             if (oRecords.Count == 0)
             {
                 return null;

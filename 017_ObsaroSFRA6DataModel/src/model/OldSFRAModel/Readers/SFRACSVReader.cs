@@ -87,8 +87,8 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                 out skipOne,
                 out skipRemaining);
 
-            // csvTemp is null when Load throws, and then ToList throws here.
-            return new CSVSFRAData() { CSVSFRACollection = csvTemp.ToList() };
+            // csvTemp is null when Load throws, and then the collection is left null.
+            return new CSVSFRAData() { CSVSFRACollection = csvTemp == null ? null : csvTemp.ToList() };
         }
         
         /// <summary>
@@ -262,9 +262,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                 sfra.Transformer.Notes += csvError.ToString();
             }
 
-            // Voltage and the secondary and tertiary power fields catch only
-            // ArgumentOutOfRangeException, so text that is not a number or overflows propagates to
-            // the caller.
+            // The voltages and powers are numbers already (SfraCsvData sets text that is not a
+            // number to 0), so only a range check fails here; a value too large for an int throws
+            // OverflowException, which propagates to the caller.
             try
             {
                 int test = Convert.ToInt32(csv.Nameplate.VoltagePrimary, CultureInfo.InvariantCulture);
@@ -325,8 +325,6 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                 sfra.Transformer.Notes += csvError.ToString();
             }
 
-            // Primary power is the only power field that also falls back on text that is not a
-            // number.
             try
             {
                 int test = Convert.ToInt32(csv.Nameplate.PowerPrimary, CultureInfo.InvariantCulture);
@@ -491,6 +489,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                         // When the first reading fails, the second digit is moved to the second
                         // field, so "01/35/23" becomes "01/03/23"... wait, "13/5/23" becomes
                         // "13/05/23".
+                        testDate = csv.Nameplate.TestDate.Trim();
                         testDate = testDate.Substring(0, 2) + @"/0" + testDate.Substring(2, 1) + @"/" + testDate.Substring(3, 2);
                         // TryParse here and in the 7 digit case uses the current culture, unlike
                         // the invariant Parse in the general case.
@@ -504,6 +503,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
                     if (!DateTime.TryParse(testDate, out parsedDate))
                     {
+                        testDate = csv.Nameplate.TestDate.Trim();
                         testDate = testDate.Substring(0, 2) + @"/0" + testDate.Substring(2, 1) + @"/" + testDate.Substring(3, 4);
                         DateTime.TryParse(testDate, out parsedDate);
                     }
