@@ -414,9 +414,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
         public SFRADataModel ConvertToSFRA(List<string> fileNames = null, Obsaro.IO.EApparatus eApparatus = Obsaro.IO.EApparatus.TwoWindingTransformer)
         {
             List<SfraData> hoData = new List<SfraData>();
-            // fileNames defaults to null, and a null list throws here; files that read back as
-            // null, or as another model type, are skipped without notice.
-            foreach (var fileName in fileNames)
+            // fileNames defaults to null, which reads the file named in sFileName; files that read
+            // back as null, or as another model type, are skipped without notice.
+            foreach (var fileName in fileNames ?? new List<string> { sFileName })
             {
                 var enhancedModeldata = Read(fileName) as SfraData;
                 if (enhancedModeldata != null)

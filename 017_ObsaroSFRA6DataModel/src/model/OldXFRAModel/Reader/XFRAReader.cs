@@ -93,8 +93,8 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader
         }
 
         /// <summary>
-        /// Each file is read on its own, and names that produce no model are left out.
-        /// oImportDataModel ends up holding the last file read.
+        /// Each file is read on its own, and names that produce no model are left out. A null list
+        /// reads the file named in sFileName. oImportDataModel ends up holding the last file read.
         /// </summary>
         public SFRADataModel ConvertToSFRA(List<string> fileNames = null, EApparatus eApparatus = EApparatus.Unknown)
         {
@@ -102,7 +102,7 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader
             List<XFRAModel> XfraModelBuffer = new List<XFRAModel>();
 
 
-            foreach (string Fname in fileNames)
+            foreach (string Fname in fileNames ?? new List<string> { sFileName })
             {
                 XFRAModel xfMod;
                 if ((xfMod = Read(Fname) as XFRAModel) != null)
