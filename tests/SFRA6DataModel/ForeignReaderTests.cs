@@ -397,6 +397,26 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void OldSfraCsvV3FileReadsEachPlot()
+        {
+            SfraCsvData oCsv = new SfraCsvData();
+            oCsv.Nameplate.SerialNumber = "SN-C3";
+            oCsv.Nameplate.WindingConfigString = "D-D";
+            string sFile = Path.Combine(m_sDir, "v3.csv");
+            oCsv.Save(sFile);
+            string sNameplate = File.ReadAllText(sFile);
+            // A 3.0 file has four columns per plot: its own frequency, RMS, peaks and phase.
+            File.WriteAllText(sFile, "[FRA Data v3.0],,,,,,,\ntemp,20,RH,40,temp,21,RH,41\n" +
+                "A freq,A RMS,A Peaks,A Phase,B freq,B RMS,B Peaks,B Phase\n20,-1,-1,10,20,-2,-2,20\n200,-3,-3,30,200,-4,-4,40\n\n" +
+                sNameplate.Substring(sNameplate.IndexOf("[nameplate")));
+
+            bool bConfirm = false;
+            SfraData[] aRead = SFRACSVReader.ImportCsv(sFile, out bool bSuccess, out string sMessage, ref bConfirm, out bool bSkipOne, out bool bSkipAll);
+            Assert.Equal(new[] { -3.0, -4.0 }, aRead.Select(o => o.GetValue(ESelector.Magnitude, 1)));
+            Assert.Equal(ECSVWindingConfiguration.DeltaDelta, aRead[0].Transformer.WindingConfig);
+        }
+
+        [Fact]
         public void MalformedForeignFilesReadAsNothing()
         {
             string sBroken = Write("broken.xml", "<IECFraFile version=\"1\"><Transformer>");

@@ -84,8 +84,8 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             _offset = 0;
             _nameplate = new Nameplate();
             _sdata = new SfraWaveformCollection();
-            // Three fields per plot is the 1.x and 3.0 layout. ParseHeader changes this to four
-            // for 2.0 files.
+            // Three fields per plot is the 1.x layout. ParseHeader changes this to four
+            // for 2.0 and 3.0 files.
             _waveformsPerPlot = 3;
             _inputResistance = 50;
         }
@@ -102,7 +102,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             buf.Append("[FRA Data]");
             // Three separators per waveform after the tag. Two waveforms give "[FRA Data],,,,,,",
             // which reads back as a 1.x header: (7 - 1) / 3 = 2 plots, up to the nine-plot limit.
-            buf.Append(new string(_separator, _waveformsPerPlot * Waveforms.Count));
+            buf.Append(new string(_separator, 3 * Waveforms.Count));
             return buf.ToString();
         }
 
@@ -308,12 +308,15 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
         private void ParseTemperatureHumidity(string line)
         {
             CheckLineForNonNullNotEmpty(line);
+            if (line == null)
+            {
+                return;
+            }
 
             string buffer;
 
             // Field count divided by fields per plot must equal the header's plot count. Each plot
-            // has four fields, "temp,t,RH,h". With three fields per plot, two plots give 8 / 3 =
-            // 2.
+            // has four fields, "temp,t,RH,h", so two plots give 8 / 4 = 2.
             if ((line.Split(_separator)).Length / _waveformsPerPlot != _plotCount) {
                 buffer =
                     String.Format(
@@ -489,9 +492,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             {
                 //Read in a nameplate line.
                 line = sr.ReadLine();
-            } while (!line.Contains(",")); //Skip empty lines in the nameplate section of SFRA data files
+            } while (line != null && !line.Contains(",")); //Skip empty lines in the nameplate section of SFRA data files
             _lineNumber++;
-            return line;
+            return line ?? "";
         }
 
         /// <summary>
@@ -524,7 +527,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             else if (ValidVersion3Header(line))
             {
                 _version = "3.0";
-                _waveformsPerPlot = 3;
+                _waveformsPerPlot = 4;
                 _offset = 0;
             }
             else
@@ -536,8 +539,8 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             }
             // Plot count is the fields past the offset divided by fields per plot, using integer
             // division. A 1.x header "[FRA Data]" plus nine commas splits into 10 fields: (10 - 1)
-            // / 3 = 3 plots. Leftover fields are dropped, so "[FRA Data v3.0]" plus seven commas
-            // gives (8 - 0) / 3 = 2 plots.
+            // / 3 = 3 plots. Leftover fields are dropped, so "[FRA Data v3.0]" plus nine commas
+            // gives (10 - 0) / 4 = 2 plots.
             _plotCount = (parts.Length - _offset)/_waveformsPerPlot;
         }
 
@@ -605,8 +608,12 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
         void ParsePlotNames(string line)
         {
             String buffer = string.Empty;
-            // This only records the failure. The method still continues with the line.
+            // This only records the failure. The method still continues with a non-null line.
             CheckLineForNonNullNotEmpty(line);
+            if (line == null)
+            {
+                return;
+            }
 
             string[] plotNamesSuffix = { " RMS", " Peaks", " Phase" };
             string[] splitResults = { };
@@ -637,7 +644,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             }
 
             // and assign them
-            for (int i = 0; i < _sdata.Count; ++i)
+            for (int i = 0; i < _sdata.Count && i < _plotNames.Length; ++i)
             {
                 _sdata[i].Tracename = _plotNames[i];
             }
@@ -929,7 +936,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                                 _sdata[index].Phase.Add(dubResult);
                             }
 
-                            // The stride is _waveformsPerPlot, which is three for 3.0 files.
+                            // The stride is _waveformsPerPlot, which is four for 3.0 files.
                             sdataIndex += _waveformsPerPlot;
                         }
 
@@ -1225,9 +1232,15 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
         /// <returns>the adjusted line data</returns>
         private string GetNameplateValue(string field, string line)
         {
+            if (line.Length == 0)
+            {
+                Success = false;
+                FailStatus = String.Format("Line {0}: Damaged SFRA Data File - unexpected end of file", _lineNumber);
+                return "";
+            }
             // The separator is taken from the character right after the field name. "Company;Acme"
-            // switches _separator to ';'. The new value stays in effect for WriteHeader,
-            // WritePlotNames and WriteData until InitData runs.
+            // switches _separator to ';' to split this line. It is set back to ',' before a
+            // found value is returned.
             _separator = line.Substring(field.Length, 1)[0];
             string[] split = line.Split(_separator);
             string buffer;
@@ -1246,6 +1259,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             // maintain the 'numeric' integrity of the numbers read in
             if (_separator != ',')
             {
+                _separator = ',';
                 return (split[1].Replace(',', ' ').Trim());
             }
             _separator = ',';
