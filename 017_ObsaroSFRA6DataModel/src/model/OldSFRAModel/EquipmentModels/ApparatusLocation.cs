@@ -18,12 +18,10 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
             get { return _objectVersion; }
             set
             {
-                // The backing field is static, so assigning this on any instance changes the
-                // version attribute that every instance writes.
                 _objectVersion = value;
             }
         }
-        private static string _objectVersion = "1";
+        private string _objectVersion = "1";
 
         [XmlElement(ElementName = "location")]
         public string Location

@@ -120,11 +120,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         }
 
 
-        /// <summary>
-        /// Static, so assigning Version on any instance changes the attribute that every instance
-        /// writes in ToXmlNode.
-        /// </summary>
-        private static string _objectVersion = "1";
+        private string _objectVersion = "1";
         [XmlAttribute(AttributeName = "version")]
         public string Version
         {

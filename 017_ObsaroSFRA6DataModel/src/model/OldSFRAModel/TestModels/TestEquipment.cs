@@ -83,7 +83,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels
         private readonly string _versionAttributeName = "version";
 
 
-        private static string _objectVersion = "1";
+        private string _objectVersion = "1";
 
         private string _serialNumber = String.Empty;
         /// <summary>

@@ -86,7 +86,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels
         // The name of the version attribute in the XML document we create and consume
         private readonly string _versionAttributeName = "version";
 
-        private static string _objectVersion = "1";
+        private string _objectVersion = "1";
 
         /// <summary>
         /// Declared static readonly rather than const, so other assemblies read these limits at run
