@@ -699,7 +699,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels
         /// <summary>
         /// The version ToXmlNode writes; ParseXmlNode accepts "1", "2" and "3".
         /// </summary>
-        private static string _objectVersion = "3";
+        private const string CurrentObjectVersion = "3";
+
+        private string _objectVersion = CurrentObjectVersion;
 
         private readonly string _testSetupNodeName = "testSetup";
         private readonly string _traceNameNodeName = "traceName";
@@ -929,7 +931,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels
         public XmlNode ToXmlNode(XmlDocument document)
         {
             XmlNode node = document.CreateNode(XmlNodeType.Element, _testSetupNodeName, null);
-            ((XmlElement)node).SetAttribute(_versionAttributeName, _objectVersion);
+            ((XmlElement)node).SetAttribute(_versionAttributeName, CurrentObjectVersion);
 
             XmlElement traceNameElement = document.CreateElement(_traceNameNodeName);
             traceNameElement.InnerText = TraceName;
