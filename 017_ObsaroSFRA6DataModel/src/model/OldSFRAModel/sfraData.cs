@@ -167,7 +167,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
                     {
                         Impedance = m_adfSmImpedance,
                         Phase = m_adfSmPhase,
-                        Magnitude = m_adfMagnitude
+                        Magnitude = m_adfSmMagnitude
                     },
                     HasSmoothedData = m_bHasSmoothedData,
                     IsPlotSmooth = m_bIsPlottedSmooth
@@ -705,8 +705,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
 		{
 			try
 			{
-				// Any exception is swallowed and reported only as false. DataList is not refreshed
-				// here, unlike in SerializeToString.
+				// Any exception is swallowed and reported only as false. DataList is refreshed
+				// first, as in SerializeToString.
+				SerializePlotData(this);
 				s_oDataModelSerializer.Serialize(this, sFilePath);
 				return true;
 			}
