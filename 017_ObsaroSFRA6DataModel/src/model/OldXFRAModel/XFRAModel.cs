@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace Obsaro.SFRA6DataModel.model.OldXFRAModel
@@ -121,7 +122,7 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel
 
             for (int i = 0; i < xpoints.frequency.Count; i++)
             {
-                DataPoints.Add(string.Format("{0:F6},{1:F6},{2:F6}", xpoints.frequency[i], xpoints.magnitude[i], xpoints.phase[i]));
+                DataPoints.Add(string.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", xpoints.frequency[i], xpoints.magnitude[i], xpoints.phase[i]));
             }
 
             return DataPoints.Aggregate((a, b) => a + "\n" + b);

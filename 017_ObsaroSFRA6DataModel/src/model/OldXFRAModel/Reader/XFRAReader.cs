@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using System.Reflection;
 
 using Obsaro.IO;
@@ -52,14 +53,14 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader
                     double frequency;//proxy for succesfull conversion
                     // The header row fails the numeric parse. Rows without exactly three cells are
                     // also skipped.
-                    if (double.TryParse(Datalines[0], out frequency)&&(Datalines.Count() == 3))
+                    if (double.TryParse(Datalines[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out frequency)&&(Datalines.Count() == 3))
                     {
                        
                         oImportDataModel.DataPoints.frequency.Add(frequency);
                         // Magnitude and phase use Convert, so a non-numeric cell throws
                         // FormatException.
-                        oImportDataModel.DataPoints.magnitude.Add(Convert.ToDouble(Datalines[1]));
-                        oImportDataModel.DataPoints.phase.Add(Convert.ToDouble(Datalines[2]));
+                        oImportDataModel.DataPoints.magnitude.Add(Convert.ToDouble(Datalines[1], CultureInfo.InvariantCulture));
+                        oImportDataModel.DataPoints.phase.Add(Convert.ToDouble(Datalines[2], CultureInfo.InvariantCulture));
                     }
                     
                 }
