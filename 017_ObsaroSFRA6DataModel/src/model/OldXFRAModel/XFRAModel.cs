@@ -54,7 +54,7 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel
             get {
                 DateTime dtBuffer;
                    dtBuffer= new DateTime();
-                    DateTime.TryParse(StringDate +" "+ StringTime.Replace("h", ":")+":00", out dtBuffer);
+                    DateTime.TryParse(StringDate +" "+ StringTime?.Replace("h", ":")+":00", out dtBuffer);
                
                 return dtBuffer;
                     
