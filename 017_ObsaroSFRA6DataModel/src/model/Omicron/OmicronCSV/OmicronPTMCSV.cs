@@ -45,7 +45,7 @@ namespace Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV
             public string Location { get; set; }
             public string Tester { get; set; }
             public string Temperature { get; set; }
-            public double Notes { get; set; }
+            public string Notes { get; set; }
             public double StartFrequency { get; set; }
             public double StopFrequency { get; set; }
 
