@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant.IO;
@@ -426,6 +428,29 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Null(new VanguardXMLReader(sBroken).Read());
             Assert.Null(new OmicronPTMCSVReader(Write("broken.csv", "[Transformer]\nSerialNumber\nSN\n")).ReadOmicronPTMCSVModel());
             Assert.Null(SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile>(), EApparatus.TwoWindingTransformer));
+        }
+
+        [Fact]
+        public void ForeignFilesReadAlikeUnderACommaDecimalCulture()
+        {
+            CultureInfo oWas = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                string sXfra = Write("trace.xfra", "identifier: H1-H2\ndate: 2020-05-01\ntime: 10h15\ntransformer manufacturer: ACME\n" +
+                    "transformer serial number: SN-X1\ntap position: 3\nfrequency\tmagnitude\tphase\n20.5\t-10.5\t45\n1000\t-20\t-10\n");
+                SFRADataModel oXfra = SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> { (XFRAModel)new XFRAReader(sXfra).Read() }, EApparatus.TwoWindingTransformer);
+                InstrumentResult oPoint = SingleTest(oXfra, ESessionOrigin.CIGRE).SFRATestResults[0].InstrumentResults.InstrumentResults[0];
+                Assert.Equal((20.5, -10.5), (oPoint.Frequency, oPoint.Magnitude));
+
+                string sFra = Write("trace.fra", OmicronFraText().Replace("<AbsDB>-10</AbsDB>", "<AbsDB>-10.5</AbsDB>"));
+                SFRADataModel oFra = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory((OmicronFra.OmicronFRAXMLModel)new OmicronFraReader(sFra).Read(), EApparatus.TwoWindingTransformer);
+                Assert.Equal(-10.5, SingleTest(oFra, ESessionOrigin.OMICRON_FRAX_XML).SFRATestResults[0].InstrumentResults.InstrumentResults[0].Magnitude);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oWas;
+            }
         }
 
         [Fact]

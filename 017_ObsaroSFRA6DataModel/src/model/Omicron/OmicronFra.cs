@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Serialization;
 using Obsaro.Util;
@@ -16,7 +17,7 @@ namespace Obsaro.SFRA6DataModel.model.Omicron
         public static List<OmicronFRAPointCollection> OmicronFraPointCollection(OmicronFRAXMLModel FraTests)
         {
             return FraTests.ResultPoints.GroupBy
-                (p => p.TraceID, p => new OmicronFRAPoint() { Frequency = Convert.ToDouble(p.Freq), Phase=Convert.ToDouble(p.ArgGrad),magnitude=Convert.ToDouble(p.AbsDB)}, (key, g) => new OmicronFRAPointCollection() { TraceID = key, OmicronFraPoints = g.ToList() }).ToList();
+                (p => p.TraceID, p => new OmicronFRAPoint() { Frequency = Convert.ToDouble(p.Freq, CultureInfo.InvariantCulture), Phase=Convert.ToDouble(p.ArgGrad, CultureInfo.InvariantCulture),magnitude=Convert.ToDouble(p.AbsDB, CultureInfo.InvariantCulture)}, (key, g) => new OmicronFRAPointCollection() { TraceID = key, OmicronFraPoints = g.ToList() }).ToList();
         }
         /// <summary>
         /// Builds one line per point, as frequency,magnitude,phase with six decimals, joined by
@@ -27,7 +28,7 @@ namespace Obsaro.SFRA6DataModel.model.Omicron
             List<String> Buffer = new List<string>();
             OmicronPointBuffer.Where(s => s.TraceID == TraceID).ToList().ForEach(
                 q => { q.OmicronFraPoints.ForEach(
-                    n => { Buffer.Add($"{n.Frequency:F6},{n.magnitude:F6},{n.Phase:F6}"); }); }); 
+                    n => { Buffer.Add(string.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", n.Frequency, n.magnitude, n.Phase)); }); }); 
 
             
             // Aggregate with no seed throws on an empty list. An unknown TraceID therefore throws

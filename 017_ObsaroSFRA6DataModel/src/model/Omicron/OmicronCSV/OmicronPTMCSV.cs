@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -91,7 +92,7 @@ namespace Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV
             OmicronPointBuffer
                 .Where(s => s.Index == TraceID)
                 .ToList()
-                .ForEach(n => { Buffer.Add(string.Format("{0:F6},{1:F6},{2:F6}", n.Frequency, n.Magnitude, n.Phase));} );
+                .ForEach(n => { Buffer.Add(string.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", n.Frequency, n.Magnitude, n.Phase));} );
 
             return Buffer.Aggregate((a, b) => a + "\n" + b);
         }
