@@ -39,8 +39,8 @@ namespace Obsaro.SFRA6DataModel.model.FRAXModel.Reader
         {
             // Only the first name in the list is used.
             this.sFileName = fileName == null ? this.sFileName : fileName[0];
-            // An already loaded model is kept even when a new file name is given.
-            if (this.oImportDataModel == null)
+            // An already loaded model is kept unless a new file name is given.
+            if (this.oImportDataModel == null || fileName != null)
             {
                 this.Read();
             }

@@ -29,9 +29,8 @@ namespace Obsaro.SFRA6DataModel.model.IECFraModel.Reader
         {
             // When a list is passed, only its first entry is used.
             this.sFileName = fileName == null ? this.sFileName : fileName[0];
-            // A model that is already loaded is reused even if a different file name was just
-            // supplied.
-            if (oImportDataModel == null)
+            // A model that is already loaded is reused unless a file name was just supplied.
+            if (oImportDataModel == null || fileName != null)
             {
                 this.Read();
             }

@@ -33,9 +33,8 @@ namespace Obsaro.SFRA6DataModel.model.Omicron.Readers
             // Only the first name in the list is used. A null list keeps the current file name.
             sFileName = (fileName == null) ? sFileName : fileName[0];
 
-            // A model loaded earlier is reused, so a new name passed here does not by itself cause
-            // a fresh read.
-            if(oImportDataModel == null)
+            // A model loaded earlier is reused unless a new name is passed here.
+            if(oImportDataModel == null || fileName != null)
             {
                 Read();
             }

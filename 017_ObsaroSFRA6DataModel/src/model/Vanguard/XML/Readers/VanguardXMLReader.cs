@@ -35,9 +35,9 @@ namespace Obsaro.SFRA6DataModel.model.Vanguard.XML.Readers
         {
             // Only the first name in the list is used. An empty list throws.
             sFileName = fileName == null ? sFileName : fileName[0];
-            // Once a model is loaded it is reused. A new file name here does not trigger a
+            // Once a model is loaded it is reused. A new file name here triggers a
             // re-read.
-            if (this.oImportDataModel == null)
+            if (this.oImportDataModel == null || fileName != null)
                 this.Read();
             SFRADataModel oSFRA = null;
 
