@@ -2,6 +2,7 @@ using Obsaro.Util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 using static Obsaro.SFRA6DataModel.model.FRAXModel.FraxDataModel;
@@ -70,12 +71,12 @@ namespace Obsaro.SFRA6DataModel.model.Vanguard.XML
             {
                string[] ofFRAsamples = samples[i].Split(',');
 
-                PointCollection.dfFreq[i] = Convert.ToDouble(ofFRAsamples[0]);                      //SWEEP FREQUENCIES
-                PointCollection.dfSigAmp[i] = Convert.ToDouble(ofFRAsamples[3]);                    //SIG_AMP MAGNITUDE(Refer to Figure 5-1: FRA Signal and Measurement Terminology)
-                PointCollection.dfImpAmp[i] = Convert.ToDouble(ofFRAsamples[5]);                    //IMPEDANCE
+                PointCollection.dfFreq[i] = Convert.ToDouble(ofFRAsamples[0], CultureInfo.InvariantCulture);                      //SWEEP FREQUENCIES
+                PointCollection.dfSigAmp[i] = Convert.ToDouble(ofFRAsamples[3], CultureInfo.InvariantCulture);                    //SIG_AMP MAGNITUDE(Refer to Figure 5-1: FRA Signal and Measurement Terminology)
+                PointCollection.dfImpAmp[i] = Convert.ToDouble(ofFRAsamples[5], CultureInfo.InvariantCulture);                    //IMPEDANCE
                 // Field 6 is in radians and is stored in degrees. For example, 1.5708 becomes
                 // about 90.0.
-                PointCollection.dfSigPhase[i] = Convert.ToDouble(ofFRAsamples[6]) * 180.0 / Math.PI;//SIG_PHASE MAGNITUDE RETURN
+                PointCollection.dfSigPhase[i] = Convert.ToDouble(ofFRAsamples[6], CultureInfo.InvariantCulture) * 180.0 / Math.PI;//SIG_PHASE MAGNITUDE RETURN
 
                 //this is the FRAX phase which we do not need, but these are needed for the UI to display over the interp points that we cut out later
                 PointCollection.dfRefPhase[i] = 1;
@@ -110,19 +111,19 @@ namespace Obsaro.SFRA6DataModel.model.Vanguard.XML
                 double dSweepFrequency = 0;
                 // A field that fails to parse becomes 0 instead of throwing. A point with fewer
                 // than 7 fields still throws IndexOutOfRange.
-                Double.TryParse(ofFRAsamples[0], out dSweepFrequency);
+                Double.TryParse(ofFRAsamples[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dSweepFrequency);
                 double dSigMag = 0;
-                Double.TryParse(ofFRAsamples[3], out dSigMag);
+                Double.TryParse(ofFRAsamples[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dSigMag);
                 double dImpMag = 0;
-                Double.TryParse(ofFRAsamples[1], out dImpMag);
+                Double.TryParse(ofFRAsamples[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dImpMag);
                 double dSigPhase = 0;
-                Double.TryParse(ofFRAsamples[4], out dSigPhase);
+                Double.TryParse(ofFRAsamples[4], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dSigPhase);
                 double dImpPhase = 0;
-                Double.TryParse(ofFRAsamples[2], out dImpPhase);
+                Double.TryParse(ofFRAsamples[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dImpPhase);
                 double dSigA = 0;
-                Double.TryParse(ofFRAsamples[5], out dSigA);
+                Double.TryParse(ofFRAsamples[5], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dSigA);
                 double dImpA = 0;
-                Double.TryParse(ofFRAsamples[6], out dImpA);
+                Double.TryParse(ofFRAsamples[6], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dImpA);
 
                 // The field order here differs from ReadVanguardFormattedData. Fields 1 and 2 are
                 // passed as the second and third constructor arguments, and 5 and 6 as the last
