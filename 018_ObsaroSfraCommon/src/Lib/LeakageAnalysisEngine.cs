@@ -29,6 +29,7 @@ namespace Obsaro.SfraCommon.Lib
         private readonly Dictionary<double, double[]> m_oFirstDerivativeSlopeDict = new Dictionary<double, double[]>();
         private readonly Dictionary<double, double[]> SlopeDict2 = new Dictionary<double, double[]>();
         private EAlgorthimResultReason m_eAlgorthimResultReason = EAlgorthimResultReason.UNDEFINED;
+        private readonly List<(double, double)> m_oEngineFrequencySlopeMap = new List<(double, double)>();
 
         #endregion Members
 
@@ -52,8 +53,7 @@ namespace Obsaro.SfraCommon.Lib
 
         /// <summary>
         /// Static and shared by every instance, cleared and refilled by ComputeLeakageWindow.
-        /// ReturnClosestSlope reads it, so ComputeLeakageMidpoints returns slopes from whichever
-        /// window search ran last.
+        /// ReturnClosestSlope reads this engine's own copy, filled by the same window search.
         /// </summary>
         public static List<(double, double)> m_oFrequencySlopeMap = new List<(double, double)>();
 
@@ -90,12 +90,14 @@ namespace Obsaro.SfraCommon.Lib
                 (dfstart, 0),
                 (dfstop, 0),
             };
+            m_eAlgorthimResultReason = EAlgorthimResultReason.SUCCESS;
             return ComputeMidpoints(scanWindow, false);
         }
 
         public LeakageChannelResults ComputeLeakageWindow()
         {
             m_oFrequencySlopeMap.Clear();
+            m_oEngineFrequencySlopeMap.Clear();
             if (CurveSettingError)
             {
                 return null;
@@ -202,6 +204,7 @@ namespace Obsaro.SfraCommon.Lib
                 // Only filled on success, so after a failed search ReturnClosestSlope finds
                 // nothing and returns 0.
                 m_oFrequencySlopeMap.Add((d.Key, d.Value[1]));
+                m_oEngineFrequencySlopeMap.Add((d.Key, d.Value[1]));
             }
 
             return ComputeMidpoints(oDesiredBand, true);
@@ -334,14 +337,14 @@ namespace Obsaro.SfraCommon.Lib
 
         /// <summary>
         /// Looks up the slope at a frequency by linear interpolation between neighbouring entries
-        /// of the shared map. It returns 0 when the frequency is outside the map or the map has
+        /// of this engine's map. It returns 0 when the frequency is outside the map or the map has
         /// fewer than two entries.
         /// </summary>
         private double ReturnClosestSlope(double dfFrequency)
         {
             double dfResult = 0;
 
-            var oFrequencySlopeMap = m_oFrequencySlopeMap;
+            var oFrequencySlopeMap = m_oEngineFrequencySlopeMap;
             for (int i = 0; i < oFrequencySlopeMap.Count - 1; i++)
             {
                 // This compares the frequency with a slope value (Item2), not a frequency, and
