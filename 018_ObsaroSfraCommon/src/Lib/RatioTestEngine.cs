@@ -38,8 +38,7 @@ namespace Obsaro.SfraCommon.Lib
         #region Constructor
 
         /// <summary>
-        /// Only the first Count - 1 traces are queued, so the last trace in the list is never
-        /// converted.
+        /// Every trace in the list is queued, so each trace is converted.
         /// </summary>
         public RatioTestEngine(List<double[]> oLeakageTraceGroup, List<double[]> oFrequencies)
         {
@@ -48,7 +47,7 @@ namespace Obsaro.SfraCommon.Lib
             m_tdRationResultPair = new List<(double[], double[])>();
             PairCount = oLeakageTraceGroup.Count;
 
-            for (int i = 0; i < oLeakageTraceGroup.Count - 1; i++)
+            for (int i = 0; i < oLeakageTraceGroup.Count; i++)
             {
                 m_tdRatioSet.Add((oLeakageTraceGroup[i], oFrequencies[i]));
             }
