@@ -132,11 +132,12 @@ namespace Obsaro.SfraInstrument
             {
                 return false;
             }
+            long lResult;
             lock (_lock)
             {
-                M5400SelfTest(ref sResult);
+                lResult = M5400SelfTest(ref sResult);
             }
-            return true;
+            return lResult == 0;
 
         }
 
@@ -535,14 +536,15 @@ namespace Obsaro.SfraInstrument
             int iMaxTries = 50;
             string sTemp = string.Empty;
             var result = string.Empty;
-            // This counter is never reset across polls. After the first few lines, the inner loop
-            // no longer runs, and each poll relies on its first line only.
+            // This counter is reset at the start of each poll, so the inner loop can read a few
+            // lines per poll.
             int iDriveStatusKontrol = 0;
             int iWait = 0;
 
             while (true)
             {
                 Channel.Write(COMMAND_GETFINISHED.ToBytes());
+                iDriveStatusKontrol = 0;
                 Thread.Sleep(100);
                 if (!((MChannelSerialUsb)Channel).IsOpen())
                 {
@@ -567,18 +569,18 @@ namespace Obsaro.SfraInstrument
                     // Finished = "Finished, Number..."  Not finished (yet) = "No such file".  Other errors return other text and terminate the loop.
                     break;
                 }
-                // A null line, meaning nothing was read, does not advance iWait, so the loop keeps
-                // polling while the port stays open.
+                // A null line, meaning nothing was read, also advances iWait, so the loop ends
+                // even while the port stays open.
                 if (sTemp != null)
                 {
                     if (sTemp.ToUpper().IndexOf(NOSUCHFILE, StringComparison.Ordinal) < 0)
                     {
                         break;
                     }
-                    if (iWait++ >= iMaxTries)
-                    {
-                        break;
-                    }
+                }
+                if (iWait++ >= iMaxTries)
+                {
+                    break;
                 }
             }
 

@@ -158,5 +158,26 @@ namespace SFRA.Tests.SfraInstrument
             Assert.NotEqual(string.Empty, oInstrument.CheckFinalStatus());
             Assert.Equal("cat status.txt\n", oChannel.Sent.Last());
         }
+
+        [Fact]
+        public void M5400KeepsPollingUntilTheSweepHasFinished()
+        {
+            int iPolls = 0;
+            var oChannel = new ShellChannel(sCommand =>
+            {
+                switch (sCommand)
+                {
+                    case "cat finished.txt\n": return ++iPolls < 6 ? new[] { "cat: can't open 'finished.txt': No such file or directory" }
+                                                                   : new[] { "Finished, Number of points 12" };
+                    case "tail -1 error.txt\n": return new[] { iPolls < 6 ? "tail: can't open 'error.txt': No such file or directory" : "951" };
+                }
+                return new string[0];
+            });
+            var oInstrument = new M5400Instrument { Channel = oChannel };
+
+            // The sweep ends with an error only after its sixth poll; that error is what is reported.
+            Assert.NotEqual(string.Empty, oInstrument.CheckFinalStatus());
+            Assert.Equal(6, iPolls);
+        }
     }
 }
