@@ -431,10 +431,8 @@ namespace Obsaro.SfraInstrument
                     {
                         int start = mc[i].Index + 1;
                         int end = sResponse.IndexOf("\n", start, StringComparison.Ordinal);
-                        // FLAG_ALL_OTHERS is added once for each match, so two matches sum to 0x20
-                        // and the bit test further down no longer sees 0x10. An odd number of
-                        // matches leaves 0x10 set.
-                        lCode += FLAG_ALL_OTHERS;
+                        // FLAG_ALL_OTHERS is set by any match, whatever the number of matches.
+                        lCode |= FLAG_ALL_OTHERS;
                         sLine = sLine + sResponse.Substring(start, end - start);
                         sLine = sLine + " ";
                     }
