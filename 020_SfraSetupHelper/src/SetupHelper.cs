@@ -123,8 +123,8 @@ namespace SfraSetupHelper
                 // Remove end spaces
                 sSrcArg = sSrcArg.TrimEnd(' ');
 
-                // Cut off at the first double backslash, keeping one backslash.
-                var index = sSrcArg.IndexOf(@"\\", StringComparison.Ordinal);
+                // Cut off at the first double backslash after a leading network share prefix, keeping one backslash.
+                var index = sSrcArg.IndexOf(@"\\", 1, StringComparison.Ordinal);
                 if (index != -1)
                 {
                     // For "C:\Prog\\" the double backslash starts at index 7, and Remove(8) leaves
