@@ -268,13 +268,12 @@ namespace Obsaro.SFRA6DataModel
       get
       {
         // The fixed, culture-neutral format writes the same text whatever the machine's locale.
-        return m_oReplacementDate.ToString("yyyy-MM-dd HH:mm:ss");
+        return m_oReplacementDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
       }
       set
       {
-        // DateTime.Parse uses the current culture, and a missing or malformed attribute throws
-        // during deserialization.
-        m_oReplacementDate = DateTime.Parse(value);
+        // A missing or malformed attribute throws during deserialization.
+        m_oReplacementDate = ConversionUtil.ParseXmlDate(value);
       }
     }
 
@@ -396,7 +395,7 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public static void Merge(EApparatus eApparatusType, List<BushingNameplate> cMaster, List<BushingNameplate> cSlave, List<MergedGUIDs> cGuidFixup)
     {
-      if (cSlave == null)
+      if (cSlave == null || cMaster == null)
       {
         return;
       }
@@ -406,7 +405,6 @@ namespace Obsaro.SFRA6DataModel
       {
         //If no nameplate exists in the master list with that ID, add it.
         bool bNameplateMatch = false;
-        // When cMaster is null every slave counts as unmatched, and the Add below then throws.
         if (cMaster != null)
         {
           foreach (BushingNameplate oMasterNameplate in cMaster)

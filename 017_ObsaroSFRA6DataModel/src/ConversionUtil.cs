@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 using Obsaro.Preferences;
@@ -69,9 +70,11 @@ namespace Obsaro.SFRA6DataModel {
                                     //  not found in the new set, so set nameplate status to Replaced.
                                     if (!match) {
                                         // This looks up a nameplate by the older bushing's Id and
-                                        // dereferences it without a null check, so a nameplate has
-                                        // to exist for that Id.
+                                        // skips the older bushing when no nameplate exists for
+                                        // that Id.
                                         BushingNameplate oBNP = oModel.GetNameplateBushing(b2.Id);
+                                        if (oBNP == null)
+                                            continue;
                                         oBNP.Status = EBushingStatus.Replaced;
                                         oBNP.ReplacementDate_UTC = oSession.SessionCreatedDate_UTC;
                                     }
@@ -1080,6 +1083,18 @@ namespace Obsaro.SFRA6DataModel {
             return Math.Round(((5d / 9d) * (dFTemp - 32)), 2);
         }
 
+        /// <summary>
+        /// Reads a stored "yyyy-MM-dd HH:mm:ss" date with the invariant culture. Text it cannot read,
+        /// such as a date saved with another culture's time separator, is read with the current
+        /// culture as before, and text neither can read throws.
+        /// </summary>
+        public static DateTime ParseXmlDate(string sValue) {
+            DateTime oDate;
+            if (DateTime.TryParse(sValue, CultureInfo.InvariantCulture, DateTimeStyles.None, out oDate))
+                return oDate;
+            return DateTime.Parse(sValue);
+        }
+
         //  Create ApparatusNote out of Session notes
 
         public static void CreateApparatusNotesFromNameplateNotes(DataModel oNew) {
@@ -1130,7 +1145,8 @@ namespace Obsaro.SFRA6DataModel {
 
             //  Replace RTF special charactes
             StringBuilder sbRawString = new StringBuilder(sRawString);
-            // Carriage returns are dropped first so "\r\n\r\n" collapses to "\n\n" and is then
+            sbRawString.Replace("\\", "\\\\");     //  Escape backslashes before any RTF control words are added
+            // Carriage returns are dropped before linefeeds so "\r\n\r\n" collapses to "\n\n" and is then
             // seen as a paragraph break.
             sbRawString.Replace("\r", "");     //  Get rid of carriage returns
             // Doubled linefeeds must be replaced before single ones; reversed, "\n\n" would become

@@ -158,16 +158,14 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                // The format has no offset or kind, so the value is written as given;
-                // DateTime.Parse reads it back with the current culture and
-                // DateTimeKind.Unspecified.
-                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss");
+                // The format has no offset or kind, so the value is written as given and is
+                // read back with DateTimeKind.Unspecified.
+                return m_oDateTested.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
-                // An empty or malformed attribute makes DateTime.Parse throw during
-                // deserialization.
-                m_oDateTested = DateTime.Parse(value);
+                // An empty or malformed attribute throws during deserialization.
+                m_oDateTested = ConversionUtil.ParseXmlDate(value);
             }
         }
 
@@ -190,8 +188,8 @@ namespace Obsaro.SFRA6DataModel
         #region Methods
 
         /// <summary>
-        /// Only the DC current is carried over; the AC voltage, the voltage limit and the frequency
-        /// fall back to the constructor defaults in the copy.
+        /// The DC current, the AC voltage and the voltage limit are carried over to the copy; the
+        /// measured frequency only with the results.
         /// </summary>
         public DemagTestResult Copy(DataModel oModel, bool bIncludeResults)
         {
@@ -200,10 +198,13 @@ namespace Obsaro.SFRA6DataModel
             // The copy gets the rounded current again through the setter, which leaves an already
             // whole value unchanged.
             oTest.RequestedDCCurrent = RequestedDCCurrent;
+            oTest.RequestedACVoltage = RequestedACVoltage;
+            oTest.DCVoltageLimit = DCVoltageLimit;
 
             // Without results the phase flags stay false and the date stays DateTime.MinValue.
             if (bIncludeResults)
             {
+                oTest.Frequency = Frequency;
                 oTest.PhaseATestCompleted = PhaseATestCompleted;
                 oTest.PhaseBTestCompleted = PhaseBTestCompleted;
                 oTest.PhaseCTestCompleted = PhaseCTestCompleted;

@@ -388,8 +388,6 @@ namespace Obsaro.SFRA6DataModel
         public ExcitingFields Copy(DataModel oModel, bool bIncludeResults)
         {
             ExcitingFields oNewField = new ExcitingFields();
-            // The circuit descriptions are never copied, so a copy always starts with eUnknown on
-            // every phase.
             oNewField.m_dRequestedTestkV = m_dRequestedTestkV;
             oNewField.HighVoltage = this.HighVoltage;
             oNewField.LowVoltage = this.LowVoltage;
@@ -397,6 +395,9 @@ namespace Obsaro.SFRA6DataModel
             oNewField.WindingTap = this.WindingTap;
             if (bIncludeResults)
             {
+                oNewField.m_eTestCircuitDescription1 = m_eTestCircuitDescription1;
+                oNewField.m_eTestCircuitDescription2 = m_eTestCircuitDescription2;
+                oNewField.m_eTestCircuitDescription3 = m_eTestCircuitDescription3;
                 oNewField.m_dmA1 = m_dmA1;
                 oNewField.m_dmA2 = m_dmA2;
                 oNewField.m_dmA3 = m_dmA3;
@@ -423,8 +424,8 @@ namespace Obsaro.SFRA6DataModel
             if (mA == double.MinValue || mA == 0) return mA;
             // This scales linearly with voltage. For example, 5 mA read with 8 kV actual gives a
             // ratio of 10/8 = 1.25, and 5 / 1.25 = 4 mA. If actual kV is still double.MinValue,
-            // the ratio is a tiny negative number and the result is a huge negative value, not the
-            // marker.
+            // the marker is returned instead.
+            if (dActualkV == double.MinValue) return double.MinValue;
             double dkVRatio = 10 / dActualkV;
             return mA / dkVRatio;
         }
@@ -432,6 +433,7 @@ namespace Obsaro.SFRA6DataModel
         private double RecalculateForActualWatts(double dWatts, double dActualkV)
         {
             if (dWatts == double.MinValue || dWatts == 0) return dWatts;
+            if (dActualkV == double.MinValue) return double.MinValue;
             double dkVRatio = 10 / dActualkV;
 
             // Watts scale with the square of voltage. For example, 100 W with 8 kV actual gives

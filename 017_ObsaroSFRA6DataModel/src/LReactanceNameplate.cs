@@ -237,7 +237,7 @@ namespace Obsaro.SFRA6DataModel
                                 List<TapChangerNameplate>cMasterTapChangers, List<TapChangerNameplate> cSlaveTapChangers,
                                 List<MergedGUIDs> cGuidFixup)
         {
-            if (cSlave == null) return;
+            if (cSlave == null || cMaster == null) return;
 
             foreach (LReactanceNameplate oSlaveNP in cSlave)
             {
@@ -259,6 +259,7 @@ namespace Obsaro.SFRA6DataModel
                             // The master list can get added to when the first LR-nameplate is merged into the master file.
                             // To prevent adding  a new Master-Slave GUID pair for every existing nameplate, step through these tap changers and see if we already have a GUID match.
                             MergedGUIDs oGUIDPair = new MergedGUIDs(MergedGUIDs.NameplateType.LReactance, oMasterNP.Id, oSlaveNP.Id);
+                            cGuidFixup.Add(oGUIDPair);
 
                             foreach( TapChangerRefFields oSlaveTCRef in oSlaveNP.TapChangers.References)
                             {
@@ -288,8 +289,6 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                // cMaster is not checked for null here, so a null master list with a slave entry
-                // that has no match throws.
                 if (!bMatchFound)
                 {
                     // Any Tap Changer ID's have to be fixed up, they will not be the same.

@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant.IO;
 using Obsaro.SFRA6DataModel;
@@ -26,6 +29,8 @@ using Obsaro.SFRA6DataModel.model.Vanguard.JSON.Readers;
 using Obsaro.SFRA6DataModel.model.Vanguard.XML;
 using Obsaro.SFRA6DataModel.model.Vanguard.XML.Readers;
 using Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV.Reader;
+using SFRA.Tests.Helpers;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 
 namespace SFRA.Tests.SFRA6DataModel
@@ -307,6 +312,30 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void OldSfraTraceConvertedUnderADecimalCommaKeepsItsValues()
+        {
+            SfraData oOld = new SfraData();
+            oOld.Transformer.WindingCount = 2;
+            oOld.TestSetup.TraceName = "H1-H2";
+            oOld.TestSetup.TestSetting = new TestSetting("H1", "H2");
+            oOld.Initialize(2);
+            oOld.SetSingleResult(new SingleFrequencyResult(0, 20.5, -10.25, 45.5));
+            oOld.SetSingleResult(new SingleFrequencyResult(1, 200, -12.5, 30));
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                SFRADataModel oModel = SFRADataModel.ConvertSFRAObjectFactory(new List<SfraData> { oOld }, EApparatus.TwoWindingTransformer);
+                Assert.Equal(new[] { "20.500000,-10.250000,45.500000", "200.000000,-12.500000,30.000000" },
+                    Points(SingleTest(oModel, ESessionOrigin.SFRA_3_5_XML)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+        }
+
+        [Fact]
         public void OldSfraCsvFileConverted()
         {
             SfraCsvData oCsv = new SfraCsvData();
@@ -340,6 +369,56 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void OldSfraCsvNameplateEditedOnImport()
+        {
+            SfraCsvData oCsv = new SfraCsvData();
+            oCsv.Nameplate.VoltagePrimary = 138;
+            SfraWaveform oTrace = new SfraWaveform() { Tracename = "H1H2" };
+            foreach (double dfFrequency in new[] { 20.0, 2000 })
+            {
+                oTrace.Frequency.Add(dfFrequency);
+                oTrace.MagnitudeRms.Add(-10);
+                oTrace.MagnitudePeak.Add(-10);
+                oTrace.Phase.Add(45);
+            }
+            oCsv.Waveforms.Add(oTrace);
+            string sFile = Path.Combine(m_sDir, "edit.csv");
+            oCsv.Save(sFile);
+
+            bool bConfirm = true;
+            SfraData[] aRead;
+            using (new DialogDriver(oDlg =>
+            {
+                ((GridControl)oDlg.Controls.Find("grid1", true).Single())[11, 2].Text = "140";     // kV Primary, as typed
+                ((Button)oDlg.Controls.Find("btnOK", true).Single()).PerformClick();
+            }))
+            {
+                aRead = SFRACSVReader.ImportCsv(sFile, out bool bSuccess, out string sMessage, ref bConfirm, out bool bSkipOne, out bool bSkipAll);
+            }
+            Assert.Equal(140, Assert.Single(aRead).Transformer.HV);
+        }
+
+        [Fact]
+        public void OldSfraCsvV3FileReadsEachPlot()
+        {
+            SfraCsvData oCsv = new SfraCsvData();
+            oCsv.Nameplate.SerialNumber = "SN-C3";
+            oCsv.Nameplate.WindingConfigString = "D-D";
+            string sFile = Path.Combine(m_sDir, "v3.csv");
+            oCsv.Save(sFile);
+            string sNameplate = File.ReadAllText(sFile);
+            // A 3.0 file has four columns per plot: its own frequency, RMS, peaks and phase.
+            File.WriteAllText(sFile, "[FRA Data v3.0],,,,,,,\ntemp,20,RH,40,temp,21,RH,41\n" +
+                "A freq,A RMS,A Peaks,A Phase,B freq,B RMS,B Peaks,B Phase\n20,-1,-1,10,20,-2,-2,20\n200,-3,-3,30,200,-4,-4,40\n\n" +
+                sNameplate.Substring(sNameplate.IndexOf("[nameplate")));
+
+            bool bConfirm = false;
+            SfraData[] aRead = SFRACSVReader.ImportCsv(sFile, out bool bSuccess, out string sMessage, ref bConfirm, out bool bSkipOne, out bool bSkipAll);
+            Assert.Equal(new[] { -3.0, -4.0 }, aRead.Select(o => o.GetValue(ESelector.Magnitude, 1)));
+            Assert.Equal(ECSVWindingConfiguration.DeltaDelta, aRead[0].Transformer.WindingConfig);
+        }
+
+        [Fact]
         public void MalformedForeignFilesReadAsNothing()
         {
             string sBroken = Write("broken.xml", "<IECFraFile version=\"1\"><Transformer>");
@@ -349,6 +428,38 @@ namespace SFRA.Tests.SFRA6DataModel
             Assert.Null(new VanguardXMLReader(sBroken).Read());
             Assert.Null(new OmicronPTMCSVReader(Write("broken.csv", "[Transformer]\nSerialNumber\nSN\n")).ReadOmicronPTMCSVModel());
             Assert.Null(SFRADataModel.ConvertIECXMLToSFRAObjectFactory(new List<IECFraModel.IECFraFile>(), EApparatus.TwoWindingTransformer));
+        }
+
+        [Fact]
+        public void ForeignFilesReadAlikeUnderACommaDecimalCulture()
+        {
+            CultureInfo oWas = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                string sXfra = Write("trace.xfra", "identifier: H1-H2\ndate: 2020-05-01\ntime: 10h15\ntransformer manufacturer: ACME\n" +
+                    "transformer serial number: SN-X1\ntap position: 3\nfrequency\tmagnitude\tphase\n20.5\t-10.5\t45\n1000\t-20\t-10\n");
+                SFRADataModel oXfra = SFRADataModel.ConvertXFRAToSFRAObjectFactory(new List<XFRAModel> { (XFRAModel)new XFRAReader(sXfra).Read() }, EApparatus.TwoWindingTransformer);
+                InstrumentResult oPoint = SingleTest(oXfra, ESessionOrigin.CIGRE).SFRATestResults[0].InstrumentResults.InstrumentResults[0];
+                Assert.Equal((20.5, -10.5), (oPoint.Frequency, oPoint.Magnitude));
+
+                string sFra = Write("trace.fra", OmicronFraText().Replace("<AbsDB>-10</AbsDB>", "<AbsDB>-10.5</AbsDB>"));
+                SFRADataModel oFra = SFRADataModel.ConvertOmicronFraToSFRAObjectFactory((OmicronFra.OmicronFRAXMLModel)new OmicronFraReader(sFra).Read(), EApparatus.TwoWindingTransformer);
+                Assert.Equal(-10.5, SingleTest(oFra, ESessionOrigin.OMICRON_FRAX_XML).SFRATestResults[0].InstrumentResults.InstrumentResults[0].Magnitude);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oWas;
+            }
+        }
+
+        [Fact]
+        public void UnloadableCsvListedInvalid()
+        {
+            // SfraCsvData cannot load an empty file, and ImportCsv then gives null.
+            DtaFileDescriptor oDescriptor = new DtaFileDescriptor { FullPath = Write("empty.csv", "") };
+            Assert.True(oDescriptor.ReadModel());
+            Assert.False(oDescriptor.IsValid);
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Obsaro.IO;
 using Obsaro.SFRA6DataModel;
 using Xunit;
@@ -51,6 +53,34 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void DtaModelDatesReadBackAlikeOnAnotherCulture()
+        {
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                DateTime oCreated = new DateTime(2024, 5, 1, 10, 20, 30);
+                DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
+                oModel.CurrentDtaSession.SessionCreatedDate_UTC = oCreated;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");     // a Buddhist-era calendar
+                string sXml = DataModel.SerializeToString(oModel);
+
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal(oCreated, DataModel.DeserializeFromString(sXml).CurrentDtaSession.SessionCreatedDate_UTC);
+
+                // A file saved before on a machine whose time separator is a dot still loads there.
+                string sCreated = "session-created-date-utc=\"2024-05-01 10:20:30\"";
+                Assert.Contains(sCreated, sXml);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fi-FI");
+                DataModel oOld = DataModel.DeserializeFromString(sXml.Replace(sCreated, sCreated.Replace(':', '.')));
+                Assert.Equal(oCreated, oOld.CurrentDtaSession.SessionCreatedDate_UTC);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+        }
+
+        [Fact]
         public void DtaModelLoadRefusesNewerAndMalformedFilesAndAcceptsTheOldRoot()
         {
             string sXml = DataModel.SerializeToString(DataModel.NewModel(EApparatus.TwoWindingTransformer));
@@ -63,6 +93,31 @@ namespace SFRA.Tests.SFRA6DataModel
             DataModel oOld = DataModel.DeserializeFromString(sXml.Replace("DataModel-R2", "DataModel"));
             Assert.True(oOld.IsImportedFromOlderDataModelVersion);
             Assert.IsType<TwoWindingTransformer>(oOld.CurrentSessionApparatus);
+        }
+
+        [Fact]
+        public void OldLiveTankBreakerFileKeepsEachPhasesOverallRows()
+        {
+            // Layout 1 has three rows a phase; the old file has three more in each phase block.
+            string sRows = "";
+            for (int i = 1; i <= 18; i++)
+                sRows += "<ov_23_test line_id=\"" + i + "\" eng=\"HV\" test_kV=\"" + i + "\" />";
+            Breaker_obsaro_data oOld = Breaker_obsaro_data.DeserializeFromString("<obsaro_data><nameplate apparatus_type=\"live_tank_breaker\"><BX_nameplate num_modules=\"1\" /></nameplate>" +
+                "<dta_data><live_tank_breaker>" + sRows + "</live_tank_breaker></dta_data></obsaro_data>");
+            DataModel oModel = oOld.ConvertObject(m_sDir);
+
+            LiveTankBreaker oBreaker = Assert.IsType<LiveTankBreaker>(oModel.CurrentSessionApparatus);
+            Assert.Equal(new double[] { 1, 2, 3, 7, 8, 9, 13, 14, 15 }, oBreaker.BreakerOverallTests.Select(t => t.TestkV));
+        }
+
+        [Fact]
+        public void OldDtaCurrentTransformerFileKeepsItsAmps()
+        {
+            obsaro_data oOld = obsaro_data.DeserializeFromString(
+                "<obsaro_data><nameplate apparatus_type=\"current_transformer\"><CT_nameplate amps=\"1200\" Va_0=\"30\" /></nameplate></obsaro_data>");
+            DataModel oModel = oOld.ConvertObject(m_sDir);
+
+            Assert.Equal(1200, Assert.IsType<CurrentTransformerNameplate>(oModel.Nameplate).Amps);
         }
     }
 }

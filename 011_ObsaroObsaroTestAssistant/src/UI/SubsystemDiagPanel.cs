@@ -233,6 +233,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 UpdateStatusLine(SR.TestProgress_NoInstrumentConnected);
                 MessageBox.Show(SR.TestProgress_NoInstrumentConnected, CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                SetRunButtonEnabled(true);
                 return;
             }
 
@@ -328,6 +329,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				UpdateStatusLine(SR.Diagnostic_DiagnosticFailed(e.Error.Message));
+				SetRunButtonEnabled(true);
+				m_oInstrument = null;
+				return;
+			}
 			ComResult oResult=m_oResults.oComResult;
 			string sString = string.Empty;
 

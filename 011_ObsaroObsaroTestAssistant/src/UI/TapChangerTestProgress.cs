@@ -112,7 +112,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				RowsSelectedLabelCtrl.Text = string.Format(SR.TestProgress_RowX_Selected, cGridRowList[0]);
 			}
-			else if (bContinuousSequence)
+			else if (bContinuousSequence && (cGridRowList.Count > 1))
 			{
 				// All rows from A to B were selected
 				RowsSelectedLabelCtrl.Text = string.Format(SR.TestProgress_RowsXtoY_Selected,
@@ -465,10 +465,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 					case EM4kMsg.IDS_WAITING_FOR_TAP_CHANGE_OPERATOR:
 						m_sSaveTestStatusLabel = TestStatusLabelCtrl.Text;
-						// A false return means the operator must move the tap changer by hand. The
+						// A true return means the operator must move the tap changer by hand. The
 						// override prompt replaces the instrument message; the dialog is already
 						// in the Pausing state.
-						if (!RequestTapChangerMovement(oTestResults))
+						if (RequestTapChangerMovement(oTestResults))
 						{
 							sMessage =
 								string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg),

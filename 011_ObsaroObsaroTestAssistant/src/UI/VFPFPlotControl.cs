@@ -740,10 +740,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else
             {
+                // The largest magnitude is used, so a negative value larger than the maximum
+                // still fits in an int.
                 double dMax = double.MinValue;
                 foreach (double dVal in dValues)
                 {
-                    dMax = Math.Max(dMax, dVal);
+                    dMax = Math.Max(dMax, Math.Abs(dVal));
                 }
 
                 // When every value is zero, the factor is zero.
@@ -952,7 +954,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         if (oSigInfo.PlotModel.Overlays[i].ID == oSigInfo.OverlayInfo.ID)
                         {
-                            markerStyle = markerStyles[i];
+                            markerStyle = markerStyles[i % markerStyles.Length];
                             break;
                         }
                     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using System.Reflection;
 
 using Obsaro.IO;
@@ -52,14 +53,14 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader
                     double frequency;//proxy for succesfull conversion
                     // The header row fails the numeric parse. Rows without exactly three cells are
                     // also skipped.
-                    if (double.TryParse(Datalines[0], out frequency)&&(Datalines.Count() == 3))
+                    if (double.TryParse(Datalines[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out frequency)&&(Datalines.Count() == 3))
                     {
                        
                         oImportDataModel.DataPoints.frequency.Add(frequency);
                         // Magnitude and phase use Convert, so a non-numeric cell throws
                         // FormatException.
-                        oImportDataModel.DataPoints.magnitude.Add(Convert.ToDouble(Datalines[1]));
-                        oImportDataModel.DataPoints.phase.Add(Convert.ToDouble(Datalines[2]));
+                        oImportDataModel.DataPoints.magnitude.Add(Convert.ToDouble(Datalines[1], CultureInfo.InvariantCulture));
+                        oImportDataModel.DataPoints.phase.Add(Convert.ToDouble(Datalines[2], CultureInfo.InvariantCulture));
                     }
                     
                 }
@@ -93,8 +94,8 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader
         }
 
         /// <summary>
-        /// Each file is read on its own, and names that produce no model are left out.
-        /// oImportDataModel ends up holding the last file read.
+        /// Each file is read on its own, and names that produce no model are left out. A null list
+        /// reads the file named in sFileName. oImportDataModel ends up holding the last file read.
         /// </summary>
         public SFRADataModel ConvertToSFRA(List<string> fileNames = null, EApparatus eApparatus = EApparatus.Unknown)
         {
@@ -102,7 +103,7 @@ namespace Obsaro.SFRA6DataModel.model.OldXFRAModel.Reader
             List<XFRAModel> XfraModelBuffer = new List<XFRAModel>();
 
 
-            foreach (string Fname in fileNames)
+            foreach (string Fname in fileNames ?? new List<string> { sFileName })
             {
                 XFRAModel xfMod;
                 if ((xfMod = Read(Fname) as XFRAModel) != null)
