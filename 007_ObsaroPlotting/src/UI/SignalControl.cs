@@ -547,17 +547,7 @@ namespace Obsaro.Plotting.UI
                 foreach (var oRegionInfo in PlotModel.Regions)
                 {
                     bool bInLabelArea = oRegionInfo.Label.BoundsClip.Contains(e.X, e.Y);
-                    bool bInScaleArea = false;
-
-                    foreach (PlotYAxis oYAxis in plot1.YAxes)
-                    {
-                        bInScaleArea = oYAxis == oRegionInfo.YAxis && oYAxis.BoundsClip.Contains(e.X, e.Y);
-
-                        if (bInScaleArea)
-                        {
-                            break;
-                        }
-                    }
+                    bool bInScaleArea = plot1.YAxes.Contains(oRegionInfo.YAxis) && oRegionInfo.YAxis.BoundsClip.Contains(e.X, e.Y);
 
                     if (bInScaleArea || bInLabelArea)
                     {
