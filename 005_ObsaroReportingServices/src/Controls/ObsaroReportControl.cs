@@ -23,7 +23,6 @@ namespace Obsaro.Reporting.Services.Controls
         private ReportParameters m_oParameters;
         private Obsaro.Reporting.Services.Builders.ReportBuilder m_oBuilder;
         private bool m_bIsInitialized;
-        private bool m_bBatchFailed;
         
         // Working variables to facilitate coproration of batched output
         private Syncfusion.Pdf.PdfDocument m_oActivePdfDocument;
@@ -76,12 +75,13 @@ namespace Obsaro.Reporting.Services.Controls
                 // IsMore is read twice per pass: once to tell RunReport whether this is the last
                 // batch, and again as the loop condition. PrepareNextBatch has to set it before
                 // RunReport runs, and the last batch has to leave it false or the loop never ends.
+                bool bBatchDone;
                 do
                 {
                     ReportParameters oBatchedParameters = oParameters.Type.PrepareNextBatch(oParameters);
-                    RunReport(oBatchedParameters, eReportOutput, oParameters.Type.IsMore);
+                    bBatchDone = RunReport(oBatchedParameters, eReportOutput, oParameters.Type.IsMore);
                     oParameters.BatchIndex++;
-                } while (oParameters.Type.IsMore && !m_bBatchFailed);
+                } while (oParameters.Type.IsMore && bBatchDone);
             }
             else
             {
@@ -89,7 +89,7 @@ namespace Obsaro.Reporting.Services.Controls
             }
         }
 
-        private void RunReport(ReportParameters parameters, EReportOutput eReportOutput, bool bIsMore)
+        private bool RunReport(ReportParameters parameters, EReportOutput eReportOutput, bool bIsMore)
         {
             try
             {
@@ -98,16 +98,17 @@ namespace Obsaro.Reporting.Services.Controls
 
                 // Render the report and write to output
                 RenderOutput(parameters, eReportOutput, bIsMore);
+                return true;
             }
             catch (Exception ex)
             {
                 TraceHelper.Error("InitializeReport", "An exception was thrown: {0}", ex);
-                m_bBatchFailed = true;
                 MessageBox.Show("Error generating file.");
                 if (eReportOutput != EReportOutput.Preview && this.ParentForm != null)
                 {
                     this.ParentForm.Close();
                 }
+                return false;
             }
         }
 
