@@ -1340,13 +1340,12 @@ namespace Obsaro.Plotting.UI.Legend
 
             if (!bIsShowing) { return; }
 
-            int icSignals = m_oSignalControl.PlotModel.Signals.Count;
             int icXAxisInfos = m_oSignalControl.PlotModel.XAxesInfos.Count;
-            // A hidden state readout has no row
-            if (m_oSignalControl.PlotModel.HasStateSignal && !m_bShowStateReadout)
-            {
-                --icSignals;
-            }
+            // Row of the topmost x-axis pair; with RowCount 10 and two axes it is 10 - 3 = 7.
+            int ixAxisBase = grid1.RowCount - (2 * icXAxisInfos - 1);
+            // The signal rows are the ones RebuildGrid laid out above the x-axis pairs, so a
+            // hidden state readout has none.
+            int icSignals = ixAxisBase - s_ixRowFirst;
 
             // The delta column is the last column, so later refreshes find it through
             // grid1.ColCount.
@@ -1384,8 +1383,6 @@ namespace Obsaro.Plotting.UI.Legend
                 SetSignalDeltas(ixRow, ixCurDelta, bValidCursors, oCur0, oCur1, oSignalInfo);
             }
 
-            // Row of the topmost x-axis pair; with RowCount 10 and two axes it is 10 - 3 = 7.
-            int ixAxisBase = grid1.RowCount - (2 * icXAxisInfos - 1);
             grid1.SetBaseStyle(EGridBaseStyle.SquareCell, GridRangeInfo.Cell(ixAxisBase, grid1.ColCount));
             grid1.SetBaseStyle(EGridBaseStyle.SquareCell, GridRangeInfo.Cell(1+ixAxisBase, grid1.ColCount));
 
