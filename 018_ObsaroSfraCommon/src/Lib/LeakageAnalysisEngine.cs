@@ -49,18 +49,6 @@ namespace Obsaro.SfraCommon.Lib
         #endregion Properties
 
 
-        #region Internal Static members for generating scatter plot values
-
-        /// <summary>
-        /// Static and shared by every instance, cleared and refilled by ComputeLeakageWindow.
-        /// ReturnClosestSlope reads this engine's own copy, filled by the same window search.
-        /// </summary>
-        public static List<(double, double)> m_oFrequencySlopeMap = new List<(double, double)>();
-
-        #endregion Internal Static members for generating scatter plot values
-
-
-
         #region Constructor
 
         public LeakageAnalysisEngine(List<(double[], SFRATestResult)> oLeakageTraceGroup, List<(double[], SFRATestResult)> oFrequencies)
@@ -96,7 +84,6 @@ namespace Obsaro.SfraCommon.Lib
 
         public LeakageChannelResults ComputeLeakageWindow()
         {
-            m_oFrequencySlopeMap.Clear();
             m_oEngineFrequencySlopeMap.Clear();
             if (CurveSettingError)
             {
@@ -203,7 +190,6 @@ namespace Obsaro.SfraCommon.Lib
             {
                 // Only filled on success, so after a failed search ReturnClosestSlope finds
                 // nothing and returns 0.
-                m_oFrequencySlopeMap.Add((d.Key, d.Value[1]));
                 m_oEngineFrequencySlopeMap.Add((d.Key, d.Value[1]));
             }
 
