@@ -17,8 +17,7 @@ namespace Obsaro.DtaInstrument
                 lock (this)
                 {
                     TestResults oTemp;
-                    // Equal indexes mean the queue is empty. The ring starts with 10 slots.
-                    if (InputPtr == OutputPtr)
+                    if (MsgQueue.Count == 0)
                     {
                         oTemp = new TestResults();
                         oTemp.Status = TEST_STATUS.WARN;
@@ -26,9 +25,7 @@ namespace Obsaro.DtaInstrument
                     }
                     else
                     {
-                        oTemp = MsgQueue[OutputPtr++];
-                        if (OutputPtr == MsgQueue.Length)
-                            OutputPtr = 0;
+                        oTemp = MsgQueue.Dequeue();
                     }
                     return oTemp;
                 }
@@ -37,26 +34,13 @@ namespace Obsaro.DtaInstrument
             {
                 lock (this)
                 {
-                    // When a write fills the ring, InputPtr would land on OutputPtr and the queue
-                    // would look empty, so the ring is enlarged with the pending messages kept in order.
-                    MsgQueue[InputPtr++] = value;
-                    if (InputPtr == MsgQueue.Length)
-                        InputPtr = 0;
-                    if (InputPtr == OutputPtr)
-                    {
-                        TestResults[] oGrown = new TestResults[MsgQueue.Length * 2];
-                        int iTail = MsgQueue.Length - OutputPtr;
-                        System.Array.Copy(MsgQueue, OutputPtr, oGrown, 0, iTail);
-                        System.Array.Copy(MsgQueue, 0, oGrown, iTail, OutputPtr);
-                        OutputPtr = 0;
-                        InputPtr = MsgQueue.Length;
-                        MsgQueue = oGrown;
-                    }
+                    // The queue grows as needed, so no pending message is lost however many
+                    // are written before one is read.
+                    MsgQueue.Enqueue(value);
                 }
             }
         }
 
-        private int InputPtr, OutputPtr;
-        private TestResults[] MsgQueue = new TestResults[10];
+        private readonly System.Collections.Generic.Queue<TestResults> MsgQueue = new System.Collections.Generic.Queue<TestResults>();
     } // Class MessageSequencer
 }  // Namespace Obsaro.DtaInstrument
