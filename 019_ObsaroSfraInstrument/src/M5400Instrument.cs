@@ -536,15 +536,14 @@ namespace Obsaro.SfraInstrument
             int iMaxTries = 50;
             string sTemp = string.Empty;
             var result = string.Empty;
-            // This counter is reset at the start of each poll, so the inner loop can read a few
-            // lines per poll.
-            int iDriveStatusKontrol = 0;
             int iWait = 0;
 
             while (true)
             {
                 Channel.Write(COMMAND_GETFINISHED.ToBytes());
-                iDriveStatusKontrol = 0;
+                // This counter starts afresh with each poll, so the inner loop can read a few
+                // lines per poll.
+                int iDriveStatusKontrol = 0;
                 Thread.Sleep(100);
                 if (!((MChannelSerialUsb)Channel).IsOpen())
                 {
