@@ -225,14 +225,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 			oGrid.SetMinMaxValidation(RHUMIDITY, CWDATA1, SR.TestAdmin_Humidity, "", 0.0, 100.0);
 
             // The current cell goes to the first visible data row from weather to humidity.
-            for(int nRow = RWEATHER; nRow <= RHUMIDITY; nRow++)
-            {
-                if(!oGrid.HideRows[nRow])
-                {
-			        oGrid.CurrentCell.MoveTo(nRow, CWDATA1);
-                    break;
-                }
-            }
+            MoveToFirstVisibleRow();
 		}
 
 		/// <summary>
