@@ -218,58 +218,52 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				for ( int i = 0; i != iSession; ++i ) 
 				{
 					DtaSession oSession = vSessions[i];
-					List<BreakerOverallTestBase> coOverallTests  = (m_eTestName == ETestNames.eAirMagneticBreakerOverallInvestigate)
-						? ((AirMagneticBreaker)oSession.Apparatus).OverallInvestigateTest.Cast<BreakerOverallTestBase>().ToList()
-						: oSession.Breaker.BaseOverallTests;
 					oGrid.SetCellValue(s_ixRow1st+i, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString() );   
 
-					// Sessions without overall tests keep only their date cell, leaving a visible
-					// blank row for that session.
-					if (coOverallTests.Count != 0) 
-					{
-						// Lookup is by designation, not by position, because breakers in different
-						// sessions may have different testplan LINs.
-						BreakerOverallTestBase oOverallTest = FindOverallTest(oSession, m_sCurrentDesignation);
-						if (oOverallTest != null) 
-						{  
-							// The grid row follows the session index, so session i always lands on
-							// row s_ixRow1st + i even when earlier sessions had no match.
-							int ixGridRow = s_ixRow1st + i; 
+					// Sessions without overall tests (FindOverallTest gives null) keep only their date
+					// cell, leaving a visible blank row for that session.
+					// Lookup is by designation, not by position, because breakers in different
+					// sessions may have different testplan LINs.
+					BreakerOverallTestBase oOverallTest = FindOverallTest(oSession, m_sCurrentDesignation);
+					if (oOverallTest != null) 
+					{  
+						// The grid row follows the session index, so session i always lands on
+						// row s_ixRow1st + i even when earlier sessions had no match.
+						int ixGridRow = s_ixRow1st + i; 
 
-							//lint -esym(1924, Obsaro.UI.Grid.*.SetDecimalBinding) C-style cast allowed in table walk-thru
-							oGrid.SetDecimalBinding(ixGridRow,  7, this, null, oOverallTest, "RequestedTestkV", "0.000");        // lint -CommaExprAndCtor[Booleans]    
-							oGrid.SetDecimalBinding(ixGridRow,  9, this, null, oOverallTest, "TestkV", "0.000");                 // lint -CommaExprAndCtor[Booleans]    
-							oGrid.SetDecimalBinding(ixGridRow, 21, this, null, oOverallTest, "CorrectionFactor", "0.00");        // lint -CommaExprAndCtor[Booleans]    
-							oGrid.SetDecimalBinding(ixGridRow, 10, this, null, oOverallTest, "mA", "0.000");                     // lint -CommaExprAndCtor[Booleans]   
-							oGrid.SetDecimalBinding(ixGridRow, 11, this, null, oOverallTest, "Watts", "0.000");                  // lint -CommaExprAndCtor[Booleans]    
-							oGrid.SetDecimalBinding(ixGridRow, 24, this, null, oOverallTest, "MeasuredCapacitance", "0.0");      // lint -CommaExprAndCtor[Booleans]    
+						//lint -esym(1924, Obsaro.UI.Grid.*.SetDecimalBinding) C-style cast allowed in table walk-thru
+						oGrid.SetDecimalBinding(ixGridRow,  7, this, null, oOverallTest, "RequestedTestkV", "0.000");        // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow,  9, this, null, oOverallTest, "TestkV", "0.000");                 // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, 21, this, null, oOverallTest, "CorrectionFactor", "0.00");        // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, 10, this, null, oOverallTest, "mA", "0.000");                     // lint -CommaExprAndCtor[Booleans]   
+						oGrid.SetDecimalBinding(ixGridRow, 11, this, null, oOverallTest, "Watts", "0.000");                  // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, 24, this, null, oOverallTest, "MeasuredCapacitance", "0.0");      // lint -CommaExprAndCtor[Booleans]    
 
-							//-- TLI column for OCB only
-							if ( DtaDispatcher.Model.ApparatusType == EApparatus.eAirMagneticOcb )
-							{
-								//-- Defined on derived type OcbOverallTest
-								oGrid.SetDecimalBinding(ixGridRow, 25, this, null, (OcbOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
-							}
-							//-- TLI column for Reclosers only
-							else if (DtaDispatcher.Model.ApparatusType == EApparatus.eMetalEnclosedRecloser)
-							{
-								//-- Defined on derived type RecloserOverallTest
-								oGrid.SetDecimalBinding(ixGridRow, 25, this, null, (RecloserOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
-							}
+						//-- TLI column for OCB only
+						if ( DtaDispatcher.Model.ApparatusType == EApparatus.eAirMagneticOcb )
+						{
+							//-- Defined on derived type OcbOverallTest
+							oGrid.SetDecimalBinding(ixGridRow, 25, this, null, (OcbOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
+						}
+						//-- TLI column for Reclosers only
+						else if (DtaDispatcher.Model.ApparatusType == EApparatus.eMetalEnclosedRecloser)
+						{
+							//-- Defined on derived type RecloserOverallTest
+							oGrid.SetDecimalBinding(ixGridRow, 25, this, null, (RecloserOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
+						}
 
-							//-- Loss Factor correction values
-							SetupLossFactorCells(oGrid, ixGridRow, 22, 23, oOverallTest );
+						//-- Loss Factor correction values
+						SetupLossFactorCells(oGrid, ixGridRow, 22, 23, oOverallTest );
                             
-							//lint +esym(1924, Obsaro.UI.Grid.*.SetDecimalBinding) C-style cast allowed in table walk-thru
+						//lint +esym(1924, Obsaro.UI.Grid.*.SetDecimalBinding) C-style cast allowed in table walk-thru
 
-							//-- Setup test ratings cells, if any
-							SetupHistoryPanelRatingCells(oGrid, ixGridRow, 27, oOverallTest);
+						//-- Setup test ratings cells, if any
+						SetupHistoryPanelRatingCells(oGrid, ixGridRow, 27, oOverallTest);
                             
-							//-- Set up Inline notes cells, if any
-							SetupInlineNoteCells(oGrid, ixGridRow, 32, 33, oOverallTest);
+						//-- Set up Inline notes cells, if any
+						SetupInlineNoteCells(oGrid, ixGridRow, 32, 33, oOverallTest);
 
-						}  //-- end default test test plan LIN exists in ALL sessions (rare case). 
-					}   //-- end test for LIN exists
+					}  //-- end default test test plan LIN exists in ALL sessions (rare case). 
 				}  
                  
             }  //-- end if at least one session's overall tests 
