@@ -99,14 +99,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // lines up with its pass parameters.
                 IwcData[] cIwcData = new IwcData[cHotCollarTestResults.Length];
                 iIdx = 0;
-                foreach (int ii in new int[] { iTestRow })
+                foreach (EHotCollarTestType eType in cETestTypes)
                 {
-                    foreach (EHotCollarTestType eType in cETestTypes)
-                    {
-                        // The pass type's enum value is used as an index into HCIwcData, so each
-                        // type must map to a valid slot.
-                        cIwcData[iIdx++] = cHotCollarTestRows[ii].HCIwcData[(int)eType];
-                    }
+                    // The pass type's enum value is used as an index into HCIwcData, so each
+                    // type must map to a valid slot.
+                    cIwcData[iIdx++] = oSelectedRow.HCIwcData[(int)eType];
                 }
 
                 TestParameters[] cTestParams = cHotCollarPFTestParams; 
