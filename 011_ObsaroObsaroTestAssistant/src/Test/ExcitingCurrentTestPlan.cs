@@ -105,41 +105,38 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     ExcitingTest oEx = cExcitingTests[cEXTestParams[iIdx].TestRow];
                     int iPhase = cEXTestResults[iIdx].PhaseNumber;
 
+                    // Phase enum values start at 1, so 1 is subtracted to index IwcData. A
+                    // phase outside 1 to 3 would read the wrong slot or go out of range.
+                    cIwcData[iIdx] = oEx.IwcData[iPhase - 1];
+                    string sLC = string.Empty;
+                    switch (iPhase)
                     {
-                        // Phase enum values start at 1, so 1 is subtracted to index IwcData. A
-                        // phase outside 1 to 3 would read the wrong slot or go out of range.
-                        cIwcData[iIdx] = oEx.IwcData[iPhase - 1];
-                        string sLC = string.Empty;
-                        switch (iPhase)
-                        {
-                            case 1:
-                                sLC = oEx.ExcitingFields.LorC1;
-                                break;
-                            case 2:
-                                sLC = oEx.ExcitingFields.LorC2;
-                                break;
-                            case 3:
-                                sLC = oEx.ExcitingFields.LorC3;
-                                break;
-                            default:
-                                break;
-                        }
-                        // Puts the stored L/C flag into the manual dialog's starting value: L
-                        // becomes -1, C becomes 1, and blank or unknown becomes 0.
-                        switch (sLC)
-                        {
-                            case "L":
-                                cIwcData[iIdx].PmtrL = -1;
-                                break;
-                            case "C":
-                                cIwcData[iIdx].PmtrL = 1;
-                                break;
-                            default:                              
-                                cIwcData[iIdx].PmtrL = 0;
-                                break;
-                        }
+                        case 1:
+                            sLC = oEx.ExcitingFields.LorC1;
+                            break;
+                        case 2:
+                            sLC = oEx.ExcitingFields.LorC2;
+                            break;
+                        case 3:
+                            sLC = oEx.ExcitingFields.LorC3;
+                            break;
+                        default:
+                            break;
                     }
-
+                    // Puts the stored L/C flag into the manual dialog's starting value: L
+                    // becomes -1, C becomes 1, and blank or unknown becomes 0.
+                    switch (sLC)
+                    {
+                        case "L":
+                            cIwcData[iIdx].PmtrL = -1;
+                            break;
+                        case "C":
+                            cIwcData[iIdx].PmtrL = 1;
+                            break;
+                        default:                              
+                            cIwcData[iIdx].PmtrL = 0;
+                            break;
+                    }
                 }
 
                 TestParameters[] cTestParams = cEXTestParams;
