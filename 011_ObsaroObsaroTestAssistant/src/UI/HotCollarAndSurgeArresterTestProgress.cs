@@ -182,11 +182,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The output current cell is always written; on M7x00 instruments the current and
             // watts rows are filled as well.
             M7x00Instrument oM7x00 = m_oInstrument as M7x00Instrument;
-            PowerFactorTestResults oPfResults = oTestResults as PowerFactorTestResults;
-            if (oM7x00 != null && oPfResults != null)
+            if (oM7x00 != null)
             {
-                Grid2[2, 2].Text = oPfResults.MilliAmpsForMeters.ToString("0.000");
-                Grid2[3, 2].Text = oPfResults.Watts.ToString("0.000");
+                Grid2[2, 2].Text = oTestResults.MilliAmpsForMeters.ToString("0.000");
+                Grid2[3, 2].Text = oTestResults.Watts.ToString("0.000");
             }
 
             //output milliamps

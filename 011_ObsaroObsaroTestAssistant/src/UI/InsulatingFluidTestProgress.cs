@@ -227,9 +227,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //output milliamps
             M7x00Instrument oM7x00 = m_oInstrument as M7x00Instrument;
-            PowerFactorTestResults oPFResults = oTestResults as PowerFactorTestResults;
-            if (oM7x00 != null && oPFResults != null)
-                Grid2[2, 2].Text = oPFResults.MilliAmpsForMeters.ToString("0.000");
+            if (oM7x00 != null)
+                Grid2[2, 2].Text = oTestResults.MilliAmpsForMeters.ToString("0.000");
             // Watts and output current are written for every instrument type; the M7x00 current
             // row is written above.
             Grid2[4, 2].Text = oTestResults.OutputMilliAmps.ToString("0.000");
