@@ -611,15 +611,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						{
 							StringCollection AllPositionsOKData;
 
-							if (cTCNPlist[ixFoundTCNP].TapChangerType == ETapChangerType.DETC)
-							{
-								if (aOKPositions[ixFoundTCNP] == null)
-								{
-									aOKPositions[ixFoundTCNP] = cTCNPlist[ixFoundTCNP].GetAllStepPositions(false);
-								}
-								AllPositionsOKData = aOKPositions[ixFoundTCNP];
-							}
-							else if (cTCNPlist[ixFoundTCNP].TapChangerType == ETapChangerType.LTC)
+							if (cTCNPlist[ixFoundTCNP].TapChangerType == ETapChangerType.DETC ||
+								cTCNPlist[ixFoundTCNP].TapChangerType == ETapChangerType.LTC)
 							{
 								if (aOKPositions[ixFoundTCNP] == null)
 								{
