@@ -197,16 +197,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                   if (oTapChangerRefFields.TapChangerType == ETapChangerType.LTC)
                   {
                      bMissingOLTCPosition = bTestHasProblem = true;
+                     break; //All we need is one
                   }
                   else if (oTapChangerRefFields.TapChangerType == ETapChangerType.DETC)
                   {
                      bMissingDETCPosition = bTestHasProblem = true;
-                  }
-                  /* Else if tap changer type = NoLoadDisconnect or NoLoadSelection nothing happens*/
-                  if (oTapChangerRefFields.TapChangerType == ETapChangerType.LTC || oTapChangerRefFields.TapChangerType == ETapChangerType.DETC)
-                  {
                      break; //All we need is one
                   }
+                  /* Else if tap changer type = NoLoadDisconnect or NoLoadSelection nothing happens*/
                }
             }
 
