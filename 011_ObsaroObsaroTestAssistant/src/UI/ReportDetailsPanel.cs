@@ -261,18 +261,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void RebuildTree()
         {
-            // Make sure there is a model to work from.  If no files are specified and
-            // there is no current file then the tree is only cleared...
-
-            if (m_aoFileDescriptors == null && DtaDispatcher.Model == null)
-            {
-                m_oTree.Nodes.Clear();
-                m_bIsTreeEmpty = true;
-                ctrlTestSelection.TestCountText = string.Empty;
-                ctrlTestSelection_TestCountChanged(null, null);
-                return;
-            }
-
             m_oTree.BeginUpdate();
 
             // Clear the existing selections...
@@ -341,8 +329,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void RebuildTreeFromCurrentFile()
         {
-            // If there is no open file and no local model then there is nothing to do...
-            if (m_oModel == null && DtaDispatcher.Model == null)
+            // If there is no current file then the tree is only cleared...
+            if (DtaDispatcher.Model == null)
             { return; }
 
             // Make sure we are synced up to the correct model...
