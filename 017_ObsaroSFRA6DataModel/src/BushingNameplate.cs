@@ -405,36 +405,33 @@ namespace Obsaro.SFRA6DataModel
       {
         //If no nameplate exists in the master list with that ID, add it.
         bool bNameplateMatch = false;
-        if (cMaster != null)
+        foreach (BushingNameplate oMasterNameplate in cMaster)
         {
-          foreach (BushingNameplate oMasterNameplate in cMaster)
+          if (oSlaveNameplate.Id == oMasterNameplate.Id)
           {
-            if (oSlaveNameplate.Id == oMasterNameplate.Id)
+            bNameplateMatch = true;
+            break;
+          }
+          else if (eApparatusType == EApparatus.Termination)
+          {
+            if (oSlaveNameplate.TerminationID == oMasterNameplate.TerminationID)
             {
+              MergedGUIDs oGuidMerger = new MergedGUIDs(MergedGUIDs.NameplateType.Termination, oMasterNameplate.Id, oSlaveNameplate.Id);
+              cGuidFixup.Add(oGuidMerger);
+
               bNameplateMatch = true;
               break;
             }
-            else if (eApparatusType == EApparatus.Termination)
+          }
+          else
+          {
+            if (oSlaveNameplate.SerialNumber == oMasterNameplate.SerialNumber)
             {
-              if (oSlaveNameplate.TerminationID == oMasterNameplate.TerminationID)
-              {
-                MergedGUIDs oGuidMerger = new MergedGUIDs(MergedGUIDs.NameplateType.Termination, oMasterNameplate.Id, oSlaveNameplate.Id);
-                cGuidFixup.Add(oGuidMerger);
+              MergedGUIDs oGuidMerger = new MergedGUIDs(MergedGUIDs.NameplateType.Bushing, oMasterNameplate.Id, oSlaveNameplate.Id);
+              cGuidFixup.Add(oGuidMerger);
 
-                bNameplateMatch = true;
-                break;
-              }
-            }
-            else
-            {
-              if (oSlaveNameplate.SerialNumber == oMasterNameplate.SerialNumber)
-              {
-                MergedGUIDs oGuidMerger = new MergedGUIDs(MergedGUIDs.NameplateType.Bushing, oMasterNameplate.Id, oSlaveNameplate.Id);
-                cGuidFixup.Add(oGuidMerger);
-
-                bNameplateMatch = true;
-                break;
-              }
+              bNameplateMatch = true;
+              break;
             }
           }
         }

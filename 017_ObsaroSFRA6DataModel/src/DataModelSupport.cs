@@ -215,34 +215,31 @@ namespace Obsaro.SFRA6DataModel
                 bool bMergeDone = false;
                 // Entries are the same if their Ids match or, failing that, their Descriptions
                 // match.
-                if (cMaster != null)
+                foreach (CapBankCapacitorFields oCapacitorMaster in cMaster)
                 {
-                    foreach (CapBankCapacitorFields oCapacitorMaster in cMaster)
+                    // The master loop stops at the first master that matches by Id or by
+                    // Description. A Description match on an earlier master is taken even if a
+                    // later master has the same Id, and then a fix-up pair is recorded.
+                    if (oCapacitorSlave.Id == oCapacitorMaster.Id)
                     {
-                        // The master loop stops at the first master that matches by Id or by
-                        // Description. A Description match on an earlier master is taken even if a
-                        // later master has the same Id, and then a fix-up pair is recorded.
-                        if (oCapacitorSlave.Id == oCapacitorMaster.Id)
+                        bMergeDone = true;
+                        break;
+                    }
+                    else
+                    {
+                        // Only this branch records a GUID pair. The slave entry is not added,
+                        // so its data reaches the master only through Phase 2's Description
+                        // match.
+                        if (oCapacitorSlave.Description == oCapacitorMaster.Description)
                         {
+                            // Another user may have exported this nameplate to this slave, but given
+                            // it a different GUID by mistake. In this case go ahead and merge, but flag
+                            // the GUID differences at a later time
+                            MergedGUIDs oGUIDFixup = new MergedGUIDs(MergedGUIDs.NameplateType.CapBankCapacitor, oCapacitorMaster.Id, oCapacitorSlave.Id);
+                            cGuidFixup.Add(oGUIDFixup);
+
                             bMergeDone = true;
                             break;
-                        }
-                        else
-                        {
-                            // Only this branch records a GUID pair. The slave entry is not added,
-                            // so its data reaches the master only through Phase 2's Description
-                            // match.
-                            if (oCapacitorSlave.Description == oCapacitorMaster.Description)
-                            {
-                                // Another user may have exported this nameplate to this slave, but given
-                                // it a different GUID by mistake. In this case go ahead and merge, but flag
-                                // the GUID differences at a later time
-                                MergedGUIDs oGUIDFixup = new MergedGUIDs(MergedGUIDs.NameplateType.CapBankCapacitor, oCapacitorMaster.Id, oCapacitorSlave.Id);
-                                cGuidFixup.Add(oGUIDFixup);
-
-                                bMergeDone = true;
-                                break;
-                            }
                         }
                     }
                 }
@@ -451,32 +448,29 @@ namespace Obsaro.SFRA6DataModel
             foreach (CapBankReactorFields oReactorSlave in cSlave)
             {
                 bool bMergeDone = false;
-                if (cMaster != null)
+                foreach (CapBankReactorFields oReactorMaster in cMaster)
                 {
-                    foreach (CapBankReactorFields oReactorMaster in cMaster)
+                    // Same pairing rule as the capacitor lists: Id first, then Description for
+                    // each master in turn.
+                    if (oReactorSlave.Id == oReactorMaster.Id)
                     {
-                        // Same pairing rule as the capacitor lists: Id first, then Description for
-                        // each master in turn.
-                        if (oReactorSlave.Id == oReactorMaster.Id)
+                        bMergeDone = true;
+                        break;
+                    }
+                    else
+                    {
+                        // A Description match records master and slave Ids in cGuidFixup
+                        // instead of adding the slave entry.
+                        if (oReactorSlave.Description == oReactorMaster.Description)
                         {
+                            // Another user may have exported this nameplate to this slave, but given
+                            // it a different GUID by mistake. In this case go ahead and merge, but flag
+                            // the GUID differences at a later time
+                            MergedGUIDs oGUIDFixup = new MergedGUIDs(MergedGUIDs.NameplateType.CapBankReactor, oReactorMaster.Id, oReactorSlave.Id);
+                            cGuidFixup.Add(oGUIDFixup);
+
                             bMergeDone = true;
                             break;
-                        }
-                        else
-                        {
-                            // A Description match records master and slave Ids in cGuidFixup
-                            // instead of adding the slave entry.
-                            if (oReactorSlave.Description == oReactorMaster.Description)
-                            {
-                                // Another user may have exported this nameplate to this slave, but given
-                                // it a different GUID by mistake. In this case go ahead and merge, but flag
-                                // the GUID differences at a later time
-                                MergedGUIDs oGUIDFixup = new MergedGUIDs(MergedGUIDs.NameplateType.CapBankReactor, oReactorMaster.Id, oReactorSlave.Id);
-                                cGuidFixup.Add(oGUIDFixup);
-
-                                bMergeDone = true;
-                                break;
-                            }
                         }
                     }
                 }
@@ -828,30 +822,27 @@ namespace Obsaro.SFRA6DataModel
             foreach (CapacitorNameplate oCapacitorSlave in cSlave)
             {
                 bool bMergeDone = false;
-                if (cMaster != null)
+                foreach (CapacitorNameplate oCapacitorMaster in cMaster)
                 {
-                    foreach (CapacitorNameplate oCapacitorMaster in cMaster)
+                    if (oCapacitorSlave.Id == oCapacitorMaster.Id)
                     {
-                        if (oCapacitorSlave.Id == oCapacitorMaster.Id)
+                        bMergeDone = true;
+                        break;
+                    }
+                    else
+                    {
+                        // SerialNumber is the fallback key. It defaults to an empty string, so
+                        // two entries with blank serials also match and get a fix-up pair.
+                        if (oCapacitorSlave.SerialNumber == oCapacitorMaster.SerialNumber)
                         {
+                            // Another user may have exported this nameplate to this slave, but given
+                            // it a different GUID by mistake. In this case go ahead and merge, but flag
+                            // the GUID differences at a later time
+                            MergedGUIDs oGUIDFixup = new MergedGUIDs(MergedGUIDs.NameplateType.Capacitor, oCapacitorMaster.Id, oCapacitorSlave.Id);
+                            cGuidFixup.Add(oGUIDFixup);
+
                             bMergeDone = true;
                             break;
-                        }
-                        else
-                        {
-                            // SerialNumber is the fallback key. It defaults to an empty string, so
-                            // two entries with blank serials also match and get a fix-up pair.
-                            if (oCapacitorSlave.SerialNumber == oCapacitorMaster.SerialNumber)
-                            {
-                                // Another user may have exported this nameplate to this slave, but given
-                                // it a different GUID by mistake. In this case go ahead and merge, but flag
-                                // the GUID differences at a later time
-                                MergedGUIDs oGUIDFixup = new MergedGUIDs(MergedGUIDs.NameplateType.Capacitor, oCapacitorMaster.Id, oCapacitorSlave.Id);
-                                cGuidFixup.Add(oGUIDFixup);
-
-                                bMergeDone = true;
-                                break;
-                            }
                         }
                     }
                 }

@@ -242,50 +242,47 @@ namespace Obsaro.SFRA6DataModel
             foreach (LReactanceNameplate oSlaveNP in cSlave)
             {
                 bool bMatchFound = false;
-                if (cMaster != null)
+                foreach (LReactanceNameplate oMasterNP in cMaster)
                 {
-                    foreach (LReactanceNameplate oMasterNP in cMaster)
+                    // Break only on a match by Id. A match by definition keeps scanning, so
+                    // one slave nameplate can be merged into several master nameplates.
+                    if (oSlaveNP.Id == oMasterNP.Id)
                     {
-                        // Break only on a match by Id. A match by definition keeps scanning, so
-                        // one slave nameplate can be merged into several master nameplates.
-                        if (oSlaveNP.Id == oMasterNP.Id)
-                        {
-                            LReactanceFields.Merge(oMasterNP.LReactanceFields, oSlaveNP.LReactanceFields);
-                            bMatchFound = true;
-                            break;
-                        }
-                        else if (TapDefinitionMatch(oMasterNP, cMasterTapChangers, oSlaveNP, cSlaveTapChangers))
-                        {
-                            // The master list can get added to when the first LR-nameplate is merged into the master file.
-                            // To prevent adding  a new Master-Slave GUID pair for every existing nameplate, step through these tap changers and see if we already have a GUID match.
-                            MergedGUIDs oGUIDPair = new MergedGUIDs(MergedGUIDs.NameplateType.LReactance, oMasterNP.Id, oSlaveNP.Id);
-                            cGuidFixup.Add(oGUIDPair);
+                        LReactanceFields.Merge(oMasterNP.LReactanceFields, oSlaveNP.LReactanceFields);
+                        bMatchFound = true;
+                        break;
+                    }
+                    else if (TapDefinitionMatch(oMasterNP, cMasterTapChangers, oSlaveNP, cSlaveTapChangers))
+                    {
+                        // The master list can get added to when the first LR-nameplate is merged into the master file.
+                        // To prevent adding  a new Master-Slave GUID pair for every existing nameplate, step through these tap changers and see if we already have a GUID match.
+                        MergedGUIDs oGUIDPair = new MergedGUIDs(MergedGUIDs.NameplateType.LReactance, oMasterNP.Id, oSlaveNP.Id);
+                        cGuidFixup.Add(oGUIDPair);
 
-                            foreach( TapChangerRefFields oSlaveTCRef in oSlaveNP.TapChangers.References)
+                        foreach( TapChangerRefFields oSlaveTCRef in oSlaveNP.TapChangers.References)
+                        {
+                            foreach ( TapChangerRefFields oMasterTCRef in oMasterNP.TapChangers.References)
                             {
-                                foreach ( TapChangerRefFields oMasterTCRef in oMasterNP.TapChangers.References)
+                                // Same Tap Changer type and position
+                                if ( oMasterTCRef.TapChangerType == oSlaveTCRef.TapChangerType &&
+                                    oMasterTCRef.Position == oSlaveTCRef.Position)
                                 {
-                                    // Same Tap Changer type and position
-                                    if ( oMasterTCRef.TapChangerType == oSlaveTCRef.TapChangerType &&
-                                        oMasterTCRef.Position == oSlaveTCRef.Position)
+                                    // Is there an existing fix-up for this tap changer?
+                                    if ( MergedGUIDs.Find( cGuidFixup, MergedGUIDs.NameplateType.TapChanger, oMasterTCRef.TCId) != null ) 
                                     {
-                                        // Is there an existing fix-up for this tap changer?
-                                        if ( MergedGUIDs.Find( cGuidFixup, MergedGUIDs.NameplateType.TapChanger, oMasterTCRef.TCId) != null ) 
-                                        {
-                                            // There is an existing fix-up for this tap changer, so this LR-nameplate has to use the same GUID pair.
-                                            oGUIDPair = new MergedGUIDs( MergedGUIDs.NameplateType.TapChanger, oMasterTCRef.TCId, oSlaveTCRef.TCId );
+                                        // There is an existing fix-up for this tap changer, so this LR-nameplate has to use the same GUID pair.
+                                        oGUIDPair = new MergedGUIDs( MergedGUIDs.NameplateType.TapChanger, oMasterTCRef.TCId, oSlaveTCRef.TCId );
 
-                                            cGuidFixup.Add(oGUIDPair);
+                                        cGuidFixup.Add(oGUIDPair);
 
-                                            break;
-                                        }
-                                   }
-                                }
+                                        break;
+                                    }
+                               }
                             }
-
-                            LReactanceFields.Merge(oMasterNP.LReactanceFields, oSlaveNP.LReactanceFields);
-                            bMatchFound = true;
                         }
+
+                        LReactanceFields.Merge(oMasterNP.LReactanceFields, oSlaveNP.LReactanceFields);
+                        bMatchFound = true;
                     }
                 }
 
