@@ -482,52 +482,8 @@ namespace Obsaro.SFRA6DataModel
 		}
 
 		/// <summary>
-		/// Numbers each tap changer by its position among the model's tap changers of the same
-		/// type, then keeps only those in cTCNPList. For example, with model DETC A, DETC B, LTC C
-		/// and a list {B, C}, the result is "DETC-2", "OLTC-1". Output is grouped by enum type
-		/// order, not by the order of cTCNPList.
-		/// </summary>
-		public StringCollection BuildTapChangerLabels(List<TapChangerNameplate> cTCNPList)
-		{
-			StringCollection cLabels = new StringCollection();
-
-			List<TapChangerNameplate> cDataModelList = GetTapChangerNameplateList();
-            // Don't resort in case the list is shared elsewhere
-
-            ETapChangerType[] eTypes = (ETapChangerType[])Enum.GetValues(typeof(ETapChangerType));
-			foreach (ETapChangerType eType in eTypes)
-			{
-				if (eType == ETapChangerType.Undefined)
-					continue;
-
-				int iCount = 0;
-				foreach (TapChangerNameplate oTCNP in cDataModelList)
-				{
-					if (oTCNP.TapChangerType == eType)
-					{
-						iCount++;
-						// The counter is incremented before this filter, so numbering still counts
-						// tap changers that are not in the list.
-						if (cTCNPList.Contains(oTCNP) == false)
-							continue;
-
-						if (oTCNP.TapChangerType == ETapChangerType.DETC)
-						{
-							cLabels.Add(ConstructDETCLabel(iCount));
-						}
-						else if (oTCNP.TapChangerType == ETapChangerType.LTC)
-						{
-							cLabels.Add(ConstructOLTCLabel(iCount));
-						}
-					}
-				}
-			}
-
-			return cLabels;
-		}
-
-		/// <summary>
-		/// Same numbering rule as BuildTapChangerLabels, for one tap changer matched by Id. Returns
+		/// Numbers the tap changer, matched by Id, by its position among the model's tap changers of
+		/// the same type; for example, with model DETC A, DETC B, LTC C, B is "DETC-2". Returns
 		/// empty if it is not found or its type is neither DETC nor LTC.
 		/// </summary>
 		public string BuildTapChangerLabel(TapChangerNameplate oTCNP)
