@@ -111,9 +111,12 @@ namespace Obsaro.SFRA6DataModel
             return oResult.m_bInvalid ? null : oResult;
         }
 
+        /// <summary>
+        /// The same text as Data, so a subclass that overrides Data is written the same way here.
+        /// </summary>
         public override string ToString()
         {
-            return String.Format(CultureInfo.InvariantCulture, "{0:F6},{1:F6},{2:F6}", Frequency, Magnitude, Phase);
+            return Data;
         }
 
     }

@@ -134,10 +134,5 @@ namespace Obsaro.SFRA6DataModel
             ReferenceAmplitude = referenceAmplitude;
         }
 
-        public override string ToString()
-        {
-            return String.Format(CultureInfo.InvariantCulture, "{0:F3},{1:F9},{2:F3},{3:F9},{4:F3},{5:F9},{6:F3}", Frequency, ReferenceAmplitude, ReferencePhase, SignalAmplitude, SignalPhase, ImpedanceAmplitude, ImpedancePhase);
-        }
-
     }
 }
