@@ -1234,8 +1234,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
         {
             if (line.Length == 0)
             {
-                Success = false;
-                FailStatus = String.Format("Line {0}: Damaged SFRA Data File - unexpected end of file", _lineNumber);
+                CheckLineForNonNullNotEmpty(line);
                 return "";
             }
             // The separator is taken from the character right after the field name. "Company;Acme"
