@@ -476,6 +476,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             try
             {
                 string testDate = csv.Nameplate.TestDate.Trim();  // gets string of date
+                string sTrimmedDate = testDate;   // the fallbacks below start again from it
 
                 // handle abbreviated date strings without separators by inserting them before parsing
                 if (testDate.Length == 5 && !testDate.Contains(@"/"))
@@ -489,8 +490,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                         // When the first reading fails, the second digit is moved to the second
                         // field, so "01/35/23" becomes "01/03/23"... wait, "13/5/23" becomes
                         // "13/05/23".
-                        testDate = csv.Nameplate.TestDate.Trim();
-                        testDate = testDate.Substring(0, 2) + @"/0" + testDate.Substring(2, 1) + @"/" + testDate.Substring(3, 2);
+                        testDate = sTrimmedDate.Substring(0, 2) + @"/0" + sTrimmedDate.Substring(2, 1) + @"/" + sTrimmedDate.Substring(3, 2);
                         // TryParse here and in the 7 digit case uses the current culture, unlike
                         // the invariant Parse in the general case.
                         DateTime.TryParse(testDate, out parsedDate);  // ignores if the second attempt still fails
@@ -503,8 +503,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
                     if (!DateTime.TryParse(testDate, out parsedDate))
                     {
-                        testDate = csv.Nameplate.TestDate.Trim();
-                        testDate = testDate.Substring(0, 2) + @"/0" + testDate.Substring(2, 1) + @"/" + testDate.Substring(3, 4);
+                        testDate = sTrimmedDate.Substring(0, 2) + @"/0" + sTrimmedDate.Substring(2, 1) + @"/" + sTrimmedDate.Substring(3, 4);
                         DateTime.TryParse(testDate, out parsedDate);
                     }
                 }
