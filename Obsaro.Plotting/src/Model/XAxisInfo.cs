@@ -197,9 +197,6 @@ namespace Obsaro.Plotting.Model
 
          if(m_dfYAxisMin == double.MaxValue)
             m_dfYAxisMin = -0.0001;
-         //########################
-         //TFS(PRD) Issue 15342/19153 to this issue also
-         //########################
          if(PlotModel.PlotPreferences.ForceYAxisZero == true)
          {
             // Forcing zero only matters when the whole range lies on one side of zero, e.g. 5..20

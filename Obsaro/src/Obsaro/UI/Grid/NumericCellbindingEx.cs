@@ -104,7 +104,6 @@ namespace Obsaro.UI.Grid
 			int iValue;
 			bool bRestoreLastValidFormula = false;
 
-			//(Bug #12045)
 			//We were formatting the cell invalid/null values and this could fail in case of (-) sign entry
 			if( string.IsNullOrEmpty( oSI.Text ) )
 				oSI.CellValue = "*";

@@ -136,7 +136,6 @@ namespace Obsaro.UI.LeafPanels
         {
             EGridRowSelectionMode eSelectionMode = EGridRowSelectionMode.Disabled;
 
-            //Issue: 46847, 46766
             if (oGrid != null)
             {
                 // The caller's selection mode is saved and switched to single while the prompt is
