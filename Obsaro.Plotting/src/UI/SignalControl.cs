@@ -578,7 +578,7 @@ namespace Obsaro.Plotting.UI
                     m_bXAxesLocked = !IsCtrlKeyDown;
 
                     //
-                    // OBSARO-1985 - Record offsets per axis to maintain in rubber-band.
+                    // Record offsets per axis to maintain in rubber-band.
                     //
                     var icAxes = plot1.XAxes.Count;
 
@@ -748,7 +748,7 @@ namespace Obsaro.Plotting.UI
                 xAxis.Span = dfXMax - dfXMin;
             }
 
-            // [OBSARO-3057] -- Verified rescaling here is not necessary
+            // Verified rescaling here is not necessary
             RebuildChannelData();
 
             m_bIgnoreAxisMinChangeEvents = false;
@@ -969,7 +969,7 @@ namespace Obsaro.Plotting.UI
 
         /// <summary>
         /// Both Axis Menus
-        ///    [IF] [OBSARO-210] only supports plot context menu on vertical axes 
+        ///    [IF] only supports plot context menu on vertical axes 
         /// </summary>
         private void yAxisRightMouseMenu_BeforePopup(object oSender, Syncfusion.Windows.Forms.CancelMouseEventArgs e)
         {
@@ -1500,7 +1500,7 @@ namespace Obsaro.Plotting.UI
             m_oCursorReadouts?.UpdateCursorReadoutTimebase(m_oDataCursorMgr.DataCursors);
 
             //
-            // [CC-12851] Rescale the state change region annotations.
+            // Rescale the state change region annotations.
             //
             foreach (PlotAnnotationBase oAnnotation in plot1.Annotations)
             {
@@ -2055,7 +2055,6 @@ namespace Obsaro.Plotting.UI
                 catch
                 {
                     // Swallow plot object bug
-                    // OBSARO-126.
                 }
 
             }
@@ -2485,7 +2484,7 @@ namespace Obsaro.Plotting.UI
 
             //
             // Dock regions bottom-to-top
-            // [CC-19727] Stretch to use available space after accounting for fixed-size regions.
+            // Stretch to use available space after accounting for fixed-size regions.
             //
             var dfPercentTop = 0.0;
             var dfPercentBottom = 0.0;
