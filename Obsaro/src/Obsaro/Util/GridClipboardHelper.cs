@@ -21,13 +21,13 @@ namespace Obsaro.Util
 		{
 			CopyStylesAsBiffToClipBoard(oGrid, oRange);
 			IDataObject dataObject = Clipboard.GetDataObject();
-			IDataObject dataObject2 = (IDataObject)Activator.CreateInstance(dataObject.GetType());
-			foreach (string text in dataObject.GetFormats())
+			IDataObject dataObjectWithCsv = (IDataObject)Activator.CreateInstance(dataObject.GetType());
+			foreach (string sFormat in dataObject.GetFormats())
 			{
-				dataObject2.SetData(text, dataObject.GetData(text));
+				dataObjectWithCsv.SetData(sFormat, dataObject.GetData(sFormat));
 			}
-			dataObject2.SetData(DataFormats.CommaSeparatedValue, true, GridToCsv(oGrid, oRange));
-			Clipboard.SetDataObject(dataObject2);
+			dataObjectWithCsv.SetData(DataFormats.CommaSeparatedValue, true, GridToCsv(oGrid, oRange));
+			Clipboard.SetDataObject(dataObjectWithCsv);
 		}
 
 		public static void PasteRangeFromClipboardBiff(GridControl oGrid, int ixTop, int ixLeft)
@@ -40,21 +40,21 @@ namespace Obsaro.Util
 				workbooks.PasteWorkbook();
 				IWorksheet worksheet = workbooks[0].Worksheets[0];
 				IRange iRange = worksheet.UsedRange;
-				int num = iRange.LastRow - iRange.Row + 1;
-				int num2 = iRange.LastColumn - iRange.Column + 1;
+				int icRows = iRange.LastRow - iRange.Row + 1;
+				int icCols = iRange.LastColumn - iRange.Column + 1;
 				GridExcelConverterControl gridExcelConverterControl = new GridExcelConverterControl();
 				GridModel model = new GridModel();
-				model.ColCount = num2;
-				model.RowCount = num;
-				iRange.MoveTo(worksheet.Range[1, 1, num, num2]);
-				IRange[] cells2 = worksheet.Range[1, 1, num, num2].Cells;
-				foreach (IRange cell in cells2)
+				model.ColCount = icCols;
+				model.RowCount = icRows;
+				iRange.MoveTo(worksheet.Range[1, 1, icRows, icCols]);
+				IRange[] cells = worksheet.Range[1, 1, icRows, icCols].Cells;
+				foreach (IRange cell in cells)
 				{
 					gridExcelConverterControl.ConvertExcelRangeToGrid(cell, model);
 				}
 				GridData gridData = new GridData();
-				gridData.InsertRows(1, num);
-				gridData.InsertCols(1, num2);
+				gridData.InsertRows(1, icRows);
+				gridData.InsertCols(1, icCols);
 				for (int j = 1; j <= model.Data.RowCount; j++)
 				{
 					for (int k = 1; k <= model.ColCount; k++)
@@ -181,10 +181,10 @@ namespace Obsaro.Util
 					textFieldParser.HasFieldsEnclosedInQuotes = true;
 					while (!textFieldParser.EndOfData)
 					{
-						string[] array = textFieldParser.ReadFields();
-						if (!textFieldParser.EndOfData || !IsBlankRow(array))
+						string[] asFields = textFieldParser.ReadFields();
+						if (!textFieldParser.EndOfData || !IsBlankRow(asFields))
 						{
-							icCols = Math.Max(icCols, array.Length);
+							icCols = Math.Max(icCols, asFields.Length);
 							icRows++;
 						}
 					}
@@ -196,12 +196,12 @@ namespace Obsaro.Util
 					{
 						'\n'
 					});
-					string[] array2 = text.Split(new char[1]
+					string[] asLines = text.Split(new char[1]
 					{
 						'\n'
 					});
-					icRows = array2.Length;
-					icCols = array2[0].Split(new char[1]
+					icRows = asLines.Length;
+					icCols = asLines[0].Split(new char[1]
 					{
 						'\t'
 					}).Length;
@@ -263,58 +263,58 @@ namespace Obsaro.Util
 			{
 				return null;
 			}
-			int num2 = 0;
-			int num3 = int.MaxValue;
+			int ixFirstDataRow = 0;
+			int iHeaderOffset = int.MaxValue;
 			for (int i = 0; i <= iHeaderRow && i < count; i++)
 			{
-				int num4 = FindHeader(list[i], oGrid, iHeaderRow, iHeaderColumn);
-				if (num4 != int.MaxValue)
+				int iOffset = FindHeader(list[i], oGrid, iHeaderRow, iHeaderColumn);
+				if (iOffset != int.MaxValue)
 				{
-					num2 = i + 1;
-					num3 = num4;
+					ixFirstDataRow = i + 1;
+					iHeaderOffset = iOffset;
 					break;
 				}
 			}
-			if (num3 < 0)
+			if (iHeaderOffset < 0)
 			{
 				return null;
 			}
-			if (num2 == count)
+			if (ixFirstDataRow == count)
 			{
 				return null;
 			}
-			int num5 = int.MaxValue;
-			int num6 = 0;
-			for (int j = num2; j < count; j++)
+			int ixFirstCol = int.MaxValue;
+			int ixEndCol = 0;
+			for (int j = ixFirstDataRow; j < count; j++)
 			{
-				string[] array = list[j];
-				for (int k = 0; k < array.Length; k++)
+				string[] asCols = list[j];
+				for (int k = 0; k < asCols.Length; k++)
 				{
-					if (!string.IsNullOrEmpty(array[k]))
+					if (!string.IsNullOrEmpty(asCols[k]))
 					{
-						num6 = Math.Max(num6, k + 1);
-						num5 = Math.Min(num5, k);
+						ixEndCol = Math.Max(ixEndCol, k + 1);
+						ixFirstCol = Math.Min(ixFirstCol, k);
 					}
 				}
 			}
-			if (num3 != int.MaxValue)
+			if (iHeaderOffset != int.MaxValue)
 			{
-				num5 = Math.Max(num5, num3);
+				ixFirstCol = Math.Max(ixFirstCol, iHeaderOffset);
 			}
-			if (num5 == num6)
+			if (ixFirstCol == ixEndCol)
 			{
 				return null;
 			}
-			string[,] array2 = new string[count - num2, num6 - num5];
-			for (int l = num2; l < count; l++)
+			string[,] asRows = new string[count - ixFirstDataRow, ixEndCol - ixFirstCol];
+			for (int l = ixFirstDataRow; l < count; l++)
 			{
-				string[] array3 = list[l];
-				for (int m = num5; m < array3.Length && m < num6; m++)
+				string[] asCols = list[l];
+				for (int m = ixFirstCol; m < asCols.Length && m < ixEndCol; m++)
 				{
-					array2[l - num2, m - num5] = array3[m];
+					asRows[l - ixFirstDataRow, m - ixFirstCol] = asCols[m];
 				}
 			}
-			return array2;
+			return asRows;
 		}
 
 		public static string[,] ParseAsRows(bool bIsCSV, object oClipboardText)
@@ -340,15 +340,15 @@ namespace Obsaro.Util
 				}),
 				HasFieldsEnclosedInQuotes = true
 			};
-			int num = 0;
+			int icCols = 0;
 			System.Collections.Generic.List<string[]> list = new System.Collections.Generic.List<string[]>();
 			while (!textFieldParser.EndOfData)
 			{
-				string[] array = textFieldParser.ReadFields();
-				if (!textFieldParser.EndOfData || array.Length != 0)
+				string[] asCols = textFieldParser.ReadFields();
+				if (!textFieldParser.EndOfData || asCols.Length != 0)
 				{
-					num = Math.Max(num, array.Length);
-					list.Add(array);
+					icCols = Math.Max(icCols, asCols.Length);
+					list.Add(asCols);
 				}
 			}
 			int count = list.Count;
@@ -359,16 +359,16 @@ namespace Obsaro.Util
 			{
 				return null;
 			}
-			string[,] array2 = new string[count, num];
+			string[,] asRows = new string[count, icCols];
 			for (int i = 0; i < count; i++)
 			{
-				string[] array3 = list[i];
-				for (int j = 0; j < array3.Length && j < num; j++)
+				string[] asCols = list[i];
+				for (int j = 0; j < asCols.Length && j < icCols; j++)
 				{
-					array2[i, j] = array3[j];
+					asRows[i, j] = asCols[j];
 				}
 			}
-			return array2;
+			return asRows;
 		}
 
 		public static string[,] ParseClipboardAsRows(string format)
@@ -413,7 +413,7 @@ namespace Obsaro.Util
 
 		private static int FindHeader(string[] asCols, GridControl oGrid, int iHeaderRow, int iHeaderColumn)
 		{
-			int num = asCols.Length;
+			int icCols = asCols.Length;
 			int gridColLength = 0;
 			for (int i = iHeaderColumn; i < oGrid.ColCount; i++)
 			{
@@ -425,18 +425,18 @@ namespace Obsaro.Util
 			}
 			for (int j = 0; j < gridColLength; j++)
 			{
-				int num2 = gridColLength - j;
-				for (int k = 0; k < num; k++)
+				int icMatchLength = gridColLength - j;
+				for (int k = 0; k < icCols; k++)
 				{
-					bool flag = true;
-					for (int l = 0; flag && l < num2 && k + l < num; l++)
+					bool bMatches = true;
+					for (int l = 0; bMatches && l < icMatchLength && k + l < icCols; l++)
 					{
 						if (asCols[k + l] != oGrid[iHeaderRow, iHeaderColumn + j + l].Text)
 						{
-							flag = false;
+							bMatches = false;
 						}
 					}
-					if (flag)
+					if (bMatches)
 					{
 						return k - j;
 					}
