@@ -64,13 +64,13 @@ namespace Obsaro.Util
 
 		private static ImageCodecInfo GetEncoderInfo(string mimeType)
 		{
-			int num;
+			int ixEncoder;
 			ImageCodecInfo[] imageEncoders = ImageCodecInfo.GetImageEncoders();
-			for (num = 0; num < imageEncoders.Length; num++)
+			for (ixEncoder = 0; ixEncoder < imageEncoders.Length; ixEncoder++)
 			{
-				if (imageEncoders[num].MimeType == mimeType)
+				if (imageEncoders[ixEncoder].MimeType == mimeType)
 				{
-					return imageEncoders[num];
+					return imageEncoders[ixEncoder];
 				}
 			}
 			return null;

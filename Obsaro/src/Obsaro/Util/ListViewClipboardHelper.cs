@@ -112,29 +112,29 @@ namespace Obsaro.Util
 			{
 				return sSource;
 			}
-			string text = "\"\"\"";
-			int num = 0;
-			string text2 = string.Empty;
-			int num2 = 0;
+			string sTripleQuote = "\"\"\"";
+			int icQuotesReplaced = 0;
+			string sResult = string.Empty;
+			int icChars = 0;
 			for (int i = 0; i < sSource.Length; i++)
 			{
-				if (sSource[i] == '"' && num < 2)
+				if (sSource[i] == '"' && icQuotesReplaced < 2)
 				{
-					text2 += text;
-					num2 += 3;
-					num++;
+					sResult += sTripleQuote;
+					icChars += 3;
+					icQuotesReplaced++;
 				}
 				else
 				{
-					text2 += sSource[i];
-					num2++;
+					sResult += sSource[i];
+					icChars++;
 				}
 			}
-			if (num == 1)
+			if (icQuotesReplaced == 1)
 			{
-				text2 = text2.Replace(text, " \"");
+				sResult = sResult.Replace(sTripleQuote, " \"");
 			}
-			return text2;
+			return sResult;
         }
 	}
 }
