@@ -115,19 +115,16 @@ namespace Obsaro.Util
 			string sTripleQuote = "\"\"\"";
 			int icQuotesReplaced = 0;
 			string sResult = string.Empty;
-			int icChars = 0;
 			for (int i = 0; i < sSource.Length; i++)
 			{
 				if (sSource[i] == '"' && icQuotesReplaced < 2)
 				{
 					sResult += sTripleQuote;
-					icChars += 3;
 					icQuotesReplaced++;
 				}
 				else
 				{
 					sResult += sSource[i];
-					icChars++;
 				}
 			}
 			if (icQuotesReplaced == 1)
