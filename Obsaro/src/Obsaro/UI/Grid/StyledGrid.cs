@@ -689,10 +689,10 @@ namespace Obsaro.UI.Grid
       // Row, column and table ranges are expanded to cells using the limits 1..RowCount and
       // 1..ColCount.
       GridRangeInfo gridRangeInfo = oRange.ExpandRange(1, 1, this.RowCount, this.ColCount);
-      bool flag = true;
+      bool bHasCell = true;
       int rowIndex;
       int colIndex;
-      for (flag = gridRangeInfo.GetFirstCell(out rowIndex, out colIndex); flag; flag = gridRangeInfo.GetNextCell(ref rowIndex, ref colIndex))
+      for (bHasCell = gridRangeInfo.GetFirstCell(out rowIndex, out colIndex); bHasCell; bHasCell = gridRangeInfo.GetNextCell(ref rowIndex, ref colIndex))
         this.SetCellDisabled(rowIndex, colIndex, bIsDisabled);
     }
 
@@ -715,10 +715,10 @@ namespace Obsaro.UI.Grid
     public void SetCellReadOnly(GridRangeInfo oRange, bool bIsReadOnly)
     {
       GridRangeInfo gridRangeInfo = oRange.ExpandRange(1, 1, this.RowCount, this.ColCount);
-      bool flag = true;
+      bool bHasCell = true;
       int rowIndex;
       int colIndex;
-      for (flag = gridRangeInfo.GetFirstCell(out rowIndex, out colIndex); flag; flag = gridRangeInfo.GetNextCell(ref rowIndex, ref colIndex))
+      for (bHasCell = gridRangeInfo.GetFirstCell(out rowIndex, out colIndex); bHasCell; bHasCell = gridRangeInfo.GetNextCell(ref rowIndex, ref colIndex))
         this.SetCellReadOnly(rowIndex, colIndex, bIsReadOnly);
     }
 
@@ -1006,16 +1006,16 @@ namespace Obsaro.UI.Grid
     /// </summary>
     public void SetRowHeightByStyle(EGridBaseStyle eStyle, int iNewRowHeight)
     {
-      string str = this.BaseStyleName(eStyle);
-      for (int index1 = 0; index1 <= this.RowCount; ++index1)
+      string sStyleName = this.BaseStyleName(eStyle);
+      for (int ixRow = 0; ixRow <= this.RowCount; ++ixRow)
       {
-        for (int index2 = 0; index2 <= this.ColCount; ++index2)
+        for (int ixCol = 0; ixCol <= this.ColCount; ++ixCol)
         {
-          if (this[index1, index2].BaseStyle == str)
+          if (this[ixRow, ixCol].BaseStyle == sStyleName)
           {
-            if (iNewRowHeight <= this.RowHeights[index1])
+            if (iNewRowHeight <= this.RowHeights[ixRow])
               break;
-            this.RowHeights[index1] = iNewRowHeight;
+            this.RowHeights[ixRow] = iNewRowHeight;
             break;
           }
         }
@@ -1117,18 +1117,18 @@ namespace Obsaro.UI.Grid
         // scrollbar allowance, VMargin and this grid's Top. Width is its width less an allowance
         // and HMargin. This branch needs SizingParent to be set; OnParentChanged sets it when none
         // was given.
-        int num1 = this.m_oSizingParent.Height - StyledGrid.VScrollbarWidth - this.m_iVMargin - this.Top;
-        int num2 = this.m_oSizingParent.Width - StyledGrid.HScrollbarHeight - this.m_iHMargin;
+        int iAvailableHeight = this.m_oSizingParent.Height - StyledGrid.VScrollbarWidth - this.m_iVMargin - this.Top;
+        int iAvailableWidth = this.m_oSizingParent.Width - StyledGrid.HScrollbarHeight - this.m_iHMargin;
         // A positive MaxRows below RowCount caps the height at rows 0 through MaxRows. Example:
         // MaxRows 4 with 27-pixel rows gives 5 × 27 = 135 pixels.
         if (this.m_iMaxRows > 0 && this.m_iMaxRows < this.RowCount)
           y = this.RowHeights.GetTotal(0, this.m_iMaxRows);
         // Height is clipped to the parent only when ForceVerticalFitToParent is set. Width is
         // always clipped.
-        if (this.m_bForceVerticalFitToParent && y > num1)
-          y = num1;
-        if (x > num2)
-          x = num2;
+        if (this.m_bForceVerticalFitToParent && y > iAvailableHeight)
+          y = iAvailableHeight;
+        if (x > iAvailableWidth)
+          x = iAvailableWidth;
         // The allowance is added back after clipping, leaving room for the grid's own scrollbars.
         x += StyledGrid.VScrollbarWidth;
         y += StyledGrid.HScrollbarHeight;
@@ -1358,10 +1358,10 @@ namespace Obsaro.UI.Grid
       int ixSelectedRow = this.m_ixSelectedRow;
       // The new selected row is the current cell's row when that cell is active below the headers.
       // Otherwise it is the top of the active selection range. A row outside the body becomes -1.
-      int ixSelectedRow1 = this.CurrentCell.IsActive && this.CurrentCell.RowIndex > this.m_icHeaderRows ? this.CurrentCell.RowIndex : this.Selections.Ranges.ActiveRange.Top;
-      if (ixSelectedRow1 <= this.m_icHeaderRows || ixSelectedRow1 > this.RowCount - this.m_icFooterRows)
-        ixSelectedRow1 = -1;
-      this.m_ixSelectedRow = ixSelectedRow1;
+      int ixNewSelectedRow = this.CurrentCell.IsActive && this.CurrentCell.RowIndex > this.m_icHeaderRows ? this.CurrentCell.RowIndex : this.Selections.Ranges.ActiveRange.Top;
+      if (ixNewSelectedRow <= this.m_icHeaderRows || ixNewSelectedRow > this.RowCount - this.m_icFooterRows)
+        ixNewSelectedRow = -1;
+      this.m_ixSelectedRow = ixNewSelectedRow;
       // The marker column is rewritten over every body row: the tick goes on the selected row and
       // every other row is emptied. This runs only when row selection is on and MarkerColumn is
       // set.
@@ -1460,21 +1460,21 @@ namespace Obsaro.UI.Grid
       // and something is already selected.
       if (this.m_eRowSelectionMode == EGridRowSelectionMode.Disabled || this.CurrentCell.IsActive || this.Selections.Count == 0)
         return;
-      int num;
+      int iStep;
       if (e.KeyCode == Keys.Down)
       {
-        num = 1;
+        iStep = 1;
       }
       else
       {
         if (e.KeyCode != Keys.Up)
           return;
-        num = -1;
+        iStep = -1;
       }
-      int index = this.m_ixSelectedRow + num;
+      int ixTargetRow = this.m_ixSelectedRow + iStep;
       // The target row must stay inside the body, below the headers and above the footers;
       // otherwise the key is ignored.
-      if (index <= this.m_icHeaderRows || index > this.RowCount - this.m_icFooterRows)
+      if (ixTargetRow <= this.m_icHeaderRows || ixTargetRow > this.RowCount - this.m_icFooterRows)
         return;
       // Without Shift, or in Single mode, the move replaces the selection. With Shift in Multiple
       // mode it extends the selection.
@@ -1482,10 +1482,10 @@ namespace Obsaro.UI.Grid
         this.Selections.Clear();
       // When Shift moves onto a row that is already selected, the row being left is dropped.
       // Reversing direction therefore shrinks the block instead of growing it.
-      if (e.Shift && this.SelectedRows.Contains(this.m_ixSelectedRow) && this.SelectedRows.Contains(index))
+      if (e.Shift && this.SelectedRows.Contains(this.m_ixSelectedRow) && this.SelectedRows.Contains(ixTargetRow))
         this.Selections.Remove(GridRangeInfo.Row(this.m_ixSelectedRow));
-      this.Selections.Add(GridRangeInfo.Row(index));
-      this.ScrollCellInView(index, 0);
+      this.Selections.Add(GridRangeInfo.Row(ixTargetRow));
+      this.ScrollCellInView(ixTargetRow, 0);
     }
 
     public override void OnCurrentCellKeyDown(KeyEventArgs e)
@@ -1548,10 +1548,10 @@ namespace Obsaro.UI.Grid
       // With a single cell selected, a paste goes through while the editor stays open, and copy is
       // left to the base handler. With a wider selection, the current edit is ended before the
       // clipboard operation.
-      bool flag = GridClipboardHelper.IsSingleCellSelected(this);
+      bool bSingleCellSelected = GridClipboardHelper.IsSingleCellSelected(this);
       if (StyledGrid.IsPasteKey(wparam))
       {
-        if (!flag)
+        if (!bSingleCellSelected)
           this.CurrentCell.EndEdit();
         // PreparePaste is raised before the paste and EndPaste after it, so handlers can bracket
         // the whole operation.
@@ -1563,7 +1563,7 @@ namespace Obsaro.UI.Grid
         e.Handled = true;
         e.Result = true;
       }
-      else if (StyledGrid.IsCopyKey(wparam) && !flag)
+      else if (StyledGrid.IsCopyKey(wparam) && !bSingleCellSelected)
       {
         this.CurrentCell.EndEdit();
         this.CutPaste.Copy();
