@@ -818,13 +818,13 @@ namespace Obsaro.UI.Grid
       // ePositions is tested as bit flags: 1 top, 2 left, 4 bottom, 8 right. Example: 5 sets only
       // top and bottom. Sides not set are left untouched, because only the set sides go into the
       // override.
-      if (((int) ePositions & 1) > 0)
+      if ((ePositions & EBorderPosition.Top) > 0)
         oChanges.Borders.Top = oBorder;
-      if (((int) ePositions & 4) > 0)
+      if ((ePositions & EBorderPosition.Bottom) > 0)
         oChanges.Borders.Bottom = oBorder;
-      if (((int) ePositions & 2) > 0)
+      if ((ePositions & EBorderPosition.Left) > 0)
         oChanges.Borders.Left = oBorder;
-      if (((int) ePositions & 8) > 0)
+      if ((ePositions & EBorderPosition.Right) > 0)
         oChanges.Borders.Right = oBorder;
       this.ChangeCells(oRange, oChanges, StyleModifyType.Override);
     }
