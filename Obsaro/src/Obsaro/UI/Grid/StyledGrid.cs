@@ -524,7 +524,7 @@ namespace Obsaro.UI.Grid
       // An index of -1, used by the overloads that take no index, selects no image. Any cell value
       // is cleared.
       oChanges.ImageIndex = ixImage;
-      oChanges.CellValue = (object) null;
+      oChanges.CellValue = null;
       this.ChangeCells(oRange, oChanges, StyleModifyType.Override);
     }
 
@@ -587,7 +587,7 @@ namespace Obsaro.UI.Grid
       this[ixRow, ixCol].CheckBoxOptions.IndetermValue = sIndeterminateValue;
       if (!bInitializeTo)
         return;
-      this[ixRow, ixCol].CellValue = (object) sIndeterminateValue;
+      this[ixRow, ixCol].CellValue = sIndeterminateValue;
     }
 
     public void ClearCellStyles(int ixRow, int ixCol)
@@ -765,11 +765,11 @@ namespace Obsaro.UI.Grid
       {
         // The marker is cleared only while the remembered row still lies within 1..RowCount.
         if (this.m_ixSelectedRow > 0 && this.m_ixSelectedRow <= this.RowCount)
-          this.SetCellValue(this.m_ixSelectedRow, this.m_ixMarkerColumn, (object) string.Empty);
+          this.SetCellValue(this.m_ixSelectedRow, this.m_ixMarkerColumn, string.Empty);
         if (this.m_ixSelectedRow >= 0)
         {
           if (this.SelectedRowChanged != null)
-            this.SelectedRowChanged((object) this, new SelectedRowChangedEventArgs(this.m_ixSelectedRow, -1, this.CurrentCell.ColIndex));
+            this.SelectedRowChanged(this, new SelectedRowChangedEventArgs(this.m_ixSelectedRow, -1, this.CurrentCell.ColIndex));
           this.m_ixSelectedRow = -1;
         }
       }
@@ -989,7 +989,7 @@ namespace Obsaro.UI.Grid
     /// </summary>
     public void SetCellTimestamp(int ixRow, int ixCol, DateTime oTimestamp, ETimestampFormat eFormat, bool bIncludeTT)
     {
-      this.SetCellValue(ixRow, ixCol, (object) DateHelper.GetTimestampString(oTimestamp, eFormat));
+      this.SetCellValue(ixRow, ixCol, DateHelper.GetTimestampString(oTimestamp, eFormat));
       if (!bIncludeTT)
         return;
       this.SetCellTipText(ixRow, ixCol, DateHelper.GetTimestampString(oTimestamp, ETimestampFormat.DateTimeSeconds));
@@ -1150,10 +1150,10 @@ namespace Obsaro.UI.Grid
     public void ShowPopupMenu(int ixRow, int ixCol, PopupMenu oMenu, Point pOffset)
     {
       Rectangle gridRectangle = this.RangeInfoToRectangle(GridRangeInfo.Cell(ixRow, ixCol));
-      if (!pOffset.Equals((object) Point.Empty))
+      if (!pOffset.Equals(Point.Empty))
         gridRectangle.Offset(pOffset);
       // The menu opens at the cell's bottom-left corner, shifted by pOffset when one is given.
-      oMenu.Show((Control) this, new Point(gridRectangle.Left, gridRectangle.Bottom));
+      oMenu.Show(this, new Point(gridRectangle.Left, gridRectangle.Bottom));
     }
 
     public void TrimRows(int ixFirst, int icTrailing)
@@ -1371,14 +1371,14 @@ namespace Obsaro.UI.Grid
         {
           string oValue = rowIndex == this.m_ixSelectedRow ? StylePreferences.GridRowSelectTickChar : string.Empty;
           if (this[rowIndex, this.m_ixMarkerColumn].CellValue != (object) oValue)
-            this.SetCellValue(rowIndex, this.m_ixMarkerColumn, (object) oValue);
+            this.SetCellValue(rowIndex, this.m_ixMarkerColumn, oValue);
         }
       }
       // SelectedRowChanged fires only when all three hold: the row actually changed, the changed
       // range is one row high, and a handler is attached.
       if (ixSelectedRow == this.m_ixSelectedRow || e.Range.Height != 1 || this.SelectedRowChanged == null)
         return;
-      this.SelectedRowChanged((object) this, new SelectedRowChangedEventArgs(ixSelectedRow, this.m_ixSelectedRow, this.CurrentCell.ColIndex));
+      this.SelectedRowChanged(this, new SelectedRowChangedEventArgs(ixSelectedRow, this.m_ixSelectedRow, this.CurrentCell.ColIndex));
     }
 
     protected override void OnCellClick(GridCellClickEventArgs e)
@@ -1556,10 +1556,10 @@ namespace Obsaro.UI.Grid
         // PreparePaste is raised before the paste and EndPaste after it, so handlers can bracket
         // the whole operation.
         if (this.PreparePaste != null)
-          this.PreparePaste((object) this, new PreparePasteEventArgs(1));
+          this.PreparePaste(this, new PreparePasteEventArgs(1));
         this.CutPaste.Paste();
         if (this.EndPaste != null)
-          this.EndPaste((object) this, new EventArgs());
+          this.EndPaste(this, new EventArgs());
         e.Handled = true;
         e.Result = true;
       }
@@ -1664,7 +1664,7 @@ namespace Obsaro.UI.Grid
         case EGridBaseStyle.ColorSwatch:
           return "ColorSwatch";
         default:
-          return Enum.IsDefined(typeof (EGridBaseStyle), eStyle) ? eStyle.ToString() : (string) null;
+          return Enum.IsDefined(typeof (EGridBaseStyle), eStyle) ? eStyle.ToString() : null;
       }
     }
 
@@ -1757,7 +1757,7 @@ namespace Obsaro.UI.Grid
         case ECustomCellModel.pButtonCtrl:
           return GridMinimizeCellModel.CELL_TYPE;
         default:
-          return (string) null;
+          return null;
       }
     }
 
@@ -1769,7 +1769,7 @@ namespace Obsaro.UI.Grid
     {
       oSI.CellType = "CheckBox";
       oSI.CellValueType = typeof (bool);
-      oSI.CellValue = (object) false;
+      oSI.CellValue = false;
       oSI.CheckBoxOptions.CheckedValue = "true";
       oSI.CheckBoxOptions.UncheckedValue = "false";
       oSI.CheckBoxOptions.IndetermValue = "null";
