@@ -82,7 +82,7 @@ namespace Obsaro.UI.Grid
 
     private List<int> m_cSelectedRows = new List<int>();
 
-    private int ic;
+    private int m_icRowGroupSelectionCalls;
 
     /// <summary>
     /// This is static, so it applies to every StyledGrid at once.
@@ -2428,12 +2428,8 @@ namespace Obsaro.UI.Grid
     {
       GridRangeInfoList from;
       this.Selections.GetSelectedRanges(out from, false);
-      int num1 = this.ic + 1;
-      this.ic = num1;
-      int num2 = num1;
-      string format = "{0:00}, clickrange: {1}, range: {2}, reason: {3}, selections: {4}";
-      object[] objArray = new object[5]{ (object) num2, (object) e.ClickRange, (object) e.Range, (object) e.Reason, (object) this.Selections.Ranges };
-      Console.WriteLine(format, objArray);
+      int icCalls = ++this.m_icRowGroupSelectionCalls;
+      Console.WriteLine("{0:00}, clickrange: {1}, range: {2}, reason: {3}, selections: {4}", icCalls, e.ClickRange, e.Range, e.Reason, this.Selections.Ranges);
     }
   }
 }
