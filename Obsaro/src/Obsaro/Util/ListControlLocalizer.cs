@@ -33,9 +33,9 @@ namespace Obsaro.Util
 		public void FillFromEnum(ListControl oList, Type oEnum, string sVariant, IEnumerable cRemoveValues)
 		{
 			ArrayList list = MakeDataSource(oEnum, sVariant, null);
-			foreach (object cRemoveValue in cRemoveValues)
+			foreach (object oRemoveValue in cRemoveValues)
 			{
-				Remove(list, cRemoveValue);
+				Remove(list, oRemoveValue);
 			}
 			oList.DisplayMember = "Display";
 			oList.ValueMember = "Value";
@@ -67,9 +67,9 @@ namespace Obsaro.Util
 			ArrayList list = MakeDataSource(oEnum, sVariant, null);
 			if (cRemoveValues != null)
 			{
-				foreach (object cRemoveValue in cRemoveValues)
+				foreach (object oRemoveValue in cRemoveValues)
 				{
-					Remove(list, cRemoveValue);
+					Remove(list, oRemoveValue);
 				}
 			}
 			oCmb.DisplayMember = "Display";
@@ -94,11 +94,11 @@ namespace Obsaro.Util
 		{
 			List<object> list = (from object x in oEnumType.GetEnumValues()
 				select x).ToList();
-			foreach (object cUseValue in cUseValues)
+			foreach (object oUseValue in cUseValues)
 			{
-				if (list.Contains(cUseValue))
+				if (list.Contains(oUseValue))
 				{
-					list.Remove(cUseValue);
+					list.Remove(oUseValue);
 				}
 			}
 			return list;
