@@ -39,14 +39,14 @@ namespace Obsaro.Util
 				IWorkbooks workbooks = excelEngine.Excel.Workbooks;
 				workbooks.PasteWorkbook();
 				IWorksheet worksheet = workbooks[0].Worksheets[0];
-				IRange iRange = worksheet.UsedRange;
-				int icRows = iRange.LastRow - iRange.Row + 1;
-				int icCols = iRange.LastColumn - iRange.Column + 1;
+				IRange usedRange = worksheet.UsedRange;
+				int icRows = usedRange.LastRow - usedRange.Row + 1;
+				int icCols = usedRange.LastColumn - usedRange.Column + 1;
 				GridExcelConverterControl gridExcelConverterControl = new GridExcelConverterControl();
 				GridModel model = new GridModel();
 				model.ColCount = icCols;
 				model.RowCount = icRows;
-				iRange.MoveTo(worksheet.Range[1, 1, icRows, icCols]);
+				usedRange.MoveTo(worksheet.Range[1, 1, icRows, icCols]);
 				IRange[] cells = worksheet.Range[1, 1, icRows, icCols].Cells;
 				foreach (IRange cell in cells)
 				{
@@ -212,9 +212,9 @@ namespace Obsaro.Util
 					using ExcelEngine excelEngine = new ExcelEngine();
 					IWorkbooks workbooks = excelEngine.Excel.Workbooks;
 					workbooks.PasteWorkbook();
-					IRange iRange = workbooks[0].Worksheets[0].UsedRange;
-					icRows = iRange.LastRow - iRange.Row + 1;
-					icCols = iRange.LastColumn - iRange.Column + 1;
+					IRange usedRange = workbooks[0].Worksheets[0].UsedRange;
+					icRows = usedRange.LastRow - usedRange.Row + 1;
+					icCols = usedRange.LastColumn - usedRange.Column + 1;
 					return true;
 				}
 			}
@@ -238,7 +238,7 @@ namespace Obsaro.Util
 			{
 				reader = new StringReader((string)oClipboardText);
 			}
-			TextFieldParser cTextField = new TextFieldParser(reader)
+			TextFieldParser textFieldParser = new TextFieldParser(reader)
 			{
 				TextFieldType = FieldType.Delimited,
 				Delimiters = (bIsCSV ? new string[1]
@@ -251,9 +251,9 @@ namespace Obsaro.Util
 				HasFieldsEnclosedInQuotes = true
 			};
 			System.Collections.Generic.List<string[]> list = new System.Collections.Generic.List<string[]>();
-			while (!cTextField.EndOfData)
+			while (!textFieldParser.EndOfData)
 			{
-				list.Add(cTextField.ReadFields());
+				list.Add(textFieldParser.ReadFields());
 			}
 			int count = list.Count;
 			for (; count > 0 && IsBlankRow(list[count - 1]); count--)
