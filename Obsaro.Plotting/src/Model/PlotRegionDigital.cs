@@ -126,9 +126,9 @@ namespace Obsaro.Plotting.Model
             for (int n = 0; n < nCount; n++)
             {
                 // Only add a point when the value changes (and at the last sample) to keep redraws small for cycling signals
-                if (nPrevious != (int)oInfo.RawData[n] || (n == nCount - 1))
+                if (nPrevious != oInfo.RawData[n] || (n == nCount - 1))
                 {
-                    nPrevious = (int)oInfo.RawData[n];
+                    nPrevious = oInfo.RawData[n];
                     oChannel.AddXY(dfCurrentX, nPrevious);
                 }
                 dfCurrentX += dfX;

@@ -89,7 +89,7 @@ namespace CysaRo.Util
                 {
                     // When a Fit flag is set, that dimension is taken whole in one tile and scaled
                     // down to fit below.
-                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - nVerticalStart) : (int)m_oImage.Height;
+                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - nVerticalStart) : m_oImage.Height;
                     int xSrc = !FitAllColumns ? (int)Math.Min(maxWidth, m_oImage.Width - nHorizontalStart) : m_oImage.Width;
 
                     Rectangle rctPortionToTake = GetClippingRectangle(nHorizontalStart, nVerticalStart, xSrc, ySrc);
@@ -193,7 +193,7 @@ namespace CysaRo.Util
                 int y = 0;
                 while (y < m_oImage.Height)
                 {
-                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - y) : (int)m_oImage.Height;
+                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - y) : m_oImage.Height;
                     Rectangle rctPortionToTake = new Rectangle(0, y, 0, ySrc);
                     for (int x = 0; x < m_oImage.Width; x += rctPortionToTake.Width)
                     {

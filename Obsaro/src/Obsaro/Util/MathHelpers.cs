@@ -35,7 +35,7 @@ namespace Obsaro.Util
 		/// </summary>
 		public static double Power10Ceiling5(double d)
 		{
-			return Power10Ceiling(d) / (double)((d != Power10Floor(d) && d / Power10Floor(d) <= 5.0) ? 2 : 1);
+			return Power10Ceiling(d) / ((d != Power10Floor(d) && d / Power10Floor(d) <= 5.0) ? 2 : 1);
 		}
 	}
 }

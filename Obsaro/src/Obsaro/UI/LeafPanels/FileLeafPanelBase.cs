@@ -372,7 +372,7 @@ namespace Obsaro.UI.LeafPanels {
 			if (fileInfo.EnableNewButton) {
 				// Hint indices record positions in HintControls, so they depend on the order
 				// buttons are added here.
-				m_oBtnNew = new HintPanelButton(LocalizedStrings.SR.HintButtonNewPlan, hintBtn_Clicked, (object)EHint.New, true);
+				m_oBtnNew = new HintPanelButton(LocalizedStrings.SR.HintButtonNewPlan, hintBtn_Clicked, EHint.New, true);
 				ar_hintControls.Add(m_oBtnNew);
 				m_ixHintButtonNew = ar_hintControls.Count - 1;
 			}

@@ -311,7 +311,7 @@ namespace Obsaro.UI.Shared
             // registered tool.
             foreach (Control control in m_controls.Keys)
             {
-                NativeMethods.TOOLINFO toolInfo = GetToolInfo(control, (string)null);
+                NativeMethods.TOOLINFO toolInfo = GetToolInfo(control, null);
 
                 NativeMethods.SendMessage(m_window.Handle, TTM_TRACKACTIVATE, (m_showAlways ? 1 : 0), ref toolInfo);
             }
@@ -362,7 +362,7 @@ namespace Obsaro.UI.Shared
             // Ensure the tips are removed on a handle destroyed call
             if (m_window.IsHandleCreated)
             {
-                NativeMethods.TOOLINFO toolInfo = GetToolInfo(control, (string)null);
+                NativeMethods.TOOLINFO toolInfo = GetToolInfo(control, null);
                 NativeMethods.SendMessage(m_window.Handle, TTM_DELTOOL, 0, ref toolInfo);
             }
         }
