@@ -58,11 +58,8 @@ namespace CysaRo.Util
             // later turned by 270 degrees to match.
             if (Orientation == ReportOrientation.Landscape)
             {
-                float temp = PrintableArea.Height;
-                float temp2 = PrintableArea.Width;
-
-                rctPageSize.Width = temp;
-                rctPageSize.Height = temp2;
+                rctPageSize.Width = PrintableArea.Height;
+                rctPageSize.Height = PrintableArea.Width;
             }
 
 
