@@ -769,11 +769,11 @@ namespace Obsaro.UI.Shared
             {
                 case ButtonStyles.RightArrow:
                     {
-                        int height2 = rectBackground.Height / 2;
+                        int halfHeight = rectBackground.Height / 2;
                         // The arrow point depth is two thirds of the shape height, in integer
-                        // maths. Example: height 27 gives height2 = 13 and indent = 13 * 4 / 3 =
+                        // maths. Example: height 27 gives halfHeight = 13 and indent = 13 * 4 / 3 =
                         // 17.
-                        indent = height2 * 4 / 3;
+                        indent = halfHeight * 4 / 3;
                         // Moves the text half the indent toward the point on the right, away from
                         // the notch on the left.
                         txtX = txtX + indent / 2;
@@ -787,13 +787,13 @@ namespace Obsaro.UI.Shared
                         // TOP OF STRAIGHT EDGE
                             new Point(rectBackground.Right - indent, rectBackground.Top),
                         // TOP OF ARROW POINT
-                            new Point(rectBackground.Right , rectBackground.Top + height2),
+                            new Point(rectBackground.Right , rectBackground.Top + halfHeight),
                         // BOTTOM OF ARROW POINT
                             new Point(rectBackground.Right - indent, rectBackground.Bottom),
                         // BOTTOM OF STRAIGHT EDGE
                             new Point(rectBackground.Left, rectBackground.Bottom),
                         // BOTTOM LEFT INDENT
-                            new Point(rectBackground.Left + indent, rectBackground.Top + height2)
+                            new Point(rectBackground.Left + indent, rectBackground.Top + halfHeight)
                         };
 
                         // dependent on ptsArrow array - 0 is start point, 1 is line join
@@ -803,8 +803,8 @@ namespace Obsaro.UI.Shared
                     break;
                 case ButtonStyles.LeftArrow:
                     {
-                        int height2 = rectBackground.Height / 2;
-                        indent = height2 * 4 / 3;
+                        int halfHeight = rectBackground.Height / 2;
+                        indent = halfHeight * 4 / 3;
 
                         // This mirrors the right arrow: the point is on the left and the notch on
                         // the right, both indent deep.
@@ -815,13 +815,13 @@ namespace Obsaro.UI.Shared
                         // TOP ARROW EXTERIOR EDGE
                             new Point(rectBackground.Right , rectBackground.Top),
                         // TOP OF ARROW 
-                            new Point(rectBackground.Right - indent , rectBackground.Top + height2),            
+                            new Point(rectBackground.Right - indent , rectBackground.Top + halfHeight),            
                         // BOTTOM ARROW EXTERIOR EDGE
                             new Point(rectBackground.Right, rectBackground.Bottom),
                         // BOTTOM LEFT INDENT
                             new Point(rectBackground.Left + indent, rectBackground.Bottom),
                         // POINT END OF ARROW
-                            new Point(rectBackground.Left, rectBackground.Top + height2)
+                            new Point(rectBackground.Left, rectBackground.Top + halfHeight)
                         };
 
                         // dependent on ptsArrow array - 0 is start point, 1 is line join
