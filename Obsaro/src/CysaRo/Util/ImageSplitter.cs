@@ -58,11 +58,8 @@ namespace CysaRo.Util
             // later turned by 270 degrees to match.
             if (Orientation == ReportOrientation.Landscape)
             {
-                float temp = PrintableArea.Height;
-                float temp2 = PrintableArea.Width;
-
-                rctPageSize.Width = temp;
-                rctPageSize.Height = temp2;
+                rctPageSize.Width = PrintableArea.Height;
+                rctPageSize.Height = PrintableArea.Width;
             }
 
 
@@ -89,7 +86,7 @@ namespace CysaRo.Util
                 {
                     // When a Fit flag is set, that dimension is taken whole in one tile and scaled
                     // down to fit below.
-                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - nVerticalStart) : (int)m_oImage.Height;
+                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - nVerticalStart) : m_oImage.Height;
                     int xSrc = !FitAllColumns ? (int)Math.Min(maxWidth, m_oImage.Width - nHorizontalStart) : m_oImage.Width;
 
                     Rectangle rctPortionToTake = GetClippingRectangle(nHorizontalStart, nVerticalStart, xSrc, ySrc);
@@ -193,7 +190,7 @@ namespace CysaRo.Util
                 int y = 0;
                 while (y < m_oImage.Height)
                 {
-                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - y) : (int)m_oImage.Height;
+                    int ySrc = !FitAllRows ? (int)Math.Min(maxHeight, m_oImage.Height - y) : m_oImage.Height;
                     Rectangle rctPortionToTake = new Rectangle(0, y, 0, ySrc);
                     for (int x = 0; x < m_oImage.Width; x += rctPortionToTake.Width)
                     {
