@@ -71,7 +71,7 @@ namespace Obsaro.DtaInstrument
 			// one-byte ACK is written.
 			if (m_bSimScriptNak)
 			{
-				oSerializer.ByteSerialize("DataLength", (UInt16)M7100_NAK_DATA_LENGTH);
+				oSerializer.ByteSerialize("DataLength", M7100_NAK_DATA_LENGTH);
 				oSerializer.ByteSerialize("Ack", Nak);
 			}
 			else
@@ -678,7 +678,7 @@ namespace Obsaro.DtaInstrument
                         // FPDETAIL value. The names of all defined bits are joined with commas.
                         int iBitTest = 1 << i;
                         int iBitValue = iDetailBits & iBitTest;
-                        if (System.Enum.IsDefined(typeof(FPDETAIL), (Int32)iBitValue))
+                        if (System.Enum.IsDefined(typeof(FPDETAIL), iBitValue))
                         {
                             FPDETAIL eFPDetail = (FPDETAIL)iBitValue;
 

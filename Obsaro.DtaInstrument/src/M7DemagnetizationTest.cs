@@ -237,7 +237,7 @@ namespace Obsaro.DtaInstrument
 				M7RequestResults oRequestResults = new M7RequestResults(oTestParams.TestType);
 				if (m_oChannel.IsSimulated())
 				{
-					oRequestResults.m_fKVoltRequested = (int)0;
+					oRequestResults.m_fKVoltRequested = 0;
 				}
 
 				// The settling time is reused as the number of samples to average for each

@@ -45,7 +45,7 @@ namespace Obsaro.DtaInstrument
         {
             // Precondition: m_cTestParameters has at least one row. Index 0 throws on an empty
             // array.
-            ECircuitDescription prevECircuitDescription = (ECircuitDescription)m_cTestParameters[0].CircuitDescription;
+            ECircuitDescription prevECircuitDescription = m_cTestParameters[0].CircuitDescription;
             double prevRow = (double)m_cTestParameters[0].RequestedTestkV;
             short test_phase = 1;
 
@@ -57,11 +57,11 @@ namespace Obsaro.DtaInstrument
                 // voltage change starts one only when the previous row stops on voltage change.
                 // Example: rows at 2, 2 and 10 kV on one circuit, with no stop flag, give
                 // test_phase 1.
-                if (prevECircuitDescription != (ECircuitDescription)m_cTestParameters[idx].CircuitDescription ||
+                if (prevECircuitDescription != m_cTestParameters[idx].CircuitDescription ||
                     prevRow != m_cTestParameters[idx].RequestedTestkV && m_cTestParameters[idx - 1].StopOnVoltageChange)
                 {
                     test_phase++;
-                    prevECircuitDescription = (ECircuitDescription)m_cTestParameters[idx].CircuitDescription;
+                    prevECircuitDescription = m_cTestParameters[idx].CircuitDescription;
                     prevRow = m_cTestParameters[idx].RequestedTestkV;
                 }
             }
@@ -254,9 +254,9 @@ namespace Obsaro.DtaInstrument
                 }
                 else
                 {
-                    PowerFactorTestParameters oNextTest = (PowerFactorTestParameters)m_cTestParameters[m_nTestIdx + 1];
+                    PowerFactorTestParameters oNextTest = m_cTestParameters[m_nTestIdx + 1];
 
-                    if( (ECircuitDescription)oActiveTestParams.CircuitDescription != (ECircuitDescription)oNextTest.CircuitDescription )
+                    if( oActiveTestParams.CircuitDescription != oNextTest.CircuitDescription )
                     {
                         bEndTest = true;
                     }

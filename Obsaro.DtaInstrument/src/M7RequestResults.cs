@@ -512,10 +512,10 @@ namespace Obsaro.DtaInstrument
             oSerializer.ByteSerialize("Chnl2MeasurementRangeFullScale", 0F);
             // The int overloads may write wider fields than the decoder's short reads; the packet
             // length controls how much is consumed.
-            oSerializer.ByteSerialize("HeatingStatus", (int)0);
-            oSerializer.ByteSerialize("XfmrOverheatTime", (int)0);
-            oSerializer.ByteSerialize("XfmrCooldownTime", (int)0);
-            oSerializer.ByteSerialize("ExtSensorInserted", (int)0);
+            oSerializer.ByteSerialize("HeatingStatus", 0);
+            oSerializer.ByteSerialize("XfmrOverheatTime", 0);
+            oSerializer.ByteSerialize("XfmrCooldownTime", 0);
+            oSerializer.ByteSerialize("ExtSensorInserted", 0);
 
             oSerializer.ByteSerialize("FilterSelection", 0);
 

@@ -43,7 +43,7 @@ namespace Obsaro.DtaInstrument
         int m_nVoltageOrCurrentScale;
         int m_nDCCurrentLimit = 25;
         int m_nDCDeciVoltageLimit = 500;
-        int m_nMaxMessage6sPerSecond = (int) 30;
+        int m_nMaxMessage6sPerSecond = 30;
         bool m_bUseMsg36Msg37;
         bool m_bDFR_VLF_Insert55HzTest = true;
         bool m_bSendPauseMessage;

@@ -287,7 +287,7 @@ namespace Obsaro.DtaInstrument
                     // length 10 ends at 18 bytes.
                     if (nTransferredDataBytes >= 6)
                     {
-                        int iPayloadLength = (int)(_InBuffer[5] << 8) + (int)(_InBuffer[4]);
+                        int iPayloadLength = (_InBuffer[5] << 8) + (int)(_InBuffer[4]);
                         // Equality only: if more bytes arrive than the length announces, the loop
                         // runs on until the buffer fills or the stream ends.
                         if (6 + iPayloadLength + 2 == nTransferredDataBytes)

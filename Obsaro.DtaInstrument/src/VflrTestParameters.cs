@@ -12,7 +12,7 @@ namespace Obsaro.DtaInstrument
 			TestType = ETest.VFLEAKAGEREACTANCE;
 			TestMode = EInstrumentTestMode.Short_Circuit;
 
-			this.IsLowVoltageTest = (bool)true;
+			this.IsLowVoltageTest = true;
 		}
 
 		/// <summary>
@@ -24,7 +24,7 @@ namespace Obsaro.DtaInstrument
 			TestType = ETest.VFLEAKAGEREACTANCE;
 			TestMode = EInstrumentTestMode.Short_Circuit;
 
-			this.IsLowVoltageTest = (bool)true;
+			this.IsLowVoltageTest = true;
 		}
 
 	}

@@ -58,7 +58,7 @@ namespace Obsaro.DtaInstrument
 			CircuitDescription = eCircDesc;
 			BaseFrequency = eBaseFrequency;
 
-			IsLowVoltageTest= (bool) true;
+			IsLowVoltageTest= true;
 		}
 
 	}
