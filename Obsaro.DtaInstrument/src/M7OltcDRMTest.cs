@@ -93,8 +93,8 @@ namespace Obsaro.DtaInstrument
             {
                 mode_latch1 = 65535,
                 mode_latch2 = (ushort) oOltcDRMTestParams.SettlingBound,
-                reference_type = 0, // v2-051 Fix for 263197, this parameter is unknown, but 0 works
-                ac_dc_test = 1, // v2-051 Fix for 263197, this must be 1 (DC) when doing OltcDRM
+                reference_type = 0, // this parameter is unknown, but 0 works
+                ac_dc_test = 1, // this must be 1 (DC) when doing OltcDRM
                 enable_volt_correct = 1,
                 test_phase = 0, // Phase NA for OLTCDRM
                 test_voltage_or_current = 0, // 0 means test current, 1 means test voltage; OLTCDRM always uses 0
@@ -205,7 +205,7 @@ namespace Obsaro.DtaInstrument
                     default:
                         M7RequestResults oGetReading = new M7RequestResults(oOltcDRMTestParams.TestType);
 
-                        // Fix for 263976.  If we are using simulated instruments, go ahead and simulate a zero
+                        // If we are using simulated instruments, go ahead and simulate a zero
                         // voltage (lower power) when settling.  The simulated instrument returns a ramping
                         // value otherwise, and the code thinks it is still ramping the volatage just 
                         // because we were able to apply 50 mA with that much power of something.
@@ -236,7 +236,7 @@ namespace Obsaro.DtaInstrument
                         // winding that cannot take the requested current can still proceed.
                         bDataStable = m_oTestData.eDataState == DATA_STATE.Valid || bIsMaxed;
 
-                        // Fix for 263976.  Pass along dataState and dataStable to allow the UE to update properly.  By design, the
+                        // Pass along dataState and dataStable to allow the UE to update properly.  By design, the
                         // data state readings are done "after the fact".  The voltage and amperage readings are in the M7
                         // that is reporting the results back.
                         oOltcDRMTestResults1.DataState = oGetReading.m_oTestData.eDataState;
