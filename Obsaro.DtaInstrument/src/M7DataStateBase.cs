@@ -89,7 +89,7 @@ namespace Obsaro.DtaInstrument
                 s_sdataState += "Sources shutdown, disabled, discharged, ";
             }
 
-            if (this.CheckM7DataState(DATA_STATE.FilterNotSettled)) // bug 8176
+            if (this.CheckM7DataState(DATA_STATE.FilterNotSettled))
             {
                 s_sdataState += "Filter not settled, ";
             }

@@ -180,7 +180,7 @@ namespace Obsaro.DtaInstrument
 
             // Any bytes beyond 159 are read and discarded so the serializer reaches the end of the
             // payload.
-            if (m_usDataLengthRead > 159)  // bug 8351
+            if (m_usDataLengthRead > 159)
             {
                 int iExtra = m_usDataLengthRead - 159;
                 while (iExtra-- > 0)
@@ -442,7 +442,7 @@ namespace Obsaro.DtaInstrument
 
             oSerializer.ByteSerialize("CurrentRange", (ushort)0);
 
-            if (m_eTest == ETest.eC1CapBankSeriesGroundFixed || m_eTest == ETest.eC1GroundGridCap)  // bug 8451
+            if (m_eTest == ETest.eC1CapBankSeriesGroundFixed || m_eTest == ETest.eC1GroundGridCap)
             {
                 // 0x500 sets bit 0x0400, so the decoder expects two voltage floats and no current
                 // float.
