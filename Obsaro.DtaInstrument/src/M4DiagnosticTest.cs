@@ -859,7 +859,7 @@ namespace Obsaro.DtaInstrument
         private int FindBoard(string sPartNumber)
         {
             // save old object data
-            DiagResults temp = m_oDiagResults;
+            DiagResults oSavedResults = m_oDiagResults;
 
             // get info on each board
             DiagComponents oComponents = new DiagComponents();
@@ -881,7 +881,7 @@ namespace Obsaro.DtaInstrument
             }
 
             // restore object
-            m_oDiagResults = temp;
+            m_oDiagResults = oSavedResults;
 
             return iFound;
         }
