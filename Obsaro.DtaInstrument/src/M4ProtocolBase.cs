@@ -451,7 +451,7 @@ namespace Obsaro.DtaInstrument
                 throw new NakException(0, EM4kMsg.NAK_BAD_WRONGPACKETLENGTH, string.Empty);
             }
 
-            UInt16 iTempStorage;
+            UInt16 iModuleId;
             
             iPayloadLength = oSerializer.ByteDeserializeShort("M7100 NAK Payload Length");
             // The payload after the payload length can be between 1 and 64
@@ -483,10 +483,10 @@ namespace Obsaro.DtaInstrument
                 throw new NakException(0, EM4kMsg.NAK_BAD_PACKET_CHECKSUM, string.Empty);
             }
 
-            Int16 i2 = 0;
+            Int16 iWordIndex = 0;
             // The first payload word is the major error code. It becomes the thrown error and
             // message, while the per-module list below is only logged.
-            iMajorErrorCode = (Int16)NakErrorArray[i2++];
+            iMajorErrorCode = (Int16)NakErrorArray[iWordIndex++];
             oLog.Debug(string.Format("NAK MajorErrorCode: 0x:{0:X4}", iMajorErrorCode));
 
             cNakErrors = new List<M7100NakError>();
@@ -494,36 +494,36 @@ namespace Obsaro.DtaInstrument
             // The payload is a run of groups: a ModuleId word of 1 to 4, then that module's error
             // words, each greater than 4. iPayloadLength counts words and includes the major code
             // word at index 0.
-            while (i2 < iPayloadLength)
+            while (iWordIndex < iPayloadLength)
             {
-                iTempStorage = NakErrorArray[i2++];
+                iModuleId = NakErrorArray[iWordIndex++];
 
                 // if the ModuleId isn't valid, bail out
-                if (iTempStorage == 0 || iTempStorage > 4)
+                if (iModuleId == 0 || iModuleId > 4)
                 {
-                    oLog.Debug(string.Format("Bad M7100 NAK Payload. Unexpected ModuleId: 0x{0:X4}", iTempStorage));
+                    oLog.Debug(string.Format("Bad M7100 NAK Payload. Unexpected ModuleId: 0x{0:X4}", iModuleId));
                     throw new NakException(0, EM4kMsg.NAK_BAD_MODULEID, string.Empty);
                 }
 
                 // Read the errors of this module until the next ModuleId
-                while (i2 < iPayloadLength && NakErrorArray[i2] > 4)
+                while (iWordIndex < iPayloadLength && NakErrorArray[iWordIndex] > 4)
                 {
-                    M7100NakError oNakError = new M7100NakError((Int16)iTempStorage);
-                    oNakError.NakErrorCode = (Int16)(NakErrorArray[i2] & 0x0FFF);
+                    M7100NakError oNakError = new M7100NakError((Int16)iModuleId);
+                    oNakError.NakErrorCode = (Int16)(NakErrorArray[iWordIndex] & 0x0FFF);
 
                     // The top 4 bits of an error word give how many supporting words follow, 0 to
                     // 15, and the low 12 bits are the code. For example, 0x2105 is code 0x105 with
                     // 2 supporting words.
-                    int iWordCount = (NakErrorArray[i2] & 0xF000) >> 12;
+                    int iWordCount = (NakErrorArray[iWordIndex] & 0xF000) >> 12;
 
-                    i2++;
+                    iWordIndex++;
                     Int32 j;
 
                     // Supporting data is cut short at the payload end, even if the word count asks
                     // for more.
-                    for (j = 0; i2 < (int)iPayloadLength && j < iWordCount; ++j)
+                    for (j = 0; iWordIndex < (int)iPayloadLength && j < iWordCount; ++j)
                     {
-                        oNakError.cSupportingData.Add((Int16)NakErrorArray[i2++]);
+                        oNakError.cSupportingData.Add((Int16)NakErrorArray[iWordIndex++]);
                     }
 
                     cNakErrors.Add(oNakError);
