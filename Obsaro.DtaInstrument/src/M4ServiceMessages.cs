@@ -237,14 +237,14 @@ namespace Obsaro.DtaInstrument
 		private Int16  m_iSlot;
 		private Int16  m_iSubSlot;
 		private Int16  m_iLocation;
-		private float  m_iValue;
+		private float  m_fValue;
 
 		public WriteFloat(Int16 slot, Int16 subSlot, Int16 loc, float val)
 		{
 			m_iSlot     = slot;
 			m_iSubSlot  = subSlot;
 			m_iLocation = loc;
-			m_iValue    = val;
+			m_fValue    = val;
 		}
 		protected override EM4CommandNumber CommandNumber
 		{
@@ -257,7 +257,7 @@ namespace Obsaro.DtaInstrument
 			oSerializer.ByteSerialize("Slot", m_iSlot);
 			oSerializer.ByteSerialize("SubSlot", m_iSubSlot);
 			oSerializer.ByteSerialize("Location", m_iLocation);
-			oSerializer.ByteSerialize("Value", m_iValue);
+			oSerializer.ByteSerialize("Value", m_fValue);
 		}
 	}
 
