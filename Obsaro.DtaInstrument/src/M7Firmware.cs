@@ -94,15 +94,15 @@ namespace Obsaro.DtaInstrument
 
             // The file name goes into a fixed 64-byte zero-padded field. A name that encodes to
             // more than 64 UTF-8 bytes makes CopyTo throw.
-            byte[] abTemp1 = new byte[64];
+            byte[] abFileName = new byte[64];
 
             string strFilename = m_oFirmwareParameters.FilePathAndName.Name;
-            Encoding.UTF8.GetBytes(strFilename).CopyTo(abTemp1, 0);
+            Encoding.UTF8.GetBytes(strFilename).CopyTo(abFileName, 0);
 
             // The length is cast to int, so files of 2 GB or more would not fit.
             int iBytesToSend = (int)m_oFirmwareParameters.FilePathAndName.Length;
-            M7FwInitiateTransfer oCmd1 = new M7FwInitiateTransfer(iBytesToSend, abTemp1);
-            oCmd1.Execute(m_oChannel);
+            M7FwInitiateTransfer oInitiateTransfer = new M7FwInitiateTransfer(iBytesToSend, abFileName);
+            oInitiateTransfer.Execute(m_oChannel);
             // A fixed 2-second pause after the header comes before the first block is sent.
             System.Threading.Thread.Sleep(2000);
 
@@ -115,7 +115,7 @@ namespace Obsaro.DtaInstrument
             s_oLog.Info(string.Format("Total Blocks: {0}", iTotalBlocks));
 
             bool bLastBlockProcessed = false;
-            byte[] abTemp2;
+            byte[] abBlock;
 
             // The reader is not disposed here, so the file stays open after this method returns or
             // throws.
@@ -128,21 +128,21 @@ namespace Obsaro.DtaInstrument
                     CancelTest();
 
                 iBlockCount++;
-                abTemp2 = oFile.ReadBytes(M7x00Instrument.s_iM7x00MaxDataPacketSize);
+                abBlock = oFile.ReadBytes(M7x00Instrument.s_iM7x00MaxDataPacketSize);
 
                 // A short read marks the final block. When the length is an exact multiple of the
                 // packet size, one more read returns 0 bytes and the loop ends through the break
                 // below.
-                if (abTemp2.Length < M7x00Instrument.s_iM7x00MaxDataPacketSize)
+                if (abBlock.Length < M7x00Instrument.s_iM7x00MaxDataPacketSize)
                     bLastBlockProcessed = true;
 
                 // An empty read sends nothing. This also covers a zero-length file, where
                 // iTotalBlocks is 0 and the division below would fail.
-                if (abTemp2.Length == 0)
+                if (abBlock.Length == 0)
                     break;
 
-                M7FwTransferBlock oCmd2 = new M7FwTransferBlock(abTemp2);
-                oCmd2.Execute(m_oChannel);
+                M7FwTransferBlock oTransferBlock = new M7FwTransferBlock(abBlock);
+                oTransferBlock.Execute(m_oChannel);
                 
                 // The percent is computed in integers. With 3 blocks the values are 33, 66 and
                 // 100.
