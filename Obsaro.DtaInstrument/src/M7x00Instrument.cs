@@ -674,19 +674,19 @@ namespace Obsaro.DtaInstrument
                             SendSafeInstrumentFail(oRunner);
                         }
                     }
-                    catch (Exception exception2)
+                    catch (Exception recoveryException)
                     {
                         //unable to complete M7StopTestSequence due to a Nak in a previous M7Write/ReadChannel
                         // first clear the exception
-                        if (exception2 is ReadTimeoutException)
+                        if (recoveryException is ReadTimeoutException)
                         {
                             bReadTimeOutOccurred = true;
                         }
 
                         try
                         {
-                            s_oLog.Info("Another exception occurred while trying to StopTest NAK exception recovery.  Message: " + exception2.Message);
-                            ProcessException(exception2, oTestResults);
+                            s_oLog.Info("Another exception occurred while trying to StopTest NAK exception recovery.  Message: " + recoveryException.Message);
+                            ProcessException(recoveryException, oTestResults);
                             //try to send the StopTestMsg
                             if (!bReadTimeOutOccurred)
                             {
@@ -990,19 +990,19 @@ namespace Obsaro.DtaInstrument
                             SendSafeInstrumentFail(oRunner);
                         }
                     }
-                    catch (Exception exception2)
+                    catch (Exception recoveryException)
                     {
                         //unable to complete M7StopTestSequence due to a Nak in a previous M7Write/ReadChannel
                         // first clear the exception
-                        if (exception2 is ReadTimeoutException)
+                        if (recoveryException is ReadTimeoutException)
                         {
                             bReadTimeOutOccurred = true;
                         }
 
                         try
                         {
-                            s_oLog.Info("Another exception occurred while trying to StopTest NAK exception recovery.  Message: " + exception2.Message);
-                            ProcessException(exception2, oUniversalResult);
+                            s_oLog.Info("Another exception occurred while trying to StopTest NAK exception recovery.  Message: " + recoveryException.Message);
+                            ProcessException(recoveryException, oUniversalResult);
                             //try to send the StopTestMsg
                             if (!bReadTimeOutOccurred)
                             {
