@@ -172,14 +172,14 @@ namespace Obsaro.DtaInstrument
                 bool bDataStable = false;
 
                 // Initialize our TapChangerTestResults structure
-                OltcDRMTestResults oOltcDRMTestResults1 = new OltcDRMTestResults();
+                OltcDRMTestResults oProgressResults = new OltcDRMTestResults();
                 // Copies the phase and position identifiers so every intermediate progress record
                 // belongs to the same phase as the final results.
-                oOltcDRMTestResults1.PhaseNumber = oOltcDRMTestResults.PhaseNumber;
-                oOltcDRMTestResults1.PhaseTested = oOltcDRMTestResults.PhaseTested;
-                oOltcDRMTestResults1.LTCPosition = oOltcDRMTestResults.LTCPosition;
-                oOltcDRMTestResults1.Status = TEST_STATUS.INTERMEDIATE;
-                oOltcDRMTestResults1.Message = EM4kMsg.NoMessage;
+                oProgressResults.PhaseNumber = oOltcDRMTestResults.PhaseNumber;
+                oProgressResults.PhaseTested = oOltcDRMTestResults.PhaseTested;
+                oProgressResults.LTCPosition = oOltcDRMTestResults.LTCPosition;
+                oProgressResults.Status = TEST_STATUS.INTERMEDIATE;
+                oProgressResults.Message = EM4kMsg.NoMessage;
 
                 EM4kMsg eMsg = EM4kMsg.NoMessage;
                 // Only Settling, WaitingForValidData, TakeWRMeasurement and WaitingForTCData query
@@ -190,7 +190,7 @@ namespace Obsaro.DtaInstrument
                     case OltcDRMTestState.MoveTap:
                         // Shows the position being moved to. The position itself is only advanced
                         // in the MoveTap action below.
-                        oOltcDRMTestResults1.MsgParameter = (iCurrentTapPosition + iTapStep).ToString();
+                        oProgressResults.MsgParameter = (iCurrentTapPosition + iTapStep).ToString();
                         eMsg = EM4kMsg.OltcDRMMovingTapChangerToPositionX;
                         break;
                     case OltcDRMTestState.GatherOltcDRMResults:
@@ -226,7 +226,7 @@ namespace Obsaro.DtaInstrument
                         m_oTestData = oGetReading.m_oTestData;
                         m_oThermalTestData = oGetReading.m_oThermalData;
 
-                        WindingResistanceResults(oOltcDRMTestResults1);
+                        WindingResistanceResults(oProgressResults);
 
                         bRanging = oGetReading.CheckM7DataState(DATA_STATE.Ranging);
                         bVoltageChanging = oGetReading.CheckM7DataState(DATA_STATE.Ramping);
@@ -239,7 +239,7 @@ namespace Obsaro.DtaInstrument
                         // Pass along dataState and dataStable to allow the UE to update properly.  By design, the
                         // data state readings are done "after the fact".  The voltage and amperage readings are in the M7
                         // that is reporting the results back.
-                        oOltcDRMTestResults1.DataState = oGetReading.m_oTestData.eDataState;
+                        oProgressResults.DataState = oGetReading.m_oTestData.eDataState;
 
                         switch (eTestState)
                         {
@@ -259,19 +259,19 @@ namespace Obsaro.DtaInstrument
                         // display can tell them apart from settled readings.
                         if (bRanging || bDCOffsetting)
                         {
-                            oOltcDRMTestResults1.Status = TEST_STATUS.RANGING;
+                            oProgressResults.Status = TEST_STATUS.RANGING;
                         }
 
                         // Flags the record as stable only on the pass that takes the winding
                         // resistance reading, whatever the data state says.
-                        oOltcDRMTestResults1.DataStable = eTestState == OltcDRMTestState.TakeWRMeasurement;
+                        oProgressResults.DataStable = eTestState == OltcDRMTestState.TakeWRMeasurement;
                         break;
                 }
 
-                oOltcDRMTestResults1.Message = eMsg;
+                oProgressResults.Message = eMsg;
                 
                 // send the message to initialize the progress window
-                m_oMsgSeq.Message = oOltcDRMTestResults1;
+                m_oMsgSeq.Message = oProgressResults;
                 m_oRunner.ReportProgress(0, m_oMsgSeq);
 
                 switch (eTestState)
@@ -307,9 +307,9 @@ namespace Obsaro.DtaInstrument
                         if (m_oInstrument.PerformMeasurement)
                         {
                             // These values come from the reading taken earlier in this same pass.
-                            oOltcDRMTestResults.MeasuredResistance = oOltcDRMTestResults1.Resistance;
-                            oOltcDRMTestResults.TestkV = oOltcDRMTestResults1.kVoltsMeasured1;
-                            oOltcDRMTestResults.ActualAmps = oOltcDRMTestResults1.MilliAmpsMeasured1 / 1000.0;
+                            oOltcDRMTestResults.MeasuredResistance = oProgressResults.Resistance;
+                            oOltcDRMTestResults.TestkV = oProgressResults.kVoltsMeasured1;
+                            oOltcDRMTestResults.ActualAmps = oProgressResults.MilliAmpsMeasured1 / 1000.0;
 
                             eTestState = iCurrentTapPosition == oOltcDRMTestParams.EndingTapPosition ? OltcDRMTestState.TestsCompleted : OltcDRMTestState.MoveTap;
 
