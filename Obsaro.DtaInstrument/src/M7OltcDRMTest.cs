@@ -94,7 +94,7 @@ namespace Obsaro.DtaInstrument
                 mode_latch1 = 65535,
                 mode_latch2 = (ushort) oOltcDRMTestParams.SettlingBound,
                 reference_type = 0, // this parameter is unknown, but 0 works
-                ac_dc_test = 1, // this must be 1 (DC) when doing OltcDRM
+                ac_dc_test = (Int16)EM7AcDcFunctions.DC, // this must be 1 (DC) when doing OltcDRM
                 enable_volt_correct = 1,
                 test_phase = 0, // Phase NA for OLTCDRM
                 test_voltage_or_current = 0, // 0 means test current, 1 means test voltage; OLTCDRM always uses 0
