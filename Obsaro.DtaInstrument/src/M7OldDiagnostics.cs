@@ -210,17 +210,17 @@ namespace Obsaro.DtaInstrument
             for (i = m_oFinalResults.TestResults.Count; i < iCalcs; i++)
             {
                 // A test number that does not parse is stored as -1 and the pair is still added.
-                int iTemp = 0;
+                int iTestNumber = 0;
                 iStart = i * 2;
 
                 // If the test number cannot be converted to an int, set it to -1
-                if (!int.TryParse(arrCalcs[iStart], out iTemp))
-                    iTemp = -1;
+                if (!int.TryParse(arrCalcs[iStart], out iTestNumber))
+                    iTestNumber = -1;
 
                 // Upper-cased so "pass" and "PASS" compare alike.
                 string sResult = arrCalcs[iStart + 1].ToUpper();
                 M7DiagnosticsResults.M7TestResults calc =
-                    new M7DiagnosticsResults.M7TestResults(iTemp, sResult);
+                    new M7DiagnosticsResults.M7TestResults(iTestNumber, sResult);
                 // add the results
                 m_oFinalResults.TestResults.Add(calc);
             }
