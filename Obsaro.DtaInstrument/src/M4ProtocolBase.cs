@@ -189,9 +189,9 @@ namespace Obsaro.DtaInstrument
 
 			// The low byte is the error number and the high byte is extra data. For example,
 			// 0x0A0F gives error 15 with data 10, reported as "0x0f, 0x0a".
-			UInt16 iErrorAndDataA = oSerializer.ByteDeserializeUshort("NakErrorCode");
-			int iError = (iErrorAndDataA & 0xFF);
-			int iData = (iErrorAndDataA & 0xFF00) >> 8;
+			UInt16 iErrorAndData = oSerializer.ByteDeserializeUshort("NakErrorCode");
+			int iError = (iErrorAndData & 0xFF);
+			int iData = (iErrorAndData & 0xFF00) >> 8;
 
 			switch (iError)
 			{
@@ -246,10 +246,10 @@ namespace Obsaro.DtaInstrument
 			// field, so the branches must match the reply layout exactly.
 			if (iError == 11) // POST
 			{
-				Int16 iDataC;
+				Int16 iPostData;
 
-				iDataC = oSerializer.ByteDeserializeShort("POST Data");
-				switch (iDataC)
+				iPostData = oSerializer.ByteDeserializeShort("POST Data");
+				switch (iPostData)
 				{
 					case 1:
 						eMsg = EM4kMsg.Nak_POST_Error1;
