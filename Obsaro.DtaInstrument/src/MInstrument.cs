@@ -320,11 +320,11 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// Compares the firmware compatibility index of the instrument with the supported index range.
         /// </summary>
-        public bool InstrumentHasIncompatibleFirwmare
+        public bool InstrumentHasCompatibleFirmware
         {
             get
             {
-                // Despite the name, this returns true when the instrument is not an M7x00, or when
+                // Returns true when the instrument is not an M7x00, or when
                 // its compatibility index lies inside the min..max range taken from assembly
                 // attributes. It returns false only for an M7x00 outside that range.
                 if ((Capabilities.IsM7x00 == false) ||
