@@ -52,32 +52,32 @@ namespace Obsaro.DtaInstrument
             OltcDRMTestParameters oOltcDRMTestParams = (OltcDRMTestParameters) oTestParameters;
 
             // Send Initialize Command to M7 for Winding Resistance
-            M7InitializeCurrentSourceTest oInitiallizeCmd = new M7InitializeCurrentSourceTest();
+            M7InitializeCurrentSourceTest oInitializeCmd = new M7InitializeCurrentSourceTest();
 
-            oInitiallizeCmd.iVoltageSource = ConfigureSourceAndMeasurement(oTestParameters.CircuitDescription);
+            oInitializeCmd.iVoltageSource = ConfigureSourceAndMeasurement(oTestParameters.CircuitDescription);
 
             // Math.Round with zero decimals uses banker's rounding, so 2.5 becomes 2 and 3.5
             // becomes 4.
-            oInitiallizeCmd.iTargetCurrent = (short) Math.Round(oOltcDRMTestParams.RequestedTestAmps, 0);
+            oInitializeCmd.iTargetCurrent = (short) Math.Round(oOltcDRMTestParams.RequestedTestAmps, 0);
             // Converts the kV limit for the command field, for example 0.5 kV * 1e3 * 10 = 5000.
-            oInitiallizeCmd.iVoltageLimit = (ushort) (oOltcDRMTestParams.DCVoltageLimit_In_kV * 1e3 * 10);
-            oInitiallizeCmd.iCurrentLimit = (short) m_oInstrument.DCCurrentLimit;
-            oInitiallizeCmd.iTestType = 19;
-            oInitiallizeCmd.iBeeperEnable = m_oInstrument.ConfigParams.BeeperEnabled ? (short) 1 : (short) 0;
-            oInitiallizeCmd.iStrobeEnforce = m_oInstrument.ConfigParams.StrobeEnforced ? (short) 1 : (short) 0;
-            oInitiallizeCmd.iSafetySwitchEnforce = oTestParameters.SafetySwitchEnforced ? (short) 1 : (short) 0;
-            oInitiallizeCmd.iLvInsertEnforce = LowVoltageLeadEnforcement(oTestParameters.CircuitDescription);
+            oInitializeCmd.iVoltageLimit = (ushort) (oOltcDRMTestParams.DCVoltageLimit_In_kV * 1e3 * 10);
+            oInitializeCmd.iCurrentLimit = (short) m_oInstrument.DCCurrentLimit;
+            oInitializeCmd.iTestType = 19;
+            oInitializeCmd.iBeeperEnable = m_oInstrument.ConfigParams.BeeperEnabled ? (short) 1 : (short) 0;
+            oInitializeCmd.iStrobeEnforce = m_oInstrument.ConfigParams.StrobeEnforced ? (short) 1 : (short) 0;
+            oInitializeCmd.iSafetySwitchEnforce = oTestParameters.SafetySwitchEnforced ? (short) 1 : (short) 0;
+            oInitializeCmd.iLvInsertEnforce = LowVoltageLeadEnforcement(oTestParameters.CircuitDescription);
 
             // No external reference is used for this test, so all three reference values are sent
             // as zero.
-            oInitiallizeCmd.fExtRefCapacitance = 0f;
-            oInitiallizeCmd.fExtRefResistance = 0f;
-            oInitiallizeCmd.fExtRefPwrFactor = 0f;
+            oInitializeCmd.fExtRefCapacitance = 0f;
+            oInitializeCmd.fExtRefResistance = 0f;
+            oInitializeCmd.fExtRefPwrFactor = 0f;
 
             s_oLog.Debug(
-                $"InitializeCurrentSourceTest:  SourceAndMeasurementConfiguration = 0x{oInitiallizeCmd.iVoltageSource:X4}");
+                $"InitializeCurrentSourceTest:  SourceAndMeasurementConfiguration = 0x{oInitializeCmd.iVoltageSource:X4}");
 
-            oInitiallizeCmd.Execute(m_oChannel);
+            oInitializeCmd.Execute(m_oChannel);
         }
 
         /// <summary>
