@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Obsaro.DtaCommon;
 using Obsaro.DtaInstrument.LocalizedStrings;
 using log4net;
 using Math = System.Math;
@@ -62,7 +63,7 @@ namespace Obsaro.DtaInstrument
             // Converts the kV limit for the command field, for example 0.5 kV * 1e3 * 10 = 5000.
             oInitializeCmd.iVoltageLimit = (ushort) (oOltcDRMTestParams.DCVoltageLimit_In_kV * 1e3 * 10);
             oInitializeCmd.iCurrentLimit = (short) m_oInstrument.DCCurrentLimit;
-            oInitializeCmd.iTestType = 19;
+            oInitializeCmd.iTestType = (short)EInstrumentTestMode.OLTC_DRM;
             oInitializeCmd.iBeeperEnable = m_oInstrument.ConfigParams.BeeperEnabled ? (short) 1 : (short) 0;
             oInitializeCmd.iStrobeEnforce = m_oInstrument.ConfigParams.StrobeEnforced ? (short) 1 : (short) 0;
             oInitializeCmd.iSafetySwitchEnforce = oTestParameters.SafetySwitchEnforced ? (short) 1 : (short) 0;
