@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Obsaro.DtaCommon;
 using Obsaro.DtaInstrument.LocalizedStrings;
 using log4net;
 using Math = System.Math;
@@ -52,32 +53,32 @@ namespace Obsaro.DtaInstrument
             OltcDRMTestParameters oOltcDRMTestParams = (OltcDRMTestParameters) oTestParameters;
 
             // Send Initialize Command to M7 for Winding Resistance
-            M7InitializeCurrentSourceTest oInitiallizeCmd = new M7InitializeCurrentSourceTest();
+            M7InitializeCurrentSourceTest oInitializeCmd = new M7InitializeCurrentSourceTest();
 
-            oInitiallizeCmd.iVoltageSource = ConfigureSourceAndMeasurement(oTestParameters.CircuitDescription);
+            oInitializeCmd.iVoltageSource = ConfigureSourceAndMeasurement(oTestParameters.CircuitDescription);
 
             // Math.Round with zero decimals uses banker's rounding, so 2.5 becomes 2 and 3.5
             // becomes 4.
-            oInitiallizeCmd.iTargetCurrent = (short) Math.Round(oOltcDRMTestParams.RequestedTestAmps, 0);
+            oInitializeCmd.iTargetCurrent = (short) Math.Round(oOltcDRMTestParams.RequestedTestAmps, 0);
             // Converts the kV limit for the command field, for example 0.5 kV * 1e3 * 10 = 5000.
-            oInitiallizeCmd.iVoltageLimit = (ushort) (oOltcDRMTestParams.DCVoltageLimit_In_kV * 1e3 * 10);
-            oInitiallizeCmd.iCurrentLimit = (short) m_oInstrument.DCCurrentLimit;
-            oInitiallizeCmd.iTestType = 19;
-            oInitiallizeCmd.iBeeperEnable = m_oInstrument.ConfigParams.BeeperEnabled ? (short) 1 : (short) 0;
-            oInitiallizeCmd.iStrobeEnforce = m_oInstrument.ConfigParams.StrobeEnforced ? (short) 1 : (short) 0;
-            oInitiallizeCmd.iSafetySwitchEnforce = oTestParameters.SafetySwitchEnforced ? (short) 1 : (short) 0;
-            oInitiallizeCmd.iLvInsertEnforce = LowVoltageLeadEnforcement(oTestParameters.CircuitDescription);
+            oInitializeCmd.iVoltageLimit = (ushort) (oOltcDRMTestParams.DCVoltageLimit_In_kV * 1e3 * 10);
+            oInitializeCmd.iCurrentLimit = (short) m_oInstrument.DCCurrentLimit;
+            oInitializeCmd.iTestType = (short)EInstrumentTestMode.OLTC_DRM;
+            oInitializeCmd.iBeeperEnable = m_oInstrument.ConfigParams.BeeperEnabled ? (short) 1 : (short) 0;
+            oInitializeCmd.iStrobeEnforce = m_oInstrument.ConfigParams.StrobeEnforced ? (short) 1 : (short) 0;
+            oInitializeCmd.iSafetySwitchEnforce = oTestParameters.SafetySwitchEnforced ? (short) 1 : (short) 0;
+            oInitializeCmd.iLvInsertEnforce = LowVoltageLeadEnforcement(oTestParameters.CircuitDescription);
 
             // No external reference is used for this test, so all three reference values are sent
             // as zero.
-            oInitiallizeCmd.fExtRefCapacitance = 0f;
-            oInitiallizeCmd.fExtRefResistance = 0f;
-            oInitiallizeCmd.fExtRefPwrFactor = 0f;
+            oInitializeCmd.fExtRefCapacitance = 0f;
+            oInitializeCmd.fExtRefResistance = 0f;
+            oInitializeCmd.fExtRefPwrFactor = 0f;
 
             s_oLog.Debug(
-                $"InitializeCurrentSourceTest:  SourceAndMeasurementConfiguration = 0x{oInitiallizeCmd.iVoltageSource:X4}");
+                $"InitializeCurrentSourceTest:  SourceAndMeasurementConfiguration = 0x{oInitializeCmd.iVoltageSource:X4}");
 
-            oInitiallizeCmd.Execute(m_oChannel);
+            oInitializeCmd.Execute(m_oChannel);
         }
 
         /// <summary>
@@ -93,8 +94,8 @@ namespace Obsaro.DtaInstrument
             {
                 mode_latch1 = 65535,
                 mode_latch2 = (ushort) oOltcDRMTestParams.SettlingBound,
-                reference_type = 0, // v2-051 Fix for 263197, this parameter is unknown, but 0 works
-                ac_dc_test = 1, // v2-051 Fix for 263197, this must be 1 (DC) when doing OltcDRM
+                reference_type = 0, // this parameter is unknown, but 0 works
+                ac_dc_test = (Int16)EM7AcDcFunctions.DC, // this must be 1 (DC) when doing OltcDRM
                 enable_volt_correct = 1,
                 test_phase = 0, // Phase NA for OLTCDRM
                 test_voltage_or_current = 0, // 0 means test current, 1 means test voltage; OLTCDRM always uses 0
@@ -172,14 +173,14 @@ namespace Obsaro.DtaInstrument
                 bool bDataStable = false;
 
                 // Initialize our TapChangerTestResults structure
-                OltcDRMTestResults oOltcDRMTestResults1 = new OltcDRMTestResults();
+                OltcDRMTestResults oProgressResults = new OltcDRMTestResults();
                 // Copies the phase and position identifiers so every intermediate progress record
                 // belongs to the same phase as the final results.
-                oOltcDRMTestResults1.PhaseNumber = oOltcDRMTestResults.PhaseNumber;
-                oOltcDRMTestResults1.PhaseTested = oOltcDRMTestResults.PhaseTested;
-                oOltcDRMTestResults1.LTCPosition = oOltcDRMTestResults.LTCPosition;
-                oOltcDRMTestResults1.Status = TEST_STATUS.INTERMEDIATE;
-                oOltcDRMTestResults1.Message = EM4kMsg.NoMessage;
+                oProgressResults.PhaseNumber = oOltcDRMTestResults.PhaseNumber;
+                oProgressResults.PhaseTested = oOltcDRMTestResults.PhaseTested;
+                oProgressResults.LTCPosition = oOltcDRMTestResults.LTCPosition;
+                oProgressResults.Status = TEST_STATUS.INTERMEDIATE;
+                oProgressResults.Message = EM4kMsg.NoMessage;
 
                 EM4kMsg eMsg = EM4kMsg.NoMessage;
                 // Only Settling, WaitingForValidData, TakeWRMeasurement and WaitingForTCData query
@@ -190,7 +191,7 @@ namespace Obsaro.DtaInstrument
                     case OltcDRMTestState.MoveTap:
                         // Shows the position being moved to. The position itself is only advanced
                         // in the MoveTap action below.
-                        oOltcDRMTestResults1.MsgParameter = (iCurrentTapPosition + iTapStep).ToString();
+                        oProgressResults.MsgParameter = (iCurrentTapPosition + iTapStep).ToString();
                         eMsg = EM4kMsg.OltcDRMMovingTapChangerToPositionX;
                         break;
                     case OltcDRMTestState.GatherOltcDRMResults:
@@ -205,7 +206,7 @@ namespace Obsaro.DtaInstrument
                     default:
                         M7RequestResults oGetReading = new M7RequestResults(oOltcDRMTestParams.TestType);
 
-                        // Fix for 263976.  If we are using simulated instruments, go ahead and simulate a zero
+                        // If we are using simulated instruments, go ahead and simulate a zero
                         // voltage (lower power) when settling.  The simulated instrument returns a ramping
                         // value otherwise, and the code thinks it is still ramping the volatage just 
                         // because we were able to apply 50 mA with that much power of something.
@@ -226,7 +227,7 @@ namespace Obsaro.DtaInstrument
                         m_oTestData = oGetReading.m_oTestData;
                         m_oThermalTestData = oGetReading.m_oThermalData;
 
-                        WindingResistanceResults(oOltcDRMTestResults1);
+                        WindingResistanceResults(oProgressResults);
 
                         bRanging = oGetReading.CheckM7DataState(DATA_STATE.Ranging);
                         bVoltageChanging = oGetReading.CheckM7DataState(DATA_STATE.Ramping);
@@ -236,10 +237,10 @@ namespace Obsaro.DtaInstrument
                         // winding that cannot take the requested current can still proceed.
                         bDataStable = m_oTestData.eDataState == DATA_STATE.Valid || bIsMaxed;
 
-                        // Fix for 263976.  Pass along dataState and dataStable to allow the UE to update properly.  By design, the
+                        // Pass along dataState and dataStable to allow the UE to update properly.  By design, the
                         // data state readings are done "after the fact".  The voltage and amperage readings are in the M7
                         // that is reporting the results back.
-                        oOltcDRMTestResults1.DataState = oGetReading.m_oTestData.eDataState;
+                        oProgressResults.DataState = oGetReading.m_oTestData.eDataState;
 
                         switch (eTestState)
                         {
@@ -259,19 +260,19 @@ namespace Obsaro.DtaInstrument
                         // display can tell them apart from settled readings.
                         if (bRanging || bDCOffsetting)
                         {
-                            oOltcDRMTestResults1.Status = TEST_STATUS.RANGING;
+                            oProgressResults.Status = TEST_STATUS.RANGING;
                         }
 
                         // Flags the record as stable only on the pass that takes the winding
                         // resistance reading, whatever the data state says.
-                        oOltcDRMTestResults1.DataStable = eTestState == OltcDRMTestState.TakeWRMeasurement;
+                        oProgressResults.DataStable = eTestState == OltcDRMTestState.TakeWRMeasurement;
                         break;
                 }
 
-                oOltcDRMTestResults1.Message = eMsg;
+                oProgressResults.Message = eMsg;
                 
                 // send the message to initialize the progress window
-                m_oMsgSeq.Message = oOltcDRMTestResults1;
+                m_oMsgSeq.Message = oProgressResults;
                 m_oRunner.ReportProgress(0, m_oMsgSeq);
 
                 switch (eTestState)
@@ -307,9 +308,9 @@ namespace Obsaro.DtaInstrument
                         if (m_oInstrument.PerformMeasurement)
                         {
                             // These values come from the reading taken earlier in this same pass.
-                            oOltcDRMTestResults.MeasuredResistance = oOltcDRMTestResults1.Resistance;
-                            oOltcDRMTestResults.TestkV = oOltcDRMTestResults1.kVoltsMeasured1;
-                            oOltcDRMTestResults.ActualAmps = oOltcDRMTestResults1.MilliAmpsMeasured1 / 1000.0;
+                            oOltcDRMTestResults.MeasuredResistance = oProgressResults.Resistance;
+                            oOltcDRMTestResults.TestkV = oProgressResults.kVoltsMeasured1;
+                            oOltcDRMTestResults.ActualAmps = oProgressResults.MilliAmpsMeasured1 / 1000.0;
 
                             eTestState = iCurrentTapPosition == oOltcDRMTestParams.EndingTapPosition ? OltcDRMTestState.TestsCompleted : OltcDRMTestState.MoveTap;
 
