@@ -217,7 +217,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             // The lock is held across channel recovery and the connection check so
                             // that UI actions, which take the same lock, cannot interleave. The
                             // finally below always releases it.
-                            Obsaro.ObsaroTestAssistant.Test.DTAInstrument.LockInstrument();   /// SFT-1884
+                            Obsaro.ObsaroTestAssistant.Test.DTAInstrument.LockInstrument();
                             oInstrument = DTAInstrument.SelectedInstrument;
 
                             bool bIsRealInstrument = false;
@@ -247,7 +247,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                                     {
                                         // Close and reopen the serial port if necessary
-                                        // SFT-2669                                        
                                         if (oSerialChannel.CurrentChannelState != MChannelBase.ChannelState.Closed)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, closing Serial");
@@ -270,7 +269,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                     if (oNetworkChannel.ReadTimeOutFlagged || oNetworkChannel.NetworkClient == null || !oNetworkChannel.NetworkClient.Client.Connected)
                                     {
                                         // Close and reopen the socket if necessary
-                                        // SFT-2669
                                         if (oNetworkChannel.CurrentChannelState != MChannelBase.ChannelState.Closed)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, closing Network");
@@ -293,7 +291,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                     if (oUsbChannel.ReadTimeOutFlagged || oUsbChannel.UsbDevice == null || !oUsbChannel.UsbDevice.IsOpen)
                                     {
                                         // Close and reopen the port if necessary
-                                        // SFT-2669
                                         if (oUsbChannel.CurrentChannelState != MChannelBase.ChannelState.Closed)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, closing USB");
@@ -319,7 +316,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                     if (oBTChannel.ReadTimeOutFlagged || oBTChannel.BTClient == null || !oBTChannel.BTClient.Connected)
                                     {
                                         // Close and reopen the port if necessary
-                                        // SFT-2669
                                         if (oBTChannel.CurrentChannelState != MChannelBase.ChannelState.Closed)
                                         {
                                             s_oLog.Debug($"!!!! PingDaemon, closing Bluetooth");
@@ -548,7 +544,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             EnableWidgets(false);
 
-            DTAInstrument.LockInstrument();   /// SFT-1884
+            DTAInstrument.LockInstrument();
 
             InstrumentDiagnosticInProgress = true;
             if (!VerifyInstrument(grid1.SelectedRow))
@@ -580,13 +576,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // opened.
                 ClearSelectedInstrument();
 
-                DTAInstrument.LockInstrument();   /// SFT-1884
+                DTAInstrument.LockInstrument();
 
                 InstrumentDiagnosticInProgress = true;
 
                 // This relies on m_cInstruments being in grid row order, as built by BuildGrid.
                 // For example, row 4 is list index 1.
-                DTAInstrument.SelectedInstrument = m_cInstruments[e.RowIndex - s_ixRow1stInstrument]; /// SFT-1884, SFT-5235
+                DTAInstrument.SelectedInstrument = m_cInstruments[e.RowIndex - s_ixRow1stInstrument];
             
                 s_oLog.Debug(String.Format("  Selecting Instrument: {0}", DTAInstrument.SelectedInstrument.SerialNumber));
                 try
@@ -630,7 +626,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 InstrumentDiagnosticInProgress = false;
 
-                DTAInstrument.UnlockInstrument();   /// SFT-1884
+                DTAInstrument.UnlockInstrument();
             }
 
             // Tab visibility follows the selection even for header clicks, which leave no
@@ -1854,7 +1850,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 InstrumentDiagnosticInProgress = true;
                 try
                 {
-                    DTAInstrument.LockInstrument();   /// SFT-1884
+                    DTAInstrument.LockInstrument();
                     bConnected = oInstrument.VerifyInstrumentStillConnected();
                 }
                 catch (Exception e1)
@@ -1906,7 +1902,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void ClearSelectedInstrument()
         {
             s_oLog.Debug(String.Format("ClearSelectedInstrument().  SelectedInstrument is {0}", (DTAInstrument.SelectedInstrument == null)?"null":"not null"));
-            DTAInstrument.LockInstrument();   /// SFT-1884
+            DTAInstrument.LockInstrument();
             if (DTAInstrument.SelectedInstrument != null)
             {
                 try

@@ -251,7 +251,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public bool ShowOddTaps { get; set; }
         public bool ShowEvenTaps { get; set; }
 
-        //Fa: 371 just track whether we are even/odd switched or not.
+        //Just track whether we are even/odd switched or not.
         private bool m_bEvenIsOdd = false;
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
             }
 
-            // Fa: 371 Check the naming preference for the TC, setup logic to set ShowOdd/Even and internal flaz
+            // Check the naming preference for the TC, setup logic to set ShowOdd/Even and internal flag
             // We expect either 1,3, or 4. Just check for the one we expect as the main case for odd/even switching.
             //  Maybe in the future we'll need to release the full logic, but for now, this is all we have.
             int nPreference = (oTCP == null) ? (int) ETapNamingPreference.LTCNumeric : (int)oTCP.NamingPreference;
@@ -481,7 +481,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // only the taps that are actually drawn.
                 bool bIsEven = (oPlotItem.LTCPosition % 2 == 0) ? true : false; // 0 position should be displayed as even
 
-                //Fa: 371 Make sure we use the correct display naming preference
+                //Make sure we use the correct display naming preference
                 if (m_bEvenIsOdd)
                     bIsEven = !bIsEven;
 
@@ -676,15 +676,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             //Grab the position collection from our nameplate
             StringCollection oTCPositions = null;
             
-            //47754 Enhancement. Generalize to all transformers.
+            //Generalize to all transformers.
             oTCPositions = (oTCNP != null) ? TapChangerNameplatePositions.CreateTapPositionCollection(oTCNP, true) : new StringCollection();
 
-            // Fa: 371 Win and Macros values.
+            // Win and Macros values.
             //     We need to filter out APPROPRIATE TAPS according to Odd/Even filter.
             //       Maintain the A point label in the middle
             for (int i = 0; i < oTCPositions.Count; i++)
             {
-                //Fa: 371 Make sure we use the correct display naming preference
+                //Make sure we use the correct display naming preference
                 bool bIsEven = (i % 2 == 0) ? true : false; // i==0 should be teratd as Even.
                 if (m_bEvenIsOdd)
                     bIsEven = !bIsEven;
@@ -716,7 +716,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 if (fShow)
                 {
-                    //16924: This should be a major tick.
+                    //This should be a major tick.
                     ScaleTickMajor oNewTick = oTickInfo.AddTickMajor(i, true);
                     oNewTick.Font = oTickFont;
                     oNewTick.Text = oTCPositions[i];
@@ -1062,7 +1062,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             List<double> lstXPositions = new List<double>();
             List<double> lstEmptyPositions = new List<double>();
 
-            //Fa: 371 Calculate our Odd/Even Switching Logic using preferences flag (evenIsOdd)
+            //Calculate our Odd/Even Switching Logic using preferences flag (evenIsOdd)
             //  Checked in the GetMinMaxYValue section to determine which taps' min/max are calculated and displayed. IsOdd/IsEven only filters out specified taps
             //  However, values used in plotting are actually calculated after skipping the those taps filtered in GetMinMaxYValue procedure. refer to the block that 
             //  reads: if PlotItem Data is empty,... 
@@ -1083,7 +1083,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // GetMinMaxYValue.
                 bool fIsEven = (nLTCPosition % 2 == 0) ? true : false; // 0 position should be displayed as even
 
-                // Fa: 371 Filter out according to preferences.           
+                // Filter out according to preferences.           
                 if (m_bEvenIsOdd)
                     fIsEven = !fIsEven;
 

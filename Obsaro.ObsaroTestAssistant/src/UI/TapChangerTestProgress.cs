@@ -152,7 +152,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// The count goes up by one each time a row completes or is cancelled in
 						// ProgressChanged. It must start at zero for a new run, or the row labels
 						// would index the wrong test parameters.
-						NumberOfRowsTested = 0; // meter each row as its complete - fixes Defect 528469.
+						NumberOfRowsTested = 0; // meter each row as its complete.
 
 						m_iCapacitanceScaleFactor = -1; // Reset to Undefined for each test run.
 

@@ -156,7 +156,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </param>
         protected override void UpdateMeters(SEVMSTestResults oTestResults)
         {
-            //tsk7210 Update the Ranging label (this was broken by TSK-7210
+            //Update the Ranging label
             if (oTestResults.Status == TEST_STATUS.RANGING)
             {
                 this.MiscellaneousLabelCtrl.Text = SR.TestProgress_Ranging;
