@@ -237,7 +237,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 										oGrid.SetBaseStyle(EGridBaseStyle.ImmutableDataCell, GridRangeInfo.Cells(iGridRow, 7, iGridRow, 7));
 
 									
-										//STWFO-190 : Set the datasource of column 'LTC Position (LV)'
+										//Set the datasource of column 'LTC Position (LV)'
 										oGrid.SetChoiceListBinding(iGridRow, 7, this, oTapChanger.NamingPreference, null, "LTCPosition", stepPositions);
 									
 										// Check if the LTC step position has been set on the RatioTest
