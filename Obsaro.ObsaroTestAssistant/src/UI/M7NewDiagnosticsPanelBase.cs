@@ -173,7 +173,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private string ProcessNAKException(NakException ex)
         {
             EM4kMsg eNAKMsg = EM4kMsg.Success;
-            string e_texto = string.Empty;
+            string sMsgName = string.Empty;
 
             // key information about exception
             eNAKMsg = ex.Msg;
@@ -181,11 +181,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // try to convert the error number into a literal exception message
             if (Enum.IsDefined(typeof(EM4kMsg), eNAKMsg))
             {
-                e_texto = DtaLib.Localizer.EnumString(typeof(EM4kMsg), eNAKMsg);
+                sMsgName = DtaLib.Localizer.EnumString(typeof(EM4kMsg), eNAKMsg);
             }
 
-            string num = string.Format("0x{0:X4}", ex.Error);
-            return string.Format(LocalizedStrings.SR.COMSG_NAK_ERROR_FMT, num, e_texto);
+            string sErrorCode = string.Format("0x{0:X4}", ex.Error);
+            return string.Format(LocalizedStrings.SR.COMSG_NAK_ERROR_FMT, sErrorCode, sMsgName);
         }
 
         private void InitializeGrid()
