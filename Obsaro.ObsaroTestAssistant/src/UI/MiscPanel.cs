@@ -150,21 +150,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Grid rows map to connections by offset, so row 6 is connection 0 and row 7 is
                 // connection 1.
                 ManualConnectionFields mcf = m_oModel.CurrentSessionApparatus.ManualTest.ManualConnection[ixRow - RCONNECTIONS].Fields;
-                double d1 = mcf.InsulationResistanceT1;
-                double d2 = mcf.InsulationResistanceT2;
+                double dResistanceT1 = mcf.InsulationResistanceT1;
+                double dResistanceT2 = mcf.InsulationResistanceT2;
 
                 // double.MinValue marks a missing reading. While either reading is missing, the
                 // stored PI is left as it was and nothing is saved.
-                if (d1 != double.MinValue && d2 != double.MinValue)
+                if (dResistanceT1 != double.MinValue && dResistanceT2 != double.MinValue)
                 {
                     // PI is T2/T1 rounded to 4 places, so T1 = 120 and T2 = 300 give 2.5. When T1
                     // is zero, any earlier PI is reset to no value.
-                    double d3 = double.MinValue;
+                    double dPi = double.MinValue;
 
-                    if (d1 != 0.0)
-                        d3 = Math.Round(d2/d1,4);
+                    if (dResistanceT1 != 0.0)
+                        dPi = Math.Round(dResistanceT2/dResistanceT1,4);
 
-                    mcf.InsulationResistancePi = d3;                     //Set PI in manual test model
+                    mcf.InsulationResistancePi = dPi;                     //Set PI in manual test model
                     bUpdateDb = bModelHasChanged = true;
                 }
             }
