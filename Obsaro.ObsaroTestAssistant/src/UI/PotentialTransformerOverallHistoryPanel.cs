@@ -92,13 +92,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // session list are dropped.
             oGrid.RowCount = s_ixRow1st - 1;
 
-            List<DtaSession> l = m_oModel.DtaSession;
-            int cs = l.Count;
-            if(cs != 0)
+            List<DtaSession> oSessions = m_oModel.DtaSession;
+            int nxSessions = oSessions.Count;
+            if(nxSessions != 0)
             {
                 // The line above sets the row count to 4 and must be counted on for the math below
 
-                int ixLastLine = oGrid.RowCount += cs;
+                int ixLastLine = oGrid.RowCount += nxSessions;
 
                 // The data style runs only to column 33, the last note column written by
                 // SetupInlineNoteCells.
@@ -134,9 +134,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetCellValue(2, 27, SR.TestHist_NoOverallTests);
                 }
 
-                for (int ixSession = 0; ixSession < cs; ++ixSession)
+                for (int ixSession = 0; ixSession < nxSessions; ++ixSession)
                 {
-                    DtaSession oSession = l[ixSession];
+                    DtaSession oSession = oSessions[ixSession];
                     // Session 0 lands on s_ixRow1st, so the last session lands on ixLastLine.
                     int ixLine = s_ixRow1st + ixSession;
                     oGrid.SetCellValue(ixLine, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());

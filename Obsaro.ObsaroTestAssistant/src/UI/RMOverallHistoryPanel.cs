@@ -139,12 +139,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             SetupLossFactorHeadings(oGrid, 5, 22, -1);
             oGrid.RowCount = s_ixRow1st-1;
 
-            List<DtaSession> l = m_oModel.DtaSession;
-            int cs = l.Count;
-            if (cs != 0)
+            List<DtaSession> oSessions = m_oModel.DtaSession;
+            int nxSessions = oSessions.Count;
+            if (nxSessions != 0)
             {
                 // The line above sets the row count to 4 and must be counted on for the math below
-                int ixLastLine = oGrid.RowCount += cs;
+                int ixLastLine = oGrid.RowCount += nxSessions;
 
                 oGrid.SetBaseStyle(EGridBaseStyle.Data, GridRangeInfo.Cells(s_ixRow1st, 2, ixLastLine, 32));
 
@@ -216,10 +216,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Starts one row above the first data row because ixLine is incremented at the top
                 // of the loop.
                 int ixLine = s_ixRow1st - 1;
-                for (int ixSession = 0; ixSession < cs; ++ixSession)
+                for (int ixSession = 0; ixSession < nxSessions; ++ixSession)
                 {
                     ixLine++;
-                    DtaSession oSession = l[ixSession];
+                    DtaSession oSession = oSessions[ixSession];
                     oGrid.SetCellValue(ixLine, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
                     RMOverallTestRow oRow = FindOverallTest(oSession);
                     if (oRow != null)
