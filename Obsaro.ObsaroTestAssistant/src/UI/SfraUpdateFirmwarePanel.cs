@@ -1491,26 +1491,26 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     return false;
                 }
 
-                string s1 = sVersion.Substring(0, iPosPeriod);
-                string s2;
+                string sMajor = sVersion.Substring(0, iPosPeriod);
+                string sBuild;
 
                 int i2ndPeriod = sVersion.IndexOf('.', iPosPeriod + 1);
 
                 if (i2ndPeriod > iPosPeriod)
                 {
-                    s2 = sVersion.Substring(i2ndPeriod + 1);
+                    sBuild = sVersion.Substring(i2ndPeriod + 1);
                 }
                 else
                 {
-                    s2 = sVersion.Substring(iPosPeriod + 1);
+                    sBuild = sVersion.Substring(iPosPeriod + 1);
                 }
 
-                if (!int.TryParse(s1, out iSafeMajorVersion))
+                if (!int.TryParse(sMajor, out iSafeMajorVersion))
                 {
                     return false;
                 }
 
-                if (!int.TryParse(s2, out iSafeBuildNumber))
+                if (!int.TryParse(sBuild, out iSafeBuildNumber))
                 {
                     return false;
                 }
