@@ -597,29 +597,29 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(RFIRSTDATA, CPHASE, iMaxRow, CPHASE));
 			oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RFIRSTDATA, CGAP1, iMaxRow, CGAP1));
 
-			int f = RFIRSTDATA;
+			int ixTestRow = RFIRSTDATA;
 			for (int i = 0; i < cVflrList.Count; i++)
 			{
 				// Merges the tap-changer cells across all phase rows of one test, so a test has a
 				// single drop-down. For example, the first three-phase test covers rows 3 to 5 and
 				// columns 3 to 4.
-				oGrid.CoveredRanges.Add(GridRangeInfo.Cells(f, CDETC, f + (m_iNumPhases - 1), COLTC));
+				oGrid.CoveredRanges.Add(GridRangeInfo.Cells(ixTestRow, CDETC, ixTestRow + (m_iNumPhases - 1), COLTC));
 				// With no tap changers the cell is read-only and shows N/A.
 				if (m_eTapConfig != ETapChangerConfig.None)
 				{
 				
-					oGrid.SetBaseStyle(f, CDETC, EGridBaseStyle.ComboExclusive);
-					oGrid.SetChoiceListBinding(f, CDETC, this, cVflrList[i], null, "ChangeDropDown", m_cTapChangerDropList);
-					oGrid.SetCellValue(f, CDETC, NameplateIdToName(cVflrList[i].LRNameplateId));
+					oGrid.SetBaseStyle(ixTestRow, CDETC, EGridBaseStyle.ComboExclusive);
+					oGrid.SetChoiceListBinding(ixTestRow, CDETC, this, cVflrList[i], null, "ChangeDropDown", m_cTapChangerDropList);
+					oGrid.SetCellValue(ixTestRow, CDETC, NameplateIdToName(cVflrList[i].LRNameplateId));
 				}
 				else
 				{
-					oGrid.SetBaseStyle(f, CDETC, EGridBaseStyle.ReadOnly);
-					oGrid.SetCellValue(f, CDETC, SR.EBoardStatus_NA);
+					oGrid.SetBaseStyle(ixTestRow, CDETC, EGridBaseStyle.ReadOnly);
+					oGrid.SetCellValue(ixTestRow, CDETC, SR.EBoardStatus_NA);
 				}
-				PopulateTestGrid(oGrid, f, cVflrList[i]);
+				PopulateTestGrid(oGrid, ixTestRow, cVflrList[i]);
 
-				f += m_iNumPhases;
+				ixTestRow += m_iNumPhases;
 			}
 
 			// Row heights are fitted only when each test takes one row. In three-phase layouts the
