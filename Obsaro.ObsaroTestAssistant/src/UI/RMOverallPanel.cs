@@ -1324,12 +1324,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             Height = 5 + grid1.Bottom;
 
             // Stretch the gird to close the reversal polarity column when there's empty space.
-            float f = tableLayoutPanel1.Size.Width - tableLayoutPanel1.ColumnStyles[4].Width;
-            // Column 4 is the absolute-width spacer before the reversal checkbox, and f is the
+            float fOtherColumnsWidth = tableLayoutPanel1.Size.Width - tableLayoutPanel1.ColumnStyles[4].Width;
+            // Column 4 is the absolute-width spacer before the reversal checkbox, and fOtherColumnsWidth is the
             // width of the other columns. The spacer takes the rest of the grid width, never less
             // than 0, so the checkbox lines up with the grid's right edge. Example: a panel 737
             // wide with a spacer of 0 and a grid 1230 wide gives a spacer of 493.
-            tableLayoutPanel1.ColumnStyles[4].Width = grid1.Size.Width - f > 0 ? grid1.Size.Width - f : 0;
+            tableLayoutPanel1.ColumnStyles[4].Width = grid1.Size.Width - fOtherColumnsWidth > 0 ? grid1.Size.Width - fOtherColumnsWidth : 0;
 
             // ResumeLayout(false) does not force a layout pass on resume, which would call
             // OnLayout and this method again.
