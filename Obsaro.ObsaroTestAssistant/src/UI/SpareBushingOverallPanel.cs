@@ -1028,7 +1028,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			foreach (int iSelected in grid1.SelectedRows)
 			{
-				int iDispRow = (int) iSelected - iFirstRowOffset + iSkipped + 1;
+				int iDispRow = iSelected - iFirstRowOffset + iSkipped + 1;
 				if (!cRows.Contains(iDispRow))
 					cRows.Add (iDispRow);
 			}

@@ -956,8 +956,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Converting back to data units multiplies by the same factor that the values were
             // divided by.
-            oSigInfo.PlotDataMin = nMin * (double)dScaleFactor;
-            oSigInfo.PlotDataMax = nMax * (double)dScaleFactor;
+            oSigInfo.PlotDataMin = nMin * dScaleFactor;
+            oSigInfo.PlotDataMax = nMax * dScaleFactor;
         }
 
         /// <summary>
