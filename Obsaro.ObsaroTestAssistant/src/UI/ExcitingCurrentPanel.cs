@@ -1933,7 +1933,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // highlighted border drawn over it.
             for( int ixPhase = 0; ixPhase < 3; ixPhase++ )
             {
-                int phasebegins = (int)arrPhaseColumnBeginnings[ixPhase];
+                int phasebegins = arrPhaseColumnBeginnings[ixPhase];
                 SetLeftBorder( phasebegins, oStandardBorder );
                 SetRightBorder( phasebegins + 3, oStandardBorder );
                 SetTopBorder( phasebegins, phasebegins + 3, oStandardBorder );
@@ -1946,7 +1946,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 for( int ixPhase = 0; ixPhase < 3; ixPhase++ )
                 {
                     M7ExcitingCurrentControl m7c = (M7ExcitingCurrentControl)arrPhaseControl[ixPhase];
-                    int phasebegins = (int)arrPhaseColumnBeginnings[ixPhase];
+                    int phasebegins = arrPhaseColumnBeginnings[ixPhase];
                     if( m7c.IsChecked == true )
                     {
                         SetLeftBorder( phasebegins, oHighlightedBorder );

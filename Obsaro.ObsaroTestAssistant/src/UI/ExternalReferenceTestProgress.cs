@@ -325,7 +325,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				// Updates without a result object carry a percentage increment; the running total
 				// is clamped at 100 so the progress bar value stays in range.
-				int iPercentage = m_iProgressPercentage + (int)e.ProgressPercentage;
+				int iPercentage = m_iProgressPercentage + e.ProgressPercentage;
 				if (iPercentage > 100)
 				{
 					m_iProgressPercentage = 100;

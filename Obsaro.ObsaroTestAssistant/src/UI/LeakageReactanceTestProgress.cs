@@ -295,7 +295,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 			else
 			{
-				int iPercentage = m_iProgressPercentage + (int)e.ProgressPercentage;
+				int iPercentage = m_iProgressPercentage + e.ProgressPercentage;
 				if (iPercentage > 100)
 				{
 					m_iProgressPercentage = 100;

@@ -1085,7 +1085,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             else
             {
                 // report the progress
-                m_iProgressPercentage = (int)e.ProgressPercentage;
+                m_iProgressPercentage = e.ProgressPercentage;
 
                 // Prevent the percentage from going over 100%
                 if (m_iProgressPercentage > 100)

@@ -186,7 +186,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Validate the selected rows, show a message and stop if invalid
 			if (ValidateRows())
 			{
-				int iFirstSelectedRow = (int) RFIRSTDATA;
+				int iFirstSelectedRow = RFIRSTDATA;
 				// Both this call and ValidateTestMode read SelectedRows[0], so this path expects
 				// at least one selected row.
 				List<int> cRows = GetSelectedRowsForTest(grid1.SelectedRows[0]);
@@ -251,7 +251,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
 		{
 			// This leaves 2 heading rows plus 7 data rows, for grid rows 3 to 9.
-			oGrid.RowCount = (int)RFIRSTDATA - 1;
+			oGrid.RowCount = RFIRSTDATA - 1;
 			// 7 hardwired rows for data
 			oGrid.RowCount += 7;
 
@@ -569,8 +569,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			grid1[RHDR2, CCAPACITANCE].Text = SR.TestPlanOverall_Cap;
 			grid1[RHDR2, CNPCAPITANCE].Text = SR.TestPlanOverall_NPCapPF;
 
-			InitExpertSectionHeaderLiterals((int)RHDR1, CRATINGS, grid1, false);			
-			InitNoteHeaderLiteral((int)RHDR1, CNOTES, grid1);
+			InitExpertSectionHeaderLiterals(RHDR1, CRATINGS, grid1, false);			
+			InitNoteHeaderLiteral(RHDR1, CNOTES, grid1);
 		}
 
 		private void SetLeadLabels()
@@ -742,7 +742,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				// Grid rows start at RFIRSTDATA, so subtracting it gives the index into the
 				// model's test list. For example, grid row 5 maps to list entry 2.
-				int iIndex = (int)cRows[i] - RFIRSTDATA;
+				int iIndex = cRows[i] - RFIRSTDATA;
 					
 				SpareBushingOverallTest oOverallTest =
 					cOverallTestList[iIndex];;
@@ -761,7 +761,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							)
 						{
 							//Add the row to the invalid voltages
-							cInvalidVoltagesEntered.Add(LookupDisplayRow((int)cRows[i]));
+							cInvalidVoltagesEntered.Add(LookupDisplayRow(cRows[i]));
 						}
 						break;
 					}
@@ -778,7 +778,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							(oOverallTest.RequestedTestkV > dMax)
 							)
 						{
-							cInvalidVoltagesWarning.Add(LookupDisplayRow((int)cRows[i]));
+							cInvalidVoltagesWarning.Add(LookupDisplayRow(cRows[i]));
 						}
 
 						break;
@@ -841,7 +841,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				// The literal 3 is the same offset as RFIRSTDATA, so this index matches the one
 				// used in the first pass.
-				int iIndex = (int)cRows[i] - 3;
+				int iIndex = cRows[i] - 3;
 					
 				SpareBushingOverallTest oOverallTest =
 					cOverallTestList[iIndex];
@@ -880,7 +880,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						{
 							// The list is still empty here because the first pass returns whenever
 							// it has entries, so it can be reused for the warning rows.
-							cInvalidVoltagesEntered.Add(LookupDisplayRow((int)cRows[i]));
+							cInvalidVoltagesEntered.Add(LookupDisplayRow(cRows[i]));
 						}
 
 						break;
@@ -937,7 +937,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 
 			cOverallTestList = m_oModel.GetSpareBushingOverallTestList();
-			iFirstSelectedRow = (int) RFIRSTDATA;
+			iFirstSelectedRow = RFIRSTDATA;
 
 			// A row whose circuit is still ESDUnknown cannot be run. It is reported by display
 			// number, so grid row 5 is shown as 3.
@@ -996,7 +996,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			for(int i = 0; i < grid1.SelectedRows.Count; i++)
 			{
-				int iSelected = (int) grid1.SelectedRows[i] - RFIRSTDATA;
+				int iSelected = grid1.SelectedRows[i] - RFIRSTDATA;
 
 				if (!cSelected.Contains(iSelected))
 					cSelected.Add(iSelected);
