@@ -330,9 +330,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // A rejected voltage change puts the old value back into the cell. In that
                         // case the model is not flagged as changed and the row is not selected.
-                        bool bReturn = SetVoltagesWizard(oNewValue, oOldValue, ixRow);
-
-                        if (!bReturn)
+                        if (!SetVoltagesWizard(oNewValue, oOldValue, ixRow))
                         {
                             grid1.RefreshBinding(ixRow, ixCol, oOldValue);
                         }
