@@ -839,9 +839,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Validate the remaining taps
 			for (int i = 0; i < cRows.Count; i++)
 			{
-				// The literal 3 is the same offset as RFIRSTDATA, so this index matches the one
-				// used in the first pass.
-				int iIndex = cRows[i] - 3;
+				// Same offset as the first pass, so this index matches the one used there.
+				int iIndex = cRows[i] - RFIRSTDATA;
 					
 				SpareBushingOverallTest oOverallTest =
 					cOverallTestList[iIndex];
