@@ -602,17 +602,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.grid1.SetBaseStyle(iRowIdx + 7, CWATTS, EGridBaseStyle.DataEntry);
 
             // combo boxes for the inputs
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, 5));
-            // Together with the line above, these combo cells use literal columns 5, 7, 9 and 11.
-            // Those equal COUTPUT, CMEASURE, CMEASUREUNITS and CMODE and must be changed with
-            // them.
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 4, 5));
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 7, 5));
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, 7));
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 4, 7));
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, 9));
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, 11));
-            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 4, 11));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, COUTPUT));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 4, COUTPUT));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 7, COUTPUT));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, CMEASURE));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 4, CMEASURE));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, CMEASUREUNITS));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 1, CMODE));
+            this.grid1.SetBaseStyle(EGridBaseStyle.ComboExclusive, GridRangeInfo.Cell(iRowIdx + 4, CMODE));
 
             // 10 kV equivalent checkbox
             this.grid1.SetBaseStyle(iRowIdx + 6, 7, EGridBaseStyle.Checkbox);
