@@ -19,7 +19,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 	{
 		/// <summary>
 		/// Column positions of the test selection row, passed to SetupSelectionRow in
-		/// InitGridLiterals; CSELCB matches the column 16 used for the choice list binding in
+		/// InitGridLiterals; CSELCB is also the column of the choice list binding in
 		/// ResyncGridToModel.
 		/// </summary>
 		private const int CSELDESC = 14;
@@ -117,19 +117,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// filled.
 				if (cTestSelection != null && cTestSelection.Count > 0)
 				{
-					oGrid.SetBaseStyle(2, 16, EGridBaseStyle.TextEdit);
-					oGrid.SetChoiceListBinding(2, 16, (ICellChangeListener)this, null, null, "Designation", cTestSelection);
+					oGrid.SetBaseStyle(2, CSELCB, EGridBaseStyle.TextEdit);
+					oGrid.SetChoiceListBinding(2, CSELCB, (ICellChangeListener)this, null, null, "Designation", cTestSelection);
 					// Defaults to the first entry of the sorted list; a designation kept from an
 					// earlier resync of the same model is left as it is.
 					if (m_sCurrentDesignation.Length == 0)
 					{
 						m_sCurrentDesignation = cTestSelection[0];
 					}
-					oGrid.SetCellValue(2, 16, m_sCurrentDesignation);
+					oGrid.SetCellValue(2, CSELCB, m_sCurrentDesignation);
 				}
 				else
 				{
-					oGrid.SetCellValue(2, 16, SR.TestHist_NoOverallTests);
+					oGrid.SetCellValue(2, CSELCB, SR.TestHist_NoOverallTests);
 				}
 
 				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(s_ixRow1st, 8, lastRow, 8));
