@@ -64,10 +64,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected const int RIHDR = 2;
         protected const int RIDATA = 3;
 
-        /// <summary>
-        /// These constants must stay in step with the literal row 3 and columns 1–4 used in
-        /// ResyncInstrumentGridToModel.
-        /// </summary>
         protected const int CIBANR = 1;
         protected const int CIHPTYPE = 1;
         protected const int CIMFG = 2;
@@ -206,12 +202,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Row 3 is the only data row. Type binds to the test, while maker, model and serial
             // bind to the instrument.
-            oGrid.SetBaseStyle(3, 1,
+            oGrid.SetBaseStyle(RIDATA, CIHPTYPE,
                                     EGridBaseStyle.ReadOnlyDataCell);
-            oGrid.SetChoiceListBinding(3, 1, this, null, oTest, "Type", m_cType);
-            oGrid.SetTextBinding(3, 2, this, null, oTestInstrument, "Mfr", false);
-            oGrid.SetTextBinding(3, 3, this, null, oTestInstrument, "Model", false);
-            oGrid.SetTextBinding(3, 4, this, null, oTestInstrument, "SerialNumber", false);
+            oGrid.SetChoiceListBinding(RIDATA, CIHPTYPE, this, null, oTest, "Type", m_cType);
+            oGrid.SetTextBinding(RIDATA, CIMFG, this, null, oTestInstrument, "Mfr", false);
+            oGrid.SetTextBinding(RIDATA, CIMODEL, this, null, oTestInstrument, "Model", false);
+            oGrid.SetTextBinding(RIDATA, CISERIALNUMBER, this, null, oTestInstrument, "SerialNumber", false);
         }
         
         private void InitializeGrid()
