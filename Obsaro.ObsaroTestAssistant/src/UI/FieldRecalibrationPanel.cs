@@ -1138,28 +1138,28 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			recalGrid1[iRow, 7].Text = SR.CalVerifyDiag_PlusMinusPtZeroFourPct;
 			recalGrid1[iRow, 4].Text = oResults.ErrorRes.ToString("0.0000");
 			recalGrid1[iRow, 8].Text = oResults.SinTheta.ToString("0.0000");
-			string temp = DtaLib.Localizer.EnumString(typeof(ERating), oResults.GainRating);
+			string sRating = DtaLib.Localizer.EnumString(typeof(ERating), oResults.GainRating);
 			// "**" marks Unstable and "*" marks Error after the localized rating text. The report
 			// copies this text as it is.
 			if (oResults.GainRating == ERating.Unstable)
 			{
-				temp += "**";
+				sRating += "**";
 			}
 			else if (oResults.GainRating == ERating.Error)
 			{
-				temp += "*";
+				sRating += "*";
 			}
-			recalGrid1[iRow, 5].Text = temp;
-			temp = DtaLib.Localizer.EnumString(typeof(ERating), oResults.PhaseRating);
+			recalGrid1[iRow, 5].Text = sRating;
+			sRating = DtaLib.Localizer.EnumString(typeof(ERating), oResults.PhaseRating);
 			if (oResults.PhaseRating == ERating.Unstable)
 			{
-				temp += "**";
+				sRating += "**";
 			}
 			else if (oResults.PhaseRating == ERating.Error)
 			{
-				temp += "*";
+				sRating += "*";
 			}
-			recalGrid1[iRow, 9].Text = temp;
+			recalGrid1[iRow, 9].Text = sRating;
 
 			recalGrid1.EndUpdate();
 		}
