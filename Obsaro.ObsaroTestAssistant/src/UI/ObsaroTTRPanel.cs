@@ -629,25 +629,25 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				foreach (ToolStripLabel oLabel in oToolstripLabels)
 				{
-					BoundGrid tempGrid = null;
+					BoundGrid oLabelGrid = null;
 					if (oLabel.Text.Equals(SR.TestTTR_LinkObsaroTTRTest))
 					{
-						tempGrid = grid1;
+						oLabelGrid = grid1;
 					}
 					else if (oLabel.Text.Equals(SR.TestTTR_LinkTrueCapacitance))
 					{
-						tempGrid = trueCapGrid;
+						oLabelGrid = trueCapGrid;
 					}
 
 					// A label that is still a link stands for the grid that is not shown. The
 					// selected label's grid is made visible.
 					if (oLabel.IsLink == true)
 					{
-						tempGrid.Visible = false;
+						oLabelGrid.Visible = false;
 					}
 					else
 					{
-						tempGrid.Visible = true;
+						oLabelGrid.Visible = true;
 					}
 				}
 			}
