@@ -149,12 +149,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private int[] GetSelectedRowsForTest()
 		{
 			// Test rows keep the order of grid1.SelectedRows.
-			var arr = new int[grid1.SelectedRows.Count];
+			var aiTestRows = new int[grid1.SelectedRows.Count];
 			for (var i = 0; i < grid1.SelectedRows.Count; ++i)
 			{
-				arr[i] = GridRowToTestRow(grid1.SelectedRows[i]);
+				aiTestRows[i] = GridRowToTestRow(grid1.SelectedRows[i]);
 			}
-			return arr;
+			return aiTestRows;
 		}
 
 		private string GetMessage(OverallTestPlan oTestPlan)
