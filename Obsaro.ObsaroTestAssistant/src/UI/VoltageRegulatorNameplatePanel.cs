@@ -292,7 +292,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.SetEnumBinding(RPHASES_VALUE, CPHASES_VALUE, this, null, oNameplate, TransformerNameplate.DATA_NUMPHASES,
                 Dta7DataModelLib.Localizer, typeof(ENumPhases));
 
-            //(REQ 22) load design drop down and set properties
+            //Load design drop down and set properties
             grid1.SetEnumBinding(RDESIGN_VALUE, CDESIGN_VALUE, this, null, oNameplate, VoltageRegulatorNameplate.DATA_DESIGN,
                 Dta7DataModelLib.Localizer, typeof(EVRDesign), null);
 
@@ -339,7 +339,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.SetTextBinding(RCTRLWIRE_VALUE, CCTRLWIRE_VALUE, this, null, oNameplate, VoltageRegulatorNameplate.DATA_CTRLWIRE_DIAMETER, false);
 
 
-            //(REQ 165) c1 The voltage regulator manufacturer is used to filter the type (req c2)
+            //The voltage regulator manufacturer is used to filter the type
             string manuCode = ManufacturerTable.MfrCode(oNameplate.Mfr);
             // The type list is rebuilt from the manufacturer code on every resync and replaces the
             // field. The binding below must therefore use the new collection, not an earlier one.
@@ -391,7 +391,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // When the units conflict, the cell is put back to the old value. The change is
                 // still reported to the model below.
                 case TransformerNameplate.DATA_VAUNITS:
-                    // (REQ 30) Ensure impedance base is compatible with MVA base
+                    // Ensure impedance base is compatible with MVA base
                     if (VAUnitConflict((EVAUnits)itemNameplate.VaUnits, itemNameplate.Va, 0, 0, 0))
                         grid1.RefreshBinding(ixRow, ixColumn, oOldValue);
                     break;
@@ -416,7 +416,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // VoltageRegulatorNameplate.
                     if (oDataSource != null && oDataSource is VoltageRegulatorNameplate)
                     {
-                        // (REQ 167) The type data member must be cleared then type refreshed.
+                        // The type data member must be cleared then type refreshed.
                         VoltageRegulatorNameplate vrNameplate = (VoltageRegulatorNameplate)oDataSource;
                         // The type list is filtered by manufacturer, so a type chosen under the
                         // old manufacturer may not exist under the new one.
@@ -477,7 +477,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Drop-downs show up to 40 rows before they scroll.
             grid1.DropDownRowCount = 40;
 
-            // (REQ 22) The expert system header is hidden
+            // The expert system header is hidden
             grid1.HideRows[REXPERTSYSTEM_HDR] = true;
 
             // Row 15 is the invisible spacer above the expert-system header. It is kept at the
