@@ -118,7 +118,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if (cTestSelection != null && cTestSelection.Count > 0)
 				{
 					oGrid.SetBaseStyle(2, CSELCB, EGridBaseStyle.TextEdit);
-					oGrid.SetChoiceListBinding(2, CSELCB, (ICellChangeListener)this, null, null, "Designation", cTestSelection);
+					oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", cTestSelection);
 					// Defaults to the first entry of the sorted list; a designation kept from an
 					// earlier resync of the same model is left as it is.
 					if (m_sCurrentDesignation.Length == 0)

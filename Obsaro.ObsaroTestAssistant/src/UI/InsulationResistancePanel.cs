@@ -215,10 +215,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
             }
 
-            oGrid.SetDecimalBinding(iGridRow, G2C_TESTKV,       (ICellChangeListener) this, null, oTestRow, "TestkV",           "0.000");
-            oGrid.SetDecimalBinding(iGridRow, G2C_MEG,          (ICellChangeListener) this, null, oTestRow, "Meg",              "0.00");
-            oGrid.SetDecimalBinding(iGridRow, G2C_MEG20C,       (ICellChangeListener) this, null, oTestRow, "Meg20C",           "0.00");
-            oGrid.SetDecimalBinding(iGridRow, G2C_CORRFACTOR,   (ICellChangeListener) this, null, oTestRow, "CorrectionFactor", "0.00");
+            oGrid.SetDecimalBinding(iGridRow, G2C_TESTKV,       this, null, oTestRow, "TestkV",           "0.000");
+            oGrid.SetDecimalBinding(iGridRow, G2C_MEG,          this, null, oTestRow, "Meg",              "0.00");
+            oGrid.SetDecimalBinding(iGridRow, G2C_MEG20C,       this, null, oTestRow, "Meg20C",           "0.00");
+            oGrid.SetDecimalBinding(iGridRow, G2C_CORRFACTOR,   this, null, oTestRow, "CorrectionFactor", "0.00");
             SetupTesterRatingCells(oGrid, iGridRow, G2C_RATING, oTestRow);
             SetupInlineNoteCells(oGrid, iGridRow, G2C_NOTES, G2C_NOTES_BTN, oTestRow);
         }
@@ -251,9 +251,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             TestInstrument oTestInstrument = m_oModel.GetInsulationResistanceTest().TestInstrument;
             // Row 3 is G1R_FIRSTDATAROW, and columns 1 to 3 are G1C_MFG, G1C_MODEL and
             // G1C_SERIALNUM.
-            oGrid.SetTextBinding(3, 1, (ICellChangeListener) this, null, oTestInstrument, "Mfr", false);
-            oGrid.SetTextBinding(3, 2, (ICellChangeListener) this, null, oTestInstrument, "Model", false);
-            oGrid.SetTextBinding(3, 3, (ICellChangeListener) this, null, oTestInstrument, "SerialNumber", false);
+            oGrid.SetTextBinding(3, 1, this, null, oTestInstrument, "Mfr", false);
+            oGrid.SetTextBinding(3, 2, this, null, oTestInstrument, "Model", false);
+            oGrid.SetTextBinding(3, 3, this, null, oTestInstrument, "SerialNumber", false);
 
             oGrid.EndUpdate();
         }
