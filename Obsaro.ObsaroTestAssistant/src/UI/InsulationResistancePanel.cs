@@ -249,11 +249,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oGrid.BeginUpdate();
 
             TestInstrument oTestInstrument = m_oModel.GetInsulationResistanceTest().TestInstrument;
-            // Row 3 is G1R_FIRSTDATAROW, and columns 1 to 3 are G1C_MFG, G1C_MODEL and
-            // G1C_SERIALNUM.
-            oGrid.SetTextBinding(3, 1, this, null, oTestInstrument, "Mfr", false);
-            oGrid.SetTextBinding(3, 2, this, null, oTestInstrument, "Model", false);
-            oGrid.SetTextBinding(3, 3, this, null, oTestInstrument, "SerialNumber", false);
+            oGrid.SetTextBinding(G1R_FIRSTDATAROW, G1C_MFG, this, null, oTestInstrument, "Mfr", false);
+            oGrid.SetTextBinding(G1R_FIRSTDATAROW, G1C_MODEL, this, null, oTestInstrument, "Model", false);
+            oGrid.SetTextBinding(G1R_FIRSTDATAROW, G1C_SERIALNUM, this, null, oTestInstrument, "SerialNumber", false);
 
             oGrid.EndUpdate();
         }
