@@ -137,7 +137,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else if (oGrid == gridTestInstruments)
             {
-                ResyncInstrumentGridToMode(oGrid, bPreserveColumnWidths);
+                ResyncInstrumentGridToModel(oGrid, bPreserveColumnWidths);
             }
         }
         #endregion Override Methods
@@ -244,7 +244,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return m_oModel.GetInsulationResistanceTest();
         }
 
-        private void ResyncInstrumentGridToMode(BoundGrid oGrid, bool bPreserveColumnWidths)
+        private void ResyncInstrumentGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
             oGrid.BeginUpdate();
 
