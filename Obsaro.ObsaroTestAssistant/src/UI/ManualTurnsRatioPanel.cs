@@ -326,8 +326,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// last test.
 				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( 1, 1, nRows, 1 ) );
 
-				// Column 3 is CGAP1; the gap columns have no content and are styled invisible.
-				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( s_ixRowTestGrid1, 3, nRows, 3 ) );
+				// The gap columns have no content and are styled invisible.
+				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( s_ixRowTestGrid1, CGAP1, nRows, CGAP1 ) );
 				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( s_ixRowTestGrid1, CGAP2, nRows, CGAP2 ) );
 				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( s_ixRowTestGrid1, CGAP3, nRows, CGAP3 ) );
 

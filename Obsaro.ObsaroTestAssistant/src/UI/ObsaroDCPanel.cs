@@ -799,11 +799,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void Set10MinuteStatus(bool bEnabled)
         {
-            // Rows 4 to 9 are the six section-1 test rows, and column 16 is COHM2, the 10-minute
-            // resistance.
+            // Rows 4 to 9 are the six section-1 test rows, and COHM2 is the 10-minute resistance.
             for (int iRow = 4; iRow < 10; iRow++)
             {
-                grid1[iRow, 16].Enabled = bEnabled;
+                grid1[iRow, COHM2].Enabled = bEnabled;
             }
         }
 

@@ -387,8 +387,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // this effectively blanks the upper left cell
             grid1.HideRows[0] = grid1.HideCols[0] = true;
-            // Row 1 is RBANNER, so the banner row is hidden too.
-            grid1.HideRows[1] = true;
+            // The banner row is hidden too.
+            grid1.HideRows[RBANNER] = true;
 
             grid1.UseNewLayoutApproach = true;
             grid1.DropDownRowCount = 40;

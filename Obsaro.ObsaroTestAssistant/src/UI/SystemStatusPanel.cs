@@ -73,9 +73,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.Dock = DockStyle.Fill;
             backgroundWorker.WorkerReportsProgress = true;
             backgroundWorker.WorkerSupportsCancellation = false;
-            // Row 2 is RFLDCALREF_INSTALLED; storing a real bool here lets the (bool) cast in
-            // backgroundWorker_DoWork succeed even if the user never touches the checkbox.
-            sysStatusGrid[2, CVALUES].CellValue = false;
+            // Storing a real bool here lets the (bool) cast in backgroundWorker_DoWork succeed
+            // even if the user never touches the checkbox.
+            sysStatusGrid[RFLDCALREF_INSTALLED, CVALUES].CellValue = false;
         }      
 
         #region OnLoad()

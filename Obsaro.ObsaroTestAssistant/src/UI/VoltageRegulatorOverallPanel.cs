@@ -396,9 +396,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             int iTestRow = 0;
             // The test index is the grid row minus RFIRST (3), so grid row 3 is test 0. This must
-            // stay in step with RFIRST and with the mapping built in ResyncGridToModel, or the
-            // wrong OverallTest is read and run.
-            iTestRow = iGridRow - 3; // Test 0 = Grid Row 3.
+            // stay in step with the mapping built in ResyncGridToModel, or the wrong OverallTest
+            // is read and run.
+            iTestRow = iGridRow - RFIRST; // Test 0 = Grid Row 3.
             return iTestRow;
         }
 
