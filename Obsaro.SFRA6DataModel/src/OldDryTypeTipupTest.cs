@@ -39,9 +39,9 @@ namespace Obsaro.SFRA6DataModel
                 IwcData = IwcData.ConvertObject()
             };
 
-            // Numeric fields that never appeared in the file still hold -1.7976931348623157E+308,
-            // which is double.MinValue, and that value is copied as it stands. Code reading the
-            // converted test should treat it as "not set" rather than as a reading.
+            // Numeric fields that never appeared in the file still hold double.MinValue, and that
+            // value is copied as it stands. Code reading the converted test should treat it as
+            // "not set" rather than as a reading.
             return oTest;
         }
 
@@ -178,27 +178,27 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// The test k v
         /// </summary>
-        private double m_dTestkV = -1.7976931348623157E+308;
+        private double m_dTestkV = double.MinValue;
         /// <summary>
         /// The ma
         /// </summary>
-        private double m_dmA = -1.7976931348623157E+308;
+        private double m_dmA = double.MinValue;
         /// <summary>
         /// The watts
         /// </summary>
-        private double m_dWatts = -1.7976931348623157E+308;
+        private double m_dWatts = double.MinValue;
         /// <summary>
         /// The PFM
         /// </summary>
-        private double m_dPfm = -1.7976931348623157E+308;
+        private double m_dPfm = double.MinValue;
         /// <summary>
         /// The PFM tip up
         /// </summary>
-        private double m_dTipup = -1.7976931348623157E+308;
+        private double m_dTipup = double.MinValue;
         /// <summary>
         /// The measure capacitance
         /// </summary>
-        private double m_dMeasuredCapacitance = -1.7976931348623157E+308;
+        private double m_dMeasuredCapacitance = double.MinValue;
         /// <summary>
         /// The insulation
         /// </summary>

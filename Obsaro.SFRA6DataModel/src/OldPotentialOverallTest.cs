@@ -165,31 +165,31 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// The test k V
         /// </summary>
-        private double m_dTestkV = -1.7976931348623157E+308;
+        private double m_dTestkV = double.MinValue;
         /// <summary>
         /// The ma
         /// </summary>
-        private double m_dmA = -1.7976931348623157E+308;
+        private double m_dmA = double.MinValue;
         /// <summary>
         /// The watts
         /// </summary>
-        private double m_dWatts = -1.7976931348623157E+308;
+        private double m_dWatts = double.MinValue;
         /// <summary>
         /// The PFM
         /// </summary>
-        private double m_dPfm = -1.7976931348623157E+308;
+        private double m_dPfm = double.MinValue;
         /// <summary>
         /// The PFC
         /// </summary>
-        private double m_dPfc = -1.7976931348623157E+308;
+        private double m_dPfc = double.MinValue;
         /// <summary>
         /// The correction factor
         /// </summary>
-        private double m_dCorrectionFactor = -1.7976931348623157E+308;
+        private double m_dCorrectionFactor = double.MinValue;
         /// <summary>
         /// The measure capacitance
         /// </summary>
-        private double m_dMeasuredCapacitance = -1.7976931348623157E+308;
+        private double m_dMeasuredCapacitance = double.MinValue;
         /// <summary>
         /// The ir auto
         /// </summary>

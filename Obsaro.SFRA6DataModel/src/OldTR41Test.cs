@@ -177,47 +177,47 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// The m d np volt1
         /// </summary>
-        private double m_dNpVolt1 = -1.7976931348623157E+308;
+        private double m_dNpVolt1 = double.MinValue;
         /// <summary>
         /// The m d np volt2
         /// </summary>
-        private double m_dNpVolt2 = -1.7976931348623157E+308;
+        private double m_dNpVolt2 = double.MinValue;
         /// <summary>
         /// The m d calculated ratio
         /// </summary>
-        private double m_dCalculatedRatio = -1.7976931348623157E+308;
+        private double m_dCalculatedRatio = double.MinValue;
         /// <summary>
         /// The m d ratio1
         /// </summary>
-        private double m_dRatio1 = -1.7976931348623157E+308;
+        private double m_dRatio1 = double.MinValue;
         /// <summary>
         /// The m d ratio2
         /// </summary>
-        private double m_dRatio2 = -1.7976931348623157E+308;
+        private double m_dRatio2 = double.MinValue;
         /// <summary>
         /// The m d ratio3
         /// </summary>
-        private double m_dRatio3 = -1.7976931348623157E+308;
+        private double m_dRatio3 = double.MinValue;
         /// <summary>
         /// The m d minimum limit
         /// </summary>
-        private double m_dMinLimit = -1.7976931348623157E+308;
+        private double m_dMinLimit = double.MinValue;
         /// <summary>
         /// The m d maximum limit
         /// </summary>
-        private double m_dMaxLimit = -1.7976931348623157E+308;
+        private double m_dMaxLimit = double.MinValue;
         /// <summary>
         /// The m d deviation1
         /// </summary>
-        private double m_dDeviation1 = -1.7976931348623157E+308;
+        private double m_dDeviation1 = double.MinValue;
         /// <summary>
         /// The m d deviation2
         /// </summary>
-        private double m_dDeviation2 = -1.7976931348623157E+308;
+        private double m_dDeviation2 = double.MinValue;
         /// <summary>
         /// The m d deviation3
         /// </summary>
-        private double m_dDeviation3 = -1.7976931348623157E+308;
+        private double m_dDeviation3 = double.MinValue;
         /// <summary>
         /// The m s ir auto
         /// </summary>
