@@ -32,11 +32,11 @@ namespace Obsaro.SFRA6DataModel
             {
                 // This is the equipment's own list, not a copy, so the Add below changes the
                 // nameplate passed in.
-                oTCList = ((TransformerNameplate)(object)oNP).TapChangerNameplateList;
+                oTCList = ((TransformerNameplate)oNP).TapChangerNameplateList;
             }
             else if (oNP.GetType() == typeof(VoltageRegulatorNameplate))
             {
-                oTCList = ((VoltageRegulatorNameplate)(object)oNP).TapChangerNameplateList;
+                oTCList = ((VoltageRegulatorNameplate)oNP).TapChangerNameplateList;
             }
             // Only the first entry whose description matches is merged. Later duplicates with the
             // same description are left untouched.

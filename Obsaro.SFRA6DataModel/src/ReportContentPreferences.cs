@@ -166,7 +166,7 @@ namespace Obsaro.SFRA6DataModel {
         /// </summary>
         public static ReportContentPreferences DeserializeFromString(string sXML) {
             try {
-                return (ReportContentPreferences)XmlSerializerHelper.DeserializeFromString<ReportContentPreferences>(sXML);
+                return XmlSerializerHelper.DeserializeFromString<ReportContentPreferences>(sXML);
             } catch {
                 return new ReportContentPreferences();
             }

@@ -74,7 +74,7 @@ namespace Obsaro.SFRA6DataModel {
         /// </summary>
         public static ReportSelectorPreferences DeserializeFromString(string sXML) {
             try {
-                return (ReportSelectorPreferences)XmlSerializerHelper.DeserializeFromString<ReportSelectorPreferences>(sXML);
+                return XmlSerializerHelper.DeserializeFromString<ReportSelectorPreferences>(sXML);
             } catch {
                 return new ReportSelectorPreferences();
             }

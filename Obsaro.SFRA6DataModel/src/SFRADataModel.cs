@@ -67,7 +67,7 @@ namespace Obsaro.SFRA6DataModel
                 }
                 else
                 {
-                    ModifiedByVersion = (string)AttributesHelper.VersionString;
+                    ModifiedByVersion = AttributesHelper.VersionString;
                     CopyrightNotice = AttributesHelper.GetAttribute<System.Reflection.AssemblyCopyrightAttribute>().Copyright;
                 }
                 XML_Version = CURRENT_XML_VERSION;
@@ -370,12 +370,12 @@ namespace Obsaro.SFRA6DataModel
                     oNamePlate.SerialNumber = oMetaData.Sn?.StarString(); 
                     oNamePlate.SpecialId = "*";
 
-                    ((TransformerNameplate)oNamePlate).Va1 = SFRAModel.cleandigits(oMetaData.Mva1);
-                    ((TransformerNameplate)oNamePlate).Va2 = SFRAModel.cleandigits(oMetaData.Mva2);
-                    ((TransformerNameplate)oNamePlate).Va3 = SFRAModel.cleandigits(oMetaData.Mva3);
-                    ((TransformerNameplate)oNamePlate).KV0 = SFRAModel.cleandigits(oMetaData.KV1);
-                    ((TransformerNameplate)oNamePlate).KV1 = SFRAModel.cleandigits(oMetaData.KV2);
-                    ((TransformerNameplate)oNamePlate).KV2 = SFRAModel.cleandigits(oMetaData.KV3);
+                    oNamePlate.Va1 = SFRAModel.cleandigits(oMetaData.Mva1);
+                    oNamePlate.Va2 = SFRAModel.cleandigits(oMetaData.Mva2);
+                    oNamePlate.Va3 = SFRAModel.cleandigits(oMetaData.Mva3);
+                    oNamePlate.KV0 = SFRAModel.cleandigits(oMetaData.KV1);
+                    oNamePlate.KV1 = SFRAModel.cleandigits(oMetaData.KV2);
+                    oNamePlate.KV2 = SFRAModel.cleandigits(oMetaData.KV3);
 
                     //Order and sequence of these steps imperative
                     string sNote = "";
@@ -562,12 +562,12 @@ namespace Obsaro.SFRA6DataModel
                 oNamePlate.MfrForDisplay = SFRAExtensionHelpers.StarString(oTestPlan.Mfr ?? "");
                 oNamePlate.SpecialId = "*";
 
-                ((TransformerNameplate)oNamePlate).Va1 = oModel.cleandigits(oTestPlan.MVA1);
-                ((TransformerNameplate)oNamePlate).Va2 = oModel.cleandigits(oTestPlan.MVA2);
-                ((TransformerNameplate)oNamePlate).Va3 = oModel.cleandigits(oTestPlan.MVA3);
-                ((TransformerNameplate)oNamePlate).KV0 = oModel.cleandigits(oTestPlan.KV1);
-                ((TransformerNameplate)oNamePlate).KV1 = oModel.cleandigits(oTestPlan.KV2);
-                ((TransformerNameplate)oNamePlate).KV2 = oModel.cleandigits(oTestPlan.KV3);
+                oNamePlate.Va1 = oModel.cleandigits(oTestPlan.MVA1);
+                oNamePlate.Va2 = oModel.cleandigits(oTestPlan.MVA2);
+                oNamePlate.Va3 = oModel.cleandigits(oTestPlan.MVA3);
+                oNamePlate.KV0 = oModel.cleandigits(oTestPlan.KV1);
+                oNamePlate.KV1 = oModel.cleandigits(oTestPlan.KV2);
+                oNamePlate.KV2 = oModel.cleandigits(oTestPlan.KV3);
 
                 //Order and sequence of these steps imperative
                 string sNote = "";
@@ -873,11 +873,11 @@ namespace Obsaro.SFRA6DataModel
                     oNamePlate.MfrForDisplay = TemplateBase.Manufacturer.Trim();
                     oNamePlate.SpecialId = "*";
 
-                    ((TransformerNameplate)oNamePlate).Phases = ENumPhases.Undefined;
-                    ((TransformerNameplate)oNamePlate).Va1 = 0;                                           // no MVA information in old XFRA
-                    ((TransformerNameplate)oNamePlate).KV0 = 0;                                           // no KV information in old XFRA
-                    ((TransformerNameplate)oNamePlate).KV1 = 0;
-                    ((TransformerNameplate)oNamePlate).KV2 = 0;
+                    oNamePlate.Phases = ENumPhases.Undefined;
+                    oNamePlate.Va1 = 0;                                           // no MVA information in old XFRA
+                    oNamePlate.KV0 = 0;                                           // no KV information in old XFRA
+                    oNamePlate.KV1 = 0;
+                    oNamePlate.KV2 = 0;
 
                     // Only the first file's notes are used, and SFRANoteHelper later overwrites
                     // them.

@@ -13,7 +13,7 @@ namespace Obsaro.SFRA6DataModel
 			
 			SFRATestBase m_oSFRATestBase = oSFRATestResult.TestReference;
 
-         if (oSFRATestResult.DateTested_UTC != (DateTime)oSFRATestResulty.DateTested_UTC)
+         if (oSFRATestResult.DateTested_UTC != oSFRATestResulty.DateTested_UTC)
          {
 				return false;
          }

@@ -381,9 +381,9 @@ namespace Obsaro.SFRA6DataModel
         {
             if (bIncludeResults)
             {
-                oNewResult.DateTested_UTC = (DateTime)this.DateTested_UTC;
+                oNewResult.DateTested_UTC = this.DateTested_UTC;
                 if (this.InstrumentResults != null)
-                    oNewResult.InstrumentResults = (InstrumentResultCollection)this.InstrumentResults.Copy();
+                    oNewResult.InstrumentResults = this.InstrumentResults.Copy();
             }
                
 

@@ -45,8 +45,8 @@ namespace Obsaro.SFRA6DataModel.kb
             KbInputHelper.AddKbVariable(cSb, "[language]",   Thread.CurrentThread.CurrentUICulture.Name);
             KbInputHelper.AddKbVariable(cSb, "[np_kv]",      cNameplate.KV0);
             KbInputHelper.AddKbVariable(cSb, "[np_kva]",     cNameplate.Va0);
-            KbInputHelper.AddKbVariable(cSb, "[coolant]",    ((EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ECoolants), cNameplate.Coolant, "kb"));
-            KbInputHelper.AddKbVariable(cSb, "[ttype]",      ((EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(EDryTypeTankType), cNameplate.DryTypeTankType, "kb"));
+            KbInputHelper.AddKbVariable(cSb, "[coolant]",    Dta7DataModelLib.Localizer.EnumString(typeof(ECoolants), cNameplate.Coolant, "kb"));
+            KbInputHelper.AddKbVariable(cSb, "[ttype]",      Dta7DataModelLib.Localizer.EnumString(typeof(EDryTypeTankType), cNameplate.DryTypeTankType, "kb"));
             KbInputHelper.AddKbVariable(cSb, "[yom]",        cNameplate.YearOfMfg);
             // The correction factor is taken from the first tip-up test only.
             KbInputHelper.AddKbVariable(cSb, "[TCF]",        csDia[0].CorrectionFactor);
@@ -110,7 +110,7 @@ namespace Obsaro.SFRA6DataModel.kb
             {
                 // Every entry in the map is reset first, so a line that gets no rating this run
                 // ends up Undefined with no message.
-                OverallTest oOverallTest = (OverallTest)oLineEntry.Value;
+                OverallTest oOverallTest = oLineEntry.Value;
 
                 oOverallTest.ExpertSystemRating  = ETestRatings.Undefined;
                 oOverallTest.ExpertSystemMessage = String.Empty;

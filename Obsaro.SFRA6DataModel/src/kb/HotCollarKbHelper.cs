@@ -85,7 +85,7 @@ namespace Obsaro.SFRA6DataModel.kb
                      iHC + 1, //record number
                      sSplit[0], sSplit[1], // Designator, number
                      oBushingNp.SerialNumber, // serial
-                     ((EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ECircuitDescription), oHotCollar.CircuitDescription, "HC")
+                     Dta7DataModelLib.Localizer.EnumString(typeof(ECircuitDescription), oHotCollar.CircuitDescription, "HC")
                     );
 
                 // A skirt number that is not an integer is sent as -98.

@@ -74,7 +74,7 @@ namespace Obsaro.SFRA6DataModel.kb
             // The values themselves are not sent.
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfCal = 0;
                 if (o is ObsaroRatioTest)
                 {
@@ -106,7 +106,7 @@ namespace Obsaro.SFRA6DataModel.kb
             oBldr.Append("[vArray]\t");
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfVal = 0;
                 if (o is ObsaroRatioTest)
                 {
@@ -130,7 +130,7 @@ namespace Obsaro.SFRA6DataModel.kb
             oBldr.Append("[a%DeviationArray]\t");
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfDev = 0;
                 if (o is ObsaroRatioTest)
                 {
@@ -152,7 +152,7 @@ namespace Obsaro.SFRA6DataModel.kb
             oBldr.Append("[aPhaseAngleArray]\t");
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfDev = 0;
                 if (o is ObsaroRatioTest)
                 {
@@ -174,7 +174,7 @@ namespace Obsaro.SFRA6DataModel.kb
             oBldr.Append("[b%DeviationArray]\t");
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfDev = 0;
                 if (o is ObsaroRatioTest)
                 {
@@ -195,7 +195,7 @@ namespace Obsaro.SFRA6DataModel.kb
             oBldr.Append("[bPhaseAngleArray]\t");
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfAngle = 0;
                 if (o is ObsaroRatioTest)
                 {
@@ -216,7 +216,7 @@ namespace Obsaro.SFRA6DataModel.kb
             oBldr.Append("[c%DeviationArray]\t");
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfDev = 0;
                 if (o is ObsaroRatioTest)
                 {
@@ -237,7 +237,7 @@ namespace Obsaro.SFRA6DataModel.kb
             oBldr.Append("[cPhaseAngleArray]\t");
             foreach (T oTest in cTestList)
             {
-                Object o = oTest as Object;
+                Object o = oTest;
                 double dfAngle = 0;
                 if (o is ObsaroRatioTest)
                 {
