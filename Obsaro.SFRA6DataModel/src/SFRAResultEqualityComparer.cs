@@ -8,22 +8,22 @@ namespace Obsaro.SFRA6DataModel
    /// </summary>
    public  class SFRAResultEqualityComparer : IEqualityComparer<SFRATestResult> 
   {
-      public bool Equals(SFRATestResult oSFRATestResult, SFRATestResult oSFRATestResulty)
+      public bool Equals(SFRATestResult oSFRATestResult, SFRATestResult oOtherSFRATestResult)
       {
 			
-			SFRATestBase m_oSFRATestBase = oSFRATestResult.TestReference;
+			SFRATestBase oSFRATestBase = oSFRATestResult.TestReference;
 
-         if (oSFRATestResult.DateTested_UTC != oSFRATestResulty.DateTested_UTC)
+         if (oSFRATestResult.DateTested_UTC != oOtherSFRATestResult.DateTested_UTC)
          {
 				return false;
          }
 
-			if (oSFRATestResult.TraceName != oSFRATestResulty.TraceName)
+			if (oSFRATestResult.TraceName != oOtherSFRATestResult.TraceName)
 			{
 				return false;
 			}
 
-			if (m_oSFRATestBase.RedLead != oSFRATestResulty.TestReference.RedLead || m_oSFRATestBase.BlackLead != oSFRATestResulty.TestReference.BlackLead)
+			if (oSFRATestBase.RedLead != oOtherSFRATestResult.TestReference.RedLead || oSFRATestBase.BlackLead != oOtherSFRATestResult.TestReference.BlackLead)
 			{
 				return false;
 			}
