@@ -22,7 +22,7 @@ namespace Obsaro.SFRA6DataModel
       {
         Description = obsaro_data.ConvertToEFluidLocations(m_sDescription),
         Color = m_sColor,
-        SpecificGravity = m_sSpecificGravity,
+        SpecificGravity = m_dSpecificGravity,
         ASTMd1816 = m_dASTMd1816,
         ASTMd877 = m_dASTMd877,
         PercentPf25c = m_dPercentPf25c,
@@ -59,14 +59,14 @@ namespace Obsaro.SFRA6DataModel
     }
 
     /// <summary>
-    /// Although its name says string, m_sSpecificGravity holds a double parsed from the attribute,
-    /// like the other numeric fields here.
+    /// m_dSpecificGravity holds a double parsed from the attribute, like the other numeric fields
+    /// here.
     /// </summary>
     [XmlAttribute("sp_gravity")]
     public string SpecificGravity
     {
-      get { return Convert.ToString(m_sSpecificGravity); }
-      set { m_sSpecificGravity = obsaro_data.ConvertToDouble(value); }
+      get { return Convert.ToString(m_dSpecificGravity); }
+      set { m_dSpecificGravity = obsaro_data.ConvertToDouble(value); }
     }
 
     [XmlAttribute("astm_d1816")]
@@ -128,7 +128,7 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     private string m_sDescription = string.Empty;
     private string m_sColor = string.Empty;
-    private Double m_sSpecificGravity = Double.MinValue;
+    private Double m_dSpecificGravity = Double.MinValue;
     private Double m_dASTMd1816 = Double.MinValue;
     private Double m_dASTMd877 = Double.MinValue;
     private Double m_dPercentPf25c = Double.MinValue;

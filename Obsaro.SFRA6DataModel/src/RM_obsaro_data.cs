@@ -118,9 +118,9 @@ namespace Obsaro.SFRA6DataModel
                 List<Bushing> cBushings = oNew.DtaSession[i].Apparatus.Bushings;
                 for (int j = 0; j < oNew.Nameplate.BushingNameplateList.Count; j++)
                 {
-                    string oSerialNumber = oNew.Nameplate.BushingNameplateList[j].SerialNumber;
+                    string sSerialNumber = oNew.Nameplate.BushingNameplateList[j].SerialNumber;
                     BushingNameplate oBushingNameplate = oNew.Nameplate.BushingNameplateList[j];
-                    ConversionUtil.SetOneId_Status(cBushings, oSerialNumber, oBushingNameplate);
+                    ConversionUtil.SetOneId_Status(cBushings, sSerialNumber, oBushingNameplate);
                 }
             }
             ConversionUtil.CheckBushingStatus(oNew);

@@ -22,7 +22,7 @@ namespace Obsaro.SFRA6DataModel
 
         public static string DATE_TIME_FORMAT = "yyyy/MMM/dd hh:mm:ss tt";
 
-        private string m_oImportTraceColor;
+        private string m_sImportTraceColor;
 
         private DateTime m_oDateTested = DateTime.MinValue;
 
@@ -68,13 +68,13 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_oImportTraceColor;
+                return m_sImportTraceColor;
             }
             
             set
             {
 
-                m_oImportTraceColor = value;
+                m_sImportTraceColor = value;
             }
         }
 

@@ -461,7 +461,7 @@ namespace Obsaro.SFRA6DataModel
          // Legacy "boost" attribute is read only: the null getter keeps it out of written XML, and
          // a failed parse leaves m_dBoost unchanged, so "dbl-boost" wins whenever both are present
          // and it is read last.
-         set { double iValue = Double.MinValue; if (Double.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat, out iValue)) m_dBoost = iValue; }
+         set { double dValue = Double.MinValue; if (Double.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat, out dValue)) m_dBoost = dValue; }
       }
 
       /// <summary>
@@ -484,7 +484,7 @@ namespace Obsaro.SFRA6DataModel
          get { return null; }
          // Same read-only pattern as BoostAsString: a value that fails to parse leaves m_dBuck
          // unchanged, so the local's initial value is never stored.
-         set { double iValue = Int32.MinValue; if (Double.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat, out iValue)) m_dBuck = iValue; }
+         set { double dValue = Int32.MinValue; if (Double.TryParse(value, NumberStyles.Any, CultureInfo.InvariantCulture.NumberFormat, out dValue)) m_dBuck = dValue; }
       }
 
       /// <summary>
