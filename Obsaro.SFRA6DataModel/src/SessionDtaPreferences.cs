@@ -95,7 +95,7 @@ namespace Obsaro.SFRA6DataModel
 
         /// <summary>
         /// The shared instance is created during static initialization. Static fields initialize in
-        /// textual order, so this runs before line 98 has assigned Default_SnapCursorToXAxis.
+        /// textual order, so this runs before Default_SnapCursorToXAxis below has been assigned.
         /// </summary>
         private static SessionDtaPreferences m_sSessionDtaPreferences = new SessionDtaPreferences();
 
@@ -115,7 +115,7 @@ namespace Obsaro.SFRA6DataModel
         public static double DEFAULT_STARTRANDOMNUMBER = 40d;
 
         /// <summary>
-        /// This is read by the field initializer at 78. For the instance created at 85 it still
+        /// This is read by the m_bSnapCursorToXAxis initializer. For the shared instance it still
         /// holds false when read, so that instance starts with false until the registry supplies a
         /// value.
         /// </summary>
@@ -628,8 +628,8 @@ namespace Obsaro.SFRA6DataModel
         #region Registry services
 
         /// <summary>
-        /// The order matters only where noted: the DFR defaults at 660 come before the DFR reads,
-        /// the legacy flag at 698 before the import check, and the base load before the legacy
+        /// The order matters only where noted: the DFR defaults come before the DFR reads,
+        /// the legacy flag before the import check, and the base load before the legacy
         /// import. The rest are independent reads.
         /// </summary>
         protected override void LoadAllRegistrySettings()
@@ -738,7 +738,7 @@ namespace Obsaro.SFRA6DataModel
             RRPlotCapacitanceUnit();
             RRMaxCommFailureRetries();
 
-            // This flag must be loaded before the check at 714. If the read moved below that
+            // This flag must be loaded before the check at the end. If the read moved below that
             // check, the legacy import would run again on every start.
             RRLegacyRegistryChecked();
 
@@ -759,7 +759,7 @@ namespace Obsaro.SFRA6DataModel
             // symbols) therefore win over what the base just loaded.
             base.LoadAllRegistrySettings();
 
-            // The import from the old hive runs only while the flag read at 698 is still false.
+            // The import from the old hive runs only while the flag read above is still false.
             // After the import the flag is set and the merged values are written at once, so they
             // are stored under the current key.
             if ( !m_bLegacyRegistryChecked )
@@ -1884,7 +1884,7 @@ namespace Obsaro.SFRA6DataModel
         private void RRSnapCursorToXAxis()
         {
             // This falls back to the current in-memory value, which for the shared instance starts
-            // from the static default described at 98.
+            // from the static default described at Default_SnapCursorToXAxis.
             SnapCursorToXAxis =
                 (bool)RegistryRead("SnapCursorToXAxis", this.SnapCursorToXAxis);
         }
