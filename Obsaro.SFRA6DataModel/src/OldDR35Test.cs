@@ -24,40 +24,40 @@ namespace Obsaro.SFRA6DataModel
         {
             // Every field below is copied even when its attribute was absent, so unread values
             // reach the new object as Double.MinValue or an empty string.
-            var isDR35 = new ObsaroRatioTest();
+            var oRatioTest = new ObsaroRatioTest();
 
-            isDR35.RatioFields.NPAmp1 = m_dNpAmps1;
-            isDR35.RatioFields.NPAmp2 = m_dNpAmps2;
-            isDR35.RatioFields.CalculatedRatio = m_dCalculatedRatio;
-            isDR35.RatioFields.Ratio1 = m_dRatio1;
-            isDR35.RatioFields.Ratio2 = m_dRatio2;
-            isDR35.RatioFields.Ratio3 = m_dRatio3;
-            isDR35.RatioFields.MinLimit = m_dMinLimit;
-            isDR35.RatioFields.MaxLimit = m_dMaxLimit;
+            oRatioTest.RatioFields.NPAmp1 = m_dNpAmps1;
+            oRatioTest.RatioFields.NPAmp2 = m_dNpAmps2;
+            oRatioTest.RatioFields.CalculatedRatio = m_dCalculatedRatio;
+            oRatioTest.RatioFields.Ratio1 = m_dRatio1;
+            oRatioTest.RatioFields.Ratio2 = m_dRatio2;
+            oRatioTest.RatioFields.Ratio3 = m_dRatio3;
+            oRatioTest.RatioFields.MinLimit = m_dMinLimit;
+            oRatioTest.RatioFields.MaxLimit = m_dMaxLimit;
             // Both ratings go through the same legacy mapping, so the automatic and the manual
             // rating share one scale in the result.
-            isDR35.RatioFields.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
-            isDR35.RatioFields.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
-            isDR35.RatioFields.Note = m_sNote;
+            oRatioTest.RatioFields.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
+            oRatioTest.RatioFields.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
+            oRatioTest.RatioFields.Note = m_sNote;
             // One new IwcData is built per stored iwc_data element, in document order.
-            isDR35.IwcData = ConvertList<OldIwcData, IwcData>(m_cIwcData);
+            oRatioTest.IwcData = ConvertList<OldIwcData, IwcData>(m_cIwcData);
 
             // The converted object expects exactly three IWC entries; any other count, including
             // zero, replaces the converted list with the default one, and whatever was read is
             // lost.
-            if (isDR35.IwcData.Count != 3)
-                isDR35.InitializeIwcDataList();
+            if (oRatioTest.IwcData.Count != 3)
+                oRatioTest.InitializeIwcDataList();
 
-            isDR35.RatioFields.WindingId = m_sWindingId;
-            isDR35.RatioFields.WindingTap = m_sWindingTap;
+            oRatioTest.RatioFields.WindingId = m_sWindingId;
+            oRatioTest.RatioFields.WindingTap = m_sWindingTap;
             // Deviations are recomputed from the calculated ratio and each measured ratio. The
             // ratio_dev attributes stored in the file are read but never used here.
-            isDR35.RatioFields.Deviation1 = ConversionUtil.CalculateRatioDeviation(m_dCalculatedRatio, m_dRatio1);
-            isDR35.RatioFields.Deviation2 = ConversionUtil.CalculateRatioDeviation(m_dCalculatedRatio, m_dRatio2);
-            isDR35.RatioFields.Deviation3 = ConversionUtil.CalculateRatioDeviation(m_dCalculatedRatio, m_dRatio3);
+            oRatioTest.RatioFields.Deviation1 = ConversionUtil.CalculateRatioDeviation(m_dCalculatedRatio, m_dRatio1);
+            oRatioTest.RatioFields.Deviation2 = ConversionUtil.CalculateRatioDeviation(m_dCalculatedRatio, m_dRatio2);
+            oRatioTest.RatioFields.Deviation3 = ConversionUtil.CalculateRatioDeviation(m_dCalculatedRatio, m_dRatio3);
 
 
-            return isDR35;
+            return oRatioTest;
         }
 
         /// <summary>

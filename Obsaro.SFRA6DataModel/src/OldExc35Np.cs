@@ -63,52 +63,52 @@ namespace Obsaro.SFRA6DataModel
         {
             // The Double.MinValue checks below skip assignments whose source attribute was absent,
             // so those target fields keep the defaults of the new ExcitingTest.
-            var isExc35 = new ExcitingTest();
+            var oExcitingTest = new ExcitingTest();
 
-            isExc35.ExcitingFields.WindingId = m_sWindingId;
-            isExc35.ExcitingFields.WindingTap = m_sWindingTap;
+            oExcitingTest.ExcitingFields.WindingId = m_sWindingId;
+            oExcitingTest.ExcitingFields.WindingTap = m_sWindingTap;
 
             // Rounds to one decimal, for example 10.04 becomes 10.0; the unconditional assignment
             // further down then replaces this value.
             if (m_dTestkV != Double.MinValue)
-                isExc35.ExcitingFields.RequestedTestkV = Math.Round(m_dTestkV, 1);
+                oExcitingTest.ExcitingFields.RequestedTestkV = Math.Round(m_dTestkV, 1);
             
             // Each actual kV slot is filled with the single test kV, but only for a phase whose
             // current was actually recorded.
             if(m_dmA1 != Double.MinValue)
-                isExc35.ExcitingFields.ActualkV1 = m_dTestkV;
+                oExcitingTest.ExcitingFields.ActualkV1 = m_dTestkV;
             
             if(m_dmA2 != Double.MinValue)
-                isExc35.ExcitingFields.ActualkV2 = m_dTestkV;
+                oExcitingTest.ExcitingFields.ActualkV2 = m_dTestkV;
             
             if(m_dmA3 != Double.MinValue)
-                isExc35.ExcitingFields.ActualkV3 = m_dTestkV;
+                oExcitingTest.ExcitingFields.ActualkV3 = m_dTestkV;
             
             // Assigned after the rounded value, so this raw value, Double.MinValue when test_kV
             // was absent, is the one left in the result.
-            isExc35.ExcitingFields.RequestedTestkV = m_dTestkV;
+            oExcitingTest.ExcitingFields.RequestedTestkV = m_dTestkV;
             // Currents, watts and L-or-C values are copied without checks, so missing ones arrive
             // as Double.MinValue or an empty string.
-            isExc35.ExcitingFields.mA1 = m_dmA1;
-            isExc35.ExcitingFields.mA2 = m_dmA2;
-            isExc35.ExcitingFields.mA3 = m_dmA3;
-            isExc35.ExcitingFields.Watts1 = m_dWatts1;
-            isExc35.ExcitingFields.Watts2 = m_dWatts2;
-            isExc35.ExcitingFields.Watts3 = m_dWatts3;
-            isExc35.ExcitingFields.LorC1 = m_sLorC1;
-            isExc35.ExcitingFields.LorC2 = m_sLorC2;
-            isExc35.ExcitingFields.LorC3 = m_sLorC3;
-            isExc35.ExcitingFields.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
-            isExc35.ExcitingFields.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
-            isExc35.ExcitingFields.Note = m_sNote;
-            isExc35.IwcData = ConvertList<OldIwcData, IwcData>(m_cIwcData);
+            oExcitingTest.ExcitingFields.mA1 = m_dmA1;
+            oExcitingTest.ExcitingFields.mA2 = m_dmA2;
+            oExcitingTest.ExcitingFields.mA3 = m_dmA3;
+            oExcitingTest.ExcitingFields.Watts1 = m_dWatts1;
+            oExcitingTest.ExcitingFields.Watts2 = m_dWatts2;
+            oExcitingTest.ExcitingFields.Watts3 = m_dWatts3;
+            oExcitingTest.ExcitingFields.LorC1 = m_sLorC1;
+            oExcitingTest.ExcitingFields.LorC2 = m_sLorC2;
+            oExcitingTest.ExcitingFields.LorC3 = m_sLorC3;
+            oExcitingTest.ExcitingFields.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
+            oExcitingTest.ExcitingFields.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
+            oExcitingTest.ExcitingFields.Note = m_sNote;
+            oExcitingTest.IwcData = ConvertList<OldIwcData, IwcData>(m_cIwcData);
 
             // Any list that does not hold exactly three entries, including an empty one, is
             // replaced by the default IWC list.
-            if (isExc35.IwcData.Count != 3)
-                isExc35.InitializeIwcDataList();
+            if (oExcitingTest.IwcData.Count != 3)
+                oExcitingTest.InitializeIwcDataList();
 
-            return isExc35;
+            return oExcitingTest;
         }
 
         /// <summary>
