@@ -1424,13 +1424,13 @@ namespace Obsaro.SFRA6DataModel
                     }
                     oModel.CurrentDtaSession.SessionNote += sNote;
                     oSession.Apparatus.AdminData.Tester = TemplateBase.Tester;
-                    double dfValue24;
-                    double.TryParse(TemplateBase.AmbientTemp, out dfValue24);
-                    oSession.Apparatus.TestConditions.AirTemperature = dfValue24;
+                    double dfAmbientTemp;
+                    double.TryParse(TemplateBase.AmbientTemp, out dfAmbientTemp);
+                    oSession.Apparatus.TestConditions.AirTemperature = dfAmbientTemp;
 
-                    double dfValue23;
-                    double.TryParse(TemplateBase.RH, out dfValue23);
-                    oSession.Apparatus.TestConditions.Humidity = dfValue23;
+                    double dfHumidity;
+                    double.TryParse(TemplateBase.RH, out dfHumidity);
+                    oSession.Apparatus.TestConditions.Humidity = dfHumidity;
 
                     switch (UserConfirmedDTAApparatusType)
                     {
