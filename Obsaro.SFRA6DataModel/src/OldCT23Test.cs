@@ -23,31 +23,31 @@ namespace Obsaro.SFRA6DataModel
         {
             // Only test_mode selects the circuit description; the eng, gar and ust attributes are
             // parsed but not used.
-            var isLTCT = new LiveTankCTTest();
+            var oLiveTankCTTest = new LiveTankCTTest();
 
-            isLTCT.TestkV = m_dTestkV;
-            isLTCT.mA = m_dmA;
-            isLTCT.Watts = m_dWatts;
-            isLTCT.Pfm = m_dPfm;
-            isLTCT.Pfc = m_dPfc;
-            isLTCT.CorrectionFactor = m_dCorrectionFactor;
-            isLTCT.MeasuredCapacitance = m_dMeasuredCapacitance;
+            oLiveTankCTTest.TestkV = m_dTestkV;
+            oLiveTankCTTest.mA = m_dmA;
+            oLiveTankCTTest.Watts = m_dWatts;
+            oLiveTankCTTest.Pfm = m_dPfm;
+            oLiveTankCTTest.Pfc = m_dPfc;
+            oLiveTankCTTest.CorrectionFactor = m_dCorrectionFactor;
+            oLiveTankCTTest.MeasuredCapacitance = m_dMeasuredCapacitance;
             // Legacy rating strings are mapped through the shared helper, the same way as in the
             // other test records.
-            isLTCT.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
-            isLTCT.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
-            isLTCT.Note = m_sNote;
-            isLTCT.IwcData = IwcData.ConvertObject();
+            oLiveTankCTTest.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
+            oLiveTankCTTest.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
+            oLiveTankCTTest.Note = m_sNote;
+            oLiveTankCTTest.IwcData = IwcData.ConvertObject();
             // Phase is copied as raw text here, whereas the overall LiveTank test maps it through
             // ConvertPhase.
-            isLTCT.Phase = m_sPhase;
-            isLTCT.LineId = m_sLineId;
-            isLTCT.CapId = m_sCapId;
+            oLiveTankCTTest.Phase = m_sPhase;
+            oLiveTankCTTest.LineId = m_sLineId;
+            oLiveTankCTTest.CapId = m_sCapId;
             // The mode text is matched without regard to case, so "gnd", "Ground" and "GND" all
             // map to the same value.
-            isLTCT.CircuitDescription = ConvertTestMode(m_sTestMode);
+            oLiveTankCTTest.CircuitDescription = ConvertTestMode(m_sTestMode);
            
-            return isLTCT;
+            return oLiveTankCTTest;
         }
 
         /// <summary>

@@ -22,15 +22,15 @@ namespace Obsaro.SFRA6DataModel
         {
             // Unlike the ratio test, this element holds a single iwc_data child, converted
             // directly without a count check.
-            var isDRCapWindings = new ObsaroRatioCapWindings();
+            var oCapWindings = new ObsaroRatioCapWindings();
             // If the XML has no iwc_data element, the default instance created with the field is
             // converted instead.
-            isDRCapWindings.IwcData = IwcData.ConvertObject();
-            isDRCapWindings.DRCapWindingFields.TrueCap = m_dTrueCap;
+            oCapWindings.IwcData = IwcData.ConvertObject();
+            oCapWindings.DRCapWindingFields.TrueCap = m_dTrueCap;
             // The rtt_display value is read but not carried into the result.
-            isDRCapWindings.DRCapWindingFields.Accuracy = m_sRttAccuracy;
+            oCapWindings.DRCapWindingFields.Accuracy = m_sRttAccuracy;
 
-            return isDRCapWindings;
+            return oCapWindings;
         }
 
         /// <summary>

@@ -19,55 +19,55 @@ namespace Obsaro.SFRA6DataModel
     /// </summary>
     public override ExcitingTest ConvertObject()
     {
-      ExcitingTest sTest = new ExcitingTest();
+      ExcitingTest oTest = new ExcitingTest();
 
-      sTest.V5DETCPosition = m_sDETC;
-      sTest.V5LTCPosition = m_sLTC;
-      sTest.DETCPosition = -1;
-      sTest.LTCPosition = -1;
+      oTest.V5DETCPosition = m_sDETC;
+      oTest.V5LTCPosition = m_sLTC;
+      oTest.DETCPosition = -1;
+      oTest.LTCPosition = -1;
 
       // Double.MinValue is the field default, so it marks a kV attribute that was absent from the
       // XML. Only a present value is copied, rounded to one decimal, e.g. 13.847 becomes 13.8.
       if(m_dTestkV != Double.MinValue)
       {
-        sTest.ExcitingFields.RequestedTestkV = Math.Round(m_dTestkV, 1);
+        oTest.ExcitingFields.RequestedTestkV = Math.Round(m_dTestkV, 1);
       }
       // A phase that has a current reading gets the single test kV as its actual kV, unrounded;
       // phases without a reading keep the target's default.
       if(m_dmA1 != Double.MinValue)
       {
-        sTest.ExcitingFields.ActualkV1 = m_dTestkV;
+        oTest.ExcitingFields.ActualkV1 = m_dTestkV;
       }
       if(m_dmA2 != Double.MinValue)
       {
-        sTest.ExcitingFields.ActualkV2 = m_dTestkV;
+        oTest.ExcitingFields.ActualkV2 = m_dTestkV;
       }
       if(m_dmA3 != Double.MinValue)
       {
-        sTest.ExcitingFields.ActualkV3 = m_dTestkV;
+        oTest.ExcitingFields.ActualkV3 = m_dTestkV;
       }
       // Readings are copied as they are, so a missing one reaches the new model as
       // Double.MinValue.
-      sTest.ExcitingFields.mA1 = m_dmA1;
-      sTest.ExcitingFields.mA2 = m_dmA2;
-      sTest.ExcitingFields.mA3 = m_dmA3;
-      sTest.ExcitingFields.Watts1 = m_dWatts1;
-      sTest.ExcitingFields.Watts2 = m_dWatts2;
-      sTest.ExcitingFields.Watts3 = m_dWatts3;
-      sTest.ExcitingFields.LorC1 = m_sLorC1;
-      sTest.ExcitingFields.LorC2 = m_sLorC2;
-      sTest.ExcitingFields.LorC3 = m_sLorC3;
-      sTest.ExcitingFields.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
-      sTest.ExcitingFields.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
-      sTest.ExcitingFields.Note = m_sNote;
+      oTest.ExcitingFields.mA1 = m_dmA1;
+      oTest.ExcitingFields.mA2 = m_dmA2;
+      oTest.ExcitingFields.mA3 = m_dmA3;
+      oTest.ExcitingFields.Watts1 = m_dWatts1;
+      oTest.ExcitingFields.Watts2 = m_dWatts2;
+      oTest.ExcitingFields.Watts3 = m_dWatts3;
+      oTest.ExcitingFields.LorC1 = m_sLorC1;
+      oTest.ExcitingFields.LorC2 = m_sLorC2;
+      oTest.ExcitingFields.LorC3 = m_sLorC3;
+      oTest.ExcitingFields.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
+      oTest.ExcitingFields.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
+      oTest.ExcitingFields.Note = m_sNote;
       // The new model expects one IWC entry per phase. Any other count, including an empty list,
       // replaces the converted entries through InitializeIwcDataList.
-      sTest.IwcData = ConvertList<OldIwcData, IwcData>(m_cIwcData);
-      if(sTest.IwcData.Count != 3)
+      oTest.IwcData = ConvertList<OldIwcData, IwcData>(m_cIwcData);
+      if(oTest.IwcData.Count != 3)
       {
-        sTest.InitializeIwcDataList();
+        oTest.InitializeIwcDataList();
       }
-      return sTest;
+      return oTest;
     }
     /// <summary>
     /// This overload ignores the folder and returns an empty test with no legacy values.

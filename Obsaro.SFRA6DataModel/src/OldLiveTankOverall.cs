@@ -23,28 +23,28 @@ namespace Obsaro.SFRA6DataModel
         {
             // The line_id, cap_id, eng, gnd, gar and ust attributes are parsed but not carried
             // into the overall test.
-            var isLTOverall = new LiveTankOverallTest();
+            var oOverallTest = new LiveTankOverallTest();
 
-            isLTOverall.TestkV = m_dTestkV;
-            isLTOverall.mA = m_dmA;
-            isLTOverall.Watts = m_dWatts;
-            isLTOverall.Pfm = m_dPfm;
-            isLTOverall.Pfc = m_dPfc;
-            isLTOverall.CorrectionFactor = m_dCorrectionFactor;
-            isLTOverall.MeasuredCapacitance = m_dMeasuredCapacitance;
+            oOverallTest.TestkV = m_dTestkV;
+            oOverallTest.mA = m_dmA;
+            oOverallTest.Watts = m_dWatts;
+            oOverallTest.Pfm = m_dPfm;
+            oOverallTest.Pfc = m_dPfc;
+            oOverallTest.CorrectionFactor = m_dCorrectionFactor;
+            oOverallTest.MeasuredCapacitance = m_dMeasuredCapacitance;
             // Legacy ratings are mapped through the same helper as in the CT test, so both share
             // one rating scale.
-            isLTOverall.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
-            isLTOverall.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
-            isLTOverall.Note = m_sNote;
+            oOverallTest.ExpertSystemRating = ConversionUtil.ConvertLegacyRating(m_sIRAuto);
+            oOverallTest.TesterRating = ConversionUtil.ConvertLegacyRating(m_sIRMan);
+            oOverallTest.Note = m_sNote;
             // Converts the single iwc_data child, or the default instance when the element is
             // absent.
-            isLTOverall.IwcData = IwcData.ConvertObject();
+            oOverallTest.IwcData = IwcData.ConvertObject();
             // Unlike the CT test, the phase text is converted to the new phase type here.
-            isLTOverall.Phase = ConversionUtil.ConvertPhase(m_sPhase);
+            oOverallTest.Phase = ConversionUtil.ConvertPhase(m_sPhase);
 
 
-            return isLTOverall;
+            return oOverallTest;
         }
 
         /// <summary>
