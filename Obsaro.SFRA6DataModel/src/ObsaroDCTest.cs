@@ -77,8 +77,8 @@ namespace Obsaro.SFRA6DataModel
         [DefaultValue(EInsulation.Undefined)]
         public EInsulation InsulationSystem
         {
-            get { return m_dInsulationSystem; }
-            set { m_dInsulationSystem = value; }
+            get { return m_eInsulationSystem; }
+            set { m_eInsulationSystem = value; }
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace Obsaro.SFRA6DataModel
         private double m_dOhms_2 = Double.MinValue;
         private double m_dRTCF_2 = Double.MinValue;
         private double m_dPI = Double.MinValue;
-        private EInsulation m_dInsulationSystem;
+        private EInsulation m_eInsulationSystem;
         private EM7MeasureLead m_oHV;
         private EM7MeasureLead m_oLV;
         /// <summary>

@@ -129,7 +129,7 @@ namespace Obsaro.SFRA6DataModel
 
                     oNew.BreakerOverallTests[iLinePosition] = oNewTest;
 
-                    EPhaseDesignations iPhase = EPhaseDesignations.Undefined;
+                    EPhaseDesignations ePhase = EPhaseDesignations.Undefined;
 
                     // Only the first row of each terminal pair, slots 0, 2 and 4, carries the
                     // phase for its layout position. An undefined phase leaves the layout default
@@ -137,26 +137,26 @@ namespace Obsaro.SFRA6DataModel
                     switch (iLinePosition + 1)
                     {
                         case 1: // before all other test lines.
-                            iPhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
-                            if (iPhase != EPhaseDesignations.Undefined)
+                            ePhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
+                            if (ePhase != EPhaseDesignations.Undefined)
                             {
-                                oLayOut.PhaseTop = iPhase;
+                                oLayOut.PhaseTop = ePhase;
                             }
                             break;
 
                         case 3: // after top and first set of inner tests.
-                            iPhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
-                            if (iPhase != EPhaseDesignations.Undefined)
+                            ePhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
+                            if (ePhase != EPhaseDesignations.Undefined)
                             {
-                                oLayOut.PhaseMiddle = iPhase;
+                                oLayOut.PhaseMiddle = ePhase;
                             }
                             break;
 
                         case 5:  // after the middle and second set of inner test.
-                            iPhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
-                            if (iPhase != EPhaseDesignations.Undefined)
+                            ePhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
+                            if (ePhase != EPhaseDesignations.Undefined)
                             {
-                                oLayOut.PhaseBottom = iPhase;
+                                oLayOut.PhaseBottom = ePhase;
                             }
                             break;
                     }

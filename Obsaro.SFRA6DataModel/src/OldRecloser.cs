@@ -136,33 +136,33 @@ namespace Obsaro.SFRA6DataModel
 
                     oNew.BreakerOverallTests[iLinePosition] = oNewTest;
 
-                    EPhaseDesignations iPhase = EPhaseDesignations.Undefined;
+                    EPhaseDesignations ePhase = EPhaseDesignations.Undefined;
 
                     // Only the open grounded rows 1, 3 and 5 set the layout phases. An undefined
                     // phase keeps the layout default.
                     switch (iLinePosition + 1)
                     {
                         case 1: // before all other test lines.
-                            iPhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
-                            if (iPhase != EPhaseDesignations.Undefined)
+                            ePhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
+                            if (ePhase != EPhaseDesignations.Undefined)
                             {
-                                oLayOut.PhaseTop = iPhase;
+                                oLayOut.PhaseTop = ePhase;
                             }
                             break;
 
                         case 3: // after top and first set of inner tests.
-                            iPhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
-                            if (iPhase != EPhaseDesignations.Undefined)
+                            ePhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
+                            if (ePhase != EPhaseDesignations.Undefined)
                             {
-                                oLayOut.PhaseMiddle = iPhase;
+                                oLayOut.PhaseMiddle = ePhase;
                             }
                             break;
 
                         case 5:  // after the middle and second set of inner test.
-                            iPhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
-                            if (iPhase != EPhaseDesignations.Undefined)
+                            ePhase = ConversionUtil.ConvertPhase(oOldTest.Phase);
+                            if (ePhase != EPhaseDesignations.Undefined)
                             {
-                                oLayOut.PhaseBottom = iPhase;
+                                oLayOut.PhaseBottom = ePhase;
                             }
                             break;
                     }
