@@ -97,7 +97,7 @@ namespace Obsaro.SFRA6DataModel
         /// The shared instance is created during static initialization. Static fields initialize in
         /// textual order, so this runs before Default_SnapCursorToXAxis below has been assigned.
         /// </summary>
-        private static SessionDtaPreferences m_sSessionDtaPreferences = new SessionDtaPreferences();
+        private static SessionDtaPreferences s_oSessionDtaPreferences = new SessionDtaPreferences();
 
         /// <summary>
         /// These public mutable statics are the fallbacks used by the RR methods when a value is
@@ -123,10 +123,10 @@ namespace Obsaro.SFRA6DataModel
 
         public static SessionDtaPreferences Current
         {
-            get { return m_sSessionDtaPreferences; }
+            get { return s_oSessionDtaPreferences; }
             // Replacing Current does not load anything. The caller must load or save the new
             // instance's registry settings itself.
-            set { m_sSessionDtaPreferences = value; }
+            set { s_oSessionDtaPreferences = value; }
         }
         
         //Sheet1
