@@ -57,7 +57,7 @@ namespace Obsaro.SFRA6DataModel.kb
         /// <returns></returns>
         public static List<KbOutputInfo> CrackStandardOutput(String sKbOutput)
         {
-            List<KbOutputInfo> cols = new List<KbOutputInfo>();
+            List<KbOutputInfo> cInfos = new List<KbOutputInfo>();
 
             // Only CRLF separates lines; a bare LF inside the output stays within one entry. Empty
             // lines are dropped.
@@ -65,28 +65,28 @@ namespace Obsaro.SFRA6DataModel.kb
             for (int i = 0; i<asKbOut.Length; i++)
             {
                 List<String> asColumns = CrackStandardEntry(asKbOut[i]);
-                float x = float.MinValue;
+                float fLineID = float.MinValue;
                 // Lines whose first column is not a number, such as headers, are skipped and not
                 // reported.
-                if (Single.TryParse(asColumns[0].Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out x))
+                if (Single.TryParse(asColumns[0].Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out fLineID))
                 {
-                    StringBuilder str = new StringBuilder();
+                    StringBuilder oMessage = new StringBuilder();
                     // Columns from index 2 onward are joined with line breaks. After the first one
                     // an extra blank line goes in, so the parts end up separated by an empty line.
                     for (int j = 2; j < asColumns.Count; j++)
                     {
                         if (j > 2 )
                         {
-                            str.AppendLine();
+                            oMessage.AppendLine();
                         }
-                        str.AppendLine(asColumns[j]);
+                        oMessage.AppendLine(asColumns[j]);
                     }
                     // The rating column may be empty when a line has fewer than two tabs;
                     // ConvertLegacyRating receives "".
-                    cols.Add(new KbOutputInfo(x, ConversionUtil.ConvertLegacyRating(asColumns[1]), str.ToString()));
+                    cInfos.Add(new KbOutputInfo(fLineID, ConversionUtil.ConvertLegacyRating(asColumns[1]), oMessage.ToString()));
                 }
             }
-            return cols;
+            return cInfos;
         }
 
         private static List<String> CrackStandardEntry(String sLine)
