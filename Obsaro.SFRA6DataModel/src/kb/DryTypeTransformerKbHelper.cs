@@ -33,11 +33,11 @@ namespace Obsaro.SFRA6DataModel.kb
             // Both lists are indexed by line number minus one. Line 25 is read below, so the
             // tip-up list needs at least 25 entries and the overall list at least 8, or indexing
             // throws.
-            List<DryTypeOverallTest> csDia = oModel.GetDryTypeTipupTestList();
-            List<DryTypeOverallTest> csp2k = oModel.GetDryTypeOverallTestList();
+            List<DryTypeOverallTest> cTipupTests = oModel.GetDryTypeTipupTestList();
+            List<DryTypeOverallTest> cOverallTests = oModel.GetDryTypeOverallTestList();
 
-            // History has one entry per tip-up test, so it lines up with csDia by index.
-            List<KbHistoryInfo> csKbHistory = BuildKbHistory(oModel, csDia.Count);
+            // History has one entry per tip-up test, so it lines up with cTipupTests by index.
+            List<KbHistoryInfo> csKbHistory = BuildKbHistory(oModel, cTipupTests.Count);
 
             cSb.AppendLine();
 
@@ -49,7 +49,7 @@ namespace Obsaro.SFRA6DataModel.kb
             KbInputHelper.AddKbVariable(cSb, "[ttype]",      Dta7DataModelLib.Localizer.EnumString(typeof(EDryTypeTankType), cNameplate.DryTypeTankType, "kb"));
             KbInputHelper.AddKbVariable(cSb, "[yom]",        cNameplate.YearOfMfg);
             // The correction factor is taken from the first tip-up test only.
-            KbInputHelper.AddKbVariable(cSb, "[TCF]",        csDia[0].CorrectionFactor);
+            KbInputHelper.AddKbVariable(cSb, "[TCF]",        cTipupTests[0].CorrectionFactor);
             KbInputHelper.AddKbVariable(cSb, "[%rh]",        oModel.CurrentSessionApparatus.TestConditions.Humidity);
             KbInputHelper.AddKbVariable(cSb, "[test_count]", icActiveTests);
             // An unset unit is sent as the literal "NULL" rather than the enum name.
@@ -58,31 +58,31 @@ namespace Obsaro.SFRA6DataModel.kb
             // Capacitance of lines 1 through 8.
             for (int iLine = 1; iLine <= 8; iLine++)
             {
-                // Line n maps to index n - 1. For example, [capl1] reads csDia[0].
-                KbInputHelper.AddKbVariable(cSb, String.Format("[capl{0}]", iLine), csDia[iLine - 1].MeasuredCapacitance);
+                // Line n maps to index n - 1. For example, [capl1] reads cTipupTests[0].
+                KbInputHelper.AddKbVariable(cSb, String.Format("[capl{0}]", iLine), cTipupTests[iLine - 1].MeasuredCapacitance);
             }
 
             // Capacitance and power factor of the remaining lines.
             foreach (int iLine in new int[] { 10, 11, 13, 14, 16, 17, 19, 22, 25 })
             {
-                KbInputHelper.AddKbVariable(cSb, String.Format("[capl{0}]", iLine), csDia[iLine - 1].MeasuredCapacitance);
-                KbInputHelper.AddKbVariable(cSb, String.Format("[pfl{0}]", iLine),  csDia[iLine - 1].Pfc);
+                KbInputHelper.AddKbVariable(cSb, String.Format("[capl{0}]", iLine), cTipupTests[iLine - 1].MeasuredCapacitance);
+                KbInputHelper.AddKbVariable(cSb, String.Format("[pfl{0}]", iLine),  cTipupTests[iLine - 1].Pfc);
             }
 
             // Watts.
             foreach (int iLine in new int[] { 3, 4, 7, 8 })
             {
                 // Watts are sent only for lines 3, 4, 7 and 8.
-                KbInputHelper.AddKbVariable(cSb, String.Format("[wattsl{0}]", iLine), csDia[iLine - 1].Watts);
+                KbInputHelper.AddKbVariable(cSb, String.Format("[wattsl{0}]", iLine), cTipupTests[iLine - 1].Watts);
             }
 
             // Power factor, 2 kV power factor and history.
             foreach (int iLine in new int[] { 2, 3, 6, 8 })
             {
-                KbInputHelper.AddKbVariable(cSb, String.Format("[pfl{0}]", iLine),      csDia[iLine - 1].Pfc);
+                KbInputHelper.AddKbVariable(cSb, String.Format("[pfl{0}]", iLine),      cTipupTests[iLine - 1].Pfc);
                 // The 2 kV power factor comes from the overall test list, not the tip-up list, at
                 // the same line index.
-                KbInputHelper.AddKbVariable(cSb, String.Format("[2kpfl{0}]", iLine),    csp2k[iLine - 1].Pfc);
+                KbInputHelper.AddKbVariable(cSb, String.Format("[2kpfl{0}]", iLine),    cOverallTests[iLine - 1].Pfc);
                 // Initial and previous values come from BuildKbHistory and use the same n - 1
                 // index.
                 KbInputHelper.AddKbVariable(cSb, String.Format("[capl{0}init]", iLine), csKbHistory[iLine - 1].CapInit);
