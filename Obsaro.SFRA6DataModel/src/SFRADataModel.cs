@@ -415,7 +415,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                // PA-MD-20170508-1000Z
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 int iTraceSequence = 0;
                 oVanguardJsonModel.Sweep.ToList().ForEach(VanguardSweepModel =>
@@ -755,7 +754,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                // PA-MD-20170508-1002F
                 int TraceSequence = 0;
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 PTMDataModel.TestRuns.ForEach(SFRADataModel =>
@@ -895,7 +893,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                //PA-MD-20170508-1006
                 int TraceSequence = 0;
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
 
@@ -1087,7 +1084,6 @@ namespace Obsaro.SFRA6DataModel
                 var oResultPointBuffer = OmicronFra.OmicronFraPointCollection(FraDataModels);
 
                 // Conversion 
-                //PA-MD-20170508-1010
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 int iTraceSequence = 0;
                 HashSet<string> hsLocation = new HashSet<string>();
@@ -1256,7 +1252,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                //PA-MD-20170508-1104
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 HashSet<string> hsNotes = new HashSet<string>();
                 oIECFraFile.ForEach(IECTestRecord =>
@@ -1444,7 +1439,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                //PA-MD-20170508-1100
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 int TraceSequence = 0;
                 // The impedance defaults to 50. An unparsable value makes TryParse set it to 0,
@@ -1562,7 +1556,6 @@ namespace Obsaro.SFRA6DataModel
                 bool isStarIdInSet = false;
 
                 HashSet<string> hsNotes = new HashSet<string>();
-                //PA-MD-20170508-1200
                 Dictionary<string, List<SfraData>> oSessionDict = new Dictionary<string, List<SfraData>>();
 
                 // Sorts to dictionary of SfraData List in a chronological fashion.
@@ -1586,7 +1579,6 @@ namespace Obsaro.SFRA6DataModel
                 });
 
                 HashSet<string> hsSerialNumbers = new HashSet<string>();
-                //PA-MD-20170508-1203
                 oSessionDict = oSessionDict.OrderBy(s => s.Key)             //Sort dictionary by key to ensure chronological order
                     .ToDictionary(s => s.Key, z => z.Value);
 
@@ -1608,7 +1600,6 @@ namespace Obsaro.SFRA6DataModel
                     {
                         oSession = oModel.CreateandReturnNewTestSession();
                     }
-                    //PA-MD-20170508-1204
                     var TemplateBase = sessionModel[0].Transformer;
 
                     oModel.ApparatusType = UserConfirmedDTAApparatusType;
@@ -1733,7 +1724,6 @@ namespace Obsaro.SFRA6DataModel
                             break;
                     }
 
-                    //PA-MD-20170508-1207
                     // Note Generation for Conversion.
 
                     hsNotes.Add(SR.Note_Legacy_Nameplate);
@@ -1747,7 +1737,7 @@ namespace Obsaro.SFRA6DataModel
                     oSession.Apparatus.AdminData.ConversionDate = System.DateTime.Now;
 
                     // Session Build
-                    //PA-MD-20170508-1208  Create the proper session object (two sessions)
+                    // Create the proper session object (two sessions)
                     ETestSessionReason eSessionReason = ETestSessionReason.Undefined;
                     Enum.TryParse<ETestSessionReason>(sessionModel[0].TestSetup.Reason.ToString(), true, out eSessionReason);
 
@@ -1847,7 +1837,6 @@ namespace Obsaro.SFRA6DataModel
                             hsNotes.Add(apparatusNote);
                         }
 
-                        //PA-MD-20170508-1210
                         SFRACustomTest oCustomTest = new SFRACustomTest
                         {
                             Grounded = TestSetting.GroundedTerminal.StarString(),
@@ -1921,7 +1910,6 @@ namespace Obsaro.SFRA6DataModel
                         testNotes.TestSetupNote = ConvertTestData.Notes.Replace("\n", "").Trim();
                         testNotes.TestOrganizationNote = ConvertTestOrganization.Notes.Replace("\n", "").Trim();
                         testNotes.TestTemplateField = TemplateBase.TestTemplate.Replace("\n", "").Trim();
-                        //PA-MD-20170508-1213
                         // Add the test to the session
                         sessionTests.Add(oCustomTest);
                     }
@@ -1958,7 +1946,6 @@ namespace Obsaro.SFRA6DataModel
                         oSession.Apparatus.AdminData.FieldCalibrationDate = CalibrationTimes.Max();
                     }
                 }
-                //PA-MD-20170508-1214
 
                 if(hsSerialNumbers.Count > 0)
                 {
@@ -2409,7 +2396,6 @@ namespace Obsaro.SFRA6DataModel
                 List<SFRACustomTest> oSFRACustomTestList = GetSFRACustomTestList();
                 List<SFRAStandardTest> oSFRAStandardTestList = GetSFRAStandardTestList();
 
-                //PA-MD-20170508-1241
                 //IEC Test 
                 DtaSession oIECsession = oSession;
                 IECFraModel.IECFraFile oIECFraModel = new IECFraModel.IECFraFile();
