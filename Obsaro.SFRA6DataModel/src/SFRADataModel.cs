@@ -1952,15 +1952,15 @@ namespace Obsaro.SFRA6DataModel
                     if(hsSerialNumbers.Aggregate((a, b) => a + "," + b).Trim() != string.Empty)
                         oNamePlate.SpecialId = "" + oNamePlate.SpecialId + "/"+hsSerialNumbers.Aggregate((a, b) => a + "," + b).Trim();
                 }
-                string Note_Builder2 = "";
+                string sApparatusNotes = "";
                 // Notes with only whitespace are skipped. Each kept note is trimmed and wrapped as
                 // " text \n ".
                 foreach (string s in hsNotes)
                 {
                     if (s.Trim() != string.Empty)
-                        Note_Builder2 += " " + s.Trim() + " \n ";
+                        sApparatusNotes += " " + s.Trim() + " \n ";
                 }
-                oModel.ApparatusNote = Note_Builder2;
+                oModel.ApparatusNote = sApparatusNotes;
             }
             catch (Exception e)
             {
@@ -1976,19 +1976,19 @@ namespace Obsaro.SFRA6DataModel
         // When which function is called for trace extraction, this determines the closest trace.
         private static double FindClosestFrequency(double dfFrequency)
         {
-            double[] abc = SFRATestBase.DefaultFrequencies;
-            if (dfFrequency <= abc[0]) return abc[0];
-            if (dfFrequency >= abc[abc.Length - 1]) return abc[abc.Length - 1];
-            for (int i = 0; i < abc.Length - 1; i++)
+            double[] adfFrequencies = SFRATestBase.DefaultFrequencies;
+            if (dfFrequency <= adfFrequencies[0]) return adfFrequencies[0];
+            if (dfFrequency >= adfFrequencies[adfFrequencies.Length - 1]) return adfFrequencies[adfFrequencies.Length - 1];
+            for (int i = 0; i < adfFrequencies.Length - 1; i++)
             {
-                double diff = dfFrequency - abc[i];
-                double diff_2 = abc[i + 1] - dfFrequency;
-                if (diff >= 0 & diff_2 >= 0)
+                double dfFromLower = dfFrequency - adfFrequencies[i];
+                double dfToUpper = adfFrequencies[i + 1] - dfFrequency;
+                if (dfFromLower >= 0 & dfToUpper >= 0)
                 {
-                    if (diff < diff_2)
-                        return abc[i];
+                    if (dfFromLower < dfToUpper)
+                        return adfFrequencies[i];
 
-                    return abc[i + 1];
+                    return adfFrequencies[i + 1];
                 }
             }
             // This is reached only for NaN or a table that is not sorted, because every finite
