@@ -2761,9 +2761,9 @@ namespace Obsaro.SFRA6DataModel
             {
                 // Parsing uses fixed en-US rules whatever the machine culture is. For example,
                 // "05/08/2017" is read as 8 May.
-                IFormatProvider germany = new CultureInfo("en-US", false);
+                IFormatProvider oUSCulture = new CultureInfo("en-US", false);
 
-                oDateTime = DateTime.Parse(oStr.ToString(), germany);
+                oDateTime = DateTime.Parse(oStr.ToString(), oUSCulture);
 
                 // A value with no time zone is taken as local time, so ToUniversalTime moves it by
                 // the machine's offset.
