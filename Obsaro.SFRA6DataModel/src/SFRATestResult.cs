@@ -350,7 +350,7 @@ namespace Obsaro.SFRA6DataModel
         public bool Equals(SFRATestResult oSFRATestResult)
         {
 
-            SFRATestBase m_oSFRATestBase = oSFRATestResult.TestReference;
+            SFRATestBase oSFRATestBase = oSFRATestResult.TestReference;
 
             if (oSFRATestResult.DateTested_UTC != this.DateTested_UTC)
             {
@@ -362,7 +362,7 @@ namespace Obsaro.SFRA6DataModel
                 return false;
             }
 
-            if (m_oSFRATestBase.RedLead != this.TestReference.RedLead || m_oSFRATestBase.BlackLead != this.TestReference.BlackLead)
+            if (oSFRATestBase.RedLead != this.TestReference.RedLead || oSFRATestBase.BlackLead != this.TestReference.BlackLead)
             {
                 return false;
             }
