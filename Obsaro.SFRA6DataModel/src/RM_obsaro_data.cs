@@ -200,35 +200,35 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         private ECircuitDescription ConvertCircuitMode(string sCircuit)
         {
-            ECircuitDescription m_eCircuitMode = ECircuitDescription.Unknown;
+            ECircuitDescription eCircuitMode = ECircuitDescription.Unknown;
             switch (sCircuit)
             {
                 case "GST Ground Red, Blue":
-                    m_eCircuitMode = ECircuitDescription.GSTg_Red_Blue;
+                    eCircuitMode = ECircuitDescription.GSTg_Red_Blue;
                     break;
                 case "GST Guard Red, Blue":
-                    m_eCircuitMode = ECircuitDescription.GSTG_Red_Blue;
+                    eCircuitMode = ECircuitDescription.GSTG_Red_Blue;
                     break;
                 case "GST Guard Red, Ground Blue":
-                    m_eCircuitMode = ECircuitDescription.GSTG_Red_gBlue;
+                    eCircuitMode = ECircuitDescription.GSTG_Red_gBlue;
                     break;
                 case "GST Guard Blue, Ground Red":
-                    m_eCircuitMode = ECircuitDescription.GSTG_gRed_Blue;
+                    eCircuitMode = ECircuitDescription.GSTG_gRed_Blue;
                     break;
                 case "UST Measure Red, Blue":
-                    m_eCircuitMode = ECircuitDescription.UST_Red_Blue;
+                    eCircuitMode = ECircuitDescription.UST_Red_Blue;
                     break;
                 case "UST Measure Red, Ground Blue":
-                    m_eCircuitMode = ECircuitDescription.UST_Red_gBlue;
+                    eCircuitMode = ECircuitDescription.UST_Red_gBlue;
                     break;
                 case "UST Measure Blue, Ground Red":
-                    m_eCircuitMode = ECircuitDescription.UST_gRed_Blue;
+                    eCircuitMode = ECircuitDescription.UST_gRed_Blue;
                     break;
                 default:
                     break;
             }
 
-            return m_eCircuitMode;
+            return eCircuitMode;
         }
 
         /// <summary>
