@@ -52,8 +52,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override AirMagneticBreakerOverallTest ConvertObject(string sExeFolder)
         {
-            AirMagneticBreakerOverallTest objNew = new AirMagneticBreakerOverallTest(SFRA6DataModel.EOnOff.On);
-            return objNew;
+            return new AirMagneticBreakerOverallTest(SFRA6DataModel.EOnOff.On);
         }
 
         /// <summary>

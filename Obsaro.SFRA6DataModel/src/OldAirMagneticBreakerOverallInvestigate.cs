@@ -50,8 +50,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override AirMagneticBreakerOverallTest ConvertObject(string sExeFolder)
         {
-            AirMagneticBreakerOverallTest objNew = new AirMagneticBreakerOverallTest(SFRA6DataModel.EOnOff.Off);
-            return objNew;
+            return new AirMagneticBreakerOverallTest(SFRA6DataModel.EOnOff.Off);
         }
 
         /// <summary>

@@ -52,8 +52,7 @@ namespace Obsaro.SFRA6DataModel
         {
             // This overload copies nothing and returns a default object; the bushing nameplate
             // calls the parameterless overload to get the real dimensions.
-            BushingDimensions oBD = new BushingDimensions();
-            return oBD;
+            return new BushingDimensions();
         }
 
         #region fields

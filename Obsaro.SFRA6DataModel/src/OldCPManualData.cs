@@ -73,8 +73,7 @@ namespace Obsaro.SFRA6DataModel
     public override ManualTest ConvertObject(string sExeFolder)
     {
       // This overload ignores the folder and returns an empty manual test.
-      ManualTest mtTestTest = new ManualTest();
-      return mtTestTest;
+      return new ManualTest();
     }
 
     /// <summary>

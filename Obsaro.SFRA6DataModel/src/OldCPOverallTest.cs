@@ -48,8 +48,7 @@ namespace Obsaro.SFRA6DataModel
     {
       // The folder is ignored and an empty CATOverallTest is returned, with no group or circuit
       // set.
-      CATOverallTest cb = new CATOverallTest();
-      return cb;
+      return new CATOverallTest();
     }
 
     /// <summary>

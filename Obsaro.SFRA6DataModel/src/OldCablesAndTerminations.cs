@@ -92,8 +92,7 @@ namespace Obsaro.SFRA6DataModel
 
         public override CablesAndTerminations ConvertObject(string sExeFolder)
         {
-            CablesAndTerminations oTempObject = new CablesAndTerminations();
-            return oTempObject;
+            return new CablesAndTerminations();
         }
         #endregion
 

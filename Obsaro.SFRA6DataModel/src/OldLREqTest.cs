@@ -36,8 +36,7 @@ namespace Obsaro.SFRA6DataModel
         public override LREqTest ConvertObject(string sExeFolder)
         {
 
-            LREqTest converted = new LREqTest();
-            return converted;
+            return new LREqTest();
         }
 
         [XmlAttribute("phase")]

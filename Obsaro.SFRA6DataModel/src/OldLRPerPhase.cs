@@ -32,8 +32,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override LRPerPhase ConvertObject(string sExeFolder)
         {
-            LRPerPhase converted = new LRPerPhase();
-            return converted;
+            return new LRPerPhase();
         }
 
         [XmlAttribute("line_id")]

@@ -43,8 +43,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override LRTest ConvertObject(string sExeFolder)
         {
-            LRTest converted = new LRTest();
-            return converted;
+            return new LRTest();
         }
 
         [XmlAttribute("phase")]

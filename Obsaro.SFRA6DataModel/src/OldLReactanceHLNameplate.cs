@@ -39,8 +39,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="sExeFolder">Folder where the exe is running from.</param>
         public override SFRA6DataModel.LReactanceNameplate ConvertObject(string sExeFolder)
         {
-            var oLReactance = new LReactanceNameplate();
-            return oLReactance;
+            return new LReactanceNameplate();
         }
 
         /// <summary>

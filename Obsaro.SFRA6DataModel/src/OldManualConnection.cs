@@ -28,8 +28,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override ManualConnection ConvertObject(string sExeFolder)
         {
-            ManualConnection converted = new ManualConnection();
-            return converted;
+            return new ManualConnection();
         }
 
         [XmlAttribute("ir_volts")]

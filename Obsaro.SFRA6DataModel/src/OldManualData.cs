@@ -29,8 +29,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override ManualTest ConvertObject(string sExeFolder)
         {
-            ManualTest converted = new ManualTest();
-            return converted;
+            return new ManualTest();
         }
 
         /// <summary>

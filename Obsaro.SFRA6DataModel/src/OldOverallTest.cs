@@ -39,8 +39,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override OverallTest ConvertObject(string sExeFolder)
         {
-            OverallTest converted = new OverallTest();
-            return converted;
+            return new OverallTest();
         }
 
         [XmlAttribute("line_id")]

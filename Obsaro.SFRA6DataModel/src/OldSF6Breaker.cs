@@ -41,8 +41,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override SF6Breaker ConvertObject(string sExeFolder)
         {
-            SF6Breaker oNew = new SF6Breaker();
-            return oNew;
+            return new SF6Breaker();
         }
 
         /// <summary>

@@ -49,8 +49,7 @@ namespace Obsaro.SFRA6DataModel
     {
       // This overload ignores the folder and every legacy field, so it always returns an empty
       // SF6OverallTest.
-      SF6OverallTest sf6OverallTest = new SF6OverallTest();
-      return sf6OverallTest;
+      return new SF6OverallTest();
     }
 
     /// <summary>

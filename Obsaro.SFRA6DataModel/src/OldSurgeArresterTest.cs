@@ -32,8 +32,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override SurgeArresterTest ConvertObject(string sExeFolder)
         {
-            SurgeArresterTest converted = new SurgeArresterTest();
-            return converted;
+            return new SurgeArresterTest();
         }
 
         [XmlAttribute("sa_serial_num")]

@@ -47,8 +47,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override TestConditions ConvertObject(string sExeFolder)
         {
-            TestConditions converted = new TestConditions();
-            return converted;
+            return new TestConditions();
         }
 
         [XmlAttribute("weather")]

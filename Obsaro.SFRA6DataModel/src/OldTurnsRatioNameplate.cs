@@ -27,8 +27,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override TurnsRatioNameplate ConvertObject(string sExeFolder)
         {
-            TurnsRatioNameplate oNew = new TurnsRatioNameplate();
-            return oNew;
+            return new TurnsRatioNameplate();
         }
 
         private System.String m_sManufacturer = string.Empty;

@@ -39,8 +39,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override VacuumBreaker ConvertObject(string sExeFolder)
         {
-            VacuumBreaker oNew = new VacuumBreaker();
-            return oNew;
+            return new VacuumBreaker();
         }
 
         /// <summary>

@@ -39,8 +39,7 @@ namespace Obsaro.SFRA6DataModel
   public override VacuumBreakerOverallTest ConvertObject(string sExeFolder)
   {
       // The folder argument is ignored and the result is an empty test with no legacy values.
-      VacuumBreakerOverallTest vbot = new VacuumBreakerOverallTest();
-      return vbot;
+      return new VacuumBreakerOverallTest();
   }
     
     

@@ -310,8 +310,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public override VoltageRegulator ConvertObject(string sExeFolder)
         {
-            VoltageRegulator oVr = new VoltageRegulator();
-            return oVr;
+            return new VoltageRegulator();
         }
         /// <summary>
         /// Copies legacy overall test readings into the rows built by BuildOverallTestList,
