@@ -67,7 +67,7 @@ namespace Obsaro.SFRA6DataModel
                 }
                 else
                 {
-                    ModifiedByVersion = (string)AttributesHelper.VersionString;
+                    ModifiedByVersion = AttributesHelper.VersionString;
                     CopyrightNotice = AttributesHelper.GetAttribute<System.Reflection.AssemblyCopyrightAttribute>().Copyright;
                 }
                 XML_Version = CURRENT_XML_VERSION;
@@ -370,12 +370,12 @@ namespace Obsaro.SFRA6DataModel
                     oNamePlate.SerialNumber = oMetaData.Sn?.StarString(); 
                     oNamePlate.SpecialId = "*";
 
-                    ((TransformerNameplate)oNamePlate).Va1 = SFRAModel.cleandigits(oMetaData.Mva1);
-                    ((TransformerNameplate)oNamePlate).Va2 = SFRAModel.cleandigits(oMetaData.Mva2);
-                    ((TransformerNameplate)oNamePlate).Va3 = SFRAModel.cleandigits(oMetaData.Mva3);
-                    ((TransformerNameplate)oNamePlate).KV0 = SFRAModel.cleandigits(oMetaData.KV1);
-                    ((TransformerNameplate)oNamePlate).KV1 = SFRAModel.cleandigits(oMetaData.KV2);
-                    ((TransformerNameplate)oNamePlate).KV2 = SFRAModel.cleandigits(oMetaData.KV3);
+                    oNamePlate.Va1 = SFRAModel.cleandigits(oMetaData.Mva1);
+                    oNamePlate.Va2 = SFRAModel.cleandigits(oMetaData.Mva2);
+                    oNamePlate.Va3 = SFRAModel.cleandigits(oMetaData.Mva3);
+                    oNamePlate.KV0 = SFRAModel.cleandigits(oMetaData.KV1);
+                    oNamePlate.KV1 = SFRAModel.cleandigits(oMetaData.KV2);
+                    oNamePlate.KV2 = SFRAModel.cleandigits(oMetaData.KV3);
 
                     //Order and sequence of these steps imperative
                     string sNote = "";
@@ -415,7 +415,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                // PA-MD-20170508-1000Z
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 int iTraceSequence = 0;
                 oVanguardJsonModel.Sweep.ToList().ForEach(VanguardSweepModel =>
@@ -562,12 +561,12 @@ namespace Obsaro.SFRA6DataModel
                 oNamePlate.MfrForDisplay = SFRAExtensionHelpers.StarString(oTestPlan.Mfr ?? "");
                 oNamePlate.SpecialId = "*";
 
-                ((TransformerNameplate)oNamePlate).Va1 = oModel.cleandigits(oTestPlan.MVA1);
-                ((TransformerNameplate)oNamePlate).Va2 = oModel.cleandigits(oTestPlan.MVA2);
-                ((TransformerNameplate)oNamePlate).Va3 = oModel.cleandigits(oTestPlan.MVA3);
-                ((TransformerNameplate)oNamePlate).KV0 = oModel.cleandigits(oTestPlan.KV1);
-                ((TransformerNameplate)oNamePlate).KV1 = oModel.cleandigits(oTestPlan.KV2);
-                ((TransformerNameplate)oNamePlate).KV2 = oModel.cleandigits(oTestPlan.KV3);
+                oNamePlate.Va1 = oModel.cleandigits(oTestPlan.MVA1);
+                oNamePlate.Va2 = oModel.cleandigits(oTestPlan.MVA2);
+                oNamePlate.Va3 = oModel.cleandigits(oTestPlan.MVA3);
+                oNamePlate.KV0 = oModel.cleandigits(oTestPlan.KV1);
+                oNamePlate.KV1 = oModel.cleandigits(oTestPlan.KV2);
+                oNamePlate.KV2 = oModel.cleandigits(oTestPlan.KV3);
 
                 //Order and sequence of these steps imperative
                 string sNote = "";
@@ -755,7 +754,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                // PA-MD-20170508-1002F
                 int TraceSequence = 0;
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 PTMDataModel.TestRuns.ForEach(SFRADataModel =>
@@ -873,11 +871,11 @@ namespace Obsaro.SFRA6DataModel
                     oNamePlate.MfrForDisplay = TemplateBase.Manufacturer.Trim();
                     oNamePlate.SpecialId = "*";
 
-                    ((TransformerNameplate)oNamePlate).Phases = ENumPhases.Undefined;
-                    ((TransformerNameplate)oNamePlate).Va1 = 0;                                           // no MVA information in old XFRA
-                    ((TransformerNameplate)oNamePlate).KV0 = 0;                                           // no KV information in old XFRA
-                    ((TransformerNameplate)oNamePlate).KV1 = 0;
-                    ((TransformerNameplate)oNamePlate).KV2 = 0;
+                    oNamePlate.Phases = ENumPhases.Undefined;
+                    oNamePlate.Va1 = 0;                                           // no MVA information in old XFRA
+                    oNamePlate.KV0 = 0;                                           // no KV information in old XFRA
+                    oNamePlate.KV1 = 0;
+                    oNamePlate.KV2 = 0;
 
                     // Only the first file's notes are used, and SFRANoteHelper later overwrites
                     // them.
@@ -895,7 +893,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                //PA-MD-20170508-1006
                 int TraceSequence = 0;
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
 
@@ -1087,7 +1084,6 @@ namespace Obsaro.SFRA6DataModel
                 var oResultPointBuffer = OmicronFra.OmicronFraPointCollection(FraDataModels);
 
                 // Conversion 
-                //PA-MD-20170508-1010
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 int iTraceSequence = 0;
                 HashSet<string> hsLocation = new HashSet<string>();
@@ -1256,7 +1252,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                //PA-MD-20170508-1104
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 HashSet<string> hsNotes = new HashSet<string>();
                 oIECFraFile.ForEach(IECTestRecord =>
@@ -1424,13 +1419,13 @@ namespace Obsaro.SFRA6DataModel
                     }
                     oModel.CurrentDtaSession.SessionNote += sNote;
                     oSession.Apparatus.AdminData.Tester = TemplateBase.Tester;
-                    double dfValue24;
-                    double.TryParse(TemplateBase.AmbientTemp, out dfValue24);
-                    oSession.Apparatus.TestConditions.AirTemperature = dfValue24;
+                    double dfAmbientTemp;
+                    double.TryParse(TemplateBase.AmbientTemp, out dfAmbientTemp);
+                    oSession.Apparatus.TestConditions.AirTemperature = dfAmbientTemp;
 
-                    double dfValue23;
-                    double.TryParse(TemplateBase.RH, out dfValue23);
-                    oSession.Apparatus.TestConditions.Humidity = dfValue23;
+                    double dfHumidity;
+                    double.TryParse(TemplateBase.RH, out dfHumidity);
+                    oSession.Apparatus.TestConditions.Humidity = dfHumidity;
 
                     switch (UserConfirmedDTAApparatusType)
                     {
@@ -1444,7 +1439,6 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Conversion 
-                //PA-MD-20170508-1100
                 List<SFRACustomTest> cTests = new List<SFRACustomTest>();
                 int TraceSequence = 0;
                 // The impedance defaults to 50. An unparsable value makes TryParse set it to 0,
@@ -1562,7 +1556,6 @@ namespace Obsaro.SFRA6DataModel
                 bool isStarIdInSet = false;
 
                 HashSet<string> hsNotes = new HashSet<string>();
-                //PA-MD-20170508-1200
                 Dictionary<string, List<SfraData>> oSessionDict = new Dictionary<string, List<SfraData>>();
 
                 // Sorts to dictionary of SfraData List in a chronological fashion.
@@ -1586,7 +1579,6 @@ namespace Obsaro.SFRA6DataModel
                 });
 
                 HashSet<string> hsSerialNumbers = new HashSet<string>();
-                //PA-MD-20170508-1203
                 oSessionDict = oSessionDict.OrderBy(s => s.Key)             //Sort dictionary by key to ensure chronological order
                     .ToDictionary(s => s.Key, z => z.Value);
 
@@ -1608,7 +1600,6 @@ namespace Obsaro.SFRA6DataModel
                     {
                         oSession = oModel.CreateandReturnNewTestSession();
                     }
-                    //PA-MD-20170508-1204
                     var TemplateBase = sessionModel[0].Transformer;
 
                     oModel.ApparatusType = UserConfirmedDTAApparatusType;
@@ -1733,7 +1724,6 @@ namespace Obsaro.SFRA6DataModel
                             break;
                     }
 
-                    //PA-MD-20170508-1207
                     // Note Generation for Conversion.
 
                     hsNotes.Add(SR.Note_Legacy_Nameplate);
@@ -1747,7 +1737,7 @@ namespace Obsaro.SFRA6DataModel
                     oSession.Apparatus.AdminData.ConversionDate = System.DateTime.Now;
 
                     // Session Build
-                    //PA-MD-20170508-1208  Create the proper session object (two sessions)
+                    // Create the proper session object (two sessions)
                     ETestSessionReason eSessionReason = ETestSessionReason.Undefined;
                     Enum.TryParse<ETestSessionReason>(sessionModel[0].TestSetup.Reason.ToString(), true, out eSessionReason);
 
@@ -1847,7 +1837,6 @@ namespace Obsaro.SFRA6DataModel
                             hsNotes.Add(apparatusNote);
                         }
 
-                        //PA-MD-20170508-1210
                         SFRACustomTest oCustomTest = new SFRACustomTest
                         {
                             Grounded = TestSetting.GroundedTerminal.StarString(),
@@ -1921,7 +1910,6 @@ namespace Obsaro.SFRA6DataModel
                         testNotes.TestSetupNote = ConvertTestData.Notes.Replace("\n", "").Trim();
                         testNotes.TestOrganizationNote = ConvertTestOrganization.Notes.Replace("\n", "").Trim();
                         testNotes.TestTemplateField = TemplateBase.TestTemplate.Replace("\n", "").Trim();
-                        //PA-MD-20170508-1213
                         // Add the test to the session
                         sessionTests.Add(oCustomTest);
                     }
@@ -1958,22 +1946,21 @@ namespace Obsaro.SFRA6DataModel
                         oSession.Apparatus.AdminData.FieldCalibrationDate = CalibrationTimes.Max();
                     }
                 }
-                //PA-MD-20170508-1214
 
                 if(hsSerialNumbers.Count > 0)
                 {
                     if(hsSerialNumbers.Aggregate((a, b) => a + "," + b).Trim() != string.Empty)
                         oNamePlate.SpecialId = "" + oNamePlate.SpecialId + "/"+hsSerialNumbers.Aggregate((a, b) => a + "," + b).Trim();
                 }
-                string Note_Builder2 = "";
+                string sApparatusNotes = "";
                 // Notes with only whitespace are skipped. Each kept note is trimmed and wrapped as
                 // " text \n ".
                 foreach (string s in hsNotes)
                 {
                     if (s.Trim() != string.Empty)
-                        Note_Builder2 += " " + s.Trim() + " \n ";
+                        sApparatusNotes += " " + s.Trim() + " \n ";
                 }
-                oModel.ApparatusNote = Note_Builder2;
+                oModel.ApparatusNote = sApparatusNotes;
             }
             catch (Exception e)
             {
@@ -1989,19 +1976,19 @@ namespace Obsaro.SFRA6DataModel
         // When which function is called for trace extraction, this determines the closest trace.
         private static double FindClosestFrequency(double dfFrequency)
         {
-            double[] abc = SFRATestBase.DefaultFrequencies;
-            if (dfFrequency <= abc[0]) return abc[0];
-            if (dfFrequency >= abc[abc.Length - 1]) return abc[abc.Length - 1];
-            for (int i = 0; i < abc.Length - 1; i++)
+            double[] adfFrequencies = SFRATestBase.DefaultFrequencies;
+            if (dfFrequency <= adfFrequencies[0]) return adfFrequencies[0];
+            if (dfFrequency >= adfFrequencies[adfFrequencies.Length - 1]) return adfFrequencies[adfFrequencies.Length - 1];
+            for (int i = 0; i < adfFrequencies.Length - 1; i++)
             {
-                double diff = dfFrequency - abc[i];
-                double diff_2 = abc[i + 1] - dfFrequency;
-                if (diff >= 0 & diff_2 >= 0)
+                double dfFromLower = dfFrequency - adfFrequencies[i];
+                double dfToUpper = adfFrequencies[i + 1] - dfFrequency;
+                if (dfFromLower >= 0 & dfToUpper >= 0)
                 {
-                    if (diff < diff_2)
-                        return abc[i];
+                    if (dfFromLower < dfToUpper)
+                        return adfFrequencies[i];
 
-                    return abc[i + 1];
+                    return adfFrequencies[i + 1];
                 }
             }
             // This is reached only for NaN or a table that is not sorted, because every finite
@@ -2409,7 +2396,6 @@ namespace Obsaro.SFRA6DataModel
                 List<SFRACustomTest> oSFRACustomTestList = GetSFRACustomTestList();
                 List<SFRAStandardTest> oSFRAStandardTestList = GetSFRAStandardTestList();
 
-                //PA-MD-20170508-1241
                 //IEC Test 
                 DtaSession oIECsession = oSession;
                 IECFraModel.IECFraFile oIECFraModel = new IECFraModel.IECFraFile();
@@ -2775,9 +2761,9 @@ namespace Obsaro.SFRA6DataModel
             {
                 // Parsing uses fixed en-US rules whatever the machine culture is. For example,
                 // "05/08/2017" is read as 8 May.
-                IFormatProvider germany = new CultureInfo("en-US", false);
+                IFormatProvider oUSCulture = new CultureInfo("en-US", false);
 
-                oDateTime = DateTime.Parse(oStr.ToString(), germany);
+                oDateTime = DateTime.Parse(oStr.ToString(), oUSCulture);
 
                 // A value with no time zone is taken as local time, so ToUniversalTime moves it by
                 // the machine's offset.

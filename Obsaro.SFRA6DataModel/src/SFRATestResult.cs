@@ -22,7 +22,7 @@ namespace Obsaro.SFRA6DataModel
 
         public static string DATE_TIME_FORMAT = "yyyy/MMM/dd hh:mm:ss tt";
 
-        private string m_oImportTraceColor;
+        private string m_sImportTraceColor;
 
         private DateTime m_oDateTested = DateTime.MinValue;
 
@@ -68,13 +68,13 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_oImportTraceColor;
+                return m_sImportTraceColor;
             }
             
             set
             {
 
-                m_oImportTraceColor = value;
+                m_sImportTraceColor = value;
             }
         }
 
@@ -350,7 +350,7 @@ namespace Obsaro.SFRA6DataModel
         public bool Equals(SFRATestResult oSFRATestResult)
         {
 
-            SFRATestBase m_oSFRATestBase = oSFRATestResult.TestReference;
+            SFRATestBase oSFRATestBase = oSFRATestResult.TestReference;
 
             if (oSFRATestResult.DateTested_UTC != this.DateTested_UTC)
             {
@@ -362,7 +362,7 @@ namespace Obsaro.SFRA6DataModel
                 return false;
             }
 
-            if (m_oSFRATestBase.RedLead != this.TestReference.RedLead || m_oSFRATestBase.BlackLead != this.TestReference.BlackLead)
+            if (oSFRATestBase.RedLead != this.TestReference.RedLead || oSFRATestBase.BlackLead != this.TestReference.BlackLead)
             {
                 return false;
             }
@@ -381,9 +381,9 @@ namespace Obsaro.SFRA6DataModel
         {
             if (bIncludeResults)
             {
-                oNewResult.DateTested_UTC = (DateTime)this.DateTested_UTC;
+                oNewResult.DateTested_UTC = this.DateTested_UTC;
                 if (this.InstrumentResults != null)
-                    oNewResult.InstrumentResults = (InstrumentResultCollection)this.InstrumentResults.Copy();
+                    oNewResult.InstrumentResults = this.InstrumentResults.Copy();
             }
                
 
