@@ -182,9 +182,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MHV1
         {
-            // The getter compares against 128 as a number, while the setter writes
-            // ECableStates.MC. This works only if MC has the value 128.
-            get { return (int)M7DualCableStates.HV1 == 128; }
+            get { return M7DualCableStates.HV1 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.HV1 = value ? ECableStates.MC : ECableStates.IG;
@@ -199,7 +197,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MHV2
         {
-            get { return (int)M7DualCableStates.HV2 == 128; }
+            get { return M7DualCableStates.HV2 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.HV2 = value ? ECableStates.MC : ECableStates.IG;
@@ -214,7 +212,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MM1
         {
-            get { return (int)M7DualCableStates.M1 == 128; }
+            get { return M7DualCableStates.M1 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.M1 = M7SingleCableStates.M1 = value ? ECableStates.MC : ECableStates.IG;
@@ -229,7 +227,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MM2
         {
-            get { return (int)M7DualCableStates.M2 == 128; }
+            get { return M7DualCableStates.M2 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.M2 = M7SingleCableStates.M2 = value ? ECableStates.MC : ECableStates.IG;
@@ -244,7 +242,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MM3
         {
-            get { return (int)M7DualCableStates.M3 == 128; }
+            get { return M7DualCableStates.M3 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.M3 = M7SingleCableStates.M3 = value ? ECableStates.MC : ECableStates.IG;
@@ -259,7 +257,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Dual_MMG
         {
-            get { return (int)M7DualCableStates.MG == 128; }
+            get { return M7DualCableStates.MG == ECableStates.MC; }
             set
             {
                 M7DualCableStates.MG = M7SingleCableStates.MG = value ? ECableStates.MC : ECableStates.IG;
@@ -292,7 +290,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MM1
         {
-            get { return (int)M7SingleCableStates.M1 == 128; }
+            get { return M7SingleCableStates.M1 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.M1 = M7SingleCableStates.M1 = value ? ECableStates.MC : ECableStates.IG;
@@ -307,7 +305,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MM2
         {
-            get { return (int)M7SingleCableStates.M2 == 128; }
+            get { return M7SingleCableStates.M2 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.M2 = M7SingleCableStates.M2 = value ? ECableStates.MC : ECableStates.IG;
@@ -323,7 +321,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MM3
         {
-            get { return (int)M7SingleCableStates.M3 == 128; }
+            get { return M7SingleCableStates.M3 == ECableStates.MC; }
             set
             {
                 M7DualCableStates.M3 = M7SingleCableStates.M3 = value ? ECableStates.MC : ECableStates.IG;
@@ -339,7 +337,7 @@ namespace Obsaro.SFRA6DataModel
         [XmlIgnore]
         public bool M7Single_MMG
         {
-            get { return (int)M7SingleCableStates.MG == 128; }
+            get { return M7SingleCableStates.MG == ECableStates.MC; }
             set
             {
                 M7DualCableStates.MG = M7SingleCableStates.MG = value ? ECableStates.MC : ECableStates.IG;
