@@ -21,13 +21,13 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// int.MinValue marks the crew size and the counters as not yet set.
         /// </summary>
-        private int m_iCrewSize = -2147483648;
+        private int m_iCrewSize = DataModel.NO_VALUE_INT;
 
-        private int m_iCounter1 = -2147483648;
+        private int m_iCounter1 = DataModel.NO_VALUE_INT;
 
-        private int m_iCounter2 = -2147483648;
+        private int m_iCounter2 = DataModel.NO_VALUE_INT;
 
-        private int m_iCounter3 = -2147483648;
+        private int m_iCounter3 = DataModel.NO_VALUE_INT;
 
         private string m_sCopies =  string.Empty;
 

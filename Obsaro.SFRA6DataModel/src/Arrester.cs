@@ -18,7 +18,7 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// int.MinValue marks the stack order as not set.
         /// </summary>
-        private int m_iStackOrder = -2147483648;
+        private int m_iStackOrder = DataModel.NO_VALUE_INT;
         private EArresterStatus m_eStatus = EArresterStatus.InService;
 
         [XmlAttribute("id")]
