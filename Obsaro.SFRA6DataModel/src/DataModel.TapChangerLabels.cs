@@ -418,7 +418,7 @@ namespace Obsaro.SFRA6DataModel
 					if (bIncludeLabel)
 						sb.Append(sRefLabel).Append(sTapPosSeparator);	// DETC1:
 
-					if (oTCRef.Position != -1)
+					if (oTCRef.Position != NO_DETC_POSITION)
 					{
 						// The tap changer looked up by TCId must exist whenever a position is set,
 						// because oTC is used without a null check.
@@ -436,7 +436,7 @@ namespace Obsaro.SFRA6DataModel
 					if (bIncludeLabel)
 						sb.Append(sRefLabel).Append(sTapPosSeparator);	// OLTC1:
 
-					if (oTCRef.Position != -1)
+					if (oTCRef.Position != NO_LTC_POSITION)
 					{
 						sb.Append(oTC.GetStepPosition(oTCRef.Position, false));
 					}
@@ -593,7 +593,7 @@ namespace Obsaro.SFRA6DataModel
 
                 if (oTCRef.TapChangerType == ETapChangerType.DETC)
                 {
-                    if (oTCRef.Position != -1)
+                    if (oTCRef.Position != NO_DETC_POSITION)
                     {
                         sb.Append(oTC.GetStepPosition(oTCRef.Position, false));
                     }
@@ -604,7 +604,7 @@ namespace Obsaro.SFRA6DataModel
                 }
                 else
                 {
-                    if (oTCRef.Position != -1)
+                    if (oTCRef.Position != NO_LTC_POSITION)
                     {
                         sb.Append(oTC.GetStepPosition(oTCRef.Position, false));
                     }

@@ -2493,8 +2493,8 @@ namespace Obsaro.SFRA6DataModel
                         // running this again adds nothing.
                         oLReactanceNameplate.DETCId = Guid.Empty;
                         oLReactanceNameplate.LTCId = Guid.Empty;
-                        oLReactanceNameplate.LReactanceFields.DETCPosition = -1;
-                        oLReactanceNameplate.LReactanceFields.LTCPosition = -1;
+                        oLReactanceNameplate.LReactanceFields.DETCPosition = DataModel.NO_DETC_POSITION;
+                        oLReactanceNameplate.LReactanceFields.LTCPosition = DataModel.NO_LTC_POSITION;
 
                         if (DETCId != Guid.Empty)
                         {
@@ -2639,8 +2639,8 @@ namespace Obsaro.SFRA6DataModel
 
             oRatioFields.DETCId = Guid.Empty;
             oRatioFields.LTCId = Guid.Empty;
-            oRatioFields.DETCPosition = -1;
-            oRatioFields.LTCPosition = -1;
+            oRatioFields.DETCPosition = DataModel.NO_DETC_POSITION;
+            oRatioFields.LTCPosition = DataModel.NO_LTC_POSITION;
 
             if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {
@@ -2679,8 +2679,8 @@ namespace Obsaro.SFRA6DataModel
 
             oRatioFields.DETCId = Guid.Empty;
             oRatioFields.LTCId = Guid.Empty;
-            oRatioFields.DETCPosition = -1;
-            oRatioFields.LTCPosition = -1;
+            oRatioFields.DETCPosition = DataModel.NO_DETC_POSITION;
+            oRatioFields.LTCPosition = DataModel.NO_LTC_POSITION;
 
             if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {
@@ -2719,9 +2719,9 @@ namespace Obsaro.SFRA6DataModel
             int LTCPosition = oTest.LTCPosition;
 
             oTest.DETCId = Guid.Empty;
-            oTest.DETCPosition = -1;
+            oTest.DETCPosition = DataModel.NO_DETC_POSITION;
             oTest.LTCId = Guid.Empty;
-            oTest.LTCPosition = -1;
+            oTest.LTCPosition = DataModel.NO_LTC_POSITION;
 
             if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {
@@ -2753,9 +2753,9 @@ namespace Obsaro.SFRA6DataModel
             int LTCPosition = oTest.LTCPosition;
 
             oTest.ObsoleteDETCId = Guid.Empty;
-            oTest.ObsoleteDETCPosition = -1;
+            oTest.ObsoleteDETCPosition = DataModel.NO_DETC_POSITION;
             oTest.ObsoleteLTCId = Guid.Empty;
-            oTest.ObsoleteLTCPosition = -1;
+            oTest.ObsoleteLTCPosition = DataModel.NO_LTC_POSITION;
 
             if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {

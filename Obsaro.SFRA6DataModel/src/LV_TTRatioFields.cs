@@ -303,8 +303,8 @@ namespace Obsaro.SFRA6DataModel
         private TapChangerReferences m_oTCReferences = new TapChangerReferences();
         private Guid m_oDETCId = Guid.Empty;
         private Guid m_oLTCId = Guid.Empty;
-        private int m_iDETCPosition = -1;
-        private int m_iLTCPosition = -1;
+        private int m_iDETCPosition = DataModel.NO_DETC_POSITION;
+        private int m_iLTCPosition = DataModel.NO_LTC_POSITION;
 
         /// <summary>
         /// RequestedTestkV comes from TestBase; a new record starts at 0 rather than at the unset
