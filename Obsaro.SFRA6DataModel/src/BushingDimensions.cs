@@ -230,8 +230,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public static bool MergeCriteriaCheck(BushingDimensions oMaster, BushingDimensions oSlave, List<string> cMergeAnalysis)
         {
-            bool bMergable = true;
-            return bMergable;
+            return true;
         }
 
         /// <summary>

@@ -352,8 +352,7 @@ namespace Obsaro.SFRA6DataModel
 		{
             // Puts each "; "-separated tap changer entry on its own line for reports. "/"
             // separators stay inline.
-            string Szfull_text = GetLR_DETLTC_Name(oLRNP_Id, cLRNP, eWindingPairs).Replace("; ", "\n");
-			return Szfull_text;
+            return GetLR_DETLTC_Name(oLRNP_Id, cLRNP, eWindingPairs).Replace("; ", "\n");
 		}
 
         /// <summary>

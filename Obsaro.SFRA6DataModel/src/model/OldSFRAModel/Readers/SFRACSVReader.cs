@@ -660,7 +660,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                         {
                             // Only version "3.x" files take their input resistance; other files,
                             // and values under 1E-9, use 50 ohms.
-                            double inputRes = (double)((csv.Version == "3.x") ? csv.InputResistance : 50.0);
+                            double inputRes = (csv.Version == "3.x") ? csv.InputResistance : 50.0;
                             if (inputRes < 1E-9)
                             {
                                 inputRes = 50.0;
