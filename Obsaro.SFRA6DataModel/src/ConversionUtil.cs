@@ -1164,7 +1164,7 @@ namespace Obsaro.SFRA6DataModel {
             // Any failure reading the preference, such as a Current that is not
             // SessionPreferences, keeps the 12 pt default.
             try {
-                fFontSize = ((SessionPreferences)SessionDtaPreferences.Current).DefaultRtfEditorFontSize;
+                fFontSize = SessionDtaPreferences.Current.DefaultRtfEditorFontSize;
             } catch { }
             // RTF font sizes are in half points, so 12 pt becomes "fs24" and 10.5 pt becomes
             // "fs21"; a fractional half point is truncated.

@@ -62,18 +62,18 @@ namespace Obsaro.SFRA6DataModel
 
             // CopyApparatusList returns a general type, and the cast assumes it gives back a List
             // of the same element type it was given.
-            c.OverallTest = (List<CouplingCapacitorOverallTest>)DataModel.CopyApparatusList(this.OverallTest, oModel, bIncludeResults);
-            c.AlternateOverallTest = (List<CouplingCapacitorOverallTest>)DataModel.CopyApparatusList(AlternateOverallTest, oModel, bIncludeResults);
-            c.SupplementalOverallTest = (List<CouplingCapacitorOverallTest>)DataModel.CopyApparatusList(SupplementalOverallTest, oModel, bIncludeResults);
+            c.OverallTest = DataModel.CopyApparatusList(this.OverallTest, oModel, bIncludeResults);
+            c.AlternateOverallTest = DataModel.CopyApparatusList(AlternateOverallTest, oModel, bIncludeResults);
+            c.SupplementalOverallTest = DataModel.CopyApparatusList(SupplementalOverallTest, oModel, bIncludeResults);
             c.DRCapWindings = DRCapWindings.Copy(oModel, bIncludeResults);
 
-            c.ObsaroRatioTest = (List<ObsaroRatioTest>)DataModel.CopyApparatusList(this.ObsaroRatioTest, oModel, bIncludeResults);
+            c.ObsaroRatioTest = DataModel.CopyApparatusList(this.ObsaroRatioTest, oModel, bIncludeResults);
             c.DRConnections = this.DRConnections.Copy(oModel);
 
             //Temporarily Added code to fix the case where some ratio tests exist without settings
             c.TurnsRatioConnections = this.TurnsRatioConnections.Copy(oModel);
             c.TurnsRatioNameplate = this.TurnsRatioNameplate.Copy(oModel, bIncludeResults);
-            c.TurnsRatioTests = (List<TurnsRatioTest>)DataModel.CopyApparatusList(TurnsRatioTests, oModel, bIncludeResults);
+            c.TurnsRatioTests = DataModel.CopyApparatusList(TurnsRatioTests, oModel, bIncludeResults);
 
             return c;
         }

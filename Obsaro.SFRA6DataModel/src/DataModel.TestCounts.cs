@@ -576,7 +576,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 // The outer check is on Apparatus while the list comes from the Breaker property;
                 // the code assumes the two refer to the same breaker when Apparatus is a Breaker.
-                List<BreakerOverallTestBase> breakerOverallTests = (oSession.Breaker as Breaker).BaseOverallTests;
+                List<BreakerOverallTestBase> breakerOverallTests = oSession.Breaker.BaseOverallTests;
 
                 if (breakerOverallTests != null)
                 {
@@ -1468,7 +1468,7 @@ namespace Obsaro.SFRA6DataModel
             int count = 0;
             // The "as" cast gives null for a non-breaker and then the property read throws, so
             // callers must make sure the apparatus is a Breaker first.
-            BreakerInsulationTest test = (oSession.Breaker as Breaker).InsulationTest;
+            BreakerInsulationTest test = oSession.Breaker.InsulationTest;
 
             if (test != null)
             {
@@ -1489,7 +1489,7 @@ namespace Obsaro.SFRA6DataModel
         private int GetBreakerContactResistanceTestCount(DtaSession oSession)
         {
             int count = 0;
-            BreakerContactResistanceTest test = (oSession.Breaker as Breaker).ContactResistanceTest;
+            BreakerContactResistanceTest test = oSession.Breaker.ContactResistanceTest;
 
             if (test != null)
             {
@@ -1508,7 +1508,7 @@ namespace Obsaro.SFRA6DataModel
         private int GetBreakerGasTestCount(DtaSession oSession)
         {
             int count = 0;
-            BreakerGasTest test = (oSession.Breaker as Breaker).GasTest;
+            BreakerGasTest test = oSession.Breaker.GasTest;
 
             if (test != null)
             {
@@ -1530,9 +1530,9 @@ namespace Obsaro.SFRA6DataModel
 
             // This helper checks the apparatus type and the null high pot test on its own, so it
             // is the only breaker helper that returns 0 rather than throwing when called directly.
-            if ((oSession.Apparatus is Breaker) && ((oSession.Breaker as Breaker).HighPotTest != null))
+            if ((oSession.Apparatus is Breaker) && (oSession.Breaker.HighPotTest != null))
             {
-                foreach (BreakerHighPotentialField field in (oSession.Breaker as Breaker).HighPotTest.HPFields)
+                foreach (BreakerHighPotentialField field in oSession.Breaker.HighPotTest.HPFields)
                 {
                     if ((field.MicroAmps != NO_VALUE_DOUBLE) || (field.AC != NO_VALUE_DOUBLE) || (field.DC != NO_VALUE_DOUBLE))
                     {

@@ -308,7 +308,7 @@ namespace Obsaro.SFRA6DataModel
                         List<ManualConnection> cDataConns = ((ThreeWindingTransformer)m_oModel.CurrentSessionApparatus).BuildManualDataConnections(false);
                         foreach (DtaSession oDtaSession in m_oModel.DtaSession)
                         {
-                            ManualTest oManualTest = (ManualTest)oDtaSession.Apparatus.ManualTest;
+                            ManualTest oManualTest = oDtaSession.Apparatus.ManualTest;
                             if (oManualTest != null)
                             {
                                 List<ManualConnection> cSessionConns = oManualTest.ManualConnection;

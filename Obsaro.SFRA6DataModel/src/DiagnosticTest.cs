@@ -278,7 +278,7 @@ namespace Obsaro.SFRA6DataModel
             // do not reach the other.
             oTest.M7SingleCableStates = this.M7SingleCableStates.Copy();
             oTest.M7DualCableStates = this.M7DualCableStates.Copy();
-            this.BasicCopy((PowerFactorTestBase)oTest, oModel, bIncludeResults);
+            this.BasicCopy(oTest, oModel, bIncludeResults);
             return oTest;
         }
 
@@ -298,8 +298,8 @@ namespace Obsaro.SFRA6DataModel
             // The line configuration is chosen from the current session preference, not from the
             // stored test. Only a 50 Hz line frequency gives Grounded; any other frequency gives
             // UnGrounded.
-            oTest.LineConfiguration = ((SessionPreferences)SessionDtaPreferences.Current).LineFrequency != ELineFrequency.Hertz50 ? ELineConfiguration.UnGrounded : ELineConfiguration.Grounded;
-            this.BasicCopy((PowerFactorTestBase)oTest, oModel, bIncludeResults);
+            oTest.LineConfiguration = SessionDtaPreferences.Current.LineFrequency != ELineFrequency.Hertz50 ? ELineConfiguration.UnGrounded : ELineConfiguration.Grounded;
+            this.BasicCopy(oTest, oModel, bIncludeResults);
             return oTest;
         }
 

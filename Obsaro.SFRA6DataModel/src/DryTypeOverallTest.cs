@@ -28,7 +28,7 @@ namespace Obsaro.SFRA6DataModel
         dryTypeOverallTest.TipUp = this.TipUp;
       dryTypeOverallTest.LineId = this.LineId;
       dryTypeOverallTest.Insulation = this.Insulation;
-      this.BasicCopy((OverallTest) dryTypeOverallTest, oModel, bIncludeResults);
+      this.BasicCopy(dryTypeOverallTest, oModel, bIncludeResults);
       return dryTypeOverallTest;
     }
   }

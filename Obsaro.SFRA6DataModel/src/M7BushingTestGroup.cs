@@ -120,7 +120,7 @@ namespace Obsaro.SFRA6DataModel
         public M7BushingTestGroup Copy(DataModel oModel, bool bIncludeResults)
         {           
             M7BushingTestGroup oCopy = null;
-            BushingNameplate oBushingNamePlate = oModel.GetNameplateBushing(this.BushingId) as BushingNameplate;
+            BushingNameplate oBushingNamePlate = oModel.GetNameplateBushing(this.BushingId);
 
             if (oBushingNamePlate != null && oBushingNamePlate.Status == EBushingStatus.InService)
             {

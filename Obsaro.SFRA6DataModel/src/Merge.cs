@@ -832,9 +832,9 @@ namespace Obsaro.SFRA6DataModel
 
             // All three boxes get the default editor font size from the preferences, so text
             // pasted without its own size comes out at the size the editor uses.
-            if (oTempMasterRichTextBox.Font.Size != ((SessionPreferences)Obsaro.SFRA6DataModel.SessionDtaPreferences.Current).DefaultRtfEditorFontSize)
+            if (oTempMasterRichTextBox.Font.Size != Obsaro.SFRA6DataModel.SessionDtaPreferences.Current.DefaultRtfEditorFontSize)
             {
-                System.Drawing.Font oFontGlobal = new System.Drawing.Font(oTempMasterRichTextBox.Font.FontFamily, ((SessionPreferences)Obsaro.SFRA6DataModel.SessionDtaPreferences.Current).DefaultRtfEditorFontSize, oTempMasterRichTextBox.Font.Style);
+                System.Drawing.Font oFontGlobal = new System.Drawing.Font(oTempMasterRichTextBox.Font.FontFamily, Obsaro.SFRA6DataModel.SessionDtaPreferences.Current.DefaultRtfEditorFontSize, oTempMasterRichTextBox.Font.Style);
                 oTempMasterRichTextBox.Font = oFontGlobal;
                 oTempSlaveRichTextBox.Font = oFontGlobal;
                 oCopyRichTextBox.Font = oFontGlobal;
@@ -906,8 +906,8 @@ namespace Obsaro.SFRA6DataModel
                     oCandidateB = MergeCandidateList[j].Model;
                     if (oCandidateA.ApparatusType != oCandidateB.ApparatusType)
                     {
-                        String sTypeA = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oCandidateA.ApparatusType);
-                        String sTypeB = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oCandidateB.ApparatusType);
+                        String sTypeA = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), oCandidateA.ApparatusType);
+                        String sTypeB = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), oCandidateB.ApparatusType);
 
                         cMergeAnalysis.Add(String.Format(SR.Merge_DifferentApparatusTypesCannotBeMerged, MergeCandidateList[i].FileName, sTypeA, MergeCandidateList[j].FileName, sTypeB));
 
