@@ -46,7 +46,7 @@ namespace Obsaro.SFRA6DataModel {
 		/// Counts rows holding any result across two lists, rotor rows first and then the main
 		/// rows. A null list is skipped, not treated as an error.
 		/// </summary>
-		private int GetDiectricAbsResistanceTestCount(DtaSession oSession) {
+		private int GetDielectricAbsorptionTestCount(DtaSession oSession) {
 			int iCount = 0;
 
 			DielectricAbsTest oAbsRes = GetDielectricAbsorptionTest(oSession);

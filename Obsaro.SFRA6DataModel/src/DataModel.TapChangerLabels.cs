@@ -524,12 +524,12 @@ namespace Obsaro.SFRA6DataModel
                 if (eWinding == EWinding.Undefined)
                     continue;
 
-                List<TapChangerRefFields> HVTCRefs = oTapChangerReferences.ReferencesByWinding(this, eWinding);
+                List<TapChangerRefFields> cWindingTCRefs = oTapChangerReferences.ReferencesByWinding(this, eWinding);
 
-                if (HVTCRefs.Count > 0)
+                if (cWindingTCRefs.Count > 0)
                 {
                     string sHeader = BuildWindingHeader(this.ApparatusType, eWinding);
-                    string sLabel = this.BuildTapChangerLabelWithoutDiscrimator(HVTCRefs);
+                    string sLabel = this.BuildTapChangerLabelWithoutDiscrimator(cWindingTCRefs);
 
                     if (oSB.Length > 0)
                         oSB.Append("  ");

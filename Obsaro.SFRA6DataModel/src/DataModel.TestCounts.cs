@@ -1551,7 +1551,7 @@ namespace Obsaro.SFRA6DataModel
             if (oSession.Apparatus is RotatingMachinery)
             {
                 iCount = GetRMInsulationResistanceTestCount(oSession);
-                iCount += GetDiectricAbsResistanceTestCount(oSession);
+                iCount += GetDielectricAbsorptionTestCount(oSession);
                 iCount += GetRMElecMagProbeTestCount(oSession);
                 iCount += GetRMHighPotentialTestCount(oSession);
                 iCount += GetRMWindingResistanceTestCount(oSession);

@@ -44,7 +44,7 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Upgrades the data model to the latest version if needed.
         /// </summary>
-        public virtual void ApplyUpdates(List<string> cDefaultBushingDesgnations)
+        public virtual void ApplyUpdates(List<string> cDefaultBushingDesignations)
         {
             // Get version string from model.
             string sDataVersion = m_oModel.ModifiedByVersion;
@@ -62,7 +62,7 @@ namespace Obsaro.SFRA6DataModel
 
             // The repairs from here down to Fix_DtaRTE run for every file whatever its version.
             // They must therefore leave an already-current model unchanged.
-            FixBushingNamplateWithoutBushing(cDefaultBushingDesgnations);
+            FixBushingNameplateWithoutBushing(cDefaultBushingDesignations);
 
             // Duplicate tap changers are removed before the nameplate and DETC cleanups that
             // follow, so those cleanups see one entry per id.
@@ -1227,7 +1227,7 @@ namespace Obsaro.SFRA6DataModel
         /// none for it. A designation freed by a replaced bushing is preferred, then the first
         /// unused one from the caller's list.
         /// </summary>
-        public virtual void FixBushingNamplateWithoutBushing(List<string> cDesignations)
+        public virtual void FixBushingNameplateWithoutBushing(List<string> cDesignations)
         {
             foreach (BushingNameplate oBN in m_oModel.Nameplate.BushingNameplateList)
             {

@@ -110,13 +110,13 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
             set { m_oLocation = value; }
         }
 
-        private TestOrganization m_oTestOrganzation = new TestOrganization();
+        private TestOrganization m_oTestOrganization = new TestOrganization();
 
         [XmlElement(ElementName = "testOrganization")]
         public TestOrganization TestOrganization
         {
-            get { return m_oTestOrganzation; }
-            set { m_oTestOrganzation = value; }
+            get { return m_oTestOrganization; }
+            set { m_oTestOrganization = value; }
         }
 
         private TestEquipment m_oTestEquipment = new TestEquipment();
