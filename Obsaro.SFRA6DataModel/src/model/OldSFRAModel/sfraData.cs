@@ -626,7 +626,6 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
         protected XmlNode DataToXmlNode(XmlDocument document)
         {
             XmlNode node = document.CreateNode(XmlNodeType.Element, "data", null);
-            StringBuilder stringBuidler = new StringBuilder();
 
             XmlElement childData;
             for (int i = 0; i < m_adfFrequency.Length; i++)
