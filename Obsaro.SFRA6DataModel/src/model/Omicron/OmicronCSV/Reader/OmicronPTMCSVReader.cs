@@ -187,18 +187,15 @@ namespace Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV.Reader
                 case "Boolean":
                     // Any text other than exactly "false" gives true, including "False" and an
                     // empty cell.
-                    bool bBuffer = (oFieldsdict[ProperyName] == "false") ? false : true;
-                    oProperty.SetValue(tx, bBuffer, null);
+                    oProperty.SetValue(tx, (oFieldsdict[ProperyName] == "false") ? false : true, null);
                     break;
                 case "Int32":
                     // An empty or non-numeric cell throws FormatException.
-                    int iBuffer = Convert.ToInt32(oFieldsdict[ProperyName]);
-                    oProperty.SetValue(tx, iBuffer, null);
+                    oProperty.SetValue(tx, Convert.ToInt32(oFieldsdict[ProperyName]), null);
                     break;
                 case "Double":
                     // An empty cell becomes 0. Parsing follows the current culture.
-                    double iDouble = Convert.ToDouble((oFieldsdict[ProperyName] == "") ? "0" : oFieldsdict[ProperyName]);
-                    oProperty.SetValue(tx, iDouble, null);
+                    oProperty.SetValue(tx, Convert.ToDouble((oFieldsdict[ProperyName] == "") ? "0" : oFieldsdict[ProperyName]), null);
                     break;
             }
         }
