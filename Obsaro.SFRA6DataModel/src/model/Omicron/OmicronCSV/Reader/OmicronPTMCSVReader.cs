@@ -177,25 +177,25 @@ namespace Obsaro.SFRA6DataModel.model.Omicron.OmicronCSV.Reader
             // are matched by short name.
             var Props = oProperty.ToString().Split(' ');
             // The name is lowercased to match the lowercased header keys, e.g. "phases".
-            string ProperyName = Props[1].ToLower();
+            string PropertyName = Props[1].ToLower();
             // Properties of any other type keep their default values.
             switch (Props[0])
             {
                 case "System.String":
-                    oProperty.SetValue(tx, oFieldsdict[ProperyName], null);
+                    oProperty.SetValue(tx, oFieldsdict[PropertyName], null);
                     break;
                 case "Boolean":
                     // Any text other than exactly "false" gives true, including "False" and an
                     // empty cell.
-                    oProperty.SetValue(tx, (oFieldsdict[ProperyName] == "false") ? false : true, null);
+                    oProperty.SetValue(tx, (oFieldsdict[PropertyName] == "false") ? false : true, null);
                     break;
                 case "Int32":
                     // An empty or non-numeric cell throws FormatException.
-                    oProperty.SetValue(tx, Convert.ToInt32(oFieldsdict[ProperyName]), null);
+                    oProperty.SetValue(tx, Convert.ToInt32(oFieldsdict[PropertyName]), null);
                     break;
                 case "Double":
                     // An empty cell becomes 0. Parsing follows the current culture.
-                    oProperty.SetValue(tx, Convert.ToDouble((oFieldsdict[ProperyName] == "") ? "0" : oFieldsdict[ProperyName]), null);
+                    oProperty.SetValue(tx, Convert.ToDouble((oFieldsdict[PropertyName] == "") ? "0" : oFieldsdict[PropertyName]), null);
                     break;
             }
         }
