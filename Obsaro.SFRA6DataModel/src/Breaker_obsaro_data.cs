@@ -723,9 +723,9 @@ namespace Obsaro.SFRA6DataModel
         {
             string auxBh = string.Empty;
             string auxMech = string.Empty;
-            EPhaseDesignations ePhase = EPhaseDesignations.PhaseA;
-            EPhaseDesignations bPhase = EPhaseDesignations.PhaseB;
-            EPhaseDesignations cPhase = EPhaseDesignations.PhaseC;
+            EPhaseDesignations eTopPhase = EPhaseDesignations.PhaseA;
+            EPhaseDesignations eMiddlePhase = EPhaseDesignations.PhaseB;
+            EPhaseDesignations eBottomPhase = EPhaseDesignations.PhaseC;
             string sApparatus = oOldNameplate.Apparatus_Type;
             switch (sApparatus)
             {
@@ -785,9 +785,9 @@ namespace Obsaro.SFRA6DataModel
                 // at the bottom. Every other value keeps A-B-C.
                 if (auxBh == "5" || auxBh == "6")
                 {
-                    ePhase = EPhaseDesignations.PhaseC;
-                    bPhase = EPhaseDesignations.PhaseB;
-                    cPhase = EPhaseDesignations.PhaseA;
+                    eTopPhase = EPhaseDesignations.PhaseC;
+                    eMiddlePhase = EPhaseDesignations.PhaseB;
+                    eBottomPhase = EPhaseDesignations.PhaseA;
                 }
 
                 if (oNew.ApparatusType != EApparatus.LiveTankBreaker)
@@ -798,11 +798,11 @@ namespace Obsaro.SFRA6DataModel
                         // Phases already set on the layout are kept. Only Undefined slots take the
                         // derived order.
                         if (oLayout.PhaseTop == EPhaseDesignations.Undefined)
-                            oLayout.PhaseTop = ePhase;
+                            oLayout.PhaseTop = eTopPhase;
                         if (oLayout.PhaseMiddle == EPhaseDesignations.Undefined)
-                            oLayout.PhaseMiddle = bPhase;
+                            oLayout.PhaseMiddle = eMiddlePhase;
                         if (oLayout.PhaseBottom == EPhaseDesignations.Undefined)
-                            oLayout.PhaseBottom = cPhase;
+                            oLayout.PhaseBottom = eBottomPhase;
                         oLayout.MechanismPosition = ConvertMechanicalPosition(auxMech);
                         oLayout.LeadingPolePosition = iLeadingPole;
                     }

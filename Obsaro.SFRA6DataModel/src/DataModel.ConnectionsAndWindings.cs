@@ -240,12 +240,12 @@ namespace Obsaro.SFRA6DataModel {
 		/// three phases done still counts once.
 		/// </summary>
 		public int GetDemagTestCount(DtaSession oSession) {
-			DemagnetizationTest dTests = oSession.Apparatus.DemagTests;
+			DemagnetizationTest oDemagTests = oSession.Apparatus.DemagTests;
 			int iDemagTestCount = 0;
-			if (dTests != null) {
-				if (dTests.DemagTestSetList != null) {
-					foreach (DemagTestSet dToDo in dTests.DemagTestSetList) {
-						if (dToDo.DemagTest.PhaseATestCompleted || dToDo.DemagTest.PhaseBTestCompleted || dToDo.DemagTest.PhaseCTestCompleted)
+			if (oDemagTests != null) {
+				if (oDemagTests.DemagTestSetList != null) {
+					foreach (DemagTestSet oTestSet in oDemagTests.DemagTestSetList) {
+						if (oTestSet.DemagTest.PhaseATestCompleted || oTestSet.DemagTest.PhaseBTestCompleted || oTestSet.DemagTest.PhaseCTestCompleted)
 							iDemagTestCount++;
 					}
 				}

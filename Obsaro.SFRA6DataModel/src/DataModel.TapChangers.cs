@@ -980,13 +980,13 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs eWindingPair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                EWinding eWindingPair1 = GetWinding1FromWindingPair(eWindingPair);
-                EWinding eWindingPair2 = GetWinding2FromWindingPair(eWindingPair);
+                EWinding ePairWinding1 = GetWinding1FromWindingPair(eWindingPair);
+                EWinding ePairWinding2 = GetWinding2FromWindingPair(eWindingPair);
                 // A pair is cleared when it lacks either the new or the old winding, so only pairs
                 // holding both keep their references; the add calls below then relink the tap
                 // changer from its new winding.
-                if ((eWindingPair1 != eWinding && eWindingPair2 != eWinding)||
-                    (eWindingPair1 != eOldWinding && eWindingPair2 != eOldWinding))
+                if ((ePairWinding1 != eWinding && ePairWinding2 != eWinding)||
+                    (ePairWinding1 != eOldWinding && ePairWinding2 != eOldWinding))
                 {
                     RemoveTapChangerReferenceFromLRNameplate(oTCNP, eWindingPair);
                     RemoveTapChangerReferenceFromTests(oTCNP, eWindingPair);

@@ -2156,8 +2156,8 @@ namespace Obsaro.SFRA6DataModel
                 else
                 {
                     int iTapChangerReferenceCount = m_oModel.GetTapChangerReferenceTestCount(oTapChangerNameplate);
-                    int iLTapChangerReferenceCount = m_oModel.GetLRTapChangerReferenceCount(oTapChangerNameplate);
-                    if (iTapChangerReferenceCount > 0 || iLTapChangerReferenceCount > 0)
+                    int iLRTapChangerReferenceCount = m_oModel.GetLRTapChangerReferenceCount(oTapChangerNameplate);
+                    if (iTapChangerReferenceCount > 0 || iLRTapChangerReferenceCount > 0)
                     {
                         cTapChangerNameplatesOrig.Add(oTapChangerNameplate);
                     }
@@ -3478,34 +3478,34 @@ namespace Obsaro.SFRA6DataModel
                 
                 if (cOverallTestList.Count < cInsulationDefs.Length)
                 {
-                    List<SpareBushingOverallTest> cOverallTestList1 = new List<SpareBushingOverallTest>();
+                    List<SpareBushingOverallTest> cFullOverallTestList = new List<SpareBushingOverallTest>();
                     int iLineID = 1;
                     foreach (EBushingInsulation eInsulation in cInsulationDefs)
                     {
                         SpareBushingOverallTest oTest = new SpareBushingOverallTest();
                         oTest.Insulation = eInsulation;
                         oTest.LineId = (iLineID).ToString();
-                        cOverallTestList1.Add(oTest);
+                        cFullOverallTestList.Add(oTest);
                         iLineID++;
                     }
 
                     //Copy over values we posses from the file.
                     iLineID = 1;
-                    for (int i = 0; i < cOverallTestList1.Count; i++)
+                    for (int i = 0; i < cFullOverallTestList.Count; i++)
                     {
                         foreach (SpareBushingOverallTest oTest in cOverallTestList)
                         {
-                            if (cOverallTestList1[i].Insulation == oTest.Insulation)
+                            if (cFullOverallTestList[i].Insulation == oTest.Insulation)
                             {
                                 oTest.LineId = (iLineID).ToString();
-                                cOverallTestList1[i] = oTest;
+                                cFullOverallTestList[i] = oTest;
                                 break;
                             }
                         }
                         iLineID++;
                     }
 
-                    ((SpareBushing)session.Apparatus).Group1OverallTest = cOverallTestList1;
+                    ((SpareBushing)session.Apparatus).Group1OverallTest = cFullOverallTestList;
                 }
             }
         }

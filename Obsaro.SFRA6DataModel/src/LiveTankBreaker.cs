@@ -220,8 +220,8 @@ namespace Obsaro.SFRA6DataModel
             // above lines up with those ids.
             for (int iIndex = 1; iIndex <= CT_TESTROWCOUNT; iIndex++)
             {
-                LiveTankCTTest oList = new LiveTankCTTest();
-                oList.LineId = iIndex.ToString();
+                LiveTankCTTest oTest = new LiveTankCTTest();
+                oTest.LineId = iIndex.ToString();
                 // Every fourth row starting at row 2 (rows 2, 6 and 10) gets a requested test
                 // voltage of 2.0; the other rows keep the LiveTankCTTest default. The twelve rows
                 // pair with the four-entry insulation pattern repeated three times in
@@ -229,9 +229,9 @@ namespace Obsaro.SFRA6DataModel
                 int iRemainderByFour = iIndex % 4;
                 if (iRemainderByFour == 2)
                 {
-                    oList.RequestedTestkV = 2.0;
+                    oTest.RequestedTestkV = 2.0;
                 }
-                CTTest.Add(oList);
+                CTTest.Add(oTest);
             }
         }
 
