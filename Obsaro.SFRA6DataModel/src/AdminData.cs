@@ -85,7 +85,7 @@ namespace Obsaro.SFRA6DataModel
         private DateTime m_oFactoryCalibrationDueDate;
         private DateTime m_oFieldCalibrationDate;
 
-        private ESessionOrigin m_sSessionOrigin;
+        private ESessionOrigin m_eSessionOrigin;
 
         [XmlAttribute("copies")]
         public string Copies
@@ -660,11 +660,11 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_sSessionOrigin;
+                return m_eSessionOrigin;
             }
             set
             {
-                m_sSessionOrigin = value;
+                m_eSessionOrigin = value;
             }
         }
 

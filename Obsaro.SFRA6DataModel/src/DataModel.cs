@@ -71,7 +71,7 @@ namespace Obsaro.SFRA6DataModel
         private EApparatus m_eApparatus = EApparatus.Unknown;
         
         protected int m_iVersion = -1;
-        private string m_eApparatusV6 = string.Empty;
+        private string m_sApparatusV6 = string.Empty;
         private Nameplate m_oNameplate = new Nameplate();
         private List<DtaSession> m_cDtaSession = new List<DtaSession>();
         private string m_sNote = string.Empty;
@@ -95,11 +95,11 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_eApparatusV6;
+                return m_sApparatusV6;
             }
             set
             {
-                m_eApparatusV6 = value;
+                m_sApparatusV6 = value;
             }
         }
 

@@ -535,17 +535,17 @@ namespace Obsaro.SFRA6DataModel
             set { m_oId = value; }
         }
 
-        private ECapacitorType m_sType;
+        private ECapacitorType m_eType;
         [System.Xml.Serialization.XmlAttribute("type")]
         public ECapacitorType Type
         {
             get
             {
-                return m_sType;
+                return m_eType;
             }
             set
             {
-                m_sType = value;
+                m_eType = value;
             }
         }
         private string m_sSerialNumber = string.Empty;

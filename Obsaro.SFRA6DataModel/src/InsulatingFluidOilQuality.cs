@@ -18,7 +18,7 @@ namespace Obsaro.SFRA6DataModel
         /// Every reading starts at Double.MinValue, meaning "not entered"; the DefaultValue
         /// attributes keep such values out of the XML.
         /// </summary>
-        private double m_sSpecificGravity = Double.MinValue;
+        private double m_dSpecificGravity = Double.MinValue;
         private double m_dASTMd1816 = Double.MinValue;
         private double m_dASTMd877 = Double.MinValue;
         private double m_dPercentPf25c = Double.MinValue;
@@ -62,8 +62,8 @@ namespace Obsaro.SFRA6DataModel
         [System.ComponentModel.DefaultValue(Double.MinValue)]
         public double SpecificGravity
         {
-            get { return m_sSpecificGravity; }
-            set { m_sSpecificGravity = value; }
+            get { return m_dSpecificGravity; }
+            set { m_dSpecificGravity = value; }
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 oCopy.m_sColor = m_sColor;
                 oCopy.m_eDescription = m_eDescription;
-                oCopy.m_sSpecificGravity = m_sSpecificGravity;
+                oCopy.m_dSpecificGravity = m_dSpecificGravity;
                 oCopy.m_dASTMd1816 = m_dASTMd1816;
                 oCopy.m_dASTMd877 = m_dASTMd877;
                 oCopy.m_dPercentPf25c = m_dPercentPf25c;

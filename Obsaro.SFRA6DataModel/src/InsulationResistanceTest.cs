@@ -30,12 +30,12 @@ namespace Obsaro.SFRA6DataModel
         /// Created up front so a new test always has a rotor row; the serializer replaces it when
         /// the element is present.
         /// </summary>
-        private InsulationResistanceTestRow m_cRotorTestRow = new InsulationResistanceTestRow();
+        private InsulationResistanceTestRow m_oRotorTestRow = new InsulationResistanceTestRow();
         [XmlElement("rotor-test-row")]
         public InsulationResistanceTestRow RotorTestRow
         {
-            get { return m_cRotorTestRow; }
-            set { m_cRotorTestRow = value; }
+            get { return m_oRotorTestRow; }
+            set { m_oRotorTestRow = value; }
         }
 
         #region ICopyApparatus<InsulationResistanceTest> Members
