@@ -189,9 +189,7 @@ namespace Obsaro.SFRA6DataModel
 		/// </summary>
 		public static bool MergeCriteriaCheck(Motor oMaster, Motor oSlave, List<string> cMergeAnalysis)
 		{
-			bool bRc = true;
-
-			return bRc;
+			return true;
 		}//end MergeCriteriaCheck
 
 		#region Methods

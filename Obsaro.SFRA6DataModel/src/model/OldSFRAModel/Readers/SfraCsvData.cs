@@ -1343,9 +1343,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             using (var confirmationForm = new ImportConfirmationForm(filename, _nameplate))
             {
                 confirmationForm.ShowDialog();
-                var confirmationExpected = confirmationForm.Confirmation;
-
-                return confirmationExpected;
+                return confirmationForm.Confirmation;
             }
         }
 
