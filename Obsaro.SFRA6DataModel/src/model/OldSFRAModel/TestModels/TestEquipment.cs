@@ -277,9 +277,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels
             }
 
             // The cast throws InvalidCastException if root is not an element.
-            var objVersion = ((XmlElement) root).GetAttribute(_versionAttributeName);
+            var version = ((XmlElement) root).GetAttribute(_versionAttributeName);
             // A missing or different version attribute throws before any field is touched.
-            if (objVersion == "1")
+            if (version == "1")
             {   
                 // Retrieve Serial number node
                 XmlNode node = root.SelectSingleNode(_serialNumberNodeName);

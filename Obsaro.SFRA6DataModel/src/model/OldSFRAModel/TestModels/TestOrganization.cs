@@ -291,9 +291,9 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels
             }
 
             // The cast throws InvalidCastException if root is not an element.
-            var objVersion = ((XmlElement) root).GetAttribute(_versionAttributeName);
+            var version = ((XmlElement) root).GetAttribute(_versionAttributeName);
 
-            if (objVersion == "1")
+            if (version == "1")
             {   
                 // Retrieve Company node
                 XmlNode node = root.SelectSingleNode(_companyNodeName);

@@ -333,8 +333,8 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.TestModels
             }
 
             // The cast throws InvalidCastException if root is not an element.
-            var objVersion = ((XmlElement) root).GetAttribute(_versionAttributeName);
-            if (objVersion == "1")
+            var version = ((XmlElement) root).GetAttribute(_versionAttributeName);
+            if (version == "1")
             {
                 // Retrieve RedLead node
                 XmlNode node = root.SelectSingleNode(_redLeadNodeName);
