@@ -24,17 +24,17 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
 		{
 			public int Compare(object x, object y) 
 			{
-				string lefta = ((TransformerNameplate)x).SerialNumber;
-				IComparable righta = ((TransformerNameplate)y).SerialNumber;
-				return lefta.CompareTo(righta);
+				string leftSerialNumber = ((TransformerNameplate)x).SerialNumber;
+				IComparable rightSerialNumber = ((TransformerNameplate)y).SerialNumber;
+				return leftSerialNumber.CompareTo(rightSerialNumber);
 			}
 		}
 		public void Sort()
 		{
-			IComparer torqueSorter = new AscendingSerialNumberSorter();
+			IComparer serialNumberSorter = new AscendingSerialNumberSorter();
 			// Sorts InnerList directly, so CollectionBase's OnSet/OnInsert hooks are not raised
 			// for the reordering.
-			this.InnerList.Sort(torqueSorter);
+			this.InnerList.Sort(serialNumberSorter);
 		}
 		#endregion
 
