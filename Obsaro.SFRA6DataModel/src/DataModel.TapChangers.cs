@@ -148,25 +148,25 @@ namespace Obsaro.SFRA6DataModel
         public String ConvertDouble(double value)
         {
             // NO_VALUE_DOUBLE marks an unset value and gives an empty string instead of a number.
-            String sString = string.Empty;
+            String sValue = string.Empty;
 
             if (value != DataModel.NO_VALUE_DOUBLE)
             {
                 // Formats with the current culture.
-                sString = value.ToString();
+                sValue = value.ToString();
             }
-            return sString;
+            return sValue;
         }
 
         public String ConvertDouble(double value, string sFormat)
         {
-            String sString = string.Empty;
+            String sValue = string.Empty;
 
             if (value != DataModel.NO_VALUE_DOUBLE)
             {
-                sString = value.ToString(sFormat);
+                sValue = value.ToString(sFormat);
             }
-            return sString;
+            return sValue;
         }
 
 

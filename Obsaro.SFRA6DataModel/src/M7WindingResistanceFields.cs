@@ -216,38 +216,38 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public M7WindingResistanceFields Copy(DataModel oModel, bool bIncludeResults)
         {
-            M7WindingResistanceFields oObj = new M7WindingResistanceFields();
+            M7WindingResistanceFields oCopy = new M7WindingResistanceFields();
 
             if (bIncludeResults == true)
             {
-                oObj.m_eTestCircuitDescription1 = this.m_eTestCircuitDescription1;
-                oObj.m_eTestCircuitDescription2 = this.m_eTestCircuitDescription2;
-                oObj.m_eTestCircuitDescription3 = this.m_eTestCircuitDescription3;
-                oObj.m_dCorrFactor1 = this.m_dCorrFactor1;
-                oObj.m_dCalculatedResistance1 = this.m_dCalculatedResistance1;
-                oObj.m_dCorrectedResistance1 = this.m_dCorrectedResistance1;
-                oObj.m_dCorrFactor2 = this.m_dCorrFactor2;
-                oObj.m_dCalculatedResistance2 = this.m_dCalculatedResistance2;
-                oObj.m_dCorrectedResistance2 = this.m_dCorrectedResistance2;
-                oObj.m_dCorrFactor3 = this.m_dCorrFactor3;
-                oObj.m_dCalculatedResistance3 = this.m_dCalculatedResistance3;
-                oObj.m_dCorrectedResistance3 = this.m_dCorrectedResistance3;
-                oObj.m_dDeviation1 = this.m_dDeviation1;
-                oObj.m_dDeviation2 = this.m_dDeviation2;
-                oObj.m_dDeviation3 = this.m_dDeviation3;
-                oObj.m_dTestkV1 = this.m_dTestkV1;
-                oObj.m_dTestkV2 = this.m_dTestkV2;
-                oObj.m_dTestkV3 = this.m_dTestkV3;
-                oObj.m_dActualAmps1 = this.m_dActualAmps1;
-                oObj.m_dActualAmps2 = this.m_dActualAmps2;
-                oObj.m_dActualAmps3 = this.m_dActualAmps3;
+                oCopy.m_eTestCircuitDescription1 = this.m_eTestCircuitDescription1;
+                oCopy.m_eTestCircuitDescription2 = this.m_eTestCircuitDescription2;
+                oCopy.m_eTestCircuitDescription3 = this.m_eTestCircuitDescription3;
+                oCopy.m_dCorrFactor1 = this.m_dCorrFactor1;
+                oCopy.m_dCalculatedResistance1 = this.m_dCalculatedResistance1;
+                oCopy.m_dCorrectedResistance1 = this.m_dCorrectedResistance1;
+                oCopy.m_dCorrFactor2 = this.m_dCorrFactor2;
+                oCopy.m_dCalculatedResistance2 = this.m_dCalculatedResistance2;
+                oCopy.m_dCorrectedResistance2 = this.m_dCorrectedResistance2;
+                oCopy.m_dCorrFactor3 = this.m_dCorrFactor3;
+                oCopy.m_dCalculatedResistance3 = this.m_dCalculatedResistance3;
+                oCopy.m_dCorrectedResistance3 = this.m_dCorrectedResistance3;
+                oCopy.m_dDeviation1 = this.m_dDeviation1;
+                oCopy.m_dDeviation2 = this.m_dDeviation2;
+                oCopy.m_dDeviation3 = this.m_dDeviation3;
+                oCopy.m_dTestkV1 = this.m_dTestkV1;
+                oCopy.m_dTestkV2 = this.m_dTestkV2;
+                oCopy.m_dTestkV3 = this.m_dTestkV3;
+                oCopy.m_dActualAmps1 = this.m_dActualAmps1;
+                oCopy.m_dActualAmps2 = this.m_dActualAmps2;
+                oCopy.m_dActualAmps3 = this.m_dActualAmps3;
             }
 
             // BasicCopy runs after the result fields are assigned and receives the same flag, so
             // the base class decides for itself which of its fields to copy.
-            BasicCopy(oObj, oModel, bIncludeResults);
+            BasicCopy(oCopy, oModel, bIncludeResults);
 
-            return oObj;
+            return oCopy;
         }
         #endregion
     }
