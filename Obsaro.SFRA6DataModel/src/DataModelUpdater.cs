@@ -1377,9 +1377,9 @@ namespace Obsaro.SFRA6DataModel
             }
         }
 
-        private void FixCurrentTransformerOverallTestOrder(DataModel m_oModel)
+        private void FixCurrentTransformerOverallTestOrder(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 List<CurrentTransformerOverallTest> cTestList = ((CurrentTransformer)oSession.Apparatus).OverallTest;
                 // Only the exact four-row layout with GAR in the third slot and GND in the fourth
@@ -1609,9 +1609,9 @@ namespace Obsaro.SFRA6DataModel
         /// Assigns insulation labels by position. This applies only when the row count equals the
         /// definition count, so a list with extra or missing rows is left unlabelled.
         /// </summary>
-        private void AddOverallInsulationValues(DataModel m_oModel, EInsulation[] cInsulationDefs)
+        private void AddOverallInsulationValues(DataModel oModel, EInsulation[] cInsulationDefs)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 List<OverallTest> cOverallTests = oSession.Apparatus.OverallTests;
                 if (cOverallTests != null && (cOverallTests.Count == cInsulationDefs.Length))
@@ -1715,11 +1715,11 @@ namespace Obsaro.SFRA6DataModel
             }
         }
 
-        private void AddDryTypeTransformerInsulationValuesAndLineIds(DataModel m_oModel)
+        private void AddDryTypeTransformerInsulationValuesAndLineIds(DataModel oModel)
         {
             List<DryTypeOverallTest> cOverallTestList = null;
 
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 // Position 0 is the overall list and 1 the tip-up list. Both are labelled and
                 // numbered from "1" when their length matches the definitions.
@@ -1824,34 +1824,34 @@ namespace Obsaro.SFRA6DataModel
         /// Bushing nameplates marked Low voltage on apparatus that has a tertiary winding are
         /// re-derived from the designation when that designation contains "Y".
         /// </summary>
-        private void FixBushingNamplateIncorrectTertiaryWinding(DataModel m_oModel)
+        private void FixBushingNamplateIncorrectTertiaryWinding(DataModel oModel)
         {
-            if (!m_oModel.ApparatusHasTertiaryWinding())
+            if (!oModel.ApparatusHasTertiaryWinding())
             {
                 return;
             }
 
-            foreach (BushingNameplate oBushingNameplate in m_oModel.Nameplate.BushingNameplateList)
+            foreach (BushingNameplate oBushingNameplate in oModel.Nameplate.BushingNameplateList)
             {
                 if (oBushingNameplate.Status == EBushingStatus.InService &&
                     oBushingNameplate.Voltage == EBushingVoltage.Low)
                 {
-                    Bushing oBushing = m_oModel.FindBushingWithDesignation(oBushingNameplate.Id);
+                    Bushing oBushing = oModel.FindBushingWithDesignation(oBushingNameplate.Id);
                    
                     if (oBushing.Designation.Contains("Y"))
                     {
-                        oBushingNameplate.Voltage = m_oModel.GetVoltageWindingFromBushingDesignator(oBushing.Designation);
+                        oBushingNameplate.Voltage = oModel.GetVoltageWindingFromBushingDesignator(oBushing.Designation);
                     }
                 }
             }
         }
 
-        private void AddCouplingCapacitorOverallInsulationValues(DataModel m_oModel)
+        private void AddCouplingCapacitorOverallInsulationValues(DataModel oModel)
         {
             EInsulation[] cInsulationDefs = null;
             List<CouplingCapacitorOverallTest> cOverallTests = null;
 
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 for (int i = 0; i < 3; i++)
                 {
@@ -1886,12 +1886,12 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Updates the Cap Bank overall test list for the max test kv if needed 
         /// </summary>
-        /// <param name="m_oModel"></param>
-        private void AddCapBankMaxTestkV(DataModel m_oModel)
+        /// <param name="oModel"></param>
+        private void AddCapBankMaxTestkV(DataModel oModel)
         {
             List<CapacitorBankOverallTest> cOverallTests = null;
 
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 for (int i = 0; i < 3; i++)
                 {
@@ -1976,10 +1976,10 @@ namespace Obsaro.SFRA6DataModel
         /// This method will set the requested test kV for the rotating machinery apparatus by
         /// copying over the rounded test kV if the requested is not set.
         /// </summary>
-        /// <param name="m_oModel">the data model to update</param>
-        private void AddRotatingMachineryRequestedTestkV(DataModel m_oModel)
+        /// <param name="oModel">the data model to update</param>
+        private void AddRotatingMachineryRequestedTestkV(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 RMOverallTestRow row = ((RotatingMachinery)oSession.Apparatus).OverallTest.RotorTestRow;
                 // A requested kV is copied from the measured kV rounded to one decimal only when
@@ -2001,10 +2001,10 @@ namespace Obsaro.SFRA6DataModel
         /// This method will set the requested test kV for the cables and potheads apparatus by
         /// copying over the rounded test kV if the requested is not set.
         /// </summary>
-        /// <param name="m_oModel"></param>
-        private void AddCablesAndPotHeadsRequestedTestkV(DataModel m_oModel)
+        /// <param name="oModel"></param>
+        private void AddCablesAndPotHeadsRequestedTestkV(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 foreach(CATOverallTest oOverall in ((CablesAndTerminations)oSession.Apparatus).OverallTest)
                 {
@@ -2019,10 +2019,10 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Adds in the "C" designator to LRResultsField.PhaseDesignations
         /// </summary>
-        /// <param name="m_oModel"></param>
-        private void FixLRResultsFieldsPhaseDesignator(DataModel m_oModel)
+        /// <param name="oModel"></param>
+        private void FixLRResultsFieldsPhaseDesignator(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 if(oSession.Apparatus is Transformer)
                 {
@@ -2085,10 +2085,10 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Numbers the Line IDs of the manually entered breaker test rows.
         /// </summary>
-        /// <param name="m_oModel"></param>
-        private void AddLineIdsToBreakerManuallyEnteredTests(DataModel m_oModel)
+        /// <param name="oModel"></param>
+        private void AddLineIdsToBreakerManuallyEnteredTests(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 Breaker oBreaker = (Breaker)oSession.Apparatus;
                 string sLineId;
@@ -2137,9 +2137,9 @@ namespace Obsaro.SFRA6DataModel
         /// Drops tap changer nameplates of Undefined type unless a test or leakage reactance record
         /// refers to them. The list is rebuilt in place so other references to it stay valid.
         /// </summary>
-        private void RemoveTapChangerNameplatesWithTypeUndefined(DataModel m_oModel)
+        private void RemoveTapChangerNameplatesWithTypeUndefined(DataModel oModel)
         {       
-            List<TapChangerNameplate> cTapChangerNameplates = m_oModel.GetTapChangerNameplateList();
+            List<TapChangerNameplate> cTapChangerNameplates = oModel.GetTapChangerNameplateList();
             List<TapChangerNameplate> cTapChangerNameplatesOrig = new List<TapChangerNameplate>();
             
             if (cTapChangerNameplates == null)
@@ -2155,8 +2155,8 @@ namespace Obsaro.SFRA6DataModel
                 }
                 else
                 {
-                    int iTapChangerReferenceCount = m_oModel.GetTapChangerReferenceTestCount(oTapChangerNameplate);
-                    int iLRTapChangerReferenceCount = m_oModel.GetLRTapChangerReferenceCount(oTapChangerNameplate);
+                    int iTapChangerReferenceCount = oModel.GetTapChangerReferenceTestCount(oTapChangerNameplate);
+                    int iLRTapChangerReferenceCount = oModel.GetLRTapChangerReferenceCount(oTapChangerNameplate);
                     if (iTapChangerReferenceCount > 0 || iLRTapChangerReferenceCount > 0)
                     {
                         cTapChangerNameplatesOrig.Add(oTapChangerNameplate);
@@ -2247,9 +2247,9 @@ namespace Obsaro.SFRA6DataModel
             }
         }
 
-        private void AddWindingToTapChangerNameplate(DataModel m_oModel)
+        private void AddWindingToTapChangerNameplate(DataModel oModel)
         {
-            List<TapChangerNameplate> cTapChangerNameplates = m_oModel.GetTapChangerNameplateList();
+            List<TapChangerNameplate> cTapChangerNameplates = oModel.GetTapChangerNameplateList();
             
             if (cTapChangerNameplates != null)
             {
@@ -2265,7 +2265,7 @@ namespace Obsaro.SFRA6DataModel
                         }
                         else if (oTapChangerNameplate.TapChangerType == ETapChangerType.LTC)
                         {
-                            if (m_oModel.ApparatusType == EApparatus.VoltageRegulator)
+                            if (oModel.ApparatusType == EApparatus.VoltageRegulator)
                             {
                                 oTapChangerNameplate.Winding = EWinding.High;
                             }
@@ -2285,9 +2285,9 @@ namespace Obsaro.SFRA6DataModel
         /// forced to that default. Other files keep their total, capped at 21 for DETC or 67 for
         /// LTC.
         /// </summary>
-        private void AddStepsToChangerNameplate(DataModel m_oModel, long lMajorMinorPointBuild)
+        private void AddStepsToChangerNameplate(DataModel oModel, long lMajorMinorPointBuild)
         {
-            List<TapChangerNameplate> cTapChangerNameplates = m_oModel.GetTapChangerNameplateList();
+            List<TapChangerNameplate> cTapChangerNameplates = oModel.GetTapChangerNameplateList();
             bool bAdjustStepsDown = false;
 
             if (lMajorMinorPointBuild < VersionStringHelpers.VersionToLong("7.5.0.0000") &&
@@ -2355,7 +2355,7 @@ namespace Obsaro.SFRA6DataModel
                             int iBiasedDnSteps = iEquallyDistributedSteps;
 
                             TapChangerPositionConverter oConverter =
-                                new TapChangerPositionConverter(m_oModel, oTapChangerNameplate.Id, oTapChangerNameplate.StepsUp, oTapChangerNameplate.StepsDown, iBiasedUpSteps, iBiasedDnSteps, 1, 1);
+                                new TapChangerPositionConverter(oModel, oTapChangerNameplate.Id, oTapChangerNameplate.StepsUp, oTapChangerNameplate.StepsDown, iBiasedUpSteps, iBiasedDnSteps, 1, 1);
                             List<TapChangerPositionChangeLog> cTapChangerPositionChangelog = new List<TapChangerPositionChangeLog>();
                             if (oConverter.AreTapChangerPositionChangesRequired(cTapChangerPositionChangelog))
                             {
@@ -2470,7 +2470,7 @@ namespace Obsaro.SFRA6DataModel
         /// the pair. A nameplate left without references is deleted if the pair has tap changers
         /// and nothing refers to the nameplate.
         /// </summary>
-        private void FixLRNameplateWithTapChangerWinding(DataModel m_oModel)
+        private void FixLRNameplateWithTapChangerWinding(DataModel oModel)
         {
             foreach (EWindingPairs eWindingPair in System.Enum.GetValues(typeof(EWindingPairs)))
             {
@@ -2478,7 +2478,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     continue;
                 }
-                List<LReactanceNameplate> cLR_NPList = m_oModel.GetLRNameplateList(eWindingPair);
+                List<LReactanceNameplate> cLR_NPList = oModel.GetLRNameplateList(eWindingPair);
                 if (cLR_NPList != null)
                 {
                     List<LReactanceNameplate> cLR_NPList_BadDETC_LTC_Ids = new List<LReactanceNameplate>();
@@ -2498,7 +2498,7 @@ namespace Obsaro.SFRA6DataModel
 
                         if (DETCId != Guid.Empty)
                         {
-                            TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(DETCId);
+                            TapChangerNameplate oTapChangerNameplateDETC = oModel.FindTapChanger(DETCId);
                             if (oTapChangerNameplateDETC != null)
                             {
                                 EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
@@ -2512,7 +2512,7 @@ namespace Obsaro.SFRA6DataModel
 
                         if (LTCId != Guid.Empty)
                         {
-                            TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(LTCId);
+                            TapChangerNameplate oTapChangerNameplateLTC = oModel.FindTapChanger(LTCId);
                             if (oTapChangerNameplateLTC != null)
                             {
                                 EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
@@ -2526,11 +2526,11 @@ namespace Obsaro.SFRA6DataModel
 
                         if (oLReactanceNameplate.TapChangers.References.Count == 0)
                         {
-                            List<TapChangerNameplate> cTapChangerHighList = m_oModel.GetTapChangerListByWinding(DataModel.GetWinding1FromWindingPair(eWindingPair));
-                            List<TapChangerNameplate> cTapChangerLowList = m_oModel.GetTapChangerListByWinding(DataModel.GetWinding2FromWindingPair(eWindingPair));
+                            List<TapChangerNameplate> cTapChangerHighList = oModel.GetTapChangerListByWinding(DataModel.GetWinding1FromWindingPair(eWindingPair));
+                            List<TapChangerNameplate> cTapChangerLowList = oModel.GetTapChangerListByWinding(DataModel.GetWinding2FromWindingPair(eWindingPair));
                             if (cTapChangerHighList.Count > 0 || cTapChangerLowList.Count > 0)
                             {
-                                if (m_oModel.GetLeakageReactanceReferenceCount(oLReactanceNameplate.Id) == 0)
+                                if (oModel.GetLeakageReactanceReferenceCount(oLReactanceNameplate.Id) == 0)
                                 {
                                     cLR_NPList_BadDETC_LTC_Ids.Add(oLReactanceNameplate);
                                 }
@@ -2542,14 +2542,14 @@ namespace Obsaro.SFRA6DataModel
                     {
                         foreach (LReactanceNameplate oLRNameplate in cLR_NPList_BadDETC_LTC_Ids)
                         {
-                            m_oModel.DeleteLReactanceRecord(oLRNameplate, eWindingPair);
+                            oModel.DeleteLReactanceRecord(oLRNameplate, eWindingPair);
                         }
                     }
                 }
             }
         }
 
-        private void FixTestsWithTapChangerWinding(DataModel m_oModel)
+        private void FixTestsWithTapChangerWinding(DataModel oModel)
         {
             foreach (EWindingPairs eWindingPair in System.Enum.GetValues(typeof(EWindingPairs)))
             {
@@ -2558,7 +2558,7 @@ namespace Obsaro.SFRA6DataModel
                     continue;
                 }
 
-                switch (m_oModel.ApparatusType)
+                switch (oModel.ApparatusType)
                 {
                     case EApparatus.VoltageRegulator:
                     case EApparatus.PotentialTransformer:
@@ -2572,9 +2572,9 @@ namespace Obsaro.SFRA6DataModel
                         }
                 }
 
-                foreach (DtaSession oSession in m_oModel.DtaSession)
+                foreach (DtaSession oSession in oModel.DtaSession)
                 {
-                    List<ObsaroRatioTest> cObsaroRatioTestList = m_oModel.GetObsaroRatioTestList(oSession, eWindingPair);
+                    List<ObsaroRatioTest> cObsaroRatioTestList = oModel.GetObsaroRatioTestList(oSession, eWindingPair);
                     if (cObsaroRatioTestList != null && cObsaroRatioTestList.Count > 0)
                     {
                         foreach (ObsaroRatioTest oObsaroRatioTest in cObsaroRatioTestList)
@@ -2583,7 +2583,7 @@ namespace Obsaro.SFRA6DataModel
                         }
                     }
 
-                    List<TurnsRatioTest> cTurnsRatioTestList = m_oModel.GetTurnsRatioTestList(oSession, eWindingPair);
+                    List<TurnsRatioTest> cTurnsRatioTestList = oModel.GetTurnsRatioTestList(oSession, eWindingPair);
                     if (cTurnsRatioTestList != null && cTurnsRatioTestList.Count > 0)
                     {
                         foreach (TurnsRatioTest oTurnsRatioTest in cTurnsRatioTestList)
@@ -2592,7 +2592,7 @@ namespace Obsaro.SFRA6DataModel
                         }
                     }
 
-                    List<LV_TTRatioTest> cLVTTRatioTestList = m_oModel.GetLVTTRatioTestList(oSession, eWindingPair);
+                    List<LV_TTRatioTest> cLVTTRatioTestList = oModel.GetLVTTRatioTestList(oSession, eWindingPair);
                     if (cLVTTRatioTestList != null && cLVTTRatioTestList.Count > 0)
                     {
                         foreach (LV_TTRatioTest oLVTtRatioTest in cLVTTRatioTestList)
@@ -2601,7 +2601,7 @@ namespace Obsaro.SFRA6DataModel
                         }
                     }
 
-                    List<ExcitingTest> cExcitingList = m_oModel.GetExcitingTestList(oSession);
+                    List<ExcitingTest> cExcitingList = oModel.GetExcitingTestList(oSession);
                     if (cExcitingList != null && cExcitingList.Count > 0)
                     {
                         foreach (ExcitingTest oExcitingTest in cExcitingList)
@@ -2779,9 +2779,9 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Removes later duplicates of a tap changer id and keeps the first occurrence.
         /// </summary>
-        private void RemoveDuplicateTapChangersInSessions(DataModel m_oModel)
+        private void RemoveDuplicateTapChangersInSessions(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 if (oSession.Apparatus.TapChangers != null && oSession.Apparatus.TapChangers.Count > 1)
                 {
@@ -2817,9 +2817,9 @@ namespace Obsaro.SFRA6DataModel
         /// Inverts positions on OLTCs named with R/L or +/- in every test, custom tap and leakage
         /// reactance reference. Calling it twice restores the original numbering.
         /// </summary>
-        private void FixOLTCTapPositions(DataModel m_oModel)
+        private void FixOLTCTapPositions(DataModel oModel)
         {
-            List<TapChangerNameplate> cOLTC_Nameplates = m_oModel.GetOLTCNameplatesWith_RL_or_PlusMinus_NamingPref();
+            List<TapChangerNameplate> cOLTC_Nameplates = oModel.GetOLTCNameplatesWith_RL_or_PlusMinus_NamingPref();
             if (cOLTC_Nameplates.Count == 0)
             {
                 return;
@@ -2827,7 +2827,7 @@ namespace Obsaro.SFRA6DataModel
 
             List<List<TapChangerRefFields>> cOlTCRefFieldsList = new List<List<TapChangerRefFields>>();
 
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 foreach (EWindingPairs eWindingPair in System.Enum.GetValues(typeof(EWindingPairs)))
                 {
@@ -2836,7 +2836,7 @@ namespace Obsaro.SFRA6DataModel
                         continue;
                     }
 
-                    switch (m_oModel.ApparatusType)
+                    switch (oModel.ApparatusType)
                     {
                         case EApparatus.VoltageRegulator:
                         case EApparatus.PotentialTransformer:
@@ -2848,7 +2848,7 @@ namespace Obsaro.SFRA6DataModel
                             }
                     }
 
-                    List<ObsaroRatioTest> cObsaroRatioTestList = m_oModel.GetObsaroRatioTestList(oSession, eWindingPair);
+                    List<ObsaroRatioTest> cObsaroRatioTestList = oModel.GetObsaroRatioTestList(oSession, eWindingPair);
                     if (cObsaroRatioTestList != null && cObsaroRatioTestList.Count > 0)
                     {
                         foreach (ObsaroRatioTest oObsaroRatioTest in cObsaroRatioTestList)
@@ -2857,7 +2857,7 @@ namespace Obsaro.SFRA6DataModel
                         }
                     }
 
-                    List<TurnsRatioTest> cTurnsRatioTestList = m_oModel.GetTurnsRatioTestList(oSession, eWindingPair);
+                    List<TurnsRatioTest> cTurnsRatioTestList = oModel.GetTurnsRatioTestList(oSession, eWindingPair);
                     if (cTurnsRatioTestList != null && cTurnsRatioTestList.Count > 0)
                     {
                         foreach (TurnsRatioTest oTurnsRatioTest in cTurnsRatioTestList)
@@ -2866,7 +2866,7 @@ namespace Obsaro.SFRA6DataModel
                         }
                     }
 
-                    List<LV_TTRatioTest> cLVTTRatioTestList = m_oModel.GetLVTTRatioTestList(oSession, eWindingPair);
+                    List<LV_TTRatioTest> cLVTTRatioTestList = oModel.GetLVTTRatioTestList(oSession, eWindingPair);
                     if (cLVTTRatioTestList != null && cLVTTRatioTestList.Count > 0)
                     {
                         foreach (LV_TTRatioTest oLVTtRatioTest in cLVTTRatioTestList)
@@ -2876,7 +2876,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                List<ExcitingTest> cExcitingList = m_oModel.GetExcitingTestList(oSession);
+                List<ExcitingTest> cExcitingList = oModel.GetExcitingTestList(oSession);
                 if (cExcitingList != null && cExcitingList.Count > 0)
                 {
                     foreach (ExcitingTest oExcitingTest in cExcitingList)
@@ -2892,7 +2892,7 @@ namespace Obsaro.SFRA6DataModel
 
                 foreach (EWinding eWinding in cTestInputWindingList)
                 {
-                    List<M7WindingResistanceTest> cM7WindingResistanceTestList = m_oModel.GetM7WindingResistanceTestList(oSession, eWinding);
+                    List<M7WindingResistanceTest> cM7WindingResistanceTestList = oModel.GetM7WindingResistanceTestList(oSession, eWinding);
                     if (cM7WindingResistanceTestList != null && cM7WindingResistanceTestList.Count > 0)
                     {
                         foreach (M7WindingResistanceTest oM7WindingResistanceTest in cM7WindingResistanceTestList)
@@ -2913,7 +2913,7 @@ namespace Obsaro.SFRA6DataModel
             }
 
             #region Nameplate Related Lists
-            List<CustomTap> cCustomTaps = m_oModel.GetTapChangerNameplates().CustomTapList;
+            List<CustomTap> cCustomTaps = oModel.GetTapChangerNameplates().CustomTapList;
             foreach (CustomTap oCustomTap in cCustomTaps)
             {
                 FixTapPositions(oCustomTap.TapChangers.References, cOLTC_Nameplates);
@@ -2926,7 +2926,7 @@ namespace Obsaro.SFRA6DataModel
                     continue;
                 }
 
-                cOlTCRefFieldsList.Add(m_oModel.GetLR_OLTCNameplatesByWindingWith_RL_or_PlusMinus_NamingPref(eWindingPair));
+                cOlTCRefFieldsList.Add(oModel.GetLR_OLTCNameplatesByWindingWith_RL_or_PlusMinus_NamingPref(eWindingPair));
             }
 
             foreach (List<TapChangerRefFields> cTapChangerRefList in cOlTCRefFieldsList)
@@ -2960,9 +2960,9 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Session arresters with an empty id cannot be matched to a nameplate and are dropped.
         /// </summary>
-        private void RemoveArrestersWithoutGuids(DataModel m_oModel)
+        private void RemoveArrestersWithoutGuids(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 if (oSession.Apparatus.Arresters != null)
                 {
@@ -3775,13 +3775,13 @@ namespace Obsaro.SFRA6DataModel
         /// and gaps are filled with empty rows. Only lists that CanFixRotatingMachineDatamodel
         /// accepts are changed.
         /// </summary>
-        private void AddMissingRotatingMachineryOverall(DataModel m_oModel)
+        private void AddMissingRotatingMachineryOverall(DataModel oModel)
         {
-            int iNumGroups = RMLabels.GroupsPerTerminalConfiguration(m_oModel);
+            int iNumGroups = RMLabels.GroupsPerTerminalConfiguration(oModel);
 
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
-                List<RMOverallTestRow> cTestList = m_oModel.GetRMOverallTestList(oSession);
+                List<RMOverallTestRow> cTestList = oModel.GetRMOverallTestList(oSession);
                 List<double> cVoltageList = GetVoltagesFromRotatingMachineryOverall(cTestList);
 
                 if (CanFixRotatingMachineDatamodel(cTestList, cVoltageList))
@@ -3940,12 +3940,12 @@ namespace Obsaro.SFRA6DataModel
             }
             return true;
         }
-        private void RegroupRotatingMachinery12TerminalOverall(DataModel m_oModel)
+        private void RegroupRotatingMachinery12TerminalOverall(DataModel oModel)
         {
             // Applies only to 12-terminal machines. The table maps each old group number, taken as
             // the index, to its new number; for example, old group 3 becomes 7 and old group 6
             // becomes 3. Rows are then sorted by group.
-            if (RMLabels.GroupsPerTerminalConfiguration(m_oModel) != RMLabels.iTwelveTerminalCount)
+            if (RMLabels.GroupsPerTerminalConfiguration(oModel) != RMLabels.iTwelveTerminalCount)
             {
                 return;
             }
@@ -3956,9 +3956,9 @@ namespace Obsaro.SFRA6DataModel
                   0,  1,  2,  7,  8,  9,  3,  14, 15, 16, 4,  18, 19, 17, 5,  22, 20, 21, 10, 11, 12, 6,  13
             };
 
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
-                List<RMOverallTestRow> cOverallTestRows = m_oModel.GetRMOverallTestList(oSession);
+                List<RMOverallTestRow> cOverallTestRows = oModel.GetRMOverallTestList(oSession);
 
                 if (cOverallTestRows.Count > 0)
                 {
@@ -5074,9 +5074,9 @@ namespace Obsaro.SFRA6DataModel
             }
         }
 
-        private void ConvertDiagnosticTestsToConfigurablePowerFactorTests(DataModel m_oModel)
+        private void ConvertDiagnosticTestsToConfigurablePowerFactorTests(DataModel oModel)
         {
-            foreach (DtaSession oSession in m_oModel.DtaSession)
+            foreach (DtaSession oSession in oModel.DtaSession)
             {
                 List<DiagnosticTest> cObsoleteDiagTests = oSession.Apparatus.ObsoleteDiagnosticTests;
                 if (cObsoleteDiagTests != null && cObsoleteDiagTests.Count > 0)
@@ -5086,7 +5086,7 @@ namespace Obsaro.SFRA6DataModel
                     List<ConfigurablePowerFactorTest> cCPFTestList = oSession.Apparatus.ConfigurablePowerFactorTests;
                     foreach (DiagnosticTest oObsoleteDiagTest in cObsoleteDiagTests)
                     {
-                        cCPFTestList.Add(oObsoleteDiagTest.ConvertToConfigurablePowerFactorTest(m_oModel, true));
+                        cCPFTestList.Add(oObsoleteDiagTest.ConvertToConfigurablePowerFactorTest(oModel, true));
                     }
                     oSession.Apparatus.ObsoleteDiagnosticTests = null;
                 }
