@@ -383,7 +383,7 @@ namespace Obsaro.SFRA6DataModel
 
             if (lMajorMinorPointBuild < VersionStringHelpers.VersionToLong("7.3.4.0007"))
             {
-                FixBushingNamplateIncorrectTertiaryWinding(m_oModel);
+                FixBushingNameplateIncorrectTertiaryWinding(m_oModel);
             }
 
             if (lMajorMinorPointBuild < VersionStringHelpers.VersionToLong("7.5.0.0011"))
@@ -1824,7 +1824,7 @@ namespace Obsaro.SFRA6DataModel
         /// Bushing nameplates marked Low voltage on apparatus that has a tertiary winding are
         /// re-derived from the designation when that designation contains "Y".
         /// </summary>
-        private void FixBushingNamplateIncorrectTertiaryWinding(DataModel oModel)
+        private void FixBushingNameplateIncorrectTertiaryWinding(DataModel oModel)
         {
             if (!oModel.ApparatusHasTertiaryWinding())
             {
