@@ -106,7 +106,7 @@ namespace Obsaro.SFRA6DataModel
             EWindingSubType subtype = EWindingSubType.Undefined;
             // Set true only when the winding subtype is the InaccessibleNeutral variant of a Wye
             // or zigzag type.
-            bool m_bNeutralAccessible = false;
+            bool bNeutralInaccessible = false;
 
             if (oModel.Nameplate is TransformerNameplate)
             {
@@ -138,13 +138,13 @@ namespace Obsaro.SFRA6DataModel
                     switch (type)
                     {
                         case EWindingType.Wye:
-                            m_bNeutralAccessible = subtype == EWindingSubType.Wye_InaccessibleNeutral;
+                            bNeutralInaccessible = subtype == EWindingSubType.Wye_InaccessibleNeutral;
                             break;
                         case EWindingType.ZigZagLeft:
-                            m_bNeutralAccessible = subtype == EWindingSubType.ZigZagLeft_InaccessibleNeutral;
+                            bNeutralInaccessible = subtype == EWindingSubType.ZigZagLeft_InaccessibleNeutral;
                             break;
                         case EWindingType.ZigZagRight:
-                            m_bNeutralAccessible = subtype == EWindingSubType.ZigZagRight_InaccessibleNeutral;
+                            bNeutralInaccessible = subtype == EWindingSubType.ZigZagRight_InaccessibleNeutral;
                             break;
                     }
                 }
@@ -170,7 +170,7 @@ namespace Obsaro.SFRA6DataModel
             // neutral circuit set.
             if (type == EWindingType.Single || !oModel.Is3Phase())
                 etest = ETest.WindingResistanceSingle;
-            else if (m_bNeutralAccessible || type == EWindingType.Delta)
+            else if (bNeutralInaccessible || type == EWindingType.Delta)
                 etest = ETest.WindingResistanceWithNeutral;
 
             return CircuitFactory.GetCircuits(EApparatus.M7, etest, eHVMode);
