@@ -21,13 +21,13 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// int.MinValue marks the crew size and the counters as not yet set.
         /// </summary>
-        private int m_iCrewSize = -2147483648;
+        private int m_iCrewSize = DataModel.NO_VALUE_INT;
 
-        private int m_iCounter1 = -2147483648;
+        private int m_iCounter1 = DataModel.NO_VALUE_INT;
 
-        private int m_iCounter2 = -2147483648;
+        private int m_iCounter2 = DataModel.NO_VALUE_INT;
 
-        private int m_iCounter3 = -2147483648;
+        private int m_iCounter3 = DataModel.NO_VALUE_INT;
 
         private string m_sCopies =  string.Empty;
 
@@ -85,7 +85,7 @@ namespace Obsaro.SFRA6DataModel
         private DateTime m_oFactoryCalibrationDueDate;
         private DateTime m_oFieldCalibrationDate;
 
-        private ESessionOrigin m_sSessionOrigin;
+        private ESessionOrigin m_eSessionOrigin;
 
         [XmlAttribute("copies")]
         public string Copies
@@ -660,11 +660,11 @@ namespace Obsaro.SFRA6DataModel
         {
             get
             {
-                return m_sSessionOrigin;
+                return m_eSessionOrigin;
             }
             set
             {
-                m_sSessionOrigin = value;
+                m_eSessionOrigin = value;
             }
         }
 

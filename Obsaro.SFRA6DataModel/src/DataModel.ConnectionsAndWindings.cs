@@ -46,7 +46,7 @@ namespace Obsaro.SFRA6DataModel {
 		/// Counts rows holding any result across two lists, rotor rows first and then the main
 		/// rows. A null list is skipped, not treated as an error.
 		/// </summary>
-		private int GetDiectricAbsResistanceTestCount(DtaSession oSession) {
+		private int GetDielectricAbsorptionTestCount(DtaSession oSession) {
 			int iCount = 0;
 
 			DielectricAbsTest oAbsRes = GetDielectricAbsorptionTest(oSession);
@@ -240,12 +240,12 @@ namespace Obsaro.SFRA6DataModel {
 		/// three phases done still counts once.
 		/// </summary>
 		public int GetDemagTestCount(DtaSession oSession) {
-			DemagnetizationTest dTests = oSession.Apparatus.DemagTests;
+			DemagnetizationTest oDemagTests = oSession.Apparatus.DemagTests;
 			int iDemagTestCount = 0;
-			if (dTests != null) {
-				if (dTests.DemagTestSetList != null) {
-					foreach (DemagTestSet dToDo in dTests.DemagTestSetList) {
-						if (dToDo.DemagTest.PhaseATestCompleted || dToDo.DemagTest.PhaseBTestCompleted || dToDo.DemagTest.PhaseCTestCompleted)
+			if (oDemagTests != null) {
+				if (oDemagTests.DemagTestSetList != null) {
+					foreach (DemagTestSet oTestSet in oDemagTests.DemagTestSetList) {
+						if (oTestSet.DemagTest.PhaseATestCompleted || oTestSet.DemagTest.PhaseBTestCompleted || oTestSet.DemagTest.PhaseCTestCompleted)
 							iDemagTestCount++;
 					}
 				}

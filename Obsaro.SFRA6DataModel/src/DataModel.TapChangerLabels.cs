@@ -352,8 +352,7 @@ namespace Obsaro.SFRA6DataModel
 		{
             // Puts each "; "-separated tap changer entry on its own line for reports. "/"
             // separators stay inline.
-            string Szfull_text = GetLR_DETLTC_Name(oLRNP_Id, cLRNP, eWindingPairs).Replace("; ", "\n");
-			return Szfull_text;
+            return GetLR_DETLTC_Name(oLRNP_Id, cLRNP, eWindingPairs).Replace("; ", "\n");
 		}
 
         /// <summary>
@@ -418,7 +417,7 @@ namespace Obsaro.SFRA6DataModel
 					if (bIncludeLabel)
 						sb.Append(sRefLabel).Append(sTapPosSeparator);	// DETC1:
 
-					if (oTCRef.Position != -1)
+					if (oTCRef.Position != NO_DETC_POSITION)
 					{
 						// The tap changer looked up by TCId must exist whenever a position is set,
 						// because oTC is used without a null check.
@@ -436,7 +435,7 @@ namespace Obsaro.SFRA6DataModel
 					if (bIncludeLabel)
 						sb.Append(sRefLabel).Append(sTapPosSeparator);	// OLTC1:
 
-					if (oTCRef.Position != -1)
+					if (oTCRef.Position != NO_LTC_POSITION)
 					{
 						sb.Append(oTC.GetStepPosition(oTCRef.Position, false));
 					}
@@ -525,12 +524,12 @@ namespace Obsaro.SFRA6DataModel
                 if (eWinding == EWinding.Undefined)
                     continue;
 
-                List<TapChangerRefFields> HVTCRefs = oTapChangerReferences.ReferencesByWinding(this, eWinding);
+                List<TapChangerRefFields> cWindingTCRefs = oTapChangerReferences.ReferencesByWinding(this, eWinding);
 
-                if (HVTCRefs.Count > 0)
+                if (cWindingTCRefs.Count > 0)
                 {
                     string sHeader = BuildWindingHeader(this.ApparatusType, eWinding);
-                    string sLabel = this.BuildTapChangerLabelWithoutDiscrimator(HVTCRefs);
+                    string sLabel = this.BuildTapChangerLabelWithoutDiscrimator(cWindingTCRefs);
 
                     if (oSB.Length > 0)
                         oSB.Append("  ");
@@ -593,7 +592,7 @@ namespace Obsaro.SFRA6DataModel
 
                 if (oTCRef.TapChangerType == ETapChangerType.DETC)
                 {
-                    if (oTCRef.Position != -1)
+                    if (oTCRef.Position != NO_DETC_POSITION)
                     {
                         sb.Append(oTC.GetStepPosition(oTCRef.Position, false));
                     }
@@ -604,7 +603,7 @@ namespace Obsaro.SFRA6DataModel
                 }
                 else
                 {
-                    if (oTCRef.Position != -1)
+                    if (oTCRef.Position != NO_LTC_POSITION)
                     {
                         sb.Append(oTC.GetStepPosition(oTCRef.Position, false));
                     }

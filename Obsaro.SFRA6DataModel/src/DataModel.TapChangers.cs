@@ -148,25 +148,25 @@ namespace Obsaro.SFRA6DataModel
         public String ConvertDouble(double value)
         {
             // NO_VALUE_DOUBLE marks an unset value and gives an empty string instead of a number.
-            String sString = string.Empty;
+            String sValue = string.Empty;
 
             if (value != DataModel.NO_VALUE_DOUBLE)
             {
                 // Formats with the current culture.
-                sString = value.ToString();
+                sValue = value.ToString();
             }
-            return sString;
+            return sValue;
         }
 
         public String ConvertDouble(double value, string sFormat)
         {
-            String sString = string.Empty;
+            String sValue = string.Empty;
 
             if (value != DataModel.NO_VALUE_DOUBLE)
             {
-                sString = value.ToString(sFormat);
+                sValue = value.ToString(sFormat);
             }
-            return sString;
+            return sValue;
         }
 
 
@@ -980,13 +980,13 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (EWindingPairs eWindingPair in Enum.GetValues(typeof(EWindingPairs)))
             {
-                EWinding eWindingPair1 = GetWinding1FromWindingPair(eWindingPair);
-                EWinding eWindingPair2 = GetWinding2FromWindingPair(eWindingPair);
+                EWinding ePairWinding1 = GetWinding1FromWindingPair(eWindingPair);
+                EWinding ePairWinding2 = GetWinding2FromWindingPair(eWindingPair);
                 // A pair is cleared when it lacks either the new or the old winding, so only pairs
                 // holding both keep their references; the add calls below then relink the tap
                 // changer from its new winding.
-                if ((eWindingPair1 != eWinding && eWindingPair2 != eWinding)||
-                    (eWindingPair1 != eOldWinding && eWindingPair2 != eOldWinding))
+                if ((ePairWinding1 != eWinding && ePairWinding2 != eWinding)||
+                    (ePairWinding1 != eOldWinding && ePairWinding2 != eOldWinding))
                 {
                     RemoveTapChangerReferenceFromLRNameplate(oTCNP, eWindingPair);
                     RemoveTapChangerReferenceFromTests(oTCNP, eWindingPair);
