@@ -159,7 +159,7 @@ namespace Obsaro.Dta.Reporting.Services
                 if (string.IsNullOrWhiteSpace(oBAItem.Group)) { oBAItem.Group = All; }
 
                 //
-                // The word Unrated is removed from the Dissipation Factor and Nameplate ratings combined test result in the Balanceness Details report (DIS-6789)
+                // The word Unrated is removed from the Dissipation Factor and Nameplate ratings combined test result in the Balanceness Details report
                 // per client request; a Front End fix was not feasible cause the client reports will need similar updates and to not interfere with other places that the string "Unrated" is being used.
                 //
                 oBAItem.IrManual = ((Obsaro.SFRA6DataModel.RatedBase)test).TesterRating.Report().Exclude(cUnrated);
