@@ -162,8 +162,8 @@ namespace Obsaro.Dta.Reporting.Services
                 // The word Unrated is removed from the Dissipation Factor and Nameplate ratings combined test result in the Balanceness Details report
                 // per client request; a Front End fix was not feasible cause the client reports will need similar updates and to not interfere with other places that the string "Unrated" is being used.
                 //
-                oBAItem.IrManual = ((Obsaro.SFRA6DataModel.RatedBase)test).TesterRating.Report().Exclude(cUnrated);
-                oBAItem.IrAuto = ((Obsaro.SFRA6DataModel.RatedBase)test).ExpertSystemRating.Report().Exclude(cUnrated);
+                oBAItem.IrManual = test.TesterRating.Report().Exclude(cUnrated);
+                oBAItem.IrAuto = test.ExpertSystemRating.Report().Exclude(cUnrated);
 
                 // The API that returns the delta Capacitance does not handle the ENTITY_AS_ZERO_FACTOR properly so re-implemented here with the same logic
                 string sClientDeltaCapacitance = test.DeltaCapacitance == double.MinValue ? "*" : string.Format("{0:0.00}", test.DeltaCapacitance);

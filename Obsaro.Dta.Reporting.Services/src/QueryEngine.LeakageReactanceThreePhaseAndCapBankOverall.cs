@@ -65,8 +65,8 @@ namespace Obsaro.Dta.Reporting.Services
                                                              Inductance = fields.Inductance.Report(SR.DtaReport_HenrysAbbreviation),
                                                              Reactance = fields.Reactance.Resistance(),
                                                              Resistence = fields.Resistance.Resistance(),
-                                                             ManualRating = ((RatedBase)sub).TesterRating.Report(),
-                                                             FrankRating = ((RatedBase)sub).ExpertSystemRating.Report()
+                                                             ManualRating = sub.TesterRating.Report(),
+                                                             FrankRating = sub.ExpertSystemRating.Report()
                                                          }).ToList();
                 // The section and all its tables share l_Item.Id as key, so AddItem must run
                 // before any dictionary entry; with no rows the item is never added and nothing is
@@ -89,7 +89,7 @@ namespace Obsaro.Dta.Reporting.Services
                                                           ReactancePercentage = lrt.LRReaFields.PercentReactance.Report(),
                                                           ReactanceBenchmark = lrt.LRReaFields.BmpReactance.Report(),
                                                           ReactanceBenchmarkDelta = lrt.LRReaFields.DeltaBmpReactance.Report(),
-                                                          ManualRating = ((RatedBase)lrt.LREqTestA).TesterRating.Report()
+                                                          ManualRating = lrt.LREqTestA.TesterRating.Report()
                                                       }).ToList();
                     if (l_LRTestResultDetailsItems.Count > 0)
                     {
@@ -221,8 +221,8 @@ namespace Obsaro.Dta.Reporting.Services
                                                   CorrectionFactor = a.test.test.CorrectionFactor.Report(2),
                                                   MaxTestVoltage = a.test.test.RequestedTestkV.Report(3),
                                                   PercentageDeltaC = a.test.test.DeltaCapacitance.Report(2),
-                                                  IrManual = ((RatedBase)a.test.test).TesterRating.Report().Exclude(cUnrated),
-                                                  IrAuto = ((RatedBase)a.test.test).ExpertSystemRating.Report().Exclude(cUnrated),
+                                                  IrManual = a.test.test.TesterRating.Report().Exclude(cUnrated),
+                                                  IrAuto = a.test.test.ExpertSystemRating.Report().Exclude(cUnrated),
                                               }).ToList();
             return l_OverallTestItems;
         }

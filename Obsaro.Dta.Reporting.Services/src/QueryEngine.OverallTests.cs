@@ -640,25 +640,25 @@ namespace Obsaro.Dta.Reporting.Services
                         var testlist = testList
                             .Select((test) => (RecloserOverallTest)test).ToList()
                             .Select((test) => new { test, index = int.Parse(test.LineId) })
-                            .Where((a) => ((RecloserOverallTest)a.test).mA != double.MinValue)
+                            .Where((a) => a.test.mA != double.MinValue)
                             .Select((a) => new Dta.OverallTestItem(item.Id)
                             {
                                 Breaker = RecloserOverallTestExtensions.GetBreaker(a.test, a.index),
                                 HighVoltageHook = RecloserOverallTestExtensions.GetHighVoltageLead(a.test, a.index),
                                 LowVoltageRed = RecloserOverallTestExtensions.GetRedMeasureLead(a.test, a.index),
                                 Phase = RecloserOverallTestExtensions.GetPhase(a.test, a.index),
-                                Bushing = ((BreakerOverallTestBase)a.test).GetBushingDesignation(dtaSession),
-                                Voltage = ((TestBase)a.test).TestkV.Report(),
-                                CorrectionFactor = ((CorrectedPowerFactorTestBase)a.test).CorrectionFactor.Report(),
-                                Measurement = ((BreakerOverallTestBase)a.test).LineId,
-                                Current = ((TestBase)a.test).mA.Report(),
-                                Wattage = ((TestBase)a.test).Watts.Report(),
-                                PercentagePfMeasured = ((PowerFactorTestBase)a.test).PfmAsLossFactorDisplay.FormatLossDisplay(),
-                                PercentagePfCorrection = ((CorrectedPowerFactorTestBase)a.test).PfcAsLossFactorDisplay.FormatLossDisplay(),
-                                PfCap = ((TestBase)a.test).MeasuredCapacitance.Report(3),
+                                Bushing = a.test.GetBushingDesignation(dtaSession),
+                                Voltage = a.test.TestkV.Report(),
+                                CorrectionFactor = a.test.CorrectionFactor.Report(),
+                                Measurement = a.test.LineId,
+                                Current = a.test.mA.Report(),
+                                Wattage = a.test.Watts.Report(),
+                                PercentagePfMeasured = a.test.PfmAsLossFactorDisplay.FormatLossDisplay(),
+                                PercentagePfCorrection = a.test.PfcAsLossFactorDisplay.FormatLossDisplay(),
+                                PfCap = a.test.MeasuredCapacitance.Report(3),
                                 Tli = a.test.Tli.Report(),
-                                IrAuto = ((RatedBase)a.test).ExpertSystemRating.Report().Exclude(cUnrated),
-                                IrManual = ((RatedBase)a.test).TesterRating.Report().Exclude(cUnrated)
+                                IrAuto = a.test.ExpertSystemRating.Report().Exclude(cUnrated),
+                                IrManual = a.test.TesterRating.Report().Exclude(cUnrated)
                             }).ToList();
 
                         if (testlist.Count() > 0)
@@ -702,15 +702,15 @@ namespace Obsaro.Dta.Reporting.Services
                             .Select((test) => new { test, index = int.Parse(test.LineId) })
                             .Select((a) => new Dta.OverallTestItem(item.Id)
                             {
-                                Measurement = ((BreakerOverallTestBase)a.test).LineId,
-                                Voltage = ((TestBase)a.test).TestkV.Report(),
-                                Current = ((TestBase)a.test).mA.Report(),
-                                Wattage = ((TestBase)a.test).Watts.Report(),
-                                PercentagePfCorrection = ((CorrectedPowerFactorTestBase)a.test).PfcAsLossFactorDisplay.FormatLossDisplay(),
-                                CorrectionFactor = ((CorrectedPowerFactorTestBase)a.test).CorrectionFactor.Report(),
-                                PfCap = ((TestBase)a.test).MeasuredCapacitance.Report(),
-                                IrAuto = ((RatedBase)a.test).ExpertSystemRating.Report().Exclude(cUnrated),
-                                IrManual = ((RatedBase)a.test).TesterRating.Report().Exclude(cUnrated),
+                                Measurement = a.test.LineId,
+                                Voltage = a.test.TestkV.Report(),
+                                Current = a.test.mA.Report(),
+                                Wattage = a.test.Watts.Report(),
+                                PercentagePfCorrection = a.test.PfcAsLossFactorDisplay.FormatLossDisplay(),
+                                CorrectionFactor = a.test.CorrectionFactor.Report(),
+                                PfCap = a.test.MeasuredCapacitance.Report(),
+                                IrAuto = a.test.ExpertSystemRating.Report().Exclude(cUnrated),
+                                IrManual = a.test.TesterRating.Report().Exclude(cUnrated),
                                 InsulationNumber = a.test.InsulatorCount.Report(),
                                 BusFt = a.test.BusLength.Report(),
                                 Tli = a.test.Tli.Report(),            
@@ -767,15 +767,15 @@ namespace Obsaro.Dta.Reporting.Services
                             .Where((a) => a.test.mA != double.MinValue)
                             .Select((a) => new Dta.OverallTestItem(item.Id)
                             {
-                                Voltage = ((TestBase)a.test).TestkV.Report(),
-                                Current = ((TestBase)a.test).mA.Report(),
-                                Wattage = ((TestBase)a.test).Watts.Report(),
-                                PercentagePfCorrection = ((CorrectedPowerFactorTestBase)a.test).PfcAsLossFactorDisplay.FormatLossDisplay(),
-                                CorrectionFactor = ((CorrectedPowerFactorTestBase)a.test).CorrectionFactor.Report(),
-                                PfCap = ((TestBase)a.test).MeasuredCapacitance.Report(),
-                                IrAuto = ((RatedBase)a.test).ExpertSystemRating.Report().Exclude(cUnrated),
-                                IrManual = ((RatedBase)a.test).TesterRating.Report().Exclude(cUnrated),
-                                TestMode = ((TestBase)a.test).TestCircuitDescription.Report(),
+                                Voltage = a.test.TestkV.Report(),
+                                Current = a.test.mA.Report(),
+                                Wattage = a.test.Watts.Report(),
+                                PercentagePfCorrection = a.test.PfcAsLossFactorDisplay.FormatLossDisplay(),
+                                CorrectionFactor = a.test.CorrectionFactor.Report(),
+                                PfCap = a.test.MeasuredCapacitance.Report(),
+                                IrAuto = a.test.ExpertSystemRating.Report().Exclude(cUnrated),
+                                IrManual = a.test.TesterRating.Report().Exclude(cUnrated),
+                                TestMode = a.test.TestCircuitDescription.Report(),
                                 Phase = PhaseHelper.Get(a.index, dtaModel, true),
                                 Bushing = BushingHelper.Get(a.test, dtaSession)
                             }).ToList();
