@@ -573,7 +573,7 @@ namespace Obsaro.Dta.Reporting.Services
 
             // The plot type label is localized through the data model's enum localizer. This
             // assumes the localizer is an EnumLocalizer, and the cast throws otherwise.
-            oDescriptor.Label = ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ESfraPlotType), ePlotType);
+            oDescriptor.Label = Dta7DataModelLib.Localizer.EnumString(typeof(ESfraPlotType), ePlotType);
 
             return oDescriptor;
         }

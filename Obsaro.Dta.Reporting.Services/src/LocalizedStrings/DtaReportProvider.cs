@@ -33,7 +33,7 @@ namespace Obsaro.Dta.Reporting.Services.LocalizedStrings
         {
             // sAttribute selects the text variant for the current preference; the capacitor and
             // transformer labels pass "MEAS" and "CORR".
-            return ((EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ELossFactorDisplay), LossFactorPreference, sAttribute);
+            return Dta7DataModelLib.Localizer.EnumString(typeof(ELossFactorDisplay), LossFactorPreference, sAttribute);
         }
     }
 
