@@ -16,7 +16,7 @@ namespace Obsaro.Dta.Reporting.Services.ReportTypes
                 Source = model,
                 Reference = session
             };
-            ((ReportSource)source).Name = apparatusTitle;     // Name this report source for preferences
+            source.Name = apparatusTitle;     // Name this report source for preferences
             return source;
         }
 
@@ -30,7 +30,7 @@ namespace Obsaro.Dta.Reporting.Services.ReportTypes
                     Filename = filename,
                     Index = sessionIndex
                 };
-            ((ReportSource)source).Name = apparatusTitle;
+            source.Name = apparatusTitle;
             return source;
         }
     }
