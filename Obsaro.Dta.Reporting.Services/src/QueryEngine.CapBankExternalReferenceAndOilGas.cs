@@ -412,24 +412,24 @@ namespace Obsaro.Dta.Reporting.Services
 
                     var dgaTestItems = new List<DGATestItem>();
                     // Rows keep the order of the apparatus' dissolved gas list.
-                    foreach (DissolvedGas obj in describedGasList)
+                    foreach (DissolvedGas sample in describedGasList)
                     {
                         var testItem = new DGATestItem(item.Id);
 
-                        testItem.SampleLocation = obj.Description.Report();
-                        testItem.TopOilTemperature = obj.TopOilTemp.Report();
-                        testItem.H2 = obj.H2.Report();
-                        testItem.O2 = obj.O2.Report();
-                        testItem.N2 = obj.N2.Report();
-                        testItem.CH4 = obj.Ch4.Report();
-                        testItem.CO = obj.Co.Report();
-                        testItem.C2H6 = obj.C2H6.Report();
-                        testItem.CO2 = obj.Co2.Report();
-                        testItem.C2H4 = obj.C2H4.Report();
-                        testItem.C2H2 = obj.C2H2.Report();
-                        testItem.TotalGas = obj.TotalGas.Report();
-                        testItem.CombinedGas = obj.CombinedGas.Report();
-                        testItem.EstimatedTSG = obj.EstTCGPercent.Report();
+                        testItem.SampleLocation = sample.Description.Report();
+                        testItem.TopOilTemperature = sample.TopOilTemp.Report();
+                        testItem.H2 = sample.H2.Report();
+                        testItem.O2 = sample.O2.Report();
+                        testItem.N2 = sample.N2.Report();
+                        testItem.CH4 = sample.Ch4.Report();
+                        testItem.CO = sample.Co.Report();
+                        testItem.C2H6 = sample.C2H6.Report();
+                        testItem.CO2 = sample.Co2.Report();
+                        testItem.C2H4 = sample.C2H4.Report();
+                        testItem.C2H2 = sample.C2H2.Report();
+                        testItem.TotalGas = sample.TotalGas.Report();
+                        testItem.CombinedGas = sample.CombinedGas.Report();
+                        testItem.EstimatedTSG = sample.EstTCGPercent.Report();
 
                         dgaTestItems.Add(testItem);
                     }

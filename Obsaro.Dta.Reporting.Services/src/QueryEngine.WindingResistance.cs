@@ -102,7 +102,7 @@ namespace Obsaro.Dta.Reporting.Services {
           foreach (ManualWindingResistanceTest test in list) {
             ManualWindingResistanceTestBundle wrBundle = test.WindingResistanceBundle;
             foreach (ManualWindingResistanceFields fields in wrBundle.WindingResistanceFields) {
-              var item2 = new DefaultWindingResistenceItem(item.Id) {
+              var resistanceRow = new DefaultWindingResistenceItem(item.Id) {
                 DetcLtc = dtaModel.BuildCombinedDETC_LTCLabel(test.TapChangers),
                 HVResistence = fields.Resistance1.Report(),
                 LVResistence = fields.Resistance2.Report(),
@@ -122,14 +122,14 @@ namespace Obsaro.Dta.Reporting.Services {
               // for other types the TV fields stay at their defaults.
               var apparatusType = dtaModel.ApparatusType;
               if (apparatusType == EApparatus.VoltageRegulator ||apparatusType ==  EApparatus.TapChanger) {
-                item2.TVResistence = fields.Resistance3.Report();
-                item2.TVUnits = fields.Units3.Report();
-                item2.TVCalculatedResistence = wrBundle.CalculatedResistance3.Report();
-                item2.TVCorrectedResistence = wrBundle.CorrectedResistance3.Report();
-                item2.TVCorrectionFactor = wrBundle.CorrFactor3.Report();
-                item2.TVPercentageDeviation = wrBundle.PercentDeviation3.Report();
+                resistanceRow.TVResistence = fields.Resistance3.Report();
+                resistanceRow.TVUnits = fields.Units3.Report();
+                resistanceRow.TVCalculatedResistence = wrBundle.CalculatedResistance3.Report();
+                resistanceRow.TVCorrectedResistence = wrBundle.CorrectedResistance3.Report();
+                resistanceRow.TVCorrectionFactor = wrBundle.CorrFactor3.Report();
+                resistanceRow.TVPercentageDeviation = wrBundle.PercentDeviation3.Report();
               }
-              sRowList.Add(item2);
+              sRowList.Add(resistanceRow);
               // sCount is incremented but not read afterward.
               ++sCount;
             }

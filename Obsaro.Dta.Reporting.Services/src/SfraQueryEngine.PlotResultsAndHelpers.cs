@@ -287,12 +287,12 @@ namespace Obsaro.Dta.Reporting.Services
                 var report = new List<Data.SfraResultsFileItem>();  // files
 
                 var fileDescriptors = new List<string>();
-                foreach (Data.SfraTraceItem item2 in sfraTraceItemsTestResults)
+                foreach (Data.SfraTraceItem traceItem in sfraTraceItemsTestResults)
                 {
                     // Filename and session text together identify an imported file. Two traces
                     // from the same file and session share one reference; the same file with a
                     // different session gets its own reference.
-                    string fileDescriptor = item2.Filename + item2.Session;
+                    string fileDescriptor = traceItem.Filename + traceItem.Session;
 
                     // An empty descriptor means a trace that was not imported, so it gets no file
                     // reference and no row in the file list.
@@ -305,7 +305,7 @@ namespace Obsaro.Dta.Reporting.Services
                         {
                             // fileRef is the index into the list of fileDescriptors (list not included with results)
                             // it is used as the value of the File column in the trace item table.
-                            item2.FileRef = (fileRef + 1).ToString();
+                            traceItem.FileRef = (fileRef + 1).ToString();
                         }
                         else
                         {
@@ -313,13 +313,13 @@ namespace Obsaro.Dta.Reporting.Services
                             fileDescriptors.Add(fileDescriptor);
                             // The descriptor was just appended, so the count equals its 1-based
                             // position, matching the (index + 1) rule used for repeats.
-                            item2.FileRef = fileDescriptors.Count.ToString();
+                            traceItem.FileRef = fileDescriptors.Count.ToString();
 
                             // after adding the file to the list of the unique file descriptors the file can be appended to the file list report
                             var filesItem = new Data.SfraResultsFileItem(item.Id);
                             {
-                                filesItem.FileRef = item2.FileRef; filesItem.Filename = item2.Filename; filesItem.Session = item2.Session;
-                                filesItem.Asset = item2.Asset;
+                                filesItem.FileRef = traceItem.FileRef; filesItem.Filename = traceItem.Filename; filesItem.Session = traceItem.Session;
+                                filesItem.Asset = traceItem.Asset;
                             };
 
                             report.Add(filesItem);
