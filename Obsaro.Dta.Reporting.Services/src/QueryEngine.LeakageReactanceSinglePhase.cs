@@ -3,7 +3,6 @@ using System.Linq;
 using Obsaro.Dta.Reporting.Services.Data;
 using Obsaro.Dta.Reporting.Services.Extensions;
 using Obsaro.SFRA6DataModel;
-using getOthersCommands = Obsaro.Dta.Reporting.Services.LocalizedStrings;
 using Obsaro.SFRA6DataModel.util;
 using Obsaro.IO;
 using static Obsaro.Dta.Reporting.Services.QueryEngine;
@@ -36,13 +35,13 @@ namespace Obsaro.Dta.Reporting.Services
             return;
           }
           item.ItemType = "LeakageReactanceTests";
-          item.Header = string.Format(getOthersCommands.SR.DtaReport_LeakageReactanceTestsSinglePhase);
+          item.Header = string.Format(LocalizedStrings.SR.DtaReport_LeakageReactanceTestsSinglePhase);
           break;
         default:
           item.ItemType = "LeakageReactanceTests";
           // Other apparatus types get one section per winding pair, so the pair name is formatted
           // into the header to tell the sections apart.
-          item.Header = string.Format(getOthersCommands.SR.DtaReport_LeakageReactanceTestsSinglePhaseFmt, winding.Report());
+          item.Header = string.Format(LocalizedStrings.SR.DtaReport_LeakageReactanceTestsSinglePhaseFmt, winding.Report());
           break;
       }
 
@@ -65,12 +64,12 @@ namespace Obsaro.Dta.Reporting.Services
           {
             DetcLtc = dtaModel.GetLR_DETLTC_NameForReports(a.a.lrt.LRNameplateId, llrNP, winding),
             Phase = a.fields.PhaseDesignations.Report(),
-            Voltage = a.fields.Voltage.Report(getOthersCommands.SR.DtaReport_VoltsAbbreviation),
-            Current = a.fields.Current.Report(getOthersCommands.SR.DtaReport_AmpsAbbreviation),
-            Wattage = a.fields.Watts.Report(getOthersCommands.SR.DtaReport_WattsAbbreviation),
+            Voltage = a.fields.Voltage.Report(LocalizedStrings.SR.DtaReport_VoltsAbbreviation),
+            Current = a.fields.Current.Report(LocalizedStrings.SR.DtaReport_AmpsAbbreviation),
+            Wattage = a.fields.Watts.Report(LocalizedStrings.SR.DtaReport_WattsAbbreviation),
             PfMeasurement = a.fields.Pfm.Report(),
             Impedance = ScaledTestResults.Resistance(a.fields.Impedance),
-            Inductance = a.fields.Inductance.Report(getOthersCommands.SR.DtaReport_HenrysAbbreviation),
+            Inductance = a.fields.Inductance.Report(LocalizedStrings.SR.DtaReport_HenrysAbbreviation),
             Reactance = ScaledTestResults.Resistance(a.fields.Reactance),
             Resistence = ScaledTestResults.Resistance(a.fields.Resistance),
             ManualRating = a.a.sub.TesterRating.Report(),
@@ -118,7 +117,7 @@ namespace Obsaro.Dta.Reporting.Services
             var noteItems = leakageReactanceSinglePhaseTests.SelectMany(lrt => new[] { lrt.LRTestA }, (lrt, sub) => new { lrt, sub })
               .Select(a => new { a, fields = a.sub.LRResultsFields })
               .Where(a => !string.IsNullOrEmpty(a.fields.Note))
-              .Select(a => new NoteItem(item.Id, getOthersCommands.SR.DtaReport_Note, a.fields.Note))
+              .Select(a => new NoteItem(item.Id, LocalizedStrings.SR.DtaReport_Note, a.fields.Note))
               .ToList();
 
             if (noteItems.Count > 0)
