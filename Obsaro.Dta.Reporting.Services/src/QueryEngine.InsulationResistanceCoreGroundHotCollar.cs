@@ -115,7 +115,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                         item.Header = $"{SR.DtaReport_InsulationResistance}";
 
-                        int x = 0;
+                        int rowIndex = 0;
 
                         // open tank
                         var results = ir.IRFields
@@ -125,14 +125,15 @@ namespace Obsaro.Dta.Reporting.Services
                                 SerialNumber = ir.SerialNumber,
                                 HeaderVoltage = ir.Volts.Report(2),
                                 TestType = SR.DtaReport_OpenBreakerTests,
-                                Specimen = BushingHelper.Get(x++, dtaSession, (index) =>
+                                Specimen = BushingHelper.Get(rowIndex++, dtaSession, (index) =>
                                 {
-                                    // Runs after x++ has advanced x, so x is one higher than the
-                                    // index passed in: the first six rows read Bushing 1..6 and
-                                    // later rows Pole 1, 2, 3 (x = 7 gives Pole 1).
-                                    return x <= 6
-                                    ? string.Format(SR.DtaReport_BushingBracedNumber, x)
-                                    : string.Format(SR.DtaReport_PoleBracedNumber, x - 6);
+                                    // Runs after rowIndex++ has advanced rowIndex, so rowIndex is
+                                    // one higher than the index passed in: the first six rows read
+                                    // Bushing 1..6 and later rows Pole 1, 2, 3 (rowIndex = 7 gives
+                                    // Pole 1).
+                                    return rowIndex <= 6
+                                    ? string.Format(SR.DtaReport_BushingBracedNumber, rowIndex)
+                                    : string.Format(SR.DtaReport_PoleBracedNumber, rowIndex - 6);
                                 }),
                                 Resistence = field.MegOhms.Report(2),
                                 Voltage = field.Volts.Report(2),
@@ -145,16 +146,16 @@ namespace Obsaro.Dta.Reporting.Services
                             .ToList();
 
                         // closed tank
-                        x = 0 - ir.IRFields.Count + 3;
+                        rowIndex = 0 - ir.IRFields.Count + 3;
 
-                        // Select runs for every field before Skip drops them, so x++ still
+                        // Select runs for every field before Skip drops them, so rowIndex++ still
                         // advances for the skipped ones; moving Skip ahead of Select would shift
                         // the phase numbering.
                         var ctqueries = ir.IRFields
                             .Select(field => new InsulationResistenceItem(item.Id)
                             {
                                 TestType = SR.DtaReport_ClosedBreakerTests,
-                                Specimen = PhaseHelper.Get(x++, dtaModel),
+                                Specimen = PhaseHelper.Get(rowIndex++, dtaModel),
                                 Resistence = field.MegOhms.Report(2),
                                 Voltage = field.Volts.Report(2),
                                 ResistenceT1 = field.T1.Report(2),
