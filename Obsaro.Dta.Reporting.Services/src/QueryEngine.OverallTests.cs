@@ -219,7 +219,7 @@ namespace Obsaro.Dta.Reporting.Services
                         int id = 1;
                         // The first Select pairs each test with its number. Because ToList
                         // enumerates once, the numbers are 1, 2, 3 in list order.
-                        var testlist = testList1.Select((test) => { var tmp = new { test, rowId = id++ }; return tmp; }).Select((a) =>
+                        var testlist = testList1.Select((test) => new { test, rowId = id++ }).Select((a) =>
                             new Dta.OverallTestItem(item.Id)
                             {
                                 Measurement = a.rowId.ToString(),
@@ -275,7 +275,7 @@ namespace Obsaro.Dta.Reporting.Services
                         // Separate counter, so the tip-up table starts its numbering at 1 no
                         // matter how many overall rows came before it.
                         int id = 1;
-                        var testlist = testList2.Select((test) => { var tmp = new { test, rowId = id++ }; return tmp; }).Select((a) =>
+                        var testlist = testList2.Select((test) => new { test, rowId = id++ }).Select((a) =>
                             new Dta.OverallTestItem(item.Id)
                             {
                                 Measurement = a.rowId.ToString(),
