@@ -50,10 +50,10 @@ namespace Obsaro.Sfra.Reporting.Services
         /// </summary>
         public override bool Serialize(string sFile)
         {
-            var tmp = Sources;
+            var savedSources = Sources;
             Sources = null;
             Serializer.Serialize(this, sFile);
-            Sources = tmp;
+            Sources = savedSources;
             return true;
         }
     }
