@@ -80,14 +80,14 @@ namespace Obsaro.Reporting.Services
                 "Report_BatchFileNamePart", sBatchNo));
         }
 
-        public abstract void AddDataSourceItem(object EventArgs, string sName, object oValue);
+        public abstract void AddDataSourceItem(object oImplArgs, string sName, object oValue);
 
-        public abstract string GetReportPath(object EventArgs);
+        public abstract string GetReportPath(object oImplArgs);
 
-        public abstract IList<string> GetDataSourceNames(object EventArgs);
+        public abstract IList<string> GetDataSourceNames(object oImplArgs);
 
-        public abstract int GetParameterAsId(object EventArgs, string param, int index);
-        public abstract string GetParameterAsString(object EventArgs, string param, int index);
+        public abstract int GetParameterAsId(object oImplArgs, string param, int index);
+        public abstract string GetParameterAsString(object oImplArgs, string param, int index);
 
         protected abstract void Clear();
     }

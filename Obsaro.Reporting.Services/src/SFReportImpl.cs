@@ -220,17 +220,17 @@ namespace Obsaro.Reporting.Services
             }
         }
 
-        public override void AddDataSourceItem(object EventArgs, string sName, object oValue)
+        public override void AddDataSourceItem(object oImplArgs, string sName, object oValue)
         {
-            (((Syncfusion.Windows.Reports.SubreportProcessingEventArgs)EventArgs).DataSources).Add(new Syncfusion.Windows.Reports.ReportDataSource(sName, oValue));
+            (((Syncfusion.Windows.Reports.SubreportProcessingEventArgs)oImplArgs).DataSources).Add(new Syncfusion.Windows.Reports.ReportDataSource(sName, oValue));
         }
 
-        public override int GetParameterAsId(object EventArgs, string param, int index)
+        public override int GetParameterAsId(object oImplArgs, string param, int index)
         {
             // Returns -1 when the parameter is missing, has no value at that index, or is blank.
             // Non-numeric text makes int.Parse throw.
             int id = -1;
-            String sID = GetParameterAsString(EventArgs, param, index);
+            String sID = GetParameterAsString(oImplArgs, param, index);
             if (!String.IsNullOrWhiteSpace(sID))
             {
                 id = int.Parse(sID);
@@ -239,9 +239,9 @@ namespace Obsaro.Reporting.Services
             return id;
         }
 
-        public override string GetParameterAsString(object EventArgs, string param, int index)
+        public override string GetParameterAsString(object oImplArgs, string param, int index)
         {
-            Syncfusion.Windows.Reports.SubreportProcessingEventArgs arg = (Syncfusion.Windows.Reports.SubreportProcessingEventArgs)EventArgs;
+            Syncfusion.Windows.Reports.SubreportProcessingEventArgs arg = (Syncfusion.Windows.Reports.SubreportProcessingEventArgs)oImplArgs;
             string sValue = string.Empty;
             // A missing parameter or an index past the end of the values gives an empty string
             // rather than an exception.
@@ -262,14 +262,14 @@ namespace Obsaro.Reporting.Services
             return sValue;
         }
 
-        public override string GetReportPath(object EventArgs)
+        public override string GetReportPath(object oImplArgs)
         {
-            return ((Syncfusion.Windows.Reports.SubreportProcessingEventArgs)EventArgs).ReportPath;
+            return ((Syncfusion.Windows.Reports.SubreportProcessingEventArgs)oImplArgs).ReportPath;
         }
 
-        public override IList<string> GetDataSourceNames(object EventArgs)
+        public override IList<string> GetDataSourceNames(object oImplArgs)
         {
-            return ((Syncfusion.Windows.Reports.SubreportProcessingEventArgs)EventArgs).DataSourceNames;
+            return ((Syncfusion.Windows.Reports.SubreportProcessingEventArgs)oImplArgs).DataSourceNames;
         }
 
         #region Private Methods

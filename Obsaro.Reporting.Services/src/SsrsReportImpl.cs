@@ -132,18 +132,18 @@ namespace Obsaro.Reporting.Services
             OnReportImplProcessing(m_ImplArgs);
         }
 
-        public override void AddDataSourceItem(object EventArgs, string sName, object oDatasource
+        public override void AddDataSourceItem(object oImplArgs, string sName, object oDatasource
 )
         {
- 	        ((SubreportProcessingEventArgs)EventArgs).DataSources.Add(new ReportDataSource(sName, oDatasource));
+ 	        ((SubreportProcessingEventArgs)oImplArgs).DataSources.Add(new ReportDataSource(sName, oDatasource));
         }
 
-        public override int GetParameterAsId(object EventArgs, string param, int index)
+        public override int GetParameterAsId(object oImplArgs, string param, int index)
         {
             // Returns -1 when the value is missing or blank. Non-numeric text makes int.Parse
             // throw.
             int id = -1;
-            String sID = GetParameterAsString(EventArgs, param, index);
+            String sID = GetParameterAsString(oImplArgs, param, index);
             if (!String.IsNullOrWhiteSpace(sID))
             {
                 id = int.Parse(sID);
@@ -152,9 +152,9 @@ namespace Obsaro.Reporting.Services
             return id;
         }
 
-        public override string GetParameterAsString(object EventArgs, string param, int index)
+        public override string GetParameterAsString(object oImplArgs, string param, int index)
         {
-            SubreportProcessingEventArgs arg = (SubreportProcessingEventArgs)EventArgs;
+            SubreportProcessingEventArgs arg = (SubreportProcessingEventArgs)oImplArgs;
             string sValue = string.Empty;
             // A missing parameter or an index past the end of the values gives an empty string.
             if (arg.Parameters != null && arg.Parameters.Count > 0)
@@ -174,14 +174,14 @@ namespace Obsaro.Reporting.Services
             return sValue;
         }
 
-        public override string GetReportPath(object EventArgs)
+        public override string GetReportPath(object oImplArgs)
         {
-            return ((SubreportProcessingEventArgs)EventArgs).ReportPath;
+            return ((SubreportProcessingEventArgs)oImplArgs).ReportPath;
         }
 
-        public override IList<string> GetDataSourceNames(object EventArgs)
+        public override IList<string> GetDataSourceNames(object oImplArgs)
         {
-            return ((SubreportProcessingEventArgs)EventArgs).DataSourceNames;
+            return ((SubreportProcessingEventArgs)oImplArgs).DataSourceNames;
         }
 
         #region Private Methods
