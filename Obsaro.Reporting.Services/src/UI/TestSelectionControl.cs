@@ -44,7 +44,7 @@ namespace Obsaro.Reporting.Services.UI
         /// </summary>
         private int m_icPrevCount = 0;
         private List<string> m_oColumnHeaders;
-        private int[] m_asColWidths; // initial column widths - we restore these when applicaiton of report type changes
+        private int[] m_aiColWidths; // initial column widths - we restore these when applicaiton of report type changes
         #endregion
 
         #region Constructor
@@ -92,7 +92,7 @@ namespace Obsaro.Reporting.Services.UI
 
             // We add one column to represent the node name
             multiColumnTreeView1.Columns.Add(new TreeColumnAdv());
-            multiColumnTreeView1.Columns[i++].Width = m_asColWidths[0];
+            multiColumnTreeView1.Columns[i++].Width = m_aiColWidths[0];
 
             foreach (string sHeader in oColumnHeaders)
             {
@@ -101,17 +101,17 @@ namespace Obsaro.Reporting.Services.UI
             }
 
             multiColumnTreeView1.Columns.Add(new TreeColumnAdv(LocalizedStrings.SR.ReportDetails_ColumnType));
-            multiColumnTreeView1.Columns[i++].Width = m_asColWidths[1];
+            multiColumnTreeView1.Columns[i++].Width = m_aiColWidths[1];
 
             multiColumnTreeView1.Columns.Add(new TreeColumnAdv(LocalizedStrings.SR.ReportDetails_ColumnRun));
-            multiColumnTreeView1.Columns[i++].Width = m_asColWidths[2];
+            multiColumnTreeView1.Columns[i++].Width = m_aiColWidths[2];
 
             multiColumnTreeView1.Columns.Add(new TreeColumnAdv(LocalizedStrings.SR.ReportDetails_PF));
-            multiColumnTreeView1.Columns[i++].Width = m_asColWidths[3];
+            multiColumnTreeView1.Columns[i++].Width = m_aiColWidths[3];
 
             // An additional column at the end for user to be able to play around
             multiColumnTreeView1.Columns.Add(new TreeColumnAdv());
-            multiColumnTreeView1.Columns[i++].Width = m_asColWidths[4];
+            multiColumnTreeView1.Columns[i++].Width = m_aiColWidths[4];
         }
         #endregion
 
@@ -505,10 +505,10 @@ namespace Obsaro.Reporting.Services.UI
         private void StoreInitialColumnWidths()
         {
             int len = multiColumnTreeView1.Columns.Count;
-            m_asColWidths = new int[len];
+            m_aiColWidths = new int[len];
 
             for (int i = 0; i < len; i++)
-                m_asColWidths[i] = multiColumnTreeView1.Columns[i].Width;
+                m_aiColWidths[i] = multiColumnTreeView1.Columns[i].Width;
 
         }
 
