@@ -90,7 +90,6 @@ namespace Obsaro.Dta.Reporting.Services {
         // Every apparatus other than rotating machinery takes this path, including transformers,
         // regulators and capacitors.
         var list = dtaSession.Apparatus.ManualWindingResistanceTests;
-        int sCount = 0;
         if (list != null) {
           // ItemType is switched only when a test list exists; with a null list the item keeps
           // "WindingResistence" but is never added.
@@ -130,8 +129,6 @@ namespace Obsaro.Dta.Reporting.Services {
                 resistanceRow.TVPercentageDeviation = wrBundle.PercentDeviation3.Report();
               }
               sRowList.Add(resistanceRow);
-              // sCount is incremented but not read afterward.
-              ++sCount;
             }
           }
           // The nameplate item is appended only after AddItem and only when rows exist, so it
@@ -233,7 +230,6 @@ namespace Obsaro.Dta.Reporting.Services {
       }
 
       var m7a = dtaModel.GetM7WindingResistanceTestList(dtaSession, eWinding);
-      int sCount = 0;
 
       if (m7a != null) {
         List<NewWindingResistanceItem> sRowList = new List<NewWindingResistanceItem>();
@@ -284,7 +280,6 @@ namespace Obsaro.Dta.Reporting.Services {
             sRow.CorrectedResistance = ScaledTestResults.Resistance(corrResistance);
             sRow.PercentageDeviation = pctDev.Report();
             sRowList.Add(sRow);
-            ++sCount;
           }
         }
 
