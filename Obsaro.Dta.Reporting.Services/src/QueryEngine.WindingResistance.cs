@@ -97,7 +97,7 @@ namespace Obsaro.Dta.Reporting.Services {
           System.Collections.Specialized.StringCollection phaseDesignations = new System.Collections.Specialized.StringCollection();
           string[] phases = new string[] { "A", "B", "C" };
           phaseDesignations.AddRange(phases);
-          List<DefaultWindingResistenceItem> sRowList = new List<DefaultWindingResistenceItem>();
+          List<DefaultWindingResistenceItem> cRowList = new List<DefaultWindingResistenceItem>();
           foreach (ManualWindingResistanceTest test in list) {
             ManualWindingResistanceTestBundle wrBundle = test.WindingResistanceBundle;
             foreach (ManualWindingResistanceFields fields in wrBundle.WindingResistanceFields) {
@@ -128,15 +128,15 @@ namespace Obsaro.Dta.Reporting.Services {
                 resistanceRow.TVCorrectionFactor = wrBundle.CorrFactor3.Report();
                 resistanceRow.TVPercentageDeviation = wrBundle.PercentDeviation3.Report();
               }
-              sRowList.Add(resistanceRow);
+              cRowList.Add(resistanceRow);
             }
           }
           // The nameplate item is appended only after AddItem and only when rows exist, so it
           // shares the item's id.
-          if (sRowList.Count() > 0) {
+          if (cRowList.Count() > 0) {
             AddItem(data, item);
             AppendItemWindingResistanceNameplateItem(data, dtaModel, dtaSession, item);
-            data.DefaultWindingResistenceItemsDictionary.Add(item.Id, sRowList);
+            data.DefaultWindingResistenceItemsDictionary.Add(item.Id, cRowList);
 
             if (includeNotes) {
               // Notes are flattened across all tests and all field sets, in the same order as the
@@ -232,12 +232,12 @@ namespace Obsaro.Dta.Reporting.Services {
       var m7a = dtaModel.GetM7WindingResistanceTestList(dtaSession, eWinding);
 
       if (m7a != null) {
-        List<NewWindingResistanceItem> sRowList = new List<NewWindingResistanceItem>();
+        List<NewWindingResistanceItem> cRowList = new List<NewWindingResistanceItem>();
         foreach (M7WindingResistanceTest m7 in m7a) {
           // One row per phase for each test: a three phase test with two measurements yields six
           // rows, ordered A, B, C per test.
           for (int i = 0; i < phaseCount; i++) {
-            NewWindingResistanceItem sRow = new NewWindingResistanceItem(item.Id);
+            NewWindingResistanceItem oRow = new NewWindingResistanceItem(item.Id);
             EPhaseDesignations ePhaseDesignation = 0;
             // MinValue marks a field as unset; it is replaced for every i below 3, which the phase
             // count guarantees.
@@ -268,27 +268,27 @@ namespace Obsaro.Dta.Reporting.Services {
                 pctDev = m7.WindingResistanceFields.PercentDeviation3;
                 break;
             }
-            sRow.Winding = Dta7DataModelLib.Localizer.EnumString(typeof(EWinding), eWinding);
+            oRow.Winding = Dta7DataModelLib.Localizer.EnumString(typeof(EWinding), eWinding);
             // Tests included in the plot show a filled circle; the others show a single space so
             // the cell is not empty.
-            sRow.Plot = m7.IncludeInPlot ? "" + "\u25CF" : " ";
-            sRow.RequestedCurrent = m7.RequestedTestAmps.Report();
-            sRow.DetcLtc = dtaModel.BuildCombinedDETC_LTCLabel(m7.TapChangers);
-            sRow.PhaseName = ePhaseDesignation.Get();
-            sRow.MeasuredCurrent = actualCurrent.Report();
-            sRow.MeasuredResistance = ScaledTestResults.Resistance(calcResistance);
-            sRow.CorrectedResistance = ScaledTestResults.Resistance(corrResistance);
-            sRow.PercentageDeviation = pctDev.Report();
-            sRowList.Add(sRow);
+            oRow.Plot = m7.IncludeInPlot ? "" + "\u25CF" : " ";
+            oRow.RequestedCurrent = m7.RequestedTestAmps.Report();
+            oRow.DetcLtc = dtaModel.BuildCombinedDETC_LTCLabel(m7.TapChangers);
+            oRow.PhaseName = ePhaseDesignation.Get();
+            oRow.MeasuredCurrent = actualCurrent.Report();
+            oRow.MeasuredResistance = ScaledTestResults.Resistance(calcResistance);
+            oRow.CorrectedResistance = ScaledTestResults.Resistance(corrResistance);
+            oRow.PercentageDeviation = pctDev.Report();
+            cRowList.Add(oRow);
           }
         }
 
         // Even with tests present, a zero phase count leaves the list empty and nothing is added
         // to the report.
-        if (sRowList.Count() > 0) {
+        if (cRowList.Count() > 0) {
           AddItem(data, item);
           AppendItemNewWindingResistanceNameplateItem(data, dtaModel, dtaSession, item);
-          data.NewWindingResistanceItemsDictionary.Add(item.Id, sRowList);
+          data.NewWindingResistanceItemsDictionary.Add(item.Id, cRowList);
         }
       }
     }
