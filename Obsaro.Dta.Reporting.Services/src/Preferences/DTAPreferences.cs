@@ -257,7 +257,7 @@ namespace Obsaro.Dta.Reporting.Services.Preferences
                 oReg = null;
             }
 
-            // SeeWe found it
+            // See if we found it
             if (oReg != null)
             {
                 // We found it, return the key
