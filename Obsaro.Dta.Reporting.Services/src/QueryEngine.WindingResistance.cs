@@ -271,7 +271,7 @@ namespace Obsaro.Dta.Reporting.Services {
             oRow.Winding = Dta7DataModelLib.Localizer.EnumString(typeof(EWinding), eWinding);
             // Tests included in the plot show a filled circle; the others show a single space so
             // the cell is not empty.
-            oRow.Plot = m7.IncludeInPlot ? "" + "\u25CF" : " ";
+            oRow.Plot = m7.IncludeInPlot ? "\u25CF" : " ";
             oRow.RequestedCurrent = m7.RequestedTestAmps.Report();
             oRow.DetcLtc = dtaModel.BuildCombinedDETC_LTCLabel(m7.TapChangers);
             oRow.PhaseName = ePhaseDesignation.Get();
