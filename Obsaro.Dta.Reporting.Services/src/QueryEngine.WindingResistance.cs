@@ -90,7 +90,6 @@ namespace Obsaro.Dta.Reporting.Services {
         // Every apparatus other than rotating machinery takes this path, including transformers,
         // regulators and capacitors.
         var list = dtaSession.Apparatus.ManualWindingResistanceTests;
-        int sCount = 0;
         if (list != null) {
           // ItemType is switched only when a test list exists; with a null list the item keeps
           // "WindingResistence" but is never added.
@@ -98,11 +97,11 @@ namespace Obsaro.Dta.Reporting.Services {
           System.Collections.Specialized.StringCollection phaseDesignations = new System.Collections.Specialized.StringCollection();
           string[] phases = new string[] { "A", "B", "C" };
           phaseDesignations.AddRange(phases);
-          List<DefaultWindingResistenceItem> sRowList = new List<DefaultWindingResistenceItem>();
+          List<DefaultWindingResistenceItem> cRowList = new List<DefaultWindingResistenceItem>();
           foreach (ManualWindingResistanceTest test in list) {
             ManualWindingResistanceTestBundle wrBundle = test.WindingResistanceBundle;
             foreach (ManualWindingResistanceFields fields in wrBundle.WindingResistanceFields) {
-              var item2 = new DefaultWindingResistenceItem(item.Id) {
+              var resistanceRow = new DefaultWindingResistenceItem(item.Id) {
                 DetcLtc = dtaModel.BuildCombinedDETC_LTCLabel(test.TapChangers),
                 HVResistence = fields.Resistance1.Report(),
                 LVResistence = fields.Resistance2.Report(),
@@ -122,24 +121,22 @@ namespace Obsaro.Dta.Reporting.Services {
               // for other types the TV fields stay at their defaults.
               var apparatusType = dtaModel.ApparatusType;
               if (apparatusType == EApparatus.VoltageRegulator ||apparatusType ==  EApparatus.TapChanger) {
-                item2.TVResistence = fields.Resistance3.Report();
-                item2.TVUnits = fields.Units3.Report();
-                item2.TVCalculatedResistence = wrBundle.CalculatedResistance3.Report();
-                item2.TVCorrectedResistence = wrBundle.CorrectedResistance3.Report();
-                item2.TVCorrectionFactor = wrBundle.CorrFactor3.Report();
-                item2.TVPercentageDeviation = wrBundle.PercentDeviation3.Report();
+                resistanceRow.TVResistence = fields.Resistance3.Report();
+                resistanceRow.TVUnits = fields.Units3.Report();
+                resistanceRow.TVCalculatedResistence = wrBundle.CalculatedResistance3.Report();
+                resistanceRow.TVCorrectedResistence = wrBundle.CorrectedResistance3.Report();
+                resistanceRow.TVCorrectionFactor = wrBundle.CorrFactor3.Report();
+                resistanceRow.TVPercentageDeviation = wrBundle.PercentDeviation3.Report();
               }
-              sRowList.Add(item2);
-              // sCount is incremented but not read afterward.
-              ++sCount;
+              cRowList.Add(resistanceRow);
             }
           }
           // The nameplate item is appended only after AddItem and only when rows exist, so it
           // shares the item's id.
-          if (sRowList.Count() > 0) {
+          if (cRowList.Count() > 0) {
             AddItem(data, item);
             AppendItemWindingResistanceNameplateItem(data, dtaModel, dtaSession, item);
-            data.DefaultWindingResistenceItemsDictionary.Add(item.Id, sRowList);
+            data.DefaultWindingResistenceItemsDictionary.Add(item.Id, cRowList);
 
             if (includeNotes) {
               // Notes are flattened across all tests and all field sets, in the same order as the
@@ -233,15 +230,14 @@ namespace Obsaro.Dta.Reporting.Services {
       }
 
       var m7a = dtaModel.GetM7WindingResistanceTestList(dtaSession, eWinding);
-      int sCount = 0;
 
       if (m7a != null) {
-        List<NewWindingResistanceItem> sRowList = new List<NewWindingResistanceItem>();
+        List<NewWindingResistanceItem> cRowList = new List<NewWindingResistanceItem>();
         foreach (M7WindingResistanceTest m7 in m7a) {
           // One row per phase for each test: a three phase test with two measurements yields six
           // rows, ordered A, B, C per test.
           for (int i = 0; i < phaseCount; i++) {
-            NewWindingResistanceItem sRow = new NewWindingResistanceItem(item.Id);
+            NewWindingResistanceItem oRow = new NewWindingResistanceItem(item.Id);
             EPhaseDesignations ePhaseDesignation = 0;
             // MinValue marks a field as unset; it is replaced for every i below 3, which the phase
             // count guarantees.
@@ -272,28 +268,27 @@ namespace Obsaro.Dta.Reporting.Services {
                 pctDev = m7.WindingResistanceFields.PercentDeviation3;
                 break;
             }
-            sRow.Winding = Dta7DataModelLib.Localizer.EnumString(typeof(EWinding), eWinding);
+            oRow.Winding = Dta7DataModelLib.Localizer.EnumString(typeof(EWinding), eWinding);
             // Tests included in the plot show a filled circle; the others show a single space so
             // the cell is not empty.
-            sRow.Plot = m7.IncludeInPlot ? "" + "\u25CF" : " ";
-            sRow.RequestedCurrent = m7.RequestedTestAmps.Report();
-            sRow.DetcLtc = dtaModel.BuildCombinedDETC_LTCLabel(m7.TapChangers);
-            sRow.PhaseName = ePhaseDesignation.Get();
-            sRow.MeasuredCurrent = actualCurrent.Report();
-            sRow.MeasuredResistance = ScaledTestResults.Resistance(calcResistance);
-            sRow.CorrectedResistance = ScaledTestResults.Resistance(corrResistance);
-            sRow.PercentageDeviation = pctDev.Report();
-            sRowList.Add(sRow);
-            ++sCount;
+            oRow.Plot = m7.IncludeInPlot ? "\u25CF" : " ";
+            oRow.RequestedCurrent = m7.RequestedTestAmps.Report();
+            oRow.DetcLtc = dtaModel.BuildCombinedDETC_LTCLabel(m7.TapChangers);
+            oRow.PhaseName = ePhaseDesignation.Get();
+            oRow.MeasuredCurrent = actualCurrent.Report();
+            oRow.MeasuredResistance = ScaledTestResults.Resistance(calcResistance);
+            oRow.CorrectedResistance = ScaledTestResults.Resistance(corrResistance);
+            oRow.PercentageDeviation = pctDev.Report();
+            cRowList.Add(oRow);
           }
         }
 
         // Even with tests present, a zero phase count leaves the list empty and nothing is added
         // to the report.
-        if (sRowList.Count() > 0) {
+        if (cRowList.Count() > 0) {
           AddItem(data, item);
           AppendItemNewWindingResistanceNameplateItem(data, dtaModel, dtaSession, item);
-          data.NewWindingResistanceItemsDictionary.Add(item.Id, sRowList);
+          data.NewWindingResistanceItemsDictionary.Add(item.Id, cRowList);
         }
       }
     }

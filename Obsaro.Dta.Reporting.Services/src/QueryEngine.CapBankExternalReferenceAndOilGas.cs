@@ -159,11 +159,11 @@ namespace Obsaro.Dta.Reporting.Services
                 if (string.IsNullOrWhiteSpace(oBAItem.Group)) { oBAItem.Group = All; }
 
                 //
-                // The word Unrated is removed from the Dissipation Factor and Nameplate ratings combined test result in the Balanceness Details report (DIS-6789)
+                // The word Unrated is removed from the Dissipation Factor and Nameplate ratings combined test result in the Balanceness Details report
                 // per client request; a Front End fix was not feasible cause the client reports will need similar updates and to not interfere with other places that the string "Unrated" is being used.
                 //
-                oBAItem.IrManual = ((Obsaro.SFRA6DataModel.RatedBase)test).TesterRating.Report().Exclude(cUnrated);
-                oBAItem.IrAuto = ((Obsaro.SFRA6DataModel.RatedBase)test).ExpertSystemRating.Report().Exclude(cUnrated);
+                oBAItem.IrManual = test.TesterRating.Report().Exclude(cUnrated);
+                oBAItem.IrAuto = test.ExpertSystemRating.Report().Exclude(cUnrated);
 
                 // The API that returns the delta Capacitance does not handle the ENTITY_AS_ZERO_FACTOR properly so re-implemented here with the same logic
                 string sClientDeltaCapacitance = test.DeltaCapacitance == double.MinValue ? "*" : string.Format("{0:0.00}", test.DeltaCapacitance);
@@ -412,24 +412,24 @@ namespace Obsaro.Dta.Reporting.Services
 
                     var dgaTestItems = new List<DGATestItem>();
                     // Rows keep the order of the apparatus' dissolved gas list.
-                    foreach (DissolvedGas obj in describedGasList)
+                    foreach (DissolvedGas sample in describedGasList)
                     {
                         var testItem = new DGATestItem(item.Id);
 
-                        testItem.SampleLocation = obj.Description.Report();
-                        testItem.TopOilTemperature = obj.TopOilTemp.Report();
-                        testItem.H2 = obj.H2.Report();
-                        testItem.O2 = obj.O2.Report();
-                        testItem.N2 = obj.N2.Report();
-                        testItem.CH4 = obj.Ch4.Report();
-                        testItem.CO = obj.Co.Report();
-                        testItem.C2H6 = obj.C2H6.Report();
-                        testItem.CO2 = obj.Co2.Report();
-                        testItem.C2H4 = obj.C2H4.Report();
-                        testItem.C2H2 = obj.C2H2.Report();
-                        testItem.TotalGas = obj.TotalGas.Report();
-                        testItem.CombinedGas = obj.CombinedGas.Report();
-                        testItem.EstimatedTSG = obj.EstTCGPercent.Report();
+                        testItem.SampleLocation = sample.Description.Report();
+                        testItem.TopOilTemperature = sample.TopOilTemp.Report();
+                        testItem.H2 = sample.H2.Report();
+                        testItem.O2 = sample.O2.Report();
+                        testItem.N2 = sample.N2.Report();
+                        testItem.CH4 = sample.Ch4.Report();
+                        testItem.CO = sample.Co.Report();
+                        testItem.C2H6 = sample.C2H6.Report();
+                        testItem.CO2 = sample.Co2.Report();
+                        testItem.C2H4 = sample.C2H4.Report();
+                        testItem.C2H2 = sample.C2H2.Report();
+                        testItem.TotalGas = sample.TotalGas.Report();
+                        testItem.CombinedGas = sample.CombinedGas.Report();
+                        testItem.EstimatedTSG = sample.EstTCGPercent.Report();
 
                         dgaTestItems.Add(testItem);
                     }
