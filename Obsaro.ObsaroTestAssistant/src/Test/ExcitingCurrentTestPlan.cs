@@ -341,7 +341,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.LTCPosition = iLTCPosition;
                     oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
-                    // FPD-829 Excitation Current Test - Tap values must always be in English in the Sweep report
+                    // Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     // The plain label follows the current UI culture. The FPD label is formatted
                     // under English, and the culture is restored straight afterwards, so only that
@@ -432,7 +432,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.LTCPosition = iLTCPosition;
                     oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
-                    // FPD-829 Excitation Current Test - Tap values must always be in English in the Sweep report
+                    // Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     if (sTapStepPos.Length > 0 )
                     {

@@ -724,7 +724,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Since we have many cells that shouldn't actually appear to be there, we hide the 'outer'
             // corner cell at row 0, col 0 on the grid.
-            grid1.BeginUpdate(); // 2017033 perf
+            grid1.BeginUpdate();
             // Row 0 and column 0 are hidden, so the visible grid starts at row 1 and column 1. All
             // the row and column constants count from there.
             grid1.HideRows[0] = grid1.HideCols[0] = true;

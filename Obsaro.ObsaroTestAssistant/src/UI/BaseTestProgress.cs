@@ -541,7 +541,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         
         #region Layout and Draw
 
-		//Issue236000: The second set of results disappear because of the small size on the smaller screen, now it will 
+		//The second set of results disappear because of the small size on the smaller screen, now it will 
 		//auto resize base on number of devices select
         protected override void OnLayout(LayoutEventArgs levent)
         {            

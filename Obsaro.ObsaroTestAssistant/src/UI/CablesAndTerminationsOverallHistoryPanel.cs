@@ -91,7 +91,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// <summary>
 		/// Resync the history grid to reflect changes in the model.
 		/// </summary>
-		/// <DevNote>Refactored based on DMS #3223 to match CIBOVERALL History table approach</DevNote>
+		/// <DevNote>Refactored to match the CIBOVERALL History table approach</DevNote>
 		protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths) 
 		{  
 			SetupLossFactorHeadings(oGrid, 5, 22, 23);
@@ -190,7 +190,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// <summary>
 		/// Populate the Drop down choice box on the fly.
 		/// </summary>
-		/// <DevNote>Refactored based on DMS #3223 to match CIBOVERALL History table approach</DevNote>
+		/// <DevNote>Refactored to match the CIBOVERALL History table approach</DevNote>
 		private void PopulateTestRowChoiceBox()
 		{
 			m_cTestSelection.Clear();    
@@ -207,7 +207,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// <param name="oSession"></param>
 		/// <param name="sCurrentDesignation"></param>
 		/// <returns></returns>
-		/// <DevNote>Refactored based on DMS #3223 to match CIBOVERALL History table approach</DevNote>
+		/// <DevNote>Refactored to match the CIBOVERALL History table approach</DevNote>
 		private CATOverallTest FindCablesAndTerminationsOverallTest(DtaSession oSession, string sCurrentDesignation) 
 		{   
 			CATOverallTest oTestFound = null; 

@@ -833,7 +833,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         // AFD ramping always uses one block of 1024 sub-cycles. The current bar
                         // value is read before Maximum changes and written back afterwards, to
                         // keep the bar where it was.
-                        m_iVLFCycleCompletionCount = 1024; //  1 * 1024  - DBLM3-273 says AFD is always one block of 1024
+                        m_iVLFCycleCompletionCount = 1024; //  1 * 1024  - AFD is always one block of 1024
                         int iValueForProgressBar = ProgressBar2Ctrl.Value;
                         ProgressBar2Ctrl.Maximum = m_iVLFCycleCompletionCount;
                         ProgressBar2Ctrl.Value = iValueForProgressBar;
@@ -1247,7 +1247,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 m_oInstrument.SkipFrequency = false;
             }
 
-            //56057 Check to see if the new DMS sensor is present before trying to 
+            //Check to see if the new DMS sensor is present before trying to 
             //get the temperature.  This is used to select up-to-date temperature requests below.
             ushort ushPanelStatus = 0;
             try
@@ -1267,7 +1267,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // when the instrument never updates them at the end.
             if (GetTemperature(m_oInitialTemperature, true))
             {
-                //DBLM-2683 Copy the respones into the "End" temperature as default for 
+                //Copy the respones into the "End" temperature as default for 
                 //TE 360 which will not update this afterward. (SFRA 6 will update afterward)
                 m_oFinalTemperature.AirTemperature = m_oInitialTemperature.AirTemperature;
                 m_oFinalTemperature.Humidity = m_oInitialTemperature.Humidity;
@@ -1315,7 +1315,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             bool bReturn = false;
 
-            //DBLM-2683 Changed this so it updates the time-stamp for either the "Beginning" or "End" test conditions
+            //Changed this so it updates the time-stamp for either the "Beginning" or "End" test conditions
             //SFRA 6 tests will up update the "End" conditions again with new readings.
             oDFRTestConditions.TimeStamp_UTC = DateTime.UtcNow;
 
@@ -1379,7 +1379,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     //Get after test temperature conditions
                     GetTemperature(m_oFinalTemperature);
 
-                    //DBLM-3815 Update to include TEST_ERROR status in partial results.
+                    //Update to include TEST_ERROR status in partial results.
                     if (iResultsPassed < iRowTested)
                     {
                         AcceptResultsBtnCtrl.Text = SR.TestProgress_AcceptPartialResults;
@@ -1626,7 +1626,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     iPrecision = (int)Math.Abs(maxPower);
                 }
             }
-            //DBLM-3221 Y axes need to be independent depending on results.
+            //Y axes need to be independent depending on results.
             ResultsPlot.YAxes[iChnlIdx].Min = dMin;
             ResultsPlot.YAxes[iChnlIdx].Span = dSpan;
             ((Solvonex.Classes.TextFormatDouble)ResultsPlot.YAxes[iChnlIdx].ScaleDisplay.TextFormatting).Precision = iPrecision;

@@ -63,7 +63,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             lblRefresh.Click += new EventHandler(lblRefresh_Click);
             treeDatabases.AfterSelect += new EventHandler(treeDatabases_AfterSelect);
 
-            // Bug 13703 - Check connectivity every 60 seconds (chosen arbitrarily, but so is the original connect timeout) in the background so the user isn't surprised
+            // Check connectivity every 60 seconds (chosen arbitrarily, but so is the original connect timeout) in the background so the user isn't surprised
             m_oCheckConnectionTimer = new System.Windows.Forms.Timer(this.components);
             m_oCheckConnectionTimer.Interval = 60000;
             m_oCheckConnectionTimer.Tick    += new EventHandler(timer_Tick);

@@ -125,7 +125,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // depending on it.
             bool bKnownGeomCapacitance = UseKnownGeometricalCapacitance(oModel, oDfrTest);
 
-            // Transf, GSU and AutoTransformer (attempt to resolve 25701)
+            // Transf, GSU and AutoTransformer
             double dGeometricalCapacitance = oDfrTest.GeometricalCapacitance * 1e-11;
             double[] adResult = null;
 

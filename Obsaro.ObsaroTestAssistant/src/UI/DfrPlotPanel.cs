@@ -237,7 +237,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 bool bFound = false;
                 foreach (var item in cSelectedItems)
                 {
-                    //Fix for crash reported in bug 72204, null reference exception when selecting new baseline: 
+                    //Fix for a crash, null reference exception when selecting new baseline: 
                     //not sure how this Test can become null, but let's avoid the crash for now.
                     if (item.Test != null && cDfrTests[n] == item.Test)
                     {
@@ -429,7 +429,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oPRy.ForceAutoYScale = oPRy.AutoScaleVisibleSignals = true;
 
             // set the tick marker length to a very small value, so that it doesn't take up screen space.
-            // see row 106500 - the scaling routine doesn't allow for the width of the tick markers, and can squeeze the values
+            // the scaling routine doesn't allow for the width of the tick markers, and can squeeze the values
             oPRy.YAxis.ScaleDisplay.TickMinor.Length = 3;
 
             //No animated cursor tracking on the Y Axis

@@ -696,7 +696,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
         #endregion Calculation Methods
         #endregion Private Methods
 
-        // Stop the user from running DAs while existing ones are still doing so so. Defect 1645400
+        // Stop the user from running DAs while existing ones are still doing so so.
         public override bool F2Enabled {
             get {
                 return false;

@@ -275,7 +275,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         return;
       }
 
-      // SWEEP-2414 If a test result waiting for a save dialog is open, don't close
+      // If a test result waiting for a save dialog is open, don't close
       if (m_oProgressPanel != null && m_oProgressPanel.Visible)
       {
         e.Cancel = true;
@@ -384,7 +384,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
     public void PreserveEdits(DtaLeafPanelBase oLeaf)
     {
-      // Preserve edit, if there is one in progress (SRM-552)
+      // Preserve edit, if there is one in progress
       try
       {
         // Only an edit inside a StyledGrid cell is handled. Any exception from the grid is
@@ -419,7 +419,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
     protected override void HandleStopTest()
     {
-      // SRM-819: Workaround
+      // Workaround
       // stop frank's sweep if that's what the user is doing rather than DTA's
       if (DTAInstrument.SelectedInstrument is SfraInstrument.MSfraInstrument oSelectedInstrument)
       {
@@ -624,7 +624,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
     #endregion
 
-    // SRM-84: Unify Files tab Refresh button with testplan download 
+    // Unify Files tab Refresh button with testplan download 
     public void RefreshFileList()
     {
       m_oPnlFiles.FileBrowser.RefreshFileList();
@@ -764,7 +764,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
     #region Method - Check JRE Environment - Deprecated
     /// <summary>
-    /// SRM-1453 This JRE check out of use because it was causing 
+    /// This JRE check out of use because it was causing 
     /// false positives.
     /// </summary>
     void CheckJava()
