@@ -804,7 +804,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             if (data != null)
             {
                 m_icSessionCount = 1;
-                m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
+                m_sApparatus = CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
                 m_sSerialNumber = data.Transformer.SerialNumber.StarString();
                 m_sManufacturer = data.Transformer.Manufacturer.StarString();
                 
@@ -860,7 +860,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
             var data = SfraData.Deserialize(m_sFullPath);
             if (data != null)
             {
-                m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
+                m_sApparatus = CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), Obsaro.SFRA6DataModel.SFRADataModel.DetermineApparatusTypeFromLegacy(data));
                 m_sSerialNumber = data.Transformer.SerialNumber.StarString();
                 m_sManufacturer = data.Transformer.Manufacturer.StarString();
                 m_sSpecialID = data.Transformer.SpecialId.StarString();
@@ -893,7 +893,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
 
             // The apparatus name is localised from the nameplate's type string, but
             // m_eApparatusType is always set to the DTA-label unknown value below.
-            m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), ConversionUtil.StringToEApparatus(dataModel.Nameplate.Apparatus_Type));
+            m_sApparatus = CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), ConversionUtil.StringToEApparatus(dataModel.Nameplate.Apparatus_Type));
             m_sSerialNumber = dataModel.Nameplate.SerialNumber.StarString();
             m_sSpecialID = dataModel.Nameplate.SpecialId.StarString();
 
@@ -963,7 +963,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
         {
             m_icSessionCount = oModel.DtaSession.Count;
 
-            m_sApparatus = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), oModel.ApparatusType);
+            m_sApparatus = CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), oModel.ApparatusType);
 
             m_sSerialNumber = oModel.Nameplate.SerialNumber.StarString();
             m_sManufacturer = oModel.Nameplate.Mfr.StarString();

@@ -117,19 +117,19 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 for (int i = 0; i < iRowsTested; i++)
                 {
-                    int iRowIndex = ((TestParameters)oMSG3DemagTestParams[i]).TestRow;
+                    int iRowIndex = oMSG3DemagTestParams[i].TestRow;
                     // PhaseNumber is 1-based, so phase 1 writes to TestsCompleted[0].
                     int iPhaseNumberIndex = oMSG3DemagTestResults[i].PhaseNumber - 1;
                     DemagTestResult oDemagTest = oDemagTestSets[iRowIndex].DemagTest;
                     oDemagTest.Frequency = oMSG3DemagTestResults[i].Frequency;
 
-                    if (((TestResults)oMSG3DemagTestResults[i]).Status == TEST_STATUS.TEST_COMPLETED)
+                    if (oMSG3DemagTestResults[i].Status == TEST_STATUS.TEST_COMPLETED)
                     {
                         oDemagTest.TestsCompleted[iPhaseNumberIndex] = bFormResult;
                         oDemagTest.DateTested_UTC = DateTime.UtcNow;
                         SetSessionEndDate_UTC_and_InstrumentTypeAndSerNum(oDemagTest.DateTested_UTC);
                     }
-                    else if (((TestResults)oMSG3DemagTestResults[i]).Status != TEST_STATUS.TEST_NOT_RUN)
+                    else if (oMSG3DemagTestResults[i].Status != TEST_STATUS.TEST_NOT_RUN)
                     {
                         oDemagTest.TestsCompleted[iPhaseNumberIndex] = false;
                     }
@@ -277,7 +277,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     DemagTestResult oDemag1Test = oDemagTestSets[iDemagIndex].DemagTest;
 
                     // 50 Hz maps to base frequency value 0; every other line frequency maps to 1.
-                    var iFrequency = (Obsaro.DtaInstrument.EBaseFrequency)((((Obsaro.Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? 0 : 1);
+                    var iFrequency = (Obsaro.DtaInstrument.EBaseFrequency)((Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? 0 : 1);
                     DemagnetizationTestParameters DemagTestParam = new DemagnetizationTestParameters(
                                                 oDemag1Test.RequestedACVoltage,
                                                 oDemag1Test.RequestedDCCurrent,

@@ -232,8 +232,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 if (Dta.SessionPreferences.DataEntryMode != EDataEntryMode.Nameplate)
                 {
-                    // Casts to PowerFactorTestResults to reach Test_IwcData.
-                    UpdateIwcData(oSelectedRow.IwcData[iConnectionGroup - 1], ((PowerFactorTestResults)oTestResults).Test_IwcData);
+                    UpdateIwcData(oSelectedRow.IwcData[iConnectionGroup - 1], oTestResults.Test_IwcData);
 
                 }
             }

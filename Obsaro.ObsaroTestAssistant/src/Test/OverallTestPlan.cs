@@ -126,7 +126,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 cPFTestParams[iIndex] = SetupPowerFactorTestParams(cAllTestRows[iRow].RequestedTestkV,
                                                                    GetCircuitDescription(iRow),
                                                                    EInstrumentTestMode.Auto,
-                                                                   (((Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.BaseFrequency60Hz : EBaseFrequency.BaseFrequency50Hz);
+                                                                   (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.BaseFrequency60Hz : EBaseFrequency.BaseFrequency50Hz);
                 if(cAllTestRows[iRow].Insulation !=  EInsulation.Undefined )
                 {
                     cPFTestParams[iIndex].TestLabel = Dta7DataModelLib.Localizer.EnumString(typeof(EInsulation), cAllTestRows[iRow].Insulation);
@@ -166,8 +166,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 {
                     cIwcData[iPosition++] = cAllTestRows[iRow].IwcData;
                 }
-                using (ManualPowerFactorDialog oPowerFactorTestProgress = new ManualPowerFactorDialog((TestParameters[])cPFTestParams,
-                                                                                                        (TestResults[])cPFTestResults,
+                using (ManualPowerFactorDialog oPowerFactorTestProgress = new ManualPowerFactorDialog(cPFTestParams,
+                                                                                                        cPFTestResults,
                                                                                                          cIwcData, true, true, true))
                 {
                     eDlgResult = oPowerFactorTestProgress.ShowDialog();

@@ -167,7 +167,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
 		private void InitializeGridLiterals()
 		{
-			EDisplayUnitsTemperature eUnits = ((SessionPreferences)Dta.SessionPreferences).UnitsTemperature;
+			EDisplayUnitsTemperature eUnits = Dta.SessionPreferences.UnitsTemperature;
 			// Any unit other than Celsius or Fahrenheit is labelled K.
 			string sTempUnits = "°" + (eUnits == EDisplayUnitsTemperature.Celsius ? "C" : eUnits == EDisplayUnitsTemperature.Fahrenheit ? "F" : "K");
 
@@ -216,8 +216,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 			oGrid.SetBaseStyle(RWEATHER, CWDATA1, EGridBaseStyle.Watermarked | EGridBaseStyle.NegativeNumbers);
 			oGrid.SetEnumBinding(RWEATHER, CWDATA1, this, null, m_oTestConditions, "Weather", Dta7DataModelLib.Localizer, typeof(EWeather));
             // Temperatures are stored in Celsius and shown in the session's preferred units.
-            oGrid.SetTemperatureBinding(RAIRTEMP, CWDATA1, this, null, m_oTestConditions, "AirTemperature", EDisplayUnitsTemperature.Celsius, ((SessionPreferences)Dta.SessionPreferences).UnitsTemperature, DtaLeafPanelBase.GetTemperatureFormat());
-            oGrid.SetTemperatureBinding(RAPPARATUSTEMP, CWDATA1, this, null, m_oTestConditions, "InternalTemperature", EDisplayUnitsTemperature.Celsius, ((SessionPreferences)Dta.SessionPreferences).UnitsTemperature, DtaLeafPanelBase.GetTemperatureFormat());
+            oGrid.SetTemperatureBinding(RAIRTEMP, CWDATA1, this, null, m_oTestConditions, "AirTemperature", EDisplayUnitsTemperature.Celsius, Dta.SessionPreferences.UnitsTemperature, DtaLeafPanelBase.GetTemperatureFormat());
+            oGrid.SetTemperatureBinding(RAPPARATUSTEMP, CWDATA1, this, null, m_oTestConditions, "InternalTemperature", EDisplayUnitsTemperature.Celsius, Dta.SessionPreferences.UnitsTemperature, DtaLeafPanelBase.GetTemperatureFormat());
             oGrid.SetDecimalBinding(RHUMIDITY, CWDATA1, this, null, m_oTestConditions, "Humidity", "0.0");
             oGrid.SetEnumBinding(ROILLEVEL, CWDATA1, this, null, m_oTestConditions, "OilLevel", Dta7DataModelLib.Localizer, typeof(EOilLevel));
 

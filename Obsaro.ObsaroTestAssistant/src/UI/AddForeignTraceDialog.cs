@@ -700,7 +700,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 } else {
                     oFileNode.NodeStyle.Font  = new Font(oFileNode.NodeStyle.Font, FontStyle.Bold);
                 }
-                oType.Text = ((BelreLio.EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(Obsaro.IO.EApparatus), oTaskModel.ApparatusType, "AppCode");
+                oType.Text = CysaRo.CysaRo.Localizer.EnumString(typeof(Obsaro.IO.EApparatus), oTaskModel.ApparatusType, "AppCode");
 
                 // A blank SpecialId shows "*" in the ID column.
                 oId.Text = string.IsNullOrWhiteSpace(oTaskModel.Nameplate.SpecialId) ? "*" : oTaskModel.Nameplate.SerialNumber.Trim();

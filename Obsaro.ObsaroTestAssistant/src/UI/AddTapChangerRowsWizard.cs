@@ -429,7 +429,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				case ETest.Ratio:
 					foreach (ObsaroRatioTest oTest in m_oModel.GetObsaroRatioTestList(this.m_eWindingPair))
                     {
-						((TestBase)oTest.RatioFields).RequestedTestkV = m_Requested_kV;
+						oTest.RatioFields.RequestedTestkV = m_Requested_kV;
                         List<TapChangerRefFields> cTapList = oTest.RatioFields.TapChangers.References;
 						SetTCPositions(cTapList, startpos, endpos, step, ref position);
 					}
@@ -440,7 +440,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // so it is stored divided by 1000. For example, 120 V is stored as 0.12.
                     foreach (LV_TTRatioTest oTest in m_oModel.GetLVTTRatioTestList(this.m_eWindingPair))
                     {
-                        ((TestBase)oTest.LV_TTRatioFields).RequestedTestkV = m_Requested_kV / 1000;
+                        oTest.LV_TTRatioFields.RequestedTestkV = m_Requested_kV / 1000;
                         List<TapChangerRefFields> cTapList = oTest.LV_TTRatioFields.TapChangers.References;
                         SetTCPositions(cTapList, startpos, endpos, step, ref position);
                     }

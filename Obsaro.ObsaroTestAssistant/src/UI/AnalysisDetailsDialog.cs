@@ -103,7 +103,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Disallow resizing the dialog or closing it by the close button
             //
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AnalysisDetailsDialog_FormClosing);
-            this.Owner = (Form)oDispatcher.MainForm;
+            this.Owner = oDispatcher.MainForm;
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
         }
 
@@ -232,14 +232,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 // The checkbox writes straight to IsSelectedAnaylsis on the result and reports the
                 // change through CellChanged.
-                this.gridSelect.SetCheckBoxBinding(ix, CSEL_SELECTED, (ICellChangeListener)this, null, oResult, "IsSelectedAnaylsis");
+                this.gridSelect.SetCheckBoxBinding(ix, CSEL_SELECTED, this, null, oResult, "IsSelectedAnaylsis");
 
                 ix++;
             }
             
             var oPref = SessionDtaPreferences.Current;
             gridSelect.SetCheckBoxBinding(RSEL_LATESTTESTRUNS, CSEL_LATESTTESTRUNS_CHK,
-               (ICellChangeListener)this, null, oPref, "SFRA_ShowLatestTraceOnly");
+               this, null, oPref, "SFRA_ShowLatestTraceOnly");
             gridSelect.SetBaseStyle(EGridBaseStyle.CenterAlignedCell, GridRangeInfo.Cells(s_ixRow1stItem, CSEL_ROWNUM, this.gridSelect.RowCount, CSEL_DESCRIPTION));
             gridSelect.SetBaseStyle(EGridBaseStyle.ReadOnlyCheckBoxCell, GridRangeInfo.Cells(s_ixRow1stItem, CSEL_SELECTED, this.gridSelect.RowCount, CSEL_SELECTED));
         }
@@ -252,7 +252,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // For example, i = 2 gives row 3 + 4 = 7.
                 int ixRow = s_ixRow1stItem + 2 * i;
-                this.gridCorr.SetDecimalBinding(ixRow, CCOR_SECTION1_COLHDR1, (ICellChangeListener)this, null, CorrelationBandLimit, i.ToString(),"#,###,000");
+                this.gridCorr.SetDecimalBinding(ixRow, CCOR_SECTION1_COLHDR1, this, null, CorrelationBandLimit, i.ToString(),"#,###,000");
                 // make sure the correlation band lines are up to date
                 m_oAnalysisPanel.UpdateCorrelationBandLineAt(i, CorrelationBandLimit[i], (i == 5));
             }
@@ -273,7 +273,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     else
                     {
                         this.gridCorr.SetDecimalBinding(ixRow, CCOR_SECTIONVALUES,
-                                    (ICellChangeListener)this, null, CorrelationResults, i.ToString(), "0.0000");
+                                    this, null, CorrelationResults, i.ToString(), "0.0000");
                         // A value above the high limit (index 1) is green, above the low limit
                         // (index 0) is yellow, and otherwise red. For example, with limits 0.6 and
                         // 0.9, the value 0.75 is yellow and 0.5 is red.
@@ -286,15 +286,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Index 0 is the low correlation limit and index 1 is the high one. The colouring
             // above depends on this order.
             this.gridCorr.SetDecimalBinding(RCOR_SEC2_LOW, CCOR_SECTION1_COLHDR2,
-                    (ICellChangeListener)this, null, CorrelationCalcLimits, "0", "0.00");
+                    this, null, CorrelationCalcLimits, "0", "0.00");
             this.gridCorr.SetDecimalBinding(RCOR_SEC2_HIGH, CCOR_SECTION1_COLHDR2,
-                    (ICellChangeListener)this, null, CorrelationCalcLimits, "1", "0.00");
+                    this, null, CorrelationCalcLimits, "1", "0.00");
             // Index 0 is the marginal difference threshold and index 1 is the out-of-range
             // threshold.
             this.gridCorr.SetDecimalBinding(RCOR_SEC3_MARGINAL, CCOR_SECTION1_COLHDR2,
-                    (ICellChangeListener)this, null, DifferentialLimits, "0", "0.00");
+                    this, null, DifferentialLimits, "0", "0.00");
             this.gridCorr.SetDecimalBinding(RCOR_SEC3_OUTOFRANGE, CCOR_SECTION1_COLHDR2,
-                    (ICellChangeListener)this, null, DifferentialLimits, "1", "0.00");
+                    this, null, DifferentialLimits, "1", "0.00");
         }
 
         public void CellChanged(BoundGrid oSrcGrid, int ixRow, int ixCol, Object oDataSource,

@@ -123,7 +123,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 m_cManufacturers.Add(item.Value.LongMfgName);
             // The two "not listed" entries are sorted in among the manufacturer names rather than
             // kept at the top. ArrayList.Adapter sorts the list in place.
-            ArrayList.Adapter((IList)m_cManufacturers).Sort();
+            ArrayList.Adapter(m_cManufacturers).Sort();
             ExpandTableBanners(new StyledGrid[] { this.gridArresters });
 
             // Replaces the gridPanel sizing parent set by the designer.

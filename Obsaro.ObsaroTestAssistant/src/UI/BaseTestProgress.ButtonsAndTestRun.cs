@@ -488,7 +488,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                         // The step uses integer division. With 3 rows each report is 33, and the
                         // final 100 is sent once the loop ends successfully.
-                        worker.ReportProgress((int)(100 / m_cTestParams.Length));
+                        worker.ReportProgress(100 / m_cTestParams.Length);
                         worker.ReportProgress(0, cTestResults);
 
                         // Polls once a second until the user continues or stops from the UI

@@ -621,7 +621,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // This cast throws InvalidCastException if DtaLib.Localizer is not an EnumLocalizer.
             // The lookup runs after the switch, so a throw here loses the advice already built.
-            string strNakMSg = ((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), eNakMsg);
+            string strNakMSg = DtaLib.Localizer.EnumString(typeof(EM4kMsg), eNakMsg);
             // The advice text survives only when the EM4kMsg member name also parses as a MAJCODES
             // member. Renaming a member in either enum silently drops the hex code and all the
             // advice, leaving just the localized name. Enum.TryParse also accepts plain digits, so

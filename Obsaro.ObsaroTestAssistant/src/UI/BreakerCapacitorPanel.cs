@@ -292,14 +292,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					grid1[ nGridRow, CNP_CAP ].Text = strNPCAP;					
 
 					// requested test voltage
-					grid1.SetDecimalBinding( nGridRow, CREQTESTKV, this, null, ( object ) oCapacitorTest, "RequestedTestkV", "0.000" );
+					grid1.SetDecimalBinding( nGridRow, CREQTESTKV, this, null, oCapacitorTest, "RequestedTestkV", "0.000" );
 					Setup_HV_MinMax( oGrid, nGridRow, CREQTESTKV );
 
 					// test voltage
-					grid1.SetDecimalBinding( nGridRow, CTESTKV, this, null, ( object ) oCapacitorTest, "TestkV", "0.000" );
+					grid1.SetDecimalBinding( nGridRow, CTESTKV, this, null, oCapacitorTest, "TestkV", "0.000" );
 	
 					// correction factor
-					grid1.SetDecimalBinding( nGridRow, CCORRCTNFCTR, this, null, ( object ) oCapacitorTest, "CorrectionFactor", "0.00" );
+					grid1.SetDecimalBinding( nGridRow, CCORRCTNFCTR, this, null, oCapacitorTest, "CorrectionFactor", "0.00" );
 
 					// phase
 					if ( bCapIsInService )
@@ -317,19 +317,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					}
 
 					// mA
-					grid1.SetDecimalBinding( nGridRow, CAMP, this, null, ( object ) oCapacitorTest, "mA", "0.000" );
+					grid1.SetDecimalBinding( nGridRow, CAMP, this, null, oCapacitorTest, "mA", "0.000" );
 
 					// watts
-					grid1.SetDecimalBinding( nGridRow, CWATTS, this, null, ( object ) oCapacitorTest, "Watts", "0.000" );
+					grid1.SetDecimalBinding( nGridRow, CWATTS, this, null, oCapacitorTest, "Watts", "0.000" );
 
 					// power factors
 					SetupLossFactorCells( oGrid, nGridRow, CPF_MEASURED, CPF_CORRECTED, oCapacitorTest );
 
 					// capacitance
-					grid1.SetDecimalBinding( nGridRow, CCAPACITANCE, this, null, ( object ) oCapacitorTest, "MeasuredCapacitance", "0.0" );										
+					grid1.SetDecimalBinding( nGridRow, CCAPACITANCE, this, null, oCapacitorTest, "MeasuredCapacitance", "0.0" );										
 
 					// ratings
-					SetupRatingCells( oGrid, nGridRow, CEXPSYS, (RatedBase) oCapacitorTest );
+					SetupRatingCells( oGrid, nGridRow, CEXPSYS, oCapacitorTest );
 
 					// notes
 					SetupInlineNoteCells( oGrid, nGridRow, CNOTESHDR, CNOTESBUTTON, oCapacitorTest );

@@ -111,7 +111,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oGrid.SetDecimalBinding(row, CMOISTURE, this, null, field, "Moisture", "0.00");
 				// Dew point is stored in Celsius and shown in the user's preferred temperature
 				// unit.
-				oGrid.SetTemperatureBinding(row, CDEWPT, this, null, field, "DewPoint", EDisplayUnitsTemperature.Celsius, ((SessionPreferences)Dta.SessionPreferences).UnitsTemperature, GetTemperatureFormat());
+				oGrid.SetTemperatureBinding(row, CDEWPT, this, null, field, "DewPoint", EDisplayUnitsTemperature.Celsius, Dta.SessionPreferences.UnitsTemperature, GetTemperatureFormat());
 
 				row++;
 			}

@@ -375,7 +375,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             // The cell value is only forced when a designator was found, so an
                             // empty lookup leaves the choice-list cell as bound.
                             if (sBushingDesignator.Length > 0)
-                                ((StyledGrid)this.grid1).SetCellValue(iRow, CBUSHINGID, sBushingDesignator);
+                                this.grid1.SetCellValue(iRow, CBUSHINGID, sBushingDesignator);
 
                             m_iSelectableDisplayRowToGridRowMapping[m_iLastDisplayRowNumber] = iRow;
                         }
@@ -522,7 +522,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.NotifyModelChanged(refreshRunButton);
 
             if (bussingChanged == true)
-                ((StyledGrid)oSrcGrid).SelectRow(ixRow);
+                oSrcGrid.SelectRow(ixRow);
 
             OverrideSetRunButtonEnabled(grid1);
 

@@ -162,7 +162,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 
                 // The grid grows by this session's test count before the rows are written, so that
                 // ivRow always stays within RowCount.
-                oGrid.RowCount += (int)hctests.Count;
+                oGrid.RowCount += hctests.Count;
                 foreach (HotCollarTest hctest in hctests)
                 {
                     ivRow++;

@@ -65,7 +65,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1.BeginUpdate();
 
             // G1_RHASTAPS
-            grid1.SetCheckBoxBinding(G1_RHASTAPS, G1_CHASTAPCHK, (Obsaro.UI.Grid.ICellChangeListener)this
+            grid1.SetCheckBoxBinding(G1_RHASTAPS, G1_CHASTAPCHK, this
                                                     , null, ctNameplate, "HasTaps");
             // Repeats the gradient that InitializeComponent gives this cell.
             grid1[G1_RHASTAPS, G1_CHASTAPCHK].Interior = new BrushInfo(GradientStyle.Vertical,
@@ -81,7 +81,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (tap != null)
                 {
                     // G1_RFIRSTDATA -> TAP NAME
-                    grid1.SetTextBinding(nextrownum, G1_CTAP, (Obsaro.UI.Grid.ICellChangeListener)this
+                    grid1.SetTextBinding(nextrownum, G1_CTAP, this
                                         , null, tap, "Tap", false);
 
                     // The tap name stays bound either way; only power factor and capacitance
@@ -89,9 +89,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (ctNameplate.HasTaps)
                     {
                         grid1.SetBaseStyle(EGridBaseStyle.LineActive, GridRangeInfo.Row(nextrownum));
-                        grid1.SetDecimalBinding(nextrownum, G1_CPF, (Obsaro.UI.Grid.ICellChangeListener)this
+                        grid1.SetDecimalBinding(nextrownum, G1_CPF, this
                                                     , null, tap, "Pf", "0.000");
-                        grid1.SetDecimalBinding(nextrownum, G1_CCAPACITANCE, (Obsaro.UI.Grid.ICellChangeListener)this
+                        grid1.SetDecimalBinding(nextrownum, G1_CCAPACITANCE, this
                                                     , null, tap, "Cap", "0.0");
                     }
                     else

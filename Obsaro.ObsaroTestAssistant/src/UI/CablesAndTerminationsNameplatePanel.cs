@@ -92,13 +92,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private void grid_CurrentCellShowingDropDown(object sender, GridCurrentCellShowingDropDownEventArgs e)
 		{
 			//is the cell covered
-			GridRangeInfo coveredRange = ((GridControl)(this.grid1)).CoveredRanges.FindRange
+			GridRangeInfo coveredRange = this.grid1.CoveredRanges.FindRange
 				( this.grid1.CurrentCell.RowIndex, this.grid1.CurrentCell.ColIndex);
 			//if the cell is covered
 			if (coveredRange != GridRangeInfo.Empty)
 			{
 				//get the total width of the covered range
-				int iTotalWidth = ((GridControl)(this.grid1)).ColWidths.GetTotal
+				int iTotalWidth = this.grid1.ColWidths.GetTotal
 					(coveredRange.Left, coveredRange.Right);
 
 				//if the default size is smaller than what it is covering then compensate

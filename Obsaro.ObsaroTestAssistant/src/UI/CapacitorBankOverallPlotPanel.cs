@@ -88,7 +88,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The handler returns at once here because -1 already equals SelectedChannelIndex, so
             // cursor 0 is hidden below.
             this.cmbPlotChoices.SelectedIndex = 0;
-            ((PlotObject)this.ctrlCapBankPlot.DataCursors[0]).Visible = false; 
+            this.ctrlCapBankPlot.DataCursors[0].Visible = false; 
         }
         void InitChoices()
         {

@@ -107,18 +107,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
             PopulateLabelChoiceBox();
             if (m_cTestSelection.Count > 0)
             {
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.SelTitleForChoice, GridRangeInfo.Cells(2, 29, 2, 29));  // Selection column text cell                
+                oGrid.SetBaseStyle(EGridBaseStyle.SelTitleForChoice, GridRangeInfo.Cells(2, 29, 2, 29));  // Selection column text cell                
                 oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", m_cTestSelection);
                 // With no choice made yet, the first sorted label is used.
                 if (m_sCurrentDesignation.Length == 0)
                 {
                     m_sCurrentDesignation = m_cTestSelection[0];  // default to first Designation.
                 }
-                ((StyledGrid)oGrid).SetCellValue(2, CSELCB, m_sCurrentDesignation);
+                oGrid.SetCellValue(2, CSELCB, m_sCurrentDesignation);
             }
             else
             {
-                ((StyledGrid)oGrid).SetCellValue(2, CSELCB, LocalizedStrings.SR.TestHist_NoContactResistanceTests);
+                oGrid.SetCellValue(2, CSELCB, LocalizedStrings.SR.TestHist_NoContactResistanceTests);
             }
             #endregion
 
@@ -129,10 +129,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ixDataRow++;
                 DtaSession oSession = oSessionList[ixSession];  // Need zero based lists so this is in the right order                
                 oGrid.SetCellValue(ixDataRow, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 1));
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 8));
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 26));
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 31));
+                oGrid.SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 1));
+                oGrid.SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 8));
+                oGrid.SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 26));
+                oGrid.SetBaseStyle(EGridBaseStyle.TDLabel, GridRangeInfo.Cell(ixDataRow, 31));
        
                 List<ContactResistanceTest> oContactResistanceTests = m_oModel.GetConfigurableContactResistanceTests(oSession);                    
                 // Sessions without configurable tests keep their date row but leave the result
@@ -145,7 +145,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ContactResistanceTest oResults = FindContactResistanceTest(oSession, m_sCurrentDesignation);
                 if (oResults != null)
                 {
-                    ((StyledGrid)oGrid).SetCellValue(ixDataRow, CAMPS, m_oModel.ConvertDouble(oResults.RequestedTestAmps, "0.0"));
+                    oGrid.SetCellValue(ixDataRow, CAMPS, m_oModel.ConvertDouble(oResults.RequestedTestAmps, "0.0"));
                     double dKV = oResults.TestkV;
                     // Double.MinValue marks a missing value and is passed on unscaled; e.g. 0.5 kV
                     // is shown as 500.000 and 2500 mA as 2.500.
@@ -153,14 +153,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         dKV *= 1000;
                     }
-                    ((StyledGrid)oGrid).SetCellValue(ixDataRow, CTESTKV, m_oModel.ConvertDouble(dKV, "0.000"));
+                    oGrid.SetCellValue(ixDataRow, CTESTKV, m_oModel.ConvertDouble(dKV, "0.000"));
                     double dmA = oResults.mA;
                     if (dmA != Double.MinValue)
                     {
                         dmA /= 1000;
                     }
-                    ((StyledGrid)oGrid).SetCellValue(ixDataRow, CTESTAMP, m_oModel.ConvertDouble(dmA, "0.000"));
-                    ((StyledGrid)oGrid).SetCellValue(ixDataRow, CRESISTANCE, SFRA6DataModel.util.ScaledTestResults.Resistance(oResults.Resistance));
+                    oGrid.SetCellValue(ixDataRow, CTESTAMP, m_oModel.ConvertDouble(dmA, "0.000"));
+                    oGrid.SetCellValue(ixDataRow, CRESISTANCE, SFRA6DataModel.util.ScaledTestResults.Resistance(oResults.Resistance));
 
                     SetupHistoryPanelRatingCells(oGrid, ixDataRow, CRATINGS, oResults);
                 }                                        

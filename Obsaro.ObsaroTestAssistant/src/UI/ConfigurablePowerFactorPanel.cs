@@ -285,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// Only circuits allowed for this test type in Advanced mode are offered as
 						// test modes.
 						ECircuitDescription[] allowableValues = CircuitFactory.GetCircuits (ETest.ConfigurablePF, EHVMode.Advanced);
-						oGrid.SetEnumBindingList(iRow, CM4100MODE, (ICellChangeListener) this, null, oConfigurablePowerFactorTest, "M4100CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), 
+						oGrid.SetEnumBindingList(iRow, CM4100MODE, this, null, oConfigurablePowerFactorTest, "M4100CircuitDescription", Dta7DataModelLib.Localizer, typeof(ECircuitDescription), 
 							null, allowableValues);
 						break;
 				}

@@ -88,7 +88,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (cSession != 0)
 			{
-				int lastRow = ((GridControl)oGrid).RowCount = ((GridControl)oGrid).RowCount + cSession;
+				int lastRow = oGrid.RowCount = oGrid.RowCount + cSession;
 				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(s_ixRow1st, 2, lastRow, 33));
 
 				// A new model makes the saved designation meaningless, so it is cleared and the
@@ -106,7 +106,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if (m_cTestSelection.Count > 0)
 				{
 					oGrid.SetBaseStyle(EGridBaseStyle.TextEdit, GridRangeInfo.Cells(2, 29, 2, 29));
-					oGrid.SetChoiceListBinding(2, 27, (ICellChangeListener)this, null, null, "Designation", m_cTestSelection);
+					oGrid.SetChoiceListBinding(2, 27, this, null, null, "Designation", m_cTestSelection);
 					if (m_sCurrentDesignation.Length == 0)
 					{
 						m_sCurrentDesignation = m_cTestSelection[0];

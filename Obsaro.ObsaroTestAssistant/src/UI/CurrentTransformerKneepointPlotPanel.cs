@@ -423,7 +423,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             // The signal is added before SetMarker because SetMarker reads oSigInfo.PlotChannel,
             // which it checks for null and skips when absent.
-            oPlotRegion.AddSignal((SignalInfo)oSigInfo, true);
+            oPlotRegion.AddSignal(oSigInfo, true);
 
             // Set the SignalInfo's marker
             SetMarker(oSigInfo);

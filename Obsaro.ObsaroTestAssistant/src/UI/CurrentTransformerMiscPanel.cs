@@ -90,7 +90,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		public CurrentTransformerMiscPanel()
 		{
 			InitializeComponent();
-			((Control) this).Dock = DockStyle.Fill;
+			this.Dock = DockStyle.Fill;
 		}
 		// ----------------------------------------------------------------------------------
 		protected override void OnLoad (EventArgs e)

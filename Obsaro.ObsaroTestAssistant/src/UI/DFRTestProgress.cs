@@ -678,7 +678,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }//if(e.UserState != null)
             else
             {
-                double dProgress = (double)m_dProgressPercentage + (double)e.ProgressPercentage;
+                double dProgress = m_dProgressPercentage + (double)e.ProgressPercentage;
                 if (dProgress > 100)
                 {
                     m_dProgressPercentage = 100.0;
@@ -1498,8 +1498,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             ResultsPlot.XAxes[0].TitleText = SR.TestDFR_FrequencyAndUnitLabel.Replace('\n', ' ');
             ResultsPlot.XAxes[0].ScaleDisplay.TextFormatting.Style = TextFormatDoubleStyle.PrecisionStyle;
-            ((Solvonex.Classes.TextFormatDouble)ResultsPlot.XAxes[0].ScaleDisplay.TextFormatting).PrecisionStyle = Solvonex.Types.PrecisionStyle.DecimalPlaceStyle;
-            ((Solvonex.Classes.TextFormatDouble)ResultsPlot.XAxes[0].ScaleDisplay.TextFormatting).Precision = 3;
+            ResultsPlot.XAxes[0].ScaleDisplay.TextFormatting.PrecisionStyle = Solvonex.Types.PrecisionStyle.DecimalPlaceStyle;
+            ResultsPlot.XAxes[0].ScaleDisplay.TextFormatting.Precision = 3;
         }
 
         private void SetupYAxis()
@@ -1629,7 +1629,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             //Y axes need to be independent depending on results.
             ResultsPlot.YAxes[iChnlIdx].Min = dMin;
             ResultsPlot.YAxes[iChnlIdx].Span = dSpan;
-            ((Solvonex.Classes.TextFormatDouble)ResultsPlot.YAxes[iChnlIdx].ScaleDisplay.TextFormatting).Precision = iPrecision;
+            ResultsPlot.YAxes[iChnlIdx].ScaleDisplay.TextFormatting.Precision = iPrecision;
         }
 
         /// <summary>

@@ -68,7 +68,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         static public EDfrParameterModel[] GetDfrParameterModelsFromPreferences()
         {
-            Obsaro.SFRA6DataModel.SessionDtaPreferences oDFRPrefs = (Obsaro.SFRA6DataModel.SessionDtaPreferences)Obsaro.ObsaroTestAssistant.Dta.SessionPreferences;
+            Obsaro.SFRA6DataModel.SessionDtaPreferences oDFRPrefs = Obsaro.ObsaroTestAssistant.Dta.SessionPreferences;
             List<EDfrParameterModel> cList = new List<EDfrParameterModel>();
 
             if (oDFRPrefs.EnableDfrRs)
@@ -351,7 +351,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oMathpackage.OilTanDelta = (cOilDF != null && !cOilDF.Derived) ? cOilDF.Value : 0;
             oMathpackage.OilPowerFactor = (cOilPF != null && !cOilPF.Derived) ? cOilPF.Value : 0;
             // Any line frequency other than 60 Hz is sent as 50.
-            oMathpackage.OilPFFrequency = (((SessionPreferences)Dta.SessionPreferences).LineFrequency == ELineFrequency.Hertz60) ? 60 : 50;
+            oMathpackage.OilPFFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? 60 : 50;
             oMathpackage.OilTemp = dTemperature;
             oMathpackage.AirVacuum = dAirVacuum;
             oMathpackage.LMWA = dLMWA;

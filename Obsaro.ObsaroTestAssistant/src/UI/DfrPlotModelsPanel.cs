@@ -355,7 +355,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 m_oOverlayMenu.ParentBarItem = MenuHelper.CreateParentItem(string.Empty);
             }
 
-            ParentBarItem oParent = (ParentBarItem)m_oOverlayMenu.ParentBarItem;
+            ParentBarItem oParent = m_oOverlayMenu.ParentBarItem;
             oParent.Items.Clear();
 
             // The "no overlay" entry shows as checked while any overlay exists, so clicking it
@@ -587,7 +587,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (!string.IsNullOrEmpty(nameplate.SerialNumber))
             {
                 EApparatus eApparatus = oModel.ApparatusType;
-                string sAppDesc = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), eApparatus, "AppCode");
+                string sAppDesc = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), eApparatus, "AppCode");
                 sApparatusText = string.Format("{0} ({1})", nameplate.SerialNumber, sAppDesc);
             }
 

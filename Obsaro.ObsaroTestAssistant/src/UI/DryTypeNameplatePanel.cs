@@ -283,12 +283,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			DtaSession oSession = m_oModel.CurrentDtaSession;
 
 			grid1.SetTextBinding ( RSERNUM_VALUE, CSERNUM_VALUE, this, null, oNameplate, "SerialNumber" );
-			grid1.SetEnumBinding ( RPHASES_VALUE, CPHASES_VALUE, this, null, oNameplate, "Phases", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( ENumPhases ) );
+			grid1.SetEnumBinding ( RPHASES_VALUE, CPHASES_VALUE, this, null, oNameplate, "Phases", Dta7DataModelLib.Localizer, typeof ( ENumPhases ) );
 			// m_cRemoveEnums lists the values hidden from this drop-down.
-			grid1.SetEnumBinding ( RCONFIG_VALUE, CCONFIG_VALUE, this, null, oNameplate, "Configuration", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EConfiguration ), null, m_cRemoveEnums );
+			grid1.SetEnumBinding ( RCONFIG_VALUE, CCONFIG_VALUE, this, null, oNameplate, "Configuration", Dta7DataModelLib.Localizer, typeof ( EConfiguration ), null, m_cRemoveEnums );
 
-			TransformerNameplate oTxNameplate = (TransformerNameplate)oNameplate;
-			DryTypeNameplate oDryTypeNameplate = (DryTypeNameplate)oNameplate;
+			TransformerNameplate oTxNameplate = oNameplate;
+			DryTypeNameplate oDryTypeNameplate = oNameplate;
 
 			ENumPhases ePhases = oTxNameplate.Phases;
 
@@ -309,7 +309,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// location below are also session fields.
 			grid1.SetTextBinding ( RCCT_VALUE, CCCT_VALUE, this, null, oSession, "CCTDesignation" );
 			grid1.SetDecimalBinding ( RWEIGHT_VALUE, CWEIGHT_VALUE, this, null, oNameplate, "Weight", "0.0" );
-			grid1.SetEnumBinding ( RWEIGHTUNITS_VALUE, CWEIGHTUNITS_VALUE, this, null, oNameplate, "WeightUnits", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EWeightUnits ) );
+			grid1.SetEnumBinding ( RWEIGHTUNITS_VALUE, CWEIGHTUNITS_VALUE, this, null, oNameplate, "WeightUnits", Dta7DataModelLib.Localizer, typeof ( EWeightUnits ) );
 			grid1.SetDecimalBinding ( RBIL_VALUE, CBIL_VALUE, this, null, oNameplate, "BIL", "0.0" );
 
 			grid1.SetDecimalBinding ( RRATEDKV0_VALUE, CRATEDKV0_VALUE, this, null, oNameplate, "KV0", "0.00" );
@@ -320,24 +320,24 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Year of manufacture is limited to 1900 through 2050.
 			grid1.SetMinMaxValidation ( RMFGYEAR_VALUE, CMFGYEAR_VALUE, SR.App_Nameplate_YearofMfr, String.Empty, 1900, 2050 );
 
-			grid1.SetEnumBinding ( RCLASS_VALUE, CCLASS_VALUE, this, null, oDryTypeNameplate, "DryTypeClassName", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EDryTypeClasses ) );
+			grid1.SetEnumBinding ( RCLASS_VALUE, CCLASS_VALUE, this, null, oDryTypeNameplate, "DryTypeClassName", Dta7DataModelLib.Localizer, typeof ( EDryTypeClasses ) );
 
 			grid1.SetDecimalBinding ( RMVAKVA0_VALUE, CMVAKVA0_VALUE, this, null, oDryTypeNameplate, "Va0", "0.0" );
 			grid1.SetDecimalBinding ( RMVAKVA1_VALUE, CMVAKVA1_VALUE, this, null, oDryTypeNameplate, "Va1", "0.0" );
 			grid1.SetDecimalBinding ( RMVAKVA2_VALUE, CMVAKVA2_VALUE, this, null, oDryTypeNameplate, "Va2", "0.0" );
 			grid1.SetDecimalBinding ( RMVAKVA3_VALUE, CMVAKVA3_VALUE, this, null, oDryTypeNameplate, "Va3", "0.0" );
 
-			grid1.SetEnumBinding ( RMVAKVAUNITS_VALUE, CMVAKVAUNITS_VALUE, this, null, oDryTypeNameplate, "VaUnits", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EVAUnits ) );
+			grid1.SetEnumBinding ( RMVAKVAUNITS_VALUE, CMVAKVAUNITS_VALUE, this, null, oDryTypeNameplate, "VaUnits", Dta7DataModelLib.Localizer, typeof ( EVAUnits ) );
 
 			grid1.SetDecimalBinding ( RPCTIMPEDANCE_VALUE, CPTCIMPEDANCE_VALUE, this, null, oDryTypeNameplate, "PctImpedance", "0.00" );
 
-			grid1.SetEnumBinding ( RTANKTYPE_VALUE, CTANKTYPE_VALUE, this, null, oDryTypeNameplate, "DryTypeTankType", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EDryTypeTankType ) );
+			grid1.SetEnumBinding ( RTANKTYPE_VALUE, CTANKTYPE_VALUE, this, null, oDryTypeNameplate, "DryTypeTankType", Dta7DataModelLib.Localizer, typeof ( EDryTypeTankType ) );
 
-			grid1.SetEnumBinding ( RINSMATERIAL_VALUE, CINSMATERIAL_VALUE, this, null, oDryTypeNameplate, "DryTypeInsulationMaterial", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EDryTypeInsulationMaterial ) );
-			grid1.SetEnumBinding ( RWINDINGINS_VALUE, CWINDINGINS_VALUE, this, null, oDryTypeNameplate, "DryTypeWindingInsulation", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EDryTypeWindingInsulation ) );
+			grid1.SetEnumBinding ( RINSMATERIAL_VALUE, CINSMATERIAL_VALUE, this, null, oDryTypeNameplate, "DryTypeInsulationMaterial", Dta7DataModelLib.Localizer, typeof ( EDryTypeInsulationMaterial ) );
+			grid1.SetEnumBinding ( RWINDINGINS_VALUE, CWINDINGINS_VALUE, this, null, oDryTypeNameplate, "DryTypeWindingInsulation", Dta7DataModelLib.Localizer, typeof ( EDryTypeWindingInsulation ) );
 
-			grid1.SetEnumBinding ( RLVWINDING_VALUE, CLVWINDING_VALUE, this, null, oDryTypeNameplate, "LVWindingLine", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EWindingLine ), null, new object[] {} );
-			grid1.SetEnumBinding ( RHVWINDING_VALUE, CHVWINDING_VALUE, this, null, oDryTypeNameplate, "HVWindingLine", (Core.EnumLocalizer)Dta7DataModelLib.Localizer, typeof ( EWindingLine ), null, new object[] {} );
+			grid1.SetEnumBinding ( RLVWINDING_VALUE, CLVWINDING_VALUE, this, null, oDryTypeNameplate, "LVWindingLine", Dta7DataModelLib.Localizer, typeof ( EWindingLine ), null, new object[] {} );
+			grid1.SetEnumBinding ( RHVWINDING_VALUE, CHVWINDING_VALUE, this, null, oDryTypeNameplate, "HVWindingLine", Dta7DataModelLib.Localizer, typeof ( EWindingLine ), null, new object[] {} );
 
 			SetupCompanySelector ( grid1, RCOMPANY_VALUE, CCOMPANY_VALUE, this, null, oSession );
 			SetupDivisionSelector ( grid1, RDIVISION_VALUE, CDIVISION_VALUE, this, null, oSession );
