@@ -276,8 +276,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     int iGridRowIndex = cGridRows[i];
                     DemagTestResult oDemag1Test = oDemagTestSets[iDemagIndex].DemagTest;
 
-                    // 50 Hz maps to base frequency value 0; every other line frequency maps to 1.
-                    var iFrequency = (Obsaro.DtaInstrument.EBaseFrequency)((Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? 0 : 1);
+                    // 50 Hz maps to FREQ_50HZ; every other line frequency maps to FREQ_60HZ.
+                    var eBaseFrequency = (Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? Obsaro.DtaInstrument.EBaseFrequency.FREQ_50HZ : Obsaro.DtaInstrument.EBaseFrequency.FREQ_60HZ;
                     DemagnetizationTestParameters DemagTestParam = new DemagnetizationTestParameters(
                                                 oDemag1Test.RequestedACVoltage,
                                                 oDemag1Test.RequestedDCCurrent,
@@ -285,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                                                 eEWRCircuitDescription,
                                                 eECircuitDescription,
                                                 FrequencyHz,
-                                                iFrequency,// Just use the preference value
+                                                eBaseFrequency,// Just use the preference value
                                                 Dta.SessionPreferences.SkipWRDuringDemag);                    
 
                     // -1 marks the tap position as not applicable for demagnetization.
