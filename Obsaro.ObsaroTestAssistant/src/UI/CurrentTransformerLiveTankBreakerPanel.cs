@@ -333,7 +333,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             SetRowSelectionGrouping();
 
 
-            int x = RFIRST; // Row: First test starts in third row 3
+            int ixGridRow = RFIRST; // Row: First test starts in third row 3
 			m_iLastDisplayRowNumber = 0;
 		    // The dictionary is cleared before rebuilding because Dictionary.Add throws on a
 		    // display number that is already present.
@@ -347,44 +347,44 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 			    m_cTestAtLineNumber.Add(m_iLastDisplayRowNumber, oLTTest);
 
                 // Display numbers 1..n map to grid rows RFIRST..RFIRST+n-1, one grid row per test.
-                m_iSelectableDisplayRowToGridRowMapping[m_iLastDisplayRowNumber] = x;
+                m_iSelectableDisplayRowToGridRowMapping[m_iLastDisplayRowNumber] = ixGridRow;
 
 				// Designate the Phase
-                if (cMergedPhaseRows.Contains(x))
-                    oGrid[x, CPHASE].Text = GetPhase(x);
+                if (cMergedPhaseRows.Contains(ixGridRow))
+                    oGrid[ixGridRow, CPHASE].Text = GetPhase(ixGridRow);
 
 				//#
-				oGrid[x, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
+				oGrid[ixGridRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
 
 				//Insulation
-				oGrid[x, CINSULATION].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EInsulation), LiveTankBreaker.LiveTankCTInsulationDefs[ixInsulation]);
+				oGrid[ixGridRow, CINSULATION].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EInsulation), LiveTankBreaker.LiveTankCTInsulationDefs[ixInsulation]);
             
                 //Request kV 
-                oGrid.SetDecimalBinding(x, CREQUEST_TESTKV, this, null, oLTTest, "RequestedTestkV", "0.000");
-                Setup_HV_MinMax(oGrid, x, CREQUEST_TESTKV);
+                oGrid.SetDecimalBinding(ixGridRow, CREQUEST_TESTKV, this, null, oLTTest, "RequestedTestkV", "0.000");
+                Setup_HV_MinMax(oGrid, ixGridRow, CREQUEST_TESTKV);
 
 				//Correction Factor
-                oGrid.SetDecimalBinding(x, CFACTOR, this, null, oLTTest, "CorrectionFactor", "0.00");
+                oGrid.SetDecimalBinding(ixGridRow, CFACTOR, this, null, oLTTest, "CorrectionFactor", "0.00");
 				//Test kV
-                oGrid.SetDecimalBinding(x, CTESTKV, this, null, oLTTest, "TestkV", "0.000");
+                oGrid.SetDecimalBinding(ixGridRow, CTESTKV, this, null, oLTTest, "TestkV", "0.000");
 				//mA
-                oGrid.SetDecimalBinding(x, CAMPS, this, null, oLTTest, "mA", "0.000");
+                oGrid.SetDecimalBinding(ixGridRow, CAMPS, this, null, oLTTest, "mA", "0.000");
 				//Watts
-                oGrid.SetDecimalBinding(x, CWATTS, this, null, oLTTest, "Watts", "0.000");
+                oGrid.SetDecimalBinding(ixGridRow, CWATTS, this, null, oLTTest, "Watts", "0.000");
 				//Capacitance
-                oGrid.SetDecimalBinding(x, CCAP, this, null, oLTTest, "MeasuredCapacitance", "0.0");
+                oGrid.SetDecimalBinding(ixGridRow, CCAP, this, null, oLTTest, "MeasuredCapacitance", "0.0");
 
 				// %PF Meas/Corr
-				SetupLossFactorCells(oGrid, x, CPPFM, CPPFC, oLTTest);
+				SetupLossFactorCells(oGrid, ixGridRow, CPPFM, CPPFC, oLTTest);
 
 				//Ratings and Expert Sections
                 // Set ratings and notes cells
-                SetupRatingCells(oGrid, x, CEXPSYS, oLTTest, m_cixRatedTests.Contains(ixInsulation));
+                SetupRatingCells(oGrid, ixGridRow, CEXPSYS, oLTTest, m_cixRatedTests.Contains(ixInsulation));
 				
 				//Notes
-                SetupInlineNoteCells(oGrid, x, CNOTES, CNOTESBUTTON, oLTTest);
+                SetupInlineNoteCells(oGrid, ixGridRow, CNOTES, CNOTESBUTTON, oLTTest);
 
-			    x++;
+			    ixGridRow++;
 				ixInsulation++;
             }
 

@@ -168,14 +168,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             object[] aBushingDesigs = choices.ToArray();
 
             // Populate test rows...
-            int k = 0;
+            int ixTest = 0;
             int numTestsShown = 1;
             foreach (DfrTestBase oDfrTest in cTests)
             {
                 // Test rows start at 5 and each test takes one row, even if it is hidden. The grid
                 // row therefore follows the position in the list, while the shown number counts
                 // only visible tests.
-                int ixRow = 5 + k;
+                int ixRow = 5 + ixTest;
                 if (oDfrTest.M7_MMG)
                 {
                     // M7_MMG tests stay in the row map but get no bindings and no display number.
@@ -207,7 +207,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 // Track which DfrTest is at which grid row
                 m_cTestAtGridRow.Add(ixRow, oDfrTest);
-                k++;
+                ixTest++;
             }
         }
 
@@ -386,9 +386,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // Setup % PF@60Hz column
-            double ret = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, Dta.SessionPreferences.LineFrequency) * 100.0);
+            double dPFPercent = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, Dta.SessionPreferences.LineFrequency) * 100.0);
             oGrid.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cell(ixRow, ixDFPercentColumn));
-            oGrid.SetCellValue(ixRow, ixDFPercentColumn, ret, "0.000");
+            oGrid.SetCellValue(ixRow, ixDFPercentColumn, dPFPercent, "0.000");
 
             // Setup Conductivity column
             if (oGrid == overallGrid)
@@ -635,7 +635,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string s60Hz = string.Format(SR.TestDFR_InterpolatedPFLabel,
                 CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), eLineFrequency));
 
-            double ret = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, eLineFrequency) * 100.0);
+            double dPFPercent = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, eLineFrequency) * 100.0);
 
             // Setup labels
             this.gridTabulation.SetBaseStyle(ix60HzRow, 2, EGridBaseStyle.DvBoldLabel);
@@ -648,7 +648,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // And for live related value..
             this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cell(ix60HzRow, 4));
-            this.gridTabulation.SetCellValue(ix60HzRow, 4, ret, "0.000");
+            this.gridTabulation.SetCellValue(ix60HzRow, 4, dPFPercent, "0.000");
 
             // And setup various blank cells
             this.gridTabulation.SetBaseStyle(ix60HzRow, 5, EGridBaseStyle.DvBoldLabel);
