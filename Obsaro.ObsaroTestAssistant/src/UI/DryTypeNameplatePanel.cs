@@ -477,9 +477,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						FlexibleMessageBox.FONTCOLOR = System.Drawing.Color.DarkBlue;
 						FlexibleMessageBox.MAX_WIDTH_FACTOR = 0.75;
 
-						object o = Dta7DataModelLib.Localizer;
-						string sCurrentConfiguration = ( (Core.EnumLocalizer)o ).EnumString ( typeof ( EConfiguration ), (EConfiguration)oOldValue );
-						string sNewConfiguration = ( (Core.EnumLocalizer)o ).EnumString ( typeof ( EConfiguration ), (EConfiguration)oNewValue );
+						string sCurrentConfiguration = Dta7DataModelLib.Localizer.EnumString ( typeof ( EConfiguration ), (EConfiguration)oOldValue );
+						string sNewConfiguration = Dta7DataModelLib.Localizer.EnumString ( typeof ( EConfiguration ), (EConfiguration)oNewValue );
 						string sMsg = string.Format ( "{0}\n\n{1}\n\n{2}", SR.SFRA_ExistStandardTestsFound ( sCurrentConfiguration ), SR.SFRA_StdTestResultsWillBeMoveToCustom ( sNewConfiguration ), SR.SFRA_ChangeConfigurationConfirmation );
 
 						res = FlexibleMessageBox.Show ( this, sMsg, SR.SFRA_ConfirmConfigChange, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation );
