@@ -83,11 +83,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 }
                 else
                 {
-                    foreach (double temp in m_cVFPFTest[selectedRow].FrequencyPoints)
+                    foreach (double dFreq in m_cVFPFTest[selectedRow].FrequencyPoints)
                     {
-                        if (temp >= startFreq && temp <= stopFreq)
+                        if (dFreq >= startFreq && dFreq <= stopFreq)
                         {
-                            cPoints.Add(temp);
+                            cPoints.Add(dFreq);
                         }
                     }
                 }
@@ -258,11 +258,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             // otherwise, remove the stuff outside the requested start and stop frequency values
             List<double> subset = new List<double>();
-            foreach (double temp in freqList)
+            foreach (double dFreq in freqList)
             {
-                if (temp >= dStartFrequency && temp <= dStopFrequency)
+                if (dFreq >= dStartFrequency && dFreq <= dStopFrequency)
                 {
-                    subset.Add(temp);
+                    subset.Add(dFreq);
                 }
             }
 

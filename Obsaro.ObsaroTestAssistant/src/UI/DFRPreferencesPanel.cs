@@ -152,11 +152,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // A null frequency list leaves both combo boxes bound to empty lists.
             if (lfFreqs != null)
             {
-                foreach (double temp in lfFreqs)
+                foreach (double dFreq in lfFreqs)
                 {
-                    object o = temp;
-                    startItems.Add(new DataSourceElement(o, o.ToString()));
-                    stopItems.Add(new DataSourceElement(o, o.ToString()));
+                    object oFreq = dFreq;
+                    startItems.Add(new DataSourceElement(oFreq, oFreq.ToString()));
+                    stopItems.Add(new DataSourceElement(oFreq, oFreq.ToString()));
                 }
             }
             this.cmbStartFrequency.DisplayMember = "Display";
