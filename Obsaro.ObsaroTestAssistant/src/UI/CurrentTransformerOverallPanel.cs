@@ -205,11 +205,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
                 CurrentTransformerOverallTestPlan cTestPlan = new CurrentTransformerOverallTestPlan(DtaDispatcher.Model);
                 List<int> cOverallRows = GetSelectedRowsForTest(grid1, RFIRST);
-                // Returns true when the run stopped early, and only then is the dispatcher told
-                // the test finished.
-                bool bCancelledEarly = cTestPlan.TestSequencer(cOverallRows, GetOverallTestList(), m_eTestRowCircuits, GridRowToDisplayRow(grid1, RFIRST));
+                // Returns true when the results were accepted (the dialog closed with OK), and
+                // only then is the dispatcher told the test finished.
+                bool bResultsAccepted = cTestPlan.TestSequencer(cOverallRows, GetOverallTestList(), m_eTestRowCircuits, GridRowToDisplayRow(grid1, RFIRST));
 
-                if (bCancelledEarly)
+                if (bResultsAccepted)
                     DtaDispatcher.TestCompleted();
                 // Highlighting and re-enabling the run button happen whether or not the run was
                 // cancelled.
