@@ -223,7 +223,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int ixFrequencyPlanColumn = 0;
             int ixSweepColumn = 0;
             int ixSweepPercentColumn = 0;
-            int ixResetColumn = 0;
+            int ixTimeEstimateColumn = 0;
             int ixInternaltemperatureColumn = 0;
             int ixFinalTemperatureColumn = 0;
             int ixUseGeomColumn = 0;
@@ -245,7 +245,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ixFrequencyPlanColumn = 10;
                 ixSweepColumn = 11;
                 ixSweepPercentColumn = 12;
-                ixResetColumn = 13;
+                ixTimeEstimateColumn = 13;
                 ixInternaltemperatureColumn = 17;
                 ixFinalTemperatureColumn = 18;
                 ixUseGeomColumn = 15;
@@ -266,7 +266,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ixFrequencyPlanColumn = 11;
                 ixSweepColumn = 12;
                 ixSweepPercentColumn = 13;
-                ixResetColumn = 14;
+                ixTimeEstimateColumn = 14;
                 ixInternaltemperatureColumn = 16;
                 ixFinalTemperatureColumn = 17;
                 ixDFPercentColumn = 18;
@@ -283,7 +283,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ixFrequencyPlanColumn = 10;
                 ixSweepColumn = 11;
                 ixSweepPercentColumn = 12;
-                ixResetColumn = 13;
+                ixTimeEstimateColumn = 13;
                 ixInternaltemperatureColumn = 17;
                 ixFinalTemperatureColumn = 18;
                 ixUseGeomColumn = 15;
@@ -362,10 +362,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // Estimated time, always shows
-            oGrid.SetBaseStyle(ixRow, ixResetColumn, EGridBaseStyle.DvLiveDataPF);
+            oGrid.SetBaseStyle(ixRow, ixTimeEstimateColumn, EGridBaseStyle.DvLiveDataPF);
             // The estimated time is always recomputed from the test and shown in hours to three
             // decimals.
-            oGrid[ixRow, ixResetColumn].Text = oDfrTest.TestTimeEstimateInHours.ToString("0.000");
+            oGrid[ixRow, ixTimeEstimateColumn].Text = oDfrTest.TestTimeEstimateInHours.ToString("0.000");
 
             // Temperature column
             oGrid.SetTemperatureBinding(ixRow, ixInternaltemperatureColumn, this, null, oDfrTest.InitialTestConditions, "InternalTemperature",
