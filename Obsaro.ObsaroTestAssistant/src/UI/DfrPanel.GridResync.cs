@@ -175,7 +175,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Test rows start at 5 and each test takes one row, even if it is hidden. The grid
                 // row therefore follows the position in the list, while the shown number counts
                 // only visible tests.
-                int ixRow = 5 + ixTest;
+                int ixRow = RFIRSTDATA + ixTest;
                 if (oDfrTest.M7_MMG)
                 {
                     // M7_MMG tests stay in the row map but get no bindings and no display number.
@@ -192,7 +192,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (oGrid == bushingGrid)
                     {
                         // Setup bushing designation choices and apply it.
-                        oGrid.SetChoiceListBinding(ixRow, 3, this, null, (DfrTestBushing)oDfrTest, "Bushing",
+                        oGrid.SetChoiceListBinding(ixRow, CBBUSHING, this, null, (DfrTestBushing)oDfrTest, "Bushing",
                             aBushingDesigs, ((DfrTestBushing)oDfrTest).Bushing);
                     }
 
@@ -200,7 +200,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     PopulateGrid(oGrid, ixRow, oDfrTest);
 
                     // Show the test number
-                    oGrid.SetCellValue(ixRow, 2, numTestsShown);
+                    oGrid.SetCellValue(ixRow, CROWNUM, numTestsShown);
 
                     numTestsShown++;
                 }
@@ -236,59 +236,59 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (oGrid == overallGrid)
             {
                 // The first "Overall" grid is very full.
-                ixEnergizedLeadColumn = 3;
-                ixMeasureLeadColumn = 4;
-                ixInsulationColumn = 6;
-                ixRequestedVoltageColumn = 7;
-                ixStartColumn = 8;
-                ixEndColumn = 9;
-                ixFrequencyPlanColumn = 10;
-                ixSweepColumn = 11;
-                ixSweepPercentColumn = 12;
-                ixTimeEstimateColumn = 13;
-                ixInternaltemperatureColumn = 17;
-                ixFinalTemperatureColumn = 18;
-                ixUseGeomColumn = 15;
-                ixGeomCapColumn = 14;
+                ixEnergizedLeadColumn = COENRGZ;
+                ixMeasureLeadColumn = COMEASURE;
+                ixInsulationColumn = COINSULATION;
+                ixRequestedVoltageColumn = COVOLTAGE;
+                ixStartColumn = COSTARTFREQ;
+                ixEndColumn = COSTOPFREQ;
+                ixFrequencyPlanColumn = COADDFREQBTN;
+                ixSweepColumn = COFASTDFR;
+                ixSweepPercentColumn = COPERCENTOFCYCLE;
+                ixTimeEstimateColumn = COTIMEESTIMATE;
+                ixInternaltemperatureColumn = COTEMP;
+                ixFinalTemperatureColumn = COTEMPSTOP;
+                ixUseGeomColumn = COCHKGEOMCAP;
+                ixGeomCapColumn = COGEOMCAP;
                 ixConductivityColumn = COCONDUCTIVITY;
-                ixMoistureColumn = 19;
-                ixDFPercentColumn = 20;
+                ixMoistureColumn = COMOISTURE;
+                ixDFPercentColumn = COPFPCT;
             }
             else if (oGrid == bushingGrid)
             {
                 // Bushing Grid...
-                ixEnergizedLeadColumn = 4;
-                ixMeasureLeadColumn = 5;
-                ixInsulationColumn = 7;
-                ixRequestedVoltageColumn = 8;
-                ixStartColumn = 9;
-                ixEndColumn = 10;
-                ixFrequencyPlanColumn = 11;
-                ixSweepColumn = 12;
-                ixSweepPercentColumn = 13;
-                ixTimeEstimateColumn = 14;
-                ixInternaltemperatureColumn = 16;
-                ixFinalTemperatureColumn = 17;
-                ixDFPercentColumn = 18;
+                ixEnergizedLeadColumn = CBENRGZ;
+                ixMeasureLeadColumn = CBMEASURE;
+                ixInsulationColumn = CBINSULATION;
+                ixRequestedVoltageColumn = CBVOLTAGE;
+                ixStartColumn = CBSTARTFREQ;
+                ixEndColumn = CBSTOPFREQ;
+                ixFrequencyPlanColumn = CBADDFREQBTN;
+                ixSweepColumn = CBFASTDFR;
+                ixSweepPercentColumn = CBPERCENTOFCYCLE;
+                ixTimeEstimateColumn = CBTIMEESTIMATE;
+                ixInternaltemperatureColumn = CBTEMP;
+                ixFinalTemperatureColumn = CBTEMPSTOP;
+                ixDFPercentColumn = CBPFPCT;
             }
             else if (oGrid == miscGrid)
             {
                 // Misc grid has no bushing designation
-                ixEnergizedLeadColumn = 3;
-                ixMeasureLeadColumn = 4;
-                ixInsulationColumn = 6;
-                ixRequestedVoltageColumn = 7;
-                ixStartColumn = 8;
-                ixEndColumn = 9;
-                ixFrequencyPlanColumn = 10;
-                ixSweepColumn = 11;
-                ixSweepPercentColumn = 12;
-                ixTimeEstimateColumn = 13;
-                ixInternaltemperatureColumn = 17;
-                ixFinalTemperatureColumn = 18;
-                ixUseGeomColumn = 15;
-                ixGeomCapColumn = 14;
-                ixDFPercentColumn = 19;
+                ixEnergizedLeadColumn = CMENRGZ;
+                ixMeasureLeadColumn = CMMEASURE;
+                ixInsulationColumn = CMINSULATION;
+                ixRequestedVoltageColumn = CMVOLTAGE;
+                ixStartColumn = CMSTARTFREQ;
+                ixEndColumn = CMSTOPFREQ;
+                ixFrequencyPlanColumn = CMADDFREQBTN;
+                ixSweepColumn = CMFASTDFR;
+                ixSweepPercentColumn = CMPERCENTOFCYCLE;
+                ixTimeEstimateColumn = CMTIMEESTIMATE;
+                ixInternaltemperatureColumn = CMTEMP;
+                ixFinalTemperatureColumn = CMTEMPSTOP;
+                ixUseGeomColumn = CMCHKGEOMCAP;
+                ixGeomCapColumn = CMGEOMCAP;
+                ixDFPercentColumn = CMPFPCT;
             }
 
             // Setup energized lead choices and apply it.
