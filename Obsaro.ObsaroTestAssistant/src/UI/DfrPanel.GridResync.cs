@@ -613,15 +613,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //	setup source content row
             this.gridTabulation.SetBaseStyle(ixRow,
-                2,
+                CHDR_SRC,
                 EGridBaseStyle.Label);
 
             // The source text spans all visible columns from 2, so a long label is not clipped to
             // the frequency column.
             this.gridTabulation.CoveredRanges.Add(
-            GridRangeInfo.Cells(ixRow, 2,
+            GridRangeInfo.Cells(ixRow, CHDR_SRC,
                ixRow, ixLastCol));
-            this.gridTabulation[ixRow, 2].Text = strCombinedStr;
+            this.gridTabulation[ixRow, CHDR_SRC].Text = strCombinedStr;
             this.gridTabulation.RowHeights.ResizeToFit(GridRangeInfo.Row(ixRow));
         }
 
@@ -638,17 +638,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dPFPercent = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, eLineFrequency) * 100.0);
 
             // Setup labels
-            this.gridTabulation.SetBaseStyle(ix60HzRow, 2, EGridBaseStyle.DvBoldLabel);
+            this.gridTabulation.SetBaseStyle(ix60HzRow, CHDR_60HZ, EGridBaseStyle.DvBoldLabel);
             // The label spans columns 2 and 3, so its value sits in column 4.
             this.gridTabulation.CoveredRanges.Add(
-            GridRangeInfo.Cells(ix60HzRow, 2,
+            GridRangeInfo.Cells(ix60HzRow, CHDR_60HZ,
                 ix60HzRow, 3));
-            this.gridTabulation.SetCellValue(ix60HzRow, 2, s60Hz);
-            this.gridTabulation[ix60HzRow, 2].HorizontalAlignment = GridHorizontalAlignment.Right;
+            this.gridTabulation.SetCellValue(ix60HzRow, CHDR_60HZ, s60Hz);
+            this.gridTabulation[ix60HzRow, CHDR_60HZ].HorizontalAlignment = GridHorizontalAlignment.Right;
 
             // And for live related value..
-            this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cell(ix60HzRow, 4));
-            this.gridTabulation.SetCellValue(ix60HzRow, 4, dPFPercent, "0.000");
+            this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cell(ix60HzRow, C60HZ));
+            this.gridTabulation.SetCellValue(ix60HzRow, C60HZ, dPFPercent, "0.000");
 
             // And setup various blank cells
             this.gridTabulation.SetBaseStyle(ix60HzRow, 5, EGridBaseStyle.DvBoldLabel);
