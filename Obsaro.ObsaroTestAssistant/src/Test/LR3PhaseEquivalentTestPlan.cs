@@ -232,7 +232,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             double dkVBase = oLReactanceNameplate.LReactanceFields.BasekV;
 
             // MVA times 1000 gives kVA, the unit the formula divides by.
-            double nMVA = dMVA * 1000.0;
+            double dkVA = dMVA * 1000.0;
 
             double dBasekVSqrd = 0.0;
             if ((dkVBase != 0.0) && (dkVBase != double.MinValue))
@@ -255,7 +255,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // Example: benchmark 10, base 100 kV, 50 MVA gives 20 * 10 * 10000 / 50000 = 40.0.
                 // That selects the 0.5 to 4 A band. If the base kV is 0 or double.MinValue the
                 // squared term stays 0, and the result is 0.
-                dExpectedImpedance = dReferenceHertz * dBenchmarkImpedance * dBasekVSqrd / nMVA;
+                dExpectedImpedance = dReferenceHertz * dBenchmarkImpedance * dBasekVSqrd / dkVA;
                 dExpectedImpedance = Math.Round(dExpectedImpedance, 3);
                 break;
             }
@@ -525,7 +525,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             else
             {
                 double dBasekVSqrd = dkVBase * dkVBase;
-                double nMVA = dMVA * 1000.0;
+                double dkVA = dMVA * 1000.0;
                 double nReferenceHertz = 60.0;
 
                 switch (m_oModel.Configuration)
@@ -549,7 +549,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 case EConfiguration.ZIG_ZAG:
                 {
                     if (dBasekVSqrd > 0.0)
-                        dPercentImpedance = dSum * nMVA / (dBasekVSqrd * nReferenceHertz);
+                        dPercentImpedance = dSum * dkVA / (dBasekVSqrd * nReferenceHertz);
 
                     // The sign is dropped, so negative summed readings still give a positive
                     // percent.

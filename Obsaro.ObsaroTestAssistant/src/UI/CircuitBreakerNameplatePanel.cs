@@ -419,15 +419,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes))
                     {
                         LiveTankBreaker oBreaker = (LiveTankBreaker)m_oModel.CurrentSessionApparatus;
-                        int oUserLayout = oDialog.SelectedLayout;
+                        int iUserLayout = oDialog.SelectedLayout;
                         // The existing overall tests are cleared before BuildOverallTest, so no
                         // test built for the previous layout stays next to the ones for the new
                         // layout.
                         oBreaker.BreakerOverallTests.Clear();
-                        oBreaker.BuildOverallTest(oUserLayout);
+                        oBreaker.BuildOverallTest(iUserLayout);
                         // The layout number is stored only after the tests are rebuilt, so the
                         // nameplate records the layout the current overall tests were built from.
-                        oNameplate.LiveTankLayout.LayoutNumber = oUserLayout;
+                        oNameplate.LiveTankLayout.LayoutNumber = iUserLayout;
                         bRedrawUnevenBar = true;
                     }
                     else

@@ -803,9 +803,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // These are the 1E-15 and 1E-10 S/m limits expressed in the box's pS/m: 1E-15
                     // / 1E-12 = 0.001 and 1E-10 / 1E-12 = 100.
-                    double sMin = 0.001;
-                    double sMax = 100;
-                    MessageBox.Show(String.Format(SR.PrefsDfrPlot_OutOfRangeConductivityErr, SR.PrefsDfrPlot_OilConductivity, sMin, sMax), SR.PrefsConfigError);
+                    double dMin = 0.001;
+                    double dMax = 100;
+                    MessageBox.Show(String.Format(SR.PrefsDfrPlot_OutOfRangeConductivityErr, SR.PrefsDfrPlot_OilConductivity, dMin, dMax), SR.PrefsConfigError);
                 }
                 return false;
             }
@@ -827,9 +827,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // These are the 1E-17 and 1E-15 S/m limits in pS/m: 1E-17 / 1E-12 = 1E-05 and
                     // 1E-15 / 1E-12 = 0.001.
-                    double sMin = 1E-05;
-                    double sMax = 0.001;
-                    MessageBox.Show(String.Format(SR.PrefsDfrPlot_OutOfRangeConductivityErr, SR.PrefsDfrPlot_AirVacuumConductivity, sMin, sMax), SR.PrefsConfigError);
+                    double dMin = 1E-05;
+                    double dMax = 0.001;
+                    MessageBox.Show(String.Format(SR.PrefsDfrPlot_OutOfRangeConductivityErr, SR.PrefsDfrPlot_AirVacuumConductivity, dMin, dMax), SR.PrefsConfigError);
                 }
                 return false;
             }

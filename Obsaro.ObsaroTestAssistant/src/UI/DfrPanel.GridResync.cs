@@ -746,7 +746,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Find how much to divide by...
-                    double iScaleFactor = DfrHelper.GetParamModelScaleFactor(eDfrParameterModel);
+                    double dScaleFactor = DfrHelper.GetParamModelScaleFactor(eDfrParameterModel);
 
                     switch (eDfrParameterModel)
                     {
@@ -758,12 +758,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         case EDfrParameterModel.ImaginaryCapacitance:
                         case EDfrParameterModel.Capacitance:
                             gridTabulation.SetCellValue(ixThisRow++, ixCol,
-                                DfrHelper.FormattedCapValue(dDownConductionMagnitudes / iScaleFactor));
+                                DfrHelper.FormattedCapValue(dDownConductionMagnitudes / dScaleFactor));
                             break;
 
                         default:
                             gridTabulation.SetCellValue(ixThisRow++, ixCol,
-                                dDownConductionMagnitudes / iScaleFactor, "0.000");
+                                dDownConductionMagnitudes / dScaleFactor, "0.000");
                             break;
                     }
 
