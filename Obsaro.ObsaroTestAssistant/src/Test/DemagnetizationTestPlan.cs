@@ -386,10 +386,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oRow.AddRow(LocalizedStrings.SR.TestPlanLabel_DCVoltage, 
                             FormatVolts(oParamater.DCVoltageLimit_In_kV));
 
-                // The target frequency is shown as a bare number with three decimals; s3 is not
-                // added to the row.
+                // The target frequency is shown as a bare number with three decimals.
                 string sfreqdemag = string.Format("{0: 0.000}", oParamater.Frequency);
-                string s3 = string.Format(LocalizedStrings.SR.TestPlanValue_Frequency, sfreqdemag);
 
                 oRow.AddRow(LocalizedStrings.SR.TestPlanLabel_TargetFrequency, sfreqdemag);
 

@@ -22,7 +22,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // All texts are read from SR on each call, so they follow the UI culture current at
             // the call, even though one branch uses only a few of them.
             string problem = SR.COMSG_PROBLEM_DETECTED;
-            string tryStep = SR.COMSG_TRY_STEPS;
             string callSupport = SR.COMSG_CALL_OBSARO;
             string restart = SR.COMSG_RESTART;
             string rCall = SR.COMSG_REPEAT_CALL_OBSARO;
@@ -55,7 +54,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string ground = SR.COMSG_CHECK_GROUND;
             string powerRetry = SR.COMSG_POWER_CYCLE_RETRY;
             string lowercurrent = SR.COMSG_TRY_LOWER_CURRENT;
-            string highercurrent = SR.COMSG_TRY_HIGHER_CURRENT;
             string acVorI = SR.COMSG_CHECK_AC_REDUCE_V_OR_I;
             string retryrestart = SR.COMSG_RETRY_RESTART;
             string recall = SR.COMSG_PERSISTS_CALL_OBSARO;
