@@ -797,7 +797,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // frequency generation.
                 if (m_cTestParams[0].TestType == ETest.LowFrequencyGeneration)
                     dbFreq = (m_cTestParams[0] as DemagnetizationTestParameters).Frequency;
-                InstrumentDevelopDialog F = new InstrumentDevelopDialog(
+                InstrumentDevelopDialog oDevelopDialog = new InstrumentDevelopDialog(
                         eTestType,
                         ((M7x00Instrument)m_oInstrument).VoltageOrCurrentScale,
                         ((M7x00Instrument)m_oInstrument).VoltageOrCurrentRange,
@@ -807,20 +807,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         ((M7x00Instrument)m_oInstrument).MaxMessage6sPerSecond,
                         dbFreq,
                         ((M7x00Instrument)m_oInstrument).DFR_VLF_Insert55HzTest);
-                if (F.ShowDialog(this.TopLevelControl) == DialogResult.Cancel)
+                if (oDevelopDialog.ShowDialog(this.TopLevelControl) == DialogResult.Cancel)
                 { return false;}
-                ((M7x00Instrument)m_oInstrument).VoltageOrCurrentScale = F.VoltageOrCurrentScale;
-                ((M7x00Instrument)m_oInstrument).VoltageOrCurrentRange = F.VoltageOrCurrentRange;
-                ((M7x00Instrument)m_oInstrument).DCCurrentLimit = F.DCCurrentLimit;
-                ((M7x00Instrument)m_oInstrument).DCDeciVoltageLimit = F.DCMilliVoltageLimit;
-                ((M7x00Instrument)m_oInstrument).MaxMessage6sPerSecond = F.MaximumMsg6sPerSecond;
-                ((M7x00Instrument)m_oInstrument).DFR_VLF_Insert55HzTest = F.DFR_VLF_Insert55HzTest;
-                m_oInstrument.SetChannelReadTimeOut(F.ReadTimeOut);
+                ((M7x00Instrument)m_oInstrument).VoltageOrCurrentScale = oDevelopDialog.VoltageOrCurrentScale;
+                ((M7x00Instrument)m_oInstrument).VoltageOrCurrentRange = oDevelopDialog.VoltageOrCurrentRange;
+                ((M7x00Instrument)m_oInstrument).DCCurrentLimit = oDevelopDialog.DCCurrentLimit;
+                ((M7x00Instrument)m_oInstrument).DCDeciVoltageLimit = oDevelopDialog.DCMilliVoltageLimit;
+                ((M7x00Instrument)m_oInstrument).MaxMessage6sPerSecond = oDevelopDialog.MaximumMsg6sPerSecond;
+                ((M7x00Instrument)m_oInstrument).DFR_VLF_Insert55HzTest = oDevelopDialog.DFR_VLF_Insert55HzTest;
+                m_oInstrument.SetChannelReadTimeOut(oDevelopDialog.ReadTimeOut);
                 //apply the chosen frequency to all tests in the suite
                 if (m_cTestParams[0].TestType == ETest.LowFrequencyGeneration)
                 {
                     for (int i = 0; i < m_cTestParams.Length; i++)
-                    { (m_cTestParams[i] as DemagnetizationTestParameters).Frequency = F.Frequency;}
+                    { (m_cTestParams[i] as DemagnetizationTestParameters).Frequency = oDevelopDialog.Frequency;}
                 }
             }
             return true;

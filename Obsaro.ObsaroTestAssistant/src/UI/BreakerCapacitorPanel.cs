@@ -161,10 +161,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				int nSelectedRow = grid1.SelectedRow;
 
-				CapacitorTestPlan exe = new CapacitorTestPlan( DtaDispatcher.Model );
+				CapacitorTestPlan oTestPlan = new CapacitorTestPlan( DtaDispatcher.Model );
 				ECircuitDescription[] arrMyCircuits = CircuitFactory.GetCircuits( EApparatus.CurrentTransformer, 
 					ETest.CurrentTransformer, DTAInstrument.InstrumentConfiguration );
-				bool bSuccess = exe.TestSequencer( GetSelectedRowsForTest( grid1, RFIRSTDATA ),
+				bool bSuccess = oTestPlan.TestSequencer( GetSelectedRowsForTest( grid1, RFIRSTDATA ),
 					m_cCapacitorTestList, arrMyCircuits, GridRowToDisplayRow( grid1, RFIRSTDATA ) );
 
 				if ( bSuccess )
@@ -195,8 +195,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		protected override void ResyncGridToModel( BoundGrid oGrid, bool bPreserveColumnWidths )
 		{
 			// Results are recalculated before binding so the grid shows current values.
-			CapacitorTestPlan exe = new CapacitorTestPlan( m_oModel );
-			RecalculateResults( exe );
+			CapacitorTestPlan oTestPlan = new CapacitorTestPlan( m_oModel );
+			RecalculateResults( oTestPlan );
 
 			grid1.BeginUpdate();
 

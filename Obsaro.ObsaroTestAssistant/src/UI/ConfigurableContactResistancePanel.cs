@@ -108,11 +108,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         public override void F2RunTest()
         {
-            RunTest d = new RunTest(grid1, ERowSelectionMode.Single, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber);
-            DialogResult res = d.ShowDialog();
+            RunTest oRunTestDlg = new RunTest(grid1, ERowSelectionMode.Single, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber);
+            DialogResult res = oRunTestDlg.ShowDialog();
             // The result is read before disposing. OK goes through the same path as the Run
             // button, including validation.
-            d.Dispose();
+            oRunTestDlg.Dispose();
             if (res == DialogResult.OK) RunButton_Clicked(null, null);
         }
 
@@ -146,9 +146,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (!ValidateRows()) return;
 
-            ContactResistanceTestPlan d = new ContactResistanceTestPlan(DtaDispatcher.Model);
+            ContactResistanceTestPlan oTestPlan = new ContactResistanceTestPlan(DtaDispatcher.Model);
             List<int> cSelectedRows = GetSelectedRowsForTest(grid1, RFIRST);
-            if (d.TestSequencer(cSelectedRows, this.m_oModel.CurrentSessionApparatus.ConfigurableContactResistanceTests, GridRowToDisplayRow(grid1, RFIRST), ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration))
+            if (oTestPlan.TestSequencer(cSelectedRows, this.m_oModel.CurrentSessionApparatus.ConfigurableContactResistanceTests, GridRowToDisplayRow(grid1, RFIRST), ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration))
             {
                 this.DtaDispatcher.TestCompleted();
 
