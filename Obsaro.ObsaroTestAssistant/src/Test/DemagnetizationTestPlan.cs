@@ -117,19 +117,19 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 for (int i = 0; i < iRowsTested; i++)
                 {
-                    int iRowIndex = ((TestParameters)oMSG3DemagTestParams[i]).TestRow;
+                    int iRowIndex = oMSG3DemagTestParams[i].TestRow;
                     // PhaseNumber is 1-based, so phase 1 writes to TestsCompleted[0].
                     int iPhaseNumberIndex = oMSG3DemagTestResults[i].PhaseNumber - 1;
                     DemagTestResult oDemagTest = oDemagTestSets[iRowIndex].DemagTest;
                     oDemagTest.Frequency = oMSG3DemagTestResults[i].Frequency;
 
-                    if (((TestResults)oMSG3DemagTestResults[i]).Status == TEST_STATUS.TEST_COMPLETED)
+                    if (oMSG3DemagTestResults[i].Status == TEST_STATUS.TEST_COMPLETED)
                     {
                         oDemagTest.TestsCompleted[iPhaseNumberIndex] = bFormResult;
                         oDemagTest.DateTested_UTC = DateTime.UtcNow;
                         SetSessionEndDate_UTC_and_InstrumentTypeAndSerNum(oDemagTest.DateTested_UTC);
                     }
-                    else if (((TestResults)oMSG3DemagTestResults[i]).Status != TEST_STATUS.TEST_NOT_RUN)
+                    else if (oMSG3DemagTestResults[i].Status != TEST_STATUS.TEST_NOT_RUN)
                     {
                         oDemagTest.TestsCompleted[iPhaseNumberIndex] = false;
                     }
@@ -276,8 +276,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     int iGridRowIndex = cGridRows[i];
                     DemagTestResult oDemag1Test = oDemagTestSets[iDemagIndex].DemagTest;
 
-                    // 50 Hz maps to base frequency value 0; every other line frequency maps to 1.
-                    var iFrequency = (Obsaro.DtaInstrument.EBaseFrequency)((((Obsaro.Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? 0 : 1);
+                    // 50 Hz maps to FREQ_50HZ; every other line frequency maps to FREQ_60HZ.
+                    var eBaseFrequency = (Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz50) ? Obsaro.DtaInstrument.EBaseFrequency.FREQ_50HZ : Obsaro.DtaInstrument.EBaseFrequency.FREQ_60HZ;
                     DemagnetizationTestParameters DemagTestParam = new DemagnetizationTestParameters(
                                                 oDemag1Test.RequestedACVoltage,
                                                 oDemag1Test.RequestedDCCurrent,
@@ -285,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                                                 eEWRCircuitDescription,
                                                 eECircuitDescription,
                                                 FrequencyHz,
-                                                iFrequency,// Just use the preference value
+                                                eBaseFrequency,// Just use the preference value
                                                 Dta.SessionPreferences.SkipWRDuringDemag);                    
 
                     // -1 marks the tap position as not applicable for demagnetization.
@@ -386,10 +386,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oRow.AddRow(LocalizedStrings.SR.TestPlanLabel_DCVoltage, 
                             FormatVolts(oParamater.DCVoltageLimit_In_kV));
 
-                // The target frequency is shown as a bare number with three decimals; s3 is not
-                // added to the row.
+                // The target frequency is shown as a bare number with three decimals.
                 string sfreqdemag = string.Format("{0: 0.000}", oParamater.Frequency);
-                string s3 = string.Format(LocalizedStrings.SR.TestPlanValue_Frequency, sfreqdemag);
 
                 oRow.AddRow(LocalizedStrings.SR.TestPlanLabel_TargetFrequency, sfreqdemag);
 

@@ -232,8 +232,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 if (Dta.SessionPreferences.DataEntryMode != EDataEntryMode.Nameplate)
                 {
-                    // Casts to PowerFactorTestResults to reach Test_IwcData.
-                    UpdateIwcData(oSelectedRow.IwcData[iConnectionGroup - 1], ((PowerFactorTestResults)oTestResults).Test_IwcData);
+                    UpdateIwcData(oSelectedRow.IwcData[iConnectionGroup - 1], oTestResults.Test_IwcData);
 
                 }
             }
@@ -341,7 +340,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.LTCPosition = iLTCPosition;
                     oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
-                    // FPD-829 Excitation Current Test - Tap values must always be in English in the Sweep report
+                    // Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     // The plain label follows the current UI culture. The FPD label is formatted
                     // under English, and the culture is restored straight afterwards, so only that
@@ -432,7 +431,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.LTCPosition = iLTCPosition;
                     oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
-                    // FPD-829 Excitation Current Test - Tap values must always be in English in the Sweep report
+                    // Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     if (sTapStepPos.Length > 0 )
                     {

@@ -168,14 +168,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             object[] aBushingDesigs = choices.ToArray();
 
             // Populate test rows...
-            int k = 0;
+            int ixTest = 0;
             int numTestsShown = 1;
             foreach (DfrTestBase oDfrTest in cTests)
             {
                 // Test rows start at 5 and each test takes one row, even if it is hidden. The grid
                 // row therefore follows the position in the list, while the shown number counts
                 // only visible tests.
-                int ixRow = 5 + k;
+                int ixRow = RFIRSTDATA + ixTest;
                 if (oDfrTest.M7_MMG)
                 {
                     // M7_MMG tests stay in the row map but get no bindings and no display number.
@@ -192,7 +192,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (oGrid == bushingGrid)
                     {
                         // Setup bushing designation choices and apply it.
-                        oGrid.SetChoiceListBinding(ixRow, 3, this, null, (DfrTestBushing)oDfrTest, "Bushing",
+                        oGrid.SetChoiceListBinding(ixRow, CBBUSHING, this, null, (DfrTestBushing)oDfrTest, "Bushing",
                             aBushingDesigs, ((DfrTestBushing)oDfrTest).Bushing);
                     }
 
@@ -200,14 +200,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     PopulateGrid(oGrid, ixRow, oDfrTest);
 
                     // Show the test number
-                    oGrid.SetCellValue(ixRow, 2, numTestsShown);
+                    oGrid.SetCellValue(ixRow, CROWNUM, numTestsShown);
 
                     numTestsShown++;
                 }
 
                 // Track which DfrTest is at which grid row
                 m_cTestAtGridRow.Add(ixRow, oDfrTest);
-                k++;
+                ixTest++;
             }
         }
 
@@ -223,7 +223,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int ixFrequencyPlanColumn = 0;
             int ixSweepColumn = 0;
             int ixSweepPercentColumn = 0;
-            int ixResetColumn = 0;
+            int ixTimeEstimateColumn = 0;
             int ixInternaltemperatureColumn = 0;
             int ixFinalTemperatureColumn = 0;
             int ixUseGeomColumn = 0;
@@ -236,59 +236,59 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (oGrid == overallGrid)
             {
                 // The first "Overall" grid is very full.
-                ixEnergizedLeadColumn = 3;
-                ixMeasureLeadColumn = 4;
-                ixInsulationColumn = 6;
-                ixRequestedVoltageColumn = 7;
-                ixStartColumn = 8;
-                ixEndColumn = 9;
-                ixFrequencyPlanColumn = 10;
-                ixSweepColumn = 11;
-                ixSweepPercentColumn = 12;
-                ixResetColumn = 13;
-                ixInternaltemperatureColumn = 17;
-                ixFinalTemperatureColumn = 18;
-                ixUseGeomColumn = 15;
-                ixGeomCapColumn = 14;
+                ixEnergizedLeadColumn = COENRGZ;
+                ixMeasureLeadColumn = COMEASURE;
+                ixInsulationColumn = COINSULATION;
+                ixRequestedVoltageColumn = COVOLTAGE;
+                ixStartColumn = COSTARTFREQ;
+                ixEndColumn = COSTOPFREQ;
+                ixFrequencyPlanColumn = COADDFREQBTN;
+                ixSweepColumn = COFASTDFR;
+                ixSweepPercentColumn = COPERCENTOFCYCLE;
+                ixTimeEstimateColumn = COTIMEESTIMATE;
+                ixInternaltemperatureColumn = COTEMP;
+                ixFinalTemperatureColumn = COTEMPSTOP;
+                ixUseGeomColumn = COCHKGEOMCAP;
+                ixGeomCapColumn = COGEOMCAP;
                 ixConductivityColumn = COCONDUCTIVITY;
-                ixMoistureColumn = 19;
-                ixDFPercentColumn = 20;
+                ixMoistureColumn = COMOISTURE;
+                ixDFPercentColumn = COPFPCT;
             }
             else if (oGrid == bushingGrid)
             {
                 // Bushing Grid...
-                ixEnergizedLeadColumn = 4;
-                ixMeasureLeadColumn = 5;
-                ixInsulationColumn = 7;
-                ixRequestedVoltageColumn = 8;
-                ixStartColumn = 9;
-                ixEndColumn = 10;
-                ixFrequencyPlanColumn = 11;
-                ixSweepColumn = 12;
-                ixSweepPercentColumn = 13;
-                ixResetColumn = 14;
-                ixInternaltemperatureColumn = 16;
-                ixFinalTemperatureColumn = 17;
-                ixDFPercentColumn = 18;
+                ixEnergizedLeadColumn = CBENRGZ;
+                ixMeasureLeadColumn = CBMEASURE;
+                ixInsulationColumn = CBINSULATION;
+                ixRequestedVoltageColumn = CBVOLTAGE;
+                ixStartColumn = CBSTARTFREQ;
+                ixEndColumn = CBSTOPFREQ;
+                ixFrequencyPlanColumn = CBADDFREQBTN;
+                ixSweepColumn = CBFASTDFR;
+                ixSweepPercentColumn = CBPERCENTOFCYCLE;
+                ixTimeEstimateColumn = CBTIMEESTIMATE;
+                ixInternaltemperatureColumn = CBTEMP;
+                ixFinalTemperatureColumn = CBTEMPSTOP;
+                ixDFPercentColumn = CBPFPCT;
             }
             else if (oGrid == miscGrid)
             {
                 // Misc grid has no bushing designation
-                ixEnergizedLeadColumn = 3;
-                ixMeasureLeadColumn = 4;
-                ixInsulationColumn = 6;
-                ixRequestedVoltageColumn = 7;
-                ixStartColumn = 8;
-                ixEndColumn = 9;
-                ixFrequencyPlanColumn = 10;
-                ixSweepColumn = 11;
-                ixSweepPercentColumn = 12;
-                ixResetColumn = 13;
-                ixInternaltemperatureColumn = 17;
-                ixFinalTemperatureColumn = 18;
-                ixUseGeomColumn = 15;
-                ixGeomCapColumn = 14;
-                ixDFPercentColumn = 19;
+                ixEnergizedLeadColumn = CMENRGZ;
+                ixMeasureLeadColumn = CMMEASURE;
+                ixInsulationColumn = CMINSULATION;
+                ixRequestedVoltageColumn = CMVOLTAGE;
+                ixStartColumn = CMSTARTFREQ;
+                ixEndColumn = CMSTOPFREQ;
+                ixFrequencyPlanColumn = CMADDFREQBTN;
+                ixSweepColumn = CMFASTDFR;
+                ixSweepPercentColumn = CMPERCENTOFCYCLE;
+                ixTimeEstimateColumn = CMTIMEESTIMATE;
+                ixInternaltemperatureColumn = CMTEMP;
+                ixFinalTemperatureColumn = CMTEMPSTOP;
+                ixUseGeomColumn = CMCHKGEOMCAP;
+                ixGeomCapColumn = CMGEOMCAP;
+                ixDFPercentColumn = CMPFPCT;
             }
 
             // Setup energized lead choices and apply it.
@@ -362,10 +362,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // Estimated time, always shows
-            oGrid.SetBaseStyle(ixRow, ixResetColumn, EGridBaseStyle.DvLiveDataPF);
+            oGrid.SetBaseStyle(ixRow, ixTimeEstimateColumn, EGridBaseStyle.DvLiveDataPF);
             // The estimated time is always recomputed from the test and shown in hours to three
             // decimals.
-            oGrid[ixRow, ixResetColumn].Text = oDfrTest.TestTimeEstimateInHours.ToString("0.000");
+            oGrid[ixRow, ixTimeEstimateColumn].Text = oDfrTest.TestTimeEstimateInHours.ToString("0.000");
 
             // Temperature column
             oGrid.SetTemperatureBinding(ixRow, ixInternaltemperatureColumn, this, null, oDfrTest.InitialTestConditions, "InternalTemperature",
@@ -386,9 +386,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // Setup % PF@60Hz column
-            double ret = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, Dta.SessionPreferences.LineFrequency) * 100.0);
+            double dPFPercent = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, Dta.SessionPreferences.LineFrequency) * 100.0);
             oGrid.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cell(ixRow, ixDFPercentColumn));
-            oGrid.SetCellValue(ixRow, ixDFPercentColumn, ret, "0.000");
+            oGrid.SetCellValue(ixRow, ixDFPercentColumn, dPFPercent, "0.000");
 
             // Setup Conductivity column
             if (oGrid == overallGrid)
@@ -613,15 +613,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //	setup source content row
             this.gridTabulation.SetBaseStyle(ixRow,
-                2,
+                CHDR_SRC,
                 EGridBaseStyle.Label);
 
             // The source text spans all visible columns from 2, so a long label is not clipped to
             // the frequency column.
             this.gridTabulation.CoveredRanges.Add(
-            GridRangeInfo.Cells(ixRow, 2,
+            GridRangeInfo.Cells(ixRow, CHDR_SRC,
                ixRow, ixLastCol));
-            this.gridTabulation[ixRow, 2].Text = strCombinedStr;
+            this.gridTabulation[ixRow, CHDR_SRC].Text = strCombinedStr;
             this.gridTabulation.RowHeights.ResizeToFit(GridRangeInfo.Row(ixRow));
         }
 
@@ -635,20 +635,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string s60Hz = string.Format(SR.TestDFR_InterpolatedPFLabel,
                 CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), eLineFrequency));
 
-            double ret = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, eLineFrequency) * 100.0);
+            double dPFPercent = (DfrHelper.GetInterpolatedPFAtLineFrequency(oDfrTest, eLineFrequency) * 100.0);
 
             // Setup labels
-            this.gridTabulation.SetBaseStyle(ix60HzRow, 2, EGridBaseStyle.DvBoldLabel);
+            this.gridTabulation.SetBaseStyle(ix60HzRow, CHDR_60HZ, EGridBaseStyle.DvBoldLabel);
             // The label spans columns 2 and 3, so its value sits in column 4.
             this.gridTabulation.CoveredRanges.Add(
-            GridRangeInfo.Cells(ix60HzRow, 2,
+            GridRangeInfo.Cells(ix60HzRow, CHDR_60HZ,
                 ix60HzRow, 3));
-            this.gridTabulation.SetCellValue(ix60HzRow, 2, s60Hz);
-            this.gridTabulation[ix60HzRow, 2].HorizontalAlignment = GridHorizontalAlignment.Right;
+            this.gridTabulation.SetCellValue(ix60HzRow, CHDR_60HZ, s60Hz);
+            this.gridTabulation[ix60HzRow, CHDR_60HZ].HorizontalAlignment = GridHorizontalAlignment.Right;
 
             // And for live related value..
-            this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cell(ix60HzRow, 4));
-            this.gridTabulation.SetCellValue(ix60HzRow, 4, ret, "0.000");
+            this.gridTabulation.SetBaseStyle(EGridBaseStyle.DvLiveDataPF, GridRangeInfo.Cell(ix60HzRow, C60HZ));
+            this.gridTabulation.SetCellValue(ix60HzRow, C60HZ, dPFPercent, "0.000");
 
             // And setup various blank cells
             this.gridTabulation.SetBaseStyle(ix60HzRow, 5, EGridBaseStyle.DvBoldLabel);
@@ -746,7 +746,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Find how much to divide by...
-                    double iScaleFactor = DfrHelper.GetParamModelScaleFactor(eDfrParameterModel);
+                    double dScaleFactor = DfrHelper.GetParamModelScaleFactor(eDfrParameterModel);
 
                     switch (eDfrParameterModel)
                     {
@@ -758,12 +758,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         case EDfrParameterModel.ImaginaryCapacitance:
                         case EDfrParameterModel.Capacitance:
                             gridTabulation.SetCellValue(ixThisRow++, ixCol,
-                                DfrHelper.FormattedCapValue(dDownConductionMagnitudes / iScaleFactor));
+                                DfrHelper.FormattedCapValue(dDownConductionMagnitudes / dScaleFactor));
                             break;
 
                         default:
                             gridTabulation.SetCellValue(ixThisRow++, ixCol,
-                                dDownConductionMagnitudes / iScaleFactor, "0.000");
+                                dDownConductionMagnitudes / dScaleFactor, "0.000");
                             break;
                     }
 
