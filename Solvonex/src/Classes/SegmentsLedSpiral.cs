@@ -194,7 +194,7 @@ namespace Solvonex.Classes
 			{
 				// The default is recorded before the equality test, so the serialize and reset
 				// helpers see it even when the value does not change.
-				PropertyUpdateDefault("Separation", (Object)value);
+				PropertyUpdateDefault("Separation", value);
 
 				// Change notification fires only on a real change, which keeps a repeated
 				// assignment from forcing a repaint.
@@ -247,7 +247,7 @@ namespace Solvonex.Classes
 			{
 				// Same pattern as Separation: record the default first, then notify only when the
 				// stored value differs.
-				PropertyUpdateDefault("Thickness", (Object)value);
+				PropertyUpdateDefault("Thickness", value);
 
 				if (Thickness != value)
 				{
@@ -298,7 +298,7 @@ namespace Solvonex.Classes
 			{
 				// Width is the radial depth of a segment, added to the inner radius to find the
 				// outer edge in both styles.
-				PropertyUpdateDefault("Width", (Object)value);
+				PropertyUpdateDefault("Width", value);
 
 				if (Width != value)
 				{
@@ -348,7 +348,7 @@ namespace Solvonex.Classes
 			{
 				// When false, Draw returns early for inactive segments, so they leave whatever
 				// lies beneath them showing.
-				PropertyUpdateDefault("ShowOffSegments", (Object)value);
+				PropertyUpdateDefault("ShowOffSegments", value);
 
 				if (ShowOffSegments != value)
 				{
@@ -397,7 +397,7 @@ namespace Solvonex.Classes
 			set
 			{
 				// Any value other than Filled falls through to the gradient arc branch in Draw.
-				PropertyUpdateDefault("Style", (Object)value);
+				PropertyUpdateDefault("Style", value);
 
 				if (Style != value)
 				{

@@ -166,7 +166,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("PositionText1", (Object)value);
+				PropertyUpdateDefault("PositionText1", value);
 
 				if (m_Labels[0] != value)
 				{
@@ -213,7 +213,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("PositionText2", (Object)value);
+				PropertyUpdateDefault("PositionText2", value);
 
 				if (m_Labels[1] != value)
 				{
@@ -260,7 +260,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("PositionText3", (Object)value);
+				PropertyUpdateDefault("PositionText3", value);
 
 				if (m_Labels[2] != value)
 				{
@@ -308,7 +308,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("PositionCount", (Object)value);
+				PropertyUpdateDefault("PositionCount", value);
 
 				// Values outside the range are clamped rather than rejected: 1 becomes 2, and 5
 				// becomes 3. The layout code handles only these two counts.
@@ -369,7 +369,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("MarginTop", (Object)value);
+				PropertyUpdateDefault("MarginTop", value);
 
 				// The margin is a multiple of the label font height, not pixels. For example, 0.5
 				// with a 14 px font gives 7 px in CalcRects.
@@ -419,7 +419,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("MarginRow", (Object)value);
+				PropertyUpdateDefault("MarginRow", value);
 
 				if (MarginRow != value)
 				{
@@ -467,7 +467,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("MarginCol", (Object)value);
+				PropertyUpdateDefault("MarginCol", value);
 
 				// Scales the measured font width, not its height, despite the name.
 				if (MarginCol != value)
@@ -516,7 +516,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("MarginBottom", (Object)value);
+				PropertyUpdateDefault("MarginBottom", value);
 
 				if (MarginBottom != value)
 				{
@@ -564,7 +564,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("MarginSides", (Object)value);
+				PropertyUpdateDefault("MarginSides", value);
 
 				if (MarginSides != value)
 				{
@@ -652,7 +652,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("DrawOutline", (Object)value);
+				PropertyUpdateDefault("DrawOutline", value);
 
 				if (DrawOutline != value)
 				{
@@ -699,7 +699,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("ForeColorActive", (Object)value);
+				PropertyUpdateDefault("ForeColorActive", value);
 
 				if (ForeColorActive != value)
 				{
@@ -746,7 +746,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("ForeColorInactive", (Object)value);
+				PropertyUpdateDefault("ForeColorInactive", value);
 
 				if (ForeColorInactive != value)
 				{
@@ -809,7 +809,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("FontActive", (Object)value);
+				PropertyUpdateDefault("FontActive", value);
 
 				// The comparison uses the effective font, so assigning the inherited control font
 				// while the field is null raises no change.
@@ -872,7 +872,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-				PropertyUpdateDefault("FontInactive", (Object)value);
+				PropertyUpdateDefault("FontInactive", value);
 
 				if (!Solvonex.ImageBox.GPFunctions.Equals(FontInactive, value))
 				{

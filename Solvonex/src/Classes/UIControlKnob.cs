@@ -106,7 +106,7 @@ namespace Solvonex.Classes
 			{
 				// Same pattern throughout this class: record the default first, then notify only
 				// on a real change.
-				PropertyUpdateDefault("MouseControlStyle", (Object)value);
+				PropertyUpdateDefault("MouseControlStyle", value);
 
 				if (MouseControlStyle != value)
 				{
@@ -157,7 +157,7 @@ namespace Solvonex.Classes
 			{
 				// The style sets the unit in which the three step sizes are read, so changing it
 				// changes how far each key, page and wheel step moves.
-				PropertyUpdateDefault("StepSizeStyle", (Object)value);
+				PropertyUpdateDefault("StepSizeStyle", value);
 
 				if (StepSizeStyle != value)
 				{
@@ -207,7 +207,7 @@ namespace Solvonex.Classes
 			{
 				// Step sizes are doubles with no range check; zero or negative values are stored
 				// as given.
-				PropertyUpdateDefault("StepSizeArrow", (Object)value);//Cutom serialization/reset.
+				PropertyUpdateDefault("StepSizeArrow", value);//Cutom serialization/reset.
 
 				if (StepSizeArrow != value)
 				{
@@ -255,7 +255,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-                PropertyUpdateDefault("StepSizePage", (Object)value);
+                PropertyUpdateDefault("StepSizePage", value);
 
 				if (StepSizePage != value)
 				{
@@ -303,7 +303,7 @@ namespace Solvonex.Classes
 			}
 			set
 			{
-                PropertyUpdateDefault("StepSizeWheel", (Object)value);
+                PropertyUpdateDefault("StepSizeWheel", value);
 
 				if (StepSizeWheel != value)
 				{
