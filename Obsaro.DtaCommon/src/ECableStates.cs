@@ -25,7 +25,7 @@ namespace Obsaro.DtaCommon
       /// <summary>
       /// Combined flag: multiple dual voltage together with energized ground.
       /// </summary>
-      MDVG    = (int)MDV | (int)EG,
+      MDVG    = MDV | EG,
       GROUND_STATE,
       H1_HV_MODE_STATE,
       H2_HV_MODE_STATE,

@@ -1073,7 +1073,7 @@ namespace Solvonex.Classes
 				m_Col3CenterX = p.Right - m_MarginPixelsSides - m_ColWidth / 2;
 
 				//Set up the row heights.
-				m_Row1Height = (int)m_LabelSizes[1].Height;
+				m_Row1Height = m_LabelSizes[1].Height;
 				m_Row2Height = 0;
 				m_Row2Height = Math.Max(m_Row2Height, m_LabelSizes[0].Height);
 				m_Row2Height = Math.Max(m_Row2Height, m_LabelSizes[2].Height);

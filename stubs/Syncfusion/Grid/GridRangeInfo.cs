@@ -187,6 +187,6 @@ namespace Syncfusion.Windows.Forms.Grid
             return false;
         }
 
-        public override string ToString() { return string.Join("; ", (object[])InnerList.ToArray()); }
+        public override string ToString() { return string.Join("; ", InnerList.ToArray()); }
     }
 }
