@@ -44,8 +44,8 @@ namespace ZenveTra
       {
         // This is the assembly holding this class, not the entry assembly. Its location and
         // resources are found the same way whichever program loads it.
-        Assembly currDir = Assembly.GetExecutingAssembly();
-        string dirName = currDir.Location;
+        Assembly thisAssembly = Assembly.GetExecutingAssembly();
+        string dirName = thisAssembly.Location;
         // This cuts the path at its last backslash, so "C:\app\bin\ZenveTra.dll" becomes
         // "C:\app\bin". The path must contain a backslash, because with none pos is -1 and Remove
         // throws.
@@ -54,7 +54,7 @@ namespace ZenveTra
 
         const string ctfFileName = "ZenveTra.ctf";
         Stream embeddedCtfStream = null;
-        String[] resources = currDir.GetManifestResourceNames();
+        String[] resources = thisAssembly.GetManifestResourceNames();
         foreach (String resourceName in resources)
         {
             // Contains is used instead of an exact match because manifest resource names can carry
@@ -62,7 +62,7 @@ namespace ZenveTra
             // embeddedCtfStream stays null and is passed on as null.
             if (resourceName.Contains(ctfFileName))
             {
-                embeddedCtfStream = currDir.GetManifestResourceStream(resourceName);
+                embeddedCtfStream = thisAssembly.GetManifestResourceStream(resourceName);
                 break;
             }
         }
