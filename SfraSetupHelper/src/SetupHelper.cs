@@ -176,13 +176,13 @@ namespace SfraSetupHelper
                     var sTargetFile = sDst + Path.GetFileName(sFileEntry);
                     if (bOnlyIfNewer && File.Exists(sTargetFile))
                     {
-                        var lCreatUtcTimeTicks = File.GetCreationTimeUtc(sFileEntry);
-                        var lCreatUtcTimeTicksD = File.GetCreationTimeUtc(sTargetFile);
+                        var dtSourceCreatedUtc = File.GetCreationTimeUtc(sFileEntry);
+                        var dtTargetCreatedUtc = File.GetCreationTimeUtc(sTargetFile);
                         // A source file is skipped when its creation time is not later than the
                         // existing target's, so equal times also skip; last-write times are not
                         // compared.
-                        var bNewer = lCreatUtcTimeTicks <= lCreatUtcTimeTicksD;
-                        if (bNewer)
+                        var bSourceNotNewer = dtSourceCreatedUtc <= dtTargetCreatedUtc;
+                        if (bSourceNotNewer)
                         {
                             cSkipped.Add(sFileEntry);
                             continue;
