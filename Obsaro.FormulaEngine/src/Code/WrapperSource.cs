@@ -113,8 +113,7 @@ namespace Obsaro.FormulaEngine.Code
     {
       // Unlike FindMethod, this uses Location as given and ignores LocationIsRelativeToRoot.
       Assembly olocalAssembly = Assembly.LoadFrom(this.AssemblyReference.Location);
-      object oobj = olocalAssembly.CreateInstance(this.TargetTypeName);
-      return oobj;
+      return olocalAssembly.CreateInstance(this.TargetTypeName);
     }
 
     /// <summary>
