@@ -152,7 +152,7 @@ namespace Obsaro.SfraInstrument
             // Send a newline on the current channel to see if the instrument announces itself.
             // The read timeout is set to 20 msec for the write and 250 msec for the reads.
             // Then try to log in. Repeat this 5 times to make sure we get past any trailing stuff.
-            var iTemp = Channel.GetReadTimeOut();
+            var iSavedReadTimeout = Channel.GetReadTimeOut();
             m_bIsConnected = false;
             IsLoggedIn = false;
             try
@@ -160,18 +160,18 @@ namespace Obsaro.SfraInstrument
                 Channel.SetReadTimeOut(CANCONNECT_WRITE_TIMEOUT);
                 Channel.Write("\n".ToBytes());
                 Channel.SetReadTimeOut(CANCONNECT_READ_TIMEOUT);
-                var sTemp = string.Empty;
+                var sReceived = string.Empty;
                 for (int i = 0; i < 5; i++)
                 {
                     try
                     {
-                        sTemp += Channel.Read().FromBytes();
-                        if (sTemp.IndexOf(PROMPT, StringComparison.Ordinal) >= 0)
+                        sReceived += Channel.Read().FromBytes();
+                        if (sReceived.IndexOf(PROMPT, StringComparison.Ordinal) >= 0)
                         {
                             // This sets both flags to true in one assignment and returns true.
                             return IsLoggedIn = m_bIsConnected = true;
                         }
-                        if (sTemp.IndexOf("login", StringComparison.Ordinal) >= 0)
+                        if (sReceived.IndexOf("login", StringComparison.Ordinal) >= 0)
                         {
                             return DoBasicLogin();
                         }
@@ -190,7 +190,7 @@ namespace Obsaro.SfraInstrument
             }
             finally
             {
-                Channel.SetReadTimeOut(iTemp);
+                Channel.SetReadTimeOut(iSavedReadTimeout);
             }
             return false;
         }
@@ -313,23 +313,23 @@ namespace Obsaro.SfraInstrument
         {
             try
             {
-                var sTemp = Execute(COMMAND_CLEAR);
+                var sResponse = Execute(COMMAND_CLEAR);
                 // "Cleared" can arrive either in the text before the first "SFRA Ready" or only
                 // after a second prompt. The second wait covers the slower case, giving at most 12
                 // seconds in total.
-                if (!WaitForString("SFRA Ready", 6000, ref sTemp))
+                if (!WaitForString("SFRA Ready", 6000, ref sResponse))
                 {
                     return false;
                 }
-                if (sTemp.IndexOf("Cleared", StringComparison.Ordinal) >= 0)
+                if (sResponse.IndexOf("Cleared", StringComparison.Ordinal) >= 0)
                 {
                     return true;
                 }
-                if (!WaitForString("SFRA Ready", 6000, ref sTemp))
+                if (!WaitForString("SFRA Ready", 6000, ref sResponse))
                 {
                     return false;
                 }
-                return (sTemp.IndexOf("Cleared", StringComparison.Ordinal) >= 0);
+                return (sResponse.IndexOf("Cleared", StringComparison.Ordinal) >= 0);
 
             }
             catch (Exception ex)
@@ -405,12 +405,12 @@ namespace Obsaro.SfraInstrument
 
                 // Read the local file into a temporary string.
                 var sReader = new System.IO.StreamReader(localFilePath, Encoding.ASCII);
-                var sTemp = sReader.ReadToEnd();
+                var sPoints = sReader.ReadToEnd();
                 sReader.Close();
 
                 // Anything shorter than 25 characters is treated as having no usable points, so
                 // nothing is sent to the instrument.
-                if (sTemp.Length < 25)
+                if (sPoints.Length < 25)
                 {
                     MessageBox.Show(SR.DataFileNoData, "SFRA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return false;
@@ -419,7 +419,7 @@ namespace Obsaro.SfraInstrument
                 // The tee command stores everything sent after it in UserPoints.pts. The (char)4
                 // on the next line ends that input and returns to the shell.
                 Execute(COMMAND_WRITEPTS);
-                Execute(sTemp + (char)4);
+                Execute(sPoints + (char)4);
                 // The fixed pause gives the instrument time to finish writing the file before the
                 // prompt is awaited, for up to 20 seconds.
                 Thread.Sleep(2000);
@@ -437,31 +437,31 @@ namespace Obsaro.SfraInstrument
 
         public override InstrumentResult GetResult(int iFileNumber, int ixFreqency, int iTimeout, out string sStatus)
         {
-            string sTemp = string.Empty;
+            string sResultLine = string.Empty;
             sStatus = string.Empty;
             int iRetryCount = 0;
 
             // Up to 15 attempts are made, with about 5 ms between them. A non-empty device error
-            // status stops early with a null result. If sTemp is left empty but not null after all
+            // status stops early with a null result. If sResultLine is left empty but not null after all
             // attempts, it reaches the parse below and fails the field-count check.
             for (int i = 0; i < 15; i++)
             {
                 try
                 {
-                    sTemp = Execute(string.Format(COMMAND_GETRESULTFILE, iFileNumber));
+                    sResultLine = Execute(string.Format(COMMAND_GETRESULTFILE, iFileNumber));
                     // The line containing "FGP" is taken, up to its newline. This replaces the
                     // echo returned by Execute.
-                    sTemp = ((MChannelSerialUsb)Channel).Read("FGP", "\n", iTimeout);
-                    log.Debug("GetResult: '" + (sTemp ?? "<null>") + "'");
+                    sResultLine = ((MChannelSerialUsb)Channel).Read("FGP", "\n", iTimeout);
+                    log.Debug("GetResult: '" + (sResultLine ?? "<null>") + "'");
 
                 }
                 catch (Exception ex)
                 {
                     log.Error("Exception in GetResult: Message:" + ex.Message);
-                    sTemp = null;
+                    sResultLine = null;
                 }
 
-                if (!string.IsNullOrEmpty(sTemp))
+                if (!string.IsNullOrEmpty(sResultLine))
                 {
                     break;
                 }
@@ -474,7 +474,7 @@ namespace Obsaro.SfraInstrument
                 iRetryCount++;
             }
 
-            if (sTemp == null)
+            if (sResultLine == null)
             {
                 sStatus = SR.DataAcqTimeOut;
                 return null;
@@ -484,16 +484,16 @@ namespace Obsaro.SfraInstrument
             // to 3 are parsed with the invariant culture, so a decimal point is expected
             // regardless of the PC locale. For example, "FGP,1.5,-30.2,2" gives magnitude 1.5,
             // angle -30.2 and rep 2.
-            var cTemp = sTemp.Split(',');
-            if (cTemp.Length < 4)
+            var cFields = sResultLine.Split(',');
+            if (cFields.Length < 4)
             {
                 return (null);
             }
             try
             {
-                var dRMag = double.Parse(cTemp[1], CultureInfo.InvariantCulture);
-                var dZAng = double.Parse(cTemp[2], CultureInfo.InvariantCulture);
-                var dRep = double.Parse(cTemp[3], CultureInfo.InvariantCulture);
+                var dRMag = double.Parse(cFields[1], CultureInfo.InvariantCulture);
+                var dZAng = double.Parse(cFields[2], CultureInfo.InvariantCulture);
+                var dRep = double.Parse(cFields[3], CultureInfo.InvariantCulture);
                 return (new InstrumentResult(ixFreqency,
                         dRMag, dZAng, dRep));
             }
@@ -510,11 +510,11 @@ namespace Obsaro.SfraInstrument
             {
                 Execute(COMMAND_NEXTAVAIL);
 
-                int iTmp;
-                var sTmp = ReadLine();
+                int iNumber;
+                var sLine = ReadLine();
                 // An unparsable or missing line returns -1. Channel exceptions are logged and
                 // rethrown to the caller.
-                return int.TryParse(sTmp, out iTmp) ? iTmp : -1;
+                return int.TryParse(sLine, out iNumber) ? iNumber : -1;
             }
             catch (Exception ex)
             {
@@ -534,7 +534,7 @@ namespace Obsaro.SfraInstrument
             // containing "NUMBER" means finished, and any other text ends polling and goes on to
             // the error check.
             int iMaxTries = 50;
-            string sTemp = string.Empty;
+            string sLine = string.Empty;
             var result = string.Empty;
             int iWait = 0;
 
@@ -543,17 +543,17 @@ namespace Obsaro.SfraInstrument
                 Channel.Write(COMMAND_GETFINISHED.ToBytes());
                 // This counter starts afresh with each poll, so the inner loop can read a few
                 // lines per poll.
-                int iDriveStatusKontrol = 0;
+                int iLinesReadThisPoll = 0;
                 Thread.Sleep(100);
                 if (!((MChannelSerialUsb)Channel).IsOpen())
                 {
                     return SR.ConnectionError;
                 }
-                sTemp = ReadLine();
-                while (sTemp != null && sTemp.ToUpper().IndexOf(NOSUCHFILE, StringComparison.Ordinal) < 0
-                    && (iDriveStatusKontrol++ < 4))
+                sLine = ReadLine();
+                while (sLine != null && sLine.ToUpper().IndexOf(NOSUCHFILE, StringComparison.Ordinal) < 0
+                    && (iLinesReadThisPoll++ < 4))
                 {
-                    if (sTemp.ToUpper().IndexOf("NUMBER", StringComparison.Ordinal) >= 0)
+                    if (sLine.ToUpper().IndexOf("NUMBER", StringComparison.Ordinal) >= 0)
                     {
                         break;
                     }
@@ -561,18 +561,18 @@ namespace Obsaro.SfraInstrument
                     {
                         return SR.ConnectionError;
                     }
-                    sTemp = ReadLine();
+                    sLine = ReadLine();
                 }
-                if (sTemp != null && sTemp.ToUpper().IndexOf("NUMBER", StringComparison.Ordinal) >= 0)
+                if (sLine != null && sLine.ToUpper().IndexOf("NUMBER", StringComparison.Ordinal) >= 0)
                 {
                     // Finished = "Finished, Number..."  Not finished (yet) = "No such file".  Other errors return other text and terminate the loop.
                     break;
                 }
                 // A null line, meaning nothing was read, also advances iWait, so the loop ends
                 // even while the port stays open.
-                if (sTemp != null)
+                if (sLine != null)
                 {
-                    if (sTemp.ToUpper().IndexOf(NOSUCHFILE, StringComparison.Ordinal) < 0)
+                    if (sLine.ToUpper().IndexOf(NOSUCHFILE, StringComparison.Ordinal) < 0)
                     {
                         break;
                     }
@@ -596,7 +596,7 @@ namespace Obsaro.SfraInstrument
         public virtual string CheckStatus()
         {
             string result = string.Empty;
-            string sDummy = string.Empty;
+            string sLine = string.Empty;
 
             try
             {
@@ -611,17 +611,17 @@ namespace Obsaro.SfraInstrument
 
                     Execute(COMMAND_GETSTATUS);
                     // The first line is read and discarded, because it is the command echo.
-                    sDummy = ReadLine();
-                    while (((MChannelSerialUsb)Channel).IsOpen() && (sDummy = ReadLine()) != null)
+                    sLine = ReadLine();
+                    while (((MChannelSerialUsb)Channel).IsOpen() && (sLine = ReadLine()) != null)
                     {
                         // Echo lines and "no such file" lines are left out, so only the device's
                         // status text is joined together. If nothing remains, the result becomes
                         // the timeout message.
-                        if (sDummy.ToUpper().IndexOf(NOSUCHFILE) < 0
-                            && sDummy.IndexOf("cat") < 0
-                            && sDummy.IndexOf(COMMAND_GETSTATUS) < 0)
+                        if (sLine.ToUpper().IndexOf(NOSUCHFILE) < 0
+                            && sLine.IndexOf("cat") < 0
+                            && sLine.IndexOf(COMMAND_GETSTATUS) < 0)
                         {
-                            result += sDummy;
+                            result += sLine;
                         }
                     }
   
@@ -683,7 +683,7 @@ namespace Obsaro.SfraInstrument
         #region Basic Connection Methods
         private bool DoBasicLogin()
         {
-            string sTemp = string.Empty;
+            string sReceived = string.Empty;
             IsLoggedIn = false;
             // Send the user name, then the password once the Password prompt appears.
             try
@@ -692,11 +692,11 @@ namespace Obsaro.SfraInstrument
                 // seconds. After the short pause, the shell prompt must appear within 25 seconds
                 // for IsLoggedIn to be set. Any exception returns false.
                 Channel.Write((m_sLogin + "\n").ToBytes());
-                if (WaitForString("Password", LOGIN_TIMEOUT, ref sTemp))
+                if (WaitForString("Password", LOGIN_TIMEOUT, ref sReceived))
                 {
                     Channel.Write((m_sPassword + "\n").ToBytes());
                     Thread.Sleep(500);
-                    IsLoggedIn = WaitForString(m_sPrompt, PASSWORD_TIMEOUT, ref sTemp);
+                    IsLoggedIn = WaitForString(m_sPrompt, PASSWORD_TIMEOUT, ref sReceived);
                 }
                 return IsLoggedIn;
             }
