@@ -243,7 +243,7 @@ namespace Obsaro.DtaCommon
             // list back.
             if (dStopFrequency < dStartFrequency)
             {
-                double dTemp = (double)dStartFrequency;
+                double dTemp = dStartFrequency;
                 dStartFrequency = dStopFrequency;
                 dStopFrequency = dTemp;
 
