@@ -32,9 +32,9 @@ namespace Obsaro.DtaCommon
       string[] singleValPairs = Regex.Split(cCircDesc.ToString(), "__");
       foreach (string singleVal in singleValPairs)
       {
-        string[] temp = singleVal.Split(new char[] { '_' });
-        string st_state = temp[0];
-        string st_cable = temp[1];
+        string[] asStateAndCable = singleVal.Split(new char[] { '_' });
+        string st_state = asStateAndCable[0];
+        string st_cable = asStateAndCable[1];
         // Parsing is case-insensitive; a name that is not an ECables10 or ECableStates member
         // makes Enum.Parse throw.
         Set((ECables10)Enum.Parse(typeof(ECables10), st_cable, true), (ECableStates)Enum.Parse(typeof(ECableStates), st_state, true));
@@ -83,25 +83,25 @@ namespace Obsaro.DtaCommon
 
     public int[] ToIntArray()
     {
-      List<int> temp = new List<int>();
+      List<int> cValues = new List<int>();
       // Output follows ECables10 declaration order, not dictionary order.
       foreach (ECables10 val in Enum.GetValues(typeof(ECables10)))
       {
-        temp.Add((int)Get(val));
+        cValues.Add((int)Get(val));
       }
 
-      return (temp.ToArray());
+      return (cValues.ToArray());
     }
 
     public string[] ToStringArray()
     {
-      List<string> temp = new List<string>();
+      List<string> cNames = new List<string>();
       foreach (ECables10 val in Enum.GetValues(typeof(ECables10)))
       {
-        temp.Add(Get(val).ToString());
+        cNames.Add(Get(val).ToString());
       }
 
-      return (temp.ToArray());
+      return (cNames.ToArray());
     }
 
     public bool CheckSanity()
@@ -116,7 +116,7 @@ namespace Obsaro.DtaCommon
       string st_fault = string.Empty;
       string st_grounds = string.Empty;
 
-      ECircuitDescription temp;
+      ECircuitDescription eDescription;
 
       // Pairs are grouped as external, supporting, fault, then grounds so the joined name matches
       // the enum spelling; IG cables are left out.
@@ -149,11 +149,11 @@ namespace Obsaro.DtaCommon
       }
 
       // Any combination without a matching enum member yields Undefined.
-      if (!Enum.TryParse(st_external + st_supporting + st_fault + st_grounds, true, out temp))
+      if (!Enum.TryParse(st_external + st_supporting + st_fault + st_grounds, true, out eDescription))
       {
-        temp = ECircuitDescription.Undefined;
+        eDescription = ECircuitDescription.Undefined;
       }
-      return (temp);
+      return (eDescription);
     }
   }
 }
