@@ -63,9 +63,9 @@ namespace Obsaro.FormulaEngine.Compiler
 
         private static void InitializeInstance()
         {
-            T tmp = new T();
+            T localInstance = new T();
             CrossAppDomainSingleton<T>.m_oAppDomain = 
-                AppDomainHelper.GetAppDomain(tmp.Name);
+                AppDomainHelper.GetAppDomain(localInstance.Name);
 
             Type type = typeof(T);
             string assemblyLocation = Assembly.GetAssembly(type).Location;
@@ -76,14 +76,14 @@ namespace Obsaro.FormulaEngine.Compiler
                 String appBasePath = String.Empty;
                 String appRelativeSearchPath = String.Empty;
 
-                appBasePath = GetApplicationApplicationBase(Path.GetDirectoryName(assemblyLocation));
+                appBasePath = GetApplicationBase(Path.GetDirectoryName(assemblyLocation));
 
                 s_oLog.InfoFormat(
                     "appBasePath: {0}, appRelativeSearchPath {1}, name: {2}, fullname: {3}",
-                    new object[] { appBasePath, appRelativeSearchPath, tmp.Name, type.FullName });
+                    new object[] { appBasePath, appRelativeSearchPath, localInstance.Name, type.FullName });
 
                 CrossAppDomainSingleton<T>.m_oAppDomain =
-                    AppDomainHelper.CreateDomain(tmp.Name, AppDomain.CurrentDomain.Evidence,
+                    AppDomainHelper.CreateDomain(localInstance.Name, AppDomain.CurrentDomain.Evidence,
                         appBasePath, appRelativeSearchPath, true);
                 System.Runtime.Remoting.Lifetime.ILease lease = (System.Runtime.Remoting.Lifetime.ILease)CrossAppDomainSingleton<T>.m_oAppDomain.InitializeLifetimeService();
             }
@@ -119,7 +119,7 @@ namespace Obsaro.FormulaEngine.Compiler
             _instance = instance;
         }
 
-        private static string GetApplicationApplicationBase(string location)
+        private static string GetApplicationBase(string location)
         {
             String retVal = location;
 
