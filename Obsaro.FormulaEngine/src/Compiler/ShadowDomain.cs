@@ -42,7 +42,7 @@ namespace Obsaro.FormulaEngine.Compiler
 
         internal const String cShadowDomainName = "ShadowDomain";
 
-        private CompiledSolution CompiledSoltn;
+        private CompiledSolution m_oCompiledSolution;
 
         internal CompilerResult Compile(Code.Solution solution)
         {
@@ -52,18 +52,18 @@ namespace Obsaro.FormulaEngine.Compiler
             CompilerResult compilerResult = solutionCompiler.Compile(solution, out compiledSolution);
 
             // Kept even when compilation failed, so error counts and error lists still work.
-            this.CompiledSoltn = compiledSolution;
+            this.m_oCompiledSolution = compiledSolution;
 
             if (compilerResult.Result == CompilerResult.ResultCode.OK)
             {
                 DynamicCodeConnector dynamicCodeConnector = new DynamicCodeConnector();
-                dynamicCodeConnector.Connect(this.CompiledSoltn);
+                dynamicCodeConnector.Connect(this.m_oCompiledSolution);
 
                 // Wrapper errors are appended only after a successful compile, so they can add to
                 // the result without changing which projects compiled.
-                if (CompiledSoltn.WrapperErrors != null)
+                if (m_oCompiledSolution.WrapperErrors != null)
                 {
-                    compilerResult.Errors.AddRange(CompiledSoltn.WrapperErrors);
+                    compilerResult.Errors.AddRange(m_oCompiledSolution.WrapperErrors);
                 }
             }
 
@@ -72,7 +72,7 @@ namespace Obsaro.FormulaEngine.Compiler
 
         public object InvokeFormula(String name, Object[] args)
         {
-            CallableFormula formula = this.CompiledSoltn.FindFormula(name);
+            CallableFormula formula = this.m_oCompiledSolution.FindFormula(name);
             if (formula != null)
             {
                 return formula.Invoke(args);
@@ -85,7 +85,7 @@ namespace Obsaro.FormulaEngine.Compiler
 
         public object InvokeEntryPoint(String name, Object[] args)
         {
-            CallableEntryPoint entryPoint = this.CompiledSoltn.FindEntryPoint(name);
+            CallableEntryPoint entryPoint = this.m_oCompiledSolution.FindEntryPoint(name);
             if (entryPoint != null)
             {
                 return entryPoint.Invoke(args);
@@ -98,18 +98,18 @@ namespace Obsaro.FormulaEngine.Compiler
 
         /// <summary>
         /// NumberOfCompiledProjects, NumberOfErrors and CompilersErrors need a prior Compile call;
-        /// before it CompiledSoltn is null.
+        /// before it m_oCompiledSolution is null.
         /// </summary>
         public int NumberOfCompiledProjects
         {
-            get { return this.CompiledSoltn.CompiledProjects.Count; }
+            get { return this.m_oCompiledSolution.CompiledProjects.Count; }
         }
 
         public int NumberOfErrors
         {
             get 
             {
-                int retVal = this.CompiledSoltn.GetNumberOfErrors();
+                int retVal = this.m_oCompiledSolution.GetNumberOfErrors();
 
                 if (retVal > 0)
                 {
@@ -127,7 +127,7 @@ namespace Obsaro.FormulaEngine.Compiler
         {
             get
             {
-               return CompiledSoltn.GetCompilerErrors();
+               return m_oCompiledSolution.GetCompilerErrors();
             }
         }
 
