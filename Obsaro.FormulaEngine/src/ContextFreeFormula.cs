@@ -149,14 +149,14 @@ namespace Obsaro.FormulaEngine
                 return null;
             }
 
-            StringBuilder s1 = new StringBuilder();
+            StringBuilder oPart = new StringBuilder();
             
             if (depth == 0)
-                s1.Append('"');
+                oPart.Append('"');
             else
             {
-                s1.Append('~');
-                s1.Append(depth.ToString());
+                oPart.Append('~');
+                oPart.Append(depth.ToString());
             }
 
             char cLast = '\0';
@@ -169,31 +169,31 @@ namespace Obsaro.FormulaEngine
                         // depth; the quote character itself is dropped.
                         if (cLast != '\\') // In-string quote
                         {
-                            s1.Append('~');
-                            s1.Append((depth + 1).ToString());
+                            oPart.Append('~');
+                            oPart.Append((depth + 1).ToString());
                         }
                         break;
                     // Commas inside an argument become backquotes so the evaluator does not split
                     // them as this IF's own argument separators.
                     case ',': // Nested separator
-                        s1.Append('`');
+                        oPart.Append('`');
                         break;
                     default:
-                        s1.Append(c);
+                        oPart.Append(c);
                         break;
                 }
                 cLast = c;
             }
             
             if (depth == 0)
-                s1.Append('"');
+                oPart.Append('"');
             else
             {
-                s1.Append('~');
-                s1.Append(depth.ToString());
+                oPart.Append('~');
+                oPart.Append(depth.ToString());
             }
             
-            return s1.ToString();
+            return oPart.ToString();
         }
 
         /// <summary>
@@ -754,7 +754,7 @@ namespace Obsaro.FormulaEngine
             #endregion
 
             private readonly ContextFreeFormula m_oCFF;
-            int iDummy = 1234;
+            int m_iNextNumCode = 1234;
             internal SymbolCollector(ContextFreeFormula oCFF, string sVar, Boolean bInferParameters, string sFormula)
             {
                 m_oCFF = oCFF;
@@ -917,7 +917,7 @@ namespace Obsaro.FormulaEngine
                 string s;
                 do
                 {
-                    s = (iDummy++).ToString();
+                    s = (m_iNextNumCode++).ToString();
                 }
                 while (RawFormula.Contains(s));
                 return s;
