@@ -956,12 +956,12 @@ namespace Obsaro.FormulaEngine
 						else
 						{
 							sValue = oFormula.CurrentValueString;
-							double oTemp;
+							double dParsed;
 							// Values that are not numeric, not TRUE/FALSE and not already quoted
 							// are wrapped in quotes so the calculation treats them as string
 							// literals. For example, abc becomes "abc", while 3.5, TRUE and "x"
 							// pass through unchanged. A null value is never wrapped.
-							if (!double.TryParse(sValue, out oTemp) && sValue != null && !sValue.StartsWith("\"") && !(string.Equals(sValue, "TRUE", StringComparison.OrdinalIgnoreCase) || string.Equals(sValue, "FALSE", StringComparison.OrdinalIgnoreCase)))
+							if (!double.TryParse(sValue, out dParsed) && sValue != null && !sValue.StartsWith("\"") && !(string.Equals(sValue, "TRUE", StringComparison.OrdinalIgnoreCase) || string.Equals(sValue, "FALSE", StringComparison.OrdinalIgnoreCase)))
 							{
 								sValue = "\"" + sValue + "\"";
 							}
@@ -973,9 +973,9 @@ namespace Obsaro.FormulaEngine
 
 		public FormulaHolderBaseWithResolution[] GetAllSymbols()
 		{
-			SymbolCollector cND = new SymbolCollector(new VisibilityFilter(this));
-			BreadthFirstTraverse(cND);
-			foreach (FormulaHolderBaseWithResolution oReturn in cND.Ret.ToArray())
+			SymbolCollector oCollector = new SymbolCollector(new VisibilityFilter(this));
+			BreadthFirstTraverse(oCollector);
+			foreach (FormulaHolderBaseWithResolution oReturn in oCollector.Ret.ToArray())
 			{
 				FormulaHolderBase oResult;
 				// Ambiguous entries are re-resolved from this context. An entry becomes OK if the
@@ -986,7 +986,7 @@ namespace Obsaro.FormulaEngine
 					oReturn.Resolution = oReturn.Formula.Context == oResult.Context ? FormulaHolderBaseWithResolution.EResolution.OK : FormulaHolderBaseWithResolution.EResolution.Hidden;
 				}
 			}
-			return cND.Ret.ToArray();
+			return oCollector.Ret.ToArray();
 		}
 
 		private class AnomalyCollector : ISink
