@@ -708,9 +708,9 @@ namespace Obsaro.SfraCommon.Util
                     else
                     {
 
-                        var ret = CommonRoutines.FindEnclosingPoints(Freqs[nFreqId], m_adjustedTrace1, m_adjustedFrequency1);
+                        var enclosing1 = CommonRoutines.FindEnclosingPoints(Freqs[nFreqId], m_adjustedTrace1, m_adjustedFrequency1);
                         // FindEnclosingPoints gives (F1, F2, Y1, Y2); InterpolatePoint takes (Y1, Y2, F1, F2).
-                        dblInterpTrace1[nFreqId] = CommonRoutines.InterpolatePoint(ret.Item3, ret.Item4, ret.Item1, ret.Item2, Freqs[nFreqId]);
+                        dblInterpTrace1[nFreqId] = CommonRoutines.InterpolatePoint(enclosing1.Item3, enclosing1.Item4, enclosing1.Item1, enclosing1.Item2, Freqs[nFreqId]);
                     }
 
                     //analyze traces 2 against combined frequency
@@ -728,8 +728,8 @@ namespace Obsaro.SfraCommon.Util
                     }
                     else
                     {
-                        var ret2 = CommonRoutines.FindEnclosingPoints(Freqs[nFreqId], m_adjustedTrace2, m_adjustedFrequency2);
-                        dblInterpTrace2[nFreqId] = CommonRoutines.InterpolatePoint(ret2.Item3, ret2.Item4, ret2.Item1, ret2.Item2, Freqs[nFreqId]);
+                        var enclosing2 = CommonRoutines.FindEnclosingPoints(Freqs[nFreqId], m_adjustedTrace2, m_adjustedFrequency2);
+                        dblInterpTrace2[nFreqId] = CommonRoutines.InterpolatePoint(enclosing2.Item3, enclosing2.Item4, enclosing2.Item1, enclosing2.Item2, Freqs[nFreqId]);
                     }
 
                 }
@@ -737,17 +737,17 @@ namespace Obsaro.SfraCommon.Util
 
                 // Delete any frequencies where there is no valid data
 
-                List<InterpStructure> toRemoveList = new List<InterpStructure>();
+                List<InterpStructure> pointList = new List<InterpStructure>();
 
                 for (var i = 0; i < Freqs.Length; i++)
-                    toRemoveList.Add(new InterpStructure() { dfFrequency = Freqs[i], dfTrace1 = dblInterpTrace1[i], dfTrace2 = dblInterpTrace2[i] });
+                    pointList.Add(new InterpStructure() { dfFrequency = Freqs[i], dfTrace1 = dblInterpTrace1[i], dfTrace2 = dblInterpTrace2[i] });
 
                 // A genuine magnitude equal to MinValue or MaxValue would also be dropped, since
                 // these are the marker values.
-                toRemoveList.RemoveAll(s => s.dfTrace1 == double.MinValue || s.dfTrace1 == double.MaxValue ||
+                pointList.RemoveAll(s => s.dfTrace1 == double.MinValue || s.dfTrace1 == double.MaxValue ||
                                             s.dfTrace2 == double.MinValue || s.dfTrace2 == double.MaxValue);
 
-                Freqs = new double[toRemoveList.Count];
+                Freqs = new double[pointList.Count];
                 dblInterpTrace1 = new double[Freqs.Length];
                 dblInterpTrace2 = new double[Freqs.Length];
 
@@ -755,7 +755,7 @@ namespace Obsaro.SfraCommon.Util
 
                 // ForEach keeps the ascending frequency order, so index i in all three arrays
                 // still refers to one frequency.
-                toRemoveList.ForEach(s =>
+                pointList.ForEach(s =>
                 {
                     Freqs[ixxCount] = s.dfFrequency;
                     dblInterpTrace2[ixxCount] = s.dfTrace2;
@@ -861,10 +861,10 @@ namespace Obsaro.SfraCommon.Util
                 }
                 else
                 {
-                    var ret = EqualizeDiverseTracesForCorrelation();
-                    adTrace1 = ret.Item1;
-                    adTrace2 = ret.Item2;
-                    adFrequencies = ret.Item3;
+                    var equalized = EqualizeDiverseTracesForCorrelation();
+                    adTrace1 = equalized.Item1;
+                    adTrace2 = equalized.Item2;
+                    adFrequencies = equalized.Item3;
                 }
 
                 //If we are doing bandstop analysis 
@@ -970,10 +970,10 @@ namespace Obsaro.SfraCommon.Util
                 }
                 else
                 {
-                    var ret = EqualizeDiverseTracesForCorrelation();
-                    adTrace1 = ret.Item1;
-                    adTrace2 = ret.Item2;
-                    adFrequencies = ret.Item3;
+                    var equalized = EqualizeDiverseTracesForCorrelation();
+                    adTrace1 = equalized.Item1;
+                    adTrace2 = equalized.Item2;
+                    adFrequencies = equalized.Item3;
                 }
 
                 return ComputeTraceDiff(adTrace1, adTrace2, adFrequencies).ToArray();
@@ -1025,9 +1025,9 @@ namespace Obsaro.SfraCommon.Util
                 }
                 else
                 {
-                    var ret = FindBand(dfFreqMin, dfFreqMax, adfFrequencies);
-                    BandStart = ret.Item1;
-                    BandStop = ret.Item2;
+                    var band = FindBand(dfFreqMin, dfFreqMax, adfFrequencies);
+                    BandStart = band.Item1;
+                    BandStop = band.Item2;
                 }
 
                 // If FindBand gives stop below start, this length is negative and array creation
