@@ -409,9 +409,9 @@ namespace BelreLio
         // "name[0]", "name[1]" and so on.
         int i = 0;
         Indent();
-        foreach (object o2 in (ICollection)o)
+        foreach (object oElement in (ICollection)o)
         {
-          ByteSerialize(string.Format("{0}[{1}]", sName, i++), o2);
+          ByteSerialize(string.Format("{0}[{1}]", sName, i++), oElement);
         }
         Outdent();
       }
@@ -463,11 +463,11 @@ namespace BelreLio
       {
         // Unboxing to int requires an int-backed enum. Only the low 16 bits are then written, as a
         // two-byte value.
-        short iName = (short)(int)o;
-        ByteSerialize(null, iName);
+        short iValue = (short)(int)o;
+        ByteSerialize(null, iValue);
         Type type = o.GetType();
         LogSerialize("{0} ({1}): {2} ({3})", sName, type.Name,
-             Enum.GetName(type, o), iName);
+             Enum.GetName(type, o), iValue);
       }
       else
       {
