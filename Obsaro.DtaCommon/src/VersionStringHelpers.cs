@@ -40,8 +40,8 @@ namespace Obsaro.DtaCommon
         /// </summary>
         public static bool IsValidVersion(string sCreatedByVersion, string sModifiedByVersion)
         {
-            int iLabsVersion = 0;
-            int iOempVersion = 0;
+            int iMajorVersion = 0;
+            int iMinorVersion = 0;
             if ((sCreatedByVersion == null) && (sModifiedByVersion == null))
             {
                 //  Its valid if it wasn't created (and maybe not modified either) as long as this isn't found in the file
@@ -79,8 +79,8 @@ namespace Obsaro.DtaCommon
                 {
                     switch (iIndex)
                     {
-                        case 0: iLabsVersion = iVal; break;
-                        case 1: iOempVersion = iVal; break;
+                        case 0: iMajorVersion = iVal; break;
+                        case 1: iMinorVersion = iVal; break;
                         case 2:
                         case 3:
                         default: break;
@@ -92,8 +92,8 @@ namespace Obsaro.DtaCommon
                 }
             }
 
-            if (iLabsVersion < 6) { return false; }
-            if ((iLabsVersion == 6) && (iOempVersion < 2)) { return false; }
+            if (iMajorVersion < 6) { return false; }
+            if ((iMajorVersion == 6) && (iMinorVersion < 2)) { return false; }
 
             return true;
         }
