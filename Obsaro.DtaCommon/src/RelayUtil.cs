@@ -28,10 +28,10 @@ namespace Obsaro.DtaCommon
             List<EM7NewLedSet> liReturn = new List<EM7NewLedSet>();
             foreach (ECircuitDescription cdCurrent in CircDescEnumList)
             {
-                foreach (EM7NewLedSet neKeep in GetLEDList(new CircuitDescription(cdCurrent)))
+                foreach (EM7NewLedSet eLed in GetLEDList(new CircuitDescription(cdCurrent)))
                 {
                     // Several circuits share cables such as LVGnd, so each LED is added once.
-                    if (!liReturn.Contains(neKeep)) { liReturn.Add(neKeep); }
+                    if (!liReturn.Contains(eLed)) { liReturn.Add(eLed); }
                 }
             }
             // The strobe is appended after the merge and is not checked for duplicates.
