@@ -317,12 +317,12 @@ namespace Solvonex.Instrumentation.Standard
             // Get what we need.
             var rt = I_Display.RequiredSize;
 
-            int In = 0;
+            int fittingRadius = 0;
 
             for (int i = 0; i < innerWidth; i++)
             {
                 I_Display.CenterPoint = new Point(innerWidth / 2, innerHeight / 2);
-                I_Display.Radius      = In;
+                I_Display.Radius      = fittingRadius;
 
                 I_Display.Generate(pa);
 
@@ -332,10 +332,10 @@ namespace Solvonex.Instrumentation.Standard
                 {
                     break;
                 }
-                In = i;
+                fittingRadius = i;
             }
 
-            InnerRadius = In;
+            InnerRadius = fittingRadius;
 
             g.Dispose();
 
@@ -673,24 +673,24 @@ namespace Solvonex.Instrumentation.Standard
             I_Display.CenterPoint = new Point(I_Display.CenterPoint.X + OffsetX, I_Display.CenterPoint.Y + OffsetY);
 
             // Draw the colors.
-            double asi;
-            double ase;
-            double sye;
-            double syi;
+            double startAngle;
+            double stopAngle;
+            double stopValue;
+            double startValue;
 
             foreach (ColorSection cs in ColorSections)
             {
                 if (cs.Visible)
                 {
-                    syi = ScaleDisplay.ValueClamped(cs.Start);
-                    sye = ScaleDisplay.ValueClamped(cs.Stop);
+                    startValue = ScaleDisplay.ValueClamped(cs.Start);
+                    stopValue = ScaleDisplay.ValueClamped(cs.Stop);
 
-                    if (syi != sye)
+                    if (startValue != stopValue)
                     {
-                        asi = I_Range.ValueToAngle(syi);
-                        ase = I_Range.ValueToAngle(sye);
+                        startAngle = I_Range.ValueToAngle(startValue);
+                        stopAngle = I_Range.ValueToAngle(stopValue);
 
-                        p.Graphics.DrawGradientArc(cs.Color, (float)asi, (float)ase, I_Display.CenterPoint, InnerRadius + ScaleDisplay.Margin, ScaleDisplay.TickMajor.Length, ColorSectionDrawStyle);
+                        p.Graphics.DrawGradientArc(cs.Color, (float)startAngle, (float)stopAngle, I_Display.CenterPoint, InnerRadius + ScaleDisplay.Margin, ScaleDisplay.TickMajor.Length, ColorSectionDrawStyle);
                     }
                 }
             }
