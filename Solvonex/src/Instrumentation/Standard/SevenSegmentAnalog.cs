@@ -296,24 +296,24 @@ namespace Solvonex.Instrumentation.Standard
       Outline.Draw(p, p.DrawRectangle);
       string s;
       string ps;
-      int DigitCalc;
+      int digitWidth;
       iRectangle DigitRect;
-      int dCount;
+      int cellCount;
       bool TooBig;
 
       if (ShowSign)
-        dCount = DigitCount + 1;
+        cellCount = DigitCount + 1;
       else
-        dCount = DigitCount;
+        cellCount = DigitCount;
 
       // This value is replaced further down, before it is read.
       TooBig = Convert2.ToString(Math.Abs(Value.AsDouble)).Length > DigitCount;
 
       // Divides the width that is left after the gaps evenly among the cells. Any remainder is
-      // split on both sides by Left. For example, width 108, spacing 2 and 6 cells give (108-10)/6
-      // = 16 per cell, and Left = (108-108+2)/2 = 1.
-      DigitCalc = (p.Width - (DigitSpacing * (dCount - 1))) / dCount;
-      int Left = (p.Width - (dCount * (DigitCalc + DigitSpacing)) + DigitSpacing) / 2;
+      // split on both sides by leftMargin. For example, width 108, spacing 2 and 6 cells give (108-10)/6
+      // = 16 per cell, and leftMargin = (108-108+2)/2 = 1.
+      digitWidth = (p.Width - (DigitSpacing * (cellCount - 1))) / cellCount;
+      int leftMargin = (p.Width - (cellCount * (digitWidth + DigitSpacing)) + DigitSpacing) / 2;
 
       ps = Convert2.ToString(m_Precision);
 
@@ -339,8 +339,8 @@ namespace Solvonex.Instrumentation.Standard
       TooBig = s.Length > DigitCount;
 
       DigitRect = new iRectangle(p.DrawRectangle);
-      DigitRect.Left = p.Left + Left;
-      DigitRect.Width = DigitCalc;
+      DigitRect.Left = p.Left + leftMargin;
+      DigitRect.Width = digitWidth;
 
       if (ShowSign)
       {
@@ -349,7 +349,7 @@ namespace Solvonex.Instrumentation.Standard
         else
           Segment.Draw(p, DigitRect, Segment.ConvertChar('+'));
 
-        DigitRect.OffsetX(DigitCalc + DigitSpacing);
+        DigitRect.OffsetX(digitWidth + DigitSpacing);
       }
 
       for (int i = 0; i < DigitCount; i++)
@@ -363,7 +363,7 @@ namespace Solvonex.Instrumentation.Standard
         }
         else
           Segment.Draw(p, DigitRect, Segment.ConvertChar(s[i]));
-        DigitRect.OffsetX(DigitCalc + DigitSpacing);
+        DigitRect.OffsetX(digitWidth + DigitSpacing);
       }
 
       // The point is drawn over the gap before the last Precision digits. It steps back that many
@@ -371,7 +371,7 @@ namespace Solvonex.Instrumentation.Standard
       if (Precision > 0 && !TooBig)
       {
         DigitRect.Width = Segment.GetRequiredSize(Segment.ConvertChar('.')).Width - 1;
-        DigitRect.OffsetX(-(DigitCalc + DigitSpacing) * Precision);
+        DigitRect.OffsetX(-(digitWidth + DigitSpacing) * Precision);
         DigitRect.OffsetX(-(DigitRect.Width / 2 + DigitSpacing / 2));
         Segment.Draw(p, DigitRect, Segment.ConvertChar('.'));
       }

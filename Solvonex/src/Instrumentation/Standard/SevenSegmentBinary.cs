@@ -203,18 +203,18 @@ namespace Solvonex.Instrumentation.Standard
       // fills every cell with '<' or '>'.
       bool TooBig = Convert2.ToString(Math.Abs(Value.AsLong), 2).Length > DigitCount;
 
-      // For example, width 108, spacing 2 and 6 cells give (108-10)/6 = 16 per cell and a Left
+      // For example, width 108, spacing 2 and 6 cells give (108-10)/6 = 16 per cell and a leftMargin
       // offset of 1.
-      int DigitCalc = (p.Width - (DigitSpacing * (DigitCount - 1))) / DigitCount;
-      int Left = (p.Width - (DigitCount * (DigitCalc + DigitSpacing)) + DigitSpacing) / 2;
+      int digitWidth = (p.Width - (DigitSpacing * (DigitCount - 1))) / DigitCount;
+      int leftMargin = (p.Width - (DigitCount * (digitWidth + DigitSpacing)) + DigitSpacing) / 2;
 
       // The indexing below expects s to be at least DigitCount characters long whenever TooBig is
       // false.
       s = TextFormatInteger.ToString(Value.AsLong, TextFormatIntegerStyle.Binary, DigitCount, DigitLeadingStyle);
 
       iRectangle DigitRect = new iRectangle(p.DrawRectangle);
-      DigitRect.Left = p.Left + Left;
-      DigitRect.Width = DigitCalc;
+      DigitRect.Left = p.Left + leftMargin;
+      DigitRect.Width = digitWidth;
 
       for (int i = 0; i < DigitCount; i++)
       {
@@ -227,7 +227,7 @@ namespace Solvonex.Instrumentation.Standard
         }
         else
           Segment.Draw(p, DigitRect, Segment.ConvertChar(s[i]));
-        DigitRect.OffsetX(DigitCalc + DigitSpacing);
+        DigitRect.OffsetX(digitWidth + DigitSpacing);
       }
     }
   }
