@@ -460,15 +460,15 @@ namespace Solvonex.Classes
                 double endAngle = Math2.Radians(angle2);
                 // Outer radius. For example, an inner radius of 40 with a Width of 8 places the
                 // outer corners at a radius of 48.
-                int k = innerRadius + Width;
+                int outerRadius = innerRadius + Width;
                 //Set the point array details (avoid excessive object creation).
 				m_PointArray[0] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(startAngle) * innerRadius)), (int)(p.CenterY + (Math.Sin(startAngle) * innerRadius)));
 				// Corners go in order inner-start, inner-end, outer-end, outer-start, so the edges
 				// of the polygon do not cross. The casts truncate toward zero, which can shift a
 				// corner by up to one pixel.
 				m_PointArray[1] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(endAngle) * innerRadius)), (int)(p.CenterY + (Math.Sin(endAngle) * innerRadius)));
-				m_PointArray[2] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(endAngle) * k)), (int)(p.CenterY + (Math.Sin(endAngle) * k)));
-				m_PointArray[3] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(startAngle) * k)), (int)(p.CenterY + (Math.Sin(startAngle) * k)));
+				m_PointArray[2] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(endAngle) * outerRadius)), (int)(p.CenterY + (Math.Sin(endAngle) * outerRadius)));
+				m_PointArray[3] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(startAngle) * outerRadius)), (int)(p.CenterY + (Math.Sin(startAngle) * outerRadius)));
 				//Fill polygon
                 p.Graphics.FillPolygon(p.Graphics.Brush(GetStateColor(color, active)), m_PointArray);         
 			}
