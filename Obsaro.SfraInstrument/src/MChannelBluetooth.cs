@@ -29,7 +29,7 @@ namespace Obsaro.SfraInstrument
         System.IO.BufferedStream m_oBufferedWriteStream;
         System.IO.StreamReader m_oStreamReader;
 
-        private readonly object thisCode = new object();
+        private readonly object _timerLock = new object();
         private Timer _ReadTimeOutTimer;
         protected bool _SuppressEvent;
 
@@ -283,7 +283,7 @@ namespace Obsaro.SfraInstrument
         /// </summary>
         private void StopReadTimeOutTimer()
         {
-            lock (thisCode)
+            lock (_timerLock)
             {
                 if (_ReadTimeOutTimer != null)
                 {

@@ -20,7 +20,7 @@ namespace Obsaro.SfraInstrument
         public int BaudRate { get; }
 
         private SerialPort _port;
-        private readonly object thisCode = new object();
+        private readonly object _timerLock = new object();
         public readonly int _TimeOut = 2500;
         private Timer _ReadTimeOutTimer;
         private bool _ReadTimeOut;
@@ -347,7 +347,7 @@ namespace Obsaro.SfraInstrument
 
         private void StopReadTimeOutTimer()
         {
-            lock (thisCode)
+            lock (_timerLock)
             {
                 if (_ReadTimeOutTimer != null)
                 {
