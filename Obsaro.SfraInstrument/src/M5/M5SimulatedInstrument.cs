@@ -134,7 +134,7 @@ namespace Obsaro.SfraInstrument.M5
 
             //grab a test result to get frequency values from - we don't care about the leads as we're using canned results - mimics the TestResults Model
             SFRATestBase testBase = TestRunner.CurrentTest;
-            SFRATestResult tr = TestRunner.CurrentTestResult;
+            SFRATestResult currentTestResult = TestRunner.CurrentTestResult;
             var allTests = Model.GetSFRACustomTestList().Union(Model.GetSFRAStandardTestList().OfType<SFRATestBase>()).ToList();
             var allResults = allTests.SelectMany(x => x.SFRATestResults).ToList();
             // The stored test must have results and the same leads, shorted and grounded settings
@@ -153,7 +153,7 @@ namespace Obsaro.SfraInstrument.M5
             m_oCannedResults = testResult.InstrumentResults.Copy();
             // Sorting ascending is needed so the trimming in UpdateNearestResult never discards a
             // canned point a later frequency still needs.
-            List<double> lstCustomFreqs = TestRunner.CalculateFrequencies(testBase.LowFrequency, testBase.HighFrequency, tr.NumberOfTestPoints, tr.LogarithmicScaling).OrderBy(x => x).ToList();
+            List<double> lstCustomFreqs = TestRunner.CalculateFrequencies(testBase.LowFrequency, testBase.HighFrequency, currentTestResult.NumberOfTestPoints, currentTestResult.LogarithmicScaling).OrderBy(x => x).ToList();
             //results could be incomplete (especially if no data files were used) so let's fill in some data in a new result
             m_oResults = new InstrumentResultCollection();
             int i = lstCustomFreqs.Count;
