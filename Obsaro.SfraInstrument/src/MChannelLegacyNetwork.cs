@@ -32,7 +32,7 @@ namespace Obsaro.SfraInstrument
         BinaryReader _BinaryReader;
         ManualResetEvent connectDone = new ManualResetEvent(false);
         private bool bIsConnectionSuccessful = false;
-        private Exception socketexception;
+        private Exception connectException;
 
         /// <summary>
         /// It initializes the Legacy M5500 channel with the specified properties
@@ -102,7 +102,7 @@ namespace Obsaro.SfraInstrument
                 {
                     // Rethrows the exception captured on the callback thread, which replaces its
                     // original stack trace.
-                    throw socketexception;
+                    throw connectException;
                 }
             }
             else
@@ -119,18 +119,18 @@ namespace Obsaro.SfraInstrument
             bIsConnectionSuccessful = false;
             try
             {
-                TcpClient t = ar.AsyncState as TcpClient;
+                TcpClient oClient = ar.AsyncState as TcpClient;
                 // The client's socket is gone once the client is closed, which happens when Open
                 // has already timed out; EndConnect is skipped then.
-                if (t.Client != null)
+                if (oClient.Client != null)
                 {
-                    t.EndConnect(ar);
+                    oClient.EndConnect(ar);
                     bIsConnectionSuccessful = true;
                 }
             }
             catch (Exception e)
             {
-                socketexception = e;
+                connectException = e;
             }
             finally
             {
@@ -208,11 +208,11 @@ namespace Obsaro.SfraInstrument
                 // as 01 01.
                 checksum += b;
             }
-            byte bChksum = (byte)(checksum >> 8);
-            byte cChksum = (byte)(checksum );
+            byte bChecksumHigh = (byte)(checksum >> 8);
+            byte bChecksumLow = (byte)(checksum );
 
-            _OutBuffer[iIndex++] = cChksum;
-            _OutBuffer[iIndex++] = bChksum;
+            _OutBuffer[iIndex++] = bChecksumLow;
+            _OutBuffer[iIndex++] = bChecksumHigh;
             try
             {
                 this._BinaryWriter.Write(_OutBuffer, 0, iIndex);
