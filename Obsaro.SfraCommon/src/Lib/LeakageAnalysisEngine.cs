@@ -404,7 +404,7 @@ namespace Obsaro.SfraCommon.Lib
         /// Returns the index of the first reference sample at or above the given frequency, or 0 if
         /// there is none.
         /// </summary>
-        private int findStartingFrequency(int iStartAtFrequency = 100)
+        private int findStartingFrequency(int iStartAtFrequency = m_iStartAtFrequency)
         {
             for (int i = 0; i < MasterReferenceFrequency.Length; i++)
             {
