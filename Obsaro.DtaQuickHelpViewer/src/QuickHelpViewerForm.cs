@@ -73,16 +73,16 @@ namespace Obsaro.DtaQuickHelpViewer
         /// <param name="sWindowPos">The stored window position.</param>
         public static void ShowDialog(string sTitle, List<HelpInfo> cHelp, int iInitialSlide, bool bDisposeImages, ref string sWindowPos)
         {
-            QuickHelpViewerForm cQHVF = new QuickHelpViewerForm();
-            cQHVF.Text = sTitle;
-            cQHVF.Help = cHelp;
-            cQHVF.InitialSlide = iInitialSlide;
-            cQHVF.WindowPosition = sWindowPos;
-            cQHVF.ShowDialog();
+            QuickHelpViewerForm oForm = new QuickHelpViewerForm();
+            oForm.Text = sTitle;
+            oForm.Help = cHelp;
+            oForm.InitialSlide = iInitialSlide;
+            oForm.WindowPosition = sWindowPos;
+            oForm.ShowDialog();
             // The position is copied back only after the dialog has closed, so the caller's stored
             // value reflects the final placement.
-            sWindowPos = cQHVF.WindowPosition;
-            cQHVF.Dispose();
+            sWindowPos = oForm.WindowPosition;
+            oForm.Dispose();
 
             // The images are disposed only after the form is disposed, so no panel still shows
             // them; the caller's HelpInfo pictures are unusable afterwards.
