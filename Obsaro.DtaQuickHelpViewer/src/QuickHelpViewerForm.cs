@@ -170,7 +170,7 @@ namespace Obsaro.DtaQuickHelpViewer
             }
             if (Help[iNdx].HelpText != null)
             {
-                txtHelp.Load(Help[iNdx].HelpText, StringStreamType.HTMLFormat);
+                txtHelp.Load(Help[iNdx].HelpText, TEXT_FORMAT);
             }
             else
             {
