@@ -181,8 +181,7 @@ namespace SfraSetupHelper
                         // A source file is skipped when its creation time is not later than the
                         // existing target's, so equal times also skip; last-write times are not
                         // compared.
-                        var bSourceNotNewer = dtSourceCreatedUtc <= dtTargetCreatedUtc;
-                        if (bSourceNotNewer)
+                        if (dtSourceCreatedUtc <= dtTargetCreatedUtc)
                         {
                             cSkipped.Add(sFileEntry);
                             continue;

@@ -33,8 +33,7 @@ namespace Obsaro.FormulaEngine.Compiler
         private static string If(CalcEngine oEngine, string sArgs)
         {
             string[] asArgs = ShadowDomain.ParseArgs(sArgs.Replace(CalcEngine.ParseArgumentSeparator, ','));
-            bool bCondition = IsTrue(Calculate(oEngine, asArgs[0]));
-            if (bCondition)
+            if (IsTrue(Calculate(oEngine, asArgs[0])))
                 return Calculate(oEngine, asArgs[1]);
             return asArgs.Length > 2 ? Calculate(oEngine, asArgs[2]) : "FALSE";
         }
