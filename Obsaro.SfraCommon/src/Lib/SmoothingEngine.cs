@@ -63,8 +63,8 @@ namespace Obsaro.SfraCommon.Lib
         private double SmoothPoint(double[] freqs, double[] Yvals)
         {
             // The fit is made around the window's centre sample, index 5 for 11 points.
-            int xgtr = Yvals.Length / 2;
-            double dFrequency = freqs[xgtr];
+            int ixCentre = Yvals.Length / 2;
+            double dFrequency = freqs[ixCentre];
             int iPolynomialOrder = CommonRoutines.GetPolynomialOrder(dFrequency, false);
 
             double dfScaling = CommonRoutines.GetScalingFactor(dFrequency);
@@ -80,7 +80,7 @@ namespace Obsaro.SfraCommon.Lib
 
             // Returns a fit coefficient at the centre index, and the fit was created with its last
             // flag set to false.
-            return Coeffecients[xgtr];
+            return Coeffecients[ixCentre];
 
         }
         private double[] SmoothEdges(double[] freqs, double[] Yvals)
@@ -114,9 +114,9 @@ namespace Obsaro.SfraCommon.Lib
             Array.Copy(Frequencies1, ixData, tfFreq, 0, SMOOTH_COUNT);
 
             // The smoothed value goes to the centre of the window, 5 samples past its start.
-            int xgtr = ixData + SMOOTH_EDGE_COUNT;
-            SmoothedTrace[xgtr] = SmoothPoint(tfFreq, tfMag);
-            return xgtr;
+            int ixCentre = ixData + SMOOTH_EDGE_COUNT;
+            SmoothedTrace[ixCentre] = SmoothPoint(tfFreq, tfMag);
+            return ixCentre;
         }
 
         private int PreprocessResult(int ixData)
@@ -166,8 +166,8 @@ namespace Obsaro.SfraCommon.Lib
 
             for (int i = 0; i < SMOOTH_EDGE_COUNT; i++)
             {
-                int xgtr = ixData + i;
-                SmoothedTrace[xgtr] = edges[i];
+                int ixTarget = ixData + i;
+                SmoothedTrace[ixTarget] = edges[i];
             }
             return ixData;
         }
