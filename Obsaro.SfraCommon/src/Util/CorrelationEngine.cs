@@ -1163,9 +1163,9 @@ namespace Obsaro.SfraCommon.Util
         /// with different traces in the function parameters.
         /// </summary>
         /// <param name="dfVales"></param>
-        /// <param name="blsAbs"></param>
+        /// <param name="bIsAbs"></param>
         /// <returns>mean values of an array</returns>
-        private double ComputeMean(double[] dfVales, bool blsAbs = false)
+        private double ComputeMean(double[] dfVales, bool bIsAbs = false)
         {
             int iMemberCount = dfVales.Count();
             double dfMeanSum = 0;
@@ -1174,9 +1174,9 @@ namespace Obsaro.SfraCommon.Util
             {
                 dfMeanSum += dfVales[index];
             }
-            // An empty array gives 0/0, which is NaN. blsAbs takes the absolute value of the sum,
+            // An empty array gives 0/0, which is NaN. bIsAbs takes the absolute value of the sum,
             // not of each element.
-            return (blsAbs ? Math.Abs(dfMeanSum) : dfMeanSum) / iMemberCount;
+            return (bIsAbs ? Math.Abs(dfMeanSum) : dfMeanSum) / iMemberCount;
         }
 
         /// <summary>
