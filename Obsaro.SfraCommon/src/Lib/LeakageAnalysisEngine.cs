@@ -129,11 +129,11 @@ namespace Obsaro.SfraCommon.Lib
 
             double[] slopeY = new double[m_oFirstDerivativeSlopeDict.Count];
             double[] slopeX = new double[m_oFirstDerivativeSlopeDict.Count];
-            int dfki = 0;
+            int iSlopeIndex = 0;
             foreach (KeyValuePair<double, double[]> d in m_oFirstDerivativeSlopeDict)
             {
-                slopeX[dfki] = d.Key;
-                slopeY[dfki++] = d.Value[1];
+                slopeX[iSlopeIndex] = d.Key;
+                slopeY[iSlopeIndex++] = d.Value[1];
             }
 
             List<(double, double)> oDesiredBand = new List<(double, double)>();
