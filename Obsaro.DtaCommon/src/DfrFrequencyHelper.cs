@@ -140,9 +140,9 @@ namespace Obsaro.DtaCommon
                                 cDfrPoints.Add(40.0);
 
                             // 60 Hz is used on a 50 Hz system and 70 Hz on a 60 Hz system.
-                            double dTempModFrequenes = (dSystemFrequency == 50) ? 60 : 70;
-                            if ((dStartValue < dTempModFrequenes) && (dEndValue > dTempModFrequenes))
-                                cDfrPoints.Add(dTempModFrequenes);
+                            double dModulationFrequency = (dSystemFrequency == 50) ? 60 : 70;
+                            if ((dStartValue < dModulationFrequency) && (dEndValue > dModulationFrequency))
+                                cDfrPoints.Add(dModulationFrequency);
 
                             continue;
                         }
