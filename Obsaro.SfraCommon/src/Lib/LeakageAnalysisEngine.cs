@@ -129,11 +129,11 @@ namespace Obsaro.SfraCommon.Lib
 
             double[] slopeY = new double[m_oFirstDerivativeSlopeDict.Count];
             double[] slopeX = new double[m_oFirstDerivativeSlopeDict.Count];
-            int dfki = 0;
+            int iSlopeIndex = 0;
             foreach (KeyValuePair<double, double[]> d in m_oFirstDerivativeSlopeDict)
             {
-                slopeX[dfki] = d.Key;
-                slopeY[dfki++] = d.Value[1];
+                slopeX[iSlopeIndex] = d.Key;
+                slopeY[iSlopeIndex++] = d.Value[1];
             }
 
             List<(double, double)> oDesiredBand = new List<(double, double)>();
@@ -404,7 +404,7 @@ namespace Obsaro.SfraCommon.Lib
         /// Returns the index of the first reference sample at or above the given frequency, or 0 if
         /// there is none.
         /// </summary>
-        private int findStartingFrequency(int iStartAtFrequency = 100)
+        private int findStartingFrequency(int iStartAtFrequency = m_iStartAtFrequency)
         {
             for (int i = 0; i < MasterReferenceFrequency.Length; i++)
             {

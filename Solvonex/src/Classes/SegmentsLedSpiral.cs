@@ -194,7 +194,7 @@ namespace Solvonex.Classes
 			{
 				// The default is recorded before the equality test, so the serialize and reset
 				// helpers see it even when the value does not change.
-				PropertyUpdateDefault("Separation", (Object)value);
+				PropertyUpdateDefault("Separation", value);
 
 				// Change notification fires only on a real change, which keeps a repeated
 				// assignment from forcing a repaint.
@@ -247,7 +247,7 @@ namespace Solvonex.Classes
 			{
 				// Same pattern as Separation: record the default first, then notify only when the
 				// stored value differs.
-				PropertyUpdateDefault("Thickness", (Object)value);
+				PropertyUpdateDefault("Thickness", value);
 
 				if (Thickness != value)
 				{
@@ -298,7 +298,7 @@ namespace Solvonex.Classes
 			{
 				// Width is the radial depth of a segment, added to the inner radius to find the
 				// outer edge in both styles.
-				PropertyUpdateDefault("Width", (Object)value);
+				PropertyUpdateDefault("Width", value);
 
 				if (Width != value)
 				{
@@ -348,7 +348,7 @@ namespace Solvonex.Classes
 			{
 				// When false, Draw returns early for inactive segments, so they leave whatever
 				// lies beneath them showing.
-				PropertyUpdateDefault("ShowOffSegments", (Object)value);
+				PropertyUpdateDefault("ShowOffSegments", value);
 
 				if (ShowOffSegments != value)
 				{
@@ -397,7 +397,7 @@ namespace Solvonex.Classes
 			set
 			{
 				// Any value other than Filled falls through to the gradient arc branch in Draw.
-				PropertyUpdateDefault("Style", (Object)value);
+				PropertyUpdateDefault("Style", value);
 
 				if (Style != value)
 				{
@@ -460,15 +460,15 @@ namespace Solvonex.Classes
                 double endAngle = Math2.Radians(angle2);
                 // Outer radius. For example, an inner radius of 40 with a Width of 8 places the
                 // outer corners at a radius of 48.
-                int k = innerRadius + Width;
+                int outerRadius = innerRadius + Width;
                 //Set the point array details (avoid excessive object creation).
 				m_PointArray[0] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(startAngle) * innerRadius)), (int)(p.CenterY + (Math.Sin(startAngle) * innerRadius)));
 				// Corners go in order inner-start, inner-end, outer-end, outer-start, so the edges
 				// of the polygon do not cross. The casts truncate toward zero, which can shift a
 				// corner by up to one pixel.
 				m_PointArray[1] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(endAngle) * innerRadius)), (int)(p.CenterY + (Math.Sin(endAngle) * innerRadius)));
-				m_PointArray[2] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(endAngle) * k)), (int)(p.CenterY + (Math.Sin(endAngle) * k)));
-				m_PointArray[3] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(startAngle) * k)), (int)(p.CenterY + (Math.Sin(startAngle) * k)));
+				m_PointArray[2] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(endAngle) * outerRadius)), (int)(p.CenterY + (Math.Sin(endAngle) * outerRadius)));
+				m_PointArray[3] = new System.Drawing.Point((int)(p.CenterX + (Math.Cos(startAngle) * outerRadius)), (int)(p.CenterY + (Math.Sin(startAngle) * outerRadius)));
 				//Fill polygon
                 p.Graphics.FillPolygon(p.Graphics.Brush(GetStateColor(color, active)), m_PointArray);         
 			}
