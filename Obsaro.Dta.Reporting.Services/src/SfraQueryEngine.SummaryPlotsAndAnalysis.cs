@@ -571,8 +571,7 @@ namespace Obsaro.Dta.Reporting.Services
             else
                 oDescriptor.Header = SR.DtaReport_PlotItem_Overlay(startDateString);
 
-            // The plot type label is localized through the data model's enum localizer. This
-            // assumes the localizer is an EnumLocalizer, and the cast throws otherwise.
+            // The plot type label is localized through the data model's enum localizer.
             oDescriptor.Label = Dta7DataModelLib.Localizer.EnumString(typeof(ESfraPlotType), ePlotType);
 
             return oDescriptor;
