@@ -110,7 +110,7 @@ namespace Obsaro.Plotting.Model
         }
 
         /// <summary>
-        /// Values are truncated to int, and a point is added only on change or at the last sample.
+        /// RawData already holds ints. A point is added only on change or at the last sample.
         /// The first sample always differs from Int32.MinValue, so it is always added. X starts
         /// negative by the pretrigger length, e.g. 100 pretrigger samples at 0.1 each start at -10.
         /// The closing null point ends the trace one sample past the data.
