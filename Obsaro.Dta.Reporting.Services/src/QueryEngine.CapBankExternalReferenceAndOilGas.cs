@@ -307,15 +307,15 @@ namespace Obsaro.Dta.Reporting.Services
                             MaxVoltage = a.entry.row.MaxTestkV.Report(3),
                             CurrentAttentuation = a.entry.row.CurrentAttenuation.Report(),
                             TestMode = a.entry.row.TestMode.Report(),
-                            CorrectionFactor = ((SFRA6DataModel.CorrectedPowerFactorTestBase)a.entry.result).CorrectionFactor.Report(2),
+                            CorrectionFactor = a.entry.result.CorrectionFactor.Report(2),
                             TestType = a.entry.result.ExtRefTestType.Report(),
-                            Voltage = ((SFRA6DataModel.TestBase)a.entry.result).TestkV.Report(3),
-                            Current = ((SFRA6DataModel.TestBase)a.entry.result).mA.Report(3),
-                            Wattage = ((SFRA6DataModel.TestBase)a.entry.result).Watts.Report(3),
-                            MeasuredPF = ((SFRA6DataModel.PowerFactorTestBase)a.entry.result).Pfm.Report(3),
-                            CorrectedPF = ((SFRA6DataModel.CorrectedPowerFactorTestBase)a.entry.result).Pfc.Report(3),
-                            CapInd = ((SFRA6DataModel.TestBase)a.entry.result).MeasuredCapacitance.Report(2),
-                            Note = ((SFRA6DataModel.RatedBaseWithNote)a.entry.result).Note
+                            Voltage = a.entry.result.TestkV.Report(3),
+                            Current = a.entry.result.mA.Report(3),
+                            Wattage = a.entry.result.Watts.Report(3),
+                            MeasuredPF = a.entry.result.Pfm.Report(3),
+                            CorrectedPF = a.entry.result.Pfc.Report(3),
+                            CapInd = a.entry.result.MeasuredCapacitance.Report(2),
+                            Note = a.entry.result.Note
                         }).ToList();
 
                 // add rows to the data container and the report xmlDoc
