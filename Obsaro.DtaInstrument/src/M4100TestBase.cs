@@ -339,8 +339,8 @@ namespace Obsaro.DtaInstrument
                     b.PowerFactor = CalculateM4100PowerFactor(oResults.m_oTestData.fWatts, oResults.m_oTestData.fAmpsMeasured1);
                     b.InputMilliAmps = oResults.m_oThermalData.fAmpInputCurrent * 1000.0f;
                     b.OutputMilliAmps = oResults.m_oThermalData.fXfmrCurrent * 1000.0f;
-                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
-                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
+                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
+                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
 
                     // Readings are marked RANGING while adjusting, so they are not taken as
                     // settled values.
@@ -881,8 +881,8 @@ namespace Obsaro.DtaInstrument
                     b.PowerFactor = CalculateM4100PowerFactor(oResults.m_oTestData.fWatts, oResults.m_oTestData.fAmpsMeasured1);
                     b.InputMilliAmps = oResults.m_oThermalData.fAmpInputCurrent * 1000.0f;
                     b.OutputMilliAmps = oResults.m_oThermalData.fXfmrCurrent * 1000.0f;
-                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
-                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
+                    b.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? oResults.m_oTestData.fSeriesCap : oResults.m_oTestData.fParallelCap;
+                    b.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? oResults.m_oTestData.fSeriesInd : oResults.m_oTestData.fParallelInd;
 
                     if (bRanging || state == PFManTestState.VoltageAdjust)
                         b.Status = TEST_STATUS.RANGING;
@@ -1141,8 +1141,8 @@ namespace Obsaro.DtaInstrument
             oTestResults.PowerFactor = oTestData.fPowerFactor;
             oTestResults.InputMilliAmps = 1000.0f * oThermalData.fAmpInputCurrent;
             oTestResults.OutputMilliAmps = 1000.0f * oThermalData.fXfmrCurrent;
-            oTestResults.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? (double)oTestData.fSeriesCap : oTestData.fParallelCap;
-            oTestResults.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? (double)oTestData.fSeriesInd : oTestData.fParallelInd;
+            oTestResults.Capacitance = m_oInstrument.ConfigParams.CapacitanceModel == ECalculation.SERIES_MODEL ? oTestData.fSeriesCap : oTestData.fParallelCap;
+            oTestResults.Inductance = m_oInstrument.ConfigParams.InductanceModel == ECalculation.SERIES_MODEL ? oTestData.fSeriesInd : oTestData.fParallelInd;
         }
 
         /// <summary>
