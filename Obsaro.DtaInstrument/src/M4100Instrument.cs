@@ -1396,7 +1396,7 @@ namespace Obsaro.DtaInstrument
                 // it is left out. With short arithmetic the sum wraps at 16 bits.
                 for (int ii = 0; ii < 255; ii++)
                 {
-                    iRamCheckSum += (short)data_payload[ii];
+                    iRamCheckSum += data_payload[ii];
                 }
                 // After negation, the 256 words (0 to 254 plus the checksum) add up to zero modulo
                 // 65536. Example: if words 0 to 254 sum to 300, word 255 holds -300.
