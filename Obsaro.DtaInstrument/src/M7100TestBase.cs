@@ -220,7 +220,7 @@ namespace Obsaro.DtaInstrument
                 }
             }
 
-            FinalResults((PowerFactorTestResults)oTestResults, testData, ThermalData, oTestParam.RequestedTestkV);
+            FinalResults(oTestResults, testData, ThermalData, oTestParam.RequestedTestkV);
 
         }
 
@@ -461,7 +461,7 @@ namespace Obsaro.DtaInstrument
                 }
             }
 
-            FinalResults(oTestResults, testData, ThermalData, (double)m_fKVolt);
+            FinalResults(oTestResults, testData, ThermalData, m_fKVolt);
         }
 
         /// <summary>

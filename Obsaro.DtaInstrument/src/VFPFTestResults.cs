@@ -70,7 +70,7 @@ namespace Obsaro.DtaInstrument
 			this.InitializingInstrument = oVFPFr.InitializingInstrument;
 			this.SEVMSTestParametersIdx = oVFPFr.SEVMSTestParametersIdx;
 
-			base.Copy((SEVMSTestResults)oVFPFr);
+			base.Copy(oVFPFr);
 		}
 	}
 }
