@@ -725,7 +725,7 @@ namespace Obsaro.DtaInstrument
 
             if (System.Enum.IsDefined(typeof(DTAE), eNakErrorCode))
             {
-                sMessage = M4kInstrumentLib.Localizer.EnumString(typeof(DTAE), (Enum)eNakErrorCode);
+                sMessage = M4kInstrumentLib.Localizer.EnumString(typeof(DTAE), eNakErrorCode);
             }
             else
             {
