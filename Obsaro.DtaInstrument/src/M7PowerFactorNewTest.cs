@@ -185,12 +185,12 @@ namespace Obsaro.DtaInstrument
                     // Need to set timer before relay clunk because relays affect measurements
                     if (this.m_oInstrument.ConfigParams.RampingMode == EVoltageRampingMode.MANUAL)
                     {
-                        M7UpdateTest oTestParams = SetupRuntimeParms((float)(0.0f), oActiveTestParams, EPowerFactorTestPhase.NR_NORMAL);
+                        M7UpdateTest oTestParams = SetupRuntimeParms(0.0f, oActiveTestParams, EPowerFactorTestPhase.NR_NORMAL);
                         SendM7UpdateTestParametersMessage(oTestParams, m_oRunner);
                     }
                     else if (!oActiveTestParams.StopOnVoltageChange)
                     {
-                        M7UpdateTest oTestParams = SetupRuntimeParms((float)0, oActiveTestParams, EPowerFactorTestPhase.NR_NORMAL);
+                        M7UpdateTest oTestParams = SetupRuntimeParms(0.0f, oActiveTestParams, EPowerFactorTestPhase.NR_NORMAL);
                         SendM7UpdateTestParametersMessage(oTestParams, m_oRunner);
                     }
 

@@ -453,7 +453,7 @@ namespace Obsaro.DtaInstrument
             {
                 for (int j = 1; j <= M7RequestOltcDRMResults.MeasurementsPerResult; j++)
                 {
-                    afResultsChunk[iBuffIndex++] = (float)i + ((float)j / 10.0f);
+                    afResultsChunk[iBuffIndex++] = i + (j / 10.0f);
                 }
             }
 
