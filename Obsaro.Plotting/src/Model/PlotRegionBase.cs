@@ -412,7 +412,7 @@ namespace Obsaro.Plotting.Model
             }
             else if (oPR is PlotRegionAnalogXYScatter)
             {
-                nPR = new PlotRegionAnalogXY((PlotRegionAnalogXY)(PlotRegionAnalogXYScatter)oPR);
+                nPR = new PlotRegionAnalogXY((PlotRegionAnalogXYScatter)oPR);
             }
             else if (oPR is PlotRegionBar)
             {
@@ -590,16 +590,16 @@ namespace Obsaro.Plotting.Model
             switch (this.m_eRegion)
             {
                 case ERegion.LinearMotion:
-                    sUnits = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EDisplayUnitsLength), PlotModel.PlotPreferences.UnitsLength, sSuffix);
+                    sUnits = CysaRo.CysaRo.Localizer.EnumString(typeof(EDisplayUnitsLength), PlotModel.PlotPreferences.UnitsLength, sSuffix);
                     break;
                 case ERegion.LinearVelocity:
-                    sUnits = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EDisplayUnitsLinearVelocity), PlotModel.PlotPreferences.UnitsLinVelocity, sSuffix);
+                    sUnits = CysaRo.CysaRo.Localizer.EnumString(typeof(EDisplayUnitsLinearVelocity), PlotModel.PlotPreferences.UnitsLinVelocity, sSuffix);
                     break;
                 case ERegion.AngularMotion:
-                    sUnits = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EDisplayUnitsRotation), PlotModel.PlotPreferences.UnitsRotation, sSuffix);
+                    sUnits = CysaRo.CysaRo.Localizer.EnumString(typeof(EDisplayUnitsRotation), PlotModel.PlotPreferences.UnitsRotation, sSuffix);
                     break;
                 case ERegion.AngularVelocity:
-                    sUnits = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EDisplayUnitsAngularVelocity), PlotModel.PlotPreferences.UnitsAngVelocity, sSuffix);
+                    sUnits = CysaRo.CysaRo.Localizer.EnumString(typeof(EDisplayUnitsAngularVelocity), PlotModel.PlotPreferences.UnitsAngVelocity, sSuffix);
                     break;
             }
             return sUnits;
