@@ -121,7 +121,7 @@ namespace Obsaro.Plotting.Model
             oChannel.Clear();
             int nCount = oInfo.DataLength;
             double dfX = PlotModel.SampleWidthInTimeDisplayUnits;
-            double dfCurrentX = -((double)oInfo.XAxisInfo.PretriggerCount * dfX);
+            double dfCurrentX = -(oInfo.XAxisInfo.PretriggerCount * dfX);
             int nPrevious = Int32.MinValue;
             for (int n = 0; n < nCount; n++)
             {

@@ -192,10 +192,10 @@ namespace Obsaro.Plotting.UI
 
 			// set the scaling so that that signal that goes furtherest from zero can be represented fully within
 			// the range of Integer without having to go to a Double of belasted Fixed64x64
-			oInfo.RawScale = Math.Max(Math.Abs(oInfo.PlotDataMin), Math.Abs(oInfo.PlotDataMax)) / (double)Int32.MaxValue;
+			oInfo.RawScale = Math.Max(Math.Abs(oInfo.PlotDataMin), Math.Abs(oInfo.PlotDataMax)) / Int32.MaxValue;
 			if (oInfo.RawScale == 0.0) {
 				// an all-zero trace stores as zeros with any non-zero scale
-				oInfo.RawScale = 1.0 / (double)Int32.MaxValue;
+				oInfo.RawScale = 1.0 / Int32.MaxValue;
 			}
 
 			oInfo.XMin = 0.0;
