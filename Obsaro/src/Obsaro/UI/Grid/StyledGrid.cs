@@ -402,34 +402,34 @@ namespace Obsaro.UI.Grid
       this.m_bDesignMode = LicenseManager.UsageMode == LicenseUsageMode.Designtime;
       // Custom cell types are registered before ApplyStyles. The DecimalSpin base style refers to
       // one of them by its CELL_TYPE name, and HeaderSortable refers to "SortHeader".
-      this.CellModels.Add(RemoveItemCellModel.CELL_TYPE, (GridCellModelBase) new RemoveItemCellModel(this.Model));
-      this.CellModels.Add(RemoveMultiCellModel.CELL_TYPE, (GridCellModelBase) new RemoveMultiCellModel(this.Model));
-      this.CellModels.Add(AddItemCellModel.CELL_TYPE, (GridCellModelBase) new AddItemCellModel(this.Model));
-      this.CellModels.Add(AddMultiCellModel.CELL_TYPE, (GridCellModelBase) new AddMultiCellModel(this.Model));
-      this.CellModels.Add(EditMultiCellModel.CELL_TYPE, (GridCellModelBase) new EditMultiCellModel(this.Model));
-      this.CellModels.Add(AttachCellModel.CELL_TYPE, (GridCellModelBase) new AttachCellModel(this.Model));
-      this.CellModels.Add(ExtendItemCellModel.CELL_TYPE, (GridCellModelBase) new ExtendItemCellModel(this.Model));
-      this.CellModels.Add(ResizeLRCellModel.CELL_TYPE, (GridCellModelBase) new ResizeLRCellModel(this.Model));
-      this.CellModels.Add(FillDownCellModel.CELL_TYPE, (GridCellModelBase) new FillDownCellModel(this.Model));
-      this.CellModels.Add(GearCellModel.CELL_TYPE, (GridCellModelBase) new GearCellModel(this.Model));
-      this.CellModels.Add(AddRemoveItemCellModel.CELL_TYPE, (GridCellModelBase) new AddRemoveItemCellModel(this.Model));
-      this.CellModels.Add(EllipsisCellModel.CELL_TYPE, (GridCellModelBase) new EllipsisCellModel(this.Model));
-      this.CellModels.Add(HelpCellModel.CELL_TYPE, (GridCellModelBase) new HelpCellModel(this.Model));
-      this.CellModels.Add(ComboEllipsisCellModel.CELL_TYPE, (GridCellModelBase) new ComboEllipsisCellModel(this.Model));
-      this.CellModels.Add(DropdownCellModel.CELL_TYPE, (GridCellModelBase) new DropdownCellModel(this.Model));
-      this.CellModels.Add(DecimalUpDownCellModel.CELL_TYPE, (GridCellModelBase) new DecimalUpDownCellModel(this.Model));
-      this.CellModels.Add(DtaProbesCellModel.CELL_TYPE, (GridCellModelBase) new DtaProbesCellModel(this.Model));
-      this.CellModels.Add(PlotOverlaysCellModel.CELL_TYPE, (GridCellModelBase) new PlotOverlaysCellModel(this.Model));
-      this.CellModels.Add(GridMinimizeCellModel.CELL_TYPE, (GridCellModelBase) new GridMinimizeCellModel(this.Model));
-      this.CellModels.Add(GridUnminimizeCellModel.CELL_TYPE, (GridCellModelBase) new GridUnminimizeCellModel(this.Model));
-      this.CellModels.Add(GridFilterCellModel.CELL_TYPE, (GridCellModelBase) new GridFilterCellModel(this.Model));
-      this.CellModels.Add(GridUnFilterCellModel.CELL_TYPE, (GridCellModelBase) new GridUnFilterCellModel(this.Model));
-      this.CellModels.Add(UndoCellModel.CELL_TYPE, (GridCellModelBase) new UndoCellModel(this.Model));
-      this.CellModels.Add(RedoCellModel.CELL_TYPE, (GridCellModelBase) new RedoCellModel(this.Model));
-      this.CellModels.Add(DownloadCellModel.CELL_TYPE, (GridCellModelBase) new DownloadCellModel(this.Model));
-      this.CellModels.Add(FindCellModel.CELL_TYPE, (GridCellModelBase) new FindCellModel(this.Model));
-      this.CellModels.Add(UnFindCellModel.CELL_TYPE, (GridCellModelBase) new UnFindCellModel(this.Model));
-      this.CellModels.Add("SortHeader", (GridCellModelBase) new GridSortColumnHeaderCellModel(this.Model));
+      this.CellModels.Add(RemoveItemCellModel.CELL_TYPE, new RemoveItemCellModel(this.Model));
+      this.CellModels.Add(RemoveMultiCellModel.CELL_TYPE, new RemoveMultiCellModel(this.Model));
+      this.CellModels.Add(AddItemCellModel.CELL_TYPE, new AddItemCellModel(this.Model));
+      this.CellModels.Add(AddMultiCellModel.CELL_TYPE, new AddMultiCellModel(this.Model));
+      this.CellModels.Add(EditMultiCellModel.CELL_TYPE, new EditMultiCellModel(this.Model));
+      this.CellModels.Add(AttachCellModel.CELL_TYPE, new AttachCellModel(this.Model));
+      this.CellModels.Add(ExtendItemCellModel.CELL_TYPE, new ExtendItemCellModel(this.Model));
+      this.CellModels.Add(ResizeLRCellModel.CELL_TYPE, new ResizeLRCellModel(this.Model));
+      this.CellModels.Add(FillDownCellModel.CELL_TYPE, new FillDownCellModel(this.Model));
+      this.CellModels.Add(GearCellModel.CELL_TYPE, new GearCellModel(this.Model));
+      this.CellModels.Add(AddRemoveItemCellModel.CELL_TYPE, new AddRemoveItemCellModel(this.Model));
+      this.CellModels.Add(EllipsisCellModel.CELL_TYPE, new EllipsisCellModel(this.Model));
+      this.CellModels.Add(HelpCellModel.CELL_TYPE, new HelpCellModel(this.Model));
+      this.CellModels.Add(ComboEllipsisCellModel.CELL_TYPE, new ComboEllipsisCellModel(this.Model));
+      this.CellModels.Add(DropdownCellModel.CELL_TYPE, new DropdownCellModel(this.Model));
+      this.CellModels.Add(DecimalUpDownCellModel.CELL_TYPE, new DecimalUpDownCellModel(this.Model));
+      this.CellModels.Add(DtaProbesCellModel.CELL_TYPE, new DtaProbesCellModel(this.Model));
+      this.CellModels.Add(PlotOverlaysCellModel.CELL_TYPE, new PlotOverlaysCellModel(this.Model));
+      this.CellModels.Add(GridMinimizeCellModel.CELL_TYPE, new GridMinimizeCellModel(this.Model));
+      this.CellModels.Add(GridUnminimizeCellModel.CELL_TYPE, new GridUnminimizeCellModel(this.Model));
+      this.CellModels.Add(GridFilterCellModel.CELL_TYPE, new GridFilterCellModel(this.Model));
+      this.CellModels.Add(GridUnFilterCellModel.CELL_TYPE, new GridUnFilterCellModel(this.Model));
+      this.CellModels.Add(UndoCellModel.CELL_TYPE, new UndoCellModel(this.Model));
+      this.CellModels.Add(RedoCellModel.CELL_TYPE, new RedoCellModel(this.Model));
+      this.CellModels.Add(DownloadCellModel.CELL_TYPE, new DownloadCellModel(this.Model));
+      this.CellModels.Add(FindCellModel.CELL_TYPE, new FindCellModel(this.Model));
+      this.CellModels.Add(UnFindCellModel.CELL_TYPE, new UnFindCellModel(this.Model));
+      this.CellModels.Add("SortHeader", new GridSortColumnHeaderCellModel(this.Model));
       this.VScrollBehavior = GridScrollbarMode.Automatic;
       this.HScrollBehavior = GridScrollbarMode.Automatic;
       this.ApplyStyles();
@@ -565,7 +565,7 @@ namespace Obsaro.UI.Grid
     public Bitmap GetBitmap(int iGridWidth, int iGridHeight)
     {
       Bitmap bitmap = new Bitmap(iGridWidth, iGridHeight);
-      Graphics graphics = Graphics.FromImage((Image) bitmap);
+      Graphics graphics = Graphics.FromImage(bitmap);
       BrushInfo interior = this.BaseStylesMap["Invisible"].StyleInfo.Interior;
       Color backColor = this.BaseStylesMap["Invisible"].StyleInfo.BackColor;
       this.BaseStylesMap["Invisible"].StyleInfo.Interior = StyledGrid.WHITE_BRUSHINFO;
@@ -1303,7 +1303,7 @@ namespace Obsaro.UI.Grid
         // The cell's own range message is shown when it has one; otherwise the generic error text
         // is shown.
         string errorMessage = style.ValidateValue.HasErrorMessage ? style.ValidateValue.ErrorMessage : SR.Error;
-        MessageBox.Show((IWin32Window) this.TopLevelControl, errorMessage, SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(this.TopLevelControl, errorMessage, SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         e.Cancel = true;
       }
     }
@@ -1504,7 +1504,7 @@ namespace Obsaro.UI.Grid
         return;
       // The watermark is drawn after the grid, half transparent (alpha 125) and rotated -35
       // degrees. Nothing is drawn when the text is null or empty.
-      Brush brush = (Brush) new SolidBrush(Color.FromArgb(125, Color.LightBlue));
+      Brush brush = new SolidBrush(Color.FromArgb(125, Color.LightBlue));
       StringFormat format = new StringFormat();
       format.LineAlignment = StringAlignment.Center;
       format.Alignment = StringAlignment.Center;
@@ -1544,7 +1544,7 @@ namespace Obsaro.UI.Grid
         return;
       // The key code is the low 16 bits of WParam. IsPasteKey and IsCopyKey read the modifier
       // state separately, from Control.ModifierKeys.
-      Keys wparam = (Keys) ((long) e.Msg.WParam & (long) ushort.MaxValue);
+      Keys wparam = (Keys) ((long) e.Msg.WParam & ushort.MaxValue);
       // With a single cell selected, a paste goes through while the editor stays open, and copy is
       // left to the base handler. With a wider selection, the current edit is ended before the
       // clipboard operation.
