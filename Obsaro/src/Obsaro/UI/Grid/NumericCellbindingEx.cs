@@ -384,20 +384,20 @@ namespace Obsaro.UI.Grid
 				switch (m_eTargetType)
 				{
 					case EType.Double:
-						base.Push(oSI, ((double)0.0));
+						base.Push(oSI, 0.0);
 						break;
 					case EType.Decimal:
 						base.Push(oSI, (decimal)0.0);
 						return;
 					case EType.Int:
-						base.Push(oSI, NoValue != null ? (int)NoValue : (int)-1);
+						base.Push(oSI, NoValue != null ? (int)NoValue : -1);
 						break;
 					case EType.Long:
-						base.Push(oSI, NoValue != null ? (long)NoValue : (long)-1);
+						base.Push(oSI, NoValue != null ? (long)NoValue : -1);
 						break;
 
 					default:
-						base.Push(oSI, ((double)0.0));
+						base.Push(oSI, 0.0);
 						break;
 				}
       }
