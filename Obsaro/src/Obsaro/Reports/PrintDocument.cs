@@ -258,7 +258,7 @@ namespace Obsaro.Reports
 
         private void OnPrintPlotPage(PrintPageEventArgs e, bool bSkip)
         {
-            Plot oPlot = (Plot)m_aoPlotControl[m_ixPlot];
+            Plot oPlot = m_aoPlotControl[m_ixPlot];
             // For example, a 700 by 500 plot in a 750 by 1000 margin area scales by min(1.07,
             // 2.0), so it prints at about 750 by 536, keeping its proportions.
             float flHorz = (float)e.MarginBounds.Width / (float)oPlot.Width;
@@ -269,7 +269,7 @@ namespace Obsaro.Reports
             // The plot is centred horizontally on the page and placed against the top margin.
             RectangleF rDest = new RectangleF(
                 (e.PageBounds.Right - flWidth) / 2.0f, 
-                (float)e.MarginBounds.Top, 
+                e.MarginBounds.Top, 
                 flWidth, flHeight);
             Image oImage = oPlot.GetMetaFile();
             if (bSkip == false)
@@ -286,7 +286,7 @@ namespace Obsaro.Reports
             // 1.
             if(m_oActiveRtf==null)
             {
-                m_oActiveRtf = (RtfEditor)m_aoNoteControl[m_ixNotePad];
+                m_oActiveRtf = m_aoNoteControl[m_ixNotePad];
                 m_icNotePages = m_oActiveRtf.PageCount;
                 m_ixNotePage = 1;
             }
