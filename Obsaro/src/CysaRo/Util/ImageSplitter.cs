@@ -243,7 +243,7 @@ namespace CysaRo.Util
             {
                 Bitmap bmpCrop = bmpImage.Clone(cropArea, PixelFormat.Undefined);
 
-                return (Image)bmpCrop;
+                return bmpCrop;
             }
         }
 

@@ -131,7 +131,7 @@ namespace Obsaro.IO
 		/// No web service helper, so the web-service features have nothing to work with.
 		/// </summary>
 		public FileBrowserInfo(bool bCanOverlay, bool bCanMultiWindow)
-			: this(bCanOverlay, bCanMultiWindow, (WebServicesHelper)null)
+			: this(bCanOverlay, bCanMultiWindow, null)
 		{
 		}
 

@@ -175,7 +175,7 @@ namespace Obsaro.UI.Grid
             GridStyleInfo oSI = this[ixRow, ixColumn];
             // An invalid cell shows the error icon without changing its binding's formula state.
             if (! bValid)
-                oSI.BackgroundImage = ( Image ) s_oErrorFormulaIcon;
+                oSI.BackgroundImage = s_oErrorFormulaIcon;
             else
             {
                 oSI.BackgroundImage = null;

@@ -643,7 +643,7 @@ namespace Obsaro.UI.LeafPanels {
 
 		public void SetSaveToWebEnabled( bool bEnabled ) {
 			if( m_ixHintButtonSave >= 0 ) {
-				(HintControls[ HintButtonIndex_Save ] as Control).Visible = bEnabled;
+				HintControls[ HintButtonIndex_Save ].Visible = bEnabled;
 			}
 		}
 	}

@@ -161,7 +161,7 @@ namespace Obsaro.UI.LeafPanels
             {
                 // 46695 - pop message box based on session preference
                 if ( SessionPreferences.ConfirmRowDelete &&
-                    DialogResult.Cancel == MessageBox.Show((IWin32Window)Dispatcher.MainForm, SR.ConfirmXBoxDelete,
+                    DialogResult.Cancel == MessageBox.Show(Dispatcher.MainForm, SR.ConfirmXBoxDelete,
                         SR.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Hand))
                 {
                     return true;
