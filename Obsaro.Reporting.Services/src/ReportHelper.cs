@@ -354,7 +354,7 @@ namespace Obsaro.Reporting.Services
 
 		private static string ToInches(int hundrethsOfInch)
 		{
-			return ((double)hundrethsOfInch / 100.0).ToString(CultureInfo.InvariantCulture) + "in";
+			return (hundrethsOfInch / 100.0).ToString(CultureInfo.InvariantCulture) + "in";
 		}
 
 		/// <summary>Creates a new, uniquely named directory in the temporary folder.</summary>
