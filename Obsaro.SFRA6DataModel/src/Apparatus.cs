@@ -623,8 +623,7 @@ namespace Obsaro.SFRA6DataModel
         {
             // Empty by default, so the default DFR overall builder adds nothing unless a subclass
             // supplies insulations.
-            string[] sResult = new string[0];
-            return sResult;
+            return new string[0];
         }
 
         /// <summary>
@@ -656,8 +655,7 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public virtual string[] VFPFInsulationDefs()
         {
-            string[] sResult = new string[0];
-            return sResult;
+            return new string[0];
         }
 
         /// <summary>

@@ -1193,9 +1193,7 @@ namespace Obsaro.SFRA6DataModel
         public List<ManualWindingResistanceTest> GetManualWindingResistanceTestList(DtaSession oSession)
         {
             // May return null; GetManualWindingResistanceTestCount checks for that case.
-            List<ManualWindingResistanceTest> oWRTestSet = oSession.Apparatus.ManualWindingResistanceTests;
-
-            return oWRTestSet;
+            return oSession.Apparatus.ManualWindingResistanceTests;
         }
 
         public int GetManualWindingResistanceTestCount(DtaSession oSession)

@@ -140,9 +140,7 @@ namespace Obsaro.SFRA6DataModel
                 dSquared = Math.Sqrt(dSquared);
             }
             if (dSquared <= 0.0) return Double.MinValue;
-            double dRetVal = 1 / dSquared;
-
-            return dRetVal;
+            return 1 / dSquared;
         }
     }
 }

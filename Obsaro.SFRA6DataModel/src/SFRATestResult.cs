@@ -561,9 +561,7 @@ namespace Obsaro.SFRA6DataModel
 
             }
 
-            string csvData = listRows.Aggregate((a, b) => a + "\n" + b);
-
-            return csvData;
+            return listRows.Aggregate((a, b) => a + "\n" + b);
 
         }
 

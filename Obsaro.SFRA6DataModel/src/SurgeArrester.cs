@@ -90,17 +90,13 @@ namespace Obsaro.SFRA6DataModel
         {
             // This right-aligns the text to two characters so that ordinal text sorts correctly:
             // "2" becomes " 2", which sorts before "10". Longer text is returned unchanged.
-            string s = sStackOrder.PadLeft(2);
-
-            return s;
+            return sStackOrder.PadLeft(2);
         }
 
         public static int ConvertStackOrder(string sSourceStackOrder)
         {
             StackMapping oStackMap = new StackMapping();
-            int iDestStackOrder = oStackMap.GetMap(sSourceStackOrder);
-
-            return iDestStackOrder;
+            return oStackMap.GetMap(sSourceStackOrder);
         }
 
         public static string HelpLayoutToString(DataModel oModel)

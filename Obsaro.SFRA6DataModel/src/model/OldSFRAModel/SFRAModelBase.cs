@@ -76,8 +76,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
             // y = Rin(p)sin(Phase)
             double dfWhy = (dfInputR / Math.Pow(10, dfMagnitude / 20.0)) * Math.Sin(dfRadPhase);
             // Ztf = sqrt( x^2 + y^2 )
-            double dfImpedance = Math.Sqrt(Math.Pow(dfEx, 2) + Math.Pow(dfWhy, 2));
-            return dfImpedance;
+            return Math.Sqrt(Math.Pow(dfEx, 2) + Math.Pow(dfWhy, 2));
         }
 
         /// <summary>
