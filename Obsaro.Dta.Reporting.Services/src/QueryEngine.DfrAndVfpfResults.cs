@@ -132,8 +132,7 @@ namespace Obsaro.Dta.Reporting.Services
         double CsubS(Complex Z, Double frequency)
         {
             var omega = frequency * Math.PI * 2;
-            var result = -1 / (omega * Z.Imaginary);
-            return result;
+            return -1 / (omega * Z.Imaginary);
         }
 
         double CsubP(Complex Z, Double frequency)

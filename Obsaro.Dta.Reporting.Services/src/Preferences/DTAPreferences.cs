@@ -591,8 +591,7 @@ namespace Obsaro.Dta.Reporting.Services.Preferences
         /// </summary>
         public StringCollection GetPhaseDesignationCollection()
         {
-            StringCollection oCollection = new StringCollection { m_sPhaseA_Designation, m_sPhaseB_Designation, m_sPhaseC_Designation };
-            return oCollection;
+            return new StringCollection { m_sPhaseA_Designation, m_sPhaseB_Designation, m_sPhaseC_Designation };
         }
         /// <summary>
         /// Checks A, then B, then C, so if two phases share a symbol the earlier one wins. A

@@ -241,9 +241,7 @@ namespace CysaRo.Util
         {
             using (Bitmap bmpImage = new Bitmap(img))
             {
-                Bitmap bmpCrop = bmpImage.Clone(cropArea, PixelFormat.Undefined);
-
-                return bmpCrop;
+                return bmpImage.Clone(cropArea, PixelFormat.Undefined);
             }
         }
 
