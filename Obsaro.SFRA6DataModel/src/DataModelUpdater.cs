@@ -3711,7 +3711,7 @@ namespace Obsaro.SFRA6DataModel
                 }
 
                 // Line ids are renumbered from 1 across all groups in the rebuilt order.
-                int iLineID = 1;    //FixBug72712AddLineIdsToMissingRMOverallRows
+                int iLineID = 1;    // add line ids to the RM overall rows that miss them
                 foreach (RMOverallTestRow oTest in cRemodeledDataModel)
                 {
                     oTest.LineId = iLineID.ToString();
@@ -3818,7 +3818,7 @@ namespace Obsaro.SFRA6DataModel
                                         bFilterCurrentRow = true;
                                         int iVoltageIndex = (i - 1) % cVoltageList.Count;
 
-                                        //FixBug72712AllowFor12TerminalOverallTestingHolesAfterFixingThem
+                                        // allow for 12-terminal overall testing holes after fixing them
                                         if ((otest.GroupNumber == iGroupNumber) &&
                                             (otest.RequestedTestkV == cVoltageList[iVoltageIndex]) &&
                                             ((iline % 8) == (((i - 1) % cVoltageList.Count) + 1)))
@@ -3872,7 +3872,7 @@ namespace Obsaro.SFRA6DataModel
         /// the lineID from the test row if that row should be somehwere else, or zero if the row should not be used.</returns>
         private int DetermineLineIdForRotatingMachineOverall(RMOverallTestRow oTest, int iExpectedLineId, List<double> cVoltages)
         {
-            //FixBug72712AllowFor12TerminalOverallTestingHolesAfterFixingThem
+            // allow for 12-terminal overall testing holes after fixing them
             int iReturnLineId = 0;
             // Returns the line id where the row's voltage falls, searching from this line's slot
             // onward, or 0 if it is not found. With voltages [2, 4, 6] and expected line 5 the
@@ -3928,7 +3928,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                //FixBug84484TestsReachTestkVAgainAndAreMissedByExistingCode,FixBug84540TestsAreTestedAtKVValueNotListedInOverallTestsList
+                // tests that reach test kV again are missed by the existing code, and tests are tested at a kV value not listed in the overall tests list
                 iIdenticalVoltageCount++;
                 // A group with more rows than there are voltages cannot be fitted.
                 if (iIdenticalVoltageCount > cVoltages.Count)
@@ -4000,7 +4000,7 @@ namespace Obsaro.SFRA6DataModel
                             cVoltageList.Add(oTest.RequestedTestkV);
                         }
                     }
-                    //FixBug84484TestsReachTestkVAgainAndAreMissedByExistingCode,FixBug84540TestsAreTestedAtKVValueNotListedInOverallTestsList
+                    // tests that reach test kV again are missed by the existing code, and tests are tested at a kV value not listed in the overall tests list
                     else if (oTest.GroupNumber == 0 && oTest.RequestedTestkV == cVoltageList[0] && cVoltageList.Count > 1)
                     {
                         cVoltageList.Add(oTest.RequestedTestkV);
@@ -4217,7 +4217,7 @@ namespace Obsaro.SFRA6DataModel
                                             // Live tank miscellaneous rows are numbered after the
                                             // standard overall rows, so their ids continue the
                                             // same sequence.
-                                            iLineIdCounter = 1;  //FixBug69227PropagateOverallTestNotesFromNote2TabToNotesTab
+                                            iLineIdCounter = 1;  // propagate the overall test notes from the Note2 tab to the Notes tab
                                             if (oLTBreaker.OverallTests != null)
                                             {
                                                 iLineIdCounter = oLTBreaker.OverallTests.Count + 1;

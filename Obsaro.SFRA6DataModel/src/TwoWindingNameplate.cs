@@ -93,7 +93,6 @@ namespace Obsaro.SFRA6DataModel
         /// Checks whether the nameplate of a second model matches this one for merging
         /// and adds a message for each mismatch to the merge analysis
         /// </summary>
-        /// Bug #36623
         public override bool MergeCriteriaCheck(DataModel oModel2, List<string> cMergeAnalysis)
         {
             bool bOK = true;
@@ -120,7 +119,6 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Get the nameplate from second model and overwrite existing nameplate when a value is empty 
         /// </summary>
-        /// Bug #36623
         public override void MergeNameplate(DataModel oModel2, List<MergedGUIDs> cGuidFixup)
         {
             // Only the base merge fills values here; the two-winding ratings are not merged, since

@@ -329,7 +329,6 @@ namespace Obsaro.SFRA6DataModel
         /// Returns nameplate Phases as a string, which will act as a keyword
         /// for the scan report title file.
         /// </summary>
-        /// Bug #7102
         public override string HelpConfigToString()
         {
             // Phase counts other than single or three return null, so callers get no keyword for
@@ -348,7 +347,6 @@ namespace Obsaro.SFRA6DataModel
 
             return sConfig;
         }
-        /// Bug #36623
         public override bool MergeCriteriaCheck(DataModel oModel2, List<string> cMergeAnalysis)
         {
             bool bOK = true;
@@ -401,7 +399,6 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Get the nameplate from second model and overwrite existing nameplate when a value is empty and replace DateCreated with second 
         /// </summary>
-        /// Bug #36623
         public override void MergeNameplate(DataModel oModel2, List<MergedGUIDs> cGuidFixup)
         {
             // The base merge runs first, then each empty field here is filled from the second

@@ -57,7 +57,6 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
 				switch (eExtRefTestType)
 				{
-					// 1398 - 	INCORRECT “REMINDER” MESSAGE AT EXT REF TEST START
 					// If we are running the Power Source test and voltage connection at power source and measurement tap, 
 					// then request to reverse power source connection.
 					case EExtRefTestType.Reverse:
@@ -65,7 +64,6 @@ namespace Obsaro.ObsaroTestAssistant.Test
 							sReminder = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.ExtRef_ReversePowerSource;
 							break;
 						}
-					// 1398 - 	INCORRECT “REMINDER” MESSAGE AT EXT REF TEST START
 					// If we are running measurement tap tests and voltage connection at power source and measurement tap, 
 					// then request to remove the direct connection between high and guard.
 					case EExtRefTestType.NormalCorrection:

@@ -159,7 +159,7 @@ namespace Obsaro.UI.LeafPanels
         {
             get
             {
-                // 46695 - pop message box based on session preference
+                // pop message box based on session preference
                 if ( SessionPreferences.ConfirmRowDelete &&
                     DialogResult.Cancel == MessageBox.Show(Dispatcher.MainForm, SR.ConfirmXBoxDelete,
                         SR.Warning, MessageBoxButtons.OKCancel, MessageBoxIcon.Hand))
