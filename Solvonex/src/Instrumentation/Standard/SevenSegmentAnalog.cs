@@ -244,18 +244,18 @@ namespace Solvonex.Instrumentation.Standard
 
     protected override Size CalculateAutoSize(int innerWidth, int innerHeight)
     {
-      int dCount;
+      int cellCount;
 
       // The sign takes a full digit cell, so it adds one to the cell count.
       if (ShowSign)
-        dCount = DigitCount + 1;
+        cellCount = DigitCount + 1;
       else
-        dCount = DigitCount;
+        cellCount = DigitCount;
 
       Size rSize = Segment.GetRequiredSize(Segment7Character.Space);
       // Each cell is the width of one character plus one pixel, and the cells are separated by
       // DigitSpacing. For example, width 10, spacing 2 and 6 cells give 13*6-2 = 76.
-      return new Size((rSize.Width + DigitSpacing + 1) * dCount - DigitSpacing, rSize.Height + 1);
+      return new Size((rSize.Width + DigitSpacing + 1) * cellCount - DigitSpacing, rSize.Height + 1);
     }
 
     protected override void PropertyChangedHook(object sender, string propertyName)
