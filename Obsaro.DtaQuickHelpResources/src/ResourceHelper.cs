@@ -9,7 +9,7 @@ namespace Obsaro.DtaQuickHelpResources
         /// Base name must match the embedded resource's namespace-qualified name, or lookups throw
         /// MissingManifestResourceException.
         /// </summary>
-        public static ResourceManager ResourceManager
+        public static ResourceManager ResourceManger
             = new ResourceManager("Obsaro.DtaQuickHelpResources.Resources.HelpText", Assembly.GetExecutingAssembly());
     }
 }
