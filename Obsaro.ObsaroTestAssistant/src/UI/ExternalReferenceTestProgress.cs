@@ -243,7 +243,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					}
 				}
 
-				sProgressMessage = string.Format(((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
+				sProgressMessage = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
 
 				switch (oTestResults.Message)
 				{

@@ -72,7 +72,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             base.InitializeLiterals();
             this.RowBeingTestedLabelCtrl.Text = string.Empty;
-            this.Text = ((EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ETestNames), ETestNames.TESTNAME_KNEEPOINT);
+            this.Text = Dta7DataModelLib.Localizer.EnumString(typeof(ETestNames), ETestNames.TESTNAME_KNEEPOINT);
             this.LeftMeterLabelCtrl.Text = SR.TestProgress_VoltMeterCaption_Volts;
             this.LeftMeterUnitsLabelCtrl.Text = SR.TestProgress_VoltageUnits_V;
 

@@ -220,12 +220,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				if (oTestResults.Message == EM4kMsg.EM4kMsg_SafingError)
 				{
-					sProgressMessage = string.Format(((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.Message),
-						((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.MsgSafingError));
+					sProgressMessage = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.Message),
+						DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.MsgSafingError));
 				}
 				else
 				{
-					sProgressMessage = string.Format(((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
+					sProgressMessage = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
 				}
 
 				UpdateDeveloperButtons();
@@ -262,7 +262,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						}
 						else
 						{
-							sProgressMessage = string.Format(((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
+							sProgressMessage = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
 						}
 						break;
 
@@ -279,7 +279,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				if (m_eSafeInstrumentFailedMsg != EM4kMsg.EM4kMsg_NoMsgToDisplay)
 				{
-					sProgressMessage = ((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), m_eSafeInstrumentFailedMsg);
+					sProgressMessage = DtaLib.Localizer.EnumString(typeof(EM4kMsg), m_eSafeInstrumentFailedMsg);
 				}
 
 				SetProgressMessage(sProgressMessage);

@@ -129,7 +129,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		private	void PopulateApparatusGrid() {
 			Obsaro.IO.EApparatus	eAppType = ((DtaFileDescriptor) m_aoFiles[ 0 ]).ApparatusType;
-			apparatusGrid[ RTYPE, CAPP_VALUE ].Text = ((EnumLocalizer) CysaRo.CysaRo.Localizer).EnumString( typeof( Obsaro.IO.EApparatus ), eAppType ) ;
+			apparatusGrid[ RTYPE, CAPP_VALUE ].Text = CysaRo.CysaRo.Localizer.EnumString( typeof( Obsaro.IO.EApparatus ), eAppType ) ;
 			apparatusGrid[ RSERIALNUM, CAPP_VALUE ].Text = ((DtaFileDescriptor) m_aoFiles[ 0 ]).SerialNumber;
 			apparatusGrid[ RSPECIALID, CAPP_VALUE ].Text = ((DtaFileDescriptor) m_aoFiles[ 0 ]).SpecialID;
 		}

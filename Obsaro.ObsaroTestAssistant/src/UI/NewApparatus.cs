@@ -116,7 +116,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
           ListViewItem oOneItem;
 
-          oOneItem = new ListViewItem( ((EnumLocalizer)CysaRo.Localizer).EnumString( typeof(EApparatus), m_aaeApparatusList[g][i] ), -1, oOneGroup );
+          oOneItem = new ListViewItem( CysaRo.Localizer.EnumString( typeof(EApparatus), m_aaeApparatusList[g][i] ), -1, oOneGroup );
 
           EApparatus eApparatus = m_aaeApparatusList[g][i];
 

@@ -105,7 +105,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             if (r.Label == SR.TestPlanLabel_TestType)
                             {
                                 EInstrumentTestMode eMode = m.ResonatorTuningTestType;
-                                r.Value = ((EnumLocalizer)Obsaro.SFRA6DataModel.Dta7DataModelLib.Localizer).EnumString(typeof(EInstrumentTestMode), eMode);
+                                r.Value = Obsaro.SFRA6DataModel.Dta7DataModelLib.Localizer.EnumString(typeof(EInstrumentTestMode), eMode);
                             }
                         }
                     }
@@ -217,9 +217,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // The safing failure text takes the safing error as its argument instead of
                 // MsgParameter.
                 if (oTestResults.Message == EM4kMsg.STATUS_SAFING_FAILED)
-                    strMessage = string.Format(((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.Message), ((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.MsgSafingError));
+                    strMessage = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.Message), DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.MsgSafingError));
                 else
-                    strMessage = string.Format(((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
+                    strMessage = string.Format(DtaLib.Localizer.EnumString(typeof(EM4kMsg), oTestResults.Message), oTestResults.MsgParameter);
 
                 UpdateDeveloperButtons();
                 switch (oTestResults.Message)
@@ -301,7 +301,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // message.
                 if (m_eSafeInstrumentFailedMsg != EM4kMsg.EVENT_NONE)
                 {
-                    strMessage = ((EnumLocalizer)DtaLib.Localizer).EnumString(typeof(EM4kMsg), m_eSafeInstrumentFailedMsg);
+                    strMessage = DtaLib.Localizer.EnumString(typeof(EM4kMsg), m_eSafeInstrumentFailedMsg);
                 }
 
                 SetProgressMessage(strMessage);

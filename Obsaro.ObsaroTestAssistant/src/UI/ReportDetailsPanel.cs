@@ -418,7 +418,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             ctrlTestSelection.AddNewSubItem(oNode, sText1);
             ctrlTestSelection.AddNewSubItem(oNode, ctrlTestSelection.FormatTimestamp(dtTimestamp));
-            ctrlTestSelection.AddNewSubItem(oNode, ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EPassFail), eStatus));
+            ctrlTestSelection.AddNewSubItem(oNode, CysaRo.CysaRo.Localizer.EnumString(typeof(EPassFail), eStatus));
             ctrlTestSelection.AddNewSubItem(oNode, string.Empty);
 
             if (bIncludeIcon)

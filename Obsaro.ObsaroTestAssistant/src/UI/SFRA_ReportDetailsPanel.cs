@@ -515,12 +515,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			var sSerialNumber = "";
 
-			var oApparatusType = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oModel.ApparatusType);
+			var oApparatusType = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), oModel.ApparatusType);
 
 			if (!string.IsNullOrEmpty(oModel?.Nameplate?.SerialNumber))
 				sSerialNumber = string.Format("{0} - {1} ({2} Sessions)", oModel?.Nameplate?.SerialNumber, oApparatusType, oModel.DtaSession.Count);
 			else
-				sSerialNumber = string.Format("{0} - ({1} Sessions)", ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), oModel.ApparatusType), oModel.DtaSession.Count);
+				sSerialNumber = string.Format("{0} - ({1} Sessions)", CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), oModel.ApparatusType), oModel.DtaSession.Count);
 
 		
 
@@ -798,7 +798,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			ctrlTestSelection.AddNewSubItem(oNode, sText1);
 			ctrlTestSelection.AddNewSubItem(oNode, ctrlTestSelection.FormatTimestamp(dtTimestamp));
-			ctrlTestSelection.AddNewSubItem(oNode, ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EPassFail), eStatus));
+			ctrlTestSelection.AddNewSubItem(oNode, CysaRo.CysaRo.Localizer.EnumString(typeof(EPassFail), eStatus));
 			ctrlTestSelection.AddNewSubItem(oNode, string.Empty);
 			if (bIncludeIcon)
 				oNode.SubItems[4].RightImageIndices = new int[] { (int)eStatus };

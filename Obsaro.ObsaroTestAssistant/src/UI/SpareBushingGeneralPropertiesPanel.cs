@@ -134,10 +134,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // of ESpareBushingStatus values.
             grid1.SetBaseStyle(RSTATUS, CSTATUS, EGridBaseStyle.ComboExclusive);// "ComboExclusive");
             grid1.SetEnumBinding(RSTATUS, CSTATUS, this, null, oDimensions, "Status",
-                    (EnumLocalizer)Dta7DataModelLib.Localizer, typeof(ESpareBushingStatus));
+                    Dta7DataModelLib.Localizer, typeof(ESpareBushingStatus));
 
             grid1.SetBaseStyle(RSTDOFMEASURE, CSTDOFMEASURE, EGridBaseStyle.ComboExclusive);// "ComboExclusive");
-            grid1.SetEnumBinding(RSTDOFMEASURE, CSTDOFMEASURE, this, null, oDimensions, "StdMeasurement", (EnumLocalizer)Dta7DataModelLib.Localizer, typeof(EMeasurmentStd));
+            grid1.SetEnumBinding(RSTDOFMEASURE, CSTDOFMEASURE, this, null, oDimensions, "StdMeasurement", Dta7DataModelLib.Localizer, typeof(EMeasurmentStd));
             
             // Numbers are shown with two decimals, so 12.5 displays as 12.50.
             grid1.SetDecimalBinding(RAMPRATING2, CAMPRATING2, this, null, oDimensions, "AmpRating2", "0.00");

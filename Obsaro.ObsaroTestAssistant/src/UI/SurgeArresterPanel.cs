@@ -436,7 +436,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         // Out-of-service rows show the circuit as plain localized text rather than
                         // an editable list.
-                        oGrid.SetCellValue(ixRow, CMODE, ((EnumLocalizer)(Dta7DataModelLib.Localizer)).EnumString(typeof(ECircuitDescription), oSAVTest.GetCircuitDescription(ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration)));
+                        oGrid.SetCellValue(ixRow, CMODE, Dta7DataModelLib.Localizer.EnumString(typeof(ECircuitDescription), oSAVTest.GetCircuitDescription(ObsaroTestAssistant.Test.DTAInstrument.InstrumentConfiguration)));
                     }
 
 					oGrid.SetDecimalBinding(ixRow, CTSTV, this, null, oSAVTest, "RequestedTestkV", "0.000");
@@ -1395,7 +1395,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                               oArr.StackOrder,
 											  oANP.Mfr,
 											  (oInfo != null),
-                                              ((EnumLocalizer)(Dta7DataModelLib.Localizer)).EnumString(typeof(ECircuitDescription),oTest.GetCircuitDescription(DTAInstrument.InstrumentConfiguration)));
+                                              Dta7DataModelLib.Localizer.EnumString(typeof(ECircuitDescription),oTest.GetCircuitDescription(DTAInstrument.InstrumentConfiguration)));
 
 				// Two null placeholders keep the column count the same whether or not limits were
 				// found.

@@ -302,7 +302,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             List<ETestSessionReason> list = new List<ETestSessionReason> ();
                 list.Add( ETestSessionReason.Site_Start_up );
                 list.Add( ETestSessionReason.Maintenance );
-            grid1.SetEnumBindingList(RBANR, CREASON, this, null, oAdmin, "TestSessionReason", (BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer, typeof(ETestSessionReason), null, list);
+            grid1.SetEnumBindingList(RBANR, CREASON, this, null, oAdmin, "TestSessionReason", Dta7DataModelLib.Localizer, typeof(ETestSessionReason), null, list);
 
             // Cutting back to the 3 header rows first drops the rows of a previous, longer test
             // list. Example: 9 tests give RowCount 12, with tests on rows 4 to 12.
@@ -324,7 +324,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     name = ObsaroTestAssistant.LocalizedStrings.SR.TestPlanList_SweepFrequencyResponseAnalyzer;
                 }
                 else
-                    name = ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ETestNames),eTestNames[ixTest]);
+                    name = Dta7DataModelLib.Localizer.EnumString(typeof(ETestNames),eTestNames[ixTest]);
 
                 grid1.SetCellValue(ixRow, 2, name);
                 grid1.SetBaseStyle(EGridBaseStyle.RowHeaderLeft, GridRangeInfo.Cell(ixRow, CFIRST));
@@ -377,10 +377,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ERecommendation eNetaRec = oRecommendations.FindTestRecommendation(DtaDispatcher.Model.ApparatusType, ERecommendationOrg.NETA, oAdmin.TestSessionReason, eTestNames[ixTest]);
                 ERecommendation eIecRec = oRecommendations.FindTestRecommendation(DtaDispatcher.Model.ApparatusType, ERecommendationOrg.IEC, oAdmin.TestSessionReason, eTestNames[ixTest]);
 
-                grid1.SetCellValue(ixRow, CDOBLEREC, ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendation), eRec));
-                grid1.SetCellValue(ixRow, CIEEEREC, ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendation), eIeeeRec));
-                grid1.SetCellValue(ixRow, CNETAREC, ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendation), eNetaRec));
-                grid1.SetCellValue(ixRow, CIECREC, ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendation), eIecRec));
+                grid1.SetCellValue(ixRow, CDOBLEREC, Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendation), eRec));
+                grid1.SetCellValue(ixRow, CIEEEREC, Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendation), eIeeeRec));
+                grid1.SetCellValue(ixRow, CNETAREC, Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendation), eNetaRec));
+                grid1.SetCellValue(ixRow, CIECREC, Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendation), eIecRec));
                 
 				// If the test is the TDC for bar-connection'ed breakers, don't show it, it's redundant
 				if (eTestNames[ixTest] == ETestNames.DirectionalCouplers && m_oModel.Configuration == EConfiguration.barConnectedBreaker)
@@ -454,10 +454,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGrid1Literals()
         {
             // These replace the "$" placeholder texts that the designer puts in header row 3.
-            grid1.SetCellValue(RHDR1, CDOBLEREC, ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendationOrg), ERecommendationOrg.Obsaro));
-            grid1.SetCellValue(RHDR1, CIEEEREC,  ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendationOrg), ERecommendationOrg.IEEE));
-            grid1.SetCellValue(RHDR1, CNETAREC,  ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendationOrg), ERecommendationOrg.NETA));
-            grid1.SetCellValue(RHDR1, CIECREC,   ((BelreLio.EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ERecommendationOrg), ERecommendationOrg.IEC));
+            grid1.SetCellValue(RHDR1, CDOBLEREC, Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendationOrg), ERecommendationOrg.Obsaro));
+            grid1.SetCellValue(RHDR1, CIEEEREC,  Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendationOrg), ERecommendationOrg.IEEE));
+            grid1.SetCellValue(RHDR1, CNETAREC,  Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendationOrg), ERecommendationOrg.NETA));
+            grid1.SetCellValue(RHDR1, CIECREC,   Dta7DataModelLib.Localizer.EnumString(typeof(ERecommendationOrg), ERecommendationOrg.IEC));
             grid1.SetCellValue(RHDR1, CBANR,     ObsaroTestAssistant.LocalizedStrings.SR.TestPlanList_Names);
             grid1.SetCellValue(RHDR1, CRSLT,     ObsaroTestAssistant.LocalizedStrings.SR.TestPlanList_SessionsWithResults);
             grid1.SetCellValue(RHDR1, COTHR,     ObsaroTestAssistant.LocalizedStrings.SR.TestPlanList_ConductedThisSess);

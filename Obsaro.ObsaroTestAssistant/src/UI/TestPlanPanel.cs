@@ -409,7 +409,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // The cast assumes the shared localizer is an EnumLocalizer; any other localizer
                 // throws InvalidCastException here.
-                strAppName = ((EnumLocalizer)CysaRo.CysaRo.Localizer).EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType);
+                strAppName = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType);
             }
             DisplayHints(strAppName);
         }

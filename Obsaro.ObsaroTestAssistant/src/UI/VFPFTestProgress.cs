@@ -59,7 +59,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             string sMeasLabel = string.Empty;
             string sMeasUnits = string.Empty;
-            this.Text = ((EnumLocalizer)Dta7DataModelLib.Localizer).EnumString(typeof(ETestNames), ETestNames.TESTNAME_VFPF);
+            this.Text = Dta7DataModelLib.Localizer.EnumString(typeof(ETestNames), ETestNames.TESTNAME_VFPF);
             // The middle meter caption follows the session's loss-factor preference. Q is a ratio
             // and gets no units. Any value not listed leaves both label and units empty.
             switch (Dta.SessionPreferences.LossFactorDisplay)
