@@ -172,7 +172,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			cbBeeperEnabled.SelectedIndex = Convert.ToInt32(prefs.BeeperEnabled);
 			cbSafetyProbeRequired.SelectedIndex = Convert.ToInt32(prefs.RequireSafetyStrobe);
 			cbLVLeadsEnforced.SelectedIndex = Convert.ToInt32(prefs.InsertEnforced);
-			cbLineFrequency.SelectedIndex = Convert.ToInt32(((Preferences.SessionPreferences)prefs).LineFrequency);
+			cbLineFrequency.SelectedIndex = Convert.ToInt32(prefs.LineFrequency);
 			cbFrequencyRange.SelectedIndex = Convert.ToInt32(prefs.FrequencyRange);
 			cbM7100HVSourceMode.SelectedIndex = Convert.ToInt32(prefs.M7100HVSourceMode);
 			cbCapacitanceModel.SelectedIndex = Convert.ToInt32(prefs.CapacitanceModel);
@@ -268,7 +268,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (m_bIgnoreEvents)
 				return;
 
-			((Preferences.SessionPreferences)Dta.SessionPreferences).LineFrequency = IntToEnum<Infrastructure.ELineFrequency>(cbLineFrequency.SelectedIndex);
+			Dta.SessionPreferences.LineFrequency = IntToEnum<Infrastructure.ELineFrequency>(cbLineFrequency.SelectedIndex);
 			m_bRegistryUpdateRequired = true;
 		}
 
@@ -460,7 +460,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Nothing is written unless a handler changed a value since the last save.
 			if (m_bRegistryUpdateRequired)
 			{
-				((PreferencesBase)Dta.SessionPreferences).SaveAllRegistrySettings(true);
+				Dta.SessionPreferences.SaveAllRegistrySettings(true);
 				// The flag is cleared before notifying, so a later Leave with no edits does not
 				// save again.
 				m_bRegistryUpdateRequired = false;

@@ -51,7 +51,7 @@ public class M7DiagnosticsLogFileViewerDialog : System.Windows.Forms.Form {
 	private void btn_PickLogFile_Click( object sender , EventArgs e ) {
 		OpenFileDialog dlgBrowse = new OpenFileDialog();
 
-		dlgBrowse.InitialDirectory = ((Obsaro.Preferences.PreferencesBase) Dta.SessionPreferences).LogsFolder;
+		dlgBrowse.InitialDirectory = Dta.SessionPreferences.LogsFolder;
 		dlgBrowse.Multiselect = false;
 		dlgBrowse.Title = LocalizedStrings.SR.M7DiagLogFileViewer_Title( m_sLogFilePrefix ) ;
 		string sFilter = string.Format( "{0}|{1}*.txt" ,

@@ -268,7 +268,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         #region Results Object
         private M7DiagnosticsResults CreateResultsObject(M7x00Instrument oM7100Instrument)
         {
-            string sLogsFolder = ((Obsaro.Preferences.PreferencesBase)Dta.SessionPreferences).LogsFolder;
+            string sLogsFolder = Dta.SessionPreferences.LogsFolder;
             if (!Directory.Exists(sLogsFolder))
             {
                 try

@@ -547,7 +547,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Marks the line frequency, 50 or 60, as the middle tick so readings near mains
             // frequency stand out.
-            double dMidTickValue = (((SessionPreferences)Dta.SessionPreferences).LineFrequency == ELineFrequency.Hertz50) ? 50 : 60;
+            double dMidTickValue = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? 50 : 60;
             oAxisInfo.XAxis.ScaleDisplay.AddTickMid(dMidTickValue, true);
 
             return oAxisInfo;

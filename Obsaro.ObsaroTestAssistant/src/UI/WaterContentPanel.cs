@@ -80,7 +80,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			oGrid.SetDecimalBinding(s_ixRow1stGrid1,CWATERPPM, this, null, oTest, "H20PPm", "0.00");
 			oGrid.SetTemperatureBinding(s_ixRow1stGrid1,CTOPOILTEMP, this, null, oTest, "TopOilTemp",
 				   EDisplayUnitsTemperature.Celsius,
-				   ((SessionPreferences)Dta.SessionPreferences).UnitsTemperature, GetTemperatureFormat());
+				   Dta.SessionPreferences.UnitsTemperature, GetTemperatureFormat());
 
             oGrid.SetDecimalBinding(s_ixRow1stGrid1, CSATURATION, this, null, oTest, "RelSaturation", "0.00");
 		}
