@@ -334,7 +334,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (oGrid == gridTests)
             {
-                ((GridControl)gridTests).Rows.FrozenCount = 3;
+                gridTests.Rows.FrozenCount = 3;
                 ConfigureRatingsColumns(gridTests, CRATINGS, false);
                 // The add button sits in header row 3 over the Slot column, and its "ADD" tag is
                 // the command handled in CellChanged.

@@ -86,7 +86,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
 		{
 
-			((GridControl)oGrid).RowCount = s_ixRow1st - 1;
+			oGrid.RowCount = s_ixRow1st - 1;
 			List<DtaSession> lSession = m_oModel.DtaSession;
 			int cSession = lSession.Count;
 
@@ -99,7 +99,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// Rows above s_ixRow1st are kept as header rows and each session gets one row
 				// below them; lastRow is the new row count, so with s_ixRow1st 4 and 3 sessions
 				// the rows run 4 to 6.
-				int lastRow = ((GridControl)oGrid).RowCount = ((GridControl)oGrid).RowCount + cSession;
+				int lastRow = oGrid.RowCount = oGrid.RowCount + cSession;
 				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(s_ixRow1st, 2, lastRow, 32));
 
 				// When a different model is loaded, the saved designation belongs to the old test

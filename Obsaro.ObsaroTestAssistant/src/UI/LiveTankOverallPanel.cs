@@ -538,36 +538,36 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // With no misc tests, no spacer, banner or misc rows are added.
             if (cMiscTests.Count > 0)
             {
-                ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).RowCount++;
+                oGrid.RowCount++;
                 // A 5-pixel invisible spacer row separates the overall block from the misc block.
-                oGrid.SetBaseStyle(EGridBaseStyle.Invisible, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CBANR, ixRow, ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).ColCount));
-                ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).RowHeights[ixRow] = 5;
+                oGrid.SetBaseStyle(EGridBaseStyle.Invisible, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CBANR, ixRow, oGrid.ColCount));
+                oGrid.RowHeights[ixRow] = 5;
                 ixRow++;
 
-                ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).RowCount++;
+                oGrid.RowCount++;
                 oGrid.SetBaseStyle(EGridBaseStyle.TestNameHeader, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(ixRow, CBANR));
                 oGrid[ixRow, CBANR].HorizontalAlignment = Syncfusion.Windows.Forms.Grid.GridHorizontalAlignment.Left;
                 oGrid[ixRow, CBANR].Text = ObsaroTestAssistant.LocalizedStrings.SR.LiveTankOverall_MiscHeader;
-                ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).CoveredRanges.Add(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CBANR, ixRow, ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).ColCount));
+                oGrid.CoveredRanges.Add(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CBANR, ixRow, oGrid.ColCount));
 
                 ixRow++;
                
                 foreach (LiveTankOverallTest oTest in cMiscTests)
                 {
-                    ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).RowCount++;
+                    oGrid.RowCount++;
 
                     m_iLastDisplayRowNumber++;
                     // The mapping array reserved room for these rows when it was sized.
                     m_iSelectableDisplayRowToGridRowMapping[m_iLastDisplayRowNumber] = ixRow;
 
-                    oGrid.SetBaseStyle(EGridBaseStyle.ColumnHeader, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CNUMS, ixRow, ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).ColCount));
+                    oGrid.SetBaseStyle(EGridBaseStyle.ColumnHeader, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CNUMS, ixRow, oGrid.ColCount));
 
                     foreach (int c in new int[] {CGAP1, CGAP2, CGAP3 })
                     {
                         oGrid.SetBaseStyle(EGridBaseStyle.Invisible, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(ixRow, c));
                     }
 
-                    ((Syncfusion.Windows.Forms.Grid.GridControl)oGrid).CoveredRanges.Add(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CCAPID, ixRow, CLVBL_M2));
+                    oGrid.CoveredRanges.Add(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(ixRow, CCAPID, ixRow, CLVBL_M2));
 
                     oGrid[ixRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
 

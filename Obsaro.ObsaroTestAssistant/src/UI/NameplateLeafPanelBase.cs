@@ -48,19 +48,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		protected void SetupCompanySelector(BoundGrid oGrid, int ixRow, int ixCol, ICellChangeListener oListener, object oTag, DtaSession oSession)
 		{
-			((StyledGrid)oGrid).SetBaseStyle(ixRow, ixCol, EGridBaseStyle.Choice_AbleToAdd);
+			oGrid.SetBaseStyle(ixRow, ixCol, EGridBaseStyle.Choice_AbleToAdd);
 			oGrid.SetChoiceListBinding(ixRow, ixCol, oListener, oTag, oSession, "Company", s_cCompanies);
 		}// SetupCompanySelector
 
 		protected void SetupLocationSelector(BoundGrid oGrid, int ixRow, int ixCol, ICellChangeListener oListener, object oTag, DtaSession oSession)
 		{
-			((StyledGrid)oGrid).SetBaseStyle(ixRow, ixCol, EGridBaseStyle.Choice_AbleToAdd);
+			oGrid.SetBaseStyle(ixRow, ixCol, EGridBaseStyle.Choice_AbleToAdd);
 			oGrid.SetChoiceListBinding(ixRow, ixCol, oListener, oTag, oSession, "Location", s_cLocations);
 		}// SetupLocationSelector
 
 		protected void SetupDivisionSelector(BoundGrid oGrid, int ixRow, int ixCol, ICellChangeListener oListener, object oTag, DtaSession oSession)
 		{
-			((StyledGrid)oGrid).SetBaseStyle(ixRow, ixCol, EGridBaseStyle.Choice_AbleToAdd);
+			oGrid.SetBaseStyle(ixRow, ixCol, EGridBaseStyle.Choice_AbleToAdd);
 			oGrid.SetChoiceListBinding(ixRow, ixCol, oListener, oTag, oSession, "Division", s_cDivisions);
 		}// SetupDivisionSelector
 

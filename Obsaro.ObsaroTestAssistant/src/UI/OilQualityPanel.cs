@@ -84,9 +84,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // RowCount is also the index of the last row, so j is the last data row. For
                 // example, three fluids give 2 + 3 = 5, which covers rows 3 to 5.
                 int j = oGrid.RowCount += nDataRows;
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CADDBUTTON, j, CADDBUTTON));
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CDELBUTTON, j, CDELBUTTON));
-                ((StyledGrid)oGrid).SetBaseStyle(EGridBaseStyle.TestColumnHeader, GridRangeInfo.Cells(RD1FIRST, CSAMPLELOC, j, CSAMPLELOC));
+                oGrid.SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CADDBUTTON, j, CADDBUTTON));
+                oGrid.SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CDELBUTTON, j, CDELBUTTON));
+                oGrid.SetBaseStyle(EGridBaseStyle.TestColumnHeader, GridRangeInfo.Cells(RD1FIRST, CSAMPLELOC, j, CSAMPLELOC));
                 for (int i = 0; i < nDataRows; i++)
                 {
                     InsulatingFluidOilQuality oFluid = oFluids[i];
@@ -97,7 +97,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetEnumBinding(j_row_index, CSAMPLELOC, this, null, oFluid, "Description", Dta7DataModelLib.Localizer,
                                          typeof(EFluidLocations), null, m_m_cRemoveEnums);
 
-                    ((StyledGrid)oGrid).SetCellValue(j_row_index, CSAMPLELOC, oFluid.Description);
+                    oGrid.SetCellValue(j_row_index, CSAMPLELOC, oFluid.Description);
                     oGrid.SetTextBinding(j_row_index, CCOLOR, this, null, oFluid, "Color", false);
                     oGrid.SetDecimalBinding(j_row_index, CSPECGRAVITY, this, null, oFluid, "SpecificGravity", "0.00");
                     oGrid.SetDecimalBinding(j_row_index, CASTMD1816, this, null, oFluid, "ASTMd1816", "0.00");

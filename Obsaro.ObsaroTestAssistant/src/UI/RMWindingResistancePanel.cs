@@ -222,8 +222,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
       /// </summary>
       private void BindOneWRTestRow( int iRow, RMWindingResistenceTestRow oTestRow, BoundGrid oGrid )
       {
-         ((StyledGrid)oGrid).SetBaseStyle( iRow, CMOHMS25C, EGridBaseStyle.ReadOnlyFieldNumber );
-         ((StyledGrid)oGrid).SetBaseStyle( iRow, CCORRFACTOR, EGridBaseStyle.ReadOnlyFieldNumber );
+         oGrid.SetBaseStyle( iRow, CMOHMS25C, EGridBaseStyle.ReadOnlyFieldNumber );
+         oGrid.SetBaseStyle( iRow, CCORRFACTOR, EGridBaseStyle.ReadOnlyFieldNumber );
 
          oGrid.SetDecimalBinding( iRow, CTEMP, this, null, oTestRow, "Temperature", "0.0" );
          oGrid.SetDecimalBinding( iRow, CMOHMS, this, null, oTestRow, "mOhms", "0.000");
@@ -242,7 +242,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
          oGrid.SetTextBinding(RIDATA, CIMODEL, this, null, oInstrument, "Model", false);
          oGrid.SetTextBinding(RIDATA, CISERIALNUMBER, this, null, oInstrument, "SerialNumber", false);
          
-         ((StyledGrid)oGrid).SetBaseStyle(RIDATA, CCONDUCTOR, EGridBaseStyle.Uneditable);
+         oGrid.SetBaseStyle(RIDATA, CCONDUCTOR, EGridBaseStyle.Uneditable);
          // Conductor is picked from the EConductor values. A change to it triggers the
          // recalculation in CellChanged.
          oGrid.SetEnumBinding(RIDATA, CCONDUCTOR, this, null, oResTest, "Conductor", SFRA6DataModel.Dta7DataModelLib.Localizer, typeof(EConductor));
