@@ -692,7 +692,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         return;
 
                     ixCommonPrimaryTapPosition = oTap.Position;
-                    oCommonPrimaryTapChangerId = ((TapChangerRefFields)oTap).TCId;
+                    oCommonPrimaryTapChangerId = oTap.TCId;
                     // In kiosk mode no dialog is shown, and the first selected test's primary LTC
                     // and its position are used.
                     if( Dta.SessionPreferences.DataEntryMode != EDataEntryMode.Kiosk )
@@ -1945,7 +1945,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 for( int ixPhase = 0; ixPhase < 3; ixPhase++ )
                 {
-                    M7ExcitingCurrentControl m7c = (M7ExcitingCurrentControl)arrPhaseControl[ixPhase];
+                    M7ExcitingCurrentControl m7c = arrPhaseControl[ixPhase];
                     int phasebegins = arrPhaseColumnBeginnings[ixPhase];
                     if( m7c.IsChecked == true )
                     {

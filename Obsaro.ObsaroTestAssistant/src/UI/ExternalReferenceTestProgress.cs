@@ -141,7 +141,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// first row; an empty parameter array would throw.
 					UserInstructionsLabelCtrl.Text = SR.TestProgress_TurnVoltageKnob(
 						((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested]).MaxKVolts);
-					RowBeingTestedLabelCtrl.Text = ((TestParameters)((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested])).TestLabel;
+					RowBeingTestedLabelCtrl.Text = ((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested]).TestLabel;
 					SetButtonsState(eTestRunState.Running);
 
 					BackgroundWorkerThread.RunWorkerAsync();
@@ -285,8 +285,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						{
 							// The entries are cast to ExternalReferenceTestParameters here, so this
 							// branch relies on the run holding entries of that type.
-							sProgressMessage = SR.TestProgress_CapBank_TestCompletedForUnit(((TestParameters)((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested - 1])).TestLabel);
-							UserInstructionsLabelCtrl.Text = SR.TestProgress_CapBank_AttachProbe(((TestParameters)((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested])).TestLabel,
+							sProgressMessage = SR.TestProgress_CapBank_TestCompletedForUnit(((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested - 1]).TestLabel);
+							UserInstructionsLabelCtrl.Text = SR.TestProgress_CapBank_AttachProbe(((ExternalReferenceTestParameters)m_cTestParams[NumberOfRowsTested]).TestLabel,
 									SR.TestProgress_ContinueTest);
 						} // end if
 						break;
@@ -341,7 +341,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				int iNextRow = NumberOfRowsTested + 1;
 				if (iNextRow < m_cTestParams.Length)
 				{
-					RowBeingTestedLabelCtrl.Text = SR.TestProgress_CapBank_TestingUnit(((TestParameters)((ExternalReferenceTestParameters)m_cTestParams[iNextRow])).TestLabel);
+					RowBeingTestedLabelCtrl.Text = SR.TestProgress_CapBank_TestingUnit(((ExternalReferenceTestParameters)m_cTestParams[iNextRow]).TestLabel);
 				}
 				if (TestRunState == eTestRunState.Pausing || iNextRow >= m_cTestParams.Length)
 				{

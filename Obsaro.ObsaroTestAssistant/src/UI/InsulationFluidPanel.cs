@@ -262,7 +262,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // For each Serial, build a row in the table
                     int ixGridRow = RFIRST + ixRow;
                     m_iLastDisplayRowNumber = ixRow + 1; // Remember row numbers are 1-relative
-                    InsulatingFluidTest thisTest = (InsulatingFluidTest)lstTests[ixRow];
+                    InsulatingFluidTest thisTest = lstTests[ixRow];
                     
                     // whatever happens we need a displayed row number for the "Run" command
                     oGrid[RFIRST + ixRow, CNUM].Text = m_iLastDisplayRowNumber.ToString();

@@ -1022,7 +1022,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// The LRTestDetail tag is what CellChanged receives for "ChangeDropDown".
 						// It names the list and index whose LRNameplateId changes.
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLR3PhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(((LR3PhaseEquiv)oLR3PhaseEquiv).LRNameplateId));
+						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLR3PhaseEquiv.LRNameplateId));
 					}
 					else
 					{
@@ -1121,7 +1121,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(((LRPerPhase)oLRPerPhase).LRNameplateId));
+						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLRPerPhase.LRNameplateId));
 					}
 					else
 					{
@@ -1221,7 +1221,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(((LRPerPhase)oLRPerPhase).LRNameplateId));
+						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLRPerPhase.LRNameplateId));
 					}
 					else
 					{
@@ -1306,7 +1306,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
 						oGrid.SetChoiceListBinding(iColA, CDETC, this, oSinglePhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(((LRSinglePhase)oLRSinglePhase).LRNameplateId));
+						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLRSinglePhase.LRNameplateId));
 					}
 					else
 					{

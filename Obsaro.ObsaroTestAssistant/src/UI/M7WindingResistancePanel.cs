@@ -229,7 +229,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// The dialog is disposed by the using block before the test plan is built.
 						using (GetTapChangerPosition getTapChangerPosition = new GetTapChangerPosition(m_oModel, oPrimaryTCList, EWindingPairs.Undefined, ePhaseDesignations.Length, selectedRows.Count))
 						{
-							if (getTapChangerPosition.ShowDialog((IWin32Window) TopLevelControl) == DialogResult.Cancel)
+							if (getTapChangerPosition.ShowDialog(TopLevelControl) == DialogResult.Cancel)
 								return;
 							oPrimaryTC = getTapChangerPosition.CurrentTapChanger;
 							iTapPosition = getTapChangerPosition.CurrentTapChangerPosition;
@@ -1563,7 +1563,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
             break;
         case EApparatus.ShuntReactor_1Phase:
             // The reactor nameplate is read through TransformerNameplate to get its Configuration.
-            bWrongConfig = ((TransformerNameplate)(ReactorNameplate)DtaDispatcher.Model.Nameplate).Configuration == EConfiguration.Wye;
+            bWrongConfig = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Configuration == EConfiguration.Wye;
             break;
         case EApparatus.VoltageRegulator:
             bWrongConfig = false;
@@ -1669,7 +1669,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 					bSinglePhase = ((TransformerNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
 					break;
 				case EApparatus.ShuntReactor_1Phase:
-					bSinglePhase = ((TransformerNameplate) (ReactorNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
+					bSinglePhase = ((ReactorNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
 					break;
 				case EApparatus.VoltageRegulator:
 					bSinglePhase = ((VoltageRegulatorNameplate) DtaDispatcher.Model.Nameplate).Phases == ENumPhases.Single;
@@ -1701,13 +1701,13 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
 				case EApparatus.GeneralPurposeTransformer:
 				case EApparatus.InstrumentTransformer:
 				case EApparatus.CSH:
-					sHelpPinLV = ((Nameplate) (TransformerNameplate) m_oModel.Nameplate).HelpConfigToString();
+					sHelpPinLV = ((TransformerNameplate) m_oModel.Nameplate).HelpConfigToString();
 					break;
 				case EApparatus.M7WindingResistance:
-					sHelpPinTV = ((Nameplate) (RMNameplate) m_oModel.Nameplate).HelpConfigToString();
+					sHelpPinTV = ((RMNameplate) m_oModel.Nameplate).HelpConfigToString();
 					break;
 				case EApparatus.VoltageRegulator:
-					sHelpPinLV = ((Nameplate) (VoltageRegulatorNameplate) m_oModel.Nameplate).HelpConfigToString();
+					sHelpPinLV = ((VoltageRegulatorNameplate) m_oModel.Nameplate).HelpConfigToString();
 					break;
 			}
 			sKey[1] = sHelpPinLV;

@@ -273,7 +273,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		#region Grid methods
 		protected void ResyncWindingsGridToModel( BoundGrid oGrid, bool bPreserveColumnWidths )
 		{
-			TurnsRatioFields turnsRatioFields = (TurnsRatioFields)m_oModel.CurrentSessionApparatus.TurnsRatioNameplate.TurnsRatioFields;
+			TurnsRatioFields turnsRatioFields = m_oModel.CurrentSessionApparatus.TurnsRatioNameplate.TurnsRatioFields;
 			oGrid.SetTextBinding( RWINDINGS1ST, CMFG, this, null, turnsRatioFields, "Manufacturer", false );
 			oGrid.SetTextBinding( RWINDINGS1ST, CSERIALNUM, this, null, turnsRatioFields, "SerialNumber", false );
 			// Accuracy is bound only for the types that show the column. InitializeWindingsGrid

@@ -37,7 +37,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // The no-tap-changer confirmation is stored on the model's nameplate
                     // collection, so once the user answers OK this prompt is not shown again for
                     // that collection.
-                    TapChangerNameplates oTapChangers = (TapChangerNameplates)m_oModel.GetTapChangerNameplates();
+                    TapChangerNameplates oTapChangers = m_oModel.GetTapChangerNameplates();
 
                     // The prompt appears only when neither winding of the current pair has a tap
                     // changer and the user has not confirmed that before.

@@ -434,7 +434,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 UpdateDeveloperButtons();
 
-                switch ((EM4kMsg)(oDRMResults.Message))
+                switch (oDRMResults.Message)
                 {
                     case EM4kMsg.UserMessageRequiresResponse_InDTA:
                         m_sSaveTestStatusLabel = TestStatusLabelCtrl.Text;
@@ -552,7 +552,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // We want this to be 100 percent sure
                 if (oDRMResults.Status == TEST_STATUS.SAFED || oDRMResults.Status == TEST_STATUS.CANCELLED
                     || oDRMResults.Status == TEST_STATUS.ABORTED || oDRMResults.Status == TEST_STATUS.PARTIAL
-                    || (((EM4kMsg)oDRMResults.Message) == EM4kMsg.UserMessageResponseEntered_InDTA)
+                    || (oDRMResults.Message == EM4kMsg.UserMessageResponseEntered_InDTA)
                     )
                 {  // clear the meter if something goes wrong with the instrument
                     ResetMeter(m_oLeftMeter, LeftMeterTextCtrl);

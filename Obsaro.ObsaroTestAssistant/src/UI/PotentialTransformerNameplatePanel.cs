@@ -190,7 +190,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // the type can depend on the Manufacturer, so therefore, the combo box must also be
             // smart, in that it needs to fill in on the fly as well.
-            StringCollection strings = (StringCollection)PotentialTransformerLimits.GetPotentialTransformerTypes(ManufacturerTable.MfrCode(nameplate.Mfr));
+            StringCollection strings = PotentialTransformerLimits.GetPotentialTransformerTypes(ManufacturerTable.MfrCode(nameplate.Mfr));
 
             grid1.SetBaseStyle(RTYPE, CTYPE, EGridBaseStyle.ComboExclusive);
             grid1.SetChoiceListBinding(RTYPE, CTYPE, this, null, nameplate, "TypeForDisplay", strings);

@@ -758,7 +758,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetDecimalBinding(iCurrentRow, CCAP, this, null, oTestPlan, "MeasuredCapacitance", "0.0");
                 }
 
-                SetupRatingCells(oGrid, iCurrentRow, CEXPSYS, (RatedBase)oTestPlan);
+                SetupRatingCells(oGrid, iCurrentRow, CEXPSYS, oTestPlan);
 
                 SetupInlineNoteCells(oGrid, iCurrentRow, CNOTES, CNOTESBUTTON, oTestPlan);
 
@@ -805,7 +805,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 SetupLossFactorCells(oGrid, iCurrDispRow, CPPFM, CPPFC, oTestPlan);
                 oGrid.SetDecimalBinding(iCurrDispRow, CCAP, this, null, oTestPlan, "MeasuredCapacitance", "0.0");
 
-                SetupRatingCells(oGrid, iCurrDispRow, CEXPSYS, (RatedBase)oTestPlan);
+                SetupRatingCells(oGrid, iCurrDispRow, CEXPSYS, oTestPlan);
 
                 SetupInlineNoteCells(oGrid, iCurrDispRow, CNOTES, CNOTESBUTTON, oTestPlan);
 

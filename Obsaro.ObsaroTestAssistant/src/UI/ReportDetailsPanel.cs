@@ -659,11 +659,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (ReportHelper.RunReportInSubprocess)
             {
-                ReportHelper.LaunchReporterAndWait("DtaReporter.Exe", oParms, (Form)Dispatcher.MainForm);
+                ReportHelper.LaunchReporterAndWait("DtaReporter.Exe", oParms, Dispatcher.MainForm);
             }
             else
             {
-                ReportHelper.RenderReportAdv(oParms, (Form)Dispatcher.MainForm);
+                ReportHelper.RenderReportAdv(oParms, Dispatcher.MainForm);
             }
 
             // If the model was local then we need to delete the temporary model file.

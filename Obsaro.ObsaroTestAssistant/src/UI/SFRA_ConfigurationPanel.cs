@@ -256,7 +256,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			SFRA6DataModel.ESFRA_StdTestPlan iStdTestPlanTemplate = (SFRA6DataModel.ESFRA_StdTestPlan)this.cmbStdTestPlanTemplate.SelectedValue;
 			// Comparing first means reselecting the current template neither writes nor schedules
 			// a save.
-			if (Dta.SessionPreferences.SFRA_StdTestPlan != (SFRA6DataModel.ESFRA_StdTestPlan)iStdTestPlanTemplate)
+			if (Dta.SessionPreferences.SFRA_StdTestPlan != iStdTestPlanTemplate)
 			{
 				Dta.SessionPreferences.SFRA_StdTestPlan = iStdTestPlanTemplate;
 				m_bRegistryUpdateRequired=true;

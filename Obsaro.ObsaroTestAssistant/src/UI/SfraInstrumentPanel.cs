@@ -579,7 +579,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     InstrumentDiagnosticInProgress = true;
 
                     //make the new selection into the global instrument structure
-                    Test.DTAInstrument.SelectedInstrument = (MInstrument)m_cInstruments[e.RowIndex - s_ixRow1stInstrument];
+                    Test.DTAInstrument.SelectedInstrument = m_cInstruments[e.RowIndex - s_ixRow1stInstrument];
                     s_oLog.Debug(string.Format("  Selecting Instrument: {0}", Test.DTAInstrument.SelectedInstrument.SerialNumber));
 
                     try

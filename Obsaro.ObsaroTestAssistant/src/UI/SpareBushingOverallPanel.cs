@@ -506,7 +506,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 					SetupLossFactorCells(oGrid, iNumFirstDataRow, CMEASUREDPF, CPFCORRECTED, oTest);
 
-					SetupRatingCells(oGrid, iNumFirstDataRow, CRATINGS, oTest as RatedBase);
+					SetupRatingCells(oGrid, iNumFirstDataRow, CRATINGS, oTest);
 					SetupInlineNoteCells(oGrid, iNumFirstDataRow, CNOTES, CNOTESBUTTON, oTest);
 
 					iNumFirstDataRow++;

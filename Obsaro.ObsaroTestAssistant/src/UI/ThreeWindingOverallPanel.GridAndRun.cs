@@ -359,7 +359,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             bool bResult = false;
 
             // The tests are cast into a new list as TestBase before being passed to the dialog.
-            List<TestBase> cCopy = m_oModel.CurrentSessionApparatus.OverallTests.ConvertAll<TestBase>(delegate (OverallTest x) { return (TestBase)x; });
+            List<TestBase> cCopy = m_oModel.CurrentSessionApparatus.OverallTests.ConvertAll<TestBase>(delegate (OverallTest x) { return x; });
             int iRowNum = GetLabelRowNumber(iGridRowNum);
             double dNewValue = (double)oNewValue;
             double dOldValue = 0.0;

@@ -293,7 +293,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                 case EVfpfMeasurement.PF:
                                     // Each result must be a PowerFactorTestBase; any other type
                                     // throws an InvalidCastException here.
-                                    dParamValue = ((PowerFactorTestBase)oMinTest.VFPFTestResults[j]).PfmAsLossFactorDisplay;
+                                    dParamValue = oMinTest.VFPFTestResults[j].PfmAsLossFactorDisplay;
                                     break;
 
                                 case EVfpfMeasurement.CapInd:
@@ -304,7 +304,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                     break;
 
                                 default:
-                                    dParamValue = ((PowerFactorTestBase)oMinTest.VFPFTestResults[j]).PfmAsLossFactorDisplay;
+                                    dParamValue = oMinTest.VFPFTestResults[j].PfmAsLossFactorDisplay;
                                     break;
                             }
 
@@ -605,9 +605,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void ScaleYAxisSpan(PlotYAxis oYaxis, double dValue)
         {
             double dSpanValue = 100;
-            // The cast binds before the division, so this is integer division: 10/2 = 5 above 50,
-            // and 5/2 = 2 otherwise.
-            int iMinorTick = (int)((dValue > 50) ? 10 : 5) / 2;
+            // This is integer division: 10/2 = 5 above 50, and 5/2 = 2 otherwise.
+            int iMinorTick = ((dValue > 50) ? 10 : 5) / 2;
 
             // A zero or negative value keeps the default span of 100.
             if (dValue > 0)

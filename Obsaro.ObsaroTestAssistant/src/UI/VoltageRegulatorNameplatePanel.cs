@@ -331,7 +331,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             grid1.SetDecimalBinding(RIMPEDANCE_VALUE, CIMPEDANCE_VALUE, this, null, oNameplate, TransformerNameplate.DATA_IMPEDANCE, "0.000");
 
-            grid1.SetDecimalBinding(RAMPS_VALUE, CAMPS_VALUE, this, null, (Nameplate)oNameplate, VoltageRegulatorNameplate.DATA_AMPS, "0.0");
+            grid1.SetDecimalBinding(RAMPS_VALUE, CAMPS_VALUE, this, null, oNameplate, VoltageRegulatorNameplate.DATA_AMPS, "0.0");
 
             grid1.SetTextBinding(RSTYLE_VALUE, CSTYLE_VALUE, this, null, oNameplate, VoltageRegulatorNameplate.DATA_STYLE, false);
 
@@ -392,7 +392,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // still reported to the model below.
                 case TransformerNameplate.DATA_VAUNITS:
                     // Ensure impedance base is compatible with MVA base
-                    if (VAUnitConflict((EVAUnits)itemNameplate.VaUnits, itemNameplate.Va, 0, 0, 0))
+                    if (VAUnitConflict(itemNameplate.VaUnits, itemNameplate.Va, 0, 0, 0))
                         grid1.RefreshBinding(ixRow, ixColumn, oOldValue);
                     break;
 
