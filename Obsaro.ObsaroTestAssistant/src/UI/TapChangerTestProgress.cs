@@ -50,7 +50,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// The LTC checkbox is shown on M7x00 instruments that aren't capacitor bank tests, and
 			// only when the instrument can move the tap changer. It starts unchecked and disabled.
 			// Every other case hides it.
-			if ((object)m_oInstrument != null && m_oInstrument.Capabilities.IsM7x00 && !(this is CapBankM7TestProgress))
+			if (m_oInstrument != null && m_oInstrument.Capabilities.IsM7x00 && !(this is CapBankM7TestProgress))
 			{
 				AutoLTCMovementChkBoxCtrl.Enabled = false;
 				AutoLTCMovementChkBoxCtrl.Checked = false;
@@ -693,7 +693,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (oResults.LTCPosition >= 0)
 			{
 				TapChangerNameplate oTC = m_oModel.FindTapChanger(m_oTCId);
-				if ((object)oTC != null)
+				if (oTC != null)
 				{
 					string sPosition = oTC.GetStepPosition(oResults.LTCPosition, false);
 					if (!string.IsNullOrWhiteSpace(sPosition))
@@ -713,7 +713,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (m_oModel.CanSupportLTC() && iCurrentPos != -1)
 			{
 				TapChangerNameplate oTC = m_oModel.FindTapChanger(m_oTCId);
-				if ((object)oTC != null)
+				if (oTC != null)
 				{
 					string sPosition = oTC.GetStepPosition(iCurrentPos, false);
 					UserInstructionsLabelCtrl.Visible = true;
@@ -730,7 +730,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (m_oModel.CanSupportLTC() && iNewPos != -1)
 			{
 				TapChangerNameplate oTC = m_oModel.FindTapChanger(m_oTCId);
-				if ((object)oTC != null)
+				if (oTC != null)
 				{
 					string sPosition = oTC.GetStepPosition(iNewPos, false);
 
