@@ -151,7 +151,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             Application.UserAppDataRegistry.SetValue(
                             Dta.SUPPRESS_LANGUAGE_DIALOG_KEY,
-                            (object)!(chkShowLangDlg.Checked));
+                            !(chkShowLangDlg.Checked));
         }
 
         private void btnSelectLanguage_Click(object sender, EventArgs e)

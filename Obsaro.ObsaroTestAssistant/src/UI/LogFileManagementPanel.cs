@@ -864,7 +864,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         sFilename = e.Text.Substring(nStart + 1, nEnd - nStart - 1);
                         ProgressEvent oEvent = new ProgressEvent(ProgressEvent.EventType.SendLog, ProgressEvent.EStatus.InProgress, sFilename);
-                        BGWorker_ProgressChanged(null, new ProgressChangedEventArgs((int)(100), oEvent));
+                        BGWorker_ProgressChanged(null, new ProgressChangedEventArgs(100, oEvent));
                     }
 
                     return;
