@@ -188,8 +188,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 return false;
             }
 
-            bool bReturn = ProcessResults(iNumberOfRowsTested, oInitialTestCondtions, oFinalTestConditions, cDFRTestParams, cDFRTestResults);
-            return bReturn;
+            return ProcessResults(iNumberOfRowsTested, oInitialTestCondtions, oFinalTestConditions, cDFRTestParams, cDFRTestResults);
         }
 
         /// <summary>

@@ -1579,20 +1579,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private string BuildMoveMessage(string sDesignation, int iPosition)
         {
-            String sMessageBoxText = string.Format(LocalizedStrings.SR.AppArrester_ConfirmMoveArrester, sDesignation, iPosition);
-            return sMessageBoxText;
+            return string.Format(LocalizedStrings.SR.AppArrester_ConfirmMoveArrester, sDesignation, iPosition);
         }
 
         private string BuildRestoreMessage(ArresterNameplate oArresterNP)
         {
-            String sMessageBoxText = string.Format(LocalizedStrings.SR.AppArrester_ConfirmRestoreArrester, oArresterNP.SerialNumber);
-            return sMessageBoxText;
+            return string.Format(LocalizedStrings.SR.AppArrester_ConfirmRestoreArrester, oArresterNP.SerialNumber);
         }
 
         private string BuildCloneStackMessage(string sDesignation)
         {
-            String sMessageBoxText = string.Format(LocalizedStrings.SR.AppArrester_ConfirmCloneStack, sDesignation);
-            return sMessageBoxText;
+            return string.Format(LocalizedStrings.SR.AppArrester_ConfirmCloneStack, sDesignation);
         }
 
         private void MoveArrester(ArresterNameplate oArresterToMoveNameplate, string sPhase, int iPosition)

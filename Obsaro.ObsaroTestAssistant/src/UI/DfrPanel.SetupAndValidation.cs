@@ -573,13 +573,11 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 		//to display in a grid
 		private object[] GetEnergizeLeads()
 		{
-            object[] cItems = new List<object>{"LV1", "LV2", "LV3"}.ToArray();
-		    return cItems;
+		    return new List<object>{"LV1", "LV2", "LV3"}.ToArray();
 		}
 		private object[] GetMeasureLeads()
 		{
-            object[] cItems = new List<object>{"M1", "M2", "M3"}.ToArray();
-		    return cItems;
+		    return new List<object>{"M1", "M2", "M3"}.ToArray();
 		}
         #endregion
 

@@ -808,9 +808,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dZoomIndex = 1;      //1.2 means that we will show 20% more space;  1 means we will fit exactly.
 
             string sName = "DfrPlotRegion";
-            var oPR = oPlotModel.GetPlotRegion(ERegion.Analog, sName, dZoomIndex, 0);
-
-            return oPR;
+            return oPlotModel.GetPlotRegion(ERegion.Analog, sName, dZoomIndex, 0);
         }
 
         private void CreateSignalInfo(PlotRegionBase oPR, OverlayInfo oOverlayInfo, string sLegendLabel,

@@ -4216,9 +4216,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private List<string> CheckValidNameplate(DataModel oModel)
         {
-            List<string> cErrorStrings = new List<string>();
-
-            return cErrorStrings;
+            return new List<string>();
         }
 
         private void ReportNameplateErrors(string sSeedText, List<string> cErrorStrings)
