@@ -295,9 +295,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                                 oNow.Year, oNow.Month, oNow.Day,
                                                 oNow.Hour, oNow.Minute, oNow.Second);
 
-            M7DiagnosticsResults oResults = new M7DiagnosticsResults(Path.Combine(sLogsFolder, LogFileName));
-
-            return oResults;
+            return new M7DiagnosticsResults(Path.Combine(sLogsFolder, LogFileName));
         }
         #endregion
 

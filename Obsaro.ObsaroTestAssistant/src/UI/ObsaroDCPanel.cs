@@ -419,9 +419,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             
         private int GridRowToTestRow(int iGridRow)
         {
-            int iRow = 0;
-
-            return iRow;
+            return 0;
         }
 
         /// <summary>
@@ -776,9 +774,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         string GetMessage(OverallTestPlan oTestPlan)
         {
-            string sMessage = "\n\n";
-            
-            return sMessage;
+            return "\n\n";
         }
 
         private void grid1_CheckBoxClick(object sender, Syncfusion.Windows.Forms.Grid.GridCellClickEventArgs e)

@@ -910,9 +910,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             double dRegionFraction = 1;
 
             //Last number is for any Calibration Transducers - default it for now.
-            PlotRegionBase oNewRegion = oPlotModel.GetPlotRegion(ERegion.DigitalXY, sSelector, dRegionFraction, 0);
-
-            return oNewRegion;
+            return oPlotModel.GetPlotRegion(ERegion.DigitalXY, sSelector, dRegionFraction, 0);
         }
 
         /// <summary>

@@ -899,9 +899,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             DateTime time = oSession.SessionCreatedDate_UTC;
             time = time.ToLocalTime();
-            string label = string.Format("[{0}] - {1}", sSerialNumber, time.ToString());
-
-            return label;
+            return string.Format("[{0}] - {1}", sSerialNumber, time.ToString());
         }
 
         private string BuildOverlayID(DataModel oDataModel, DtaSession oSession, VflrPhase oVflrPhase)

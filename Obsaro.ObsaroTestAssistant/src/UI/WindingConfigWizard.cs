@@ -187,15 +187,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private List<int> DetermineAllowedLVOffsets(WindingDetails oHVWindingDetails, WindingDetails oLVWindingDetails)
 		{
 			var oTTRHelper = new LVTTRHelper(oHVWindingDetails, oLVWindingDetails);
-			var result = oTTRHelper.AllowedLVOffsets();
-			return result;
+			return oTTRHelper.AllowedLVOffsets();
 		}
 
 		private List<int> DetermineAllowedHVOffsets(WindingDetails oHVWindingDetails, WindingDetails oLVWindingDetails)
 		{
 			var oTTRHelper = new LVTTRHelper(oHVWindingDetails, oLVWindingDetails);
-			var result = oTTRHelper.AllowedHVOffsets(m_bShowNonStandardOrientations);
-			return result;
+			return oTTRHelper.AllowedHVOffsets(m_bShowNonStandardOrientations);
 		}
 
 		/// <summary>
