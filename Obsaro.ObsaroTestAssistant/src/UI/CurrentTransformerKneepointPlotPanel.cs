@@ -101,8 +101,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oInfo.TerseID = sID;
                 oInfo.XAxisInfo = oXInfo;
                 // Overlays built here never show a close control.
-                bool bCloseEnabled = (false);
-                oInfo.IsCloseEnabled = bCloseEnabled;
+                oInfo.IsCloseEnabled = false;
                 oPlotModel.AddOverlay(oInfo);
             }
 

@@ -484,8 +484,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
 
                 //Check for the beginning of testing
-                bool bTestStarting = m_oInstrument.TestStarting;
-                if (bTestStarting == true)
+                if (m_oInstrument.TestStarting == true)
                 {
                     ResetMeter(m_oLeftMeter, LeftMeterTextCtrl);
                     ResetMeter(m_oRightMeter, RightMeterTextCtrl);

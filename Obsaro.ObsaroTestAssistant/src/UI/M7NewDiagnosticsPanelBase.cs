@@ -1266,9 +1266,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return;
             }
 
-            bool bTorF = (e.ProgressPercentage == 1);
             // Switching to the panel's background colour makes the label look blinked off.
-            lblSafetySwitchStatus.ForeColor = bTorF ? m_oSafetySwitchLabelFlashColor : Color.FromArgb(227, 235, 242);  // this is the panels' bkg color
+            lblSafetySwitchStatus.ForeColor = (e.ProgressPercentage == 1) ? m_oSafetySwitchLabelFlashColor : Color.FromArgb(227, 235, 242);  // this is the panels' bkg color
         }
 
         void FlashTestStatusLabel_Completed(object sender, RunWorkerCompletedEventArgs e)

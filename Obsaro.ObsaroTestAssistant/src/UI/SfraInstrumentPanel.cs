@@ -797,8 +797,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void EnableWidgets(bool bEnable)
         {
             // Verify needs exactly one selected row as well as the enable flag.
-            bool bIndex = grid1.SelectedRows.Count == 1;
-            btnVerify.Enabled = bEnable && bIndex;
+            btnVerify.Enabled = bEnable && grid1.SelectedRows.Count == 1;
 
             chkDiscoverLan.Enabled = chkDiscoverSerial.Enabled = chkResetNetwork.Enabled =
                 chkDiscoverBluetooth.Enabled = chkSpecificSerial.Enabled = bEnable;

@@ -257,16 +257,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void ChkDetailsSection_CheckedChanged(object sender, EventArgs e)
         {
-            bool bChecked = (sender as CheckBox).Checked;
             // Disabling the group box disables every box inside it without changing their check
             // states.
-            grpDetailsSection.Enabled = bChecked;
+            grpDetailsSection.Enabled = (sender as CheckBox).Checked;
         }
 
         private void ChkSummarySection_CheckedChanged(object sender, EventArgs e)
         {
-            bool bChecked = (sender as CheckBox).Checked;
-            grpSummary.Enabled = bChecked;
+            grpSummary.Enabled = (sender as CheckBox).Checked;
         }
 
         /// <summary>
