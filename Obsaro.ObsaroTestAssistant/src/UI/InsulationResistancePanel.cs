@@ -184,34 +184,34 @@ namespace Obsaro.ObsaroTestAssistant.UI
         #region Private grid functions
         private void BindOneIRTestRow(BoundGrid oGrid, int iGridRow, int iRowNumber, InsulationResistanceTestRow oTestRow)
         {
-            oGrid.SetBaseStyle(EGridBaseStyle.DuplicatingRows, GridRangeInfo.Cells(iGridRow, 1, iGridRow, 4));  // These are fixed aggregates
+            oGrid.SetBaseStyle(EGridBaseStyle.DuplicatingRows, GridRangeInfo.Cells(iGridRow, G2C_ROWNUM, iGridRow, G2C_UST));  // These are fixed aggregates
 
             // Row numbers are 1 for the rotor and 2 upward for the insulation rows, independent of
             // grid rows. For example, grid row 8 shows 2.
-            oGrid[iGridRow, 1].Text = iRowNumber.ToString();
+            oGrid[iGridRow, G2C_ROWNUM].Text = iRowNumber.ToString();
             // The rotor row is recognised by its grid position, not by the row object, so that
             // position always gets the fixed winding and shaft labels.
             if (iGridRow == G2R_ROTOR_FIRST)
             {
-                oGrid[iGridRow, 2].Text = RM.RMOverallTest_Winding;
-                oGrid[iGridRow, 3].Text = RM.RMOverallTest_Shaft;
+                oGrid[iGridRow, G2C_ENERGIZE].Text = RM.RMOverallTest_Winding;
+                oGrid[iGridRow, G2C_GROUND].Text = RM.RMOverallTest_Shaft;
             }
             else
             {
                 // Fill in the winding names
                 if (cGroupLabels.Count != 0)
                 {
-                    oGrid[iGridRow, 2].HorizontalAlignment = GridHorizontalAlignment.Center; 
+                    oGrid[iGridRow, G2C_ENERGIZE].HorizontalAlignment = GridHorizontalAlignment.Center; 
                     // Each GroupNumber must be a key in cGroupLabels with at least three labels,
                     // or the lookup throws. When the dictionary is empty, the connection cells
                     // keep whatever text they already had.
-                    oGrid[iGridRow, 2].Text = cGroupLabels[oTestRow.GroupNumber][0];
+                    oGrid[iGridRow, G2C_ENERGIZE].Text = cGroupLabels[oTestRow.GroupNumber][0];
 
-                    oGrid[iGridRow, 3].HorizontalAlignment = GridHorizontalAlignment.Center; 
-                    oGrid[iGridRow, 3].Text = cGroupLabels[oTestRow.GroupNumber][1];
+                    oGrid[iGridRow, G2C_GROUND].HorizontalAlignment = GridHorizontalAlignment.Center; 
+                    oGrid[iGridRow, G2C_GROUND].Text = cGroupLabels[oTestRow.GroupNumber][1];
 
-                    oGrid[iGridRow, 4].HorizontalAlignment = GridHorizontalAlignment.Center; 
-                    oGrid[iGridRow, 4].Text = cGroupLabels[oTestRow.GroupNumber][2];
+                    oGrid[iGridRow, G2C_UST].HorizontalAlignment = GridHorizontalAlignment.Center; 
+                    oGrid[iGridRow, G2C_UST].Text = cGroupLabels[oTestRow.GroupNumber][2];
                 }
             }
 
@@ -280,31 +280,31 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void InitializeInstrumentGridLiterals()
         {
-            gridTestInstruments[1,1].Text = RM.InsulationResistance_TestInstrument;
+            gridTestInstruments[G1R_BANNER, G1C_BANNER].Text = RM.InsulationResistance_TestInstrument;
             
-            gridTestInstruments[2,1].Text = RM.InsulationResistance_Manufacturer;
-            gridTestInstruments[2,2].Text = RM.InsulationResistance_Model;
-            gridTestInstruments[2,3].Text = RM.InsulationResistance_SerialNumber;
+            gridTestInstruments[G1R_HEADER, G1C_MFG].Text = RM.InsulationResistance_Manufacturer;
+            gridTestInstruments[G1R_HEADER, G1C_MODEL].Text = RM.InsulationResistance_Model;
+            gridTestInstruments[G1R_HEADER, G1C_SERIALNUM].Text = RM.InsulationResistance_SerialNumber;
         }
 
         private void InitializeTestGridLiterals()
         {
-            gridTests[1, 1].Text = RM.InsulationResistance_InsulationResistance;
+            gridTests[G2R_BANNER, G2C_BANNER].Text = RM.InsulationResistance_InsulationResistance;
 
-            gridTests[2, G2C_CONNECTIONS_HDR].Text = RM.InsulationResistance_Connections;
-            gridTests[2, G2C_TESTDATA_HDR].Text    = RM.InsulationResistance_TestData;
-            gridTests[2, G2C_RATING].Text          = RM.InsulationResistance_Rating;
-            gridTests[2, G2C_NOTES].Text           = RM.InsulationResistance_Notes;
+            gridTests[G2R_HEADER1, G2C_CONNECTIONS_HDR].Text = RM.InsulationResistance_Connections;
+            gridTests[G2R_HEADER1, G2C_TESTDATA_HDR].Text    = RM.InsulationResistance_TestData;
+            gridTests[G2R_HEADER1, G2C_RATING].Text          = RM.InsulationResistance_Rating;
+            gridTests[G2R_HEADER1, G2C_NOTES].Text           = RM.InsulationResistance_Notes;
 
-            gridTests[3, G2C_ROWNUM].Text       = RM.InsulationResistance_RowNum;
-            gridTests[3, G2C_ENERGIZE].Text     = RM.InsulationResistance_Energize;
-            gridTests[3, G2C_GROUND].Text       = RM.InsulationResistance_Ground;
-            gridTests[3, G2C_UST].Text          = RM.InsulationResistance_UST;
-            gridTests[3, G2C_TESTKV].Text       = RM.InsulationResistance_TestkV;
-            gridTests[3, G2C_MEG].Text          = RM.InsulationResistance_Meg;
-            gridTests[3, G2C_MEG20C].Text       = RM.InsulationResistance_Meg20C;
-            gridTests[3, G2C_CORRFACTOR].Text   = RM.InsulationResistance_CorrFactor;
-            gridTests[3, G2C_TESTER].Text       = RM.InsulationResistance_Tester;
+            gridTests[G2R_HEADER2, G2C_ROWNUM].Text       = RM.InsulationResistance_RowNum;
+            gridTests[G2R_HEADER2, G2C_ENERGIZE].Text     = RM.InsulationResistance_Energize;
+            gridTests[G2R_HEADER2, G2C_GROUND].Text       = RM.InsulationResistance_Ground;
+            gridTests[G2R_HEADER2, G2C_UST].Text          = RM.InsulationResistance_UST;
+            gridTests[G2R_HEADER2, G2C_TESTKV].Text       = RM.InsulationResistance_TestkV;
+            gridTests[G2R_HEADER2, G2C_MEG].Text          = RM.InsulationResistance_Meg;
+            gridTests[G2R_HEADER2, G2C_MEG20C].Text       = RM.InsulationResistance_Meg20C;
+            gridTests[G2R_HEADER2, G2C_CORRFACTOR].Text   = RM.InsulationResistance_CorrFactor;
+            gridTests[G2R_HEADER2, G2C_TESTER].Text       = RM.InsulationResistance_Tester;
 
             gridTests[G2R_ROTOR_HDR, G2C_ROTOR_HDR].Text     = RM.InsulationResistance_Rotor;
             gridTests[G2R_INSULATION_HDR, G2C_INSULATION_HDR].Text = RM.InsulationResistance_Insulation;
