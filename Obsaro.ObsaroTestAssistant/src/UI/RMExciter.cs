@@ -13,8 +13,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// <summary>
 		/// Row constants are shared by the left and right halves, so RMFG and RKW are both row 2.
 		/// Labels sit in columns 1 and 4 and values in columns 2 and 5; column 3 is the invisible
-		/// spacer. ResyncGridToModel and InitializeGridLiterals use these positions as literal
-		/// numbers, so keep them in step.
+		/// spacer.
 		/// </summary>
 		protected const int RBANR = 1;
 		protected const int RMFG = 2;
@@ -102,19 +101,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			Exciter oExciter=((RMNameplate)m_oModel.Nameplate).Exciter;
 
 			//  Fill in grid data and bindings
-			oGrid.SetTextBinding(2,2,this,null,oExciter,"Mfr",false);	// col 2
-			oGrid.SetTextBinding(3,2,this,null,oExciter,"SerialNumber",false);	// col 2
+			oGrid.SetTextBinding(RMFG,CMFG,this,null,oExciter,"Mfr",false);	// col 2
+			oGrid.SetTextBinding(RSERIALNUM,CSERIALNUM,this,null,oExciter,"SerialNumber",false);	// col 2
 			// The Combobox style is set for the same two cells the designer marks as ComboBox,
 			// (4,2) and (5,5), before their enum bindings.
-			oGrid.SetBaseStyle(4,2,EGridBaseStyle.ComboBox);
-			oGrid.SetEnumBinding(4,2,this,null,oExciter,"Design", Dta7DataModelLib.Localizer,typeof(RMExciter_Design));
-			oGrid.SetDecimalBinding(5,2,this,null,oExciter,"OutVolts", "0.0");
-			oGrid.SetDecimalBinding(6,2,this,null,oExciter,"OutAmps", "0.0");
-			oGrid.SetDecimalBinding(2,5,this,null,oExciter,"Kw", "0.0");
-			oGrid.SetTextBinding(3,5,this,null,oExciter,"DrawingNum",false);	// col 5
-			oGrid.SetDecimalBinding(4,5,this,null,oExciter,"RPMs", "0.0");
-			oGrid.SetBaseStyle(5,5,EGridBaseStyle.ComboBox);
-			oGrid.SetEnumBinding(5,5,this,null,oExciter,"Type", Dta7DataModelLib.Localizer,typeof(RMExciter_Type));
+			oGrid.SetBaseStyle(RDESIGN,CDESIGN,EGridBaseStyle.ComboBox);
+			oGrid.SetEnumBinding(RDESIGN,CDESIGN,this,null,oExciter,"Design", Dta7DataModelLib.Localizer,typeof(RMExciter_Design));
+			oGrid.SetDecimalBinding(RVOLTS,CVOLTS,this,null,oExciter,"OutVolts", "0.0");
+			oGrid.SetDecimalBinding(RAMPS,CAMPS,this,null,oExciter,"OutAmps", "0.0");
+			oGrid.SetDecimalBinding(RKW,CKW,this,null,oExciter,"Kw", "0.0");
+			oGrid.SetTextBinding(RDRAWING,CDRAWING,this,null,oExciter,"DrawingNum",false);	// col 5
+			oGrid.SetDecimalBinding(RSPEED,CSPEED,this,null,oExciter,"RPMs", "0.0");
+			oGrid.SetBaseStyle(RTYPE,CTYPE,EGridBaseStyle.ComboBox);
+			oGrid.SetEnumBinding(RTYPE,CTYPE,this,null,oExciter,"Type", Dta7DataModelLib.Localizer,typeof(RMExciter_Type));
 		}
 
 		#endregion
@@ -153,15 +152,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeGridLiterals()
 		{
-			grid1[2,1].Text=LocalizedStrings.SR.App_Nameplate_Manufacturer;
-			grid1[3,1].Text=LocalizedStrings.SR.App_Nameplate_SerialNumber;
-			grid1[4,1].Text=LocalizedStrings.SR.RMMotor_Design;
-			grid1[5,1].Text=LocalizedStrings.SR.RMNameplate_volts;
-			grid1[6,1].Text=LocalizedStrings.SR.RMNameplate_amps;
-			grid1[2,4].Text=LocalizedStrings.SR.RMNameplate_KW;
-			grid1[3,4].Text=LocalizedStrings.SR.RMExciter_Drawing;
-			grid1[4,4].Text=LocalizedStrings.SR.RMNameplate_speedrpm;
-			grid1[5,4].Text=LocalizedStrings.SR.RMNameplate_type;
+			grid1[RMFG,CMFGLBL].Text=LocalizedStrings.SR.App_Nameplate_Manufacturer;
+			grid1[RSERIALNUM,CSERIALNUMLBL].Text=LocalizedStrings.SR.App_Nameplate_SerialNumber;
+			grid1[RDESIGN,CDESIGNLBL].Text=LocalizedStrings.SR.RMMotor_Design;
+			grid1[RVOLTS,CVOLTSLBL].Text=LocalizedStrings.SR.RMNameplate_volts;
+			grid1[RAMPS,CAMPSLBL].Text=LocalizedStrings.SR.RMNameplate_amps;
+			grid1[RKW,CKWLBL].Text=LocalizedStrings.SR.RMNameplate_KW;
+			grid1[RDRAWING,CDRAWINGLBL].Text=LocalizedStrings.SR.RMExciter_Drawing;
+			grid1[RSPEED,CSPEEDLBL].Text=LocalizedStrings.SR.RMNameplate_speedrpm;
+			grid1[RTYPE,CTYPELBL].Text=LocalizedStrings.SR.RMNameplate_type;
 		}
 
 		/// <summary>
