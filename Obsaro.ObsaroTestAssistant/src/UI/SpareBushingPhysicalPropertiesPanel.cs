@@ -122,27 +122,25 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Throws InvalidCastException unless the model's nameplate is a SpareBushingNameplate.
 			DataModel.SpareBushingDimensions oDimensions = ((DataModel.SpareBushingNameplate)m_oModel.Nameplate).BushingDimensions;
 
-			// The column arguments are the literals 2 and 6, not the C constants, so moving a
-			// value column means changing both this method and the constants.
-			grid1.SetDecimalBinding(RGASKETINNER, 6, this, null,   oDimensions, "GsktInnerSeatDiameter", "0.00");
-			grid1.SetDecimalBinding(RGASKETOUTER, 6, this, null,   oDimensions, "GsktOuterSeatDiameter", "0.00");
-			grid1.SetDecimalBinding(RRECESSDEPTH, 6, this, null,   oDimensions, "RecessDepth", "0.00");
-			grid1.SetDecimalBinding(RFLANGETODRAW, 2, this, null,   oDimensions, "FlgToDrawLeadPin", "0.00");
-			grid1.SetDecimalBinding(ROVERALLLENGTH, 2, this, null,   oDimensions, "OverallLength", "0.00");
-			grid1.SetDecimalBinding(RCREEPDISTANCE, 6, this, null,   oDimensions, "CreepDistance", "0.00");
-			grid1.SetDecimalBinding(RSLOTSIZE, 2, this, null,   oDimensions, "SlotSize", "0.00");
-			grid1.SetDecimalBinding(RTUBEID, 2, this, null,   oDimensions, "TubeId", "0.00");
-			grid1.SetDecimalBinding(RTOTALWEIGHT, 6, this, null,   oDimensions, "Weight", "0.00");
-			grid1.SetDecimalBinding(RGROUNDSLEEVE, 2, this, null,   oDimensions, "EffGndSleeve", "0.00");
-			grid1.SetDecimalBinding(RFLANGETOTOP, 2, this, null, oDimensions, "FlgToTop", "0.00");
-			grid1.SetDecimalBinding(RFLANGETOBOTTOM, 2, this, null, oDimensions, "FlgToBottom", "0.00");
-			grid1.SetDecimalBinding(RMAXDABOVEFLANGE, 6, this, null, oDimensions, "MaxDiaAboveFlg", "0.00");
-			grid1.SetDecimalBinding(RMAXDBELOWFLANGE, 6, this, null, oDimensions, "MaxDiaBelowFlg", "0.00");
-			grid1.SetDecimalBinding(RFLANGEBOLTSIZE, 6, this, null, oDimensions, "FlgBoltsSize", "0.00");
+			grid1.SetDecimalBinding(RGASKETINNER, CGASKETINNER, this, null,   oDimensions, "GsktInnerSeatDiameter", "0.00");
+			grid1.SetDecimalBinding(RGASKETOUTER, CGASKETOUTER, this, null,   oDimensions, "GsktOuterSeatDiameter", "0.00");
+			grid1.SetDecimalBinding(RRECESSDEPTH, CRECESSDEPTH, this, null,   oDimensions, "RecessDepth", "0.00");
+			grid1.SetDecimalBinding(RFLANGETODRAW, CFLANGETODRAW, this, null,   oDimensions, "FlgToDrawLeadPin", "0.00");
+			grid1.SetDecimalBinding(ROVERALLLENGTH, COVERALLLENGTH, this, null,   oDimensions, "OverallLength", "0.00");
+			grid1.SetDecimalBinding(RCREEPDISTANCE, CCREEPDISTANCE, this, null,   oDimensions, "CreepDistance", "0.00");
+			grid1.SetDecimalBinding(RSLOTSIZE, CSLOTSIZE, this, null,   oDimensions, "SlotSize", "0.00");
+			grid1.SetDecimalBinding(RTUBEID, CTUBEID, this, null,   oDimensions, "TubeId", "0.00");
+			grid1.SetDecimalBinding(RTOTALWEIGHT, CTOTALWEIGHT, this, null,   oDimensions, "Weight", "0.00");
+			grid1.SetDecimalBinding(RGROUNDSLEEVE, CGROUNDSLEEVE, this, null,   oDimensions, "EffGndSleeve", "0.00");
+			grid1.SetDecimalBinding(RFLANGETOTOP, CFLANGETOTOP, this, null, oDimensions, "FlgToTop", "0.00");
+			grid1.SetDecimalBinding(RFLANGETOBOTTOM, CFLANGETOBOTTOM, this, null, oDimensions, "FlgToBottom", "0.00");
+			grid1.SetDecimalBinding(RMAXDABOVEFLANGE, CMAXDABOVEFLANGE, this, null, oDimensions, "MaxDiaAboveFlg", "0.00");
+			grid1.SetDecimalBinding(RMAXDBELOWFLANGE, CMAXDBELOWFLANGE, this, null, oDimensions, "MaxDiaBelowFlg", "0.00");
+			grid1.SetDecimalBinding(RFLANGEBOLTSIZE, CFLANGEBOLTSIZE, this, null, oDimensions, "FlgBoltsSize", "0.00");
 			// The bolt count uses the format "0" so it displays as a whole number; the other
 			// fields use "0.00", so 12.5 shows as "12.50".
-			grid1.SetDecimalBinding(RNUMFLANGEBOLTS, 2, this, null, oDimensions, "FlgNumBolts", "0");
-			grid1.SetDecimalBinding(RFLANGEDIAMETER, 2, this, null, oDimensions, "FlgCircleDia", "0.00");
+			grid1.SetDecimalBinding(RNUMFLANGEBOLTS, CNUMFLANGEBOLTS, this, null, oDimensions, "FlgNumBolts", "0");
+			grid1.SetDecimalBinding(RFLANGEDIAMETER, CFLANGEDIAMETER, this, null, oDimensions, "FlgCircleDia", "0.00");
 		}
 
 		/// <summary>

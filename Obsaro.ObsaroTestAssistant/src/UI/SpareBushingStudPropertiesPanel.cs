@@ -24,8 +24,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // Column constants
         protected const int CLABELS1 = 1;
         /// <summary>
-        /// CLABELS2 and CLABELS4 equal the unit columns 3 and 7, which InitializeGridLiterals
-        /// writes by literal number, so moving either means changing both places.
+        /// CLABELS2 and CLABELS4 are the unit columns 3 and 7.
         /// </summary>
         protected const int CLABELS2 = 3;
         protected const int CLABELS3 = 5;
@@ -133,17 +132,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1[RTHREADSIZE, CLABELS3].Text = LocalizedStrings.SR.App_SBStudProp_ThreadSize;
             grid1[RUSEABLETHREADS, CLABELS3].Text = LocalizedStrings.SR.App_SBStudProp_UseableThreads;
             //Units
-            grid1[RTYPE, 3].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RLENGTH, 3].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RDIAMETER, 3].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RTHREADSIZE, 3].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RUSEABLETHREADS, 3].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RTYPE, CLABELS2].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RLENGTH, CLABELS2].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RDIAMETER, CLABELS2].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RTHREADSIZE, CLABELS2].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RUSEABLETHREADS, CLABELS2].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
             //Lower Units
-            grid1[RTYPE, 7].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RLENGTH, 7].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RDIAMETER, 7].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RTHREADSIZE, 7].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
-            grid1[RUSEABLETHREADS, 7].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RTYPE, CLABELS4].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RLENGTH, CLABELS4].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RDIAMETER, CLABELS4].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RTHREADSIZE, CLABELS4].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
+            grid1[RUSEABLETHREADS, CLABELS4].Text = LocalizedStrings.SR.App_SBPhysProp_mm;
         }
 
         #region Component Designer generated code
