@@ -75,7 +75,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.grid1.HeaderRowCount = 3;
 
             if (m_oTest is Obsaro.SFRA6DataModel.SFRAStandardTest)
-                this.grid1.HideCols[2] = true;  // hide the ID column because standard tests don't have this label
+                this.grid1.HideCols[CID] = true;  // hide the ID column because standard tests don't have this label
 
             this.grid1.EndUpdate(false);
         }
@@ -92,22 +92,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // This banner text spans columns 1 to 12 through the covered range set in the
             // designer.
-            this.grid1[1, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_DeleteTracesInstructions;
-            this.grid1[2, 1].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_DateTimeOfTrace;
-            this.grid1[2, 2].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_TestIdentification;
-            this.grid1[2, 3].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestM7WindingResistance_LinkHVWinding;
-            this.grid1[2, 5].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestM7WindingResistance_LinkLVWinding;
-            this.grid1[2, 7].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestDFR_Frequencies;
-            this.grid1[3, 3].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTab_TapChanger;
-            this.grid1[3, 5].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTab_TapChanger;
-            this.grid1[3, 4].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTaps_Position;
-            this.grid1[3, 6].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTaps_Position;
-            this.grid1[3, 7].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestFDS_StartFrequencyHeader;
-            this.grid1[3, 8].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestFDS_StopFrequencyHeader;
-            this.grid1[2, 9].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_RedLead;
-            this.grid1[2, SFRATestRowScanEditor.CBLACK_LEAD].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_BlackLead;
-            this.grid1[2, SFRATestRowScanEditor.CSHORTED].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_Shorted;
-            this.grid1[2, SFRATestRowScanEditor.CGROUNDED].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_Grounded;
+            this.grid1[RDIRECTIONS, CDIRECTIONS].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_DeleteTracesInstructions;
+            this.grid1[RHDR2, CDATETIME].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_DateTimeOfTrace;
+            this.grid1[RHDR2, CID].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_TestIdentification;
+            this.grid1[RHDR2, CHV_LABEL].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestM7WindingResistance_LinkHVWinding;
+            this.grid1[RHDR2, CLV_LABEL].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestM7WindingResistance_LinkLVWinding;
+            this.grid1[RHDR2, CSTARTFREQ].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestDFR_Frequencies;
+            this.grid1[RHDR3, CHV_LABEL].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTab_TapChanger;
+            this.grid1[RHDR3, CLV_LABEL].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTab_TapChanger;
+            this.grid1[RHDR3, CHV_TCPOS].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTaps_Position;
+            this.grid1[RHDR3, CLV_TCPOS].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppTaps_Position;
+            this.grid1[RHDR3, CSTARTFREQ].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestFDS_StartFrequencyHeader;
+            this.grid1[RHDR3, CSTOPFREQ].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestFDS_StopFrequencyHeader;
+            this.grid1[RHDR2, CRED_LEAD].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_RedLead;
+            this.grid1[RHDR2, SFRATestRowScanEditor.CBLACK_LEAD].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_BlackLead;
+            this.grid1[RHDR2, SFRATestRowScanEditor.CSHORTED].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_Shorted;
+            this.grid1[RHDR2, SFRATestRowScanEditor.CGROUNDED].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.SFRA_Testplan_Grounded;
         }
 
         protected override void OnLayout(System.Windows.Forms.LayoutEventArgs e)
@@ -262,7 +262,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (iThisRelRowMax > iRowStart)
                     {
                         for (int cx = 1; cx <= CGROUNDED; cx++)
-                            this.grid1.Model.CoveredRanges.Add(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(4, cx, this.grid1.RowCount, cx));
+                            this.grid1.Model.CoveredRanges.Add(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(RFIRSTDATA, cx, this.grid1.RowCount, cx));
                     }
 
                 }
