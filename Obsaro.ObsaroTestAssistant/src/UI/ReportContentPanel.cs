@@ -322,51 +322,51 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void InitializeLiterals()
 		{
-			gridReportSelection[ 1, 2 ].Text = "Report Selection Options";
-			gridReportSelection[ 2, 2 ].Text = SR.ReportContent_Test;
+			gridReportSelection[ BNR, LBL ].Text = "Report Selection Options";
+			gridReportSelection[ HDR, LBL ].Text = SR.ReportContent_Test;
 			// Clears the designer's "Test Data" header on the checkbox column.
 			gridReportSelection[ 2, 3 ].Text = "";
 
-			gridReportSelection[ 3, 2 ].Text = SR.ReportContent_OverallTests;
-			gridReportSelection[ 4, 2 ].Text = SR.ReportContent_ExternalRefTests;
-			gridReportSelection[ 5, 2 ].Text = SR.ReportContent_BushingTests;
-			gridReportSelection[ 6, 2 ].Text = SR.ReportContent_BushingHotCollarTests;
-			gridReportSelection[ 7, 2 ].Text = SR.ReportContent_ContactResistanceTests;
-			gridReportSelection[ 8, 2 ].Text = SR.ReportContent_CoreGroundTests;
-			gridReportSelection[ 9, 2 ].Text = SR.ReportContent_DialectricAbsorptionTests;
-			gridReportSelection[ 10, 2 ].Text = SR.ReportContent_ObsaroRatio;
-			gridReportSelection[ 11, 2 ].Text = SR.ReportContent_TurnsRatio;
-			gridReportSelection[ 12, 2 ].Text = SR.ReportContent_Excitation;
-			gridReportSelection[ 13, 2 ].Text = SR.ReportContent_IexPlot;
-			gridReportSelection[ 14, 2 ].Text = SR.ReportContent_InsulationResistanceTest;
-			gridReportSelection[ 16, 2 ].Text = SR.ReportContent_OutageConditionsTests;
-			gridReportSelection[ 17, 2 ].Text = SR.ReportContent_DissolvedGasAnalysis;
-			gridReportSelection[ 18, 2 ].Text = SR.ReportContent_GasTest;
-			gridReportSelection[ 19, 2 ].Text = SR.ReportContent_GasSpaceTest;
-			gridReportSelection[ 20, 2 ].Text = SR.ReportContent_OilQuality;
-			gridReportSelection[ 21, 2 ].Text = SR.ReportContent_WaterContent;
-			gridReportSelection[ 22, 2 ].Text = SR.ReportContent_InsulatingFluidTests;
-            gridReportSelection[ 24, 2 ].Text = SR.ReportContent_SurgeArresterTests;
-            gridReportSelection[ 25, 2 ].Text = SR.ReportContent_ManualWindingResistanceTests;
-            gridReportSelection[ 26, 2 ].Text = SR.ReportContent_LeakageReactanceTests;
-            gridReportSelection[ 27, 2 ].Text = SR.ReportContent_ElectromagneticProbeTest;
-            gridReportSelection[ 28, 2 ].Text = SR.ReportContent_HighPotentialTests;
-            gridReportSelection[ 29, 2 ].Text = SR.ReportContent_CapBankPlot;
-            gridReportSelection[ 30, 2 ].Text = SR.ReportContent_CapBankTests;
-            gridReportSelection[ 32, 2 ].Text = SR.ReportContent_RMPlot;
+			gridReportSelection[ OVRL, LBL ].Text = SR.ReportContent_OverallTests;
+			gridReportSelection[ EXTN, LBL ].Text = SR.ReportContent_ExternalRefTests;
+			gridReportSelection[ BSHT, LBL ].Text = SR.ReportContent_BushingTests;
+			gridReportSelection[ BHC, LBL ].Text = SR.ReportContent_BushingHotCollarTests;
+			gridReportSelection[ CRES, LBL ].Text = SR.ReportContent_ContactResistanceTests;
+			gridReportSelection[ CGRD, LBL ].Text = SR.ReportContent_CoreGroundTests;
+			gridReportSelection[ DIAB, LBL ].Text = SR.ReportContent_DialectricAbsorptionTests;
+			gridReportSelection[ DRAT, LBL ].Text = SR.ReportContent_ObsaroRatio;
+			gridReportSelection[ MTTR, LBL ].Text = SR.ReportContent_TurnsRatio;
+			gridReportSelection[ IEXT, LBL ].Text = SR.ReportContent_Excitation;
+			gridReportSelection[ IEXP, LBL ].Text = SR.ReportContent_IexPlot;
+			gridReportSelection[ INSR, LBL ].Text = SR.ReportContent_InsulationResistanceTest;
+			gridReportSelection[ OUTG, LBL ].Text = SR.ReportContent_OutageConditionsTests;
+			gridReportSelection[ DGA, LBL ].Text = SR.ReportContent_DissolvedGasAnalysis;
+			gridReportSelection[ GAST, LBL ].Text = SR.ReportContent_GasTest;
+			gridReportSelection[ GASP, LBL ].Text = SR.ReportContent_GasSpaceTest;
+			gridReportSelection[ OILQ, LBL ].Text = SR.ReportContent_OilQuality;
+			gridReportSelection[ WATR, LBL ].Text = SR.ReportContent_WaterContent;
+			gridReportSelection[ INSF, LBL ].Text = SR.ReportContent_InsulatingFluidTests;
+            gridReportSelection[ SARR, LBL ].Text = SR.ReportContent_SurgeArresterTests;
+            gridReportSelection[ MANWRES, LBL ].Text = SR.ReportContent_ManualWindingResistanceTests;
+            gridReportSelection[ LEAK, LBL ].Text = SR.ReportContent_LeakageReactanceTests;
+            gridReportSelection[ EMPR, LBL ].Text = SR.ReportContent_ElectromagneticProbeTest;
+            gridReportSelection[ HIPO, LBL ].Text = SR.ReportContent_HighPotentialTests;
+            gridReportSelection[ CAPB, LBL ].Text = SR.ReportContent_CapBankPlot;
+            gridReportSelection[ CAPR, LBL ].Text = SR.ReportContent_CapBankTests;
+            gridReportSelection[ RMPL, LBL ].Text = SR.ReportContent_RMPlot;
             // Row 15 is labelled out of order; the row numbers, not the statement order, decide
             // placement.
-            gridReportSelection[ 15, 2 ].Text = SR.ReportContent_CT;
-			gridReportSelection[ 23, 2 ].Text = SR.ReportContent_Visual;
-			gridReportSelection[ 31, 2 ].Text = SR.ReportContent_CapTests;
-			gridReportSelection[ 33, 2 ].Text = SR.ReportContent_LVTTRTests;
-			gridReportSelection[ 34, 2 ].Text = SR.ReportContent_ConfigurableContactResistanceTests;
+            gridReportSelection[ CT, LBL ].Text = SR.ReportContent_CT;
+			gridReportSelection[ VISU, LBL ].Text = SR.ReportContent_Visual;
+			gridReportSelection[ CAPT, LBL ].Text = SR.ReportContent_CapTests;
+			gridReportSelection[ LVTR, LBL ].Text = SR.ReportContent_LVTTRTests;
+			gridReportSelection[ CCRR, LBL ].Text = SR.ReportContent_ConfigurableContactResistanceTests;
 			// Row 35 (DFR) gets no label and is hidden. SetReportOptions always excludes DFR to
 			// match.
 			gridReportSelection.HideRows[ DFRT ] = true;
-			gridReportSelection[ 36, 2 ].Text = SR.ReportContent_VFPFTests;
-			gridReportSelection[ 37, 2 ].Text = SR.ReportContent_WindingResistanceTests;
-			gridReportSelection[ 38, 2 ].Text = SR.ReportContent_WindingResistancePlot;
+			gridReportSelection[ VFPFT, LBL ].Text = SR.ReportContent_VFPFTests;
+			gridReportSelection[ WRES, LBL ].Text = SR.ReportContent_WindingResistanceTests;
+			gridReportSelection[ WRESPLOT, LBL ].Text = SR.ReportContent_WindingResistancePlot;
 
 			gridReportContent[ 1, 2 ].Text = SR.ReportContent_Options;
 			gridReportContent[ 2, 2 ].Text = SR.ReportContent_Option;
