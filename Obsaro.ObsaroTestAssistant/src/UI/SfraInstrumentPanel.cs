@@ -579,7 +579,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     InstrumentDiagnosticInProgress = true;
 
                     //make the new selection into the global instrument structure
-                    Test.DTAInstrument.SelectedInstrument = (MInstrument)m_cInstruments[e.RowIndex - s_ixRow1stInstrument];
+                    Test.DTAInstrument.SelectedInstrument = m_cInstruments[e.RowIndex - s_ixRow1stInstrument];
                     s_oLog.Debug(string.Format("  Selecting Instrument: {0}", Test.DTAInstrument.SelectedInstrument.SerialNumber));
 
                     try
@@ -797,8 +797,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void EnableWidgets(bool bEnable)
         {
             // Verify needs exactly one selected row as well as the enable flag.
-            bool bIndex = grid1.SelectedRows.Count == 1;
-            btnVerify.Enabled = bEnable && bIndex;
+            btnVerify.Enabled = bEnable && grid1.SelectedRows.Count == 1;
 
             chkDiscoverLan.Enabled = chkDiscoverSerial.Enabled = chkResetNetwork.Enabled =
                 chkDiscoverBluetooth.Enabled = chkSpecificSerial.Enabled = bEnable;
