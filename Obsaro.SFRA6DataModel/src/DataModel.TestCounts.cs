@@ -319,11 +319,8 @@ namespace Obsaro.SFRA6DataModel
         /// returns the number of SFRA standard tests with results over all sessions
         /// </summary>
         /// <returns></returns>
-        public Int32 GetSessionCountWithSFRAStandardTestResults()
+        public Int32 GetSFRAStandardTestCountOverAllSessions()
         {
-            // This adds up test counts across sessions, so despite the name it returns a number of
-            // tests, not a number of sessions. Two sessions with 3 and 1 standard tests with
-            // results give 4.
             int iCount = 0;
             foreach (DtaSession oSession in this.DtaSession)
             {

@@ -463,7 +463,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					TestForAddListEntry ( ixRow, ixColumn, s_cLocations, (string)oNewValue );
 					break;
 				case "Configuration":
-					int iStandardTests = m_oModel.GetSessionCountWithSFRAStandardTestResults();
+					int iStandardTests = m_oModel.GetSFRAStandardTestCountOverAllSessions();
 					DialogResult res = DialogResult.Yes;
 
 					// The prompt appears only when some session holds SFRA standard test results.

@@ -893,7 +893,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
       /// </summary>
       private bool ConfirmConfigurationOrPhaseChange(string sOldWindingConfig, string sNewWindingConfig)
       {
-        int iCountWithSFRAResults = m_oModel.GetSessionCountWithSFRAStandardTestResults();
+        int iCountWithSFRAResults = m_oModel.GetSFRAStandardTestCountOverAllSessions();
 
         DialogResult oRetVal = DialogResult.Yes;
         // The prompt appears only when some session already holds SFRA standard test results.
