@@ -210,7 +210,7 @@ namespace Obsaro.DtaInstrument
             if (IsSimulated) return true; 
 
             EInstrument iType = EInstrument.Undefined;
-            string firmRevision = "";
+            string serialNumber = "";
             uint firmMajor;
             uint firmMinor;
 
@@ -234,9 +234,7 @@ namespace Obsaro.DtaInstrument
 
             if (cmdGood)
             {
-                // Despite its name, firmRevision holds the serial number. It is compared with
-                // m_sSerialNumber, which CanConnect set from the same formatting of iSerialNumber.
-                firmRevision = String.Format("{0}", m4IID.iSerialNumber);
+                serialNumber = String.Format("{0}", m4IID.iSerialNumber);
             }
 
             bool rValue = false;
@@ -245,7 +243,7 @@ namespace Obsaro.DtaInstrument
                 // Both the serial number and the firmware revision string must match the values
                 // saved in CanConnect. A serial read failure leaves the string empty, so the check
                 // fails.
-                if (firmRevision == m_sSerialNumber)
+                if (serialNumber == m_sSerialNumber)
                 {
                     if (revision == m_sFirmwareRevision)
                     {
