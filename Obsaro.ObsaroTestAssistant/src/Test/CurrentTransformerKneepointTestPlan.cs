@@ -53,20 +53,18 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 double dStopKiloVolt = oCurrentTransformerKneepointTest.MaxkV;
 
-                // Despite the name, the points are in kV: GenerateVoltagePoints divides its volt
-                // values by 1000.
-                List<double> cTeravoltPoints = GenerateVoltagePoints(dStopKiloVolt, oCurrentTransformerKneepointTest.Source);
+                List<double> cKiloVoltPoints = GenerateVoltagePoints(dStopKiloVolt, oCurrentTransformerKneepointTest.Source);
 
-                for (int Indx = 0; Indx < cTeravoltPoints.Count; Indx++)
+                for (int Indx = 0; Indx < cKiloVoltPoints.Count; Indx++)
                 {
-                    double dTeravolts = cTeravoltPoints[Indx];
-                    KneepointTestParameters oParams = new KneepointTestParameters(dTeravolts, oCurrentTransformerKneepointTest.GetCircuitDescription(eHVMode),
+                    double dKiloVolts = cKiloVoltPoints[Indx];
+                    KneepointTestParameters oParams = new KneepointTestParameters(dKiloVolts, oCurrentTransformerKneepointTest.GetCircuitDescription(eHVMode),
                         Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.BaseFrequency_50Hz :
                         EBaseFrequency.BaseFrequency_60Hz);
                     oParams.Source = oCurrentTransformerKneepointTest.Source;
                     oParams.MaxkV = oCurrentTransformerKneepointTest.MaxkV;
                     oParams.MaxA = oCurrentTransformerKneepointTest.MaxA;
-                    oParams.VoltagePoint_kV = dTeravolts;
+                    oParams.VoltagePoint_kV = dKiloVolts;
                     oParams.GridRow = cGridRows[rows];
                     oParams.TestRow = selectedRow;
                     ctKneepointTestParameters_list.Add(oParams);
