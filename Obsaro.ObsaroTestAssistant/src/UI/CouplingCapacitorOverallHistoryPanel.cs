@@ -118,19 +118,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					oGrid.SetCellValue(2, 27, SR.TestHist_NoDiagnosticTests);
 				}
-				// Despite its name, columnSelected holds the grid row for the current session,
-				// s_ixRow1st plus ixSession.
-				int columnSelected = s_ixRow1st - 1;
+				int ixRow = s_ixRow1st - 1;
 				for (int ixSession = 0; ixSession < cSession; ixSession++)
 				{
-					columnSelected++;
+					ixRow++;
 					DtaSession oSession = lSession[ixSession];
 					oGrid.SetCellValue(s_ixRow1st + ixSession, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
 
-					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 1, columnSelected, 1));
-					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 8, columnSelected, 8));
-					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 26, columnSelected, 26));
-					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(columnSelected, 31, columnSelected, 31));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(ixRow, 1, ixRow, 1));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(ixRow, 8, ixRow, 8));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(ixRow, 26, ixRow, 26));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(ixRow, 31, ixRow, 31));
 
 					List<CouplingCapacitorOverallTest> lCouplingCapacitorOverallTest = m_oModel.GetCouplingCapacitorOverallTestList(oSession);
 
@@ -142,19 +140,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 						if (oCouplingCapacitorOverallTest != null)
 						{
-							oGrid.SetCellValue(columnSelected, 7, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.RequestedTestkV, "0.000"));
-							oGrid.SetCellValue(columnSelected, 9, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.TestkV, "0.000"));
-							oGrid.SetCellValue(columnSelected, 10, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.mA, "0.000"));
-							oGrid.SetCellValue(columnSelected, 11, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Watts, "0.000"));
+							oGrid.SetCellValue(ixRow, 7, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.RequestedTestkV, "0.000"));
+							oGrid.SetCellValue(ixRow, 9, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.TestkV, "0.000"));
+							oGrid.SetCellValue(ixRow, 10, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.mA, "0.000"));
+							oGrid.SetCellValue(ixRow, 11, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Watts, "0.000"));
 							// Columns 22 and 23 are written again just after SetupLossFactorCells,
 							// with three decimal power factor values.
-							SetupLossFactorCells(oGrid, columnSelected, 22, 23, oCouplingCapacitorOverallTest);
+							SetupLossFactorCells(oGrid, ixRow, 22, 23, oCouplingCapacitorOverallTest);
 
-							oGrid.SetCellValue(columnSelected, 22, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Pfm, "0.000"));
-							oGrid.SetCellValue(columnSelected, 23, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Pfc, "0.000"));
-							oGrid.SetCellValue(columnSelected, 24, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.MeasuredCapacitance, "0.0"));
-							SetupHistoryPanelRatingCells(oGrid, columnSelected, 27, oCouplingCapacitorOverallTest);
-							SetupInlineNoteCells(oGrid, columnSelected, 32, 33, oCouplingCapacitorOverallTest);
+							oGrid.SetCellValue(ixRow, 22, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Pfm, "0.000"));
+							oGrid.SetCellValue(ixRow, 23, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Pfc, "0.000"));
+							oGrid.SetCellValue(ixRow, 24, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.MeasuredCapacitance, "0.0"));
+							SetupHistoryPanelRatingCells(oGrid, ixRow, 27, oCouplingCapacitorOverallTest);
+							SetupInlineNoteCells(oGrid, ixRow, 32, 33, oCouplingCapacitorOverallTest);
 						}
 					}
 				}
