@@ -223,10 +223,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 case "MOVE":
 
-                    // Despite the name, this value is the session's list index set as the button
-                    // tag.
-                    int sessionId = (int)oTag;
-                    m_oModel.SelectDtaSession(sessionId);
+                    // The button's tag holds the session's list index.
+                    int ixSession = (int)oTag;
+                    m_oModel.SelectDtaSession(ixSession);
                     DtaDispatcher.InitializeSessionNavigator();
                     repaintTabs = true;
                     break;
