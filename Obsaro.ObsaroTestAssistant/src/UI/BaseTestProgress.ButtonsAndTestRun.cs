@@ -812,7 +812,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ((M7x00Instrument)m_oInstrument).VoltageOrCurrentScale = oDevelopDialog.VoltageOrCurrentScale;
                 ((M7x00Instrument)m_oInstrument).VoltageOrCurrentRange = oDevelopDialog.VoltageOrCurrentRange;
                 ((M7x00Instrument)m_oInstrument).DCCurrentLimit = oDevelopDialog.DCCurrentLimit;
-                ((M7x00Instrument)m_oInstrument).DCDeciVoltageLimit = oDevelopDialog.DCMilliVoltageLimit;
+                ((M7x00Instrument)m_oInstrument).DCDeciVoltageLimit = oDevelopDialog.DCDeciVoltageLimit;
                 ((M7x00Instrument)m_oInstrument).MaxMessage6sPerSecond = oDevelopDialog.MaximumMsg6sPerSecond;
                 ((M7x00Instrument)m_oInstrument).DFR_VLF_Insert55HzTest = oDevelopDialog.DFR_VLF_Insert55HzTest;
                 m_oInstrument.SetChannelReadTimeOut(oDevelopDialog.ReadTimeOut);

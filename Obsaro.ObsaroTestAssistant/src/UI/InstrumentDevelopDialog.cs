@@ -67,9 +67,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public int DCCurrentLimit { get { return (int)numDCCurrentLimit.Value; } }
 
         /// <summary>
-        /// The DC voltage limit, in the unit the dialog was given (the instrument's DCDeciVoltageLimit).
+        /// The DC voltage limit in 0.1 V units, as the instrument's DCDeciVoltageLimit.
         /// </summary>
-        public int DCMilliVoltageLimit { get { return (int)numDCVoltageLimit.Value; } }
+        public int DCDeciVoltageLimit { get { return (int)numDCVoltageLimit.Value; } }
 
         public int ReadTimeOut { get { return (int)numReadTimeOut.Value; } }
 
