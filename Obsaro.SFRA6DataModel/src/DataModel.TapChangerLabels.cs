@@ -529,7 +529,7 @@ namespace Obsaro.SFRA6DataModel
                 if (cWindingTCRefs.Count > 0)
                 {
                     string sHeader = BuildWindingHeader(this.ApparatusType, eWinding);
-                    string sLabel = this.BuildTapChangerLabelWithoutDiscrimator(cWindingTCRefs);
+                    string sLabel = this.BuildTapChangerLabelWithoutDiscriminator(cWindingTCRefs);
 
                     if (oSB.Length > 0)
                         oSB.Append("  ");
@@ -574,7 +574,7 @@ namespace Obsaro.SFRA6DataModel
         /// <summary>
         /// Tap positions only, joined by "/", with no DETC/OLTC names. For example, "3/N/A".
         /// </summary>
-        public string BuildTapChangerLabelWithoutDiscrimator(List<TapChangerRefFields> cTCRefs)
+        public string BuildTapChangerLabelWithoutDiscriminator(List<TapChangerRefFields> cTCRefs)
         {
             if (cTCRefs.Count == 0)
                 return string.Empty;

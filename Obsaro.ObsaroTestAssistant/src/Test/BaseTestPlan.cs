@@ -323,7 +323,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 List<TapChangerRefFields> cRefs = oTapChangers.ReferencesByWinding(m_oModel, eWinding);
                 if (cRefs.Count > 0)
                 {
-                    oRow.AddRow(DataModel.BuildWindingHeader(m_oModel.ApparatusType, eWinding), m_oModel.BuildTapChangerLabelWithoutDiscrimator(cRefs));
+                    oRow.AddRow(DataModel.BuildWindingHeader(m_oModel.ApparatusType, eWinding), m_oModel.BuildTapChangerLabelWithoutDiscriminator(cRefs));
                 }
             }
         }
