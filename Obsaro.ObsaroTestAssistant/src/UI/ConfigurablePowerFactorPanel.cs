@@ -527,7 +527,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		bool ValidateRows()
 		{
-			if (! ValidateTestConnection()) return false;
+			if (! ValidateSpecimen()) return false;
 			if (! ValidateVoltage()) return false;
 			if (! ValidateCircuitDescription ()) return false;
 			return ValidateLineConfiguration();
@@ -596,7 +596,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			return bIsValid;
 		}
 
-		bool ValidateTestConnection()
+		bool ValidateSpecimen()
 		{
 			bool bIsValid = true;
 			List<int> cInvalidRows = new List<int>();
@@ -604,8 +604,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				int iTestRow = GridRowToTestRow(iRow);
 				ConfigurablePowerFactorTest oCurrentRow = m_oModel.GetConfigurablePowerFactorTestList()[iTestRow];
-				// Despite the method name, this rejects rows with an empty specimen description,
-				// and the message names the Specimen column.
 				if (oCurrentRow.Description == String.Empty || oCurrentRow.Description.Length == 0)
 				{
 					bIsValid = false;
