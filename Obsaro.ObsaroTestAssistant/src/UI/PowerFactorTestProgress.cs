@@ -28,15 +28,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         protected override void ConfigureMeters()
         {
-            // The value is a voltage in kV despite the variable name; it becomes the full scale of
-            // the left meter.
-            double dAmpsMax = GetVoltageMax();
+            // The maximum voltage in kV becomes the full scale of the left meter.
+            double dKiloVoltsMax = GetVoltageMax();
 
             //Left meter is VoltMeter. Round up to next max of 1 kV.
-            dAmpsMax = Math.Ceiling(dAmpsMax);
+            dKiloVoltsMax = Math.Ceiling(dKiloVoltsMax);
             // A maximum of 2.3 kV rounds up to a 3 kV full scale, so the highest requested voltage
             // never pegs the needle.
-            m_oLeftMeter = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, dAmpsMax);
+            m_oLeftMeter = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, dKiloVoltsMax);
 
             //Middle Meter is either PF or InputI, right is either C or OutputI
             if (m_bIsResonatorTest)
