@@ -24,9 +24,8 @@ namespace Obsaro.Dta.Reporting.Services
     {
       var item = new Item(parent);
 
-      // The switch is on the apparatus type, not on a tap changer, despite the variable name.
-      var tapChangerType = dtaModel.ApparatusType;
-      switch (tapChangerType)
+      var apparatusType = dtaModel.ApparatusType;
+      switch (apparatusType)
       {
         case EApparatus.TwoWindingTransformer:
           // Power transformers report leakage reactance only for the primary-to-secondary pair;
