@@ -697,12 +697,10 @@ namespace Obsaro.Dta.Reporting.Services
                     }
                     itemMainNameplate.Header = SR.DtaReport_MainNameplate_HeaderSpareBushingNameplate;
                     var sBil = spareBushingNameplate.BIL.Report(SR.DtaReport_kV);
-                    // Despite the variable names, the pF fields go under the power factor labels
-                    // and the Cap fields go under the capacitance labels.
-                    var c1Capacitance = spareBushingNameplate.C1pF.Report();
-                    var c1 = spareBushingNameplate.C1Cap.Report();
-                    var c2Capacitance = spareBushingNameplate.C2pF.Report();
-                    var c2 = spareBushingNameplate.C2Cap.Report();
+                    var c1PowerFactor = spareBushingNameplate.C1pF.Report();
+                    var c1Capacitance = spareBushingNameplate.C1Cap.Report();
+                    var c2PowerFactor = spareBushingNameplate.C2pF.Report();
+                    var c2Capacitance = spareBushingNameplate.C2Cap.Report();
 
                     var mainNameplateItemsListSpareBushing = new List<MainNameplateItem>()
                     {
@@ -716,8 +714,8 @@ namespace Obsaro.Dta.Reporting.Services
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_StockNumber, spareBushingNameplate.StockNumber, SR.DtaReport_MainNameplate_Other, spareBushingNameplate.Other),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_SONumber, spareBushingNameplate.SONumber, SR.DtaReport_MainNameplate_BIL, sBil),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_kv, spareBushingNameplate.kV.Report(), SR.DtaReport_MainNameplate_Amps, spareBushingNameplate.Amps.Report()),
-                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_C1PercentagePowerFactor, c1Capacitance, SR.DtaReport_MainNameplate_C2PercentagePowerFactor, c2Capacitance),
-                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_C1Capacitance, c1, SR.DtaReport_MainNameplate_C2Capacitance, c2)
+                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_C1PercentagePowerFactor, c1PowerFactor, SR.DtaReport_MainNameplate_C2PercentagePowerFactor, c2PowerFactor),
+                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_C1Capacitance, c1Capacitance, SR.DtaReport_MainNameplate_C2Capacitance, c2Capacitance)
                     };
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListSpareBushing);
                     break;
