@@ -179,15 +179,11 @@ namespace Obsaro.SFRA6DataModel
 			set { m_oROIRAux = value; }
 		}
 		
-		/// <summary>
-		/// Despite the list-style field prefix, this is a single object whose own ConvertObject
-		/// yields the rotor IR test rows.
-		/// </summary>
 		[XmlElement("roir_60_test")]
 		public OldROIRTest ROIRTest
 		{
-			get { return m_cROIRTest; }
-			set { m_cROIRTest = value; }
+			get { return m_oROIRTest; }
+			set { m_oROIRTest = value; }
 		}
 		
 		[XmlElement("roda_60_aux")]
@@ -311,7 +307,7 @@ namespace Obsaro.SFRA6DataModel
 			retVal.RotorIRTest.TestInstrument.Mfr = m_oROIRAux.Mfr;
 			retVal.RotorIRTest.TestInstrument.Model = m_oROIRAux.Model;
 			retVal.RotorIRTest.TestInstrument.SerialNumber = m_oROIRAux.SerialNumber;
-			retVal.RotorIRTest.TestRows = m_cROIRTest.ConvertObject();
+			retVal.RotorIRTest.TestRows = m_oROIRTest.ConvertObject();
 
 			retVal.RotorDATest.TestInstrument.Mfr = m_oRODAAux.Mfr;
 			retVal.RotorDATest.TestInstrument.Model = m_oRODAAux.Model;
@@ -419,7 +415,7 @@ namespace Obsaro.SFRA6DataModel
 		private List<OldSCTest>							m_cSCTest = new List<OldSCTest>();
 		private OldROTest								m_oROTest = new OldROTest();
 		private OldROIRAux								m_oROIRAux = new OldROIRAux();
-		private OldROIRTest								m_cROIRTest = new OldROIRTest();
+		private OldROIRTest								m_oROIRTest = new OldROIRTest();
 		private OldRODAAux								m_oRODAAux = new OldRODAAux();
 		private List<OldRODATest>						m_cRODATest = new List<OldRODATest>();
 		private OldROWRAux								m_oROWRAux = new OldROWRAux();
