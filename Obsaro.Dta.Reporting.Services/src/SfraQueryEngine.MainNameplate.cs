@@ -255,37 +255,35 @@ namespace Obsaro.Dta.Reporting.Services
                     };
                     data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListCurrentTransformer);
                     break;
-                // The variables in this case are named for capacitor or current transformers, but
-                // they hold the potential transformer nameplate.
                 case IO.EApparatus.PotentialTransformer:
-                    PotentialTransformerNameplate capacitorTransformerNameplate = dtaModel.Nameplate as PotentialTransformerNameplate;
-                    if (capacitorTransformerNameplate is null)
+                    PotentialTransformerNameplate potentialTransformerNameplate = dtaModel.Nameplate as PotentialTransformerNameplate;
+                    if (potentialTransformerNameplate is null)
                     {
                         break;
                     }
                     itemMainNameplate.Header = SR.DtaReport_MainNameplate_HeaderPotentialTransformerNameplate;
-                    var weightCT = capacitorTransformerNameplate.Weight.Report(capacitorTransformerNameplate.WeightUnits.Report());
-                    var oilVolumeCT = capacitorTransformerNameplate.OilVolume.Report(capacitorTransformerNameplate.OilVolumeUnits.Report());
-                    var BILCT = capacitorTransformerNameplate.BIL.Report(SR.DtaReport_kV);
+                    var ptWeight = potentialTransformerNameplate.Weight.Report(potentialTransformerNameplate.WeightUnits.Report());
+                    var ptOilVolume = potentialTransformerNameplate.OilVolume.Report(potentialTransformerNameplate.OilVolumeUnits.Report());
+                    var ptBIL = potentialTransformerNameplate.BIL.Report(SR.DtaReport_kV);
                     // The three voltages are joined by commas with no spaces, for example "a,b,c".
-                    var PtKVString = string.Format("{0},{1},{2}", capacitorTransformerNameplate.kV0.Report(), capacitorTransformerNameplate.kV1.Report(), capacitorTransformerNameplate.kV2.Report());
+                    var PtKVString = string.Format("{0},{1},{2}", potentialTransformerNameplate.kV0.Report(), potentialTransformerNameplate.kV1.Report(), potentialTransformerNameplate.kV2.Report());
 
-                    var mainNameplateItemsListCapacitorTransformer = new List<MainNameplateItem>()
+                    var mainNameplateItemsListPotentialTransformer = new List<MainNameplateItem>()
                     {
-                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_Company, company, SR.DtaReport_MainNameplate_SerialNumber, capacitorTransformerNameplate.SerialNumber),
-                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_Location, location, SR.DtaReport_MainNameplate_SpecialID, capacitorTransformerNameplate.SpecialId),
+                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_Company, company, SR.DtaReport_MainNameplate_SerialNumber, potentialTransformerNameplate.SerialNumber),
+                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_Location, location, SR.DtaReport_MainNameplate_SpecialID, potentialTransformerNameplate.SpecialId),
                         new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_Division, division, SR.DtaReport_MainNameplate_CircuitDesignation, circuitDesignation),
-                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_Manufacturer, capacitorTransformerNameplate.Mfr, SR.DtaReport_MainNameplate_Class, string.Empty),
-                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_YearManufactured, capacitorTransformerNameplate.YearOfMfg.Report(false), SR.DtaReport_MainNameplate_ApparatusType, capacitorTransformerNameplate.Apparatus_Type),
-                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_MfrLocation, capacitorTransformerNameplate.MfgLocation, SR.DtaReport_MainNameplate_InsulationType, capacitorTransformerNameplate.InsulationType.Report()),
-                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_Catalog, capacitorTransformerNameplate.Style, SR.DtaReport_MainNameplate_Weight, weightCT),
-                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_Impedance, capacitorTransformerNameplate.Impedance.Report(), SR.DtaReport_MainNameplate_BIL, BILCT),
-                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_OilVolume, oilVolumeCT, SR.DtaReport_MainNameplate_VARating, capacitorTransformerNameplate.Va0.Report()),
+                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_Manufacturer, potentialTransformerNameplate.Mfr, SR.DtaReport_MainNameplate_Class, string.Empty),
+                        new MainNameplateItem(itemMainNameplate.Id, SR.DtaReport_MainNameplate_YearManufactured, potentialTransformerNameplate.YearOfMfg.Report(false), SR.DtaReport_MainNameplate_ApparatusType, potentialTransformerNameplate.Apparatus_Type),
+                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_MfrLocation, potentialTransformerNameplate.MfgLocation, SR.DtaReport_MainNameplate_InsulationType, potentialTransformerNameplate.InsulationType.Report()),
+                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_Catalog, potentialTransformerNameplate.Style, SR.DtaReport_MainNameplate_Weight, ptWeight),
+                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_Impedance, potentialTransformerNameplate.Impedance.Report(), SR.DtaReport_MainNameplate_BIL, ptBIL),
+                        new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_OilVolume, ptOilVolume, SR.DtaReport_MainNameplate_VARating, potentialTransformerNameplate.Va0.Report()),
                         new MainNameplateItem(itemMainNameplate.Id,  SR.DtaReport_MainNameplate_kv, PtKVString, string.Empty, string.Empty),
 
 
                     };
-                    data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListCapacitorTransformer);
+                    data.MainNameplateItemsDictionary.Add(itemMainNameplate.Id, mainNameplateItemsListPotentialTransformer);
                     break;
                 // Dry-type units use the generic nameplate header, not a type-specific one.
                 case IO.EApparatus.DryTypeTransformer:
