@@ -150,25 +150,17 @@ namespace Obsaro.DtaInstrument
             get { return m_dOutputMilliAmps; }
             set { m_dOutputMilliAmps = value; }
         }
-        private double m_dOvertempVal;
-        /// <summary>
-        /// This property is backed by a field named for an overtemperature value, so the stored
-        /// number is whatever the caller assigns as peak voltage.
-        /// </summary>
+        private double m_dMaxPeakVoltage;
         public double MaxPeakVoltage
         {
-            get { return m_dOvertempVal; }
-            set { m_dOvertempVal = value; }
+            get { return m_dMaxPeakVoltage; }
+            set { m_dMaxPeakVoltage = value; }
         }
-        private double m_dCooldownTemp;
-        /// <summary>
-        /// Backed by a field named for a cooldown temperature; the value is whatever the caller
-        /// assigns as peak current.
-        /// </summary>
+        private double m_dMaxPeakCurrent;
         public double MaxPeakCurrent
         {
-            get { return m_dCooldownTemp; }
-            set { m_dCooldownTemp = value; }
+            get { return m_dMaxPeakCurrent; }
+            set { m_dMaxPeakCurrent = value; }
         }
 
         private DATA_STATE m_eDataState;
