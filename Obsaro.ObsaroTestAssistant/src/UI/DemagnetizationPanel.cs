@@ -655,13 +655,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(ixTestSetFirstGridRowInGrid, CDELBTN, ixTestSetSecondGridRowInGrid, CDELBTN));
                     oGrid.SetBaseStyle(EGridBaseStyle.Data, GridRangeInfo.Cells(ixTestSetFirstGridRowInGrid, CNUMB, ixTestSetSecondGridRowInGrid, CLABEL));
 
-                    for (int zz = ixTestSetFirstGridRowInGrid; zz <= ixTestSetSecondGridRowInGrid; zz++)  // cover over empty horizontal area
+                    for (int ixRow = ixTestSetFirstGridRowInGrid; ixRow <= ixTestSetSecondGridRowInGrid; ixRow++)  // cover over empty horizontal area
                     {
                         // Each phase's result area spans three columns (8 to 10, 11 to 13, 14 to
                         // 16), which are merged into one cell per row.
-                        oGrid.CoveredRanges.Add(GridRangeInfo.Cells(zz, CCOMPLETED1, zz, CCOMPLETED1 + 2));
-                        oGrid.CoveredRanges.Add(GridRangeInfo.Cells(zz, CCOMPLETED2, zz, CCOMPLETED2 + 2));
-                        oGrid.CoveredRanges.Add(GridRangeInfo.Cells(zz, CCOMPLETED3, zz, CCOMPLETED3 + 2));
+                        oGrid.CoveredRanges.Add(GridRangeInfo.Cells(ixRow, CCOMPLETED1, ixRow, CCOMPLETED1 + 2));
+                        oGrid.CoveredRanges.Add(GridRangeInfo.Cells(ixRow, CCOMPLETED2, ixRow, CCOMPLETED2 + 2));
+                        oGrid.CoveredRanges.Add(GridRangeInfo.Cells(ixRow, CCOMPLETED3, ixRow, CCOMPLETED3 + 2));
                     }
 
                     oGrid.SetBaseStyle(EGridBaseStyle.DataBordered, GridRangeInfo.Cells(ixTestSetFirstGridRowInGrid, CCOMPLETED1, ixTestSetSecondGridRowInGrid, CCOMPLETED1));    // Set the cell borders..
