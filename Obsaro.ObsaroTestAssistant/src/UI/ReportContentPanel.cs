@@ -21,8 +21,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 	public class ReportContentPanel : DtaLeafPanelBase, ICellChangeListener
 	{
 		/// <summary>
-		/// Row indices in gridReportSelection. They must match the designer's range styles and the
-		/// literal row numbers in InitializeLiterals, and each one is also a case label in
+		/// Row indices in gridReportSelection. They must match the designer's range styles, and
+		/// InitializeLiterals labels the rows by them; each one is also a case label in
 		/// SetPreference. Row 1 is the banner, row 2 the column header, and option rows run 3..38.
 		/// </summary>
 		const int BNR = 1;   // Banner - header row excluded from loops
