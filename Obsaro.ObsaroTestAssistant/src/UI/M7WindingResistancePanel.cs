@@ -1562,7 +1562,7 @@ private bool ValidateFields(M7WindingResistanceTest oTest, ref string sMsg)
             bWrongConfig = ((TransformerNameplate)DtaDispatcher.Model.Nameplate).Configuration == EConfiguration.Wye;
             break;
         case EApparatus.ShuntReactor_1Phase:
-            // The reactor nameplate is read through TransformerNameplate to get its Configuration.
+            // Configuration is the one the reactor nameplate inherits from TransformerNameplate.
             bWrongConfig = ((ReactorNameplate)DtaDispatcher.Model.Nameplate).Configuration == EConfiguration.Wye;
             break;
         case EApparatus.VoltageRegulator:
