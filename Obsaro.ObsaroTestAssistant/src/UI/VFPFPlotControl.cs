@@ -291,8 +291,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             switch (eMeasurement)
                             {
                                 case EVfpfMeasurement.PF:
-                                    // Each result must be a PowerFactorTestBase; any other type
-                                    // throws an InvalidCastException here.
                                     dParamValue = oMinTest.VFPFTestResults[j].PfmAsLossFactorDisplay;
                                     break;
 
