@@ -407,8 +407,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string strAppName = string.Empty;
             if (DtaDispatcher.Model != null)
             {
-                // The cast assumes the shared localizer is an EnumLocalizer; any other localizer
-                // throws InvalidCastException here.
                 strAppName = CysaRo.CysaRo.Localizer.EnumString(typeof(EApparatus), DtaDispatcher.Model.ApparatusType);
             }
             DisplayHints(strAppName);
