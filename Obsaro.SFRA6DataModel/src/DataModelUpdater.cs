@@ -3928,7 +3928,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                // tests that reach test kV again are missed by the existing code, and tests are tested at a kV value not listed in the overall tests list
+                // fixes two faults of earlier code: tests that reach a test kV again were missed, and tests ran at a kV not listed in the overall tests list
                 iIdenticalVoltageCount++;
                 // A group with more rows than there are voltages cannot be fitted.
                 if (iIdenticalVoltageCount > cVoltages.Count)
@@ -4000,7 +4000,7 @@ namespace Obsaro.SFRA6DataModel
                             cVoltageList.Add(oTest.RequestedTestkV);
                         }
                     }
-                    // tests that reach test kV again are missed by the existing code, and tests are tested at a kV value not listed in the overall tests list
+                    // fixes two faults of earlier code: tests that reach a test kV again were missed, and tests ran at a kV not listed in the overall tests list
                     else if (oTest.GroupNumber == 0 && oTest.RequestedTestkV == cVoltageList[0] && cVoltageList.Count > 1)
                     {
                         cVoltageList.Add(oTest.RequestedTestkV);
