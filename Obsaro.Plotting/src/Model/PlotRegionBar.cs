@@ -184,7 +184,7 @@ namespace Obsaro.Plotting.Model
         /// case of plotting bar( step ) graph data.
         /// </summary>
         /// <example>
-        /// PeakCurrent-t5 2016.03.11  Added null/empty support for Quad Averages Plot but covers all. Will allow Open Points to have error bars for all events 
+        /// PeakCurrent-t5 2016.03.11 Added null/empty support for Quad Averages Plot but covers all. Will allow Open Points to have error bars for all events 
         /// when line is selected.  And null support to still show hard open points.
         /// </example>
         /// <param name="oInfo">The signal definition for which we want to add plot data from it.</param>
