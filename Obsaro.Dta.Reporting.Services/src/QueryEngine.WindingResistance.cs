@@ -238,7 +238,7 @@ namespace Obsaro.Dta.Reporting.Services {
           // rows, ordered A, B, C per test.
           for (int i = 0; i < phaseCount; i++) {
             NewWindingResistanceItem oRow = new NewWindingResistanceItem(item.Id);
-            EPhaseDesignations ePhaseDesignation = 0;
+            EPhaseDesignations ePhaseDesignation = EPhaseDesignations.Undefined;
             // MinValue marks a field as unset; it is replaced for every i below 3, which the phase
             // count guarantees.
             double actualCurrent = Double.MinValue;
