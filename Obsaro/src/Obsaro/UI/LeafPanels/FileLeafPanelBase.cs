@@ -541,7 +541,7 @@ namespace Obsaro.UI.LeafPanels {
 
 
 		protected void AdjustSelectorPostions() {
-			if( m_aoTypeInfo.Length < 3 ) {
+			if( m_aoTypeInfo.Length < MAX_TYPE_COUNT ) {
 				for( int i = 0; i < m_aoTypeInfo.Length; ++i ) {
 					// With fewer than three types, the remaining selectors are moved 25 pixels
 					// right.
