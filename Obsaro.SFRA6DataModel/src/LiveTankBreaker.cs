@@ -502,10 +502,7 @@ namespace Obsaro.SFRA6DataModel
                         dictList.Add(7, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C5, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(8, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C6, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(9, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S3, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
-                        // Key 10 is written with LTB_LAYOUTS, which is also 10; the key is a row
-                        // number, so changing the layout count would shift this row and break the
-                        // 1..n sequence that OverallConnections relies on.
-                        dictList.Add(LTB_LAYOUTS, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
+                        dictList.Add(10, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(11, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C8, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(12, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S4, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         break;
@@ -522,7 +519,7 @@ namespace Obsaro.SFRA6DataModel
                 dictList.Add(7, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C5, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(8, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C6, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(9, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S3, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
-                dictList.Add(LTB_LAYOUTS, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
+                dictList.Add(10, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(11, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C8, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(12, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S4, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
             }
@@ -548,7 +545,7 @@ namespace Obsaro.SFRA6DataModel
                         dictList.Add(7, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C5, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(8, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C6, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(9, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S3, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
-                        dictList.Add(LTB_LAYOUTS, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
+                        dictList.Add(10, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(11, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C8, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(12, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S4, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(13, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C9, LocalizedStrings.SR.LTL_J, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_K, string.Empty));
@@ -568,7 +565,7 @@ namespace Obsaro.SFRA6DataModel
                 dictList.Add(7, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C5, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(8, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C6, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(9, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S3, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
-                dictList.Add(LTB_LAYOUTS, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
+                dictList.Add(10, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(11, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C8, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(12, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S4, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 // In Dual mode these three rows leave the second lead and the LVR_M1 terminal
@@ -599,7 +596,7 @@ namespace Obsaro.SFRA6DataModel
                         dictList.Add(7, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C5, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(8, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C6, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(9, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S3, LocalizedStrings.SR.LTL_F, string.Empty, LocalizedStrings.SR.LTL_E, LocalizedStrings.SR.LTL_G, string.Empty));
-                        dictList.Add(LTB_LAYOUTS, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
+                        dictList.Add(10, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(11, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C8, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(12, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S4, LocalizedStrings.SR.LTL_H, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_G, string.Empty));
                         dictList.Add(13, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C9, LocalizedStrings.SR.LTL_J, string.Empty, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_K, string.Empty));
@@ -622,7 +619,7 @@ namespace Obsaro.SFRA6DataModel
                 dictList.Add(7, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C5, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(8, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C6, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(9, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S3, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
-                dictList.Add(LTB_LAYOUTS, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
+                dictList.Add(10, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C7, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(11, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C8, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(12, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_S4, LocalizedStrings.SR.LTL_F, LocalizedStrings.SR.LTL_H, LocalizedStrings.SR.LTL_G, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_E));
                 dictList.Add(13, new LiveTankOverallConnection(LocalizedStrings.SR.LTL_C9, LocalizedStrings.SR.LTL_J, LocalizedStrings.SR.LTL_L, LocalizedStrings.SR.LTL_K, LocalizedStrings.SR.LTL_I, LocalizedStrings.SR.LTL_M));
