@@ -75,7 +75,7 @@ namespace Obsaro.SFRA6DataModel
             set
             {
                 if (value == int.MinValue)
-                    m_iDETC = -1;
+                    m_iDETC = DataModel.NO_DETC_POSITION;
                 else
                     m_iDETC = value;
             }
@@ -91,7 +91,7 @@ namespace Obsaro.SFRA6DataModel
             set
             {
                 if (value == int.MinValue)
-                    m_iLTC = -1;
+                    m_iLTC = DataModel.NO_LTC_POSITION;
                 else
                     m_iLTC = value;
             }
