@@ -60,7 +60,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     // -1 is the stored value for "no position" whenever the loader supplies
                     // int.MinValue.
-                    m_iDETC = -1;
+                    m_iDETC = DataModel.NO_DETC_POSITION;
                 } // if
                 else
                 {
@@ -80,7 +80,7 @@ namespace Obsaro.SFRA6DataModel
                 // back to default
                 if (value == int.MinValue)
                 {
-                    m_iLTC = -1;
+                    m_iLTC = DataModel.NO_LTC_POSITION;
                 } // if
                 else
                 {
