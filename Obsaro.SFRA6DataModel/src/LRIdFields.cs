@@ -28,7 +28,7 @@ namespace Obsaro.SFRA6DataModel
                 // int.MinValue is stored as -1, so the position is always saved with a single
                 // sentinel value. A new instance holds 0.
                 if (value == int.MinValue)
-                    m_iDETC = -1;
+                    m_iDETC = DataModel.NO_DETC_POSITION;
                 else
                     m_iDETC = value;
             }
@@ -41,7 +41,7 @@ namespace Obsaro.SFRA6DataModel
             set
             {
                 if (value == int.MinValue)
-                    m_iLTC = -1;
+                    m_iLTC = DataModel.NO_LTC_POSITION;
                 else
                     m_iLTC = value;
             }
