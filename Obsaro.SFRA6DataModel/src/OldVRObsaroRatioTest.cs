@@ -101,8 +101,8 @@ namespace Obsaro.SFRA6DataModel
             ObsaroRatioTest oRatioTest = new ObsaroRatioTest();
 
             oRatioTest.RatioFields.V5LTCPosition = m_sLtc;
-            oRatioTest.RatioFields.DETCPosition = -1;
-            oRatioTest.RatioFields.LTCPosition = -1;
+            oRatioTest.RatioFields.DETCPosition = DataModel.NO_DETC_POSITION;
+            oRatioTest.RatioFields.LTCPosition = DataModel.NO_LTC_POSITION;
             oRatioTest.RatioFields.NPVolt2 = m_dNPVolt;
             oRatioTest.RatioFields.CalculatedRatio = m_dCalculatedRatio;
             oRatioTest.RatioFields.TestkV = m_dTestkV;
