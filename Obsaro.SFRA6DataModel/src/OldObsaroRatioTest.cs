@@ -16,8 +16,8 @@ namespace Obsaro.SFRA6DataModel
             // numeric DETC and LTC positions are set to -1 as unknown.
             obsaroRatioTest.RatioFields.V5DETCPosition = m_sTapPosition1;
             obsaroRatioTest.RatioFields.V5LTCPosition = m_sTapPosition2;
-            obsaroRatioTest.RatioFields.DETCPosition = -1;
-            obsaroRatioTest.RatioFields.LTCPosition = -1;
+            obsaroRatioTest.RatioFields.DETCPosition = DataModel.NO_DETC_POSITION;
+            obsaroRatioTest.RatioFields.LTCPosition = DataModel.NO_LTC_POSITION;
             obsaroRatioTest.RatioFields.NPVolt1 = m_dNPVolt1;
             obsaroRatioTest.RatioFields.NPVolt2 = m_dNPVolt2;
             obsaroRatioTest.RatioFields.CalculatedRatio = m_dCalculatedRatio;
