@@ -23,8 +23,8 @@ namespace Obsaro.SFRA6DataModel
 
       oTest.V5DETCPosition = m_sDETC;
       oTest.V5LTCPosition = m_sLTC;
-      oTest.DETCPosition = -1;
-      oTest.LTCPosition = -1;
+      oTest.DETCPosition = DataModel.NO_DETC_POSITION;
+      oTest.LTCPosition = DataModel.NO_LTC_POSITION;
 
       // Double.MinValue is the field default, so it marks a kV attribute that was absent from the
       // XML. Only a present value is copied, rounded to one decimal, e.g. 13.847 becomes 13.8.
