@@ -445,7 +445,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 // -1 is the position value used for a DETC position that could not be set. A
                 // single such item makes the whole list count as undefined.
-                if (Item.LReactanceFields.DETCPosition == -1)
+                if (Item.LReactanceFields.DETCPosition == DataModel.NO_DETC_POSITION)
                     return true;
             }
             return false;
@@ -473,10 +473,10 @@ namespace Obsaro.SFRA6DataModel
                     // test is forced to -1. A test cannot then point at a position of a tap
                     // changer that does not exist.
                     if (oDETCNP == null)
-                        ET.DETCPosition = -1;
+                        ET.DETCPosition = DataModel.NO_DETC_POSITION;
 
                     if (oLTCNP == null)
-                        ET.LTCPosition = -1;
+                        ET.LTCPosition = DataModel.NO_LTC_POSITION;
 
                 }
             }
@@ -527,10 +527,10 @@ namespace Obsaro.SFRA6DataModel
                 // Positions are cleared to -1 only for a tap changer missing from the model.
                 // Existing positions are kept.
                 if (oDETCNP == null)
-                    oFields.DETCPosition = -1;
+                    oFields.DETCPosition = DataModel.NO_DETC_POSITION;
 
                 if (oLTCNP == null)
-                    oFields.LTCPosition = -1;
+                    oFields.LTCPosition = DataModel.NO_LTC_POSITION;
             }
         }
 
