@@ -150,7 +150,7 @@ namespace Obsaro.SFRA6DataModel
                         // -1 is treated as not referring to the tap changer. The result is the
                         // number of tests that refer to it, not the number of sessions. For
                         // example, two exciting tests and one SFRA test referring to it make 3.
-                        if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                        if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                     }
                 }
 
@@ -160,7 +160,7 @@ namespace Obsaro.SFRA6DataModel
                     foreach (SFRAStandardTest oSFRAStandardTest in oSFRAStandardTestSet)
                     {
                         TapChangerRefFields oTCRefFields = oSFRAStandardTest.TapChangers.Find(oGuid);
-                        if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                        if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                     }
                 }
 
@@ -170,7 +170,7 @@ namespace Obsaro.SFRA6DataModel
                     foreach (SFRACustomTest oSFRACustomTest in oSFRACustomTestSet)
                     {
                         TapChangerRefFields oTCRefFields = oSFRACustomTest.TapChangers.Find(oGuid);
-                        if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                        if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                     }
                 }
 
@@ -180,7 +180,7 @@ namespace Obsaro.SFRA6DataModel
                     foreach (ManualWindingResistanceTest oManWinResistanceTest in oManWinResistanceTestSet)
                     {
                         TapChangerRefFields oTCRefFields = oManWinResistanceTest.TapChangers.Find(oGuid);
-                        if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                        if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                     }
                 }
 
@@ -196,7 +196,7 @@ namespace Obsaro.SFRA6DataModel
                                 if (oDoubleTurnsRatioTest != null)
                                 {
                                     TapChangerRefFields oTCRefFields = oDoubleTurnsRatioTest.RatioFields.TapChangers.Find(oGuid);
-                                    if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                                    if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                                 }
                             }
                         }
@@ -209,7 +209,7 @@ namespace Obsaro.SFRA6DataModel
                                 if (oTurnsRatioTest != null)
                                 {
                                     TapChangerRefFields oTCRefFields = oTurnsRatioTest.RatioFields.TapChangers.Find(oGuid);
-                                    if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                                    if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                                 }
                             }
                         }
@@ -222,7 +222,7 @@ namespace Obsaro.SFRA6DataModel
                                 if (oLV_TTRatioTest != null)
                                 {
                                     TapChangerRefFields oTCRefFields = oLV_TTRatioTest.LV_TTRatioFields.TapChangers.Find(oGuid);
-                                    if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                                    if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                                 }
                             }
                         }
@@ -240,7 +240,7 @@ namespace Obsaro.SFRA6DataModel
                                 if (oM7WindResTest != null)
                                 {
                                     TapChangerRefFields oTCRefFields = oM7WindResTest.TapChangers.Find(oGuid);
-                                    if ((oTCRefFields != null) && (oTCRefFields.Position != -1)) { iCount++; }
+                                    if ((oTCRefFields != null) && (oTCRefFields.Position != (int)ETapDefaultIndex.NotActive)) { iCount++; }
                                 }
                             }
                         }
