@@ -993,7 +993,7 @@ namespace Obsaro.SFRA6DataModel
                     {
                         // A position of -1 marks it as not set. The break adds each row at most
                         // once, however many references are undefined.
-                        if (oRefFields.Position == -1)
+                        if (oRefFields.Position == (int)ETapDefaultIndex.NotActive)
                         {
                             cUndefinedRows.Add(iRow);
                             break;
