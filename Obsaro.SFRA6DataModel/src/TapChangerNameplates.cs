@@ -937,7 +937,7 @@ namespace Obsaro.SFRA6DataModel
                // Positions are indexes into GetAllStepPositions(); -1 and out-of-range indexes are
                // skipped, and the Contains check keeps each description only once even when
                // several custom taps use the same position.
-               if (oRef.TCId == Id && oRef.Position != -1 && oRef.Position < cAllPositions.Count && !cFilteredPositions.Contains(cAllPositions[oRef.Position]))
+               if (oRef.TCId == Id && oRef.Position != (int)ETapDefaultIndex.NotActive && oRef.Position < cAllPositions.Count && !cFilteredPositions.Contains(cAllPositions[oRef.Position]))
                   cFilteredPositions.Add(cAllPositions[oRef.Position]);
             }
          }
