@@ -420,7 +420,7 @@ namespace Obsaro.SFRA6DataModel
 
             // A missing rated kV, an unset position of -1 or a position past the last step gives
             // no value rather than a wrong kV.
-            if (dAppNameplateRatedkV == double.MinValue || iTapPos == -1 || iTapPos >= iTotalSteps)
+            if (dAppNameplateRatedkV == double.MinValue || iTapPos == (int)ETapDefaultIndex.NotActive || iTapPos >= iTotalSteps)
             {
                 return double.MinValue;
             }
