@@ -12,16 +12,12 @@ namespace Obsaro.Preferences
         public const   int NO_VALUE_SCALED_INT  = -1;
         public const  long NO_VALUE_SCALED_LONG = -1;
 
-        //int.MinValue 
-        public const int NO_VALUE_INT = -2147483648;
+        public const int NO_VALUE_INT = int.MinValue;
 
-        //long.MinValue
-        public const long NO_VALUE_LONG = -9223372036854775808;
+        public const long NO_VALUE_LONG = long.MinValue;
 
-        //double.MinValue
-        public const double NO_VALUE_DOUBLE = -1.7976931348623157E+308;        
+        public const double NO_VALUE_DOUBLE = double.MinValue;
 
-        //float.MinValue
-        public const float NO_VALUE_FLOAT = -3.4028235E+38F;
+        public const float NO_VALUE_FLOAT = float.MinValue;
     }
 }
