@@ -278,12 +278,12 @@ namespace Obsaro.Plotting.UI.Legend
             // Leaves 33 pixels right of the 32-pixel offset box for the buttons. For example, a
             // width of 760 gives a box 695 wide and buttons at left 732.
             gbGroupItems.Width = Width - 65;
-            btnPlusMinus.Left = gbGroupItems.Right + 5;
+            btnPlusMinus.Left = gbGroupItems.Right + PLUS_BTN_LMARGIN;
             btnExplode.Left = gbGroupItems.Right + 5;
             foreach (Control oControl in gbGroupItems.Controls)
             {
-                // Matches ITEM_RIGHT_MARGIN, so items keep a 10-pixel gap to the box edge.
-                oControl.Width = gbGroupItems.Width - 10;
+                // Items keep a 10-pixel gap to the box edge, as in AdjustGroupWidthToItem.
+                oControl.Width = gbGroupItems.Width - ITEM_RIGHT_MARGIN;
             }
             m_iPrevWidth = Width;
         }
@@ -374,7 +374,7 @@ namespace Obsaro.Plotting.UI.Legend
             // = 480, and a group width of 480 + 16 + 2 = 498.
             gbGroupItems.Width = oItem.Width + ITEM_RIGHT_MARGIN;
 
-            btnPlusMinus.Left = gbGroupItems.Right+5;
+            btnPlusMinus.Left = gbGroupItems.Right+PLUS_BTN_LMARGIN;
             Width = btnPlusMinus.Right + GROUP_RIGHT_MARGIN;
         }        
         void InitializeLiterals()
