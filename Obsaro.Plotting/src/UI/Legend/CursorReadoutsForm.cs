@@ -935,9 +935,9 @@ namespace Obsaro.Plotting.UI.Legend
                                          grid1.ExactHeight +            // Main grid
                                          titleBar.Height +              // Title bar
                                          FORM_BOTTOM_MARGIN;            // An extra 15 pixels
-            // Caps the height at 8/10 of the owner's client height; FORM_RIGHT_MARGIN is 10, so an
-            // owner client height of 600 caps the readout at 480 pixels.
-            int iClientMaxReadoutHeight = Owner.ClientRectangle.Height * 8 / FORM_RIGHT_MARGIN;   // No more than 4/5ths windows client height
+            // Caps the height at 8/10 of the owner's client height, so an owner client height of
+            // 600 caps the readout at 480 pixels.
+            int iClientMaxReadoutHeight = Owner.ClientRectangle.Height * 8 / 10;   // No more than 4/5ths windows client height
             int exactHeight = Math.Min(iInitialExactHeight, iClientMaxReadoutHeight);
             // When the user has dragged the form shorter than the last exact fit, that shorter
             // height is kept rather than growing back to the full fit.
