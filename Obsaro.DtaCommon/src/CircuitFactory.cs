@@ -1723,12 +1723,12 @@ namespace Obsaro.DtaCommon
 
             if (eHVMode == EHVMode.SINGLEM4 )// if m4
             {// _rbeg found between ground and bushing terminals!!! These terminal titles can be found on the end of the ECircuitDescriptions
-                // Selection here rests on the numeric order of ECircuitDescription, not on names.
-                // For XREF the range is the underlying values 7 to 9 inclusive, three members; for
-                // every other test it is 0 to 6, seven members. Inserting or reordering members in
-                // that enum silently changes what comes back.
-                int begindex = eTest == ETest.XREF ? 7 : 0;
-                ECircuitDescription endindex = (ECircuitDescription)(eTest == ETest.XREF ? 9 : 6);
+                // Selection here rests on the numeric order of ECircuitDescription between two
+                // named ends. For XREF the range is XREF_MODE_UST to XREF_MODE_GND (7 to 9), three
+                // members; for every other test it is CIRC_GND_RB to CIRC_UST_B (0 to 6), seven
+                // members. Inserting or reordering members in that enum changes what comes back.
+                int begindex = (int)(eTest == ETest.XREF ? ECircuitDescription.XREF_MODE_UST : ECircuitDescription.CIRC_GND_RB);
+                ECircuitDescription endindex = eTest == ETest.XREF ? ECircuitDescription.XREF_MODE_GND : ECircuitDescription.CIRC_UST_B;
 
                 // The bound is inclusive, so the count is endindex - begindex + 1, for example 9 -
                 // 7 + 1 = 3 for XREF.
