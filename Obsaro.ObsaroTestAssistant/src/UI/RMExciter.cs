@@ -142,7 +142,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Row 0 and column 0 are the header row and column. Row 1 holds the "$Exciter" banner
 			// covering columns 1 to 5.
 			grid1.HideRows[0] = grid1.HideCols[0] = true;
-			grid1.HideRows[1] = true;
+			grid1.HideRows[RBANR] = true;
 			grid1.UseNewLayoutApproach = true;
 			grid1.EndUpdate(false);
 		}
