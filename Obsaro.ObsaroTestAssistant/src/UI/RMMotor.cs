@@ -137,9 +137,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGrid()
         {
             grid1.BeginUpdate();
-            // Hides the header row and column, and row 1 as well.
+            // Hides the header row and column, and the banner row as well.
             grid1.HideRows[0] = grid1.HideCols[0] = true;
-            grid1.HideRows[1] = true;
+            grid1.HideRows[RBANR] = true;
             grid1.UseNewLayoutApproach = true;
             grid1.DropDownRowCount = 40;
             grid1.EndUpdate(false);
