@@ -997,8 +997,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Hide the left and top row
             grid1.HideRows[0] = grid1.HideCols[0] = true;
-            // Hide the spacer row between the banner and the column header
-            grid1.HideRows[1] = true;
+            // Hide the banner row
+            grid1.HideRows[RBANNER] = true;
 
             // Use new layout approach
             grid1.UseNewLayoutApproach = true;
