@@ -177,7 +177,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Hides the grid's header row and column, then the banner row.
             grid1.HideRows[0] = grid1.HideCols[0] = true;
-            grid1.HideRows[1] = true;
+            grid1.HideRows[RBANNER] = true;
 
             grid1.UseNewLayoutApproach = true;
             grid1.EndUpdate();
