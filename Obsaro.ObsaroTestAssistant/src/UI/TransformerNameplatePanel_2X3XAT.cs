@@ -923,9 +923,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
       private void InitializeGrid()
       {
         grid1.BeginUpdate();
-        // Row and column 0 are the grid headers. Row 1 holds the unused top banner.
+        // Row and column 0 are the grid headers. RBANNER holds the unused top banner.
         grid1.HideRows[0] = grid1.HideCols[0] = true;       
-        grid1.HideRows[1] = true; 
+        grid1.HideRows[RBANNER] = true; 
         // The designer code turns this off. It is switched on here, at load time, for the runtime
         // layout.
         grid1.UseNewLayoutApproach = true;
