@@ -997,7 +997,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Model
                 grid1[row, CMODEL].Text = DtaLib.Localizer.EnumString(typeof(Obsaro.DtaInstrument.EInstrument), instrument.InstrumentType);
                 // Serial
-                grid1[row, 3].Text = instrument.SerialNumber;
+                grid1[row, CSERNUM].Text = instrument.SerialNumber;
                 // Mark Firmware Incompatability
                 System.Drawing.Color color = grid1[row, CSERNUM].TextColor;
                 // The serial-number cell's colors are the defaults for the firmware cell. Orange
