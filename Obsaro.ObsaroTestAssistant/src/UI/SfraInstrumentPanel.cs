@@ -993,15 +993,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void InitializeLiterals()
         {
-            grid1[1, CBANNER].Text = InstM4000_Available;
+            grid1[RBANNER, CBANNER].Text = InstM4000_Available;
 
             //column headers
-            grid1[2, CSERNUM].Text = InstM4000_SN;
-            grid1[2, CMODEL].Text = InstM4000_Model;
-            grid1[2, CFIRMWARE].Text = InstM4000_Firmware;
-            grid1[2, CFACTORYCALDATE].Text = InstM4000_FactoryCalibrationDate;
-            grid1[2, CCHANNEL].Text = InstM4000_Channel;
-            grid1[2, CSTATUS].Text = InstM4000_Status;
+            grid1[RHDR2, CSERNUM].Text = InstM4000_SN;
+            grid1[RHDR2, CMODEL].Text = InstM4000_Model;
+            grid1[RHDR2, CFIRMWARE].Text = InstM4000_Firmware;
+            grid1[RHDR2, CFACTORYCALDATE].Text = InstM4000_FactoryCalibrationDate;
+            grid1[RHDR2, CCHANNEL].Text = InstM4000_Channel;
+            grid1[RHDR2, CSTATUS].Text = InstM4000_Status;
 
             // labels
             gbSimulate.Text = InstM4000_GBTitle;
