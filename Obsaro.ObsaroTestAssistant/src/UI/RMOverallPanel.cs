@@ -376,9 +376,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                     // Shows m_iLastDisplayRowNumber after the increment, so generator tests are
                     // numbered from 2 (test index 0 shows "2") and the rotor keeps 1.
-                    // GridRowToDisplayRow parses this text back, so it must stay a plain integer
-                    // in column CNUMS.
-                    oGrid[iDisplayRow, 2].Text = m_iLastDisplayRowNumber.ToString();
+                    // GridRowToDisplayRow parses this text back, so it must stay a plain integer.
+                    oGrid[iDisplayRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
 
                     oGrid.SetDecimalBinding(iDisplayRow, CRQSTTESTKV, this, null, test, "RequestedTestkV", "0.000");
                     Setup_HV_MinMax(oGrid, iDisplayRow, CRQSTTESTKV);
