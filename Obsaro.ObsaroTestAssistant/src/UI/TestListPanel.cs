@@ -57,8 +57,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private const int CFIRST 	= 	1;
         /// <summary>
-        /// Every test row keeps its ETestNames value in the Tag of this column. The event handlers
-        /// read that Tag back through the literal column 2, so this must stay 2.
+        /// Every test row keeps its ETestNames value in the Tag of this column.
         /// </summary>
         private const int CBANR	  = 	2;
         private const int CHDR1	  = 	2;
@@ -144,7 +143,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 return;
             }
-            DtaDispatcher.TabSelector.ReplacePanel((ETestNames)grid1[nRow, 2].Tag);
+            DtaDispatcher.TabSelector.ReplacePanel((ETestNames)grid1[nRow, CBANR].Tag);
             // The TestDetail tab is enabled once, on the first selection. After that the flag
             // skips the call.
             if (!m_bDetailsEnabled)
@@ -166,7 +165,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void grid1_DoubleClick(object sender, EventArgs e)
         {
             if ( m_ixRowSelected >= 0 ) { 
-	            DtaDispatcher.TabSelector.SelectTab((ETestNames)grid1[ m_ixRowSelected, 2 ].Tag );
+	            DtaDispatcher.TabSelector.SelectTab((ETestNames)grid1[ m_ixRowSelected, CBANR ].Tag );
             } 
         }
 
@@ -180,7 +179,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     return;
                 }
-                DtaDispatcher.TabSelector.SelectTab((ETestNames)grid1[nRow, 2].Tag);
+                DtaDispatcher.TabSelector.SelectTab((ETestNames)grid1[nRow, CBANR].Tag);
                 // The Return key is consumed here, so the grid does not also act on it once the
                 // test tab is opened.
                 e.Handled = true;
