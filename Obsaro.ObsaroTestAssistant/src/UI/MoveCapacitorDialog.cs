@@ -181,7 +181,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if ( capacitorNP == m_oCapacitorNameplate )
 				{
 					m_iRowOfCapacitorBeingMoved = iRow;
-					capacitorsGrid[ iRow, 1 ].Text = ">>";
+					capacitorsGrid[ iRow, CCARET ].Text = ">>";
 				}
 			}
 				
