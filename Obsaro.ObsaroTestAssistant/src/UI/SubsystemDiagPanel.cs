@@ -176,7 +176,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			subSystemGrid[RBANR, CLABELS].Text = SR.SubsysDiag_SubsystemDiagnostics;
 			subSystemGrid[RFLDCALREF_INSTALLED,CLABELS].Text = SR.SysStatusDiag_FieldCalReferenceInstalled;
 			subSystemGrid[RHDR, CLABELS].Text = SR.SubsysDiag_Diagnostic;
-			subSystemGrid[RHDR, 2].Text = SR.SysStatusDiag_Status;
+			subSystemGrid[RHDR, CVALUES].Text = SR.SysStatusDiag_Status;
 			subSystemGrid[RDSPCPU, CLABELS].Text = SR.SubsysDiag_DSPCPUBoard;
 			subSystemGrid[RBACKPLANE, CLABELS].Text = SR.SubsysDiag_M4000BackPlane;
 			subSystemGrid[RHEATER, CLABELS].Text = SR.SubsysDiag_HeaterLowVoltagePowerSupply;
