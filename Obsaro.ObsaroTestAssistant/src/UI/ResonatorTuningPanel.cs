@@ -321,7 +321,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Top Table...
 			
 			// Top Header row
-			grid1[RBANR,2].Text = SR.ResonatorTuning_ResonatorTuning;
+			grid1[RBANR,CBANR].Text = SR.ResonatorTuning_ResonatorTuning;
 
 			// Header rows
 			grid1[RHDR1,CINPT].Text = SR.TestPlanDiag_Setup;
