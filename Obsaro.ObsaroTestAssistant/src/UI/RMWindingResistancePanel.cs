@@ -189,10 +189,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
       {
          // Instruments grid
          gridTestInstruments[RIBANNER, 1].Text = SR.RMDielectricAbs_TestInstrumentBanner;
-         gridTestInstruments[RIHDR, 1].Text = SR.RMDielectricAbs_TestInstrumentMfg;
-         gridTestInstruments[RIHDR, 2].Text = SR.RMDielectricAbs_TestInstrumentModel;
-         gridTestInstruments[RIHDR, 3].Text = SR.RMDielectricAbs_TestInstrumentSN;
-         gridTestInstruments[RIHDR, 4].Text = SR.RMWindingResistance_Conductor;
+         gridTestInstruments[RIHDR, CIMFG].Text = SR.RMDielectricAbs_TestInstrumentMfg;
+         gridTestInstruments[RIHDR, CIMODEL].Text = SR.RMDielectricAbs_TestInstrumentModel;
+         gridTestInstruments[RIHDR, CISERIALNUMBER].Text = SR.RMDielectricAbs_TestInstrumentSN;
+         gridTestInstruments[RIHDR, CCONDUCTOR].Text = SR.RMWindingResistance_Conductor;
 
          // Tests grid
          gridTests[RBANR,CBANR].Text = SR.RMWindingResistance_Banner;
