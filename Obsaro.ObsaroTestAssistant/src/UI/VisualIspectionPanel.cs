@@ -114,7 +114,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGridLiterals()
         {
             // Replaces the designer's "$Description" placeholder with the localized header.
-            grid1[1, CDESCRIPTION].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.RMVisualInspection_Description;
+            grid1[RHDR1, CDESCRIPTION].Text = Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.RMVisualInspection_Description;
         }
         #endregion
 
