@@ -137,10 +137,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGridLiterals()
         {
 			// These overwrite the designer header texts with localized strings.
-			gridWaterContent[1,1].Text = SR.TestWater_SampleLoc;
-			gridWaterContent[1,2].Text = SR.TestWater_WaterPPM;
-			gridWaterContent[1,3].Text = SR.TestWater_TopOilTemp;
-			gridWaterContent[1,4].Text = SR.TestWater_PctRelSaturation;
+			gridWaterContent[RHEADER,CSAMPLELOC].Text = SR.TestWater_SampleLoc;
+			gridWaterContent[RHEADER,CWATERPPM].Text = SR.TestWater_WaterPPM;
+			gridWaterContent[RHEADER,CTOPOILTEMP].Text = SR.TestWater_TopOilTemp;
+			gridWaterContent[RHEADER,CSATURATION].Text = SR.TestWater_PctRelSaturation;
         }
 
 
