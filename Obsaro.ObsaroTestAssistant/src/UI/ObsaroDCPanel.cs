@@ -779,9 +779,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void grid1_CheckBoxClick(object sender, Syncfusion.Windows.Forms.Grid.GridCellClickEventArgs e)
         {
-            // Row 2, column 15 is the Min 10 checkbox. Any text that bool.Parse rejects leaves the
-            // 10-minute cells disabled.
-            string sVal = grid1[2, 15].CellValue.ToString();
+            // The Min 10 checkbox. Any text that bool.Parse rejects leaves the 10-minute cells
+            // disabled.
+            string sVal = grid1[RH1BN, C10MN].CellValue.ToString();
             bool bRet = false;
             try
             {
