@@ -322,9 +322,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// RowCount becomes 4 + nRecords. With 3 tests, data occupies rows 5..7 and nRows
 				// is 7.
 				int nRows = ( gridTestData.RowCount = gridTestData.RowCount + nRecords );
-				// Column 1, holding the add button, is set to invisible across every row up to the
-				// last test.
-				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( 1, 1, nRows, 1 ) );
+				// The add-button column is set to invisible across every row up to the last test.
+				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( 1, CADDBUTTON, nRows, CADDBUTTON ) );
 
 				// The gap columns have no content and are styled invisible.
 				gridTestData.SetBaseStyle( EGridBaseStyle.Invisible, GridRangeInfo.Cells( s_ixRowTestGrid1, CGAP1, nRows, CGAP1 ) );
@@ -876,7 +875,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					break;
 			}
 
-			gridWindings[ 1, 1 ].Text = SR.TestPlanTR_TestSetBanner;
+			gridWindings[ RWINDINGSBNR, CWINDINGSBNR ].Text = SR.TestPlanTR_TestSetBanner;
 			gridWindings[ RWINDINGS1ST-1, CMFG ].Text = SR.TestPlanTR_Manufacturer;
 			gridWindings[ RWINDINGS1ST-1, CSERIALNUM ].Text = SR.TestPlanTR_SerialNum;
 			gridWindings[ RWINDINGS1ST-1, CACCURACY ].Text = SR.TestPlanDR_Accuracy;
@@ -884,7 +883,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			gridConnections[ RCONNECTIONSBNR, CCON ].Text = SR.TestPlanDR_ConnectionsBanner;
 
 			if ( DtaDispatcher.Model.ApparatusType == EApparatus.CableTester )
-				gridTestData[ 1, CNUM ].Text = SR.TestPlanCTTR_Banner;
+				gridTestData[ RTESTDATABNR, CNUM ].Text = SR.TestPlanCTTR_Banner;
 			else
 				gridTestData[ RTESTDATABNR, CNUM ].Text = SR.TestPlanTR_Banner;
 
