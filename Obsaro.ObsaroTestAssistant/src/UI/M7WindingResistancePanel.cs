@@ -591,8 +591,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					#endregion
 				}
 			}
-			// Starts at header row 5 so the column titles count toward the fitted width.
-			oGrid.ColWidths.ResizeToFit(GridRangeInfo.Cells(5, CHVLABEL, oGrid.RowCount, CDCVOLTLIMIT), GridResizeToFitOptions.None);
+			// Starts at the header row so the column titles count toward the fitted width.
+			oGrid.ColWidths.ResizeToFit(GridRangeInfo.Cells(RHEADING2, CHVLABEL, oGrid.RowCount, CDCVOLTLIMIT), GridResizeToFitOptions.None);
 
 			oGrid.ColWidths.ResizeToFit(GridRangeInfo.Col(CRESIST1));
 			oGrid.ColWidths.ResizeToFit(GridRangeInfo.Col(CRXTCF1));
@@ -835,8 +835,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			InitNoteHeaderLiteral(RHEADING1, CNOTES, gridTests);
         #endregion
 		#region M7WindingResistance_Panel_{Grid}
-			gridNameplateDetails[1, 1].Text = SR.TestM7WindingResistance_WindingMaterial;
-			gridNameplateDetails[2, 1].Text = SR.TestM7WindingResistance_TemperatureRise;
+			gridNameplateDetails[RWNDMATERIAL, 1].Text = SR.TestM7WindingResistance_WindingMaterial;
+			gridNameplateDetails[RTEMPRISE, 1].Text = SR.TestM7WindingResistance_TemperatureRise;
 		#endregion
 		}
 
