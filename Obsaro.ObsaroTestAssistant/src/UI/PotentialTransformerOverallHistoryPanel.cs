@@ -68,8 +68,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
             HistoryGrid.HideCols[19] = true;
             HistoryGrid.HideCols[25] = true;
 
-            // Column 27 is also written directly in ResyncGridToModel, so CSELCB must stay at 27
-            // to match.
             ConfigureRatingsColumns(HistoryGrid, CSELCB,true);
  
              HistoryGrid.EndUpdate();
@@ -115,8 +113,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 PopulateTestRowChoiceBox();
                 if (m_cTestSelection.Count > 0)
                 {
-                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(2, 27, 2, 27));
-                    oGrid.SetChoiceListBinding(2, 27, this, null, null, "Designation", m_cTestSelection);
+                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", m_cTestSelection);
 
                     // Empty means no choice has been made yet; "1" is picked so the grid always
                     // shows some test.
@@ -125,13 +123,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         m_sCurrentDesignation = m_cTestSelection[0];
                     }
 
-                    oGrid.SetCellValue(2, 27, m_sCurrentDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
                 }
                 else
                 {
                     // With no tests defined, the selector shows a message instead of a choice
                     // list, and every data row stays blank.
-                    oGrid.SetCellValue(2, 27, SR.TestHist_NoOverallTests);
+                    oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests);
                 }
 
                 for (int ixSession = 0; ixSession < nxSessions; ++ixSession)
