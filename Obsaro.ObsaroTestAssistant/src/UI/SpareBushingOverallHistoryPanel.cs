@@ -76,19 +76,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 StringCollection sTestRows = AllTestRows();
                 if (sTestRows != null && sTestRows.Count != 0)
                 {
-                    oGrid.SetBaseStyle(2, CSELCB, EGridBaseStyle.Popup);
-                    oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", sTestRows);
+                    oGrid.SetBaseStyle(RSEL, CSELCB, EGridBaseStyle.Popup);
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", sTestRows);
                     if (m_sCurrentDesignation.Length == 0)
                     {
                         m_sCurrentDesignation = sTestRows[0];
                     }
-                    oGrid.SetCellValue(2, CSELCB, m_sCurrentDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
                 }
                 else
                 {
                     // With no performed tests there is no choice list to bind, so a plain message
                     // is shown in the selection cell instead.
-                    oGrid.SetCellValue(2, CSELCB, SR.TestHist_NoOverallTests);
+                    oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests);
                 }
 
                 oGrid.SetBaseStyle(EGridBaseStyle.DataValues, GridRangeInfo.Cells(s_ixRow1st, 8, ixLastRow, 8));
