@@ -57,16 +57,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // These indices assume the column layout built by InitializeCommonHistoryGrid; call it
             // first.
-            HistoryGrid.HideCols[3] = true;
-            HistoryGrid.HideCols[4] = true;
-            HistoryGrid.HideCols[5] = true;
-            HistoryGrid.HideCols[13] = true;
-            HistoryGrid.HideCols[14] = true;
-            HistoryGrid.HideCols[15] = true;
-            HistoryGrid.HideCols[17] = true;
-            HistoryGrid.HideCols[18] = true;
-            HistoryGrid.HideCols[19] = true;
-            HistoryGrid.HideCols[25] = true;
+            HistoryGrid.HideCols[CSPR1] = true;
+            HistoryGrid.HideCols[CSPR2] = true;
+            HistoryGrid.HideCols[CSPR3] = true;
+            HistoryGrid.HideCols[CTKV2] = true;
+            HistoryGrid.HideCols[CAMP2] = true;
+            HistoryGrid.HideCols[CWAT2] = true;
+            HistoryGrid.HideCols[CTKV3] = true;
+            HistoryGrid.HideCols[CAMP3] = true;
+            HistoryGrid.HideCols[CWAT3] = true;
+            HistoryGrid.HideCols[CTIPUP] = true;
 
             ConfigureRatingsColumns(HistoryGrid, CSELCB,true);
  
@@ -84,8 +84,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
-            // Columns 22 and 23 must match the SetupLossFactorCells call in the per-session loop.
-            SetupLossFactorHeadings(oGrid, 5, 22, 23);
+            SetupLossFactorHeadings(oGrid, RHHD2, CPFMS, CPFCR);
             // Trims the grid back to its heading rows so that rows left from an earlier, longer
             // session list are dropped.
             oGrid.RowCount = s_ixRow1st - 1;
@@ -137,7 +136,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     DtaSession oSession = oSessions[ixSession];
                     // Session 0 lands on s_ixRow1st, so the last session lands on ixLastLine.
                     int ixLine = s_ixRow1st + ixSession;
-                    oGrid.SetCellValue(ixLine, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetCellValue(ixLine, CDAT, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
 
                     oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cell(ixLine, 1));
                     oGrid.SetBaseStyle(EGridBaseStyle.Disabled, GridRangeInfo.Cell(ixLine, 8));
@@ -152,15 +151,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         PotentialTransformerOverallTest oRow = FindPotentialTransformerOverallTest(oSession, m_sCurrentDesignation);
                         if (oRow != null)
                         {
-                            oGrid.SetCellValue(ixLine, 7, m_oModel.ConvertDouble(oRow.RequestedTestkV, "0.000"));
-                            oGrid.SetCellValue(ixLine, 9, m_oModel.ConvertDouble(oRow.TestkV, "0.000"));
-                            oGrid.SetCellValue(ixLine, 21, m_oModel.ConvertDouble(oRow.CorrectionFactor, "0.00"));
-                            oGrid.SetCellValue(ixLine, 10, m_oModel.ConvertDouble(oRow.mA, "0.000"));
-                            oGrid.SetCellValue(ixLine, 11, m_oModel.ConvertDouble(oRow.Watts, "0.000"));
-                            SetupLossFactorCells(oGrid, ixLine, 22, 23, oRow);
-                            oGrid.SetCellValue(ixLine, 24, m_oModel.ConvertDouble(oRow.MeasuredCapacitance, "0.0"));
+                            oGrid.SetCellValue(ixLine, CREQTKV, m_oModel.ConvertDouble(oRow.RequestedTestkV, "0.000"));
+                            oGrid.SetCellValue(ixLine, CTKV, m_oModel.ConvertDouble(oRow.TestkV, "0.000"));
+                            oGrid.SetCellValue(ixLine, CCFCT, m_oModel.ConvertDouble(oRow.CorrectionFactor, "0.00"));
+                            oGrid.SetCellValue(ixLine, CAMP1, m_oModel.ConvertDouble(oRow.mA, "0.000"));
+                            oGrid.SetCellValue(ixLine, CWAT1, m_oModel.ConvertDouble(oRow.Watts, "0.000"));
+                            SetupLossFactorCells(oGrid, ixLine, CPFMS, CPFCR, oRow);
+                            oGrid.SetCellValue(ixLine, CCAPT, m_oModel.ConvertDouble(oRow.MeasuredCapacitance, "0.0"));
                             SetupHistoryPanelRatingCells(oGrid, ixLine, CSELCB, oRow);
-                            SetupInlineNoteCells(oGrid, ixLine, 32, 33, oRow);
+                            SetupInlineNoteCells(oGrid, ixLine, CNOTES, CNOTESBUTTON, oRow);
                         }
                     }
                 }
