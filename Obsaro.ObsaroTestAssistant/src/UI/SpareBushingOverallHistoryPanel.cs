@@ -43,7 +43,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Columns 22 and 23 carry the loss-factor values bound per row in
             // SetupLossFactorCells. Their headings must use the same column numbers.
-            SetupLossFactorHeadings(oGrid, 5, 22, 23);
+            SetupLossFactorHeadings(oGrid, RHHD2, CPFMS, CPFCR);
 
             // Trim the grid back to just the header rows before re-adding one row per session.
             // This keeps rows from an earlier, longer session list from lingering.
@@ -107,7 +107,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             break;
                     }
 
-                    oGrid.SetCellValue(s_ixRow1st + ixRow, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetCellValue(s_ixRow1st + ixRow, CDAT, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
                     // This dereferences the list without a null check. It is only assigned for
                     // SpareBushingOverallHistory1, so any other m_ePanel value leaves it null.
                     if (oOverallTestList.Count != 0)
@@ -119,18 +119,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if (oOverallTest != null)
                         {
                             var ixOverallRow = s_ixRow1st + ixRow;
-                            oGrid.SetDecimalBinding(ixOverallRow, 7, this, null, oOverallTest, "RequestedTestkV", "0.000");
-                            oGrid.SetDecimalBinding(ixOverallRow, 9, this, null, oOverallTest, "TestkV", "0.000");
-                            oGrid.SetDecimalBinding(ixOverallRow, 21, this, null, oOverallTest, "CorrectionFactor", "0.00");
-                            oGrid.SetDecimalBinding(ixOverallRow, 10, this, null, oOverallTest, "mA", "0.000");
-                            oGrid.SetDecimalBinding(ixOverallRow, 11, this, null, oOverallTest, "Watts", "0.000");
+                            oGrid.SetDecimalBinding(ixOverallRow, CREQTKV, this, null, oOverallTest, "RequestedTestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixOverallRow, CTKV, this, null, oOverallTest, "TestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixOverallRow, CCFCT, this, null, oOverallTest, "CorrectionFactor", "0.00");
+                            oGrid.SetDecimalBinding(ixOverallRow, CAMP1, this, null, oOverallTest, "mA", "0.000");
+                            oGrid.SetDecimalBinding(ixOverallRow, CWAT1, this, null, oOverallTest, "Watts", "0.000");
 
-                            SetupLossFactorCells(oGrid, ixOverallRow, 22, 23, oOverallTest);
+                            SetupLossFactorCells(oGrid, ixOverallRow, CPFMS, CPFCR, oOverallTest);
 
-                            oGrid.SetDecimalBinding(ixOverallRow, 24, this, null, oOverallTest, "MeasuredCapacitance", "0.0");
+                            oGrid.SetDecimalBinding(ixOverallRow, CCAPT, this, null, oOverallTest, "MeasuredCapacitance", "0.0");
 
-                            SetupHistoryPanelRatingCells(oGrid, ixOverallRow, 27, oOverallTest);
-                            SetupInlineNoteCells(oGrid, s_ixRow1st + ixRow, 32, 33, oOverallTest);
+                            SetupHistoryPanelRatingCells(oGrid, ixOverallRow, CEXPSYS, oOverallTest);
+                            SetupInlineNoteCells(oGrid, s_ixRow1st + ixRow, CNOTES, CNOTESBUTTON, oOverallTest);
                         }
                     }
                 }
@@ -240,16 +240,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             HistoryGrid.BeginUpdate();
             InitializeCommonHistoryGrid(true);
-            HistoryGrid.HideCols[3] = true;
-            HistoryGrid.HideCols[4] = true;
-            HistoryGrid.HideCols[5] = true;
-            HistoryGrid.HideCols[13] = true;
-            HistoryGrid.HideCols[14] = true;
-            HistoryGrid.HideCols[15] = true;
-            HistoryGrid.HideCols[17] = true;
-            HistoryGrid.HideCols[18] = true;
-            HistoryGrid.HideCols[19] = true;
-            HistoryGrid.HideCols[25] = true;
+            HistoryGrid.HideCols[CSPR1] = true;
+            HistoryGrid.HideCols[CSPR2] = true;
+            HistoryGrid.HideCols[CSPR3] = true;
+            HistoryGrid.HideCols[CTKV2] = true;
+            HistoryGrid.HideCols[CAMP2] = true;
+            HistoryGrid.HideCols[CWAT2] = true;
+            HistoryGrid.HideCols[CTKV3] = true;
+            HistoryGrid.HideCols[CAMP3] = true;
+            HistoryGrid.HideCols[CWAT3] = true;
+            HistoryGrid.HideCols[CTIPUP] = true;
             HistoryGrid.EndUpdate();
         }
 
