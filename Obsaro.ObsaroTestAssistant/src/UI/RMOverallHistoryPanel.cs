@@ -67,16 +67,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
             HistoryGrid.BeginUpdate();
 
             InitializeCommonHistoryGrid(true);
-            HistoryGrid.HideCols[5] = true;
-            HistoryGrid.HideCols[7] = true;
-            HistoryGrid.HideCols[13] = true;
-            HistoryGrid.HideCols[14] = true;
-            HistoryGrid.HideCols[15] = true;
-            HistoryGrid.HideCols[17] = true;
-            HistoryGrid.HideCols[18] = true;
-            HistoryGrid.HideCols[19] = true;
-            HistoryGrid.HideCols[23] = true;
-            HistoryGrid.HideCols[21] = true;
+            HistoryGrid.HideCols[CSPR3] = true;
+            HistoryGrid.HideCols[CREQTKV] = true;
+            HistoryGrid.HideCols[CTKV2] = true;
+            HistoryGrid.HideCols[CAMP2] = true;
+            HistoryGrid.HideCols[CWAT2] = true;
+            HistoryGrid.HideCols[CTKV3] = true;
+            HistoryGrid.HideCols[CAMP3] = true;
+            HistoryGrid.HideCols[CWAT3] = true;
+            HistoryGrid.HideCols[CPFCR] = true;
+            HistoryGrid.HideCols[CCFCT] = true;
             
             HistoryGrid.EndUpdate();
         }
@@ -88,11 +88,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             //The various labels
             SetBannerText(SR.TestPlanHist_Overall);
             // Row 5 holds the column headings.
-            HistoryGrid.SetCellValue(5, CTESTKV, SR.Common_TestkV);
-            HistoryGrid.SetCellValue(5, CRIVPC, SR.RMOverallTest_RIV);
+            HistoryGrid.SetCellValue(RHHD2, CTESTKV, SR.Common_TestkV);
+            HistoryGrid.SetCellValue(RHHD2, CRIVPC, SR.RMOverallTest_RIV);
 
-            // Tipup heading in Row 5
-            HistoryGrid.SetCellValue(5, CSELCB2, SR.RMOverallTest_Tipup);
+            // Tipup heading
+            HistoryGrid.SetCellValue(RHHD2, CTIPUP, SR.RMOverallTest_Tipup);
             
             // Row 2 is split into three merged ranges: caption, first selector and second
             // selector.
@@ -108,20 +108,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <param name="rowDescriptor"></param>
         protected void SetupSelectionRow(int ixColSelDescStart, int ixColSelCB1Start, int ixColSelCB2Start, string rowDescriptor)
         {
-            // Each covered range ends just before the next one starts; the last runs to column 33.
+            // Each covered range ends just before the next one starts; the last runs to CNOTESBUTTON.
             HistoryGrid.CoveredRanges.AddRange(new GridRangeInfo[] 
-                                        {GridRangeInfo.Cells(2, 2, 2, ixColSelCB1Start-1), 
-                                         GridRangeInfo.Cells(2, ixColSelCB1Start, 2, ixColSelCB2Start-1),
-                                         GridRangeInfo.Cells(2, ixColSelCB2Start, 2, 33)});
+                                        {GridRangeInfo.Cells(RSEL, CDSP, RSEL, ixColSelCB1Start-1), 
+                                         GridRangeInfo.Cells(RSEL, ixColSelCB1Start, RSEL, ixColSelCB2Start-1),
+                                         GridRangeInfo.Cells(RSEL, ixColSelCB2Start, RSEL, CNOTESBUTTON)});
 
-            HistoryGrid.SetBaseStyle(2, ixColSelDescStart, EGridBaseStyle.CellHeaderEnd);   // "Go To Test Row:"
-            HistoryGrid.SetBaseStyle(EGridBaseStyle.GridSelector, GridRangeInfo.Cells(2, ixColSelCB1Start, 2, ixColSelCB1Start));
-            HistoryGrid.SetBaseStyle(EGridBaseStyle.GridSelector, GridRangeInfo.Cells(2, ixColSelCB2Start, 2, ixColSelCB2Start));
-            HistoryGrid.SetCellValue(2, 2, SR.TestPlanHist_DisplayFor + ' ' + rowDescriptor);
+            HistoryGrid.SetBaseStyle(RSEL, ixColSelDescStart, EGridBaseStyle.CellHeaderEnd);   // "Go To Test Row:"
+            HistoryGrid.SetBaseStyle(EGridBaseStyle.GridSelector, GridRangeInfo.Cells(RSEL, ixColSelCB1Start, RSEL, ixColSelCB1Start));
+            HistoryGrid.SetBaseStyle(EGridBaseStyle.GridSelector, GridRangeInfo.Cells(RSEL, ixColSelCB2Start, RSEL, ixColSelCB2Start));
+            HistoryGrid.SetCellValue(RSEL, CDSP, SR.TestPlanHist_DisplayFor + ' ' + rowDescriptor);
             // These bindings start empty and are rebound to the real lists, with data member
             // names, during each resync.
-            HistoryGrid.SetChoiceListBinding(2, ixColSelCB1Start, this, null, null, "", m_cTestSelection);
-            HistoryGrid.SetChoiceListBinding(2, ixColSelCB2Start, this, null, null, "", m_cTestSelection);
+            HistoryGrid.SetChoiceListBinding(RSEL, ixColSelCB1Start, this, null, null, "", m_cTestSelection);
+            HistoryGrid.SetChoiceListBinding(RSEL, ixColSelCB2Start, this, null, null, "", m_cTestSelection);
         }
 
         protected override void ResyncToModel()
@@ -135,8 +135,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
-            // A -1 second column means this panel shows only one loss factor column, at 22.
-            SetupLossFactorHeadings(oGrid, 5, 22, -1);
+            // A -1 second column means this panel shows only one loss factor column, at CPFMS.
+            SetupLossFactorHeadings(oGrid, RHHD2, CPFMS, -1);
             oGrid.RowCount = s_ixRow1st-1;
 
             List<DtaSession> oSessions = m_oModel.DtaSession;
@@ -170,8 +170,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Create the drop down list of application list if an exists
                 if (cInsulation != null && cInsulation.Count != 0)
                 {
-                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(2, 21, 2, 25));
-                    oGrid.SetChoiceListBinding(2, 21, this, null, null, "Insulation", cInsulation);
+                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(RSEL, CSELCB1, RSEL, CSELCB2));
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB1, this, null, null, "Insulation", cInsulation);
 
                     if (m_sCurrentTestInsulation.Length == 0)
                     {
@@ -179,11 +179,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Triggers list to become enabled
-                    oGrid.SetCellValue(2, 21, m_sCurrentTestInsulation);
+                    oGrid.SetCellValue(RSEL, CSELCB1, m_sCurrentTestInsulation);
                 }
                 else
                 {
-                    oGrid.SetCellValue(2, 21, SR.TestHist_NoOverallTests);
+                    oGrid.SetCellValue(RSEL, CSELCB1, SR.TestHist_NoOverallTests);
                 }
 
 
@@ -191,8 +191,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Create the drop down list of application list if an exists
                 if (cDesignations != null && cDesignations.Count != 0)
                 {
-                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(2, 25, 2, 21));
-                    oGrid.SetChoiceListBinding(2, 25, this, null, null, "DesignationKv", cDesignations);
+                    oGrid.SetBaseStyle(EGridBaseStyle.Option, GridRangeInfo.Cells(RSEL, CSELCB2, RSEL, CSELCB1));
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB2, this, null, null, "DesignationKv", cDesignations);
 
                     if (m_sCurrentTestkVDesignation.Length == 0)
                     {
@@ -200,11 +200,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Triggers list to become enabled
-                    oGrid.SetCellValue(2, 25, m_sCurrentTestkVDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB2, m_sCurrentTestkVDesignation);
                 }
                 else
                 {
-                    oGrid.SetCellValue(2, 25, SR.TestHist_NoOverallTests);
+                    oGrid.SetCellValue(RSEL, CSELCB2, SR.TestHist_NoOverallTests);
                 }
 
                 //Grid specific constants
@@ -220,38 +220,37 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     ixLine++;
                     DtaSession oSession = oSessions[ixSession];
-                    oGrid.SetCellValue(ixLine, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetCellValue(ixLine, CDAT, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
                     RMOverallTestRow oRow = FindOverallTest(oSession);
                     if (oRow != null)
                     {
-                        //Binding requested test kV in R3
-                        oGrid.SetDecimalBinding(ixLine, 3, this, null, oRow, "RequestedTestkV", "0.000");
+                        //Binding requested test kV
+                        oGrid.SetDecimalBinding(ixLine, CTESTKV, this, null, oRow, "RequestedTestkV", "0.000");
 
-                        //Binding RIV in R4
-                        oGrid.SetDecimalBinding(ixLine, 4, this, null, oRow, "RIV", "0.00");
+                        //Binding RIV
+                        oGrid.SetDecimalBinding(ixLine, CRIVPC, this, null, oRow, "RIV", "0.00");
 
-                        //Binding test kV in R9
-                        oGrid.SetDecimalBinding(ixLine, 9, this, null, oRow, "TestkV", "0.000");
+                        //Binding test kV
+                        oGrid.SetDecimalBinding(ixLine, CTKV, this, null, oRow, "TestkV", "0.000");
 
-                        //Binding Current in R10
-                        oGrid.SetDecimalBinding(ixLine, 10, this, null, oRow, "mA", "0.000");
+                        //Binding Current
+                        oGrid.SetDecimalBinding(ixLine, CAMP1, this, null, oRow, "mA", "0.000");
 
-                        //Binding Power in R11
-                        oGrid.SetDecimalBinding(ixLine, 11, this, null, oRow, "Watts", "0.000");
+                        //Binding Power
+                        oGrid.SetDecimalBinding(ixLine, CWAT1, this, null, oRow, "Watts", "0.000");
 
                         //Temp Corrected Columns
-                        SetupLossFactorCells(oGrid, ixLine, 22, -1, oRow);
+                        SetupLossFactorCells(oGrid, ixLine, CPFMS, -1, oRow);
 
                         //Binding Tipup
-                        oGrid.SetDecimalBinding(ixLine, 25, this, null, oRow, "Tipup", "0.000");
+                        oGrid.SetDecimalBinding(ixLine, CTIPUP, this, null, oRow, "Tipup", "0.000");
 
-                        //Binding Capacitance in R24
-                        oGrid.SetDecimalBinding(ixLine, 24, this, null, oRow, "MeasuredCapacitance", "0.0");
+                        //Binding Capacitance
+                        oGrid.SetDecimalBinding(ixLine, CCAPT, this, null, oRow, "MeasuredCapacitance", "0.0");
 
-                        // Column 27 here is the ratings column for this panel.
-                        SetupHistoryPanelRatingCells(oGrid, ixLine, 27,oRow);
+                        SetupHistoryPanelRatingCells(oGrid, ixLine, CEXPSYS,oRow);
 
-                        SetupInlineNoteCells(oGrid, ixLine, 32, 33, oRow);
+                        SetupInlineNoteCells(oGrid, ixLine, CNOTES, CNOTESBUTTON, oRow);
                     }
                 }
             }
