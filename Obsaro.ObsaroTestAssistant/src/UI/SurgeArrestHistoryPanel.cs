@@ -54,7 +54,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             base.HistoryGrid.HideCols[25] = true;
 
             // Show Mode column
-            base.HistoryGrid.HideCols[6] = false;
+            base.HistoryGrid.HideCols[CMODE] = false;
 
             HistoryGrid.EndUpdate();
         }
@@ -106,22 +106,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oDesignations = m_oModel.BuildArresterLocations();
                 if ((oDesignations != null) && (oDesignations.Count > 0))
                 {
-                    oGrid.SetBaseStyle(EGridBaseStyle.Windows, GridRangeInfo.Cells(2, 11, 2, 11));
+                    oGrid.SetBaseStyle(EGridBaseStyle.Windows, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
                     // Binding the selector to this panel makes a new pick come back through
                     // CellChanged with the "Designation" member.
-                    oGrid.SetChoiceListBinding(2, 11, this, null, null, "Designation", oDesignations);
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", oDesignations);
 
                     // An empty designation means nothing is chosen yet, so the first location in
                     // the list becomes the default.
                     if (m_sCurrentDesignation.Length == 0)
                         m_sCurrentDesignation = oDesignations[0];
 
-                    oGrid.SetCellValue(2, 11, m_sCurrentDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
                 }
                 else
                 {
                     // There are no surge arresters defined - must model as string
-                    oGrid.SetCellValue(2, 11, SR.TestHist_NoSurgeArresterTests);
+                    oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoSurgeArresterTests);
                 }
 
 
@@ -134,7 +134,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     List<SurgeArresterTest> oSATests;
 
                     oSATests = oDtaSession.Apparatus.SurgeArresterTests;
-                    oGrid.SetCellValue(s_ixRow1st + ixSession, 2,
+                    oGrid.SetCellValue(s_ixRow1st + ixSession, CDAT,
                         oDtaSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
 
                     if (oSATests.Count > 0)
@@ -153,24 +153,24 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             // Serial number may be numeric - capture as string value.
                             oGrid.SetCellValue(row, CSNUM, oNameplate.SerialNumber);
                             oGrid.SetCellValue(row, CMFGR, oNameplate.Mfr);
-                            oGrid.SetCellValue(row, 6, Dta7DataModelLib.Localizer.EnumString(
+                            oGrid.SetCellValue(row, CMODE, Dta7DataModelLib.Localizer.EnumString(
                                                         typeof(DtaCommon.ECircuitDescription),
                                                         oTest.GetCircuitDescription(DTAInstrument.InstrumentConfiguration)));
                             oGrid.SetDecimalBinding(row, CVOLT, this, null, oNameplate, "RatedkV", "0.000");
-                            oGrid.SetDecimalBinding(row, 7, this, null, oTest, "RequestedTestkV", "0.000");
-                            oGrid.SetDecimalBinding(row, 9, this, null, oTest, "TestkV", "0.000");
-                            oGrid.SetDecimalBinding(row, 10, this, null, oTest, "mA", "0.000");
-                            oGrid.SetDecimalBinding(row, 11, this, null, oTest, "Watts", "0.000");
+                            oGrid.SetDecimalBinding(row, CREQTKV, this, null, oTest, "RequestedTestkV", "0.000");
+                            oGrid.SetDecimalBinding(row, CTKV, this, null, oTest, "TestkV", "0.000");
+                            oGrid.SetDecimalBinding(row, CAMP1, this, null, oTest, "mA", "0.000");
+                            oGrid.SetDecimalBinding(row, CWAT1, this, null, oTest, "Watts", "0.000");
 
-                            SetupHistoryPanelRatingCells(oGrid, row, 27, oTest);
-                            SetupInlineNoteCells(oGrid, row, 32, 33, oTest);
+                            SetupHistoryPanelRatingCells(oGrid, row, CEXPSYS, oTest);
+                            SetupInlineNoteCells(oGrid, row, CNOTES, CNOTESBUTTON, oTest);
                         }
                     }
                 }
 
                 // The Mode column is sized after its text is written, so it fits the localized
                 // names.
-                oGrid.ColWidths.ResizeToFit(GridRangeInfo.Col(6));
+                oGrid.ColWidths.ResizeToFit(GridRangeInfo.Col(CMODE));
 
                 // The base resync runs last, once every session row exists.
                 base.ResyncGridToModel(oGrid, bPreserveColumnWidths);
@@ -184,10 +184,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             SetBannerText(SR.TestPlanHist_SurgeArrester);
             SetupSelectionRow(CSELDESC, CSELCB, SR.TestPlanHist_SelLocation);
 
-            HistoryGrid[5, CMFGR].Text = SR.TestPlanHist_Mfg;
-            HistoryGrid[5, CSNUM].Text = SR.TestPlanHist_SerNum;
-            HistoryGrid[5, CVOLT].Text = SR.TestPlanHist_RatedV;
-            HistoryGrid[5, 6].Text = SR.TestPlanHist_Mode;
+            HistoryGrid[RHHD2, CMFGR].Text = SR.TestPlanHist_Mfg;
+            HistoryGrid[RHHD2, CSNUM].Text = SR.TestPlanHist_SerNum;
+            HistoryGrid[RHHD2, CVOLT].Text = SR.TestPlanHist_RatedV;
+            HistoryGrid[RHHD2, CMODE].Text = SR.TestPlanHist_Mode;
         }
 
         public override void CellChanged(BoundGrid oSrcGrid, int ixRow, int ixCol, 
