@@ -87,7 +87,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //Add a test button
             //*DO NOT USE BuildAddRowButton(), SPACE CONSTRAINTS!
-            BuildAddaRowButton(6, grid1.RowCount, 1, grid1, SR.TestPlan_AddTest, "ADD");
+            BuildAddaRowButton(6, grid1.RowCount, CADD_BUTTON, grid1, SR.TestPlan_AddTest, "ADD");
 
             // Hide specific columns based on the apparatus type
             switch (DtaDispatcher.Model.ApparatusType)
@@ -96,21 +96,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // here keeps every column except the ones hidden for all types below.
                 case EApparatus.SingleRatioBushing:
                 case EApparatus.DoubleRatioBushing:
-                    grid1.HideCols[4] = true;
+                    grid1.HideCols[CHV] = true;
                     grid1.HideCols[CLV] = true;
-                    grid1.HideCols[5] = true; 
-                    grid1.HideCols[7] = true;
-                    grid1.HideCols[8] = true;
+                    grid1.HideCols[CTCWINDING1] = true; 
+                    grid1.HideCols[CTCWINDING2] = true;
+                    grid1.HideCols[CHV_KV] = true;
                     grid1.HideCols[CLV_KV] = true;
                     break;
 
                 case EApparatus.DoubleRatioCVT:
                 case EApparatus.DoubleRatioCapacitance:
-                    grid1.HideCols[4] = true;
+                    grid1.HideCols[CHV] = true;
                     grid1.HideCols[CLV] = true;
-                    grid1.HideCols[5] = true; 
-                    grid1.HideCols[7] = true;
-                    grid1.HideCols[9] = true;
+                    grid1.HideCols[CTCWINDING1] = true; 
+                    grid1.HideCols[CTCWINDING2] = true;
+                    grid1.HideCols[CHV_KA] = true;
                     grid1.HideCols[CLV_KA] = true;
                     break;
 
@@ -119,28 +119,28 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 case EApparatus.PL:
                 case EApparatus.PowerFactor:
                 case EApparatus.SingleRatioCapacitance:
-                    grid1.HideCols[4] = true;
+                    grid1.HideCols[CHV] = true;
                     grid1.HideCols[CLV] = true;
-                    grid1.HideCols[9] = true;
+                    grid1.HideCols[CHV_KA] = true;
                     grid1.HideCols[CLV_KA] = true;
                     break;
                     
                 case EApparatus.FerrorddDoubleRatioCVT:
-                    grid1.HideCols[4] = true;
+                    grid1.HideCols[CHV] = true;
                     grid1.HideCols[CLV] = true; 
-                    grid1.HideCols[5] = true;
-                    grid1.HideCols[9] = true;
+                    grid1.HideCols[CTCWINDING1] = true;
+                    grid1.HideCols[CHV_KA] = true;
                     grid1.HideCols[CLV_KA] = true;  
-                    grid1.HideCols[8] = true;
+                    grid1.HideCols[CHV_KV] = true;
                     break;
             }
 
             //Hide phase polarity
             grid1.HideCols[CPHASE1_POLARITY] = true;
-            // Columns 3, 6 and the phase polarity column are hidden for every apparatus type, even
-            // though InitializeDataGridLiterals still gives them header text.
-            grid1.HideCols[3] = true;//CW_TESTDESIGNATOR
-            grid1.HideCols[6] = true;
+            // The label columns and the phase polarity column are hidden for every apparatus type,
+            // even though InitializeDataGridLiterals still gives them header text.
+            grid1.HideCols[CLABEL1] = true;//CW_TESTDESIGNATOR
+            grid1.HideCols[CLABEL2] = true;
 
             //turn off so users can't select, but NOT bold (for TFA), use new selections (TFA)
             grid1.RowSelectionMode = EGridRowSelectionMode.Disabled;
@@ -230,64 +230,64 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Header literals (default text that's the header row)
 
-            grid1[1, 2].Text = SR.TestTTR_SetupHeader;				// "Test Setup"
-            grid1[1, 18].Text = SR.TestTTR_ResultsHeader;			// "Results"
+            grid1[RHDR1, CSETUPHDR].Text = SR.TestTTR_SetupHeader;				// "Test Setup"
+            grid1[RHDR1, CRESULTSHDR].Text = SR.TestTTR_ResultsHeader;			// "Results"
 
 
             // Column header literals (second header row)
             
-            grid1[6, 3].Text = SR.TestTTR_LabelHeader;				// "Label"
-            grid1[6, 6].Text = SR.TestTTR_LabelHeader;				// "Label"
-            grid1[6, 4].Text = SR.TestTTR_HVHeader;					// "HV"
-            grid1[6, CLV].Text = SR.TestTTR_LVHeader;				// "LV"
-            grid1[6, 7].Text = SR.AppTaps_OLTCName;				    // "OLTC"
-            grid1[6, 5].Text = SR.AppTaps_DETCName;				    // "DETC"
-            grid1[6, 8].Text = SR.TestTTR_HVVoltageHeader;			    // "HV Voltage kV";
-            grid1[6, CLV_KV].Text = SR.TestTTR_LVVoltageHeader;		// "LV Voltage kV";
-            grid1[6, 9].Text = SR.TestTTR_HVCurrentHeader;			    // "HV Current A";
-            grid1[6, CLV_KA].Text = SR.TestTTR_LVCurrentHeader;		// "LV Current A";
-            grid1[6, CPHASE1_POLARITY].Text = SR.TestTTR_PhasePolarityHeader; //"Phase Polarity";
-            grid1[6, CRATIO].Text = SR.TestTTR_RatioHeader;			    // "Ratio";
-            grid1[6, CMINLIMIT].Text = SR.TestTTR_MinimumLimit;		// "Minimum Limit";
-            grid1[6, CMAXLIMIT].Text = SR.TestTTR_MaximumLimit;		// "Maximum Limit";
-            grid1[6, CTESTKV].Text = SR.Common_TestkV;			    // "Test kV";
-            grid1[6, 18].Text = SR.TestTTR_PhaseRatioHeader;		// "Phase Ratio";
-            grid1[6, CPHASE1_DEVN].Text = SR.TestTTR_PhaseDeviationHeader;  //"Deviation %";
-            grid1[6, CPHASE1_ANGLE].Text = SR.TestTTR_PhaseAngle;      //"Angle";
-            grid1[6, 22].Text = SR.TestTTR_PhaseRatioHeader;		// "Phase Ratio";
-            grid1[6, CPHASE2_DEVN].Text = SR.TestTTR_PhaseDeviationHeader;  //"Deviation %";
-            grid1[6, CPHASE2_ANGLE].Text = SR.TestTTR_PhaseAngle;     //"Angle";
-            grid1[6, 25].Text = SR.TestTTR_PhaseRatioHeader;		// "Phase Ratio";
-            grid1[6, CPHASE3_DEVN].Text = SR.TestTTR_PhaseDeviationHeader;  //"Deviation %";
-            grid1[6, CPHASE3_ANGLE].Text = SR.TestTTR_PhaseAngle;     //"Angle";
+            grid1[RFROZEN, CLABEL1].Text = SR.TestTTR_LabelHeader;				// "Label"
+            grid1[RFROZEN, CLABEL2].Text = SR.TestTTR_LabelHeader;				// "Label"
+            grid1[RFROZEN, CHV].Text = SR.TestTTR_HVHeader;					// "HV"
+            grid1[RFROZEN, CLV].Text = SR.TestTTR_LVHeader;				// "LV"
+            grid1[RFROZEN, CTCWINDING2].Text = SR.AppTaps_OLTCName;				    // "OLTC"
+            grid1[RFROZEN, CTCWINDING1].Text = SR.AppTaps_DETCName;				    // "DETC"
+            grid1[RFROZEN, CHV_KV].Text = SR.TestTTR_HVVoltageHeader;			    // "HV Voltage kV";
+            grid1[RFROZEN, CLV_KV].Text = SR.TestTTR_LVVoltageHeader;		// "LV Voltage kV";
+            grid1[RFROZEN, CHV_KA].Text = SR.TestTTR_HVCurrentHeader;			    // "HV Current A";
+            grid1[RFROZEN, CLV_KA].Text = SR.TestTTR_LVCurrentHeader;		// "LV Current A";
+            grid1[RFROZEN, CPHASE1_POLARITY].Text = SR.TestTTR_PhasePolarityHeader; //"Phase Polarity";
+            grid1[RFROZEN, CRATIO].Text = SR.TestTTR_RatioHeader;			    // "Ratio";
+            grid1[RFROZEN, CMINLIMIT].Text = SR.TestTTR_MinimumLimit;		// "Minimum Limit";
+            grid1[RFROZEN, CMAXLIMIT].Text = SR.TestTTR_MaximumLimit;		// "Maximum Limit";
+            grid1[RFROZEN, CTESTKV].Text = SR.Common_TestkV;			    // "Test kV";
+            grid1[RFROZEN, CPHASE1_RATIO].Text = SR.TestTTR_PhaseRatioHeader;		// "Phase Ratio";
+            grid1[RFROZEN, CPHASE1_DEVN].Text = SR.TestTTR_PhaseDeviationHeader;  //"Deviation %";
+            grid1[RFROZEN, CPHASE1_ANGLE].Text = SR.TestTTR_PhaseAngle;      //"Angle";
+            grid1[RFROZEN, CPHASE2_RATIO].Text = SR.TestTTR_PhaseRatioHeader;		// "Phase Ratio";
+            grid1[RFROZEN, CPHASE2_DEVN].Text = SR.TestTTR_PhaseDeviationHeader;  //"Deviation %";
+            grid1[RFROZEN, CPHASE2_ANGLE].Text = SR.TestTTR_PhaseAngle;     //"Angle";
+            grid1[RFROZEN, CPHASE3_RATIO].Text = SR.TestTTR_PhaseRatioHeader;		// "Phase Ratio";
+            grid1[RFROZEN, CPHASE3_DEVN].Text = SR.TestTTR_PhaseDeviationHeader;  //"Deviation %";
+            grid1[RFROZEN, CPHASE3_ANGLE].Text = SR.TestTTR_PhaseAngle;     //"Angle";
 
-            // The ratings section starts at column 29, and its caption goes in the first header
-            // row. Inline notes follow at column 34, so the two ranges must not overlap.
-            InitExpertSectionHeaderLiterals(1, 29, grid1, false);
+            // The ratings section's caption goes in the first header row. Inline notes follow
+            // it, so the two ranges must not overlap.
+            InitExpertSectionHeaderLiterals(RHDR1, CRATINGSHDR, grid1, false);
 
             //add inline notes
-            InitNoteHeaderLiteral(1, 34, grid1);
+            InitNoteHeaderLiteral(RHDR1, CNOTESHDR, grid1);
 
             //configure ratings cols
-            ConfigureRatingsColumns(grid1, 6, 29, true);
+            ConfigureRatingsColumns(grid1, RFROZEN, CEXPSYS, true);
 
-            ConfigureInlineNotesCells(grid1, 34);
+            ConfigureInlineNotesCells(grid1, CNOTES);
 
-            gridNameplateDetails[1, 1].Text = SR.TestTTR_RatioAccuracy; // "Ratio Accuracy
+            gridNameplateDetails[RACCURACY, 1].Text = SR.TestTTR_RatioAccuracy; // "Ratio Accuracy
         }
 
         private void InitializeTrueCapacitanceGridLiterals()
         {
             // Header literals (default text that's the header row)
-            trueCapGrid[1, 2].Text = SR.TestTTR_SetupHeader;				// "Test Setup"
-            trueCapGrid[1, 7].Text = SR.TestTTR_ResultsHeader;			// "Results"
+            trueCapGrid[RTCHDR1, CTCSETUPHDR].Text = SR.TestTTR_SetupHeader;				// "Test Setup"
+            trueCapGrid[RTCHDR1, CTCRESULTSHDR].Text = SR.TestTTR_ResultsHeader;			// "Results"
 
             // Column header literals (third header row)
-            trueCapGrid[3, 3].Text = SR.TestTTR_Hook;                   // "Hook"
-            trueCapGrid[3, 4].Text = SR.TestTTR_CapNut;                 // "Cap Nut"
-            trueCapGrid[3, 5].Text = SR.Common_TestkV;      // "Test kV";
-            trueCapGrid[3, 7].Text = SR.TestTTR_LossWattage;		    // "Loss (W)";
-            trueCapGrid[3, 8].Text = SR.TestTTR_TrueCapacitance;        // "True Cap (pF)";
+            trueCapGrid[RTCHDR2, CHOOK].Text = SR.TestTTR_Hook;                   // "Hook"
+            trueCapGrid[RTCHDR2, CCAPNUT].Text = SR.TestTTR_CapNut;                 // "Cap Nut"
+            trueCapGrid[RTCHDR2, CTESTV].Text = SR.Common_TestkV;      // "Test kV";
+            trueCapGrid[RTCHDR2, CLOSSWATTS].Text = SR.TestTTR_LossWattage;		    // "Loss (W)";
+            trueCapGrid[RTCHDR2, CTRUECAPACITANCE].Text = SR.TestTTR_TrueCapacitance;        // "True Cap (pF)";
         }
 
         /// <summary>
@@ -341,16 +341,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Add phase controls to grid cells
             grid1.CellModels.Add("PhaseControl", new PhaseControlCellModel(grid1.Model));
 
-            // Columns 18, 22 and 25 are the first Phase Ratio columns for phases 1 to 3, so each
-            // phase control sits in header row 2 above its own result group.
-            grid1[2, 18].CellType = "PhaseControl";
-            grid1[2, 18].Control = m_oPhase1Control;
+            // Each phase control sits in header row 2 above its own result group.
+            grid1[RHDR2, CPHASE1HDR].CellType = "PhaseControl";
+            grid1[RHDR2, CPHASE1HDR].Control = m_oPhase1Control;
 
-            grid1[2, 22].CellType = "PhaseControl";
-            grid1[2, 22].Control = m_oPhase2Control;
+            grid1[RHDR2, CPHASE2HDR].CellType = "PhaseControl";
+            grid1[RHDR2, CPHASE2HDR].Control = m_oPhase2Control;
 
-            grid1[2, 25].CellType = "PhaseControl";
-            grid1[2, 25].Control = m_oPhase3Control;
+            grid1[RHDR2, CPHASE3HDR].CellType = "PhaseControl";
+            grid1[RHDR2, CPHASE3HDR].Control = m_oPhase3Control;
         }
 
         private void InitializePhaseControlLiterals()
@@ -361,9 +360,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oPhase2Control.InitializeControlLiterals(Dta.SessionPreferences.PhaseB_Designation);
             m_oPhase3Control.InitializeControlLiterals(Dta.SessionPreferences.PhaseC_Designation);
 
-            grid1[2, 18].CellTipText = SR.TestPlanDR_Conns(1);
-            grid1[2, 22].CellTipText = SR.TestPlanDR_Conns(2);
-            grid1[2, 25].CellTipText = SR.TestPlanDR_Conns(3);
+            grid1[RHDR2, CPHASE1HDR].CellTipText = SR.TestPlanDR_Conns(1);
+            grid1[RHDR2, CPHASE2HDR].CellTipText = SR.TestPlanDR_Conns(2);
+            grid1[RHDR2, CPHASE3HDR].CellTipText = SR.TestPlanDR_Conns(3);
 
             m_oPhase1Control.SetToolTip(SR.TestPlanDR_Conns(1));
             m_oPhase2Control.SetToolTip(SR.TestPlanDR_Conns(2));
@@ -476,12 +475,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void SetupWindingColumns(BoundGrid oGrid)
         {
-            // Without tap changer support, the DETC (5) and OLTC (7) columns are hidden and no
-            // winding headers are changed.
+            // Without tap changer support, the DETC and OLTC columns are hidden and no winding
+            // headers are changed.
             if (!DtaDispatcher.Model.CanSupportTapChangers())
             {
-                oGrid.HideCols[5] = true;
-                oGrid.HideCols[7] = true;
+                oGrid.HideCols[CTCWINDING1] = true;
+                oGrid.HideCols[CTCWINDING2] = true;
                 return;
             }
 
@@ -489,35 +488,35 @@ namespace Obsaro.ObsaroTestAssistant.UI
             EWinding eWinding2 = DataModel.GetWinding2FromWindingPair(m_eWindingPair);
 
             // Setup tap changer headers and connect to windings
-            SetupTapChangerWindingHeaders(oGrid, eWinding1, 6, 3, 5);
-            SetupTapChangerWindingHeaders(oGrid, eWinding2, 6, 6, 7);
+            SetupTapChangerWindingHeaders(oGrid, eWinding1, RFROZEN, CLABEL1, CTCWINDING1);
+            SetupTapChangerWindingHeaders(oGrid, eWinding2, RFROZEN, CLABEL2, CTCWINDING2);
 
-            // Column 8 is relabelled for the first winding of the pair and column 11 for the
-            // second, which replaces the default HV and LV voltage headers. A winding not matched
-            // here keeps the text already in the cell.
+            // CHV_KV is relabelled for the first winding of the pair and CLV_KV for the second,
+            // which replaces the default HV and LV voltage headers. A winding not matched here
+            // keeps the text already in the cell.
             switch (eWinding1)
             {
                 case EWinding.High:
-                    grid1[6, 8].Text = SR.TestTTR_HVVoltageHeader; // "HV Voltage kV"
+                    grid1[RFROZEN, CHV_KV].Text = SR.TestTTR_HVVoltageHeader; // "HV Voltage kV"
                     break;
                 case EWinding.Low:
-                    grid1[6, 8].Text = SR.TestTTR_LVVoltageHeader; // "LV Voltage kV"
+                    grid1[RFROZEN, CHV_KV].Text = SR.TestTTR_LVVoltageHeader; // "LV Voltage kV"
                     break;
             }
 
             switch (eWinding2)
             {
                 case EWinding.Low:
-                    // FerrorddDoubleRatioCVT shows the SV voltage header in column 11 instead of
-                    // the LV header.
+                    // FerrorddDoubleRatioCVT shows the SV voltage header in CLV_KV instead of the
+                    // LV header.
                     if (m_oModel.ApparatusType == EApparatus.FerrorddDoubleRatioCVT)
-                        oGrid[6, 11].Text = SR.TestTTR_SVVoltageHeader;
+                        oGrid[RFROZEN, CLV_KV].Text = SR.TestTTR_SVVoltageHeader;
                     else
-                        grid1[6, 11].Text = SR.TestTTR_LVVoltageHeader; // "LV Voltage kV"
+                        grid1[RFROZEN, CLV_KV].Text = SR.TestTTR_LVVoltageHeader; // "LV Voltage kV"
 
                     break;
                 case EWinding.Tertiary:
-                    grid1[6, 11].Text = SR.TestTTR_TVVoltageHeader; // "TV Voltage kV"
+                    grid1[RFROZEN, CLV_KV].Text = SR.TestTTR_TVVoltageHeader; // "TV Voltage kV"
                     break;
             }
         }
