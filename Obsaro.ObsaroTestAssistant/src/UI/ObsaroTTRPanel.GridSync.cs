@@ -86,36 +86,36 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				iLastRow = oGrid.RowCount = oGrid.RowCount + iCountTests * iRowsToDisplay;
 
 				// Hide/grey out these columns
-				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(1, 1, iLastRow, 1));
+				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(1, CADD_BUTTON, iLastRow, CADD_BUTTON));
 
 				// These columns can be set outside the loop over the tests
-				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(7, CINVISIBLE1, iLastRow, CINVISIBLE1));
-				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(7, CINVISIBLE2, iLastRow, CINVISIBLE2));
-				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(7, CINVISIBLE3, iLastRow, CINVISIBLE3));
+				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RFIRSTDATA, CINVISIBLE1, iLastRow, CINVISIBLE1));
+				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RFIRSTDATA, CINVISIBLE2, iLastRow, CINVISIBLE2));
+				oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(RFIRSTDATA, CINVISIBLE3, iLastRow, CINVISIBLE3));
 
-				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells( 7, 2, iLastRow, 2 ) );
-				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableDataCell, GridRangeInfo.Cells( 7, 5, iLastRow, 5 ) );
-				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableDataCell, GridRangeInfo.Cells( 7, 7, iLastRow, 7 ) );
+				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells( RFIRSTDATA, CROWNUM, iLastRow, CROWNUM ) );
+				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableDataCell, GridRangeInfo.Cells( RFIRSTDATA, CTCWINDING1, iLastRow, CTCWINDING1 ) );
+				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableDataCell, GridRangeInfo.Cells( RFIRSTDATA, CTCWINDING2, iLastRow, CTCWINDING2 ) );
 
-				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells( 7, CRATIO, iLastRow, CMAXLIMIT ) );
+				oGrid.SetBaseStyle( EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells( RFIRSTDATA, CRATIO, iLastRow, CMAXLIMIT ) );
 
 	
 
 			// Phase A
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, 18, iLastRow, 18));
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, CPHASE1_DEVN, iLastRow, CPHASE1_DEVN));
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, CPHASE1_ANGLE, iLastRow, CPHASE1_ANGLE));
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, CPHASE1_POLARITY, iLastRow, CPHASE1_POLARITY));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE1_RATIO, iLastRow, CPHASE1_RATIO));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE1_DEVN, iLastRow, CPHASE1_DEVN));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE1_ANGLE, iLastRow, CPHASE1_ANGLE));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE1_POLARITY, iLastRow, CPHASE1_POLARITY));
 
 			// Phase B
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, 22, iLastRow, 22));
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, CPHASE2_DEVN, iLastRow, CPHASE2_DEVN));
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, CPHASE2_ANGLE, iLastRow, CPHASE2_ANGLE));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE2_RATIO, iLastRow, CPHASE2_RATIO));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE2_DEVN, iLastRow, CPHASE2_DEVN));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE2_ANGLE, iLastRow, CPHASE2_ANGLE));
 
 			// Phase C
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, 25, iLastRow, 25));
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, CPHASE3_DEVN, iLastRow, CPHASE3_DEVN));
-			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(7, CPHASE3_ANGLE, iLastRow, CPHASE3_ANGLE));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE3_RATIO, iLastRow, CPHASE3_RATIO));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE3_DEVN, iLastRow, CPHASE3_DEVN));
+			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(RFIRSTDATA, CPHASE3_ANGLE, iLastRow, CPHASE3_ANGLE));
 
 			// Hide the Test V and A columns based upon the Apparatus FW
 			ConfigureHV_LV_SetupCells(oGrid, 7, iLastRow);
@@ -126,7 +126,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 
 					// The row within the grid
-					int iGridRow = (iTestNum * iRowsToDisplay) + 7;
+					int iGridRow = (iTestNum * iRowsToDisplay) + RFIRSTDATA;
 					// Each test covers iRowsToDisplay rows, so its last row is iGridRow +
 					// iRowsToDisplay - 1. With 3 rows per test starting at row 13, that is row 15.
 					int iLastGridRowForTest = iGridRow + (iRowsToDisplay - 1);
@@ -138,37 +138,37 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					// Bind the test
 					var oTestData = oRatioTest.RatioFields;
 
-					oGrid.SetCellValue(iGridRow, 2, iTestNum + 1);
+					oGrid.SetCellValue(iGridRow, CROWNUM, iTestNum + 1);
 
 					// Set the tap changer rows
 					if (tapChangers1.Count == 0)
 					{
 						// Grey out these cells
-						oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cell(iGridRow, 5));
-						oGrid.SetCellValue(iGridRow, 5, SR.Common_NA);
+						oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cell(iGridRow, CTCWINDING1));
+						oGrid.SetCellValue(iGridRow, CTCWINDING1, SR.Common_NA);
 
 						// The N/A cell is merged down through all of this test's rows, so there is
 						// one greyed-out cell per test.
-						oGrid.Model.CoveredRanges.Add(GridRangeInfo.Cells(iGridRow, 5, iLastGridRowForTest, 5));
+						oGrid.Model.CoveredRanges.Add(GridRangeInfo.Cells(iGridRow, CTCWINDING1, iLastGridRowForTest, CTCWINDING1));
 					}
 					else
 					{
-                        PopulateTapChangerRows(oGrid, this, m_eWindingPair, eWinding1, oTestData.TapChangers, iGridRow, 3, 5, "TCPosition");
+                        PopulateTapChangerRows(oGrid, this, m_eWindingPair, eWinding1, oTestData.TapChangers, iGridRow, CLABEL1, CTCWINDING1, "TCPosition");
                     }
 
 					if (tapChangers2.Count == 0)
 					{
 						// Grey out these cells
-						oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cell(iGridRow, 7));
-						oGrid.SetCellValue(iGridRow, 7, SR.Common_NA);
+						oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cell(iGridRow, CTCWINDING2));
+						oGrid.SetCellValue(iGridRow, CTCWINDING2, SR.Common_NA);
 
 						// Same as the first winding: one merged N/A cell spans all of the test's
 						// rows.
-						oGrid.Model.CoveredRanges.Add(GridRangeInfo.Cells(iGridRow, 7, iLastGridRowForTest, 7));
+						oGrid.Model.CoveredRanges.Add(GridRangeInfo.Cells(iGridRow, CTCWINDING2, iLastGridRowForTest, CTCWINDING2));
 					}
 					else
 					{
-						PopulateTapChangerRows( oGrid, this, m_eWindingPair, eWinding2, oTestData.TapChangers, iGridRow, 6, 7, "TCPosition");
+						PopulateTapChangerRows( oGrid, this, m_eWindingPair, eWinding2, oTestData.TapChangers, iGridRow, CLABEL2, CTCWINDING2, "TCPosition");
 					}
 
 					EApparatus eApparatus = DtaDispatcher.Model.ApparatusType;
@@ -179,18 +179,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         case EApparatus.StaticTTR:
                         case EApparatus.StaticTTRHC:
                         {
-								oGrid.SetTextBinding(iGridRow, 4, this, null, oTestData, "WindingId", false);
+								oGrid.SetTextBinding(iGridRow, CHV, this, null, oTestData, "WindingId", false);
 								oGrid.SetTextBinding(iGridRow, CLV, this, null, oTestData, "WindingTap", false);
-								oGrid.SetDecimalBinding(iGridRow, 9, this, null, oTestData, "NPAmp1", "0.00");
+								oGrid.SetDecimalBinding(iGridRow, CHV_KA, this, null, oTestData, "NPAmp1", "0.00");
 								oGrid.SetDecimalBinding(iGridRow, CLV_KA, this, null, oTestData, "NPAmp2", "0.00");
                             break;
                         }
                         case EApparatus.TTRXFRModular:
                         case EApparatus.TTRXFRModularHC:
                             {
-                                oGrid.SetTextBinding(iGridRow, 4, this, null, oTestData, "WindingId", false);
+                                oGrid.SetTextBinding(iGridRow, CHV, this, null, oTestData, "WindingId", false);
                                 oGrid.SetTextBinding(iGridRow, CLV, this, null, oTestData, "WindingTap", false);
-                                oGrid.SetScaledBinding(iGridRow, 8, this, null, oTestData, "NPVolt1", "0.000", 1000);
+                                oGrid.SetScaledBinding(iGridRow, CHV_KV, this, null, oTestData, "NPVolt1", "0.000", 1000);
                                 oGrid.SetScaledBinding(iGridRow, CLV_KV, this, null, oTestData, "NPVolt2", "0.000", 1000);
                                 break;
                             }
@@ -205,7 +205,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							if( tapChangers1.Count > 1 )
 							{
 								// V&A V1 values aren't displayed when a TCAR exists
-								oGrid.SetBaseStyle(iGridRow, 8, EGridBaseStyle.Nothing);
+								oGrid.SetBaseStyle(iGridRow, CHV_KV, EGridBaseStyle.Nothing);
 							}
 
 							if( tapChangers2.Count > 1 )
@@ -215,7 +215,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							}
 
 							// set number plate voltages
-								oGrid.SetScaledBinding(iGridRow, 8, this, null, oTestData, "NPVolt1", "0.000", 1000);
+								oGrid.SetScaledBinding(iGridRow, CHV_KV, this, null, oTestData, "NPVolt1", "0.000", 1000);
 								oGrid.SetScaledBinding(iGridRow, CLV_KV, this, null, oTestData, "NPVolt2", "0.000", 1000);
 							break;
 						}
@@ -234,22 +234,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 									
 										// We must set base style if we end up re-populating this after we initially created the grid
-										oGrid.SetBaseStyle(EGridBaseStyle.ImmutableDataCell, GridRangeInfo.Cells(iGridRow, 7, iGridRow, 7));
+										oGrid.SetBaseStyle(EGridBaseStyle.ImmutableDataCell, GridRangeInfo.Cells(iGridRow, CTCWINDING2, iGridRow, CTCWINDING2));
 
 									
 										//Set the datasource of column 'LTC Position (LV)'
-										oGrid.SetChoiceListBinding(iGridRow, 7, this, oTapChanger.NamingPreference, null, "LTCPosition", stepPositions);
+										oGrid.SetChoiceListBinding(iGridRow, CTCWINDING2, this, oTapChanger.NamingPreference, null, "LTCPosition", stepPositions);
 									
 										// Check if the LTC step position has been set on the RatioTest
 										if (ltcStep.Position != -1)
 										{
 											//Display the first step position on the grid for LV side when the grid is created
-											oGrid.SetCellValue(iGridRow, 7, oTapChanger.GetStepPosition(ltcStep.Position, false));
+											oGrid.SetCellValue(iGridRow, CTCWINDING2, oTapChanger.GetStepPosition(ltcStep.Position, false));
 										}
 								}
 								else
 								{
-                                oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cell(iGridRow, 7));
+                                oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cell(iGridRow, CTCWINDING2));
 								}
 							}
 
@@ -260,7 +260,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					}
 
 					// Grey out unused cells
-					oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(iGridRow, 18, iGridRow, CPHASE3_DEVN));
+					oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(iGridRow, CPHASE1_RATIO, iGridRow, CPHASE3_DEVN));
 
 					oGrid.SetDecimalBinding(iGridRow, CTESTKV, this, null, oTestData, "RequestedTestkV", "0.000");
 					Setup_HV_MinMax(oGrid, iGridRow, CTESTKV);
@@ -270,9 +270,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					oGrid.SetDecimalBinding(iGridRow, CMINLIMIT, this, null, oTestData, "MinLimit", "0.000");
 					oGrid.SetDecimalBinding(iGridRow, CMAXLIMIT, this, null, oTestData, "MaxLimit", "0.000");
 
-					oGrid.SetDecimalBinding(iGridRow, 18, this, null, oTestData, "Ratio1", "0.000");
-					oGrid.SetDecimalBinding(iGridRow, 22, this, null, oTestData, "Ratio2", "0.000");
-					oGrid.SetDecimalBinding(iGridRow, 25, this, null, oTestData, "Ratio3", "0.000");
+					oGrid.SetDecimalBinding(iGridRow, CPHASE1_RATIO, this, null, oTestData, "Ratio1", "0.000");
+					oGrid.SetDecimalBinding(iGridRow, CPHASE2_RATIO, this, null, oTestData, "Ratio2", "0.000");
+					oGrid.SetDecimalBinding(iGridRow, CPHASE3_RATIO, this, null, oTestData, "Ratio3", "0.000");
 
 
 					oGrid.SetDecimalBinding(iGridRow, CPHASE1_DEVN, this, null, oTestData, "Deviation1", "0.000");
@@ -287,7 +287,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 					// These cells should be invisible
 					// ... by covering them up
-					oGrid.Model.CoveredRanges.Add(GridRangeInfo.Cells(iGridRow, 2, iLastGridRowForTest, 2));
+					oGrid.Model.CoveredRanges.Add(GridRangeInfo.Cells(iGridRow, CROWNUM, iLastGridRowForTest, CROWNUM));
 					// Every column from 8 through the phase C angle is merged down across the
 					// test's rows, so each value shows once per test.
 					for( int iCol = 8; iCol <= CPHASE3_ANGLE; iCol++)
@@ -295,21 +295,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						oGrid.Model.CoveredRanges.Add(GridRangeInfo.Cells(iGridRow, iCol, iLastGridRowForTest, iCol));
 					}
 
-					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, 29, iLastGridRowForTest, 29 ) );
+					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, CEXPSYS, iLastGridRowForTest, CEXPSYS ) );
 					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, CTESTRATING, iLastGridRowForTest, CTESTRATING ) );
 
 					// bind to ratings
-					SetupRatingCells(oGrid, iGridRow, 29, oTestData);
+					SetupRatingCells(oGrid, iGridRow, CEXPSYS, oTestData);
 
 					// bind notes fields
-					SetupInlineNoteCells(oGrid, iGridRow, 34, CNOTESBUTTON, oTestData);
+					SetupInlineNoteCells(oGrid, iGridRow, CNOTES, CNOTESBUTTON, oTestData);
 
 
 					// These covered ranges repeat the ones added before SetupRatingCells, and
-					// column 34 is covered for the notes as well.
-					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, 29, iLastGridRowForTest, 29 ) );
+					// CNOTES is covered for the notes as well.
+					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, CEXPSYS, iLastGridRowForTest, CEXPSYS ) );
 					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, CTESTRATING, iLastGridRowForTest, CTESTRATING ) );
-					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, 34, iLastGridRowForTest, 34 ) );
+					oGrid.Model.CoveredRanges.Add( GridRangeInfo.Cells( iGridRow, CNOTES, iLastGridRowForTest, CNOTES ) );
 					SetDeleteButtons(iGridRow, iGridRow, CDELBUTTON, oGrid, SR.TestPlan_DeleteTest, "DROP");
 
 					iTestNum++;
@@ -317,7 +317,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 
 				// Expand the units
-				oGrid.ColWidths.ResizeToFit(GridRangeInfo.Cells( 6, 3, oGrid.RowCount, CTESTKV), GridResizeToFitOptions.NoShrinkSize);
+				oGrid.ColWidths.ResizeToFit(GridRangeInfo.Cells( RFROZEN, CLABEL1, oGrid.RowCount, CTESTKV), GridResizeToFitOptions.NoShrinkSize);
 
 			}
 
@@ -389,8 +389,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cell(iRow, 1));
 			// These ranges start at row 7, which is below the single data row 4, so they cover no
 			// rows.
-			oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(7, 6, iRow, 6));
-			oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(7, 9, iRow, 9));
+			oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(7, CTCGUTTER1, iRow, CTCGUTTER1));
+			oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cells(7, CTCGUTTER2, iRow, CTCGUTTER2));
 
 			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(iRow, 2, iRow, 4));
 			oGrid.SetBaseStyle(EGridBaseStyle.ImmutableCell, GridRangeInfo.Cells(iRow, 7, iRow, 8));
@@ -453,7 +453,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			bool doResetSelections = false, doForceSelectionSync = false;
 
 			// For delete button
-			int iTestNum = ( ixRow - 7 ) / TapChangerRowsPerWindingPair(m_eWindingPair);
+			int iTestNum = ( ixRow - RFIRSTDATA ) / TapChangerRowsPerWindingPair(m_eWindingPair);
 
             switch (sDataMember)
 			{
