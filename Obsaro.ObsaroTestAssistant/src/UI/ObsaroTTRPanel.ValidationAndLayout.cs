@@ -360,8 +360,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
       private void SetRadioButtonSelected(int iCol, bool bIsSelected)
       {
-         // Row 2 holds the radio button cells, and the column picks the button.
-         grid1[2, iCol].CellValue = bIsSelected;
+         // RHDR2 holds the radio button cells, and the column picks the button.
+         grid1[RHDR2, iCol].CellValue = bIsSelected;
       }
 
       // Highlight the phase columns of the selected phase
