@@ -403,8 +403,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // each resync.
             grid1.SetRowHidden(20, 28, true);
 
-            ConfigureRatingsColumns(grid1, 2, 17, true);
-            ConfigureInlineNotesCells(grid1, 22);
+            ConfigureRatingsColumns(grid1, RHDR2, CEXPSYS, true);
+            ConfigureInlineNotesCells(grid1, CNOTES);
 
             grid1.EndUpdate(false);
         }
@@ -412,23 +412,23 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGridLiterals()
         {
             grid1[1, 2].Text = SR.TestPlanOverall_Setup;
-            grid1[1, 9].Text = SR.TestPlanOverall_Results;
+            grid1[RHDR1, CRSLT].Text = SR.TestPlanOverall_Results;
 
-            grid1[2, 2].Text = SR.TestPlanOverall_Num;
-            grid1[2, 3].Text = SR.TestPlanOverall_H1H2H3;
-            grid1[2, 4].Text = SR.TestPlanOverall_L1L2L3;
-            grid1[2, 5].Text = SR.TestPlanOverall_T1T2T3;
-            grid1[2, 6].Text = SR.TestPlanOverall_Measure;
-            grid1[2, 7].Text = SR.Common_TestkV;
+            grid1[RHDR2, CNUMS].Text = SR.TestPlanOverall_Num;
+            grid1[RHDR2, CHV].Text = SR.TestPlanOverall_H1H2H3;
+            grid1[RHDR2, CLV].Text = SR.TestPlanOverall_L1L2L3;
+            grid1[RHDR2, CTV].Text = SR.TestPlanOverall_T1T2T3;
+            grid1[RHDR2, CMEAS].Text = SR.TestPlanOverall_Measure;
+            grid1[RHDR2, CREQTSTV].Text = SR.Common_TestkV;
 
-            grid1[2, 12].Text = SR.TestPlanOverall_CorrFactor;
+            grid1[RHDR2, CCORR].Text = SR.TestPlanOverall_CorrFactor;
 
-            grid1[2, 9].Text = SR.TestPlanOverall_TestV;
-            grid1[2, 10].Text = SR.TestPlanOverall_Amps;
-            grid1[2, 11].Text = SR.TestPlanOverall_Watts;
-            grid1[2, 13].Text = SR.TestPlanOverall_PctPFMeasured;
-            grid1[2, 14].Text = SR.TestPlanOverall_PctPFCorrected;
-            grid1[2, 15].Text = SR.TestPlanOverall_Capacitance;
+            grid1[RHDR2, CTSTV].Text = SR.TestPlanOverall_TestV;
+            grid1[RHDR2, CAMPS].Text = SR.TestPlanOverall_Amps;
+            grid1[RHDR2, CWATS].Text = SR.TestPlanOverall_Watts;
+            grid1[RHDR2, CPPFM].Text = SR.TestPlanOverall_PctPFMeasured;
+            grid1[RHDR2, CPPFC].Text = SR.TestPlanOverall_PctPFCorrected;
+            grid1[RHDR2, CCAPT].Text = SR.TestPlanOverall_Capacitance;
 
             // Each block holds four display numbers, but the grid rows are five apart. For
             // example, grid rows 3, 8, 13 and 18 start display numbers 1, 5, 9 and 13.
@@ -491,8 +491,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             grid1[43, 3].Text = SR.TestPlanOverall_CTMinusBush;
             grid1[43, 6].Text = SR.TestPlanOverall_CTPrime;
 
-            InitExpertSectionHeaderLiterals(1, 17, grid1, false);
-            InitNoteHeaderLiteral(1, 22, grid1);
+            InitExpertSectionHeaderLiterals(RHDR1, CEXPSYS, grid1, false);
+            InitNoteHeaderLiteral(RHDR1, CNOTESHDR, grid1);
         }
 
         private void BindBushingCalculation(BoundGrid oGrid, List<OverallTest> cOverallTestList)
