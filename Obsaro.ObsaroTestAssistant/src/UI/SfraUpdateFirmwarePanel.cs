@@ -266,20 +266,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // idgrid
             //--------------
-            idGrid[1, 1].Text = SR.Diagnostic_InstrumentIdentification;
-            idGrid[2, 1].Text = SR.UpdateFirmwareDiag_SerialNumber;
-            idGrid[3, 1].Text = SR.UpdateFirmwareDiag_FirmwareVersion;
+            idGrid[RBANR, CLABELS].Text = SR.Diagnostic_InstrumentIdentification;
+            idGrid[RSERIALNUM, CLABELS].Text = SR.UpdateFirmwareDiag_SerialNumber;
+            idGrid[RFIRMWARE_VERSION, CLABELS].Text = SR.UpdateFirmwareDiag_FirmwareVersion;
 
             // firmwaregrid
             //--------------
 
             firmwareGrid[1, 1].Text = SR.UpdateFirmwareDiag_FirmwareVersionsAvail;   // Version no. hdr.
-            firmwareGrid[2, 1].Text = SR.UpdateFirmwareDiag_Folder;                  // row 2 col 1
-            firmwareGrid[2, 4].Description = SR.UpdateFirmwareDiag_Browse;           // row 2 col 4
+            firmwareGrid[RHDR1, CFOLDER].Text = SR.UpdateFirmwareDiag_Folder;
+            firmwareGrid[RHDR1, CBROWSEBTN].Description = SR.UpdateFirmwareDiag_Browse;
 
-            firmwareGrid[4, 1].Text = SR.UpdateFirmwareDiag_Install;                 // row 4 col 1
-            firmwareGrid[4, 2].Text = SR.UpdateFirmwareDiag_FirmwareType;            // row 4 col 2
-            firmwareGrid[4, 3].Text = SR.UpdateFirmwareDiag_FirmwareVersion;         // row 4 col 3
+            firmwareGrid[RHDR2, CINSTALL].Text = SR.UpdateFirmwareDiag_Install;
+            firmwareGrid[RHDR2, CFIRMWARE_TYPE].Text = SR.UpdateFirmwareDiag_FirmwareType;
+            firmwareGrid[RHDR2, CFIRMWARE_VERSION].Text = SR.UpdateFirmwareDiag_FirmwareVersion;
 
         }
 
