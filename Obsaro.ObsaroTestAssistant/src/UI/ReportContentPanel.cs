@@ -325,7 +325,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			gridReportSelection[ BNR, LBL ].Text = "Report Selection Options";
 			gridReportSelection[ HDR, LBL ].Text = SR.ReportContent_Test;
 			// Clears the designer's "Test Data" header on the checkbox column.
-			gridReportSelection[ 2, 3 ].Text = "";
+			gridReportSelection[ HDR, ITC ].Text = "";
 
 			gridReportSelection[ OVRL, LBL ].Text = SR.ReportContent_OverallTests;
 			gridReportSelection[ EXTN, LBL ].Text = SR.ReportContent_ExternalRefTests;
@@ -368,17 +368,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			gridReportSelection[ WRES, LBL ].Text = SR.ReportContent_WindingResistanceTests;
 			gridReportSelection[ WRESPLOT, LBL ].Text = SR.ReportContent_WindingResistancePlot;
 
-			gridReportContent[ 1, 2 ].Text = SR.ReportContent_Options;
-			gridReportContent[ 2, 2 ].Text = SR.ReportContent_Option;
-			gridReportContent[ 3, 2 ].Text = SR.ReportContent_IncludeConfigTests;
-			gridReportContent[ 4, 2 ].Text = SR.ReportContent_IncludeNotes;
-			gridReportContent[ 5, 2 ].Text = SR.ReportContent_IncludeFrankRatings;
-			gridReportContent[ 6, 2 ].Text = SR.ReportContent_IncludeFrankMessages;
-			gridReportContent[ 7, 2 ].Text = SR.ReportContent_SkipMessagesWithGoodRating;
-			gridReportContent[ 8, 2 ].Text = SR.ReportContent_IncludeMainApparatusNameplate;
-			gridReportContent[ 9, 2 ].Text = SR.ReportContent_IncludeInstalledSummaries;
-			gridReportContent[ 10, 2 ].Text = SR.ReportContent_ShowAllDetails;
-			gridReportContent[ 11, 2 ].Text = SR.ReportContent_LSR_LFM_Details;
+			gridReportContent[ 1, LBL ].Text = SR.ReportContent_Options;
+			gridReportContent[ 2, LBL ].Text = SR.ReportContent_Option;
+			gridReportContent[ CFG, LBL ].Text = SR.ReportContent_IncludeConfigTests;
+			gridReportContent[ NOT, LBL ].Text = SR.ReportContent_IncludeNotes;
+			gridReportContent[ FRR, LBL ].Text = SR.ReportContent_IncludeFrankRatings;
+			gridReportContent[ FRM, LBL ].Text = SR.ReportContent_IncludeFrankMessages;
+			gridReportContent[ SGR, LBL ].Text = SR.ReportContent_SkipMessagesWithGoodRating;
+			gridReportContent[ MAN, LBL ].Text = SR.ReportContent_IncludeMainApparatusNameplate;
+			gridReportContent[ ANS, LBL ].Text = SR.ReportContent_IncludeInstalledSummaries;
+			gridReportContent[ ALD, LBL ].Text = SR.ReportContent_ShowAllDetails;
+			gridReportContent[ LSR, LBL ].Text = SR.ReportContent_LSR_LFM_Details;
 
 			btnSetAll.Text = SR.ReportContent_SetAll;
 			btnClearAll.Text = SR.ReportContent_ClearAll;
