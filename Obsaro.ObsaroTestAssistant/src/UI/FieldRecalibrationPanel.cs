@@ -215,27 +215,26 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		private void InitializeLiterals()
 		{
-			// These replace the "$" placeholder texts from InitializeComponent. The idGrid rows
-			// hold serial number 2, board serial 3, firmware 4 and amplifier 5.
-			idGrid[1, 1].Text = SR.Diagnostic_InstrumentIdentification;
-			idGrid[2, 1].Text = SR.Diagnostic_M4100SerialNumber;
-			idGrid[4, 1].Text = SR.Diagnostic_M4100FirmwareVersion;
-			idGrid[5, 1].Text = SR.Diagnostic_M4100AmplifierVersion;
-			idGrid[3, 1].Text = SR.CalVerifyDiag_M4150SerialNumber;
+			// These replace the "$" placeholder texts from InitializeComponent.
+			idGrid[RBANR, CLABELS].Text = SR.Diagnostic_InstrumentIdentification;
+			idGrid[RSERIALNUM, CLABELS].Text = SR.Diagnostic_M4100SerialNumber;
+			idGrid[RFIRMWARE_VERSION, CLABELS].Text = SR.Diagnostic_M4100FirmwareVersion;
+			idGrid[RAMPLIFIER_VERSION, CLABELS].Text = SR.Diagnostic_M4100AmplifierVersion;
+			idGrid[RM415x_SERIALNUM, CLABELS].Text = SR.CalVerifyDiag_M4150SerialNumber;
 
-			recalGrid1[1, 1].Text = SR.FldRecalDiag_FieldRecalibration;
+			recalGrid1[1, C1_RANGE].Text = SR.FldRecalDiag_FieldRecalibration;
 
 			// Column headers in results recalGrid1
-			recalGrid1[2, 3].Text = SR.CalVerifyDiag_Resistance;
-			recalGrid1[2, 1].Text = SR.CalVerifyDiag_Range;
-			recalGrid1[3, 3].Text = SR.FldRecalDiag_LimitsAfterRecalibration;
-			recalGrid1[3, 4].Text = SR.FldRecalDiag_PctErrorAfterRecalibration;
-			recalGrid1[3, 5].Text = SR.CalVerifyDiag_Rating;
+			recalGrid1[R1_HDR1, C1_LIMITS1].Text = SR.CalVerifyDiag_Resistance;
+			recalGrid1[R1_HDR1, C1_RANGE].Text = SR.CalVerifyDiag_Range;
+			recalGrid1[R1_HDR2, C1_LIMITS1].Text = SR.FldRecalDiag_LimitsAfterRecalibration;
+			recalGrid1[R1_HDR2, C1_PCTERROR1].Text = SR.FldRecalDiag_PctErrorAfterRecalibration;
+			recalGrid1[R1_HDR2, C1_RATING1].Text = SR.CalVerifyDiag_Rating;
 
-			recalGrid1[2, 7].Text = SR.CalVerifyDiag_PowerFactor;
-			recalGrid1[3, 7].Text = SR.FldRecalDiag_LimitsAfterRecalibration;
-			recalGrid1[3, 8].Text = SR.FldRecalDiag_PctErrorAfterRecalibration;
-			recalGrid1[3, 9].Text = SR.CalVerifyDiag_Rating;
+			recalGrid1[R1_HDR1, C1_LIMITS2].Text = SR.CalVerifyDiag_PowerFactor;
+			recalGrid1[R1_HDR2, C1_LIMITS2].Text = SR.FldRecalDiag_LimitsAfterRecalibration;
+			recalGrid1[R1_HDR2, C1_PCTERROR2].Text = SR.FldRecalDiag_PctErrorAfterRecalibration;
+			recalGrid1[R1_HDR2, C1_RATING2].Text = SR.CalVerifyDiag_Rating;
 
 			btnPrintReport.Text = SR.FldRecalDiag_PrintRecalibrationReport;
 
@@ -1133,11 +1132,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.Invisible, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(iRow, C1_HIDDEN2));
 			recalGrid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.ReadOnly, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Row(iRow));
 
-			recalGrid1[iRow, 1].Text = DtaLib.Localizer.EnumString(typeof(ECurrentRange), oResults.CurrentRange);
-			recalGrid1[iRow, 3].Text = SR.CalVerifyDiag_PlusMinusZeroPtFivePct;
-			recalGrid1[iRow, 7].Text = SR.CalVerifyDiag_PlusMinusPtZeroFourPct;
-			recalGrid1[iRow, 4].Text = oResults.ErrorRes.ToString("0.0000");
-			recalGrid1[iRow, 8].Text = oResults.SinTheta.ToString("0.0000");
+			recalGrid1[iRow, C1_RANGE].Text = DtaLib.Localizer.EnumString(typeof(ECurrentRange), oResults.CurrentRange);
+			recalGrid1[iRow, C1_LIMITS1].Text = SR.CalVerifyDiag_PlusMinusZeroPtFivePct;
+			recalGrid1[iRow, C1_LIMITS2].Text = SR.CalVerifyDiag_PlusMinusPtZeroFourPct;
+			recalGrid1[iRow, C1_PCTERROR1].Text = oResults.ErrorRes.ToString("0.0000");
+			recalGrid1[iRow, C1_PCTERROR2].Text = oResults.SinTheta.ToString("0.0000");
 			string sRating = DtaLib.Localizer.EnumString(typeof(ERating), oResults.GainRating);
 			// "**" marks Unstable and "*" marks Error after the localized rating text. The report
 			// copies this text as it is.
@@ -1149,7 +1148,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				sRating += "*";
 			}
-			recalGrid1[iRow, 5].Text = sRating;
+			recalGrid1[iRow, C1_RATING1].Text = sRating;
 			sRating = DtaLib.Localizer.EnumString(typeof(ERating), oResults.PhaseRating);
 			if (oResults.PhaseRating == ERating.Unstable)
 			{
@@ -1159,23 +1158,23 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				sRating += "*";
 			}
-			recalGrid1[iRow, 9].Text = sRating;
+			recalGrid1[iRow, C1_RATING2].Text = sRating;
 
 			recalGrid1.EndUpdate();
 		}
 
 		private void RefreshIDGrid(M4100Instrument oInstrument)
 		{
-			idGrid[2, 2].Text = oInstrument.SerialNumber;
-			idGrid[3, 2].Text = oInstrument.CalBoardSerial;
-			idGrid[4, 2].Text = oInstrument.FirmwareRevision;
-			idGrid[5, 2].Text = oInstrument.AmpVersion;
+			idGrid[RSERIALNUM, CVALUES].Text = oInstrument.SerialNumber;
+			idGrid[RM415x_SERIALNUM, CVALUES].Text = oInstrument.CalBoardSerial;
+			idGrid[RFIRMWARE_VERSION, CVALUES].Text = oInstrument.FirmwareRevision;
+			idGrid[RAMPLIFIER_VERSION, CVALUES].Text = oInstrument.AmpVersion;
 			// The row 3 label is reset on every refresh so it follows the board type of the
 			// connected instrument.
-			idGrid[3, 1].Text = SR.CalVerifyDiag_M4150SerialNumber;
+			idGrid[RM415x_SERIALNUM, CLABELS].Text = SR.CalVerifyDiag_M4150SerialNumber;
 			if (oInstrument.CalBoard != ECalibrationBoard.Standard)
 			{
-				idGrid[3, 1].Text = SR.CalVerifyDiag_M4151SerialNumber;
+				idGrid[RM415x_SERIALNUM, CLABELS].Text = SR.CalVerifyDiag_M4151SerialNumber;
 			}
 		}
 
@@ -1377,13 +1376,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				new CalibrationVerificationReportParameters();
 
 			rptCalibrationResults.M4100SerialNumber =
-				idGrid[2, 2].Text;
+				idGrid[RSERIALNUM, CVALUES].Text;
 			rptCalibrationResults.M415xSerialNumber =
-				idGrid[3, 2].Text;
+				idGrid[RM415x_SERIALNUM, CVALUES].Text;
 			rptCalibrationResults.FirmwareVersion =
-				idGrid[4, 2].Text;
+				idGrid[RFIRMWARE_VERSION, CVALUES].Text;
 			rptCalibrationResults.AmplifierFirmwareVersion =
-				idGrid[5, 2].Text;
+				idGrid[RAMPLIFIER_VERSION, CVALUES].Text;
 
 			// Rows 1-3 are headers and results start at row 4. The report is built only from grid
 			// and status text, so it shows whatever the last run left there.
@@ -1391,13 +1390,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				string sRange, sResistance, sLimitsLabel, sRating, sPFLimitsLabel, sPFError, sPFRating;
 
-				sRange = recalGrid1[i, 1].Text;
-				sResistance = recalGrid1[i, 3].Text;
-				sLimitsLabel = recalGrid1[i, 4].Text;
-				sRating = recalGrid1[i, 5].Text;
-				sPFLimitsLabel = recalGrid1[i, 7].Text;
-				sPFError = recalGrid1[i, 8].Text;
-				sPFRating = recalGrid1[i, 9].Text;
+				sRange = recalGrid1[i, C1_RANGE].Text;
+				sResistance = recalGrid1[i, C1_LIMITS1].Text;
+				sLimitsLabel = recalGrid1[i, C1_PCTERROR1].Text;
+				sRating = recalGrid1[i, C1_RATING1].Text;
+				sPFLimitsLabel = recalGrid1[i, C1_LIMITS2].Text;
+				sPFError = recalGrid1[i, C1_PCTERROR2].Text;
+				sPFRating = recalGrid1[i, C1_RATING2].Text;
 
 				rptCalibrationResults.AddCalibrationVerificationTestResult(
 					sRange, sResistance, sLimitsLabel, sRating, sPFLimitsLabel,
