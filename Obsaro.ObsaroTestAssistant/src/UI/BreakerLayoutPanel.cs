@@ -73,22 +73,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 new DataSourceElement(6, "6")
             };
 
-            oGrid.SetBaseStyle(EGridBaseStyle.Default, GridRangeInfo.Cells(3, 3, 5, 3));
+            oGrid.SetBaseStyle(EGridBaseStyle.Default, GridRangeInfo.Cells(RPHASE1, CPHASE, RPHASE3, CPHASE));
 
-            oGrid.SetChoiceListBinding(3, 3, this, oLayout, null, "PhaseTop", m_cPhaseStrings);
-            oGrid.SetCellValue(3, 3, Dta.SessionPreferences.GetPhaseText(oLayout.PhaseTop));
+            oGrid.SetChoiceListBinding(RPHASE1, CPHASE, this, oLayout, null, "PhaseTop", m_cPhaseStrings);
+            oGrid.SetCellValue(RPHASE1, CPHASE, Dta.SessionPreferences.GetPhaseText(oLayout.PhaseTop));
 
-            oGrid.SetChoiceListBinding(4, 3, this, oLayout, null, "PhaseMiddle", m_cPhaseStrings);
-            oGrid.SetCellValue(4, 3, Dta.SessionPreferences.GetPhaseText(oLayout.PhaseMiddle));
+            oGrid.SetChoiceListBinding(RPHASE2, CPHASE, this, oLayout, null, "PhaseMiddle", m_cPhaseStrings);
+            oGrid.SetCellValue(RPHASE2, CPHASE, Dta.SessionPreferences.GetPhaseText(oLayout.PhaseMiddle));
 
-            oGrid.SetChoiceListBinding(5, 3, this, oLayout, null, "PhaseBottom", m_cPhaseStrings);
-            oGrid.SetCellValue(5, 3, Dta.SessionPreferences.GetPhaseText(oLayout.PhaseBottom));
+            oGrid.SetChoiceListBinding(RPHASE3, CPHASE, this, oLayout, null, "PhaseBottom", m_cPhaseStrings);
+            oGrid.SetCellValue(RPHASE3, CPHASE, Dta.SessionPreferences.GetPhaseText(oLayout.PhaseBottom));
 
-            oGrid.SetBaseStyle(8, 4, EGridBaseStyle.Default);
-            oGrid.SetEnumBinding(8, 4, this, null, oLayout, "MechanismPosition", Dta7DataModelLib.Localizer, typeof(EMechanismPosition));
+            oGrid.SetBaseStyle(RPOSITION, CPOSITION, EGridBaseStyle.Default);
+            oGrid.SetEnumBinding(RPOSITION, CPOSITION, this, null, oLayout, "MechanismPosition", Dta7DataModelLib.Localizer, typeof(EMechanismPosition));
 
-            oGrid.SetBaseStyle(3, 4, EGridBaseStyle.Default);
-            oGrid.SetChoiceDatasourceBinding(3, 4, this, null, oLayout, "LeadingPolePosition", oDataSource, "Display", "Value", oLayout.LeadingPolePosition);
+            oGrid.SetBaseStyle(RBUSHING1, CBUSHINGLEFT, EGridBaseStyle.Default);
+            oGrid.SetChoiceDatasourceBinding(RBUSHING1, CBUSHINGLEFT, this, null, oLayout, "LeadingPolePosition", oDataSource, "Display", "Value", oLayout.LeadingPolePosition);
 
             // The leading pole sits at row 3, column 4, and the other five pole cells are numbered
             // relative to it. For example, leading pole 5 puts 6 beside it, 3 and 4 in the middle
@@ -96,35 +96,35 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // previous text.
             if (oLayout.LeadingPolePosition == 1)
             {
-                grid1[3, 6].Text = "2";
-                grid1[4, 4].Text = "3";
-                grid1[4, 6].Text = "4";
-                grid1[5, 4].Text = "5";
-                grid1[5, 6].Text = "6";
+                grid1[RBUSHING1, CBUSHINGRIGHT].Text = "2";
+                grid1[RBUSHING2, CBUSHINGLEFT].Text = "3";
+                grid1[RBUSHING2, CBUSHINGRIGHT].Text = "4";
+                grid1[RBUSHING3, CBUSHINGLEFT].Text = "5";
+                grid1[RBUSHING3, CBUSHINGRIGHT].Text = "6";
             }
             else if (oLayout.LeadingPolePosition == 2)
             {
-                grid1[3, 6].Text = "1";
-                grid1[4, 4].Text = "4";
-                grid1[4, 6].Text = "3";
-                grid1[5, 4].Text = "6";
-                grid1[5, 6].Text = "5";
+                grid1[RBUSHING1, CBUSHINGRIGHT].Text = "1";
+                grid1[RBUSHING2, CBUSHINGLEFT].Text = "4";
+                grid1[RBUSHING2, CBUSHINGRIGHT].Text = "3";
+                grid1[RBUSHING3, CBUSHINGLEFT].Text = "6";
+                grid1[RBUSHING3, CBUSHINGRIGHT].Text = "5";
             }
             else if (oLayout.LeadingPolePosition == 5)
             {
-                grid1[3, 6].Text = "6";
-                grid1[4, 4].Text = "3";
-                grid1[4, 6].Text = "4";
-                grid1[5, 4].Text = "1";
-                grid1[5, 6].Text = "2";
+                grid1[RBUSHING1, CBUSHINGRIGHT].Text = "6";
+                grid1[RBUSHING2, CBUSHINGLEFT].Text = "3";
+                grid1[RBUSHING2, CBUSHINGRIGHT].Text = "4";
+                grid1[RBUSHING3, CBUSHINGLEFT].Text = "1";
+                grid1[RBUSHING3, CBUSHINGRIGHT].Text = "2";
             }
             else if (oLayout.LeadingPolePosition == 6)
             {
-                grid1[3, 6].Text = "5";
-                grid1[4, 4].Text = "4";
-                grid1[4, 6].Text = "3";
-                grid1[5, 4].Text = "2";
-                grid1[5, 6].Text = "1";
+                grid1[RBUSHING1, CBUSHINGRIGHT].Text = "5";
+                grid1[RBUSHING2, CBUSHINGLEFT].Text = "4";
+                grid1[RBUSHING2, CBUSHINGRIGHT].Text = "3";
+                grid1[RBUSHING3, CBUSHINGLEFT].Text = "2";
+                grid1[RBUSHING3, CBUSHINGRIGHT].Text = "1";
             }
         }
 
@@ -213,7 +213,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Row 0 and column 0 are the grid headers. Row 1 is the banner row, covered across
             // columns 1 to 7.
             grid1.HideRows[0] = grid1.HideCols[0] = true;
-            grid1.HideRows[1] = true;
+            grid1.HideRows[RBANR] = true;
 
             // This overrides the false value set in InitializeComponent.
             grid1.UseNewLayoutApproach = true;
@@ -226,18 +226,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // Column labels ------------------------
 
-            grid1[6, 2].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.A);
-            grid1[3, 7].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.B);
+            grid1[RLABELA, CLABELA].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.A);
+            grid1[RLABELB, CLABELB].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.B);
 
          
             // Row labels ------------------------
-            grid1[2, 1].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.C);
-            grid1[3, 1].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.D);
-            grid1[3, 2].Text = SR.Breaker_Layout_Phase;
-            grid1[4, 2].Text = SR.Breaker_Layout_Phase;
-            grid1[5, 2].Text = SR.Breaker_Layout_Phase;
+            grid1[RLABELC, CLABELC].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.C);
+            grid1[RLABELD, CLABELD].Text = Dta7DataModelLib.Localizer.EnumString(typeof(EMechanismPosition), EMechanismPosition.D);
+            grid1[RPHASE1, CPHASELABEL].Text = SR.Breaker_Layout_Phase;
+            grid1[RPHASE2, CPHASELABEL].Text = SR.Breaker_Layout_Phase;
+            grid1[RPHASE3, CPHASELABEL].Text = SR.Breaker_Layout_Phase;
 
-            grid1[8, 1].Text = SR.Breaker_Layout_Position;
+            grid1[RPOSITION, CPOSITIONLABEL].Text = SR.Breaker_Layout_Position;
 
 
         }
