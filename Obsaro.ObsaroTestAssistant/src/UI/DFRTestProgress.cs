@@ -281,22 +281,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
             }
             string sUnitsLable = Dta7DataModelLib.Localizer.EnumString(typeof(ELossFactorDisplay), Dta.SessionPreferences.LossFactorDisplay, "MEAS");
-            ResultsGrid[2, 1].Text = LabGrid[2, 1].Text = SR.TestVFLR_FrequencyAndUnitLabel;
-            ResultsGrid[2, 5].Text = LabGrid[2, 5].Text = sUnitsLable;
-            ResultsGrid[2, 6].Text = SR.TestPlanOverall_Capacitance;
-            ResultsGrid[2, 2].Text = LabGrid[2, 2].Text = SR.TestPlanLReact_VoltageOut;
-            ResultsGrid[2, 4].Text = LabGrid[2, 4].Text = SR.TestPlanOverall_Watts;
-            ResultsGrid[2, 3].Text = SR.TestPlanHist_Current;
-            LabGrid[2, 3].Text = SR.TestPlanLReact_Current;
+            ResultsGrid[RDFRCOLHDRS, CDFRFREQUENCY].Text = LabGrid[RDFRCOLHDRS, CDFRFREQUENCY].Text = SR.TestVFLR_FrequencyAndUnitLabel;
+            ResultsGrid[RDFRCOLHDRS, CDFRPOWERFACTOR].Text = LabGrid[RDFRCOLHDRS, CDFRPOWERFACTOR].Text = sUnitsLable;
+            ResultsGrid[RDFRCOLHDRS, CDFRCAPACITANCE].Text = SR.TestPlanOverall_Capacitance;
+            ResultsGrid[RDFRCOLHDRS, CDFRMEASUREDVOLTAGE].Text = LabGrid[RDFRCOLHDRS, CDFRMEASUREDVOLTAGE].Text = SR.TestPlanLReact_VoltageOut;
+            ResultsGrid[RDFRCOLHDRS, CDFRWATTS].Text = LabGrid[RDFRCOLHDRS, CDFRWATTS].Text = SR.TestPlanOverall_Watts;
+            ResultsGrid[RDFRCOLHDRS, CDFRAMPS].Text = SR.TestPlanHist_Current;
+            LabGrid[RDFRCOLHDRS, CDFRAMPS].Text = SR.TestPlanLReact_Current;
 
             sUnitsLable = sUnitsLable.Replace("\n", "");
             string sFrequency = CysaRo.CysaRo.Localizer.EnumString(typeof(ELineFrequency), m_oInstrument.StandarizedLineFrequency);
-            ResultsGrid[1, 1].Text = LabGrid[1, 1].Text = SR.TestDFR_XFactorAtYHertz(sUnitsLable, sFrequency);
-            LabGrid[2, 6].Text = SR.TestPlanOverall_Cap;
-            LabGrid[2, 7].Text = SR.TestDFR_MaxMeasurementRange_Channel(1, "V");
-            LabGrid[2, 8].Text = SR.TestDFR_MaxMeasurementRange_Channel(2, "A");
-            LabGrid[2, 9].Text = SR.TestDFR_VoltageR2;
-            LabGrid[2, 10].Text = SR.TestDFR_CurrentR2;
+            ResultsGrid[RDFRHDR_PF_LINEFREQ, CDFRHDR_PF_LINEFREQ].Text = LabGrid[RDFRHDR_PF_LINEFREQ, CDFRHDR_PF_LINEFREQ].Text = SR.TestDFR_XFactorAtYHertz(sUnitsLable, sFrequency);
+            LabGrid[RDFRCOLHDRS, CDFRCAPACITANCE].Text = SR.TestPlanOverall_Cap;
+            LabGrid[RDFRCOLHDRS, CCHANNEL1RANGE].Text = SR.TestDFR_MaxMeasurementRange_Channel(1, "V");
+            LabGrid[RDFRCOLHDRS, CCHANNEL2RANGE].Text = SR.TestDFR_MaxMeasurementRange_Channel(2, "A");
+            LabGrid[RDFRCOLHDRS, CR2VOLTAGE].Text = SR.TestDFR_VoltageR2;
+            LabGrid[RDFRCOLHDRS, CR2CURRENT].Text = SR.TestDFR_CurrentR2;
 
             //Objects on the left side of the form
             LeftMeterLabelCtrl.Text = SR.TestProgress_VoltMeterCaption_Volts;
@@ -963,12 +963,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (oDFRTestResults.ModeLatch2Setting != EM7ModeLatch2.MONITOR &&
                         oDFRTestResults.ModeLatch2Setting != EM7ModeLatch2.MEASUREUNLESSMONITORING)
                     {
-                        oGrid[iGridRows, 1].Text = oDFRTestResults.RequestedFrequency.ToString("0.#####");
+                        oGrid[iGridRows, CDFRFREQUENCY].Text = oDFRTestResults.RequestedFrequency.ToString("0.#####");
                     }
                     if (oDFRTestResults.InitializingInstrument)
                     {
                         oGrid.SetCellBackColor(Color.FromArgb(223, 255, 232),
-                            GridRangeInfo.Cells(iGridRows, 1, iGridRows, 1));
+                            GridRangeInfo.Cells(iGridRows, CDFRFREQUENCY, iGridRows, CDFRFREQUENCY));
                     }
                     break;
 
@@ -1004,11 +1004,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     //PF and Capacitance
-                    oGrid[iGridRows, 5].Text = FormatValueOrZero(currentPf, POWERFACTOR_FMT);
-                    oGrid[iGridRows, 6].Text = FormatValueOrZero(oDFRTestResults.Capacitance, CAPACITANCE_FMT);
+                    oGrid[iGridRows, CDFRPOWERFACTOR].Text = FormatValueOrZero(currentPf, POWERFACTOR_FMT);
+                    oGrid[iGridRows, CDFRCAPACITANCE].Text = FormatValueOrZero(oDFRTestResults.Capacitance, CAPACITANCE_FMT);
 
-                    oGrid[iGridRows, 2].Text = FormatValueOrZero(oDFRTestResults.kVoltsMeasured1 * 1000.0, VOLTS_FMT);
-                    oGrid[iGridRows, 4].Text = EngineeringFormat(oDFRTestResults.Watts, WATTS_FMT);
+                    oGrid[iGridRows, CDFRMEASUREDVOLTAGE].Text = FormatValueOrZero(oDFRTestResults.kVoltsMeasured1 * 1000.0, VOLTS_FMT);
+                    oGrid[iGridRows, CDFRWATTS].Text = EngineeringFormat(oDFRTestResults.Watts, WATTS_FMT);
 
                     double dValueA = oDFRTestResults.MilliAmpsMeasured1;
                     if (bIsLab)
@@ -1106,7 +1106,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         {
                             sMsg = SR.TestProgress_DFR_TestStopped;
                         }
-                        oGrid[iGridRows, 2].Text = sMsg;
+                        oGrid[iGridRows, ErrorMessageColumnIdx].Text = sMsg;
                     }
                     break;
             }
