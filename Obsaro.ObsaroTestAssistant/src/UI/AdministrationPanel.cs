@@ -263,7 +263,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGridLiterals()
         {
             // gridAdmin
-            gridAdmin[1, CRHD1].Text = PL.TestAdmin_Banner;
+            gridAdmin[RBANR, CRHD1].Text = PL.TestAdmin_Banner;
 
             // CTESTER is used as a row index here. It equals RTESTER (2), so this is the Tester
             // row.
@@ -299,34 +299,34 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridAdmin[RRESONATOR, CRHD2].Text = PL.TestAdmin_ResonatorCounter;
             gridAdmin[RRESONATOR, CRHD1].Text = PL.TestAdmin_DateResonatorTested;
 
-            gridEnvironment[1, CRHD1].Text = PL.TestAdmin_Banner2;
+            gridEnvironment[RBANR, CRHD1].Text = PL.TestAdmin_Banner2;
             // CDATA1 is used as a row index. At 2 it is the Weather row (RWTHR).
             gridEnvironment[CDATA1, CRHD1].Text = PL.TestAdmin_Weather;
             gridEnvironment[RAIRT, CRHD1].Text = PL.TestAdmin_AirTemp;
             gridEnvironment[RAPPT, CRHD1].Text = PL.TestAdmin_ApparatusTemp;
             gridEnvironment[RHMDT, CRHD1].Text = PL.TestAdmin_Humidity;
 
-            gridTapChanger[1, 1].Text = PL.TestAdmin_Banner3;
-            gridTapChanger[2, 1].Text = PL.AppTaps_Label;
-            gridTapChanger[2, 2].Text = PL.TestAdmin_TapChanger;
+            gridTapChanger[RBANR, CTCBANR].Text = PL.TestAdmin_Banner3;
+            gridTapChanger[RHDR1, CLABEL].Text = PL.AppTaps_Label;
+            gridTapChanger[RHDR1, CTCHG].Text = PL.TestAdmin_TapChanger;
             // RHDR2 is used as a column index. At 3 it is the Position Found column (CFOND).
-            gridTapChanger[2, RHDR2].Text = PL.TestAdmin_PositionFound;
-            gridTapChanger[2, 4].Text = PL.TestAdmin_PositionLeft;
+            gridTapChanger[RHDR1, RHDR2].Text = PL.TestAdmin_PositionFound;
+            gridTapChanger[RHDR1, CLEFT].Text = PL.TestAdmin_PositionLeft;
 
             //Initialize the Counter Literals
-            gridCounter[1, CRHD1].Text = PL.Breaker_Nameplate_Counters;
+            gridCounter[CG_RBANNER, CRHD1].Text = PL.Breaker_Nameplate_Counters;
 
             gridSFRATestConditions[CSFRA_BANR, CRHD1].Text = "SFRA Test Conditions";
-            gridSFRATestConditions[2, 1].Text = "Braid Length";
-            gridSFRATestConditions[3, 1].Text = "Unshielded Cable Length";
-            gridSFRATestConditions[4, 1].Text = "Cable Type";
-            gridSFRATestConditions[5, 1].Text = "Surrounding Conditions";
-            gridSFRATestConditions[6, 1].Text = "Device Principle";
-            gridSFRATestConditions[7, 1].Text = "Rated Frequency";
-            gridSFRATestConditions[7, 3].Text = "Hz";
-            gridSFRATestConditions[8, 1].Text = "Short Circuit Impedance Between Windings";
-            gridSFRATestConditions[9, 1].Text = "Core Remanence";
-            gridSFRATestConditions[RSFRA_OILLEVEL, 1].Text = "Oil Level";
+            gridSFRATestConditions[RSFRA_BRAIDLENGTH, CSFRA_LABELS].Text = "Braid Length";
+            gridSFRATestConditions[RSFRA_UNSHIELDEDCABLELENGTH, CSFRA_LABELS].Text = "Unshielded Cable Length";
+            gridSFRATestConditions[RSFRA_CABLETYPE, CSFRA_LABELS].Text = "Cable Type";
+            gridSFRATestConditions[RSFRA_SURROUNDINGCONDITIONS, CSFRA_LABELS].Text = "Surrounding Conditions";
+            gridSFRATestConditions[RSFRA_DEVICEPRINCIPLE, CSFRA_LABELS].Text = "Device Principle";
+            gridSFRATestConditions[RSFRA_RATEDFREQUENCY, CSFRA_LABELS].Text = "Rated Frequency";
+            gridSFRATestConditions[RSFRA_RATEDFREQUENCY, CSFRA_UNITS].Text = "Hz";
+            gridSFRATestConditions[RSFRA_SCIMPEDANCE, CSFRA_LABELS].Text = "Short Circuit Impedance Between Windings";
+            gridSFRATestConditions[RSFRA_COREREMANENCE, CSFRA_LABELS].Text = "Core Remanence";
+            gridSFRATestConditions[RSFRA_OILLEVEL, CSFRA_LABELS].Text = "Oil Level";
         } // InitializeGridLiterals
 
         /// <summary>
@@ -787,13 +787,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             iDETCCount = m_oModel.DETCCount;
             // The old hidden state is kept so the resize runs only when the Label column actually
             // appears or disappears.
-            bool hiding = gridTapChanger.HideCols[1];
+            bool hiding = gridTapChanger.HideCols[CLABEL];
             // With zero or one DETC the Label column is hidden.
             if (iDETCCount <= 1)
-                gridTapChanger.HideCols[1] = true;
+                gridTapChanger.HideCols[CLABEL] = true;
             else
-                gridTapChanger.HideCols[1] = false;
-            if (gridTapChanger.HideCols[1] != hiding) {// Trigger Redraw
+                gridTapChanger.HideCols[CLABEL] = false;
+            if (gridTapChanger.HideCols[CLABEL] != hiding) {// Trigger Redraw
                 // A change in the Label column changes gridTapChanger's width, which the centring
                 // in DoLayout depends on, so a new layout is forced.
                 OnResize (null);
