@@ -265,9 +265,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // gridAdmin
             gridAdmin[RBANR, CRHD1].Text = PL.TestAdmin_Banner;
 
-            // CTESTER is used as a row index here. It equals RTESTER (2), so this is the Tester
-            // row.
-            gridAdmin[CTESTER, CRHD1].Text = PL.TestAdmin_Tester;
+            gridAdmin[RTESTER, CRHD1].Text = PL.TestAdmin_Tester;
             gridAdmin[RVERIFIED, CRHD1].Text = PL.TestAdmin_Verified;
             gridAdmin[RVERIFICATIONDATE, CRHD1].Text = PL.TestAdmin_VerifyDate;
             gridAdmin[RREASON, CRHD1].Text = PL.TestAdmin_Reason;
@@ -281,11 +279,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridAdmin[RLINEFREQUENCY,CRHD1].Text = PL.TestAdmin_LineFrequency;
             gridAdmin[RFIRMWAREVERSION, CRHD1].Text = PL.TestAdmin_FirmwareVersion;
             gridAdmin[RDTAVERSION, CRHD2].Text = PL.TestAdmin_SFRAVersion;
-            // CDATA1 is used as a row index. At 2 it is the Purchase Order row (RPURCHASEORDER).
-            gridAdmin[CDATA1, CRHD2].Text = PL.TestAdmin_PurchaseOrder;
+            gridAdmin[RPURCHASEORDER, CRHD2].Text = PL.TestAdmin_PurchaseOrder;
             gridAdmin[RINSBOOKNUM, CRHD2].Text = PL.TestAdmin_InsBookNum;
-            // CRHD2 is used as a row index. At 4 it is the Date Last Tested row (RDATELASTTESTED).
-            gridAdmin[CRHD2, CRHD2].Text = PL.TestAdmin_DateLastTest;
+            gridAdmin[RDATELASTTESTED, CRHD2].Text = PL.TestAdmin_DateLastTest;
             gridAdmin[RLASTSHEETNUM, CRHD2].Text = PL.TestAdmin_LastSheetNum;
             gridAdmin[RDATERESTESTED, CRHD2].Text = PL.TestAdmin_RetestDate;
             gridAdmin[RCOPIES, CRHD2].Text = PL.TestAdmin_Copies;
@@ -300,8 +296,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridAdmin[RRESONATOR, CRHD1].Text = PL.TestAdmin_DateResonatorTested;
 
             gridEnvironment[RBANR, CRHD1].Text = PL.TestAdmin_Banner2;
-            // CDATA1 is used as a row index. At 2 it is the Weather row (RWTHR).
-            gridEnvironment[CDATA1, CRHD1].Text = PL.TestAdmin_Weather;
+            gridEnvironment[RWTHR, CRHD1].Text = PL.TestAdmin_Weather;
             gridEnvironment[RAIRT, CRHD1].Text = PL.TestAdmin_AirTemp;
             gridEnvironment[RAPPT, CRHD1].Text = PL.TestAdmin_ApparatusTemp;
             gridEnvironment[RHMDT, CRHD1].Text = PL.TestAdmin_Humidity;
@@ -309,14 +304,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             gridTapChanger[RBANR, CTCBANR].Text = PL.TestAdmin_Banner3;
             gridTapChanger[RHDR1, CLABEL].Text = PL.AppTaps_Label;
             gridTapChanger[RHDR1, CTCHG].Text = PL.TestAdmin_TapChanger;
-            // RHDR2 is used as a column index. At 3 it is the Position Found column (CFOND).
-            gridTapChanger[RHDR1, RHDR2].Text = PL.TestAdmin_PositionFound;
+            gridTapChanger[RHDR1, CFOND].Text = PL.TestAdmin_PositionFound;
             gridTapChanger[RHDR1, CLEFT].Text = PL.TestAdmin_PositionLeft;
 
             //Initialize the Counter Literals
             gridCounter[CG_RBANNER, CRHD1].Text = PL.Breaker_Nameplate_Counters;
 
-            gridSFRATestConditions[CSFRA_BANR, CRHD1].Text = "SFRA Test Conditions";
+            gridSFRATestConditions[RSFRA_BANR, CSFRA_BANR].Text = "SFRA Test Conditions";
             gridSFRATestConditions[RSFRA_BRAIDLENGTH, CSFRA_LABELS].Text = "Braid Length";
             gridSFRATestConditions[RSFRA_UNSHIELDEDCABLELENGTH, CSFRA_LABELS].Text = "Unshielded Cable Length";
             gridSFRATestConditions[RSFRA_CABLETYPE, CSFRA_LABELS].Text = "Cable Type";
@@ -455,7 +449,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Test Bay 
             oGrid.SetTextBinding(RTESTBAY, CDATA2, this, null, oAD, "TestBay", false);
             // Purchase order
-            oGrid.SetTextBinding(CTESTER, CDATA2, this, null, oAD, "PurchaseOrder", false);
+            oGrid.SetTextBinding(RPURCHASEORDER, CDATA2, this, null, oAD, "PurchaseOrder", false);
 
             // Insurance Book Number
             oGrid.SetTextBinding(RINSBOOKNUM, CDATA2, this, null, oAD, "InsuranceBook", false);
