@@ -1302,19 +1302,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private void InitializeGridLiterals()
         {
-            gridArresters[1, CLOCN].Text = LocalizedStrings.SR.AppArrester_Location;
-            gridArresters[1, COCAT].Text = LocalizedStrings.SR.AppArrester_CatalogInfo;
-            gridArresters[1, CRATD].Text = LocalizedStrings.SR.AppArrester_Voltage;
-            gridArresters[2, CLOCN].Text = LocalizedStrings.SR.AppArrester_Phase;
-            gridArresters[2, CSORD].Text = LocalizedStrings.SR.AppArrester_StkOrder;
-            gridArresters[2, CMFGR].Text = LocalizedStrings.SR.AppArrester_Mfg;
-            gridArresters[2, CSNUM].Text = LocalizedStrings.SR.AppArrester_SerialNum;
-            gridArresters[2, COCAT].Text = LocalizedStrings.SR.AppArrester_OverallCat;
-            gridArresters[2, CUCAT].Text = LocalizedStrings.SR.AppArrester_UnitCat;
-            gridArresters[2, CTYPE].Text = LocalizedStrings.SR.AppArrester_Type;
-            gridArresters[2, CMISC].Text = LocalizedStrings.SR.AppArrester_Misc;
-            gridArresters[2, CRATD].Text = LocalizedStrings.SR.AppArrester_RatedV;
-            gridArresters[2, CTEST].Text = LocalizedStrings.SR.AppArrester_TestV;
+            gridArresters[RHDR1, CLOCN].Text = LocalizedStrings.SR.AppArrester_Location;
+            gridArresters[RHDR1, COCAT].Text = LocalizedStrings.SR.AppArrester_CatalogInfo;
+            gridArresters[RHDR1, CRATD].Text = LocalizedStrings.SR.AppArrester_Voltage;
+            gridArresters[RHDR2, CLOCN].Text = LocalizedStrings.SR.AppArrester_Phase;
+            gridArresters[RHDR2, CSORD].Text = LocalizedStrings.SR.AppArrester_StkOrder;
+            gridArresters[RHDR2, CMFGR].Text = LocalizedStrings.SR.AppArrester_Mfg;
+            gridArresters[RHDR2, CSNUM].Text = LocalizedStrings.SR.AppArrester_SerialNum;
+            gridArresters[RHDR2, COCAT].Text = LocalizedStrings.SR.AppArrester_OverallCat;
+            gridArresters[RHDR2, CUCAT].Text = LocalizedStrings.SR.AppArrester_UnitCat;
+            gridArresters[RHDR2, CTYPE].Text = LocalizedStrings.SR.AppArrester_Type;
+            gridArresters[RHDR2, CMISC].Text = LocalizedStrings.SR.AppArrester_Misc;
+            gridArresters[RHDR2, CRATD].Text = LocalizedStrings.SR.AppArrester_RatedV;
+            gridArresters[RHDR2, CTEST].Text = LocalizedStrings.SR.AppArrester_TestV;
 
             DtaLeafPanelBase.ClearRowSelections(gridArresters);
         }
