@@ -505,16 +505,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			Text = SR.TCAR_Wizard_Title;
 
 			if (m_eTest == ETest.LVTTRatio)
-				boundGrid1[1,1].Text = SR.TCAR_Wizard_Test_V;
+				boundGrid1[RVOLTAGE,CVOLTHDR].Text = SR.TCAR_Wizard_Test_V;
 			else
-				boundGrid1[1,1].Text = SR.TCAR_Wizard_Test_kV;
+				boundGrid1[RVOLTAGE,CVOLTHDR].Text = SR.TCAR_Wizard_Test_kV;
 
-			boundGrid1[3,1].Text = SR.TCAR_Wizard_Pivot;
-			boundGrid1[3,2].Text = SR.TCAR_Wizard_Label;
-			boundGrid1[3,3].Text = SR.TCAR_Wizard_Position;
-			boundGrid1[4,3].Text = SR.TCAR_Wizard_Start;
-			boundGrid1[4,4].Text = SR.TCAR_Wizard_End;
-			boundGrid1[3,5].Text = SR.TCAR_Wizard_Step;
+			boundGrid1[RHDR1,CPIVOT].Text = SR.TCAR_Wizard_Pivot;
+			boundGrid1[RHDR1,CDESC].Text = SR.TCAR_Wizard_Label;
+			boundGrid1[RHDR1,CSTARTPOS].Text = SR.TCAR_Wizard_Position;
+			boundGrid1[RHDR2,CSTARTPOS].Text = SR.TCAR_Wizard_Start;
+			boundGrid1[RHDR2,CENDPOS].Text = SR.TCAR_Wizard_End;
+			boundGrid1[RHDR1,CSTEP].Text = SR.TCAR_Wizard_Step;
 			button1.Text = SR.TCAR_Wizard_OK;
 			button2.Text = SR.TCAR_Wizard_Cancel;
 		}
