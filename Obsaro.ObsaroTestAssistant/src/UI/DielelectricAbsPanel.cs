@@ -217,10 +217,10 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
             //Adding this extra row to vertically space out the banner so it is easier to read.
 			oGrid.RowCount++;
-			oGrid.SetBaseStyle(EGridBaseStyle.BannerSection, GridRangeInfo.Cell(m_iDataRow, 1));
-			oGrid[m_iDataRow, 1].HorizontalAlignment = GridHorizontalAlignment.Left;
-		    this.gridTests[m_iDataRow, 1].Text = SR.RMDielectricAbs_TestBanner;
-		    oGrid.CoveredRanges.Add(GridRangeInfo.Cells(m_iDataRow, 1, m_iDataRow, this.gridTests.ColCount));
+			oGrid.SetBaseStyle(EGridBaseStyle.BannerSection, GridRangeInfo.Cell(m_iDataRow, CBANR));
+			oGrid[m_iDataRow, CBANR].HorizontalAlignment = GridHorizontalAlignment.Left;
+		    this.gridTests[m_iDataRow, CBANR].Text = SR.RMDielectricAbs_TestBanner;
+		    oGrid.CoveredRanges.Add(GridRangeInfo.Cells(m_iDataRow, CBANR, m_iDataRow, this.gridTests.ColCount));
 		     this.m_iDataRow++;
             
             m_iFirstStatorGridRow = m_iDataRow;
@@ -231,12 +231,12 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                     // The counter is not reset, so stator numbering continues after the rotor
                     // rows. Four rotor rows are numbered 1 to 4, and the first stator row shows 5.
                     m_iLastDisplayRowNumber++;
-                    // Columns 1 to 4, the number and connection labels, are editable cells.
-                    // Columns 6 and 7, test kV and time, use the static style.
-                    oGrid.SetBaseStyle(EGridBaseStyle.DataEditable, GridRangeInfo.Cells(m_iDataRow, 1, m_iDataRow, 4));
-                    oGrid.SetBaseStyle(EGridBaseStyle.StaticSectionStyle, GridRangeInfo.Cells(m_iDataRow, 6, m_iDataRow, 7));
+                    // The number and connection labels are editable cells; test kV and time use
+                    // the static style.
+                    oGrid.SetBaseStyle(EGridBaseStyle.DataEditable, GridRangeInfo.Cells(m_iDataRow, CNUMS, m_iDataRow, CGUARD));
+                    oGrid.SetBaseStyle(EGridBaseStyle.StaticSectionStyle, GridRangeInfo.Cells(m_iDataRow, CTESTKV, m_iDataRow, CTIME));
 
-                    oGrid[m_iDataRow, 1].HorizontalAlignment = GridHorizontalAlignment.Center;
+                    oGrid[m_iDataRow, CNUMS].HorizontalAlignment = GridHorizontalAlignment.Center;
                     oGrid[m_iDataRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
                     oGrid[m_iDataRow, CENG].HorizontalAlignment = GridHorizontalAlignment.Center;
                     oGrid[m_iDataRow, CGRND].HorizontalAlignment = GridHorizontalAlignment.Center;
@@ -324,11 +324,11 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 oGrid.SetBaseStyle(EGridBaseStyle.Invisible, GridRangeInfo.Cell(m_iDataRow, CNOTESBUTTON));
                 
                 //Set up editable cell and edittable results cells
-                oGrid.SetBaseStyle(EGridBaseStyle.DataEditable, GridRangeInfo.Cells(m_iDataRow, 1, m_iDataRow, 4));
-                oGrid.SetBaseStyle(EGridBaseStyle.StaticSectionStyle, GridRangeInfo.Cells(m_iDataRow, 6, m_iDataRow, 7));
+                oGrid.SetBaseStyle(EGridBaseStyle.DataEditable, GridRangeInfo.Cells(m_iDataRow, CNUMS, m_iDataRow, CGUARD));
+                oGrid.SetBaseStyle(EGridBaseStyle.StaticSectionStyle, GridRangeInfo.Cells(m_iDataRow, CTESTKV, m_iDataRow, CTIME));
 
                 //Align the metadata values
-                oGrid[m_iDataRow, 1].HorizontalAlignment = GridHorizontalAlignment.Center;
+                oGrid[m_iDataRow, CNUMS].HorizontalAlignment = GridHorizontalAlignment.Center;
                 //Adding number for rotor here because the left column is spliced for the computed results. 
                 oGrid[m_iDataRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
                 oGrid[m_iDataRow, CENG].HorizontalAlignment = GridHorizontalAlignment.Center;
