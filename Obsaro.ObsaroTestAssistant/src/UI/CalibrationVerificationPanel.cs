@@ -221,7 +221,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 		private void InitializeLiterals()
 		{
-			m_idGrid[CLABELS, RBANR].Text = SR.Diagnostic_InstrumentIdentification;
+			m_idGrid[RBANR, CLABELS].Text = SR.Diagnostic_InstrumentIdentification;
 			m_idGrid[RSERIALNUM, CLABELS].Text = SR.Diagnostic_M4100SerialNumber;
 			m_idGrid[RFIRMWARE_VERSION, CLABELS].Text = SR.Diagnostic_M4100FirmwareVersion;
 			m_idGrid[RAMPLIFIER_VERSION, CLABELS].Text = SR.Diagnostic_M4100AmplifierVersion;
