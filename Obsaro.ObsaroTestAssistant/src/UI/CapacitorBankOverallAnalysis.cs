@@ -251,10 +251,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         #region Balancing Current Grid and calls
         private void ResyncBalancingCurrentGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
-            // Banner, header and one data row. Any extra rows are cut off, and row 3 is restyled
-            // each time.
+            // Banner, header and one data row. Any extra rows are cut off, and the data row is
+            // restyled each time.
             oGrid.RowCount = 3;
-            oGrid.SetBaseStyle(EGridBaseStyle.Feeder2, GridRangeInfo.Row(3));
+            oGrid.SetBaseStyle(EGridBaseStyle.Feeder2, GridRangeInfo.Row(RBC_DATA));
 
             //The Phase B and Phase C columns are hidden unless the cap bank is three-phase
 
@@ -356,9 +356,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oGrid.SetBaseStyle(iDataRow, CMARKER, EGridBaseStyle.Empty);
                     // Columns 6 and 13 are left out; they are the 5-pixel "Invisible" spacer
                     // columns of the layout.
-                    oGrid.SetBaseStyle(EGridBaseStyle.Feeder2, GridRangeInfo.Cells(iDataRow, 2, iDataRow, 5));
-                    oGrid.SetBaseStyle(EGridBaseStyle.Feeder2, GridRangeInfo.Cells(iDataRow, 7, iDataRow, 12));
-                    oGrid[iDataRow, 2].Text = m_iLastDisplayRowNumber.ToString();
+                    oGrid.SetBaseStyle(EGridBaseStyle.Feeder2, GridRangeInfo.Cells(iDataRow, CNUMS, iDataRow, CUNIT));
+                    oGrid.SetBaseStyle(EGridBaseStyle.Feeder2, GridRangeInfo.Cells(iDataRow, CPHASEA_CAP, iDataRow, CPHASEC_DELTAC));
+                    oGrid[iDataRow, CNUMS].Text = m_iLastDisplayRowNumber.ToString();
 
                     string sSection, sGroup, sCapacitor;
                     GetCapIdentificationStrings(oTestRow, LocalizedStrings.SR.CapBankOverall_All, out sSection, out sGroup, out sCapacitor);
