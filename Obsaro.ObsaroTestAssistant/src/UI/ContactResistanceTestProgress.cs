@@ -312,8 +312,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
       Grid2.SetBaseStyle(EGridBaseStyle.GridRowHeaderReadOnly, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(2, 1, 2, 1));
       Grid2.SetBaseStyle(EGridBaseStyle.GridTopHeaderReadOnly, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cells(2, 2, 2, 2));
 
-      Grid2[RWATTS, 1].Text = SR.TestProgress_LossWatts;
-      Grid2[RSAMPLINGDURATION, 1].Text = SR.TestProgress_SamplingDuration;
+      Grid2[RWATTS, CLABEL].Text = SR.TestProgress_LossWatts;
+      Grid2[RSAMPLINGDURATION, CLABEL].Text = SR.TestProgress_SamplingDuration;
 
       Grid2.EndUpdate(false);
 
@@ -323,8 +323,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
     protected void UpdateTestResultsGrid(ContactResistanceTestResults oTestResults)
     {
-      Grid2[RWATTS, 2].Text = string.Format("{0:0.000}", oTestResults.Watts);
-      Grid2[RSAMPLINGDURATION, 2].Text = oTestResults.SamplingDuration.ToString();
+      Grid2[RWATTS, CVALUE].Text = string.Format("{0:0.000}", oTestResults.Watts);
+      Grid2[RSAMPLINGDURATION, CVALUE].Text = oTestResults.SamplingDuration.ToString();
     }
   }
 }
