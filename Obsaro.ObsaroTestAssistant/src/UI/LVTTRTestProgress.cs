@@ -166,10 +166,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             Grid2.RowCount = 2;
 
             // Units
-            Grid2.SetBaseStyle(EGridBaseStyle.HeaderBold, GridRangeInfo.Cells(2, 1, 2, 1));
+            Grid2.SetBaseStyle(EGridBaseStyle.HeaderBold, GridRangeInfo.Cells(RSAMPLINGDURATION, CLABEL, RSAMPLINGDURATION, CLABEL));
             // Value
-            Grid2.SetBaseStyle(EGridBaseStyle.DataLightBold, GridRangeInfo.Cells(2, 2, 2, 2));
-            Grid2[2, 1].Text = SR.TestProgress_SamplingDuration;
+            Grid2.SetBaseStyle(EGridBaseStyle.DataLightBold, GridRangeInfo.Cells(RSAMPLINGDURATION, CVALUE, RSAMPLINGDURATION, CVALUE));
+            Grid2[RSAMPLINGDURATION, CLABEL].Text = SR.TestProgress_SamplingDuration;
 
             Grid2.EndUpdate(false);
 
@@ -182,7 +182,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Casts to TapChangerTestResults; any other result type passed here throws.
             TapChangerTestResults oResults = (TapChangerTestResults)oTestResults;
 
-            Grid2[2, 2].Text = oResults.SettlingTime.ToString();
+            Grid2[RSAMPLINGDURATION, CVALUE].Text = oResults.SettlingTime.ToString();
         }
     }
 }   //Namespace
