@@ -996,8 +996,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <summary>Initialize grid header/footer literals and labels.</summary>
         private void InitializeGridLiterals()
         {
-            this.grid1[1, CSETUPHDR].Text = SR.Common_SetupHeader;
-            this.grid1[1, CRSLTHDR].Text  = SR.Common_ResultsHeader;   
+            this.grid1[RHDR1, CSETUPHDR].Text = SR.Common_SetupHeader;
+            this.grid1[RHDR1, CRSLTHDR].Text  = SR.Common_ResultsHeader;   
            
             this.grid1[RFIRSTDATA - 1, CLABEL].Text       = SR.TestPlanDemag_Label;
             this.grid1[RFIRSTDATA - 1, CVOLTSAC].Text     = SR.TestPlanDemag_VoltsAC;
