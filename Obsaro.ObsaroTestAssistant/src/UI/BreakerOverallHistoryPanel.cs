@@ -103,7 +103,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                
             // Must follow the hide calls above, since ConfigureRatingsColumns may unhide some of
             // the rating columns just hidden; running it first would let them be re-hidden.
-            ConfigureRatingsColumns(HistoryGrid, s_ixRow1st, /* ColToTheRightOf = */ 27, /* b AllowUserEdit = */ true);
+            ConfigureRatingsColumns(HistoryGrid, s_ixRow1st, /* ColToTheRightOf = */ CEXPSYS, /* b AllowUserEdit = */ true);
 
 			HistoryGrid.EndUpdate();
 		}
@@ -122,12 +122,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Column 25 only carries the TLI heading for OCBs and reclosers, matching the
                 // apparatus types whose TLI column is left visible in InitializeGrid.
-                HistoryGrid.SetCellValue(5, 25, SR.Breaker_Overall_TLI);
+                HistoryGrid.SetCellValue(RHHD2, CTIPUP, SR.Breaker_Overall_TLI);
             }
 
-			// Puts the test-row label in column 17 and the designation chooser in column 21, the
-			// same cell ResyncGridToModel binds the choice list to.
-			SetupSelectionRow( 17, 21, SR.TestPlanHist_TestRow );
+			// The designation chooser goes in the same cell ResyncGridToModel binds the choice
+			// list to.
+			SetupSelectionRow( CSELDESC, CSELCB, SR.TestPlanHist_TestRow );
 		}
 
         /// <summary>
@@ -172,7 +172,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 int ixRow = oGrid.RowCount = oGrid.RowCount + iSession;
 
                 //-- Set (almost) all displayed cells as numbers right-justfied.
-                oGrid.SetBaseStyle(EGridBaseStyle.eDataNumRJ, GridRangeInfo.Cells(s_ixRow1st, 2, ixRow, 32));
+                oGrid.SetBaseStyle(EGridBaseStyle.eDataNumRJ, GridRangeInfo.Cells(s_ixRow1st, CDAT, ixRow, CNOTES));
 
                 
                 // A different model means the remembered designation may not exist in it, so it is
@@ -189,8 +189,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				StringCollection csDesignations = AllTestRows();
 				if ((csDesignations != null) && (csDesignations.Count > 0)) 
 				{   
-					oGrid.SetBaseStyle(EGridBaseStyle.DataValues, GridRangeInfo.Cells(2, 21, 2, 21));
-					oGrid.SetChoiceListBinding(2, 21, this, null, null, "Designation", csDesignations);    // lint -CommaExprAndCtor[Booleans]   
+					oGrid.SetBaseStyle(EGridBaseStyle.DataValues, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
+					oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", csDesignations);    // lint -CommaExprAndCtor[Booleans]   
 
 					// Empty only after a model change or before anything was chosen; defaults to
 					// the first designation in the list.
@@ -199,13 +199,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						m_sCurrentDesignation = csDesignations[0];
 					}
 
-					oGrid.SetCellValue(2, 21, m_sCurrentDesignation);  
+					oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);  
 				}
 				else
 				{
 					// With no designation, m_sCurrentDesignation stays empty, FindOverallTest
 					// returns null for each session and only the date column is filled.
-					oGrid.SetCellValue(2, 21, SR.TestHist_NoOverallTests );   
+					oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests );   
 				}
 
 				//-- A Session Date always appears as a date
@@ -218,7 +218,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				for ( int i = 0; i != iSession; ++i ) 
 				{
 					DtaSession oSession = vSessions[i];
-					oGrid.SetCellValue(s_ixRow1st+i, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString() );   
+					oGrid.SetCellValue(s_ixRow1st+i, CDAT, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString() );   
 
 					// Sessions without overall tests (FindOverallTest gives null) keep only their date
 					// cell, leaving a visible blank row for that session.
@@ -232,36 +232,36 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						int ixGridRow = s_ixRow1st + i; 
 
 						//lint -esym(1924, Obsaro.UI.Grid.*.SetDecimalBinding) C-style cast allowed in table walk-thru
-						oGrid.SetDecimalBinding(ixGridRow,  7, this, null, oOverallTest, "RequestedTestkV", "0.000");        // lint -CommaExprAndCtor[Booleans]    
-						oGrid.SetDecimalBinding(ixGridRow,  9, this, null, oOverallTest, "TestkV", "0.000");                 // lint -CommaExprAndCtor[Booleans]    
-						oGrid.SetDecimalBinding(ixGridRow, 21, this, null, oOverallTest, "CorrectionFactor", "0.00");        // lint -CommaExprAndCtor[Booleans]    
-						oGrid.SetDecimalBinding(ixGridRow, 10, this, null, oOverallTest, "mA", "0.000");                     // lint -CommaExprAndCtor[Booleans]   
-						oGrid.SetDecimalBinding(ixGridRow, 11, this, null, oOverallTest, "Watts", "0.000");                  // lint -CommaExprAndCtor[Booleans]    
-						oGrid.SetDecimalBinding(ixGridRow, 24, this, null, oOverallTest, "MeasuredCapacitance", "0.0");      // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, CREQTKV, this, null, oOverallTest, "RequestedTestkV", "0.000");        // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, CTKV, this, null, oOverallTest, "TestkV", "0.000");                 // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, CCFCT, this, null, oOverallTest, "CorrectionFactor", "0.00");        // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, CAMP1, this, null, oOverallTest, "mA", "0.000");                     // lint -CommaExprAndCtor[Booleans]   
+						oGrid.SetDecimalBinding(ixGridRow, CWAT1, this, null, oOverallTest, "Watts", "0.000");                  // lint -CommaExprAndCtor[Booleans]    
+						oGrid.SetDecimalBinding(ixGridRow, CCAPT, this, null, oOverallTest, "MeasuredCapacitance", "0.0");      // lint -CommaExprAndCtor[Booleans]    
 
 						//-- TLI column for OCB only
 						if ( DtaDispatcher.Model.ApparatusType == EApparatus.eAirMagneticOcb )
 						{
 							//-- Defined on derived type OcbOverallTest
-							oGrid.SetDecimalBinding(ixGridRow, 25, this, null, (OcbOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
+							oGrid.SetDecimalBinding(ixGridRow, CTIPUP, this, null, (OcbOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
 						}
 						//-- TLI column for Reclosers only
 						else if (DtaDispatcher.Model.ApparatusType == EApparatus.eMetalEnclosedRecloser)
 						{
 							//-- Defined on derived type RecloserOverallTest
-							oGrid.SetDecimalBinding(ixGridRow, 25, this, null, (RecloserOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
+							oGrid.SetDecimalBinding(ixGridRow, CTIPUP, this, null, (RecloserOverallTest)oOverallTest, "Tli", "0.000"); // lint -CommaExprAndCtor[Booleans]    
 						}
 
 						//-- Loss Factor correction values
-						SetupLossFactorCells(oGrid, ixGridRow, 22, 23, oOverallTest );
+						SetupLossFactorCells(oGrid, ixGridRow, CPFMS, CPFCR, oOverallTest );
                             
 						//lint +esym(1924, Obsaro.UI.Grid.*.SetDecimalBinding) C-style cast allowed in table walk-thru
 
 						//-- Setup test ratings cells, if any
-						SetupHistoryPanelRatingCells(oGrid, ixGridRow, 27, oOverallTest);
+						SetupHistoryPanelRatingCells(oGrid, ixGridRow, CEXPSYS, oOverallTest);
                             
 						//-- Set up Inline notes cells, if any
-						SetupInlineNoteCells(oGrid, ixGridRow, 32, 33, oOverallTest);
+						SetupInlineNoteCells(oGrid, ixGridRow, CNOTES, CNOTESBUTTON, oOverallTest);
 
 					}  //-- end default test test plan LIN exists in ALL sessions (rare case). 
 				}  
@@ -429,8 +429,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		#region PRIVATE VARIABLES
 
         /// <summary>
-        /// Column indexes of the selection row's label and chooser, matching the 17 and 21 passed
-        /// to SetupSelectionRow.
+        /// Column indexes of the selection row's label and chooser.
         /// </summary>
         private const int CSELDESC = 17;
         private const int CSELCB = 21;
