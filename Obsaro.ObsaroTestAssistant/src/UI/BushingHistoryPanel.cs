@@ -126,21 +126,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             // pulldown menu: insulation type for all sessions, for this grid only
             EBushingInsulation[] teBushingInsulation = { EBushingInsulation.Hot_Collar, EBushingInsulation.Capacitance_Tap, EBushingInsulation.Power_Factor_Tap, EBushingInsulation.Obsaro_Bushing_Tap };
-            oGrid.SetEnumBinding(2, CSELCB2, this, null, this, "BushingInsulation", Dta7DataModelLib.Localizer, typeof(EBushingInsulation), null, teBushingInsulation);
+            oGrid.SetEnumBinding(RSEL, CSELCB2, this, null, this, "BushingInsulation", Dta7DataModelLib.Localizer, typeof(EBushingInsulation), null, teBushingInsulation);
 
             // pulldown menu 2: bushing designations for all sessions
             StringCollection cDesignations = m_oModel.BuildBushingDesignations();
             if ((cDesignations != null) && (cDesignations.Count != 0))
             {
-               oGrid.SetBaseStyle(EGridBaseStyle.CanEditChoiceListStyle, GridRangeInfo.Cells(2, CSELCB1, 2, CSELCB1));
-               oGrid.SetChoiceListBinding(2, CSELCB1, this, null, null, "Designation", cDesignations);
+               oGrid.SetBaseStyle(EGridBaseStyle.CanEditChoiceListStyle, GridRangeInfo.Cells(RSEL, CSELCB1, RSEL, CSELCB1));
+               oGrid.SetChoiceListBinding(RSEL, CSELCB1, this, null, null, "Designation", cDesignations);
                // Only an empty designation is replaced by the first in the list; one carried over
                // from the same model is kept even if it is no longer in the list.
                if (m_sCurrentDesignation.Length <= 0)
                {
                   m_sCurrentDesignation = cDesignations[0];
                }
-               oGrid.SetCellValue(2, CSELCB1, m_sCurrentDesignation);
+               oGrid.SetCellValue(RSEL, CSELCB1, m_sCurrentDesignation);
             }
 
             // ixRow is incremented before use, so the first data row is s_ixRow1st. The read-only
@@ -186,12 +186,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                      oGrid.SetDecimalBinding(ixRow, 21, this, null, oBushingTest, "CorrectionFactor", "0.00");
                      oGrid.SetDecimalBinding(ixRow, 10, this, null, oBushingTest, "mA", "0.000");
                      oGrid.SetDecimalBinding(ixRow, 11, this, null, oBushingTest, "Watts", "0.000");
-                     SetupLossFactorCells(oGrid, ixRow, 22, 23, oBushingTest);
+                     SetupLossFactorCells(oGrid, ixRow, CPFMS, CPFCR, oBushingTest);
                      oGrid.SetDecimalBinding(ixRow, 24, this, null, oBushingTest, "MeasuredCapacitance", "0.0");
-                     SetupHistoryPanelRatingCells(oGrid, ixRow, 27, oBushingTest);
+                     SetupHistoryPanelRatingCells(oGrid, ixRow, CEXPSYS, oBushingTest);
 
                      // notes
-                     SetupInlineNoteCells(oGrid, ixRow, 32, 33, oBushingTest);
+                     SetupInlineNoteCells(oGrid, ixRow, CNOTES, CNOTESBUTTON, oBushingTest);
 
                      oGrid.SetBaseStyle(ixRow, 1, EGridBaseStyle.CanEditStyle);
                      // The tag is the index into m_oModel.DtaSession, which CellChanged passes to
@@ -302,7 +302,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
              case EApparatus.Dta_CapTd:
                 // Row 5 is the heading row; column 4 shows a termination ID instead of a serial
                 // number, matching the values written in ResyncGridToModel.
-                HistoryGrid[5, CSNUM].Text = SR.TestPlanHist_ID;
+                HistoryGrid[RHHD2, CSNUM].Text = SR.TestPlanHist_ID;
                 SetupSelectionRow(CSELDESC, CSELCB1, CSELCB2, SR.TestPlanHist_TerminationOrInsulation);
                 break;
             case EApparatus.Dta_DFA_Bushing_U:
@@ -312,12 +312,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             case EApparatus.Dta_DFA_NewBushing_UST:
             case EApparatus.Dta_DFA_NewBushing_U12kV:
             case EApparatus.Dta_DFA_Bushing_CDS_U:
-               HistoryGrid[5, CSNUM].Text = SR.TestPlanHist_SerNum;
+               HistoryGrid[RHHD2, CSNUM].Text = SR.TestPlanHist_SerNum;
                SetupSelectionRow(CSELDESC, CSELCB1, CSELCB2, SR.TestPlanHist_PoleOrInsulation);
                break;
 
             default:
-               HistoryGrid[5, CSNUM].Text = SR.TestPlanHist_SerNum;
+               HistoryGrid[RHHD2, CSNUM].Text = SR.TestPlanHist_SerNum;
                SetupSelectionRow(CSELDESC, CSELCB1, CSELCB2, SR.TestPlanHist_BushingOrInsulation);
                break;
          }
