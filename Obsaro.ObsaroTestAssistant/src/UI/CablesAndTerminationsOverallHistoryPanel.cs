@@ -18,7 +18,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 	public class CablesAndTerminationsOverallHistoryPanel : DtaTestHistoryPanelBase, ICellChangeListener
 	{
 		/// <summary>
-		/// The label goes in column 23 and the chooser in column 27, which is also where
+		/// The selection row's label and chooser columns; the chooser is also where
 		/// ResyncGridToModel binds the designation list.
 		/// </summary>
 		private const int CSELDESC = 23;
@@ -108,7 +108,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				int ixRow = oGrid.RowCount = oGrid.RowCount + iSession;
 
 				//-- Set (almost) all displayed cells as numbers right-justfied.
-				oGrid.SetBaseStyle(EGridBaseStyle.eDataNumRJ, GridRangeInfo.Cells(s_ixRow1st, 2, ixRow, 33));
+				oGrid.SetBaseStyle(EGridBaseStyle.eDataNumRJ, GridRangeInfo.Cells(s_ixRow1st, CDAT, ixRow, CNOTESBUTTON));
  
 				// A new model invalidates the stored row number, so the choice resets to the first
 				// entry below.
@@ -124,17 +124,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
   
 				if (m_cTestSelection.Count > 0) 
 				{   
-					oGrid.SetBaseStyle(EGridBaseStyle.DataValues, GridRangeInfo.Cells(2, 27, 2, 27));
-					oGrid.SetChoiceListBinding(2, 27, this, null, null, "Designation", m_cTestSelection);    // lint -CommaExprAndCtor[Booleans]   
+					oGrid.SetBaseStyle(EGridBaseStyle.DataValues, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
+					oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", m_cTestSelection);    // lint -CommaExprAndCtor[Booleans]   
 
 					if (m_sCurrentDesignation.Length == 0 ) 
 					{   
 						m_sCurrentDesignation = m_cTestSelection[0];
 					}
 
-					oGrid.SetCellValue(2, 27, m_sCurrentDesignation); 
+					oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation); 
 				} else {
-					oGrid.SetCellValue(2, 27, SR.TestHist_NoOverallTests );   
+					oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests );   
 				}
 
 				//-- iterate rows (sessions) filling them in   
@@ -168,16 +168,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							oGrid.SetCellValue(ixGridRow, 11, m_oModel.ConvertDouble(oTest.Watts, "0.000")); 
 							// Passing -1 tells SetupLossFactorCells there is no second correction
 							// column, matching the hidden column 23.
-							SetupLossFactorCells(oGrid, ixGridRow, 22, -1, oTest );
+							SetupLossFactorCells(oGrid, ixGridRow, CPFMS, -1, oTest );
 							oGrid.SetCellValue(ixGridRow, 24, m_oModel.ConvertDouble(oTest.MeasuredCapacitance, "0.0")); 
 							oGrid.SetCellValue(ixGridRow, 25, m_oModel.ConvertDouble(oTest.TipUp, "0.000")); 
 							//lint +esym(1924, Obsaro.UI.Grid.*.SetDecimalBinding) C-style cast allowed in table walk-thru
 
 							//-- Setup ratings cells, if any 
-							SetupHistoryPanelRatingCells(oGrid, ixGridRow, 27, oTest); 
+							SetupHistoryPanelRatingCells(oGrid, ixGridRow, CEXPSYS, oTest); 
 
 							//-- Set up Inline notes cells, if any
-							SetupInlineNoteCells(oGrid, s_ixRow1st+i, 32, 33, oTest);    // StudyComment in 32, SetOverallTest Notes in 33 
+							SetupInlineNoteCells(oGrid, s_ixRow1st+i, CNOTES, CNOTESBUTTON, oTest);    // StudyComment in 32, SetOverallTest Notes in 33 
 						} 
 					}  
 				} 
@@ -273,7 +273,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			SetupSelectionRow(CSELDESC, CSELCB, SR.TestPlanHist_TestRow);
 
 			// Set special literals for this type of test
-			HistoryGrid.SetCellValue(5, 25, SR.TestPlanOverall_Tipup); 
+			HistoryGrid.SetCellValue(RHHD2, CTIPUP, SR.TestPlanOverall_Tipup); 
 		}
 		#region DISPOSAL METHODS  
 
