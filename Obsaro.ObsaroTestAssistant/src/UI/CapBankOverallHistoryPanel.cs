@@ -114,16 +114,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			StringCollection oDesignations = AllTestRows( );
 			if ( null != oDesignations && oDesignations.Count > 0 )
 			{	// We have some tests.
-				oGrid.SetBaseStyle( 2, CSELCB, EGridBaseStyle.ENTRY_CHOICE_NOEXCEP );
-				oGrid.SetChoiceListBinding( 2, CSELCB, this, null, null,
+				oGrid.SetBaseStyle( RSEL, CSELCB, EGridBaseStyle.ENTRY_CHOICE_NOEXCEP );
+				oGrid.SetChoiceListBinding( RSEL, CSELCB, this, null, null,
 					"Designation", oDesignations );
 				if ( m_sCurrentDesignation.Length == 0 )
 					m_sCurrentDesignation = oDesignations[ 0 ];
-				oGrid.SetCellValue( 2, CSELCB, m_sCurrentDesignation );
+				oGrid.SetCellValue( RSEL, CSELCB, m_sCurrentDesignation );
 			}
 			else 
 			{
-				oGrid.SetCellValue( 2, CSELCB, SR.TestHist_NoOverallTests);
+				oGrid.SetCellValue( RSEL, CSELCB, SR.TestHist_NoOverallTests);
 			}
 			//
 			// Setup our cell properties.
@@ -162,13 +162,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						oGrid.SetDecimalBinding( ixRow, 10, this, null, oOTest, "mA", "0.000" );
 						oGrid.SetDecimalBinding( ixRow, 11, this, null, oOTest, "Watts", "0.000" );
 
-						SetupLossFactorCells( oGrid, ixRow, 22, 23, oOTest );
+						SetupLossFactorCells( oGrid, ixRow, CPFMS, CPFCR, oOTest );
 
 						// Column 24 receives the preformatted text rather than a decimal binding;
 						// its heading is set to SR.ExtRef_CapInd in InitGridLiterals.
 						oGrid.SetCellValue( ixRow, 24, oOTest.FormattedCapInd );
-						SetupHistoryPanelRatingCells( oGrid, ixRow, 27, oOTest );
-						SetupInlineNoteCells( oGrid, ixRow, 32, 33, oOTest );
+						SetupHistoryPanelRatingCells( oGrid, ixRow, CEXPSYS, oOTest );
+						SetupInlineNoteCells( oGrid, ixRow, CNOTES, CNOTESBUTTON, oOTest );
 					}
 				}
 			}
@@ -285,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			base.InitGridLiterals( );
 			// Column 24 shows combined capacitance and inductance text here, so its heading
 			// replaces the common one.
-			HistoryGrid.SetCellValue( 5, 24, SR.ExtRef_CapInd );
+			HistoryGrid.SetCellValue( RHHD2, CCAPT, SR.ExtRef_CapInd );
 			SetBannerText( SR.TestPlanHist_Overall );
 			SetupSelectionRow( CSELDESC, CSELCB, SR.TestPlanHist_Capacitor );
 		}
