@@ -116,20 +116,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			StringCollection oCapDesignations = m_oModel.BuildCapacitorDesignations( );
 			if ( null != oCapDesignations && oCapDesignations.Count > 0 )
 			{	// We have some capacitors.
-				oGrid.SetBaseStyle( EGridBaseStyle.ENTRY_CHOICE_NOEXCEP, GridRangeInfo.Cells( 2, CSELCB, 2, CSELCB ) );
-				oGrid.SetChoiceListBinding( 2, CSELCB, this, null, null,
+				oGrid.SetBaseStyle( EGridBaseStyle.ENTRY_CHOICE_NOEXCEP, GridRangeInfo.Cells( RSEL, CSELCB, RSEL, CSELCB ) );
+				oGrid.SetChoiceListBinding( RSEL, CSELCB, this, null, null,
 					"Designation", oCapDesignations );
 				// An empty designation means nothing has been chosen yet, so the first designation
 				// in the list becomes the default.
 				if ( m_sCurrentDesignation.Length == 0 )
 					m_sCurrentDesignation = oCapDesignations[ 0 ];
-				oGrid.SetCellValue( 2, CSELCB, m_sCurrentDesignation );
+				oGrid.SetCellValue( RSEL, CSELCB, m_sCurrentDesignation );
 			}
 			else 
 			{
 				// Without designations no choice list is bound, and FindCapacitor below is then
 				// called with an empty designation.
-				oGrid.SetCellValue( 2, CSELCB, SR.TestHist_NoCapacitorTests);
+				oGrid.SetCellValue( RSEL, CSELCB, SR.TestHist_NoCapacitorTests);
 			}
 			//
 			// Setup our cell properties.
@@ -139,7 +139,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// m_oModel.DtaSession. For example, with s_ixRow1st 6 and 3 sessions, RowCount goes
 			// from 5 to 8.
 			oGrid.SetBaseStyle( EGridBaseStyle.NORMAL_ENUM_EDIT,
-				GridRangeInfo.Cells( s_ixRow1st, 2, ixEndRow, 33 ) );
+				GridRangeInfo.Cells( s_ixRow1st, CDAT, ixEndRow, CNOTESBUTTON ) );
 			oGrid.SetBaseStyle( EGridBaseStyle.COMBO_LIST_EDITOR,
 				GridRangeInfo.Cells( s_ixRow1st, 8, ixEndRow, 8 ) );
 			oGrid.SetBaseStyle( EGridBaseStyle.COMBO_LIST_EDITOR,
@@ -181,11 +181,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 							// Loss factor cells 22 and 23 match the columns whose headings
 							// SetupLossFactorHeadings prepared above.
-							SetupLossFactorCells( oGrid, ixRow, 22, 23, oTest );
+							SetupLossFactorCells( oGrid, ixRow, CPFMS, CPFCR, oTest );
 
 							oGrid.SetDecimalBinding( ixRow, 24, this, null, oTest, "MeasuredCapacitance", "0.0" );
-							SetupHistoryPanelRatingCells( oGrid, ixRow, 27, oTest );
-							SetupInlineNoteCells( oGrid, ixRow, 32, 33, oTest );
+							SetupHistoryPanelRatingCells( oGrid, ixRow, CEXPSYS, oTest );
+							SetupInlineNoteCells( oGrid, ixRow, CNOTES, CNOTESBUTTON, oTest );
 						}
 					}
 				}
