@@ -92,7 +92,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int ixSessionRowMax = oGrid.RowCount = oGrid.RowCount + iSessionCount;
 
             // Fill in the base style to set the standard colors
-            oGrid.SetBaseStyle(EGridBaseStyle.TD, GridRangeInfo.Cells(s_ixRow1st, 2, ixSessionRowMax, 33));
+            oGrid.SetBaseStyle(EGridBaseStyle.TD, GridRangeInfo.Cells(s_ixRow1st, CDAT, ixSessionRowMax, CNOTESBUTTON));
 
 
             #region Initialize combo box                      
@@ -108,17 +108,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (m_cTestSelection.Count > 0)
             {
                 oGrid.SetBaseStyle(EGridBaseStyle.SelTitleForChoice, GridRangeInfo.Cells(2, 29, 2, 29));  // Selection column text cell                
-                oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", m_cTestSelection);
+                oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", m_cTestSelection);
                 // With no choice made yet, the first sorted label is used.
                 if (m_sCurrentDesignation.Length == 0)
                 {
                     m_sCurrentDesignation = m_cTestSelection[0];  // default to first Designation.
                 }
-                oGrid.SetCellValue(2, CSELCB, m_sCurrentDesignation);
+                oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
             }
             else
             {
-                oGrid.SetCellValue(2, CSELCB, LocalizedStrings.SR.TestHist_NoContactResistanceTests);
+                oGrid.SetCellValue(RSEL, CSELCB, LocalizedStrings.SR.TestHist_NoContactResistanceTests);
             }
             #endregion
 
