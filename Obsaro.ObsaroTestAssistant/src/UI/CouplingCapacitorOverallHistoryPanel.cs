@@ -16,8 +16,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		#region Member data
 
 		/// <summary>
-		/// Column positions of the test selection row; CSELCB matches the column 27 where the
-		/// choice list is bound in ResyncGridToModel.
+		/// Column positions of the test selection row; CSELCB is also where the choice list is
+		/// bound in ResyncGridToModel.
 		/// </summary>
 		private const int CSELDESC = 23;
 		private const int CSELCB = 27;
@@ -89,7 +89,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			if (cSession != 0)
 			{
 				int lastRow = oGrid.RowCount = oGrid.RowCount + cSession;
-				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(s_ixRow1st, 2, lastRow, 33));
+				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(s_ixRow1st, CDAT, lastRow, CNOTESBUTTON));
 
 				// A new model makes the saved designation meaningless, so it is cleared and the
 				// first entry of the new list becomes the default.
@@ -106,17 +106,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if (m_cTestSelection.Count > 0)
 				{
 					oGrid.SetBaseStyle(EGridBaseStyle.TextEdit, GridRangeInfo.Cells(2, 29, 2, 29));
-					oGrid.SetChoiceListBinding(2, 27, this, null, null, "Designation", m_cTestSelection);
+					oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", m_cTestSelection);
 					if (m_sCurrentDesignation.Length == 0)
 					{
 						m_sCurrentDesignation = m_cTestSelection[0];
 					}
-					oGrid.SetCellValue(2, 27, m_sCurrentDesignation);
+					oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
 					
 				}
 				else
 				{
-					oGrid.SetCellValue(2, 27, SR.TestHist_NoDiagnosticTests);
+					oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoDiagnosticTests);
 				}
 				int ixRow = s_ixRow1st - 1;
 				for (int ixSession = 0; ixSession < cSession; ixSession++)
@@ -146,13 +146,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							oGrid.SetCellValue(ixRow, 11, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Watts, "0.000"));
 							// Columns 22 and 23 are written again just after SetupLossFactorCells,
 							// with three decimal power factor values.
-							SetupLossFactorCells(oGrid, ixRow, 22, 23, oCouplingCapacitorOverallTest);
+							SetupLossFactorCells(oGrid, ixRow, CPFMS, CPFCR, oCouplingCapacitorOverallTest);
 
 							oGrid.SetCellValue(ixRow, 22, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Pfm, "0.000"));
 							oGrid.SetCellValue(ixRow, 23, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.Pfc, "0.000"));
 							oGrid.SetCellValue(ixRow, 24, m_oModel.ConvertDouble(oCouplingCapacitorOverallTest.MeasuredCapacitance, "0.0"));
-							SetupHistoryPanelRatingCells(oGrid, ixRow, 27, oCouplingCapacitorOverallTest);
-							SetupInlineNoteCells(oGrid, ixRow, 32, 33, oCouplingCapacitorOverallTest);
+							SetupHistoryPanelRatingCells(oGrid, ixRow, CEXPSYS, oCouplingCapacitorOverallTest);
+							SetupInlineNoteCells(oGrid, ixRow, CNOTES, CNOTESBUTTON, oCouplingCapacitorOverallTest);
 						}
 					}
 				}
