@@ -97,7 +97,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // in every grid, everything editable is set to allow blankness of some sort
                 // nothing is set here that should be editable - editability must be set elsewhere
 
-                oGrid.SetBaseStyle( EGridBaseStyle.Y_General, GridRangeInfo.Cells( s_ixRow1st, 2, lastRow, 33));
+                oGrid.SetBaseStyle( EGridBaseStyle.Y_General, GridRangeInfo.Cells( s_ixRow1st, CDAT, lastRow, CNOTESBUTTON));
 
                 // now handle special cases
                 if (m_oCurrentModel != m_oModel)
@@ -113,16 +113,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 if (m_cTestSelection.Count > 0)
                 {
-                    oGrid.SetBaseStyle(EGridBaseStyle.ChoiceCombobox, GridRangeInfo.Cells(2, CSELCB, 2, CSELCB));
-                    oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", m_cTestSelection);
+                    oGrid.SetBaseStyle(EGridBaseStyle.ChoiceCombobox, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", m_cTestSelection);
                     // An empty designation defaults to "1", the first entry in the choice list.
                     if (m_sCurrentDesignation.Length == 0)
                         m_sCurrentDesignation = m_cTestSelection[0];
-                    oGrid.SetCellValue(2, CSELCB, m_sCurrentDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
                 }
                 else
                 {
-                    oGrid.SetCellValue(2, CSELCB, SR.TestHist_NoOverallTests);
+                    oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests);
                 }
 
                 
@@ -157,10 +157,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             oGrid.SetCellValue(iDta, 21, m_oModel.ConvertDouble(oTest.CorrectionFactor, "0.00"));
                             oGrid.SetCellValue(iDta, 10, m_oModel.ConvertDouble(oTest.mA, "0.000"));
                             oGrid.SetCellValue(iDta, 11, m_oModel.ConvertDouble(oTest.Watts, "0.000"));
-                            SetupLossFactorCells(oGrid, iDta, 22, 23, oTest);
+                            SetupLossFactorCells(oGrid, iDta, CPFMS, CPFCR, oTest);
                             oGrid.SetCellValue(iDta, 24, m_oModel.ConvertDouble(oTest.MeasuredCapacitance, "0.0"));
                             SetupHistoryPanelRatingCells(oGrid, iDta, CSELCB, oTest);
-                            SetupInlineNoteCells(oGrid, iDta, 32, 33, oTest);
+                            SetupInlineNoteCells(oGrid, iDta, CNOTES, CNOTESBUTTON, oTest);
                         }
                     }
                 }
