@@ -128,7 +128,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // in every grid, everything editable is set to allow blankness of some sort
                 // nothing is set here that should be editable - editability must be set elsewhere
 
-                oGrid.SetBaseStyle( EGridBaseStyle.Y_General, GridRangeInfo.Cells( s_ixRow1st, 2, lastRow, 32));
+                oGrid.SetBaseStyle( EGridBaseStyle.Y_General, GridRangeInfo.Cells( s_ixRow1st, CDAT, lastRow, CNOTES));
 
                 // now handle special cases
                 if (m_oCurrentModel != m_oModel)
@@ -146,17 +146,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // designation here is a line id.
                 if (cRows != null && cRows.Count != 0)
                 {
-                    oGrid.SetBaseStyle(2, CSELCB, EGridBaseStyle.ChoiceCombobox);
+                    oGrid.SetBaseStyle(RSEL, CSELCB, EGridBaseStyle.ChoiceCombobox);
 
-                    oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", cRows);
+                    oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", cRows);
                     // Empty designation defaults to the first sorted line id.
                     if (m_sCurrentDesignation.Length == 0)
                         m_sCurrentDesignation = cRows[0];
-                    oGrid.SetCellValue(2, CSELCB, m_sCurrentDesignation);
+                    oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
                 }
                 else
                 {
-                    oGrid.SetCellValue(2, CSELCB, SR.TestHist_NoOverallTests);
+                    oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests);
                 }
 
                 //  now fill in our test history sessions - the caller has
@@ -206,13 +206,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         
                             oGrid.SetDecimalBinding(ixRow, 10, this, null, oTest, "mA", "0.000");
                             oGrid.SetDecimalBinding(ixRow, 11, this, null, oTest, "Watts", "0.000");
-                            SetupLossFactorCells(oGrid, ixRow, 22, -1, oTest);
+                            SetupLossFactorCells(oGrid, ixRow, CPFMS, -1, oTest);
                             oGrid.SetDecimalBinding(ixRow, 24, this, null, oTest, "MeasuredCapacitance", "0.0");
                             // TipUp is bound only for Tipup panels; otherwise column 25 stays
                             // empty.
                             if (m_eOverallType == EDryTypeOverall.Tipup) oGrid.SetDecimalBinding(ixRow, 25, this, null, oTest, "TipUp", "0.000");
-                            SetupHistoryPanelRatingCells(oGrid, ixRow, 27, oTest);
-                            SetupInlineNoteCells(oGrid, ixRow, 32, 33, oTest);
+                            SetupHistoryPanelRatingCells(oGrid, ixRow, CEXPSYS, oTest);
+                            SetupInlineNoteCells(oGrid, ixRow, CNOTES, CNOTESBUTTON, oTest);
                         }
                     }
                 }
