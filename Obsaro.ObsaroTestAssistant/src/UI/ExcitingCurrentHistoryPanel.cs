@@ -122,19 +122,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     StringCollection    scDetc_Ltc  = BuildDetc_LtcCombination();
                     if(scDetc_Ltc != null  &&  scDetc_Ltc.Count != 0)
                     {
-                        oGrid.SetBaseStyle      (EGridBaseStyle.RequiredCell, GridRangeInfo.Cells(2, CSELCB, 2, CSELCB));
-                        oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", scDetc_Ltc);               
+                        oGrid.SetBaseStyle      (EGridBaseStyle.RequiredCell, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
+                        oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", scDetc_Ltc);               
                         // The designation chosen by the user survives resyncs. It falls back to
                         // the first entry only when nothing has been chosen yet.
                         if (m_sCurrentDesignation.Length == 0)
                         {
                             m_sCurrentDesignation   = scDetc_Ltc [0];
                         }
-                        oGrid.SetCellValue      (2, CSELCB, m_sCurrentDesignation);
+                        oGrid.SetCellValue      (RSEL, CSELCB, m_sCurrentDesignation);
                     }
                     else
                     {
-                        oGrid.SetCellValue      (2, CSELCB, SR.TestHist_NoExcitingCurrentTests);
+                        oGrid.SetCellValue      (RSEL, CSELCB, SR.TestHist_NoExcitingCurrentTests);
                     }
                 }
                 else
@@ -142,17 +142,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     StringCollection    scDescriptions  = m_oModel.BuildNonTransformerDesignations();
                     if(scDescriptions != null  &&  scDescriptions.Count != 0)
                     {
-                        oGrid.SetBaseStyle      (EGridBaseStyle.RequiredCell, GridRangeInfo.Cells(2, CSELCB, 2, CSELCB));
-                        oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", scDescriptions);               
+                        oGrid.SetBaseStyle      (EGridBaseStyle.RequiredCell, GridRangeInfo.Cells(RSEL, CSELCB, RSEL, CSELCB));
+                        oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", scDescriptions);               
                         if (m_sCurrentDesignation.Length == 0)
                         {
                             m_sCurrentDesignation   = scDescriptions [0];
                         }
-                        oGrid.SetCellValue      (2, CSELCB, m_sCurrentDesignation);
+                        oGrid.SetCellValue      (RSEL, CSELCB, m_sCurrentDesignation);
                     }
                     else
                     {
-                        oGrid.SetCellValue      (2, CSELCB, SR.TestHist_NoExcitingCurrentTests);
+                        oGrid.SetCellValue      (RSEL, CSELCB, SR.TestHist_NoExcitingCurrentTests);
                     }
                 }
 
@@ -231,7 +231,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // sessions, the range would otherwise be inverted.
                 if (s_ixRow1st <= ixLastConfiguredRow)
                 {
-                    oGrid.SetBaseStyle  (EGridBaseStyle.LeftLabelCell   , GridRangeInfo.Cells (s_ixRow1st, 2, ixLastConfiguredRow, 32));
+                    oGrid.SetBaseStyle  (EGridBaseStyle.LeftLabelCell   , GridRangeInfo.Cells (s_ixRow1st, CDAT, ixLastConfiguredRow, CNOTES));
 
                     oGrid.SetBaseStyle  (EGridBaseStyle.LinkButtonCell  , GridRangeInfo.Cells (s_ixRow1st, 8, ixLastConfiguredRow , 8  ));
                     oGrid.SetBaseStyle  (EGridBaseStyle.LinkButtonCell  , GridRangeInfo.Cells (s_ixRow1st, 26, ixLastConfiguredRow , 26));
