@@ -100,7 +100,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// below them; lastRow is the new row count, so with s_ixRow1st 4 and 3 sessions
 				// the rows run 4 to 6.
 				int lastRow = oGrid.RowCount = oGrid.RowCount + cSession;
-				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(s_ixRow1st, 2, lastRow, 32));
+				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnlyText, GridRangeInfo.Cells(s_ixRow1st, CDAT, lastRow, CNOTES));
 
 				// When a different model is loaded, the saved designation belongs to the old test
 				// list, so it is cleared and the first entry of the new list is chosen below.
@@ -117,19 +117,19 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// filled.
 				if (cTestSelection != null && cTestSelection.Count > 0)
 				{
-					oGrid.SetBaseStyle(2, CSELCB, EGridBaseStyle.TextEdit);
-					oGrid.SetChoiceListBinding(2, CSELCB, this, null, null, "Designation", cTestSelection);
+					oGrid.SetBaseStyle(RSEL, CSELCB, EGridBaseStyle.TextEdit);
+					oGrid.SetChoiceListBinding(RSEL, CSELCB, this, null, null, "Designation", cTestSelection);
 					// Defaults to the first entry of the sorted list; a designation kept from an
 					// earlier resync of the same model is left as it is.
 					if (m_sCurrentDesignation.Length == 0)
 					{
 						m_sCurrentDesignation = cTestSelection[0];
 					}
-					oGrid.SetCellValue(2, CSELCB, m_sCurrentDesignation);
+					oGrid.SetCellValue(RSEL, CSELCB, m_sCurrentDesignation);
 				}
 				else
 				{
-					oGrid.SetCellValue(2, CSELCB, SR.TestHist_NoOverallTests);
+					oGrid.SetCellValue(RSEL, CSELCB, SR.TestHist_NoOverallTests);
 				}
 
 				oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(s_ixRow1st, 8, lastRow, 8));
@@ -165,7 +165,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							// Column 24 is plain text rather than a decimal binding because
 							// FormatCapInd needs both the test base and the result type.
 							oGrid[s_ixRow1st+ixSession, 24].Text = ExternalReferencePanel.FormatCapInd(oExtRefTestBase, oExtRefResults.ExtRefTestType);
-							SetupInlineNoteCells(oGrid, s_ixRow1st+ixSession, 32, 33, oExtRefResults);
+							SetupInlineNoteCells(oGrid, s_ixRow1st+ixSession, CNOTES, CNOTESBUTTON, oExtRefResults);
 						}
 					}
 				}
