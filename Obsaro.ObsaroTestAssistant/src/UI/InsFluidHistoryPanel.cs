@@ -133,7 +133,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             oGrid.SetDecimalBinding(ixR, CWAT1, this, null, oIFT, "Watts", "0.000");
 
                             // Available for Loss Factor LFactor (pF)
-                            SetupLossFactorCells(oGrid, ixR, CPFMS, 23, oIFT);
+                            SetupLossFactorCells(oGrid, ixR, CPFMS, CPFCR, oIFT);
 
                             // Ratings
                             SetupHistoryPanelRatingCells(oGrid, ixR, CEXPSYS, oIFT);
