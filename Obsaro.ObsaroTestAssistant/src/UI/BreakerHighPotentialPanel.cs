@@ -289,22 +289,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void InitializeGridLiterals()
         {
             // == MFG Grid == //
-            this.gridMfg[RBANR, 1].Text = SR.Breaker_HP_TestInstrument;
+            this.gridMfg[RIBANNER, CIBANR].Text = SR.Breaker_HP_TestInstrument;
 
-            // 0 * CBANR + n is just n, so each heading goes in column n.
-            this.gridMfg[RHDR1, 0 * CBANR + 1].Text = SR.Breaker_HP_Mfg;
-            this.gridMfg[RHDR1, 0 * CBANR + 2].Text = SR.Breaker_HP_SerialNumber;
+            this.gridMfg[RIHDR, CIMFG].Text = SR.Breaker_HP_Mfg;
+            this.gridMfg[RIHDR, CISERIALNUMBER].Text = SR.Breaker_HP_SerialNumber;
             // The Volts heading covers columns 3–4, so the current-unit selector in column 4 sits
             // under the Volts heading and gets no heading of its own.
-            this.gridMfg[RHDR1, 0 * CBANR + 3].Text = SR.Breaker_HP_Volts;
-            this.gridMfg[RHDR1, 0 * CBANR + 3].Text = SR.Breaker_HP_Volts;
-            this.gridMfg[RHDR1, 0 * CBANR + 3].Text = SR.Breaker_HP_Volts;
-            this.gridMfg[RHDR1, 0 * CBANR + 5].Text = SR.Breaker_HP_Minutes;
-            this.gridMfg[RHDR1, 0 * CBANR + 6].Text = SR.Breaker_HP_kV;
-            this.gridMfg[RHDR1, 0 * CBANR + 7].Text = SR.AppBushing_Units;
+            this.gridMfg[RIHDR, CIVOLTS].Text = SR.Breaker_HP_Volts;
+            this.gridMfg[RIHDR, CIVOLTS].Text = SR.Breaker_HP_Volts;
+            this.gridMfg[RIHDR, CIVOLTS].Text = SR.Breaker_HP_Volts;
+            this.gridMfg[RIHDR, CIMINUTES].Text = SR.Breaker_HP_Minutes;
+            this.gridMfg[RIHDR, CIMA].Text = SR.Breaker_HP_kV;
+            this.gridMfg[RIHDR, CIUNITS].Text = SR.AppBushing_Units;
 
             // == Tests Grid == //
-            this.gridTests[RBANR, 1].Text = SR.TestTab_HighPotential;
+            this.gridTests[RBANR, CBANR].Text = SR.TestTab_HighPotential;
 
             this.gridTests[RHDR1, CCONN].Text = SR.Breaker_HP_Connections;
             this.gridTests[RHDR1, CMAMPS].Text = SR.RMHighPotential_uAmps;
