@@ -152,8 +152,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Labels are looked up by index and replace the designer's energize and ground
                 // texts. A test row without a matching label key throws.
-                oGrid[UIrow, 2].Text = (dictionary_labels[index])[0];
-                oGrid[UIrow, 3].Text = (dictionary_labels[index])[1];
+                oGrid[UIrow, CENG].Text = (dictionary_labels[index])[0];
+                oGrid[UIrow, CGND].Text = (dictionary_labels[index])[1];
                 BindOneHPTestRow(UIrow, oTestRow, oGrid);
                 ++UIrow;
                 index++;
