@@ -110,13 +110,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			foreach(CapNameplate oC in oNP.CapNameplateList)
 			{
 				oGrid.RowCount++;
-				oGrid.SetBaseStyle(oGrid.RowCount, 1, EGridBaseStyle.ReadOnly);
+				oGrid.SetBaseStyle(oGrid.RowCount, C1, EGridBaseStyle.ReadOnly);
 				// m_cCapRowLabels holds eight labels, so this indexing covers at most eight
 				// capacitors.
-				oGrid[oGrid.RowCount, 1].Text = m_cCapRowLabels[ixRow];
+				oGrid[oGrid.RowCount, C1].Text = m_cCapRowLabels[ixRow];
 
-				oGrid.SetDecimalBinding(oGrid.RowCount, 2, this, ixRow, oC, "Cap", "0.0");
-				oGrid.SetDecimalBinding(oGrid.RowCount, 3, this, ixRow, oC, "Pf", "0.000");
+				oGrid.SetDecimalBinding(oGrid.RowCount, C2, this, ixRow, oC, "Cap", "0.0");
+				oGrid.SetDecimalBinding(oGrid.RowCount, C3, this, ixRow, oC, "Pf", "0.000");
 				
 				ixRow++;
 			}
@@ -186,13 +186,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// <param name="oNP"></param>
 		void BindMagUnit(BoundGrid oGrid, CouplingCapacitorNameplate oNP)
 		{
-			// Row 4 is RMUPRIMARY; the second unit lands on RMUSECONDARY, and these are the only
-			// two labelled rows.
-			int rMagUnitFirst = 4; //Any IMagUnit reference needs to be casted to MagUnit to use the SetBinding methods.
+			// The second unit lands on RMUSECONDARY, and these are the only two labelled rows.
+			int rMagUnitFirst = RMUPRIMARY; //Any IMagUnit reference needs to be casted to MagUnit to use the SetBinding methods.
 			foreach(MagUnit mu in oNP.MagneticUnits)
 			{
-				oGrid.SetDecimalBinding(rMagUnitFirst, 2, this, null, mu, "Volts", "0.0"); 
-				oGrid.SetDecimalBinding(rMagUnitFirst, 3, this, null, mu, "Amps", "0.0");
+				oGrid.SetDecimalBinding(rMagUnitFirst, C2, this, null, mu, "Volts", "0.0"); 
+				oGrid.SetDecimalBinding(rMagUnitFirst, C3, this, null, mu, "Amps", "0.0");
 				rMagUnitFirst++;
 			}
 		}
@@ -203,7 +202,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			grid1.BeginUpdate();
 			grid1.HideRows[0] = 
 				grid1.HideCols[0] = true;
-			grid1.HideRows[1] = true;//Banner
+			grid1.HideRows[RBANNER] = true;//Banner
 			grid1.UseNewLayoutApproach = true;
 			// Rows 1 to 8 (banner, magnetic unit section and capacitor column headers) stay fixed
 			// while capacitor rows scroll.
