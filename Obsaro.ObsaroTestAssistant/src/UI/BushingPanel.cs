@@ -1354,7 +1354,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          gridSummary.BeginUpdate();
          gridSummary.HideCols[0] = true;
          gridSummary.HideRows[0] = true;
-         gridSummary.HideRows[1] = true;
+         gridSummary.HideRows[RSBNR_L] = true;
          gridSummary.Top = 5; //Needed so that the grid doesn't move when switching panels ???
          gridSummary.ForceVerticalFitToParent = true;
          // The two header rows stay in view while bushing rows scroll.
@@ -1374,7 +1374,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          gridExpertSystemReq.BeginUpdate();
          gridExpertSystemReq.Top = 5; //Needed so that the grid doesn't move when switching panels ???
          gridExpertSystemReq.HideRows[0] = true;
-         gridExpertSystemReq.HideRows[1] = true;
+         gridExpertSystemReq.HideRows[RXBNR_L] = true;
          gridExpertSystemReq.HideCols[0] = true;
          gridExpertSystemReq.ForceGridToExactSize = true;
 
