@@ -126,14 +126,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_cInsulationSystems = InsulationSystemCollection(cSessionList);
             if (m_cInsulationSystems.Count > 0)
             {
-                // The row argument is CSELDESC, which shares the value 2 with RSELECTROW. That
-                // makes this the combo cell at row 2, column 6. Changing either constant moves
-                // this cell off the selection row.
-                oGrid.SetBaseStyle(CSELDESC, CSELCB, EGridBaseStyle.Control);
+                oGrid.SetBaseStyle(RSELECTROW, CSELCB, EGridBaseStyle.Control);
                 // Binding under the member name "Insulation" is what routes a pick into the
                 // matching case of CellChanged. The construction-time binding uses "" and only
                 // triggers a resync.
-                oGrid.SetChoiceListBinding(CSELDESC, CSELCB, this, null, null, "Insulation", m_cInsulationSystems);
+                oGrid.SetChoiceListBinding(RSELECTROW, CSELCB, this, null, null, "Insulation", m_cInsulationSystems);
 
                 // current insulation is valid if there are any corresponding tests.  If there are
                 // no tests for the current insulation, then the following code will initialize
@@ -144,12 +141,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     m_sCurrentInsulation = m_cInsulationSystems[0];
                 }
 
-                oGrid.SetCellValue(CSELDESC, CSELCB, m_sCurrentInsulation);
+                oGrid.SetCellValue(RSELECTROW, CSELCB, m_sCurrentInsulation);
             }
             else
             {
-                oGrid.SetBaseStyle(CSELDESC, CSELCB, EGridBaseStyle.Standard);
-                oGrid.SetCellValue(CSELDESC, CSELCB, LocalizedStrings.SR.TestHist_NoDfrTests);
+                oGrid.SetBaseStyle(RSELECTROW, CSELCB, EGridBaseStyle.Standard);
+                oGrid.SetCellValue(RSELECTROW, CSELCB, LocalizedStrings.SR.TestHist_NoDfrTests);
             }
 
             int ixRow = RFIRSTDATA;         // most tables start at seventh row
