@@ -2,13 +2,16 @@ using System;
 
 namespace Obsaro.Plotting.UI
 {
+    /// <summary>
+    /// Gets cursor tracking changes; the flag tells whether cursor order changed.
+    /// </summary>
     public interface ICursorTrackingListener
     {
         /// <summary>
-        /// oObject is the moved cursor, an axis info object after a scroll, or null after a bulk
+        /// oSource is the moved cursor, an axis info object after a scroll, or null after a bulk
         /// change.
         /// </summary>
-        void HandleCursorTrackingChange(Object oObject, bool bCursorsWereReordered);
+        void HandleCursorTrackingChange(object oSource, bool bCursorsWereReordered);
     }
 
     public class CursorTrackingEventArgs
