@@ -398,7 +398,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             AdminData oAD = m_oModel.CurrentSessionApparatus.AdminData;
 
             // Tester
-            oGrid.SetTextBinding(CTESTER, CDATA1, this, null, oAD, "Tester", false);
+            oGrid.SetTextBinding(RTESTER, CDATA1, this, null, oAD, "Tester", false);
 
             // Verified
             oGrid.SetTextBinding(RVERIFIED, CDATA1, this, null, oAD, "CheckedBy", false);
