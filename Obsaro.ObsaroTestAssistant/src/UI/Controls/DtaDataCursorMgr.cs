@@ -246,7 +246,7 @@ namespace Obsaro.ObsaroTestAssistant.UI.Controls
             else if (bIsControl) dOffset *= oXAxis.PercentSpanToValue(0.015);
             else dOffset = 0;
 
-            this.m_oSelectedCursor.XReference = oPlotModel.FindXValueNearestX(this.m_oSelectedCursor.XReference + dOffset, bRight ? 1 : -1);
+            this.m_oSelectedCursor.XReference = oPlotModel.FindXValueNearestX(this.m_oSelectedCursor.XReference + dOffset, bRight ? FindPosition.after : FindPosition.before);
 
 
         }
