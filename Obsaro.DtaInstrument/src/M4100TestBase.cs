@@ -1052,35 +1052,35 @@ namespace Obsaro.DtaInstrument
         /// </summary>
         private ushort GetModeLatch2(ECircuitDescription cd)
         {
-            EModeLatch2 m_lMode = EModeLatch2.ML2_NONE;
+            EModeLatch2 eMode = EModeLatch2.ML2_NONE;
             switch (cd)
             {
                 case ECircuitDescription.CIRC_GND_RB:
-                    m_lMode = EModeLatch2.ML2_GST_GND_RED_BLUE;
+                    eMode = EModeLatch2.ML2_GST_GND_RED_BLUE;
                     break;
                 case ECircuitDescription.CIRC_GAR_RB:
-                    m_lMode = EModeLatch2.ML2_GST_GAR_RED_BLUE;
+                    eMode = EModeLatch2.ML2_GST_GAR_RED_BLUE;
                     break;
                 case ECircuitDescription.CIRC_GAR_R:
-                    m_lMode = EModeLatch2.ML2_GST_GAR_RED;
+                    eMode = EModeLatch2.ML2_GST_GAR_RED;
                     break;
                 case ECircuitDescription.CIRC_GAR_B:
-                    m_lMode = EModeLatch2.ML2_GST_GAR_BLUE;
+                    eMode = EModeLatch2.ML2_GST_GAR_BLUE;
                     break;
                 case ECircuitDescription.CIRC_UST_RB:
-                    m_lMode = EModeLatch2.ML2_UST_RED_BLUE;
+                    eMode = EModeLatch2.ML2_UST_RED_BLUE;
                     break;
                 case ECircuitDescription.CIRC_UST_R:
-                    m_lMode = EModeLatch2.ML2_UST_RED;
+                    eMode = EModeLatch2.ML2_UST_RED;
                     break;
                 case ECircuitDescription.CIRC_UST_B:
-                    m_lMode = EModeLatch2.ML2_UST_BLUE;
+                    eMode = EModeLatch2.ML2_UST_BLUE;
                     break;
                 // Unmapped circuit descriptions stop the test here, before any command is sent.
                 default: throw new Exception("Circuit Description Unknown");
             }
 
-            return (ushort)m_lMode;
+            return (ushort)eMode;
         }
         #endregion
 
