@@ -246,13 +246,13 @@ namespace Obsaro.DtaInstrument
             // Set the log file stream to the copy stream
             M7RequestDiagnosticResults oM7RequestDiagLog = new M7RequestDiagnosticResults(DiagnosticResultsType.LogFile);
             bool bLastChunkRead = false;
-            short bSequence = 0;
+            short sSequence = 0;
             // Chunks are written in sequence order from 0 to the results' LogFileStream.
             BinaryWriter writer = new BinaryWriter(m_oFinalResults.LogFileStream);
             while (!bLastChunkRead)
             {
                 //Request Log Files for as long as exists.
-                oM7RequestDiagLog.Sequence = bSequence;
+                oM7RequestDiagLog.Sequence = sSequence;
                 oM7RequestDiagLog.Execute(m_oChannel);
 
                 // Send the Updated Final Results message
@@ -260,12 +260,12 @@ namespace Obsaro.DtaInstrument
                 m_oWarning.TestState = M7DiagnosticsResults.M7DiagnosticTestState.RetrievingLogFile;
                 // The counter is incremented only after the chunk is written, so this reports the
                 // sequence of the chunk just fetched.
-                m_oWarning.SequenceNumber = bSequence;
+                m_oWarning.SequenceNumber = sSequence;
                 m_oMsgSequencer.Message = m_oWarning;
                 m_oRunner.ReportProgress(0, m_oMsgSequencer);
 
                 bLastChunkRead = AppendChunkToFile(writer, oM7RequestDiagLog.ResultsChunk);
-                bSequence++;
+                sSequence++;
             }
 
             // Send the Updated Final Results message

@@ -176,14 +176,14 @@ namespace Obsaro.DtaInstrument
             bool bLastChunkRead = false;
             // Restarts at 0 on every call, so each poll downloads the result text from the first
             // chunk. The request carries no test number.
-            short bSequence = 0;
+            short sSequence = 0;
 
             StringBuilder sbPartiallyRead = new StringBuilder();
             while (bLastChunkRead == false)
             {
                 // Post-increment sends sequence 0 first. As a short, the counter wraps to -32768
                 // after 32767.
-                oM7RequestDiagResults.Sequence = bSequence++;
+                oM7RequestDiagResults.Sequence = sSequence++;
                 oM7RequestDiagResults.Execute(m_oChannel);
 
                 // Chunks are concatenated until the last one, so a field split across chunks is
@@ -243,14 +243,14 @@ namespace Obsaro.DtaInstrument
             // Request the Diagnostic Log file			
             M7RequestDiagnosticResults oM7RequestDiagLog = new M7RequestDiagnosticResults(DiagnosticResultsType.LogFile);
             bool bLastChunkRead = false;
-            short bSequence = 0;
+            short sSequence = 0;
 
             // Set the log file stream to the copy stream
             BinaryWriter writer = new BinaryWriter(m_oFinalResults.LogFileStream);
             while (!bLastChunkRead)
             {
                 //Request Log Files for as long as exists.
-                oM7RequestDiagLog.Sequence = bSequence;
+                oM7RequestDiagLog.Sequence = sSequence;
                 oM7RequestDiagLog.Execute(m_oChannel);
 
                 // Send the Updated Final Results message
@@ -258,12 +258,12 @@ namespace Obsaro.DtaInstrument
                 m_oWarning.TestState = M7DiagnosticsResults.M7DiagnosticTestState.RetrievingLogFile;
                 // The counter is incremented only after the chunk is written, so this reports the
                 // sequence of the chunk just fetched.
-                m_oWarning.SequenceNumber = bSequence;
+                m_oWarning.SequenceNumber = sSequence;
                 m_oMsgSequencer.Message = m_oWarning;
                 m_oRunner.ReportProgress(0, m_oMsgSequencer);
 
                 bLastChunkRead = AppendChunkToFile(writer, oM7RequestDiagLog.ResultsChunk);
-                bSequence++;
+                sSequence++;
             }
 
             // Send the Updated Final Results message
