@@ -115,7 +115,7 @@ namespace Obsaro.Plotting.Model
             }
             #endregion
             #region O(n) complexity for data with no guarantees on consecutive X values.
-            double oValue = 0.0;
+            double dfYSum = 0.0;
             int iNumPointsAbscissa = 0;
             // Unordered X gets no interpolation: only exact X matches count, averaged when several
             // samples share the X.
@@ -124,7 +124,7 @@ namespace Obsaro.Plotting.Model
                 if (m_adfSampleXValue[i] == xCursorVal)
                 {
                     var curValue = GetY(i);
-                    oValue += curValue;
+                    dfYSum += curValue;
                     ++iNumPointsAbscissa;
                 }
             }
@@ -132,7 +132,7 @@ namespace Obsaro.Plotting.Model
             if (iNumPointsAbscissa == 0)
                 return Double.NaN;
 
-            return oValue / iNumPointsAbscissa;
+            return dfYSum / iNumPointsAbscissa;
             #endregion
         }
 
