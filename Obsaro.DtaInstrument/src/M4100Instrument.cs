@@ -1383,11 +1383,11 @@ namespace Obsaro.DtaInstrument
                 oWriteCoefWriteCount.Execute(Channel);
 
                 //***** Update RAM Checksum
-                short oRamCheckSumValue;
+                short iReadCheckSum;
 
                 //Highly post dependent on how this ReadContents is executed, need to verify the data_payload is set corrrectly
                 short[] data_payload = new short[256];
-                SystemInfo.ReadContents(Channel, 0, 0, data_payload, out oRamCheckSumValue);
+                SystemInfo.ReadContents(Channel, 0, 0, data_payload, out iReadCheckSum);
 
                 short iRamCheckSum = 0;
                 // Only words 0 to 254 are summed. Word 255 is the checksum slot written below, so
