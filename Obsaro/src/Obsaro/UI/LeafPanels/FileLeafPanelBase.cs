@@ -466,8 +466,8 @@ namespace Obsaro.UI.LeafPanels {
 				// The cast follows m_bExclusiveTypes, which SetupTypeSelectors used to pick radio
 				// buttons or check boxes. Changing one without the other throws
 				// InvalidCastException.
-				bool b = m_bExclusiveTypes ? ((RadioButton)m_aoTypeSelectors[i]).Checked : ((CheckBox)m_aoTypeSelectors[i]).Checked;
-				UpdateRegistryTypeSelector( i, b );
+				bool bChecked = m_bExclusiveTypes ? ((RadioButton)m_aoTypeSelectors[i]).Checked : ((CheckBox)m_aoTypeSelectors[i]).Checked;
+				UpdateRegistryTypeSelector( i, bChecked );
 			}
 		}
 
@@ -505,9 +505,9 @@ namespace Obsaro.UI.LeafPanels {
 			bool bTypeSelected = false;
 			for (int i = 0; i < MAX_TYPE_COUNT; ++i) {
 				if (m_aoTypeSelectors[i].Visible) {
-					bool b = GetTypeSelectorFromRegistry(i);
-					SetTypeSelected(i, b);
-					bTypeSelected |= b;
+					bool bSaved = GetTypeSelectorFromRegistry(i);
+					SetTypeSelected(i, bSaved);
+					bTypeSelected |= bSaved;
 				}
 			}
 			if (!bTypeSelected) {
