@@ -104,24 +104,24 @@ namespace Obsaro.Reporting.Services
 		{
 			CurrentReportTimeUnits = oParms.ReportTimeUnits;
 			EReportOutput eOutput = oParms.ReportOutput;
-			string sEstimate;
+			string sMsg;
 			if (eOutput == EReportOutput.Printer)
 			{
-				sEstimate = SR.Reports_WritingToPrinter;
+				sMsg = SR.Reports_WritingToPrinter;
 			}
 			else if (eOutput == EReportOutput.Preview)
 			{
-				sEstimate = SR.Reports_WritingPreview;
+				sMsg = SR.Reports_WritingPreview;
 			}
 			else
 			{
 				ReportOutputToFile oFile = (ReportOutputToFile)oParms.Output;
-				sEstimate = SR.Reports_WritingTo(oFile.Filename);
+				sMsg = SR.Reports_WritingTo(oFile.Filename);
 			}
 
 			oOwner.Cursor = Cursors.WaitCursor;
 			oParms.OwnerForm = oOwner;
-			using (ReportProgressDialog dlg = new ReportProgressDialog(sEstimate, oData, oParms))
+			using (ReportProgressDialog dlg = new ReportProgressDialog(sMsg, oData, oParms))
 			{
 				if (!(oOwner is MainFormBase))
 				{
