@@ -16,11 +16,11 @@ namespace Obsaro.DtaInstrument
 		public short m_NumEntries;
 		public short m_MoreEntries;
 
-		public System.Collections.Generic.List<string>		m_sAppName = new System.Collections.Generic.List<string>();
-		public System.Collections.Generic.List<string>		m_sAppCreationDate = new System.Collections.Generic.List<string>();
-		public System.Collections.Generic.List<string>		m_sAppCreationTime = new System.Collections.Generic.List<string>();
-		public System.Collections.Generic.List<string>		m_sAppVersionNumber = new System.Collections.Generic.List<string>();
-		public System.Collections.Generic.List<string>		m_sAppDescription = new System.Collections.Generic.List<string>();
+		public System.Collections.Generic.List<string>		m_cAppNames = new System.Collections.Generic.List<string>();
+		public System.Collections.Generic.List<string>		m_cAppCreationDates = new System.Collections.Generic.List<string>();
+		public System.Collections.Generic.List<string>		m_cAppCreationTimes = new System.Collections.Generic.List<string>();
+		public System.Collections.Generic.List<string>		m_cAppVersionNumbers = new System.Collections.Generic.List<string>();
+		public System.Collections.Generic.List<string>		m_cAppDescriptions = new System.Collections.Generic.List<string>();
 
 		public GetFlashDirectory()
 		{
@@ -55,13 +55,13 @@ namespace Obsaro.DtaInstrument
 			// all. A count of zero or less reads no entries.
 			for (int i = 0; i < m_NumEntries; i++)
 			{
-				m_sAppName.Add(oSerializer.ByteDeserializeString("App Name", 8));
-				m_sAppCreationDate.Add(oSerializer.ByteDeserializeString("App Creation Date", 8));
-				m_sAppCreationTime.Add(oSerializer.ByteDeserializeString("App Creation Time", 8));
-				m_sAppVersionNumber.Add( oSerializer.ByteDeserializeString("App Version Number", 8));
-				m_sAppDescription.Add( oSerializer.ByteDeserializeString("App Description", 32));
+				m_cAppNames.Add(oSerializer.ByteDeserializeString("App Name", 8));
+				m_cAppCreationDates.Add(oSerializer.ByteDeserializeString("App Creation Date", 8));
+				m_cAppCreationTimes.Add(oSerializer.ByteDeserializeString("App Creation Time", 8));
+				m_cAppVersionNumbers.Add( oSerializer.ByteDeserializeString("App Version Number", 8));
+				m_cAppDescriptions.Add( oSerializer.ByteDeserializeString("App Description", 32));
 
-				log.Info(String.Format("AppName:{0}  CreationDate:{1}  CreationTime:{2}  Version:{3}  Description:{4}", m_sAppName[i], m_sAppCreationDate[i], m_sAppCreationTime[i], m_sAppVersionNumber[i], m_sAppDescription[i]));
+				log.Info(String.Format("AppName:{0}  CreationDate:{1}  CreationTime:{2}  Version:{3}  Description:{4}", m_cAppNames[i], m_cAppCreationDates[i], m_cAppCreationTimes[i], m_cAppVersionNumbers[i], m_cAppDescriptions[i]));
 			
 			}
 		}

@@ -542,7 +542,7 @@ namespace Obsaro.DtaInstrument
                 // + 1. A value of 0 means no "M4I" entry was found and nothing is executed.
                 for (i = 0; i < oFlashDir.m_NumEntries; i++)
                 {
-                    if (oFlashDir.m_sAppName[i].Trim().ToUpper().Equals("M4I"))
+                    if (oFlashDir.m_cAppNames[i].Trim().ToUpper().Equals("M4I"))
                     {
                         iProgramNum = i + 1;
                         break; //Done with loop
