@@ -507,11 +507,11 @@ namespace Obsaro.Dta.Reporting.Services
                     {
                         // Shared out variable, written by TryParse and read by the following Where
                         // for the same element.
-                        int h_x0 = 0;
+                        int lineId = 0;
                         // This table does not filter on mA, so rows without a measurement still
                         // appear here. The IWC list below does filter on mA.
-                        var testlist = channels.Select((test) => new { test, validId = int.TryParse(test.LineId, out h_x0) })
-                            .Where((a) => a.validId && h_x0 < 27).Select((a) => new Dta.OverallTestItem(item.Id) { //only include overall test data
+                        var testlist = channels.Select((test) => new { test, validId = int.TryParse(test.LineId, out lineId) })
+                            .Where((a) => a.validId && lineId < 27).Select((a) => new Dta.OverallTestItem(item.Id) { //only include overall test data
 
                             Measurement = a.test.LineId,
                             Voltage = a.test.TestkV.Report(),
@@ -535,8 +535,8 @@ namespace Obsaro.Dta.Reporting.Services
                             {
                                 // The IWC list keeps the id limit below 27 and also drops rows
                                 // whose mA is double.MinValue.
-                                iwcList = channels.Select((test) => new { test, validId = int.TryParse(test.LineId, out h_x0) })
-                                        .Where((a) => a.validId && h_x0 < 27 && a.test.mA != double.MinValue)
+                                iwcList = channels.Select((test) => new { test, validId = int.TryParse(test.LineId, out lineId) })
+                                        .Where((a) => a.validId && lineId < 27 && a.test.mA != double.MinValue)
                                         .Select((a) => new Dta.IwcItem(item.Id, a.test.IwcData)).ToList();
                                 if (iwcList.Count() > 0)
                                 {
@@ -547,8 +547,8 @@ namespace Obsaro.Dta.Reporting.Services
                             if (includeNotes)
                             {
                                 // Notes follow the same id limit below 27 as the table.
-                                noteList = channels.Select((test) => new { test, validId = int.TryParse(test.LineId, out h_x0) })
-                                        .Where((a) => a.validId && h_x0 < 27 && !string.IsNullOrEmpty(a.test.Note))
+                                noteList = channels.Select((test) => new { test, validId = int.TryParse(test.LineId, out lineId) })
+                                        .Where((a) => a.validId && lineId < 27 && !string.IsNullOrEmpty(a.test.Note))
                                         .Select((a) => new Dta.NoteItem(item.Id, SR.DtaReport_Note, a.test.Note)).ToList();
                                 if (noteList.Count() > 0)
                                 {
