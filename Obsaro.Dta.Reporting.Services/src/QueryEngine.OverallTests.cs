@@ -157,12 +157,12 @@ namespace Obsaro.Dta.Reporting.Services
                     break;
 
                 case EApparatus.CapacitorGradedBushing:
-                    List<OverallTest> overallTest1 = dtaSession.Apparatus.OverallTests;
-                    if (overallTest1 != null)
+                    List<OverallTest> bushingOverallTests = dtaSession.Apparatus.OverallTests;
+                    if (bushingOverallTests != null)
                     {
                         // Same filter as above: rows whose mA is double.MinValue have no measured
                         // data and are skipped.
-                        var testlist = overallTest1.Where((test) => test.mA != double.MinValue).Select((test) => new Dta.OverallTestItem(item.Id) { //only include overall test data
+                        var testlist = bushingOverallTests.Where((test) => test.mA != double.MinValue).Select((test) => new Dta.OverallTestItem(item.Id) { //only include overall test data
 
                             Measurement = test.LineId,
                             Insulation = test.Insulation.Report().Exclude(cUndefined),
@@ -184,7 +184,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                             if (includeIwc)
                             {
-                                iwcList = overallTest1.Select((test) => new Dta.IwcItem(item.Id, test.IwcData)).ToList();
+                                iwcList = bushingOverallTests.Select((test) => new Dta.IwcItem(item.Id, test.IwcData)).ToList();
                                 if (iwcList.Count() > 0)
                                 {
                                     data.IwcItemsDictionary.Add(item.Id, iwcList);
@@ -193,13 +193,13 @@ namespace Obsaro.Dta.Reporting.Services
 
                             if (includeNotes)
                             {
-                                noteList = overallTest1.Where((test) => !string.IsNullOrEmpty(test.Note)).Select((test) => new Dta.NoteItem(item.Id, SR.DtaReport_Note, test.Note)).ToList();
+                                noteList = bushingOverallTests.Where((test) => !string.IsNullOrEmpty(test.Note)).Select((test) => new Dta.NoteItem(item.Id, SR.DtaReport_Note, test.Note)).ToList();
                                 if (noteList.Count > 0)
                                 {
                                     data.NoteItemsDictionary.Add(item.Id, noteList);
                                 }
                             }
-                            AppendExpertSystemMessages(overallTest1, item, data);
+                            AppendExpertSystemMessages(bushingOverallTests, item, data);
                         }
                     }
                     break;
@@ -210,8 +210,8 @@ namespace Obsaro.Dta.Reporting.Services
                     item.ItemType = Dta.Item.ItemTypeNames.cDryTypeTransformerOverallTests;
                     // The rows returned depend on the nameplate. The cast throws if the session
                     // apparatus is not a DryTypeTransformer.
-                    List<DryTypeOverallTest> testList1 = ((DryTypeTransformer)dtaSession.Apparatus).ActiveDryTypeOverallTestRows(dtaModel.Nameplate);
-                    if (testList1 != null)
+                    List<DryTypeOverallTest> overallRows = ((DryTypeTransformer)dtaSession.Apparatus).ActiveDryTypeOverallTestRows(dtaModel.Nameplate);
+                    if (overallRows != null)
                     {
                         item.Header = SR.DtaReport_OverallTests2K;
                         // Row numbers start at 1 and are taken in list order. Measurement shows
@@ -219,7 +219,7 @@ namespace Obsaro.Dta.Reporting.Services
                         int id = 1;
                         // The first Select pairs each test with its number. Because ToList
                         // enumerates once, the numbers are 1, 2, 3 in list order.
-                        var testlist = testList1.Select((test) => new { test, rowId = id++ }).Select((a) =>
+                        var testlist = overallRows.Select((test) => new { test, rowId = id++ }).Select((a) =>
                             new Dta.OverallTestItem(item.Id)
                             {
                                 Measurement = a.rowId.ToString(),
@@ -242,7 +242,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                             if (includeIwc)
                             {
-                                iwcList = testList1.Select((test) => new Dta.IwcItem(item.Id, test.IwcData)).ToList();
+                                iwcList = overallRows.Select((test) => new Dta.IwcItem(item.Id, test.IwcData)).ToList();
                                 if (iwcList.Count() > 0)
                                 {
                                     data.IwcItemsDictionary.Add(item.Id, iwcList);
@@ -251,13 +251,13 @@ namespace Obsaro.Dta.Reporting.Services
 
                             if (includeNotes)
                             {
-                                noteList = testList1.Where((test) => !string.IsNullOrEmpty(test.Note)).Select((test) => new Dta.NoteItem(item.Id, SR.DtaReport_Note, test.Note)).ToList();
+                                noteList = overallRows.Where((test) => !string.IsNullOrEmpty(test.Note)).Select((test) => new Dta.NoteItem(item.Id, SR.DtaReport_Note, test.Note)).ToList();
                                 if (noteList.Count > 0)
                                 {
                                     data.NoteItemsDictionary.Add(item.Id, noteList);
                                 }
                             }
-                            AppendExpertSystemMessages(testList1, item, data);
+                            AppendExpertSystemMessages(overallRows, item, data);
                         }
                     }
 
@@ -269,13 +269,13 @@ namespace Obsaro.Dta.Reporting.Services
                     item.Header = SR.DtaReport_OverallTestsLG;
                     item.ItemType = Dta.Item.ItemTypeNames.cDryTypeTransformerOverallTests;
                     // Tip-up rows come from their own call and are numbered again starting from 1.
-                    List<DryTypeOverallTest> testList2 = ((DryTypeTransformer)dtaSession.Apparatus).ActiveDryTypeTipUpTestRows(dtaModel.Nameplate);
-                    if (testList2 != null)
+                    List<DryTypeOverallTest> tipUpRows = ((DryTypeTransformer)dtaSession.Apparatus).ActiveDryTypeTipUpTestRows(dtaModel.Nameplate);
+                    if (tipUpRows != null)
                     {
                         // Separate counter, so the tip-up table starts its numbering at 1 no
                         // matter how many overall rows came before it.
                         int id = 1;
-                        var testlist = testList2.Select((test) => new { test, rowId = id++ }).Select((a) =>
+                        var testlist = tipUpRows.Select((test) => new { test, rowId = id++ }).Select((a) =>
                             new Dta.OverallTestItem(item.Id)
                             {
                                 Measurement = a.rowId.ToString(),
@@ -300,7 +300,7 @@ namespace Obsaro.Dta.Reporting.Services
 
                             if (includeIwc)
                             {
-                                iwcList = testList2.Select((test) => new Dta.IwcItem(item.Id, test.IwcData)).ToList();
+                                iwcList = tipUpRows.Select((test) => new Dta.IwcItem(item.Id, test.IwcData)).ToList();
                                 if (iwcList.Count() > 0)
                                 {
                                     data.IwcItemsDictionary.Add(item.Id, iwcList);
@@ -309,13 +309,13 @@ namespace Obsaro.Dta.Reporting.Services
 
                             if (includeNotes)
                             {
-                                noteList = testList2.Where((test) => !string.IsNullOrEmpty(test.Note)).Select((test) => new Dta.NoteItem(item.Id, SR.DtaReport_Note, test.Note)).ToList();
+                                noteList = tipUpRows.Where((test) => !string.IsNullOrEmpty(test.Note)).Select((test) => new Dta.NoteItem(item.Id, SR.DtaReport_Note, test.Note)).ToList();
                                 if (noteList.Count > 0)
                                 {
                                     data.NoteItemsDictionary.Add(item.Id, noteList);
                                 }
                             }
-                            AppendExpertSystemMessages(testList2, item, data);
+                            AppendExpertSystemMessages(tipUpRows, item, data);
                         }
                     }
 
@@ -812,12 +812,12 @@ namespace Obsaro.Dta.Reporting.Services
                 case EApparatus.SF6DeadTankBreaker:
                     // These apparatus types build their sections through their own query classes,
                     // which add to the same report data.
-                    QuerySF6DeadTankBreaker query1 = new QuerySF6DeadTankBreaker(data, dtaModel, dtaSession, parent);
-                    query1.QueryOverallTests(includeIwc, includeNotes);
+                    QuerySF6DeadTankBreaker deadTankQuery = new QuerySF6DeadTankBreaker(data, dtaModel, dtaSession, parent);
+                    deadTankQuery.QueryOverallTests(includeIwc, includeNotes);
                     break;
                 case EApparatus.CablesAndTerminations:
-                    QueryCablesAndTerminations query2 = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);
-                    query2.QueryOverallTests(includeIwc, includeNotes);
+                    QueryCablesAndTerminations cablesQuery = new QueryCablesAndTerminations(data, dtaModel, dtaSession, parent);
+                    cablesQuery.QueryOverallTests(includeIwc, includeNotes);
                     break;
                 case EApparatus.CapacitorBank:
                     // One section per phase designation, skipping None. The item created above is
