@@ -320,8 +320,8 @@ namespace Obsaro.Dta.Reporting.Services
                             // Rotor-row notes come before combined-row notes, following the same
                             // order as the data rows.
                             var notes = pia.RotorTestRows.Where(test => !String.IsNullOrEmpty(test.Note)).Select(test => new NoteItem(dielectricAbsorptionTestItem.Id, SR.DtaReport_Note, test.Note)).ToList();
-                            var n2 = pia.TestRows.Where(test => !String.IsNullOrEmpty(test.Note)).Select(test => new NoteItem(dielectricAbsorptionTestItem.Id, SR.DtaReport_Note, test.Note)).ToList();
-                            notes.AddRange(n2);
+                            var combinedNotes = pia.TestRows.Where(test => !String.IsNullOrEmpty(test.Note)).Select(test => new NoteItem(dielectricAbsorptionTestItem.Id, SR.DtaReport_Note, test.Note)).ToList();
+                            notes.AddRange(combinedNotes);
 
                             if (notes.Count > 0)
                                 this.Data.NoteItemsDictionary.Add(dielectricAbsorptionTestItem.Id, notes);
