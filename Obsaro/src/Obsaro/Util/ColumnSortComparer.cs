@@ -44,11 +44,11 @@ namespace Obsaro.Util
 
         public int Compare(T oPoint1, T oPoint2)
         {
-            IComparable oString1 = KeyFunc(oPoint1, Column);
-            IComparable oString2 = KeyFunc(oPoint2, Column);
+            IComparable oKey1 = KeyFunc(oPoint1, Column);
+            IComparable oKey2 = KeyFunc(oPoint2, Column);
 
             // A null key from KeyFunc for the first item throws here.
-            int iCompare = oString1.CompareTo(oString2);
+            int iCompare = oKey1.CompareTo(oKey2);
             // Descending order is the negated ascending result.
             if (!Ascending)
                 iCompare = -iCompare;
