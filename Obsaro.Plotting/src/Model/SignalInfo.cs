@@ -380,10 +380,10 @@ namespace Obsaro.Plotting.Model
 		{
 			int iMinValue = int.MaxValue;
 			int ixMin = ixStartingSample; // assume we start at a min point
-			int ixMax = bRight ? DataLength - 1 : ixStartingSample;
-			int ixMin2 = bRight ? ixStartingSample + 1 : 0;
+			int ixLast = bRight ? DataLength - 1 : ixStartingSample;
+			int ixFirst = bRight ? ixStartingSample + 1 : 0;
 
-			for (int ix = ixMin2; ix <= ixMax; ++ix)
+			for (int ix = ixFirst; ix <= ixLast; ++ix)
 			{
 				int iVal = m_aiRawData[ix];
 				if (iVal < iMinValue)
@@ -391,7 +391,7 @@ namespace Obsaro.Plotting.Model
 					// Strict comparisons mean flat-bottomed dips are never picked.
 					if (ix == 0 || iVal < m_aiRawData[ix - 1])
 					{
-						if (ix == ixMax || iVal < m_aiRawData[ix + 1])
+						if (ix == ixLast || iVal < m_aiRawData[ix + 1])
 						{
 							ixMin = ix;
 							iMinValue = iVal;
