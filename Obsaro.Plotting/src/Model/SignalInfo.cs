@@ -412,11 +412,11 @@ namespace Obsaro.Plotting.Model
 		{
 			int iMaxValue = int.MinValue;
 			int ixMax = ixStartingSample; // assume we start at a max point
-			int ixMin = bRight ? ixStartingSample + 1 : 0;
+			int ixFirst = bRight ? ixStartingSample + 1 : 0;
 			int ixLen = bRight ? DataLength : ixStartingSample;
 
 			// iterate left or right
-			for (int ix = ixMin; ix < ixLen; ++ix)
+			for (int ix = ixFirst; ix < ixLen; ++ix)
 			{
 				int iVal = m_aiRawData[ix];
 
