@@ -237,7 +237,7 @@ namespace Obsaro.DtaInstrument
                 serialNumber = String.Format("{0}", m4IID.iSerialNumber);
             }
 
-            bool rValue = false;
+            bool bStillConnected = false;
             if (iType != EInstrument.Undefined)
             {
                 // Both the serial number and the firmware revision string must match the values
@@ -247,12 +247,12 @@ namespace Obsaro.DtaInstrument
                 {
                     if (revision == m_sFirmwareRevision)
                     {
-                        rValue = true;
+                        bStillConnected = true;
                     }
                 }
             }
 
-            return rValue;
+            return bStillConnected;
         }
         #endregion Public Connection Methods
 
