@@ -22,14 +22,14 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
 
         public static string GetBushingDesignation(this BreakerOverallTestBase test, DtaSession dtaSession)
         {
-            string bushingDesignationStringNum = string.Empty;
+            string bushingDesignation = string.Empty;
             // An empty bushing id means no bushing is linked, and the designation stays empty.
             if (test.BushingId != Guid.Empty)
             {
-                bushingDesignationStringNum = GetBushingDesignation(dtaSession, test.BushingId);
+                bushingDesignation = GetBushingDesignation(dtaSession, test.BushingId);
             }
 
-            return bushingDesignationStringNum;
+            return bushingDesignation;
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
         /// </summary>
         public static string GetBushingDesignation(this DtaSession dtaSession, Guid bushingId)
         {
-            string bushingDesignationStringNum = string.Empty;
+            string bushingDesignation = string.Empty;
             if (bushingId != Guid.Empty)
             {
                 var bushingList = dtaSession.Apparatus.Bushings;
@@ -47,12 +47,12 @@ namespace Obsaro.Dta.Reporting.Services.Extensions
                     var item = bushingList.Where(b => b.Id == bushingId).FirstOrDefault();
                     if (item != null)
                     {
-                        bushingDesignationStringNum = item.Designation;
+                        bushingDesignation = item.Designation;
                     }
                 }
             }
 
-            return bushingDesignationStringNum;
+            return bushingDesignation;
         }
     }
 }
