@@ -283,7 +283,7 @@ namespace Obsaro.DtaInstrument {
                                         short iSubSlot, 
                                         short[] aEepromVals, 
                                         out short iChkSum) {
-            int k = 0;
+            int ixWord = 0;
             iChkSum = 0;
 
             // The array must hold exactly 256 words, which is 8 reads of 32 words each.
@@ -298,7 +298,7 @@ namespace Obsaro.DtaInstrument {
                 oRead = new Read32(iSlot, iSubSlot, (short) (i * 32));
                 oRead.Execute(oChannel);
                 for (int j = 0; j < 32; j++) {
-                    aEepromVals[k++] = oRead.aValue[j];
+                    aEepromVals[ixWord++] = oRead.aValue[j];
                     // The checksum is a 16-bit wrapping sum of all 256 words; overflow wraps
                     // silently in the short cast.
                     iChkSum = (short)(iChkSum + oRead.aValue[j]);
@@ -318,7 +318,7 @@ namespace Obsaro.DtaInstrument {
                                         short iSubSlot, 
                                         short[] aEepromVals) {
 
-            int k = 0;
+            int ixWord = 0;
             // One 32-word buffer is reused for each block; every Write32 is executed before the
             // buffer is overwritten for the next block.
             short[] aTempVals = new short[32];
@@ -331,7 +331,7 @@ namespace Obsaro.DtaInstrument {
             // to 224.
             for (int i = 0; i < 8; i++) {
                 for (int j = 0; j < 32; j++) {
-                    aTempVals[j] = aEepromVals[k++];
+                    aTempVals[j] = aEepromVals[ixWord++];
                 }
 
                 Write32 oWrite = new Write32(iSlot, iSubSlot, (short)(32 * i), aTempVals);
