@@ -237,7 +237,7 @@ namespace Obsaro.DtaInstrument
                 serialNumber = String.Format("{0}", m4IID.iSerialNumber);
             }
 
-            bool rValue = false;
+            bool bStillConnected = false;
             if (iType != EInstrument.Undefined)
             {
                 // Both the serial number and the firmware revision string must match the values
@@ -247,12 +247,12 @@ namespace Obsaro.DtaInstrument
                 {
                     if (revision == m_sFirmwareRevision)
                     {
-                        rValue = true;
+                        bStillConnected = true;
                     }
                 }
             }
 
-            return rValue;
+            return bStillConnected;
         }
         #endregion Public Connection Methods
 
@@ -542,7 +542,7 @@ namespace Obsaro.DtaInstrument
                 // + 1. A value of 0 means no "M4I" entry was found and nothing is executed.
                 for (i = 0; i < oFlashDir.m_NumEntries; i++)
                 {
-                    if (oFlashDir.m_sAppName[i].Trim().ToUpper().Equals("M4I"))
+                    if (oFlashDir.m_cAppNames[i].Trim().ToUpper().Equals("M4I"))
                     {
                         iProgramNum = i + 1;
                         break; //Done with loop
@@ -1383,11 +1383,11 @@ namespace Obsaro.DtaInstrument
                 oWriteCoefWriteCount.Execute(Channel);
 
                 //***** Update RAM Checksum
-                short oRamCheckSumValue;
+                short iReadCheckSum;
 
                 //Highly post dependent on how this ReadContents is executed, need to verify the data_payload is set corrrectly
                 short[] data_payload = new short[256];
-                SystemInfo.ReadContents(Channel, 0, 0, data_payload, out oRamCheckSumValue);
+                SystemInfo.ReadContents(Channel, 0, 0, data_payload, out iReadCheckSum);
 
                 short iRamCheckSum = 0;
                 // Only words 0 to 254 are summed. Word 255 is the checksum slot written below, so
