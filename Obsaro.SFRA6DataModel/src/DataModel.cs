@@ -1169,13 +1169,13 @@ namespace Obsaro.SFRA6DataModel
 
         public StringCollection BuildArresterLocations()
         {
-            SortedList<string, string> oUnsortedResults = this.BuildSortedArresterLocations();
+            SortedList<string, string> oSortedLocations = this.BuildSortedArresterLocations();
             
             // Returns null rather than an empty collection when no in-service arrester exists in
             // any session.
-            if (oUnsortedResults.Count != 0)
+            if (oSortedLocations.Count != 0)
             {
-                return this.BuildDesignationCollection(oUnsortedResults);
+                return this.BuildDesignationCollection(oSortedLocations);
             }
 
             return null;
@@ -1196,7 +1196,7 @@ namespace Obsaro.SFRA6DataModel
 
         private SortedList<string, string> BuildSortedArresterLocations()
         {
-            SortedList<string, string> oUnsortedResults = new SortedList<string, string>(StringComparer.OrdinalIgnoreCase);
+            SortedList<string, string> oSortedLocations = new SortedList<string, string>(StringComparer.OrdinalIgnoreCase);
 
             // Collects across all sessions, not just the current one, so locations from older
             // sessions still appear.
@@ -1210,18 +1210,18 @@ namespace Obsaro.SFRA6DataModel
                         // order 2 gives "A-2". The string always contains "-", so the length check
                         // below never filters anything.
                         string sLocation = string.Format("{0}-{1}", oArrester.Location, oArrester.StackOrder);
-                        if (!oUnsortedResults.ContainsKey(sLocation))
+                        if (!oSortedLocations.ContainsKey(sLocation))
                         {
                             if (sLocation.Length > 0)
                             {
-                                oUnsortedResults.Add(sLocation, sLocation);
+                                oSortedLocations.Add(sLocation, sLocation);
                             }
                         }
                     }
                 }
             }
 
-            return oUnsortedResults;
+            return oSortedLocations;
         }
 
         public SurgeArresterTest FindSurgeArresterTest(DtaSession oSession, string sDesignator)
