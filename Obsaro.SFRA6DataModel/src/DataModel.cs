@@ -524,7 +524,7 @@ namespace Obsaro.SFRA6DataModel
 
             // Copy() of the session is followed by a typed copy of the apparatus with results
             // excluded (false), so the new session starts with the old setup but no test results.
-            SetApparatusType(oCurrentSession, oSession);
+            CopyApparatusWithoutResults(oCurrentSession, oSession);
 
             // The new session's "last date" records when the session it was copied from was
             // created.
@@ -547,7 +547,7 @@ namespace Obsaro.SFRA6DataModel
 
             DtaSession oSession = oCurrentSession.Copy();
 
-            SetApparatusType(oCurrentSession, oSession);
+            CopyApparatusWithoutResults(oCurrentSession, oSession);
 
             oSession.Apparatus.AdminData.LastDate_UTC = oCurrentSession.SessionCreatedDate_UTC;
 
@@ -572,7 +572,7 @@ namespace Obsaro.SFRA6DataModel
                 CurrentDtaSessionIndex = Math.Max(0, this.DtaSession.Count - 1);
         }
 
-        private void SetApparatusType(DtaSession oCurrentSession, DtaSession oSession)
+        private void CopyApparatusWithoutResults(DtaSession oCurrentSession, DtaSession oSession)
         {
             // Dispatch is on the model's ApparatusType, and the cast assumes the session's
             // apparatus matches it. A mismatch throws InvalidCastException, and an unlisted type
