@@ -1124,7 +1124,7 @@ namespace Obsaro.SFRA6DataModel
         {
             List<Arrester> oArresters = this.CurrentSessionApparatus.Arresters;
 
-            List<string> sUnsortedResults = new List<string>();
+            List<string> cLocations = new List<string>();
             StringCollection result = new StringCollection();
 
             foreach (Arrester oArrester in oArresters)
@@ -1134,16 +1134,16 @@ namespace Obsaro.SFRA6DataModel
                 // so "A" and "a" both appear.
                 if (oArrester.Location.Trim().Length != 0 && oArrester.Status != EArresterStatus.Replaced)
                 {
-                    sUnsortedResults.Add(oArrester.Location);
+                    cLocations.Add(oArrester.Location);
                 }
             }
 
             // sort the list
-            sUnsortedResults.Sort();
+            cLocations.Sort();
 
             // build the string collection
             string sLastItem = string.Empty;
-            foreach (string s in sUnsortedResults)
+            foreach (string s in cLocations)
             {
                 if (s != sLastItem)
                 {
