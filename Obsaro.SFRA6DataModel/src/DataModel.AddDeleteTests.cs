@@ -91,7 +91,7 @@ namespace Obsaro.SFRA6DataModel
             return null;
         }
 
-        private Guid GetTCId(ETapChangerType oType)
+        private Guid GetTCId(ETapChangerType eType)
         {
             Guid oGuid = Guid.Empty;
             List<TapChangerNameplate> oTapChangerNameplateList = new List<TapChangerNameplate>();
@@ -116,7 +116,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 // The first tap changer of the requested type wins; later ones of the same type
                 // are ignored.
-                if (oTapChangerNameplate.TapChangerType == oType)
+                if (oTapChangerNameplate.TapChangerType == eType)
                 {
                     oGuid = oTapChangerNameplate.Id;
                     break;
