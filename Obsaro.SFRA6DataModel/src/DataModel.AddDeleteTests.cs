@@ -134,7 +134,6 @@ namespace Obsaro.SFRA6DataModel
         {
             int iCount = 0;
             Guid oGuid = oTapChangerNameplate.Id;
-            ETapChangerType oType = oTapChangerNameplate.TapChangerType;
 
             // Every session in DtaSession is walked, not just the current one. A tap changer used
             // by an older session's test still counts.
@@ -285,7 +284,6 @@ namespace Obsaro.SFRA6DataModel
 
         public int GetTapChangerReferenceCount(TapChangerNameplate oTapChangerNameplate)
         {
-            Guid oTapChangerGuid = oTapChangerNameplate.Id;
             // The total is test references plus rated-reactance references. For example, 4
             // referencing tests plus 2 L-rated nameplates give 6.
             int iCount = GetTapChangerReferenceTestCount(oTapChangerNameplate);
