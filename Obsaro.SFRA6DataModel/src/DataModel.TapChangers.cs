@@ -712,29 +712,29 @@ namespace Obsaro.SFRA6DataModel
                 // also appears in ratio tests of earlier sessions.
                 foreach (DtaSession oDtaSession in this.DtaSession)
                 {
-                    List<ObsaroRatioTest> oObsaroRatioTest = GetObsaroRatioTestList(oDtaSession, eWindingPair);
-                    if (oObsaroRatioTest != null && oObsaroRatioTest.Count > 0)
+                    List<ObsaroRatioTest> oObsaroRatioTests = GetObsaroRatioTestList(oDtaSession, eWindingPair);
+                    if (oObsaroRatioTests != null && oObsaroRatioTests.Count > 0)
                     {
-                        foreach (ObsaroRatioTest oTest in oObsaroRatioTest)
+                        foreach (ObsaroRatioTest oTest in oObsaroRatioTests)
                         {
                             // New references start at the tap changer's StepsDown value.
                             oTest.RatioFields.TapChangers.Add(oTapChangerNameplate, oTapChangerNameplate.StepsDown);
                         }
                     }
 
-                    List<TurnsRatioTest> oTurnsRatioTest = GetTurnsRatioTestList(oDtaSession, eWindingPair);
-                    if (oTurnsRatioTest != null && oTurnsRatioTest.Count > 0)
+                    List<TurnsRatioTest> oTurnsRatioTests = GetTurnsRatioTestList(oDtaSession, eWindingPair);
+                    if (oTurnsRatioTests != null && oTurnsRatioTests.Count > 0)
                     {
-                        foreach (TurnsRatioTest oTest in oTurnsRatioTest)
+                        foreach (TurnsRatioTest oTest in oTurnsRatioTests)
                         {
                             oTest.RatioFields.TapChangers.Add(oTapChangerNameplate, oTapChangerNameplate.StepsDown);
                         }
                     }
 
-                    List<LV_TTRatioTest> oLV_TTRatioTest = GetLVTTRatioTestList(oDtaSession, eWindingPair);
-                    if (oLV_TTRatioTest != null && oLV_TTRatioTest.Count > 0)
+                    List<LV_TTRatioTest> oLV_TTRatioTests = GetLVTTRatioTestList(oDtaSession, eWindingPair);
+                    if (oLV_TTRatioTests != null && oLV_TTRatioTests.Count > 0)
                     {
-                        foreach (LV_TTRatioTest oTest in oLV_TTRatioTest)
+                        foreach (LV_TTRatioTest oTest in oLV_TTRatioTests)
                         {
                             oTest.LV_TTRatioFields.TapChangers.Add(oTapChangerNameplate, oTapChangerNameplate.StepsDown);
                         }
@@ -777,10 +777,10 @@ namespace Obsaro.SFRA6DataModel
 
             foreach (DtaSession oDtaSession in this.DtaSession)
             {
-                List<ManualWindingResistanceTest> oManualWindingResistanceTest = GetManualWindingResistanceTestList(oDtaSession);
-                if (oManualWindingResistanceTest != null && oManualWindingResistanceTest.Count > 0)
+                List<ManualWindingResistanceTest> oManualWindingResistanceTests = GetManualWindingResistanceTestList(oDtaSession);
+                if (oManualWindingResistanceTests != null && oManualWindingResistanceTests.Count > 0)
                 {
-                    foreach (ManualWindingResistanceTest oTest in oManualWindingResistanceTest)
+                    foreach (ManualWindingResistanceTest oTest in oManualWindingResistanceTests)
                     {
                         oTest.TapChangers.Add(oTapChangerNameplate, oTapChangerNameplate.StepsDown);
                     }
@@ -843,10 +843,10 @@ namespace Obsaro.SFRA6DataModel
                     if (eWinding == EWinding.Undefined)
                         continue;
 
-                    List<M7WindingResistanceTest> oM7WindingResistanceTest = GetM7WindingResistanceTestList(oDtaSession, eWinding);
-                    if (oM7WindingResistanceTest != null && oM7WindingResistanceTest.Count > 0)
+                    List<M7WindingResistanceTest> oM7WindingResistanceTests = GetM7WindingResistanceTestList(oDtaSession, eWinding);
+                    if (oM7WindingResistanceTests != null && oM7WindingResistanceTests.Count > 0)
                     {
-                        foreach (M7WindingResistanceTest oTest in oM7WindingResistanceTest)
+                        foreach (M7WindingResistanceTest oTest in oM7WindingResistanceTests)
                         {
                             oTest.TapChangers.Remove(oTapChangerToDelete);
                         }
@@ -857,19 +857,19 @@ namespace Obsaro.SFRA6DataModel
                     // winding.
                     if(eWinding == EWinding.High)
                     {
-                        List<ExcitingTest> oExcitingTest = GetExcitingTestList(oDtaSession);
-                        if (oExcitingTest != null && oExcitingTest.Count > 0)
+                        List<ExcitingTest> oExcitingTests = GetExcitingTestList(oDtaSession);
+                        if (oExcitingTests != null && oExcitingTests.Count > 0)
                         {
-                            foreach (ExcitingTest oTest in oExcitingTest)
+                            foreach (ExcitingTest oTest in oExcitingTests)
                             {
                                 oTest.TapChangers.Remove(oTapChangerToDelete);
                             }
                         }
 
-                        List<ManualWindingResistanceTest> oManualWindingResistanceTest = GetManualWindingResistanceTestList(oDtaSession);
-                        if (oManualWindingResistanceTest != null && oManualWindingResistanceTest.Count > 0)
+                        List<ManualWindingResistanceTest> oManualWindingResistanceTests = GetManualWindingResistanceTestList(oDtaSession);
+                        if (oManualWindingResistanceTests != null && oManualWindingResistanceTests.Count > 0)
                         {
-                            foreach (ManualWindingResistanceTest oTest in oManualWindingResistanceTest)
+                            foreach (ManualWindingResistanceTest oTest in oManualWindingResistanceTests)
                             {
                                 oTest.TapChangers.Remove(oTapChangerToDelete);
                             }
@@ -899,37 +899,37 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                List<SFRACustomTest> oCustomTest = oDtaSession.Apparatus.SFRACustomTestList;
-                if (oCustomTest != null && oCustomTest.Count > 0)
+                List<SFRACustomTest> oCustomTests = oDtaSession.Apparatus.SFRACustomTestList;
+                if (oCustomTests != null && oCustomTests.Count > 0)
                 {
-                    foreach (SFRACustomTest oSFRACustomTest in oCustomTest)
+                    foreach (SFRACustomTest oSFRACustomTest in oCustomTests)
                     {
                         oSFRACustomTest.TapChangers.Remove(oTapChangerToDelete);
                     }
                 }
 
-                List<ObsaroRatioTest> oObsaroRatioTest = GetObsaroRatioTestList(oDtaSession, eWindingPair);
-                if (oObsaroRatioTest != null && oObsaroRatioTest.Count > 0)
+                List<ObsaroRatioTest> oObsaroRatioTests = GetObsaroRatioTestList(oDtaSession, eWindingPair);
+                if (oObsaroRatioTests != null && oObsaroRatioTests.Count > 0)
                 {
-                    foreach (ObsaroRatioTest oTest in oObsaroRatioTest)
+                    foreach (ObsaroRatioTest oTest in oObsaroRatioTests)
                     {
                         oTest.RatioFields.TapChangers.Remove(oTapChangerToDelete);
                     }
                 }
 
-                List<TurnsRatioTest> oTurnsRatioTest = GetTurnsRatioTestList(oDtaSession, eWindingPair);
-                if (oTurnsRatioTest != null && oTurnsRatioTest.Count > 0)
+                List<TurnsRatioTest> oTurnsRatioTests = GetTurnsRatioTestList(oDtaSession, eWindingPair);
+                if (oTurnsRatioTests != null && oTurnsRatioTests.Count > 0)
                 {
-                    foreach (TurnsRatioTest oTest in oTurnsRatioTest)
+                    foreach (TurnsRatioTest oTest in oTurnsRatioTests)
                     {
                         oTest.RatioFields.TapChangers.Remove(oTapChangerToDelete);
                     }
                 }
 
-                List<LV_TTRatioTest> oLV_TTRatioTest = GetLVTTRatioTestList(oDtaSession, eWindingPair);
-                if (oLV_TTRatioTest != null && oLV_TTRatioTest.Count > 0)
+                List<LV_TTRatioTest> oLV_TTRatioTests = GetLVTTRatioTestList(oDtaSession, eWindingPair);
+                if (oLV_TTRatioTests != null && oLV_TTRatioTests.Count > 0)
                 {
-                    foreach (LV_TTRatioTest oTest in oLV_TTRatioTest)
+                    foreach (LV_TTRatioTest oTest in oLV_TTRatioTests)
                     {
                         oTest.LV_TTRatioFields.TapChangers.Remove(oTapChangerToDelete);
                     }
