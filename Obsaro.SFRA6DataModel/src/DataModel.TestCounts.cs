@@ -927,11 +927,11 @@ namespace Obsaro.SFRA6DataModel
 
                 if (lstObsaroRatioTest != null)
                 {
-                    foreach (ObsaroRatioTest Test in lstObsaroRatioTest)
+                    foreach (ObsaroRatioTest oTest in lstObsaroRatioTest)
                     {
                         // Ratio2 is compared twice, so a test holding a value only in Ratio3 is
                         // not counted.
-                        if ((Test.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
+                        if ((oTest.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
                         {
                             iObsaroRatioTestCount++;
                         }
@@ -991,11 +991,11 @@ namespace Obsaro.SFRA6DataModel
 
                 if (lstTurnsRatioTest != null)
                 {
-                    foreach (TurnsRatioTest Test in lstTurnsRatioTest)
+                    foreach (TurnsRatioTest oTest in lstTurnsRatioTest)
                     {
                         // As with the Obsaro ratio count, Ratio2 is compared twice and Ratio3 is
                         // never looked at, so a test with only Ratio3 set gives 0.
-                        if ((Test.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
+                        if ((oTest.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
                         {
                             iTurnsRatioTestCount++;
                         }
@@ -1169,9 +1169,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (lstInsulatingFluidTest != null)
             {
-                foreach (InsulatingFluidTest Test in lstInsulatingFluidTest)
+                foreach (InsulatingFluidTest oTest in lstInsulatingFluidTest)
                 {
-                    if ((Test.TestkV != NO_VALUE_DOUBLE) && (Test.mA != NO_VALUE_DOUBLE))
+                    if ((oTest.TestkV != NO_VALUE_DOUBLE) && (oTest.mA != NO_VALUE_DOUBLE))
                     {
                         iInsulatingFluidTestCount++;
                     }
@@ -1192,9 +1192,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (lstConfigurablePowerFactorTest != null)
             {
-                foreach (ConfigurablePowerFactorTest Test in lstConfigurablePowerFactorTest)
+                foreach (ConfigurablePowerFactorTest oTest in lstConfigurablePowerFactorTest)
                 {
-                    if ((Test.TestkV != NO_VALUE_DOUBLE) && (Test.mA != NO_VALUE_DOUBLE))
+                    if ((oTest.TestkV != NO_VALUE_DOUBLE) && (oTest.mA != NO_VALUE_DOUBLE))
                     {
                         iConfigurablePowerFactorTestCount++;
                     }
@@ -1354,13 +1354,13 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public bool ManualTestResultsExist(DtaSession oSession)
         {
-            ManualTest Test = oSession.Apparatus.ManualTest;
+            ManualTest oTest = oSession.Apparatus.ManualTest;
 
-            if (Test == null) { return false; }
+            if (oTest == null) { return false; }
 
             if (GetTurnsRatioTestCount(oSession) > 0) { return true; }
             if (GetManualTestConnectionCount(oSession) > 0) { return true; }
-            if ((Test.CgmOhms != NO_VALUE_DOUBLE) || (Test.CgVolts != NO_VALUE_DOUBLE)) { return true; }
+            if ((oTest.CgmOhms != NO_VALUE_DOUBLE) || (oTest.CgVolts != NO_VALUE_DOUBLE)) { return true; }
 
             return false;
         }
@@ -1368,11 +1368,11 @@ namespace Obsaro.SFRA6DataModel
         public bool ManualVacuumBottleTestResultsExist(DtaSession oSession)
         {
             // The direct cast throws for any apparatus that is not a VoltageRegulator.
-            ManualVacuumBottleTest Test = ((VoltageRegulator)oSession.Apparatus).VacuumBottleTest;
+            ManualVacuumBottleTest oTest = ((VoltageRegulator)oSession.Apparatus).VacuumBottleTest;
 
-            if (Test == null) { return false; }
+            if (oTest == null) { return false; }
 
-            if ((Test.VacKv != NO_VALUE_DOUBLE) || (Test.VacMa1 != NO_VALUE_DOUBLE) || (Test.VacMa2 != NO_VALUE_DOUBLE) || (Test.VacMa3 != NO_VALUE_DOUBLE) || (Test.VacTime != NO_VALUE_DOUBLE)) { return true; }
+            if ((oTest.VacKv != NO_VALUE_DOUBLE) || (oTest.VacMa1 != NO_VALUE_DOUBLE) || (oTest.VacMa2 != NO_VALUE_DOUBLE) || (oTest.VacMa3 != NO_VALUE_DOUBLE) || (oTest.VacTime != NO_VALUE_DOUBLE)) { return true; }
 
             return false;
         }
