@@ -539,7 +539,7 @@ namespace Obsaro.SFRA6DataModel
                 // OverallTest, its TestRows and RotorTestRow are read without null checks, so a
                 // rotating machine missing any of them throws.
                 List<RMOverallTestRow> overallTestRows = rm.OverallTest.TestRows;
-                RMOverallTestRow RotorTestRow = rm.OverallTest.RotorTestRow;
+                RMOverallTestRow oRotorTestRow = rm.OverallTest.RotorTestRow;
 
                 // The break means the stator rows add at most 1 however many rows hold data, and
                 // the rotor row can add 1 more, so the result is always 0, 1 or 2. Five complete
@@ -553,7 +553,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                if ((RotorTestRow.TestkV != NO_VALUE_DOUBLE) && (RotorTestRow.mA != NO_VALUE_DOUBLE))
+                if ((oRotorTestRow.TestkV != NO_VALUE_DOUBLE) && (oRotorTestRow.mA != NO_VALUE_DOUBLE))
                     iOverallTestCount++;
             }
             return iOverallTestCount;
@@ -637,9 +637,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (oSession.Apparatus is CablesAndTerminations)
             {
-                foreach (CATOverallTest cTest in ((CablesAndTerminations)oSession.Apparatus).OverallTest)
+                foreach (CATOverallTest oTest in ((CablesAndTerminations)oSession.Apparatus).OverallTest)
                 {
-                    if ((cTest.TestkV != NO_VALUE_DOUBLE) && (cTest.mA != NO_VALUE_DOUBLE))
+                    if ((oTest.TestkV != NO_VALUE_DOUBLE) && (oTest.mA != NO_VALUE_DOUBLE))
                     {
                         iOverallTestCount++;
                     }
@@ -816,9 +816,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (cOverallTestList != null)
             {
-                foreach (CapacitorBankOverallTest cOverallTest in cOverallTestList)
+                foreach (CapacitorBankOverallTest oOverallTest in cOverallTestList)
                 {
-                    if ((cOverallTest.TestkV != NO_VALUE_DOUBLE) && (cOverallTest.mA != NO_VALUE_DOUBLE))
+                    if ((oOverallTest.TestkV != NO_VALUE_DOUBLE) && (oOverallTest.mA != NO_VALUE_DOUBLE))
                     {
                         iOverallTestCount++;
                     }
@@ -852,9 +852,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (cOverallTestList != null)
             {
-                foreach (SpareBushingOverallTest sOverallTest in cOverallTestList)
+                foreach (SpareBushingOverallTest oOverallTest in cOverallTestList)
                 {
-                    if ((sOverallTest.TestkV != NO_VALUE_DOUBLE) && (sOverallTest.mA != NO_VALUE_DOUBLE))
+                    if ((oOverallTest.TestkV != NO_VALUE_DOUBLE) && (oOverallTest.mA != NO_VALUE_DOUBLE))
                     {
                         iOverallTestCount++;
                     }
@@ -1420,7 +1420,7 @@ namespace Obsaro.SFRA6DataModel
         /// <returns></returns>
         public int GetVisualInspectionCount(DtaSession oSession)
         {
-            int vInspCount = 0;
+            int iInspectionCount = 0;
 
             if (oSession.Apparatus is RotatingMachinery)
             {
@@ -1429,10 +1429,10 @@ namespace Obsaro.SFRA6DataModel
                 foreach (VisualInspection item in ((RotatingMachinery)oSession.Apparatus).VisualInspectionList)
                 {
                     if (item.Checked)
-                        vInspCount++;
+                        iInspectionCount++;
                 }
             }
-            return vInspCount;
+            return iInspectionCount;
         }
 
         /// <summary>
