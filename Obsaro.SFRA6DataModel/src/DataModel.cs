@@ -541,7 +541,7 @@ namespace Obsaro.SFRA6DataModel
         /// Creates a new test session by duplicating the first session and returns it
         /// </summary>
         /// <returns></returns>
-        public DtaSession CreateandReturnNewTestSession()
+        public DtaSession CreateAndReturnNewTestSession()
         {
             DtaSession oCurrentSession = this.DtaSession[0];
 

@@ -1589,7 +1589,7 @@ namespace Obsaro.SFRA6DataModel
                     List<SfraData> sessionModel = session.Value;
                     DtaSession oSession = null;
                     // Only the first date group takes the plain new session. Every later group
-                    // gets a fresh session through CreateandReturnNewTestSession, so each test day
+                    // gets a fresh session through CreateAndReturnNewTestSession, so each test day
                     // becomes its own session in the model.
                     if (oModel.DtaSession.Count == 0)
                     {
@@ -1598,7 +1598,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                     else
                     {
-                        oSession = oModel.CreateandReturnNewTestSession();
+                        oSession = oModel.CreateAndReturnNewTestSession();
                     }
                     var TemplateBase = sessionModel[0].Transformer;
 
