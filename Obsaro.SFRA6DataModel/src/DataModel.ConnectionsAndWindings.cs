@@ -352,9 +352,9 @@ namespace Obsaro.SFRA6DataModel {
 			if (oSession.Apparatus is CapacitorBank) {
 				List<CapacitorBankOverallTest> cTests = new List<CapacitorBankOverallTest>();
 				List<CapacitorBankOverallTest> allTests = (oSession.Apparatus as CapacitorBank).OverallTest;
-				foreach (CapacitorBankOverallTest cTest in allTests) {
-					if (cTest.Connections.PhaseDesignation.Equals(eDesignation)) {
-						cTests.Add(cTest);
+				foreach (CapacitorBankOverallTest oTest in allTests) {
+					if (oTest.Connections.PhaseDesignation.Equals(eDesignation)) {
+						cTests.Add(oTest);
 					}
 				}
 
@@ -383,9 +383,9 @@ namespace Obsaro.SFRA6DataModel {
 			if (oSession.Apparatus is CapacitorBank) {
 				List<CapacitorBankOverallTest> cTests = new List<CapacitorBankOverallTest>();
 				List<CapacitorBankOverallTest> allTests = (oSession.Apparatus as CapacitorBank).OverallTestGroup;
-				foreach (CapacitorBankOverallTest cTest in allTests) {
-					if (cTest.Connections.PhaseDesignation.Equals(eDesignation)) {
-						cTests.Add(cTest);
+				foreach (CapacitorBankOverallTest oTest in allTests) {
+					if (oTest.Connections.PhaseDesignation.Equals(eDesignation)) {
+						cTests.Add(oTest);
 					}
 				}
 
@@ -414,9 +414,9 @@ namespace Obsaro.SFRA6DataModel {
 			if (oSession.Apparatus is CapacitorBank) {
 				List<CapacitorBankOverallTest> cTests = new List<CapacitorBankOverallTest>();
 				List<CapacitorBankOverallTest> allTests = (oSession.Apparatus as CapacitorBank).NeutralTestGroup;
-				foreach (CapacitorBankOverallTest cTest in allTests) {
-					if (cTest.Connections.PhaseDesignation.Equals(eDesignation)) {
-						cTests.Add(cTest);
+				foreach (CapacitorBankOverallTest oTest in allTests) {
+					if (oTest.Connections.PhaseDesignation.Equals(eDesignation)) {
+						cTests.Add(oTest);
 					}
 				}
 
@@ -470,16 +470,16 @@ namespace Obsaro.SFRA6DataModel {
 		/// </summary>
 		public int GetCapBankOverallTestIdx(List<CapacitorBankOverallTest> cTestList, EPhaseDesignations ePhase,
 			int iSection, int iGroup, int iCapacitor) {
-			int iCount = -1;
-			foreach (CapacitorBankOverallTest cTest in cTestList) {
+			int iIndex = -1;
+			foreach (CapacitorBankOverallTest oTest in cTestList) {
 				// Incremented before the comparison, so it starts from -1 and holds the index of
 				// the current element.
-				iCount++;
-				if (cTest.Connections.PhaseDesignation == ePhase &&
-					cTest.Connections.SectionNumber == iSection &&
-					cTest.Connections.GroupNumber == iGroup &&
-					cTest.Connections.UnitNumber == iCapacitor) {
-					return iCount;
+				iIndex++;
+				if (oTest.Connections.PhaseDesignation == ePhase &&
+					oTest.Connections.SectionNumber == iSection &&
+					oTest.Connections.GroupNumber == iGroup &&
+					oTest.Connections.UnitNumber == iCapacitor) {
+					return iIndex;
 				}
 			}
 			return -1;
