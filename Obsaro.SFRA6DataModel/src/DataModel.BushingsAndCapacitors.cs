@@ -986,8 +986,7 @@ namespace Obsaro.SFRA6DataModel
 
 		public void CapBankAddPhaseCapacitor()
 		{
-			CapBankCapacitorFields Cap = new CapBankCapacitorFields();
-			GetPhaseCapacitor().Add(Cap);
+			GetPhaseCapacitor().Add(new CapBankCapacitorFields());
 		}
 
 		/// <summary>
@@ -1001,8 +1000,7 @@ namespace Obsaro.SFRA6DataModel
 
 		public void CapBankAddNeutralCapacitor()
 		{
-			CapBankCapacitorFields Cap = new CapBankCapacitorFields();
-			GetNeutralCapacitor().Add(Cap);
+			GetNeutralCapacitor().Add(new CapBankCapacitorFields());
 		}
 
 		/// <summary>
@@ -1016,8 +1014,7 @@ namespace Obsaro.SFRA6DataModel
 
 		public void CapBankAddReactor()
 		{
-			CapBankReactorFields Cap = new CapBankReactorFields();
-			GetReactor().Add(Cap);
+			GetReactor().Add(new CapBankReactorFields());
 		}
 
 		/// <summary>
