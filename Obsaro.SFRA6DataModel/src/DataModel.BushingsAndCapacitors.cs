@@ -1137,14 +1137,14 @@ namespace Obsaro.SFRA6DataModel
 
         public static TapChangerRefFields GetPrimaryLtcInExcitingTest(ExcitingTest oExcitingTest)
         {
-            Guid LtcId = oExcitingTest.LTCId;
+            Guid oLtcId = oExcitingTest.LTCId;
 
-            if (LtcId != Guid.Empty)
+            if (oLtcId != Guid.Empty)
             {
-                TapChangerRefFields LtcRef = oExcitingTest.TapChangers.Find(LtcId);
-                if (LtcRef != null)
+                TapChangerRefFields oLtcRef = oExcitingTest.TapChangers.Find(oLtcId);
+                if (oLtcRef != null)
                 {
-                    return LtcRef;
+                    return oLtcRef;
                 }
             }
             // Falls back to the first LTC-type tap changer when the exciting test names no LTC or
@@ -1301,10 +1301,10 @@ namespace Obsaro.SFRA6DataModel
 		{
 			if ( oSession.Apparatus.InsulatingFluidTests != null )
 			{
-				foreach (InsulatingFluidTest cInsulatingFluidTest in oSession.Apparatus.InsulatingFluidTests)
+				foreach (InsulatingFluidTest oInsulatingFluidTest in oSession.Apparatus.InsulatingFluidTests)
 				{
-					if (cInsulatingFluidTest.SampleLocation.Equals( sDescription ))
-						return cInsulatingFluidTest;
+					if (oInsulatingFluidTest.SampleLocation.Equals( sDescription ))
+						return oInsulatingFluidTest;
 				}
 			}
 
