@@ -2484,10 +2484,10 @@ namespace Obsaro.SFRA6DataModel
                     List<LReactanceNameplate> cLR_NPList_BadDETC_LTC_Ids = new List<LReactanceNameplate>();
                     foreach (LReactanceNameplate oLReactanceNameplate in cLR_NPList)
                     {
-                        Guid DETCId = oLReactanceNameplate.DETCId;
-                        Guid LTCId = oLReactanceNameplate.LTCId;
-                        int DETCPosition = oLReactanceNameplate.LReactanceFields.DETCPosition;
-                        int LTCPosition = oLReactanceNameplate.LReactanceFields.LTCPosition;
+                        Guid oDETCId = oLReactanceNameplate.DETCId;
+                        Guid oLTCId = oLReactanceNameplate.LTCId;
+                        int iDETCPosition = oLReactanceNameplate.LReactanceFields.DETCPosition;
+                        int iLTCPosition = oLReactanceNameplate.LReactanceFields.LTCPosition;
 
                         // The old fields are cleared before the new references are added, so
                         // running this again adds nothing.
@@ -2496,30 +2496,30 @@ namespace Obsaro.SFRA6DataModel
                         oLReactanceNameplate.LReactanceFields.DETCPosition = DataModel.NO_DETC_POSITION;
                         oLReactanceNameplate.LReactanceFields.LTCPosition = DataModel.NO_LTC_POSITION;
 
-                        if (DETCId != Guid.Empty)
+                        if (oDETCId != Guid.Empty)
                         {
-                            TapChangerNameplate oTapChangerNameplateDETC = oModel.FindTapChanger(DETCId);
+                            TapChangerNameplate oTapChangerNameplateDETC = oModel.FindTapChanger(oDETCId);
                             if (oTapChangerNameplateDETC != null)
                             {
                                 EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
                                 EWinding eWinding2 = DataModel.GetWinding2FromWindingPair(eWindingPair);
                                 if (eWinding1 == oTapChangerNameplateDETC.Winding || eWinding2 == oTapChangerNameplateDETC.Winding)
                                 {
-                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateDETC, DETCPosition);
+                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateDETC, iDETCPosition);
                                 }
                             }
                         }
 
-                        if (LTCId != Guid.Empty)
+                        if (oLTCId != Guid.Empty)
                         {
-                            TapChangerNameplate oTapChangerNameplateLTC = oModel.FindTapChanger(LTCId);
+                            TapChangerNameplate oTapChangerNameplateLTC = oModel.FindTapChanger(oLTCId);
                             if (oTapChangerNameplateLTC != null)
                             {
                                 EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
                                 EWinding eWinding2 = DataModel.GetWinding2FromWindingPair(eWindingPair);
                                 if (eWinding1 == oTapChangerNameplateLTC.Winding || eWinding2 == oTapChangerNameplateLTC.Winding)
                                 {
-                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateLTC, LTCPosition);
+                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateLTC, iLTCPosition);
                                 }
                             }
                         }
