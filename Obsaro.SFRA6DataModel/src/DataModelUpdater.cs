@@ -3739,17 +3739,17 @@ namespace Obsaro.SFRA6DataModel
             }
 
             int iFirstGroupNumber = cOverallTestList[0].GroupNumber;
-            int GroupCount = 0;
+            int iFirstGroupTestCount = 0;
 
             foreach (RMOverallTestRow oTest in cOverallTestList)
             {
                 if (oTest.GroupNumber == iFirstGroupNumber)
                 {
-                    GroupCount++;
+                    iFirstGroupTestCount++;
                 }
             }
 
-            if (GroupCount == 1)
+            if (iFirstGroupTestCount == 1)
             {
                 return false;
             }
@@ -3804,13 +3804,13 @@ namespace Obsaro.SFRA6DataModel
                             }
                             else
                             {
-                                RMOverallTestRow otest = cTestList[iTestListIndex];
-                                int iline = DetermineLineIdForRotatingMachineOverall(otest, i, cVoltageList);
-                                if (iline != 0)
+                                RMOverallTestRow oTest = cTestList[iTestListIndex];
+                                int iLineId = DetermineLineIdForRotatingMachineOverall(oTest, i, cVoltageList);
+                                if (iLineId != 0)
                                 {
-                                    if (iline == i && otest.GroupNumber == iGroupNumber)
+                                    if (iLineId == i && oTest.GroupNumber == iGroupNumber)
                                     {
-                                        cRemodeledTestList.Add(otest);
+                                        cRemodeledTestList.Add(oTest);
                                         ++iTestListIndex;
                                     }
                                     else
@@ -3819,12 +3819,12 @@ namespace Obsaro.SFRA6DataModel
                                         int iVoltageIndex = (i - 1) % cVoltageList.Count;
 
                                         // allow for 12-terminal overall testing holes after fixing them
-                                        if ((otest.GroupNumber == iGroupNumber) &&
-                                            (otest.RequestedTestkV == cVoltageList[iVoltageIndex]) &&
-                                            ((iline % 8) == (((i - 1) % cVoltageList.Count) + 1)))
+                                        if ((oTest.GroupNumber == iGroupNumber) &&
+                                            (oTest.RequestedTestkV == cVoltageList[iVoltageIndex]) &&
+                                            ((iLineId % 8) == (((i - 1) % cVoltageList.Count) + 1)))
                                         {
-                                            otest.LineId = i.ToString();
-                                            cRemodeledTestList.Add(otest);
+                                            oTest.LineId = i.ToString();
+                                            cRemodeledTestList.Add(oTest);
                                             ++iTestListIndex;
                                             bFilterCurrentRow = false;
                                         }
@@ -3833,7 +3833,7 @@ namespace Obsaro.SFRA6DataModel
                                 else
                                 {
                                     //Presumably an empty lineId, but unknown !
-                                    cRemodeledTestList.Add(otest);
+                                    cRemodeledTestList.Add(oTest);
                                     ++iTestListIndex;
                                 }
                             }
