@@ -3441,9 +3441,9 @@ namespace Obsaro.SFRA6DataModel
                 oC1C2_Min_C1C2_Test.Insulation = EBushingInsulation.C1C2_MINUS_C1C2;
                 cOverallTestList.Add(oC1C2_Min_C1C2_Test);
 
-                SpareBushingOverallTest C1_min_C1_INV_Test = new SpareBushingOverallTest();
-                C1_min_C1_INV_Test.Insulation = EBushingInsulation.C1_MINUS_C1_INV;
-                cOverallTestList.Add(C1_min_C1_INV_Test);
+                SpareBushingOverallTest oC1_Min_C1_INV_Test = new SpareBushingOverallTest();
+                oC1_Min_C1_INV_Test.Insulation = EBushingInsulation.C1_MINUS_C1_INV;
+                cOverallTestList.Add(oC1_Min_C1_INV_Test);
 
                 for (int i = 0; i < cOverallTestList.Count; i++)
                 {
@@ -5306,12 +5306,12 @@ namespace Obsaro.SFRA6DataModel
                     return -1;
                 }
 
-                int iA = 0;
-                int iB = 0;
-                int.TryParse(a.LineId, out iA);
-                int.TryParse(b.LineId, out iB);
+                int iLineIdA = 0;
+                int iLineIdB = 0;
+                int.TryParse(a.LineId, out iLineIdA);
+                int.TryParse(b.LineId, out iLineIdB);
 
-                if (iA == 0 || iB == 0)
+                if (iLineIdA == 0 || iLineIdB == 0)
                 {
                     if (a.RequestedTestkV > b.RequestedTestkV)
                     {
@@ -5324,11 +5324,11 @@ namespace Obsaro.SFRA6DataModel
                     return 0;
                 }
 
-                if (iA > iB)
+                if (iLineIdA > iLineIdB)
                 {
                     return 1;
                 }
-                if (iA < iB)
+                if (iLineIdA < iLineIdB)
                 {
                     return -1;
                 }
