@@ -330,9 +330,9 @@ namespace Obsaro.SFRA6DataModel
                                         }
                                         if (!bFound)
                                         {
-                                            ManualConnection curConn = new ManualConnection();
-                                            curConn.Fields.Connection = oNeededManConn.Fields.Connection;
-                                            cSessionConns.Add(curConn);
+                                            ManualConnection oNewConn = new ManualConnection();
+                                            oNewConn.Fields.Connection = oNeededManConn.Fields.Connection;
+                                            cSessionConns.Add(oNewConn);
                                         }
                                     }
                                 }
@@ -1981,12 +1981,12 @@ namespace Obsaro.SFRA6DataModel
         {
             foreach (DtaSession oSession in oModel.DtaSession)
             {
-                RMOverallTestRow row = ((RotatingMachinery)oSession.Apparatus).OverallTest.RotorTestRow;
+                RMOverallTestRow oRotorRow = ((RotatingMachinery)oSession.Apparatus).OverallTest.RotorTestRow;
                 // A requested kV is copied from the measured kV rounded to one decimal only when
                 // it is missing. For example, 10.26 gives 10.3.
-                if (row.RequestedTestkV == double.MinValue && row.TestkV != double.MinValue)
+                if (oRotorRow.RequestedTestkV == double.MinValue && oRotorRow.TestkV != double.MinValue)
                 {
-                    row.RequestedTestkV = Math.Round(row.TestkV, 1);
+                    oRotorRow.RequestedTestkV = Math.Round(oRotorRow.TestkV, 1);
                 }
                 foreach (RMOverallTestRow overallRow in((RotatingMachinery)oSession.Apparatus).OverallTest.TestRows)
                 {
@@ -3523,10 +3523,10 @@ namespace Obsaro.SFRA6DataModel
             foreach (DtaSession oSession in oModel.DtaSession)
             {
                 RMGroups cGroups = new RMGroups();
-                List<RMOverallTestRow> cOverallTestRow = ((RotatingMachinery)oSession.Apparatus).OverallTest.TestRows;
+                List<RMOverallTestRow> cOverallTestRows = ((RotatingMachinery)oSession.Apparatus).OverallTest.TestRows;
 
                 int iPrevLineId = -1;
-                foreach (RMOverallTestRow oTest in cOverallTestRow)
+                foreach (RMOverallTestRow oTest in cOverallTestRows)
                 {
                     cGroups.AddOrUpdate(oTest.GroupNumber);
 
