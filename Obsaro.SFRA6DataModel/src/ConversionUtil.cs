@@ -530,8 +530,7 @@ namespace Obsaro.SFRA6DataModel {
                 List<Bushing> bL = oNew.DtaSession[i].Apparatus.Bushings;
                 if (bTL != null) {
                     for (int j = 0; j < bTL.Count; j++) {
-                        BushingTest t = bTL[j];
-                        ConversionUtil.SetOneTestId(bL, t);
+                        ConversionUtil.SetOneTestId(bL, bTL[j]);
                     }
                 }
             }
@@ -651,8 +650,7 @@ namespace Obsaro.SFRA6DataModel {
                 List<Capacitor> bL = oNew.DtaSession[i].Apparatus.CapacitorList;
                 if (bTL != null) {
                     for (int j = 0; j < bTL.Count; j++) {
-                        CapacitorTest t = bTL[j];
-                        ConversionUtil.SetOneTestId(bL, t);
+                        ConversionUtil.SetOneTestId(bL, bTL[j]);
                     }
                 }
             }
@@ -663,8 +661,7 @@ namespace Obsaro.SFRA6DataModel {
                 List<Arrester> bL = oNew.DtaSession[i].Apparatus.Arresters;
                 if (bTL != null) {
                     for (int j = 0; j < bTL.Count; j++) {
-                        SurgeArresterTest t = bTL[j];
-                        ConversionUtil.SetOneArresterTestId(bL, t);
+                        ConversionUtil.SetOneArresterTestId(bL, bTL[j]);
                     }
                 }
             }
