@@ -175,7 +175,7 @@ namespace Obsaro.SFRA6DataModel {
         //      Create a new bushing based on the Hot Collar Nameplate info
         public static Bushing CreateBushing(List<Bushing> newBushingList, HotCollarTest oHotCollarTest, DataModel oNew) {
             BushingNameplate oBNP = null;
-            Bushing b = new Bushing();
+            Bushing oNewBushing = new Bushing();
 
             //  If Cables, hook to BushingNameplate via the Designation. Create a Designation if there is none
             if (oNew.ApparatusType == EApparatus.CablesAndPotHeads) {
@@ -214,8 +214,8 @@ namespace Obsaro.SFRA6DataModel {
                 }
 
                 //  Hook test to the Event Nameplate bushing
-                b.Id = oBNP.Id;
-                b.Designation = oHotCollarTest.Designation;
+                oNewBushing.Id = oBNP.Id;
+                oNewBushing.Designation = oHotCollarTest.Designation;
             } else {
                 //  Create new Nameplate bushing
                 oBNP = new BushingNameplate();
@@ -231,16 +231,16 @@ namespace Obsaro.SFRA6DataModel {
                 oBNP.SerialNumber = oHotCollarTest.SerialNumber;
 
                 //  Populate a new bushing on the DtaSession Apparatus with properties from the nameplate
-                b.Id = oBNP.Id;
-                b.SerialNumber = oBNP.SerialNumber;
+                oNewBushing.Id = oBNP.Id;
+                oNewBushing.SerialNumber = oBNP.SerialNumber;
 
                 //  Set the Designation on the apparatus. Use oHotCollarTest.Designation if set, otherwise make one up.
                 if (oHotCollarTest.Designation.Length > 0) {
-                    b.Designation = oHotCollarTest.Designation;
+                    oNewBushing.Designation = oHotCollarTest.Designation;
                 } else {
                     StringBuilder sb1 = new StringBuilder();
                     sb1.Append(SR.AppBushing_HotCollarDefaultDesignator(iLastHotCollarDesignation));                 
-                    b.Designation = sb1.ToString();
+                    oNewBushing.Designation = sb1.ToString();
 
                     //  Use next designation value
                     iLastHotCollarDesignation++;
@@ -248,12 +248,12 @@ namespace Obsaro.SFRA6DataModel {
             }
 
             //  Append new Bushing using oHotCollarTest data
-            newBushingList.Add(b);
+            newBushingList.Add(oNewBushing);
 
             //  Set the Hot Collar test Id to the Nameplate
             oHotCollarTest.BushingId = oBNP.Id;
 
-            return b;
+            return oNewBushing;
         }
 
         //  Outputs to DataModel.Nameplate.BushingNameplateList[n].Voltage
