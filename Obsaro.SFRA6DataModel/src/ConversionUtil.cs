@@ -105,9 +105,9 @@ namespace Obsaro.SFRA6DataModel {
         //  SetOneTestId
         //      Used for setting newSerialNumber using old saved SerialNumber as the match key
         public static void SetOneTestId(List<Capacitor> newCapacitorList, CapacitorTest oCapacitorTest) {
-            foreach (Capacitor b in newCapacitorList) {
-                if (oCapacitorTest.SerialNumber.Equals(b.SerialNumber)) {
-                    oCapacitorTest.CapacitorId = b.Id;
+            foreach (Capacitor oCapacitor in newCapacitorList) {
+                if (oCapacitorTest.SerialNumber.Equals(oCapacitor.SerialNumber)) {
+                    oCapacitorTest.CapacitorId = oCapacitor.Id;
                     break;
                 }
             }
