@@ -440,12 +440,12 @@ namespace Obsaro.SFRA6DataModel {
         /// Location counts as no location.
         /// </summary>
         public static void SetOneId_Status(List<Arrester> newArresterList, string sSerialNumber, Guid id, ArresterNameplate oArresterNP) {
-            foreach (Arrester b in newArresterList) {
-                if (b.SerialNumber.Equals(sSerialNumber)) {
-                    b.Id = id;
+            foreach (Arrester oArrester in newArresterList) {
+                if (oArrester.SerialNumber.Equals(sSerialNumber)) {
+                    oArrester.Id = id;
                     //  If no designation, set Replaced status
-                    if (b.Location.Trim().Length == 0) {
-                        b.Status = EArresterStatus.Replaced;
+                    if (oArrester.Location.Trim().Length == 0) {
+                        oArrester.Status = EArresterStatus.Replaced;
                     }
                     break;
                 }
@@ -667,9 +667,9 @@ namespace Obsaro.SFRA6DataModel {
             }
         }
         static void SetOneArresterTestId(List<Arrester> newArresterList, SurgeArresterTest oSurgeArresterTest) {
-            foreach (Arrester b in newArresterList) {
-                if (oSurgeArresterTest.SerialNumber.Equals(b.SerialNumber)) {
-                    oSurgeArresterTest.ArresterId = b.Id;
+            foreach (Arrester oArrester in newArresterList) {
+                if (oSurgeArresterTest.SerialNumber.Equals(oArrester.SerialNumber)) {
+                    oSurgeArresterTest.ArresterId = oArrester.Id;
                     break;
                 }
             }
