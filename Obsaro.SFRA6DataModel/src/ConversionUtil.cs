@@ -105,9 +105,9 @@ namespace Obsaro.SFRA6DataModel {
         //  SetOneTestId
         //      Used for setting newSerialNumber using old saved SerialNumber as the match key
         public static void SetOneTestId(List<Capacitor> newCapacitorList, CapacitorTest oCapacitorTest) {
-            foreach (Capacitor b in newCapacitorList) {
-                if (oCapacitorTest.SerialNumber.Equals(b.SerialNumber)) {
-                    oCapacitorTest.CapacitorId = b.Id;
+            foreach (Capacitor oCapacitor in newCapacitorList) {
+                if (oCapacitorTest.SerialNumber.Equals(oCapacitor.SerialNumber)) {
+                    oCapacitorTest.CapacitorId = oCapacitor.Id;
                     break;
                 }
             }
@@ -175,7 +175,7 @@ namespace Obsaro.SFRA6DataModel {
         //      Create a new bushing based on the Hot Collar Nameplate info
         public static Bushing CreateBushing(List<Bushing> newBushingList, HotCollarTest oHotCollarTest, DataModel oNew) {
             BushingNameplate oBNP = null;
-            Bushing b = new Bushing();
+            Bushing oNewBushing = new Bushing();
 
             //  If Cables, hook to BushingNameplate via the Designation. Create a Designation if there is none
             if (oNew.ApparatusType == EApparatus.CablesAndPotHeads) {
@@ -214,8 +214,8 @@ namespace Obsaro.SFRA6DataModel {
                 }
 
                 //  Hook test to the Event Nameplate bushing
-                b.Id = oBNP.Id;
-                b.Designation = oHotCollarTest.Designation;
+                oNewBushing.Id = oBNP.Id;
+                oNewBushing.Designation = oHotCollarTest.Designation;
             } else {
                 //  Create new Nameplate bushing
                 oBNP = new BushingNameplate();
@@ -231,16 +231,16 @@ namespace Obsaro.SFRA6DataModel {
                 oBNP.SerialNumber = oHotCollarTest.SerialNumber;
 
                 //  Populate a new bushing on the DtaSession Apparatus with properties from the nameplate
-                b.Id = oBNP.Id;
-                b.SerialNumber = oBNP.SerialNumber;
+                oNewBushing.Id = oBNP.Id;
+                oNewBushing.SerialNumber = oBNP.SerialNumber;
 
                 //  Set the Designation on the apparatus. Use oHotCollarTest.Designation if set, otherwise make one up.
                 if (oHotCollarTest.Designation.Length > 0) {
-                    b.Designation = oHotCollarTest.Designation;
+                    oNewBushing.Designation = oHotCollarTest.Designation;
                 } else {
                     StringBuilder sb1 = new StringBuilder();
                     sb1.Append(SR.AppBushing_HotCollarDefaultDesignator(iLastHotCollarDesignation));                 
-                    b.Designation = sb1.ToString();
+                    oNewBushing.Designation = sb1.ToString();
 
                     //  Use next designation value
                     iLastHotCollarDesignation++;
@@ -248,12 +248,12 @@ namespace Obsaro.SFRA6DataModel {
             }
 
             //  Append new Bushing using oHotCollarTest data
-            newBushingList.Add(b);
+            newBushingList.Add(oNewBushing);
 
             //  Set the Hot Collar test Id to the Nameplate
             oHotCollarTest.BushingId = oBNP.Id;
 
-            return b;
+            return oNewBushing;
         }
 
         //  Outputs to DataModel.Nameplate.BushingNameplateList[n].Voltage
@@ -440,12 +440,12 @@ namespace Obsaro.SFRA6DataModel {
         /// Location counts as no location.
         /// </summary>
         public static void SetOneId_Status(List<Arrester> newArresterList, string sSerialNumber, Guid id, ArresterNameplate oArresterNP) {
-            foreach (Arrester b in newArresterList) {
-                if (b.SerialNumber.Equals(sSerialNumber)) {
-                    b.Id = id;
+            foreach (Arrester oArrester in newArresterList) {
+                if (oArrester.SerialNumber.Equals(sSerialNumber)) {
+                    oArrester.Id = id;
                     //  If no designation, set Replaced status
-                    if (b.Location.Trim().Length == 0) {
-                        b.Status = EArresterStatus.Replaced;
+                    if (oArrester.Location.Trim().Length == 0) {
+                        oArrester.Status = EArresterStatus.Replaced;
                     }
                     break;
                 }
@@ -530,8 +530,7 @@ namespace Obsaro.SFRA6DataModel {
                 List<Bushing> bL = oNew.DtaSession[i].Apparatus.Bushings;
                 if (bTL != null) {
                     for (int j = 0; j < bTL.Count; j++) {
-                        BushingTest t = bTL[j];
-                        ConversionUtil.SetOneTestId(bL, t);
+                        ConversionUtil.SetOneTestId(bL, bTL[j]);
                     }
                 }
             }
@@ -651,8 +650,7 @@ namespace Obsaro.SFRA6DataModel {
                 List<Capacitor> bL = oNew.DtaSession[i].Apparatus.CapacitorList;
                 if (bTL != null) {
                     for (int j = 0; j < bTL.Count; j++) {
-                        CapacitorTest t = bTL[j];
-                        ConversionUtil.SetOneTestId(bL, t);
+                        ConversionUtil.SetOneTestId(bL, bTL[j]);
                     }
                 }
             }
@@ -663,16 +661,15 @@ namespace Obsaro.SFRA6DataModel {
                 List<Arrester> bL = oNew.DtaSession[i].Apparatus.Arresters;
                 if (bTL != null) {
                     for (int j = 0; j < bTL.Count; j++) {
-                        SurgeArresterTest t = bTL[j];
-                        ConversionUtil.SetOneArresterTestId(bL, t);
+                        ConversionUtil.SetOneArresterTestId(bL, bTL[j]);
                     }
                 }
             }
         }
         static void SetOneArresterTestId(List<Arrester> newArresterList, SurgeArresterTest oSurgeArresterTest) {
-            foreach (Arrester b in newArresterList) {
-                if (oSurgeArresterTest.SerialNumber.Equals(b.SerialNumber)) {
-                    oSurgeArresterTest.ArresterId = b.Id;
+            foreach (Arrester oArrester in newArresterList) {
+                if (oSurgeArresterTest.SerialNumber.Equals(oArrester.SerialNumber)) {
+                    oSurgeArresterTest.ArresterId = oArrester.Id;
                     break;
                 }
             }

@@ -539,7 +539,7 @@ namespace Obsaro.SFRA6DataModel
                 // OverallTest, its TestRows and RotorTestRow are read without null checks, so a
                 // rotating machine missing any of them throws.
                 List<RMOverallTestRow> overallTestRows = rm.OverallTest.TestRows;
-                RMOverallTestRow RotorTestRow = rm.OverallTest.RotorTestRow;
+                RMOverallTestRow oRotorTestRow = rm.OverallTest.RotorTestRow;
 
                 // The break means the stator rows add at most 1 however many rows hold data, and
                 // the rotor row can add 1 more, so the result is always 0, 1 or 2. Five complete
@@ -553,7 +553,7 @@ namespace Obsaro.SFRA6DataModel
                     }
                 }
 
-                if ((RotorTestRow.TestkV != NO_VALUE_DOUBLE) && (RotorTestRow.mA != NO_VALUE_DOUBLE))
+                if ((oRotorTestRow.TestkV != NO_VALUE_DOUBLE) && (oRotorTestRow.mA != NO_VALUE_DOUBLE))
                     iOverallTestCount++;
             }
             return iOverallTestCount;
@@ -637,9 +637,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (oSession.Apparatus is CablesAndTerminations)
             {
-                foreach (CATOverallTest cTest in ((CablesAndTerminations)oSession.Apparatus).OverallTest)
+                foreach (CATOverallTest oTest in ((CablesAndTerminations)oSession.Apparatus).OverallTest)
                 {
-                    if ((cTest.TestkV != NO_VALUE_DOUBLE) && (cTest.mA != NO_VALUE_DOUBLE))
+                    if ((oTest.TestkV != NO_VALUE_DOUBLE) && (oTest.mA != NO_VALUE_DOUBLE))
                     {
                         iOverallTestCount++;
                     }
@@ -816,9 +816,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (cOverallTestList != null)
             {
-                foreach (CapacitorBankOverallTest cOverallTest in cOverallTestList)
+                foreach (CapacitorBankOverallTest oOverallTest in cOverallTestList)
                 {
-                    if ((cOverallTest.TestkV != NO_VALUE_DOUBLE) && (cOverallTest.mA != NO_VALUE_DOUBLE))
+                    if ((oOverallTest.TestkV != NO_VALUE_DOUBLE) && (oOverallTest.mA != NO_VALUE_DOUBLE))
                     {
                         iOverallTestCount++;
                     }
@@ -852,9 +852,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (cOverallTestList != null)
             {
-                foreach (SpareBushingOverallTest sOverallTest in cOverallTestList)
+                foreach (SpareBushingOverallTest oOverallTest in cOverallTestList)
                 {
-                    if ((sOverallTest.TestkV != NO_VALUE_DOUBLE) && (sOverallTest.mA != NO_VALUE_DOUBLE))
+                    if ((oOverallTest.TestkV != NO_VALUE_DOUBLE) && (oOverallTest.mA != NO_VALUE_DOUBLE))
                     {
                         iOverallTestCount++;
                     }
@@ -927,11 +927,11 @@ namespace Obsaro.SFRA6DataModel
 
                 if (lstObsaroRatioTest != null)
                 {
-                    foreach (ObsaroRatioTest Test in lstObsaroRatioTest)
+                    foreach (ObsaroRatioTest oTest in lstObsaroRatioTest)
                     {
                         // Ratio2 is compared twice, so a test holding a value only in Ratio3 is
                         // not counted.
-                        if ((Test.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
+                        if ((oTest.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
                         {
                             iObsaroRatioTestCount++;
                         }
@@ -991,11 +991,11 @@ namespace Obsaro.SFRA6DataModel
 
                 if (lstTurnsRatioTest != null)
                 {
-                    foreach (TurnsRatioTest Test in lstTurnsRatioTest)
+                    foreach (TurnsRatioTest oTest in lstTurnsRatioTest)
                     {
                         // As with the Obsaro ratio count, Ratio2 is compared twice and Ratio3 is
                         // never looked at, so a test with only Ratio3 set gives 0.
-                        if ((Test.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (Test.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
+                        if ((oTest.RatioFields.Ratio1 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE) || (oTest.RatioFields.Ratio2 != NO_VALUE_DOUBLE))
                         {
                             iTurnsRatioTestCount++;
                         }
@@ -1169,9 +1169,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (lstInsulatingFluidTest != null)
             {
-                foreach (InsulatingFluidTest Test in lstInsulatingFluidTest)
+                foreach (InsulatingFluidTest oTest in lstInsulatingFluidTest)
                 {
-                    if ((Test.TestkV != NO_VALUE_DOUBLE) && (Test.mA != NO_VALUE_DOUBLE))
+                    if ((oTest.TestkV != NO_VALUE_DOUBLE) && (oTest.mA != NO_VALUE_DOUBLE))
                     {
                         iInsulatingFluidTestCount++;
                     }
@@ -1192,9 +1192,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (lstConfigurablePowerFactorTest != null)
             {
-                foreach (ConfigurablePowerFactorTest Test in lstConfigurablePowerFactorTest)
+                foreach (ConfigurablePowerFactorTest oTest in lstConfigurablePowerFactorTest)
                 {
-                    if ((Test.TestkV != NO_VALUE_DOUBLE) && (Test.mA != NO_VALUE_DOUBLE))
+                    if ((oTest.TestkV != NO_VALUE_DOUBLE) && (oTest.mA != NO_VALUE_DOUBLE))
                     {
                         iConfigurablePowerFactorTestCount++;
                     }
@@ -1354,13 +1354,13 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public bool ManualTestResultsExist(DtaSession oSession)
         {
-            ManualTest Test = oSession.Apparatus.ManualTest;
+            ManualTest oTest = oSession.Apparatus.ManualTest;
 
-            if (Test == null) { return false; }
+            if (oTest == null) { return false; }
 
             if (GetTurnsRatioTestCount(oSession) > 0) { return true; }
             if (GetManualTestConnectionCount(oSession) > 0) { return true; }
-            if ((Test.CgmOhms != NO_VALUE_DOUBLE) || (Test.CgVolts != NO_VALUE_DOUBLE)) { return true; }
+            if ((oTest.CgmOhms != NO_VALUE_DOUBLE) || (oTest.CgVolts != NO_VALUE_DOUBLE)) { return true; }
 
             return false;
         }
@@ -1368,11 +1368,11 @@ namespace Obsaro.SFRA6DataModel
         public bool ManualVacuumBottleTestResultsExist(DtaSession oSession)
         {
             // The direct cast throws for any apparatus that is not a VoltageRegulator.
-            ManualVacuumBottleTest Test = ((VoltageRegulator)oSession.Apparatus).VacuumBottleTest;
+            ManualVacuumBottleTest oTest = ((VoltageRegulator)oSession.Apparatus).VacuumBottleTest;
 
-            if (Test == null) { return false; }
+            if (oTest == null) { return false; }
 
-            if ((Test.VacKv != NO_VALUE_DOUBLE) || (Test.VacMa1 != NO_VALUE_DOUBLE) || (Test.VacMa2 != NO_VALUE_DOUBLE) || (Test.VacMa3 != NO_VALUE_DOUBLE) || (Test.VacTime != NO_VALUE_DOUBLE)) { return true; }
+            if ((oTest.VacKv != NO_VALUE_DOUBLE) || (oTest.VacMa1 != NO_VALUE_DOUBLE) || (oTest.VacMa2 != NO_VALUE_DOUBLE) || (oTest.VacMa3 != NO_VALUE_DOUBLE) || (oTest.VacTime != NO_VALUE_DOUBLE)) { return true; }
 
             return false;
         }
@@ -1420,7 +1420,7 @@ namespace Obsaro.SFRA6DataModel
         /// <returns></returns>
         public int GetVisualInspectionCount(DtaSession oSession)
         {
-            int vInspCount = 0;
+            int iInspectionCount = 0;
 
             if (oSession.Apparatus is RotatingMachinery)
             {
@@ -1429,10 +1429,10 @@ namespace Obsaro.SFRA6DataModel
                 foreach (VisualInspection item in ((RotatingMachinery)oSession.Apparatus).VisualInspectionList)
                 {
                     if (item.Checked)
-                        vInspCount++;
+                        iInspectionCount++;
                 }
             }
-            return vInspCount;
+            return iInspectionCount;
         }
 
         /// <summary>

@@ -524,7 +524,7 @@ namespace Obsaro.SFRA6DataModel
 
             // Copy() of the session is followed by a typed copy of the apparatus with results
             // excluded (false), so the new session starts with the old setup but no test results.
-            SetApparatusType(oCurrentSession, oSession);
+            CopyApparatusWithoutResults(oCurrentSession, oSession);
 
             // The new session's "last date" records when the session it was copied from was
             // created.
@@ -541,13 +541,13 @@ namespace Obsaro.SFRA6DataModel
         /// Creates a new test session by duplicating the first session and returns it
         /// </summary>
         /// <returns></returns>
-        public DtaSession CreateandReturnNewTestSession()
+        public DtaSession CreateAndReturnNewTestSession()
         {
             DtaSession oCurrentSession = this.DtaSession[0];
 
             DtaSession oSession = oCurrentSession.Copy();
 
-            SetApparatusType(oCurrentSession, oSession);
+            CopyApparatusWithoutResults(oCurrentSession, oSession);
 
             oSession.Apparatus.AdminData.LastDate_UTC = oCurrentSession.SessionCreatedDate_UTC;
 
@@ -572,7 +572,7 @@ namespace Obsaro.SFRA6DataModel
                 CurrentDtaSessionIndex = Math.Max(0, this.DtaSession.Count - 1);
         }
 
-        private void SetApparatusType(DtaSession oCurrentSession, DtaSession oSession)
+        private void CopyApparatusWithoutResults(DtaSession oCurrentSession, DtaSession oSession)
         {
             // Dispatch is on the model's ApparatusType, and the cast assumes the session's
             // apparatus matches it. A mismatch throws InvalidCastException, and an unlisted type
@@ -1124,7 +1124,7 @@ namespace Obsaro.SFRA6DataModel
         {
             List<Arrester> oArresters = this.CurrentSessionApparatus.Arresters;
 
-            List<string> sUnsortedResults = new List<string>();
+            List<string> cLocations = new List<string>();
             StringCollection result = new StringCollection();
 
             foreach (Arrester oArrester in oArresters)
@@ -1134,16 +1134,16 @@ namespace Obsaro.SFRA6DataModel
                 // so "A" and "a" both appear.
                 if (oArrester.Location.Trim().Length != 0 && oArrester.Status != EArresterStatus.Replaced)
                 {
-                    sUnsortedResults.Add(oArrester.Location);
+                    cLocations.Add(oArrester.Location);
                 }
             }
 
             // sort the list
-            sUnsortedResults.Sort();
+            cLocations.Sort();
 
             // build the string collection
             string sLastItem = string.Empty;
-            foreach (string s in sUnsortedResults)
+            foreach (string s in cLocations)
             {
                 if (s != sLastItem)
                 {
@@ -1169,13 +1169,13 @@ namespace Obsaro.SFRA6DataModel
 
         public StringCollection BuildArresterLocations()
         {
-            SortedList<string, string> oUnsortedResults = this.BuildSortedArresterLocations();
+            SortedList<string, string> oSortedLocations = this.BuildSortedArresterLocations();
             
             // Returns null rather than an empty collection when no in-service arrester exists in
             // any session.
-            if (oUnsortedResults.Count != 0)
+            if (oSortedLocations.Count != 0)
             {
-                return this.BuildDesignationCollection(oUnsortedResults);
+                return this.BuildDesignationCollection(oSortedLocations);
             }
 
             return null;
@@ -1196,7 +1196,7 @@ namespace Obsaro.SFRA6DataModel
 
         private SortedList<string, string> BuildSortedArresterLocations()
         {
-            SortedList<string, string> oUnsortedResults = new SortedList<string, string>(StringComparer.OrdinalIgnoreCase);
+            SortedList<string, string> oSortedLocations = new SortedList<string, string>(StringComparer.OrdinalIgnoreCase);
 
             // Collects across all sessions, not just the current one, so locations from older
             // sessions still appear.
@@ -1210,18 +1210,18 @@ namespace Obsaro.SFRA6DataModel
                         // order 2 gives "A-2". The string always contains "-", so the length check
                         // below never filters anything.
                         string sLocation = string.Format("{0}-{1}", oArrester.Location, oArrester.StackOrder);
-                        if (!oUnsortedResults.ContainsKey(sLocation))
+                        if (!oSortedLocations.ContainsKey(sLocation))
                         {
                             if (sLocation.Length > 0)
                             {
-                                oUnsortedResults.Add(sLocation, sLocation);
+                                oSortedLocations.Add(sLocation, sLocation);
                             }
                         }
                     }
                 }
             }
 
-            return oUnsortedResults;
+            return oSortedLocations;
         }
 
         public SurgeArresterTest FindSurgeArresterTest(DtaSession oSession, string sDesignator)

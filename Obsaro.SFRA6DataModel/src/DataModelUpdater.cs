@@ -330,9 +330,9 @@ namespace Obsaro.SFRA6DataModel
                                         }
                                         if (!bFound)
                                         {
-                                            ManualConnection curConn = new ManualConnection();
-                                            curConn.Fields.Connection = oNeededManConn.Fields.Connection;
-                                            cSessionConns.Add(curConn);
+                                            ManualConnection oNewConn = new ManualConnection();
+                                            oNewConn.Fields.Connection = oNeededManConn.Fields.Connection;
+                                            cSessionConns.Add(oNewConn);
                                         }
                                     }
                                 }
@@ -1981,12 +1981,12 @@ namespace Obsaro.SFRA6DataModel
         {
             foreach (DtaSession oSession in oModel.DtaSession)
             {
-                RMOverallTestRow row = ((RotatingMachinery)oSession.Apparatus).OverallTest.RotorTestRow;
+                RMOverallTestRow oRotorRow = ((RotatingMachinery)oSession.Apparatus).OverallTest.RotorTestRow;
                 // A requested kV is copied from the measured kV rounded to one decimal only when
                 // it is missing. For example, 10.26 gives 10.3.
-                if (row.RequestedTestkV == double.MinValue && row.TestkV != double.MinValue)
+                if (oRotorRow.RequestedTestkV == double.MinValue && oRotorRow.TestkV != double.MinValue)
                 {
-                    row.RequestedTestkV = Math.Round(row.TestkV, 1);
+                    oRotorRow.RequestedTestkV = Math.Round(oRotorRow.TestkV, 1);
                 }
                 foreach (RMOverallTestRow overallRow in((RotatingMachinery)oSession.Apparatus).OverallTest.TestRows)
                 {
@@ -2484,10 +2484,10 @@ namespace Obsaro.SFRA6DataModel
                     List<LReactanceNameplate> cLR_NPList_BadDETC_LTC_Ids = new List<LReactanceNameplate>();
                     foreach (LReactanceNameplate oLReactanceNameplate in cLR_NPList)
                     {
-                        Guid DETCId = oLReactanceNameplate.DETCId;
-                        Guid LTCId = oLReactanceNameplate.LTCId;
-                        int DETCPosition = oLReactanceNameplate.LReactanceFields.DETCPosition;
-                        int LTCPosition = oLReactanceNameplate.LReactanceFields.LTCPosition;
+                        Guid oDETCId = oLReactanceNameplate.DETCId;
+                        Guid oLTCId = oLReactanceNameplate.LTCId;
+                        int iDETCPosition = oLReactanceNameplate.LReactanceFields.DETCPosition;
+                        int iLTCPosition = oLReactanceNameplate.LReactanceFields.LTCPosition;
 
                         // The old fields are cleared before the new references are added, so
                         // running this again adds nothing.
@@ -2496,30 +2496,30 @@ namespace Obsaro.SFRA6DataModel
                         oLReactanceNameplate.LReactanceFields.DETCPosition = DataModel.NO_DETC_POSITION;
                         oLReactanceNameplate.LReactanceFields.LTCPosition = DataModel.NO_LTC_POSITION;
 
-                        if (DETCId != Guid.Empty)
+                        if (oDETCId != Guid.Empty)
                         {
-                            TapChangerNameplate oTapChangerNameplateDETC = oModel.FindTapChanger(DETCId);
+                            TapChangerNameplate oTapChangerNameplateDETC = oModel.FindTapChanger(oDETCId);
                             if (oTapChangerNameplateDETC != null)
                             {
                                 EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
                                 EWinding eWinding2 = DataModel.GetWinding2FromWindingPair(eWindingPair);
                                 if (eWinding1 == oTapChangerNameplateDETC.Winding || eWinding2 == oTapChangerNameplateDETC.Winding)
                                 {
-                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateDETC, DETCPosition);
+                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateDETC, iDETCPosition);
                                 }
                             }
                         }
 
-                        if (LTCId != Guid.Empty)
+                        if (oLTCId != Guid.Empty)
                         {
-                            TapChangerNameplate oTapChangerNameplateLTC = oModel.FindTapChanger(LTCId);
+                            TapChangerNameplate oTapChangerNameplateLTC = oModel.FindTapChanger(oLTCId);
                             if (oTapChangerNameplateLTC != null)
                             {
                                 EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
                                 EWinding eWinding2 = DataModel.GetWinding2FromWindingPair(eWindingPair);
                                 if (eWinding1 == oTapChangerNameplateLTC.Winding || eWinding2 == oTapChangerNameplateLTC.Winding)
                                 {
-                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateLTC, LTCPosition);
+                                    oLReactanceNameplate.TapChangers.Add(oTapChangerNameplateLTC, iLTCPosition);
                                 }
                             }
                         }
@@ -3441,9 +3441,9 @@ namespace Obsaro.SFRA6DataModel
                 oC1C2_Min_C1C2_Test.Insulation = EBushingInsulation.C1C2_MINUS_C1C2;
                 cOverallTestList.Add(oC1C2_Min_C1C2_Test);
 
-                SpareBushingOverallTest C1_min_C1_INV_Test = new SpareBushingOverallTest();
-                C1_min_C1_INV_Test.Insulation = EBushingInsulation.C1_MINUS_C1_INV;
-                cOverallTestList.Add(C1_min_C1_INV_Test);
+                SpareBushingOverallTest oC1_Min_C1_INV_Test = new SpareBushingOverallTest();
+                oC1_Min_C1_INV_Test.Insulation = EBushingInsulation.C1_MINUS_C1_INV;
+                cOverallTestList.Add(oC1_Min_C1_INV_Test);
 
                 for (int i = 0; i < cOverallTestList.Count; i++)
                 {
@@ -3523,10 +3523,10 @@ namespace Obsaro.SFRA6DataModel
             foreach (DtaSession oSession in oModel.DtaSession)
             {
                 RMGroups cGroups = new RMGroups();
-                List<RMOverallTestRow> cOverallTestRow = ((RotatingMachinery)oSession.Apparatus).OverallTest.TestRows;
+                List<RMOverallTestRow> cOverallTestRows = ((RotatingMachinery)oSession.Apparatus).OverallTest.TestRows;
 
                 int iPrevLineId = -1;
-                foreach (RMOverallTestRow oTest in cOverallTestRow)
+                foreach (RMOverallTestRow oTest in cOverallTestRows)
                 {
                     cGroups.AddOrUpdate(oTest.GroupNumber);
 
@@ -3739,17 +3739,17 @@ namespace Obsaro.SFRA6DataModel
             }
 
             int iFirstGroupNumber = cOverallTestList[0].GroupNumber;
-            int GroupCount = 0;
+            int iFirstGroupTestCount = 0;
 
             foreach (RMOverallTestRow oTest in cOverallTestList)
             {
                 if (oTest.GroupNumber == iFirstGroupNumber)
                 {
-                    GroupCount++;
+                    iFirstGroupTestCount++;
                 }
             }
 
-            if (GroupCount == 1)
+            if (iFirstGroupTestCount == 1)
             {
                 return false;
             }
@@ -3804,13 +3804,13 @@ namespace Obsaro.SFRA6DataModel
                             }
                             else
                             {
-                                RMOverallTestRow otest = cTestList[iTestListIndex];
-                                int iline = DetermineLineIdForRotatingMachineOverall(otest, i, cVoltageList);
-                                if (iline != 0)
+                                RMOverallTestRow oTest = cTestList[iTestListIndex];
+                                int iLineId = DetermineLineIdForRotatingMachineOverall(oTest, i, cVoltageList);
+                                if (iLineId != 0)
                                 {
-                                    if (iline == i && otest.GroupNumber == iGroupNumber)
+                                    if (iLineId == i && oTest.GroupNumber == iGroupNumber)
                                     {
-                                        cRemodeledTestList.Add(otest);
+                                        cRemodeledTestList.Add(oTest);
                                         ++iTestListIndex;
                                     }
                                     else
@@ -3819,12 +3819,12 @@ namespace Obsaro.SFRA6DataModel
                                         int iVoltageIndex = (i - 1) % cVoltageList.Count;
 
                                         // allow for 12-terminal overall testing holes after fixing them
-                                        if ((otest.GroupNumber == iGroupNumber) &&
-                                            (otest.RequestedTestkV == cVoltageList[iVoltageIndex]) &&
-                                            ((iline % 8) == (((i - 1) % cVoltageList.Count) + 1)))
+                                        if ((oTest.GroupNumber == iGroupNumber) &&
+                                            (oTest.RequestedTestkV == cVoltageList[iVoltageIndex]) &&
+                                            ((iLineId % 8) == (((i - 1) % cVoltageList.Count) + 1)))
                                         {
-                                            otest.LineId = i.ToString();
-                                            cRemodeledTestList.Add(otest);
+                                            oTest.LineId = i.ToString();
+                                            cRemodeledTestList.Add(oTest);
                                             ++iTestListIndex;
                                             bFilterCurrentRow = false;
                                         }
@@ -3833,7 +3833,7 @@ namespace Obsaro.SFRA6DataModel
                                 else
                                 {
                                     //Presumably an empty lineId, but unknown !
-                                    cRemodeledTestList.Add(otest);
+                                    cRemodeledTestList.Add(oTest);
                                     ++iTestListIndex;
                                 }
                             }
@@ -5306,12 +5306,12 @@ namespace Obsaro.SFRA6DataModel
                     return -1;
                 }
 
-                int iA = 0;
-                int iB = 0;
-                int.TryParse(a.LineId, out iA);
-                int.TryParse(b.LineId, out iB);
+                int iLineIdA = 0;
+                int iLineIdB = 0;
+                int.TryParse(a.LineId, out iLineIdA);
+                int.TryParse(b.LineId, out iLineIdB);
 
-                if (iA == 0 || iB == 0)
+                if (iLineIdA == 0 || iLineIdB == 0)
                 {
                     if (a.RequestedTestkV > b.RequestedTestkV)
                     {
@@ -5324,11 +5324,11 @@ namespace Obsaro.SFRA6DataModel
                     return 0;
                 }
 
-                if (iA > iB)
+                if (iLineIdA > iLineIdB)
                 {
                     return 1;
                 }
-                if (iA < iB)
+                if (iLineIdA < iLineIdB)
                 {
                     return -1;
                 }
