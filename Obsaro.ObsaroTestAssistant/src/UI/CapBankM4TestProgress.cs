@@ -28,10 +28,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected override void ConfigureMeters()
         {
             // The voltmeter scale is the rounded-up highest kV across all units, with no doubling.
-            double uiVoltMax = GetVoltageMax();
-            uiVoltMax = Math.Ceiling(uiVoltMax);
+            double dVoltMax = GetVoltageMax();
+            dVoltMax = Math.Ceiling(dVoltMax);
 
-            m_oLeftMeter = new TestProgressMeter(LeftMeter, @"VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, uiVoltMax);
+            m_oLeftMeter = new TestProgressMeter(LeftMeter, @"VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, dVoltMax);
             m_oMiddleMeter = new TestProgressMeter(MiddleMeter, @"CapacitanceMeter", TestProgressMeter.ScaleUse.Capacitance);
             m_oRightMeter = new TestProgressMeter(RightMeter, @"PowerFactor", TestProgressMeter.ScaleUse.PF);
         }
@@ -43,24 +43,24 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected override double GetVoltageMax()
         {
             // Find the max Kvolts amongst the tests given
-            double uiKVoltsMax = 0;
-            double uiKVoltsCurr = 0;
+            double dKVoltsMax = 0;
+            double dKVoltsCurr = 0;
             foreach (TestParameters oParam in m_cTestParams)
             {
-                uiKVoltsCurr = ((CapBankOverallM4TestParameters)oParam).MaxKVolts;
-                if (uiKVoltsCurr > uiKVoltsMax)
+                dKVoltsCurr = ((CapBankOverallM4TestParameters)oParam).MaxKVolts;
+                if (dKVoltsCurr > dKVoltsMax)
                 {
-                    uiKVoltsMax = uiKVoltsCurr;
+                    dKVoltsMax = dKVoltsCurr;
                 }
             }
 
             // Set not-passed-in values to a default
-            if (uiKVoltsMax == 0)
+            if (dKVoltsMax == 0)
             {
-                uiKVoltsMax = 10;
+                dKVoltsMax = 10;
             }
 
-            return uiKVoltsMax;
+            return dKVoltsMax;
         }
 
         protected override void InitializeLiterals()
@@ -201,31 +201,31 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     LeftMeterTextCtrl.Text = String.Format("{0:0.000}", oTestResults.kVoltsForMeters);
 
                     // Capacitance
-                    double uiCapacitanceDisplayValue = oTestResults.Capacitance;
-                    double uiMeterValue = ScaleCapacitanceDisplayValue(uiCapacitanceDisplayValue, m_oMiddleMeter,
+                    double dCapacitanceDisplayValue = oTestResults.Capacitance;
+                    double dMeterValue = ScaleCapacitanceDisplayValue(dCapacitanceDisplayValue, m_oMiddleMeter,
                                                                         MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
-                    m_oMiddleMeter.DisplayValue(uiMeterValue);
-                    MiddleMeterTextCtrl.Text = String.Format("{0:0.000}", uiMeterValue);
+                    m_oMiddleMeter.DisplayValue(dMeterValue);
+                    MiddleMeterTextCtrl.Text = String.Format("{0:0.000}", dMeterValue);
 
-                    double uiMilliAmpsForMeters = oTestResults.MilliAmpsForMeters;
-                    double uiPowerFactor = 0;
+                    double dMilliAmpsForMeters = oTestResults.MilliAmpsForMeters;
+                    double dPowerFactor = 0;
 
                     // Power factor is shown only while current is flowing. With no current, the
                     // meter shows 0.
-                    if (uiMilliAmpsForMeters > 0)
+                    if (dMilliAmpsForMeters > 0)
                     {
-                        uiPowerFactor = oTestResults.PowerFactor;
+                        dPowerFactor = oTestResults.PowerFactor;
                     }
 
-                    double uiPowerFactorPercent = PowerFactorTestBase.ConvertPfPercent(uiPowerFactor);
+                    double dPowerFactorPercent = PowerFactorTestBase.ConvertPfPercent(dPowerFactor);
                     // Zero is substituted for MinValue, so the meter never receives that value.
-                    if (uiPowerFactorPercent == double.MinValue)
+                    if (dPowerFactorPercent == double.MinValue)
                     {
-                        uiPowerFactorPercent = 0;
+                        dPowerFactorPercent = 0;
                     }
 
-                    m_oRightMeter.DisplayValue(uiPowerFactorPercent);
-                    RightMeterTextCtrl.Text = String.Format("{0:0.000}", uiPowerFactorPercent);
+                    m_oRightMeter.DisplayValue(dPowerFactorPercent);
+                    RightMeterTextCtrl.Text = String.Format("{0:0.000}", dPowerFactorPercent);
 
                     UpdateTestResultsGrid(oTestResults);
 
@@ -253,24 +253,24 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         // warning appears only after stable data, once the reference peak passes
                         // 80 percent, for example at a peak of 0.85.
                         ExternalReferenceTestResults oExternalTestResults = (ExternalReferenceTestResults)oTestResults;
-                        double uiPercentRef = oExternalTestResults.ReferencePeak * 100;
-                        if (m_eTestRunState == eTestRunState.RunningUntilTakeMeasurementEvent && uiPercentRef > 80)
+                        double dPercentRef = oExternalTestResults.ReferencePeak * 100;
+                        if (m_eTestRunState == eTestRunState.RunningUntilTakeMeasurementEvent && dPercentRef > 80)
                         {
                             sTestStatus = SR.TestProgress_DoNotExceedRefChannelCurrent;
                         }
                         break;
 
                     case EM4kMsg.ContinueNextTest:
-                        int uiTestsToRun = m_cTestParams.Length;
+                        int iTestsToRun = m_cTestParams.Length;
                         // The count is advanced here on the UI thread for each finished unit. The
                         // Pausing branch of the Continue click then uses the new count to name the
                         // next unit.
                         NumberOfRowsTested++;
                         // With a single unit, a dedicated "test done" text is used. Otherwise the
                         // end is detected when the count reaches the number of units.
-                        if (uiTestsToRun == 1 || NumberOfRowsTested == uiTestsToRun)
+                        if (iTestsToRun == 1 || NumberOfRowsTested == iTestsToRun)
                         {
-                            if (uiTestsToRun == 1)
+                            if (iTestsToRun == 1)
                             {
                                 sTestStatus = SR.EM4kMsg_PFtestDone;
                             }
@@ -325,26 +325,26 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // User cares about the status of the test run
 
-                int uiTemp = m_iProgressPercentage + e.ProgressPercentage;
-                if (uiTemp > 100)
+                int iPercentage = m_iProgressPercentage + e.ProgressPercentage;
+                if (iPercentage > 100)
                 {
                     m_iProgressPercentage = 100;
                 }
                 else
                 {
-                    m_iProgressPercentage = uiTemp;
+                    m_iProgressPercentage = iPercentage;
                 }
                 ProgressBarCtrl.Value = m_iProgressPercentage;
 
                 // The label shows the unit after the current count. It is hidden once that index
                 // runs past the last unit, or while paused.
-                int uiRowInTest = NumberOfRowsTested + 1;     // Move to next
-                if (uiRowInTest < m_cTestParams.Length)
+                int iRowInTest = NumberOfRowsTested + 1;     // Move to next
+                if (iRowInTest < m_cTestParams.Length)
                 {
-                    RowBeingTestedLabelCtrl.Text = SR.TestProgress_CapBank_TestingUnit(((CapBankOverallM4TestParameters)m_cTestParams[uiRowInTest]).TestLabel);
+                    RowBeingTestedLabelCtrl.Text = SR.TestProgress_CapBank_TestingUnit(((CapBankOverallM4TestParameters)m_cTestParams[iRowInTest]).TestLabel);
                 }
 
-                if (TestRunState == eTestRunState.Pausing || uiRowInTest >= m_cTestParams.Length)
+                if (TestRunState == eTestRunState.Pausing || iRowInTest >= m_cTestParams.Length)
                 {
                     RowBeingTestedLabelCtrl.Visible = false;
                 }
