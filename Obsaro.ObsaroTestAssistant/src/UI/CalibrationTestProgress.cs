@@ -36,13 +36,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         protected override void ConfigureMeters()
         {
-            double uiVoltMax = GetVoltageMax();
+            double dVoltMax = GetVoltageMax();
             // Rounding up before doubling keeps the scale a whole number of kV. For example, 1.2
             // becomes 2, and the scale becomes 4.
-            uiVoltMax = Math.Ceiling(uiVoltMax);
-            uiVoltMax *= 2;
+            dVoltMax = Math.Ceiling(dVoltMax);
+            dVoltMax *= 2;
 
-            m_oLeftMeter = new TestProgressMeter(LeftMeter, 0, uiVoltMax, @"VoltMeter");
+            m_oLeftMeter = new TestProgressMeter(LeftMeter, 0, dVoltMax, @"VoltMeter");
             m_oMiddleMeter = new TestProgressMeter(MiddleMeter, @"AmpsMeter", TestProgressMeter.ScaleUse.Amp);
             m_oRightMeter = new TestProgressMeter(RightMeter, @"WattsMeter", 100);
 
@@ -281,12 +281,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                                          oTestResults.kVoltsForMeters);
 
                     // Current
-                    double uiCurrentMeterAmpsValue = oTestResults.MilliAmpsForMeters * 1e+9;
-                    double uiCurrentMeterDisplayValue = ScaleCurrentMeterDisplayValue(uiCurrentMeterAmpsValue, m_oMiddleMeter,
+                    double dCurrentMeterAmpsValue = oTestResults.MilliAmpsForMeters * 1e+9;
+                    double dCurrentMeterDisplayValue = ScaleCurrentMeterDisplayValue(dCurrentMeterAmpsValue, m_oMiddleMeter,
                                                                     MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
 
-                    m_oMiddleMeter.DisplayValue(uiCurrentMeterDisplayValue);
-                    MiddleMeterTextCtrl.Text = String.Format("{0:0.000}", uiCurrentMeterDisplayValue);
+                    m_oMiddleMeter.DisplayValue(dCurrentMeterDisplayValue);
+                    MiddleMeterTextCtrl.Text = String.Format("{0:0.000}", dCurrentMeterDisplayValue);
 
                     UpdateTestResultsGrid(oTestResults);
 
@@ -357,16 +357,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // User cares about the status of the test run
 
-                int uiTemp = m_iProgressPercentage + e.ProgressPercentage;
+                int iPercentage = m_iProgressPercentage + e.ProgressPercentage;
                 // The sum is capped at 100 because the per-test shares plus the final 100 report
                 // would otherwise overflow the bar.
-                if (uiTemp > 100)
+                if (iPercentage > 100)
                 {
                     m_iProgressPercentage = 100;
                 }
                 else
                 {
-                    m_iProgressPercentage = uiTemp;
+                    m_iProgressPercentage = iPercentage;
                 }
                 ProgressBarCtrl.Value = m_iProgressPercentage;
 
