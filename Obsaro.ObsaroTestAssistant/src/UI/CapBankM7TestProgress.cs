@@ -33,12 +33,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         protected override void ConfigureMeters()
         {
-            double oVoltageMax = GetVoltageMax();
+            double dVoltageMax = GetVoltageMax();
 
             // The top of the scale is rounded up to a whole kV, for example 7.2 kV becomes 8 kV.
-            oVoltageMax = Math.Ceiling(oVoltageMax);
+            dVoltageMax = Math.Ceiling(dVoltageMax);
 
-            m_oLeftMeter   = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, oVoltageMax);
+            m_oLeftMeter   = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, dVoltageMax);
 
             m_oMiddleMeter = new TestProgressMeter(MiddleMeter, "CapacitanceMeter", TestProgressMeter.ScaleUse.Capacitance);
 
