@@ -771,11 +771,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// Returns true when the instrument has no front panel display, so only a failed write on a
         /// display-equipped instrument returns false.
         /// </summary>
-        public static Boolean UpdateInstrumentFrontPanelDisplay(MInstrument oInstrument, string s1, string s2)
+        public static Boolean UpdateInstrumentFrontPanelDisplay(MInstrument oInstrument, string sLine1, string sLine2)
         {
             Boolean isGood = true;                
             if (oInstrument.HasFrontPanelDisplay())
-                isGood = oInstrument.M7FrontPanelDisplay(s1, s2); //safe check here because of possibility s1 or s2 is null
+                isGood = oInstrument.M7FrontPanelDisplay(sLine1, sLine2); //safe check here because of possibility sLine1 or sLine2 is null
             return isGood;
         }
 
