@@ -352,9 +352,9 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                 // from 1, so the last file fills the bar.
                 this.progressBar1.Value ++;
                 this.progressBar1.Refresh();
-                    TraceTaskProgress m_oTaskProgress = e.UserState as TraceTaskProgress;
+                    TraceTaskProgress oTaskProgress = e.UserState as TraceTaskProgress;
 
-                    this.tree1.Nodes.Add(this.InstallModelNodeInTree(m_oTaskProgress.Model, m_oTaskProgress.FilePath));
+                    this.tree1.Nodes.Add(this.InstallModelNodeInTree(oTaskProgress.Model, oTaskProgress.FilePath));
                 } catch (Exception ex) {
                     Console.WriteLine(ex.StackTrace);
                 }
