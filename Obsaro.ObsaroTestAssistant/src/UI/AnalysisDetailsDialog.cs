@@ -209,15 +209,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             foreach (SFRATestResult oResult in m_cAllResults)
             {
                 // Gets the the number of SFRA Trace only for amount
-                string m_strRowNumber = String.Empty;
+                string sRowNumber = String.Empty;
                 if (oResult.NumTracesInTestRow <= 1)
                 {
-                    m_strRowNumber = String.Format("{0}", iFirstTrace);
+                    sRowNumber = String.Format("{0}", iFirstTrace);
                     iFirstTrace++;
                 }
                 else
                 {
-                    m_strRowNumber = String.Format("{0}-{1}", iFirstTrace, iOffset);
+                    sRowNumber = String.Format("{0}-{1}", iFirstTrace, iOffset);
                     if (oResult.TraceNumInTestRow < oResult.NumTracesInTestRow)
                         iOffset++;
                     else
@@ -226,7 +226,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         iOffset = 1;// and start again with offset
                     }
                 }
-                this.gridSelect.SetCellValue(ix, CSEL_ROWNUM, m_strRowNumber);
+                this.gridSelect.SetCellValue(ix, CSEL_ROWNUM, sRowNumber);
                 this.gridSelect.SetCellValueAndTip(ix, CSEL_DESCRIPTION, oResult.ShortDesription, oResult.TestReference.LeadConnections);
                 this.gridSelect.SetTextTrimming(ix, CSEL_DESCRIPTION, StringTrimming.EllipsisWord);
 
