@@ -1068,8 +1068,8 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          return result;
       }
 
-      DialogResult PromptRestoreReplacedBushing(String oNewValue) {
-         string sMsg = String.Format(LocalizedStrings.SR.AppBushing_SumryRestoreReplacedBushing, oNewValue);
+      DialogResult PromptRestoreReplacedBushing(String sNewValue) {
+         string sMsg = String.Format(LocalizedStrings.SR.AppBushing_SumryRestoreReplacedBushing, sNewValue);
          DialogResult result = MessageBox.Show(null,
                         sMsg,
                         CysaRo.LocalizedStrings.SR.Warning,
