@@ -203,11 +203,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			if (ValidateRows())
 			{
-                CurrentTransformerOverallTestPlan cTestPlan = new CurrentTransformerOverallTestPlan(DtaDispatcher.Model);
+                CurrentTransformerOverallTestPlan oTestPlan = new CurrentTransformerOverallTestPlan(DtaDispatcher.Model);
                 List<int> cOverallRows = GetSelectedRowsForTest(grid1, RFIRST);
                 // Returns true when the results were accepted (the dialog closed with OK), and
                 // only then is the dispatcher told the test finished.
-                bool bResultsAccepted = cTestPlan.TestSequencer(cOverallRows, GetOverallTestList(), m_eTestRowCircuits, GridRowToDisplayRow(grid1, RFIRST));
+                bool bResultsAccepted = oTestPlan.TestSequencer(cOverallRows, GetOverallTestList(), m_eTestRowCircuits, GridRowToDisplayRow(grid1, RFIRST));
 
                 if (bResultsAccepted)
                     DtaDispatcher.TestCompleted();
@@ -246,8 +246,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
-            CurrentTransformerOverallTestPlan cTestPlan = new CurrentTransformerOverallTestPlan(m_oModel); 
-            RecalculateResults(cTestPlan);
+            CurrentTransformerOverallTestPlan oTestPlan = new CurrentTransformerOverallTestPlan(m_oModel); 
+            RecalculateResults(oTestPlan);
             CurrentTransformerNameplate oNameplate = (CurrentTransformerNameplate) m_oModel.Nameplate;
 
             // Must be set before SetTestLeadLabels below, which reads entries 0, 2 and 3 of this
