@@ -754,10 +754,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// One label list per test. The dialog receives the three arrays in parallel, so iCount
 			// must equal the test count.
 			List<GridRowList> cDisplayLabels = SetupDisplayLabels(cTestParams.Length);
-			BaseTestPlan cTestPlan = new BaseTestPlan(m_oModel);
+			BaseTestPlan oTestPlan = new BaseTestPlan(m_oModel);
 			DialogResult eDialogResult;
 
-			CalibrationTestProgress dlgProgress = new CalibrationTestProgress(oInstrument, cTestPlan.ConfigurationParams, cTestParams, cTestResults, cDisplayLabels);
+			CalibrationTestProgress dlgProgress = new CalibrationTestProgress(oInstrument, oTestPlan.ConfigurationParams, cTestParams, cTestResults, cDisplayLabels);
 			eDialogResult = dlgProgress.ShowDialog(DtaDispatcher.MainForm);
 			// ShowDialog does not dispose the form, so it is disposed here.
 			dlgProgress.Dispose();
