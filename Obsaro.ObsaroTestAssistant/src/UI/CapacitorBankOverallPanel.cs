@@ -1406,12 +1406,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 cSelectedRows.Sort();
 
                 // Create a list of CapBankOverallTestExchange for the test sequencer
-                Test.CapBankOverallTestPlan cTestPlan = new Test.CapBankOverallTestPlan(DtaDispatcher.Model, m_ePhaseDesignation);
+                Test.CapBankOverallTestPlan oTestPlan = new Test.CapBankOverallTestPlan(DtaDispatcher.Model, m_ePhaseDesignation);
                 List<CapBankOverallTestExchange> cTests = GetSelectedRowsForTest(cSelectedRows);
 
                 if (ValidRows(cTests))
                 {
-                    if (cTestPlan.TestSequencer(cTests, CapBankApparatus.CurrentAttenuation))
+                    if (oTestPlan.TestSequencer(cTests, CapBankApparatus.CurrentAttenuation))
                     {
                         DtaDispatcher.TestCompleted();
                     }
