@@ -316,11 +316,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 overallTestList = GetOverallTestList(overallTestList, grid1.SelectedRows[0]);
 
                 ECircuitDescription[] cCircuits = GetCircuits(grid1.SelectedRows[0]);
-                CouplingCapacitorOverallTestPlan olTest = new CouplingCapacitorOverallTestPlan(m_oModel);
+                CouplingCapacitorOverallTestPlan oTestPlan = new CouplingCapacitorOverallTestPlan(m_oModel);
 
                 // The model indices and the display labels are both built from grid1.SelectedRows
                 // in the same order, so position k in each list refers to the same row.
-                bool bAllTestsCompleted = olTest.TestSequencer(aTestRows, overallTestList, cCircuits, GridRowToDisplayRow());
+                bool bAllTestsCompleted = oTestPlan.TestSequencer(aTestRows, overallTestList, cCircuits, GridRowToDisplayRow());
 
                 if (bAllTestsCompleted)
                 {
@@ -376,10 +376,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
             // Create a test object and recalc the results
-            CouplingCapacitorOverallTestPlan olTest = new CouplingCapacitorOverallTestPlan(m_oModel);
+            CouplingCapacitorOverallTestPlan oTestPlan = new CouplingCapacitorOverallTestPlan(m_oModel);
             // Results are recalculated before binding so the grid shows values derived from the
             // current measurements.
-            RecalculateResults(olTest);
+            RecalculateResults(oTestPlan);
 
             //Set the loss heading as needed.
             SetupLossFactorHeadings(grid1, RCLCO, CPPFM, CPPFC);
