@@ -195,7 +195,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     // Only the LTC cable bit is tested, and other cable bits are ignored.
-                    return (iVal & (ushort)ECables.LTC) == 0 ? false : true;
+                    return (iVal & (ushort)ECables.LTC) != 0;
                 }
                 catch (Exception ex)
                 {
@@ -643,7 +643,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else
             {
-                bool bUseRed = (e.ProgressPercentage == 1) ? true : false;
+                bool bUseRed = e.ProgressPercentage == 1;
 
                 // The label alternates between red and this color.
                 this.TestStatusLabelCtrl.ForeColor = (bUseRed) ? Color.Red : Color.FromArgb(227, 235, 242);
