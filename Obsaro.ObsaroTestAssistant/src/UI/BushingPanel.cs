@@ -619,7 +619,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             if (sBushingDesignation == LocalizedStrings.SR.AppBushing_StatusReplace) {
                // Only session index 0 counts as current. There a replaced bushing gets the
                // designation combo, so a designation can be picked to restore it.
-               bool isCurrentSession = (m_oModel != null && m_oModel.CurrentDtaSessionIndex == 0) ? true : false;
+               bool isCurrentSession = m_oModel != null && m_oModel.CurrentDtaSessionIndex == 0;
                if (bBushingInstanceExists && isCurrentSession) {
                   gridExpertSystemReq.SetBaseStyle(EGridBaseStyle.ComboLookup, GridRangeInfo.Cell(RXBSH_D, CXBSH_D));
                   gridExpertSystemReq.SetChoiceListBinding(RXBSH_D, CXBSH_D, this, oBushing, null, "Designation", m_cBushingDesignations);
