@@ -351,7 +351,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
              }
 
              // The current attenuation row is shown only for M4100 sessions.
-             configurationGrid.HideRows[RCURATTEN] = Test.DTAInstrument.SessionInstrumentType != ETestSetType.M4100 ? true : false;
+             configurationGrid.HideRows[RCURATTEN] = Test.DTAInstrument.SessionInstrumentType != ETestSetType.M4100;
 
             UpdateDateBrowser();
             ResyncSingleGridToModel(grid1,true);
