@@ -1488,8 +1488,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if (!string.IsNullOrWhiteSpace(pA.Location) && m_oModel.GetArresterStackByPhase(m_oModel.CurrentDtaSession, pA.Location).Count > 0)
                             btnReplaceStackState = btnCloneStackState = true;
 
-                        bool CanRestoreArresterResult = CanRestoreArrester(pNp);
-                        if (pNp.Status == EArresterStatus.Replaced && CanRestoreArresterResult)
+                        bool bCanRestore = CanRestoreArrester(pNp);
+                        if (pNp.Status == EArresterStatus.Replaced && bCanRestore)
                         {
                             btnMoveArrester.Text = LocalizedStrings.SR.AppArrester_RestoreArrester;
                         }
