@@ -819,9 +819,8 @@ namespace Obsaro.ObsaroTestAssistant.UI {
             case "DEL":
                // The row is highlighted first so it stays marked while the prompts are open.
                HighlightRow(gridSummary, ixRow);
-               // This is the same mapping as row - RFIRST, since CSBSH + 1 equals RFIRST. A click
-               // on row 5 deletes list index 2.
-               int iSelectedBushing = ixRow - CSBSH - 1;
+               // A click on row 5 deletes list index 2.
+               int iSelectedBushing = ixRow - RFIRST;
                if (!BushingInUse(iSelectedBushing)) {
                   string sMsg = LocalizedStrings.SR.AppBushing_ConfirmDelete;
                   string sTemp = (String)oTag;
@@ -842,7 +841,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                      if (iSelectedBushing < 0) {
                         iSelectedBushing = 0;
                      }
-                     SelectRow(iSelectedBushing + CSBSH + 1);
+                     SelectRow(iSelectedBushing + RFIRST);
 
                      bModifiedModel = true;
                   }
@@ -1175,13 +1174,13 @@ namespace Obsaro.ObsaroTestAssistant.UI {
 
       void UpdatePanel(Nameplate oNameplate) {
 
-         // Count + CSBSH is the last bushing row, RFIRST + Count - 1, so 4 bushings give row 6.
+         // RFIRST + Count - 1 is the last bushing row, so 4 bushings give row 6.
          // Because m_ixRowSelected is set first, the SelectRow below sees the same row and returns
          // false without drawing the caret. The caret is drawn by a forced select, such as the one
          // in ResyncSummaryGridToModel.
-         m_ixRowSelected = oNameplate.BushingNameplateList.Count + CSBSH;
+         m_ixRowSelected = RFIRST + oNameplate.BushingNameplateList.Count - 1;
          NotifyModelChanged(true);
-         SelectRow(oNameplate.BushingNameplateList.Count + CSBSH);
+         SelectRow(RFIRST + oNameplate.BushingNameplateList.Count - 1);
       }
 
       bool ValidateSerialNumber(String sNewSerialNumber, Guid oBushingId) {
