@@ -823,9 +823,9 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                int iSelectedBushing = ixRow - RFIRST;
                if (!BushingInUse(iSelectedBushing)) {
                   string sMsg = LocalizedStrings.SR.AppBushing_ConfirmDelete;
-                  string sTemp = (String)oTag;
-                  if (sTemp.Length > 0) {
-                     sMsg = LocalizedStrings.SR.AppBushing_ConfirmDeleteSpecific(sTemp);
+                  string sBushingName = (String)oTag;
+                  if (sBushingName.Length > 0) {
+                     sMsg = LocalizedStrings.SR.AppBushing_ConfirmDeleteSpecific(sBushingName);
                   }
 
                   if (DialogResult.Yes == MessageBox.Show(sMsg, "", MessageBoxButtons.YesNo)) {
