@@ -1670,7 +1670,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // if warnings exist ask the user if they want to exit with the errors
             this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
             // No by default, so the critical path always ends by moving the caret.
-            DialogResult r = DialogResult.No;
+            DialogResult eWarningAnswer = DialogResult.No;
             int rowToSelect = -1;
             if (bCriticalErrorExists)
             {
@@ -1701,7 +1701,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     this.gridArresters.ScrollCellInView(GridRangeInfo.Row(rowIndex));
                 }
 
-                r = MessageBox.Show(warningMsgs.ToString(), CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                eWarningAnswer = MessageBox.Show(warningMsgs.ToString(), CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                 foreach (int rowIndex in warningArresterRows)
                 {
@@ -1714,7 +1714,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             // if the user didnt choose to continue, find the user to selecet the correct cell
-            if (r == DialogResult.No)
+            if (eWarningAnswer == DialogResult.No)
             {
                 if (invalidArresterRows.Count > 0)
                     rowToSelect = invalidArresterRows[0];
