@@ -243,8 +243,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (!m_oInstrument.HasCableLEDs())
                     return true;
 
-                CableMonitorStatus s = e.UserState as CableMonitorStatus;
-                m_dlgCableMonitorStatus.UpdateCableIndicators(s);
+                m_dlgCableMonitorStatus.UpdateCableIndicators(e.UserState as CableMonitorStatus);
             }
             return true;
         }
