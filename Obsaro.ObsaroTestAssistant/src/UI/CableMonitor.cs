@@ -527,10 +527,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             uint uiRequiredCableConnections = 0;
-            foreach (EM7NewLedSet e in m_cCableConnectionLEDs)
+            foreach (EM7NewLedSet eLed in m_cCableConnectionLEDs)
             {
                 // each LED in the set maps to the cable status bit of the same index
-                int iLedIndex = (int)e;
+                int iLedIndex = (int)eLed;
                 // Only LEDs 0 to 15 fit the 16-bit status word, so higher values are ignored. For
                 // example, required LEDs 1 and 3 give the mask 0x000A, and a status of 0x000B
                 // passes while 0x0008 fails.
