@@ -178,8 +178,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             for (int iIndex = 0; iIndex < m_cTestParams.Length; iIndex++)
             {
-                TestParameters oTestParametersTemp = m_cTestParams[iIndex];
-                TestResults oTestResultsTemp = m_cTestResults[iIndex];
+                TestParameters oTestParameters = m_cTestParams[iIndex];
+                TestResults oTestResults = m_cTestResults[iIndex];
 
                 // This flag makes the next ProgressChanged reset the meters and grid, and then
                 // clear the flag on the UI thread.
@@ -189,11 +189,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // in the same run never enforce it.
                 if (iIndex == 0)
                 {
-                    oTestParametersTemp.SafetySwitchEnforced = m_oConfigParams.SafetySwitchEnforced;
+                    oTestParameters.SafetySwitchEnforced = m_oConfigParams.SafetySwitchEnforced;
                 }
                 else
                 {
-                    oTestParametersTemp.SafetySwitchEnforced = false;
+                    oTestParameters.SafetySwitchEnforced = false;
                 }
 
                 m_oInstrument.StopManualVoltageTest = false;   // Reset before each test
@@ -206,7 +206,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     SleepBetweenTestRows();
                 }
                 // Run the test
-                e.Result = m_oInstrument.RunTest(m_oConfigParams, oTestParametersTemp, oTestResultsTemp, oWorker, e);
+                e.Result = m_oInstrument.RunTest(m_oConfigParams, oTestParameters, oTestResults, oWorker, e);
 
                 // check for Paused
                 if ((bool)e.Result && m_cTestResults[iIndex].Status == TEST_STATUS.Complete)
@@ -222,7 +222,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oWorker.ReportProgress(100 / m_cTestParams.Length);
                     // The results object goes out as UserState, which sends the report down the
                     // results branch of ProgressChanged instead of the percentage branch.
-                    oWorker.ReportProgress(0, oTestResultsTemp);   // for user to see report complete state
+                    oWorker.ReportProgress(0, oTestResults);   // for user to see report complete state
                     // The worker polls once a second until the Continue click sets the state back
                     // to Running.
                     while (TestRunState == eTestRunState.Pausing)
