@@ -1270,16 +1270,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oNPCaps = m_oPhaseCaps;
             }
 
-            int ixTmp = 0;
+            int ixCap = 0;
 
             foreach (string sDesc in oNPCaps.m_cNPCapDescription)
             {
                 if (sDesc.Equals(sCapDescription))
                 {
-                    oNewCapId = oNPCaps.m_cNPCapIds[ixTmp];
+                    oNewCapId = oNPCaps.m_cNPCapIds[ixCap];
                     break;
                 }
-                ixTmp++;
+                ixCap++;
             }
 
             return oNewCapId;
@@ -1369,16 +1369,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private string GetNPCapacitance(Guid oCapId, NamePlateCapacitors oNPCaps)
         {
             string sCapacitance = "";
-            int ixTmp = 0;
+            int ixCap = 0;
 
             foreach (Guid oCap in oNPCaps.m_cNPCapIds)
             {
                 if (oCapId.Equals(oCap))
                 {
-                    sCapacitance = oNPCaps.m_cNPCapDescription[ixTmp];
+                    sCapacitance = oNPCaps.m_cNPCapDescription[ixCap];
                     break;
                 }
-                ixTmp++;
+                ixCap++;
             }
 
             return sCapacitance;
