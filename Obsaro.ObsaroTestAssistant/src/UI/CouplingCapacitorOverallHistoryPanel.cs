@@ -228,11 +228,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private CouplingCapacitorOverallTest FindOverallTest(DtaSession oSession, string sCurrentDesignation)
 		{
-			List<CouplingCapacitorOverallTest> l1 = m_oModel.GetCouplingCapacitorOverallTestList(oSession);
-			List<CouplingCapacitorOverallTest> l2 = m_oModel.GetCouplingCapacitorOverallAlternateTest(oSession);
-			List<CouplingCapacitorOverallTest> l3 = m_oModel.GetCouplingCapacitorOverallSupplementalTest(oSession);
+			List<CouplingCapacitorOverallTest> cMainTests = m_oModel.GetCouplingCapacitorOverallTestList(oSession);
+			List<CouplingCapacitorOverallTest> cAlternateTests = m_oModel.GetCouplingCapacitorOverallAlternateTest(oSession);
+			List<CouplingCapacitorOverallTest> cSupplementalTests = m_oModel.GetCouplingCapacitorOverallSupplementalTest(oSession);
 			
-			foreach (CouplingCapacitorOverallTest oOverallTest in l1)
+			foreach (CouplingCapacitorOverallTest oOverallTest in cMainTests)
 			{
 				if (oOverallTest.LineId.Equals(sCurrentDesignation))
 				{
@@ -243,22 +243,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			int ixCurrent = 0;
 			if (int.TryParse(sCurrentDesignation, out ixCurrent))
 			{
-				foreach (CouplingCapacitorOverallTest oOverallTest in l2)
+				foreach (CouplingCapacitorOverallTest oOverallTest in cAlternateTests)
 				{
 					int lineID = 0;
 					// The offset comes from this session's own list counts, so the same
 					// designation can point to different tests in sessions with different numbers
 					// of main tests.
-					if (int.TryParse(oOverallTest.LineId, out lineID) && (lineID + l1.Count == ixCurrent))
+					if (int.TryParse(oOverallTest.LineId, out lineID) && (lineID + cMainTests.Count == ixCurrent))
 					{
 						return oOverallTest;
 					}
 				}
 
-				foreach (CouplingCapacitorOverallTest oOverallTest in l3)
+				foreach (CouplingCapacitorOverallTest oOverallTest in cSupplementalTests)
 				{
 					int lineID = 0;
-					if (int.TryParse(oOverallTest.LineId, out lineID) && (lineID + l1.Count + l2.Count == ixCurrent))
+					if (int.TryParse(oOverallTest.LineId, out lineID) && (lineID + cMainTests.Count + cAlternateTests.Count == ixCurrent))
 					{
 						return oOverallTest;
 					}
