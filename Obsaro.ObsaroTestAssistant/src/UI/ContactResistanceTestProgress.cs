@@ -231,14 +231,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
       else
       {
         //The background thread indicated progress so refresh the results grid.
-        int iTemp = m_iProgressPercentage + e.ProgressPercentage;
-        if (iTemp > 100)
+        int iPercentage = m_iProgressPercentage + e.ProgressPercentage;
+        if (iPercentage > 100)
         {
           m_iProgressPercentage = 100;
         }
         else
         {
-          m_iProgressPercentage = iTemp;
+          m_iProgressPercentage = iPercentage;
         }
         this.ProgressBarCtrl.Value = m_iProgressPercentage;
 
