@@ -272,13 +272,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (SELRows.Ranges.Count > 1)
             {
                 // Make sure that the last added selection is legit.
-                GridRangeInfo r;
-                foreach (GridRangeInfo tSELRow in SELRows.Ranges)
+                foreach (GridRangeInfo oRange in SELRows.Ranges)
                 {
-                    r = tSELRow;
-                    if (r.RangeType == GridRangeInfoType.Rows)
+                    if (oRange.RangeType == GridRangeInfoType.Rows)
                     {
-                        if (!cLOI.Contains(r.Top) || !cLOI.Contains(r.Bottom))
+                        if (!cLOI.Contains(oRange.Top) || !cLOI.Contains(oRange.Bottom))
                         {
                             DtaLeafPanelBase.ClearRowSelections(grid1);
                             return;
