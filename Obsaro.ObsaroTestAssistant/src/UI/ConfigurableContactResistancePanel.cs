@@ -518,8 +518,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Grid row minus RFIRST plus 1 gives the # column value, e.g. grid row 4 is test
                 // 1. An empty list returns an empty string.
-                object[] p2 = { sField, cInvalidRows[0] - RFIRST + 1 };
-                sMsg = string.Format(SR.TestPlanDiag_ErrorTwoValues, p2);
+                sMsg = string.Format(SR.TestPlanDiag_ErrorTwoValues, sField, cInvalidRows[0] - RFIRST + 1);
             }
             else if (cInvalidRows.Count > 1)
             {
