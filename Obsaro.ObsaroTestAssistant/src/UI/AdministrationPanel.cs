@@ -141,7 +141,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected const int CSFRA_VALUES = 2;
         protected const int CSFRA_UNITS = 3;
         // Tap Changer hook
-        int iDETCCount = 1;
+        int m_iDETCCount = 1;
 
         #endregion
 
@@ -564,7 +564,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // (s_ixRow1stGrid1 + i).
             oGrid.RowCount = RHDR2;
 
-            // SetupTapChangerColumns, called next, reloads iDETCCount from the model. The loop
+            // SetupTapChangerColumns, called next, reloads m_iDETCCount from the model. The loop
             // below reads that field, so the call must stay ahead of the loop.
             int iTapChangers = oTapChangers.Count;
             // determine where for the first drop down column
@@ -586,7 +586,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     TapChanger oTap = oTapChangers[i];
                     // Labels are written only when the model has more than one DETC. Otherwise
                     // SetupTapChangerColumns hides the Label column.
-                    if (iDETCCount > 1) {
+                    if (m_iDETCCount > 1) {
                         oGrid.SetBaseStyle(EGridBaseStyle.ReadOnlyCoveredCell, GridRangeInfo.Col(CLABEL));
                         // The type is read from the model's tap changer with the same Id, not from
                         // oTap.
@@ -776,14 +776,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// Hook to modify Tap Changer grid visibility.
         /// </summary>
         private void SetupTapChangerColumns() {
-            // iDETCCount is shared with ResyncTapChangerGridToModel, which reads it to decide
+            // m_iDETCCount is shared with ResyncTapChangerGridToModel, which reads it to decide
             // whether to write DETC labels.
-            iDETCCount = m_oModel.DETCCount;
+            m_iDETCCount = m_oModel.DETCCount;
             // The old hidden state is kept so the resize runs only when the Label column actually
             // appears or disappears.
             bool hiding = gridTapChanger.HideCols[CLABEL];
             // With zero or one DETC the Label column is hidden.
-            if (iDETCCount <= 1)
+            if (m_iDETCCount <= 1)
                 gridTapChanger.HideCols[CLABEL] = true;
             else
                 gridTapChanger.HideCols[CLABEL] = false;
