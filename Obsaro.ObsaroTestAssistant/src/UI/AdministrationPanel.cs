@@ -781,13 +781,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_iDETCCount = m_oModel.DETCCount;
             // The old hidden state is kept so the resize runs only when the Label column actually
             // appears or disappears.
-            bool hiding = gridTapChanger.HideCols[CLABEL];
+            bool bWasHidden = gridTapChanger.HideCols[CLABEL];
             // With zero or one DETC the Label column is hidden.
             if (m_iDETCCount <= 1)
                 gridTapChanger.HideCols[CLABEL] = true;
             else
                 gridTapChanger.HideCols[CLABEL] = false;
-            if (gridTapChanger.HideCols[CLABEL] != hiding) {// Trigger Redraw
+            if (gridTapChanger.HideCols[CLABEL] != bWasHidden) {// Trigger Redraw
                 // A change in the Label column changes gridTapChanger's width, which the centring
                 // in DoLayout depends on, so a new layout is forced.
                 OnResize (null);
