@@ -397,7 +397,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (IsEmptySerialNumbers(cSelArrestersNp, invalidArresters) == true)
             {
                 // Save the grid row selection mode
-                EGridRowSelectionMode tempRowSelectionMode = gridArresters.RowSelectionMode;
+                EGridRowSelectionMode oPriorRowSelectionMode = gridArresters.RowSelectionMode;
 
                 // Add each invalid row to the selected rows
                 foreach (int rowIndex in invalidArresters)
@@ -409,7 +409,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                 MessageBoxIcon.Hand);
 
                 // Reset row selection mode
-                gridArresters.RowSelectionMode = tempRowSelectionMode;
+                gridArresters.RowSelectionMode = oPriorRowSelectionMode;
                 gridArresters.SelectRow(iSelectedRow);
                 return;
             }
@@ -469,7 +469,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int iSelRow = FindArresterNameplateRow(oSelectedArresterToClone);
 
             // Set grid row selection to multiple
-            EGridRowSelectionMode tempRowSelectionMode = gridArresters.RowSelectionMode;
+            EGridRowSelectionMode oPriorRowSelectionMode = gridArresters.RowSelectionMode;
             gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
             // Add each item that will be cloned to the selections
@@ -506,7 +506,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
             }
             // The selection mode is restored whether or not the dialog was confirmed.
-            gridArresters.RowSelectionMode = tempRowSelectionMode;
+            gridArresters.RowSelectionMode = oPriorRowSelectionMode;
             gridArresters.SelectRow(iSelectedRow);
             m_bSetFocusOnLastRow = true;
 
@@ -1222,7 +1222,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string message = string.Format(Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppArrester_SwapArresterPosition, iNewStackPosition);
 
                 // Set grid row selection to multiple
-                EGridRowSelectionMode tempRowSelectionMode = gridArresters.RowSelectionMode;
+                EGridRowSelectionMode oPriorRowSelectionMode = gridArresters.RowSelectionMode;
                 gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
                 List<ArresterNameplate> cArresters = m_oModel.GetArresterStackByPhase(m_oModel.CurrentDtaSession, oArrester.Location);
@@ -1270,7 +1270,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
 
                 // Restore the caller's selection mode whichever answer was given.
-                gridArresters.RowSelectionMode = tempRowSelectionMode;
+                gridArresters.RowSelectionMode = oPriorRowSelectionMode;
             }
 
             return bItemChanged;
@@ -1488,8 +1488,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         if (!string.IsNullOrWhiteSpace(pA.Location) && m_oModel.GetArresterStackByPhase(m_oModel.CurrentDtaSession, pA.Location).Count > 0)
                             btnReplaceStackState = btnCloneStackState = true;
 
-                        bool CanRestoreArresterResult = CanRestoreArrester(pNp);
-                        if (pNp.Status == EArresterStatus.Replaced && CanRestoreArresterResult)
+                        bool bCanRestore = CanRestoreArrester(pNp);
+                        if (pNp.Status == EArresterStatus.Replaced && bCanRestore)
                         {
                             btnMoveArrester.Text = LocalizedStrings.SR.AppArrester_RestoreArrester;
                         }
@@ -1670,7 +1670,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // if warnings exist ask the user if they want to exit with the errors
             this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
             // No by default, so the critical path always ends by moving the caret.
-            DialogResult r = DialogResult.No;
+            DialogResult eWarningAnswer = DialogResult.No;
             int rowToSelect = -1;
             if (bCriticalErrorExists)
             {
@@ -1701,7 +1701,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     this.gridArresters.ScrollCellInView(GridRangeInfo.Row(rowIndex));
                 }
 
-                r = MessageBox.Show(warningMsgs.ToString(), CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                eWarningAnswer = MessageBox.Show(warningMsgs.ToString(), CysaRo.LocalizedStrings.SR.Warning, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
                 foreach (int rowIndex in warningArresterRows)
                 {
@@ -1714,7 +1714,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.gridArresters.RowSelectionMode = EGridRowSelectionMode.Disabled;
 
             // if the user didnt choose to continue, find the user to selecet the correct cell
-            if (r == DialogResult.No)
+            if (eWarningAnswer == DialogResult.No)
             {
                 if (invalidArresterRows.Count > 0)
                     rowToSelect = invalidArresterRows[0];

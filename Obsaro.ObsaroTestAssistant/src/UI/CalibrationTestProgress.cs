@@ -36,13 +36,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         protected override void ConfigureMeters()
         {
-            double uiVoltMax = GetVoltageMax();
+            double dVoltMax = GetVoltageMax();
             // Rounding up before doubling keeps the scale a whole number of kV. For example, 1.2
             // becomes 2, and the scale becomes 4.
-            uiVoltMax = Math.Ceiling(uiVoltMax);
-            uiVoltMax *= 2;
+            dVoltMax = Math.Ceiling(dVoltMax);
+            dVoltMax *= 2;
 
-            m_oLeftMeter = new TestProgressMeter(LeftMeter, 0, uiVoltMax, @"VoltMeter");
+            m_oLeftMeter = new TestProgressMeter(LeftMeter, 0, dVoltMax, @"VoltMeter");
             m_oMiddleMeter = new TestProgressMeter(MiddleMeter, @"AmpsMeter", TestProgressMeter.ScaleUse.Amp);
             m_oRightMeter = new TestProgressMeter(RightMeter, @"WattsMeter", 100);
 
@@ -178,8 +178,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             for (int iIndex = 0; iIndex < m_cTestParams.Length; iIndex++)
             {
-                TestParameters oTestParametersTemp = m_cTestParams[iIndex];
-                TestResults oTestResultsTemp = m_cTestResults[iIndex];
+                TestParameters oTestParameters = m_cTestParams[iIndex];
+                TestResults oTestResults = m_cTestResults[iIndex];
 
                 // This flag makes the next ProgressChanged reset the meters and grid, and then
                 // clear the flag on the UI thread.
@@ -189,11 +189,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // in the same run never enforce it.
                 if (iIndex == 0)
                 {
-                    oTestParametersTemp.SafetySwitchEnforced = m_oConfigParams.SafetySwitchEnforced;
+                    oTestParameters.SafetySwitchEnforced = m_oConfigParams.SafetySwitchEnforced;
                 }
                 else
                 {
-                    oTestParametersTemp.SafetySwitchEnforced = false;
+                    oTestParameters.SafetySwitchEnforced = false;
                 }
 
                 m_oInstrument.StopManualVoltageTest = false;   // Reset before each test
@@ -206,7 +206,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     SleepBetweenTestRows();
                 }
                 // Run the test
-                e.Result = m_oInstrument.RunTest(m_oConfigParams, oTestParametersTemp, oTestResultsTemp, oWorker, e);
+                e.Result = m_oInstrument.RunTest(m_oConfigParams, oTestParameters, oTestResults, oWorker, e);
 
                 // check for Paused
                 if ((bool)e.Result && m_cTestResults[iIndex].Status == TEST_STATUS.Complete)
@@ -222,7 +222,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     oWorker.ReportProgress(100 / m_cTestParams.Length);
                     // The results object goes out as UserState, which sends the report down the
                     // results branch of ProgressChanged instead of the percentage branch.
-                    oWorker.ReportProgress(0, oTestResultsTemp);   // for user to see report complete state
+                    oWorker.ReportProgress(0, oTestResults);   // for user to see report complete state
                     // The worker polls once a second until the Continue click sets the state back
                     // to Running.
                     while (TestRunState == eTestRunState.Pausing)
@@ -281,12 +281,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                                          oTestResults.kVoltsForMeters);
 
                     // Current
-                    double uiCurrentMeterAmpsValue = oTestResults.MilliAmpsForMeters * 1e+9;
-                    double uiCurrentMeterDisplayValue = ScaleCurrentMeterDisplayValue(uiCurrentMeterAmpsValue, m_oMiddleMeter,
+                    double dCurrentMeterAmpsValue = oTestResults.MilliAmpsForMeters * 1e+9;
+                    double dCurrentMeterDisplayValue = ScaleCurrentMeterDisplayValue(dCurrentMeterAmpsValue, m_oMiddleMeter,
                                                                     MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
 
-                    m_oMiddleMeter.DisplayValue(uiCurrentMeterDisplayValue);
-                    MiddleMeterTextCtrl.Text = String.Format("{0:0.000}", uiCurrentMeterDisplayValue);
+                    m_oMiddleMeter.DisplayValue(dCurrentMeterDisplayValue);
+                    MiddleMeterTextCtrl.Text = String.Format("{0:0.000}", dCurrentMeterDisplayValue);
 
                     UpdateTestResultsGrid(oTestResults);
 
@@ -357,16 +357,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // User cares about the status of the test run
 
-                int uiTemp = m_iProgressPercentage + e.ProgressPercentage;
+                int iPercentage = m_iProgressPercentage + e.ProgressPercentage;
                 // The sum is capped at 100 because the per-test shares plus the final 100 report
                 // would otherwise overflow the bar.
-                if (uiTemp > 100)
+                if (iPercentage > 100)
                 {
                     m_iProgressPercentage = 100;
                 }
                 else
                 {
-                    m_iProgressPercentage = uiTemp;
+                    m_iProgressPercentage = iPercentage;
                 }
                 ProgressBarCtrl.Value = m_iProgressPercentage;
 

@@ -351,7 +351,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
              }
 
              // The current attenuation row is shown only for M4100 sessions.
-             configurationGrid.HideRows[RCURATTEN] = Test.DTAInstrument.SessionInstrumentType != ETestSetType.M4100 ? true : false;
+             configurationGrid.HideRows[RCURATTEN] = Test.DTAInstrument.SessionInstrumentType != ETestSetType.M4100;
 
             UpdateDateBrowser();
             ResyncSingleGridToModel(grid1,true);
@@ -1270,16 +1270,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 oNPCaps = m_oPhaseCaps;
             }
 
-            int ixTmp = 0;
+            int ixCap = 0;
 
             foreach (string sDesc in oNPCaps.m_cNPCapDescription)
             {
                 if (sDesc.Equals(sCapDescription))
                 {
-                    oNewCapId = oNPCaps.m_cNPCapIds[ixTmp];
+                    oNewCapId = oNPCaps.m_cNPCapIds[ixCap];
                     break;
                 }
-                ixTmp++;
+                ixCap++;
             }
 
             return oNewCapId;
@@ -1369,16 +1369,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private string GetNPCapacitance(Guid oCapId, NamePlateCapacitors oNPCaps)
         {
             string sCapacitance = "";
-            int ixTmp = 0;
+            int ixCap = 0;
 
             foreach (Guid oCap in oNPCaps.m_cNPCapIds)
             {
                 if (oCapId.Equals(oCap))
                 {
-                    sCapacitance = oNPCaps.m_cNPCapDescription[ixTmp];
+                    sCapacitance = oNPCaps.m_cNPCapDescription[ixCap];
                     break;
                 }
-                ixTmp++;
+                ixCap++;
             }
 
             return sCapacitance;
@@ -1406,12 +1406,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 cSelectedRows.Sort();
 
                 // Create a list of CapBankOverallTestExchange for the test sequencer
-                Test.CapBankOverallTestPlan cTestPlan = new Test.CapBankOverallTestPlan(DtaDispatcher.Model, m_ePhaseDesignation);
+                Test.CapBankOverallTestPlan oTestPlan = new Test.CapBankOverallTestPlan(DtaDispatcher.Model, m_ePhaseDesignation);
                 List<CapBankOverallTestExchange> cTests = GetSelectedRowsForTest(cSelectedRows);
 
                 if (ValidRows(cTests))
                 {
-                    if (cTestPlan.TestSequencer(cTests, CapBankApparatus.CurrentAttenuation))
+                    if (oTestPlan.TestSequencer(cTests, CapBankApparatus.CurrentAttenuation))
                     {
                         DtaDispatcher.TestCompleted();
                     }

@@ -272,13 +272,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (SELRows.Ranges.Count > 1)
             {
                 // Make sure that the last added selection is legit.
-                GridRangeInfo r;
-                foreach (GridRangeInfo tSELRow in SELRows.Ranges)
+                foreach (GridRangeInfo oRange in SELRows.Ranges)
                 {
-                    r = tSELRow;
-                    if (r.RangeType == GridRangeInfoType.Rows)
+                    if (oRange.RangeType == GridRangeInfoType.Rows)
                     {
-                        if (!cLOI.Contains(r.Top) || !cLOI.Contains(r.Bottom))
+                        if (!cLOI.Contains(oRange.Top) || !cLOI.Contains(oRange.Bottom))
                         {
                             DtaLeafPanelBase.ClearRowSelections(grid1);
                             return;
@@ -316,11 +314,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 overallTestList = GetOverallTestList(overallTestList, grid1.SelectedRows[0]);
 
                 ECircuitDescription[] cCircuits = GetCircuits(grid1.SelectedRows[0]);
-                CouplingCapacitorOverallTestPlan olTest = new CouplingCapacitorOverallTestPlan(m_oModel);
+                CouplingCapacitorOverallTestPlan oTestPlan = new CouplingCapacitorOverallTestPlan(m_oModel);
 
                 // The model indices and the display labels are both built from grid1.SelectedRows
                 // in the same order, so position k in each list refers to the same row.
-                bool bAllTestsCompleted = olTest.TestSequencer(aTestRows, overallTestList, cCircuits, GridRowToDisplayRow());
+                bool bAllTestsCompleted = oTestPlan.TestSequencer(aTestRows, overallTestList, cCircuits, GridRowToDisplayRow());
 
                 if (bAllTestsCompleted)
                 {
@@ -376,10 +374,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
             // Create a test object and recalc the results
-            CouplingCapacitorOverallTestPlan olTest = new CouplingCapacitorOverallTestPlan(m_oModel);
+            CouplingCapacitorOverallTestPlan oTestPlan = new CouplingCapacitorOverallTestPlan(m_oModel);
             // Results are recalculated before binding so the grid shows values derived from the
             // current measurements.
-            RecalculateResults(olTest);
+            RecalculateResults(oTestPlan);
 
             //Set the loss heading as needed.
             SetupLossFactorHeadings(grid1, RCLCO, CPPFM, CPPFC);
