@@ -99,7 +99,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			//Set grid row to last row
 			grid1.RowCount = RHEADER2;
 
-			grid1.SetTextBinding(CMANUFACTURER, RMANUFACTURER, this, null, mt, "InsulationResistanceMfg");
+			grid1.SetTextBinding(RMANUFACTURER, CMANUFACTURER, this, null, mt, "InsulationResistanceMfg");
 			grid1.SetTextBinding(RSERIALNUM, CSERIALNUM, this, null, mt, "InsulationResistanceSerialNum");
 
 			// Micro-ohmmeters get no core-ground bindings. InitializeGrid hides those cells and
