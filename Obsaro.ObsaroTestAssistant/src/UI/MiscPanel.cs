@@ -121,12 +121,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			for (int i = 0; i < lMCs.Count; ++i)
 			{
 				// insert and bind the row
-				BoundGrid bg = grid1;
 				// RowCount starts at RHEADER2, one below RCONNECTIONS, so the row added for
 				// connection i is always RCONNECTIONS + i. The bindings below and CellChanged rely
 				// on this.
-				int cRows = bg.RowCount;
-				bg.RowCount = cRows + 1;
+				int cRows = grid1.RowCount;
+				grid1.RowCount = cRows + 1;
 				ManualConnectionFields mcf = lMCs[i].Fields;
 				grid1.SetBaseStyle(EGridBaseStyle.RowHeader3, GridRangeInfo.Cell(RCONNECTIONS + i, CCONNECTION));
 				grid1[RCONNECTIONS + i, CCONNECTION].Text =Obsaro.SFRA6DataModel.Dta7DataModelLib.Localizer.EnumString (typeof(EInsResConnection), mcf.Connection);
