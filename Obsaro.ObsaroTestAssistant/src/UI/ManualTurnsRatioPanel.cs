@@ -346,14 +346,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				gridTestData.SetBaseStyle( EGridBaseStyle.ComboExclusive, GridRangeInfo.Cells( s_ixRowTestGrid1, CTESTRATING, nRows, CTESTRATING ) );
 
 				int nTestNum = 0;
-				GridControl gc = gridTestData;
 
 				foreach ( TurnsRatioTest oTestData in cTurnRatioTestList )
 				{
 					RatioFields oRF = oTestData.RatioFields;
 					nTestNum++;
 
-					gc[ ixTurnsRatioRow, CNUM ].Text = nTestNum.ToString();
+					gridTestData[ ixTurnsRatioRow, CNUM ].Text = nTestNum.ToString();
 
 					// Each apparatus binds only the input columns that InitializeTestDataGrid
 					// leaves visible for it. A CT binds amps to CNPAMPS1/CNPAMPS2 with its tap in
