@@ -2528,9 +2528,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 if (oAutoSavedFileWriteTime > oOpenFileWriteTime)
                 {
-                    FileRecoveryDialog m_oRecoveryDialog = new FileRecoveryDialog(oAutoSavedFileWriteTime, oOpenFileWriteTime);
-                    m_oRecoveryDialog.ShowDialog();
-                    if (m_oRecoveryDialog.RecoveryFileSelected == false)
+                    FileRecoveryDialog oRecoveryDialog = new FileRecoveryDialog(oAutoSavedFileWriteTime, oOpenFileWriteTime);
+                    oRecoveryDialog.ShowDialog();
+                    if (oRecoveryDialog.RecoveryFileSelected == false)
                     {
                         sAutoSavedFileFullPath = String.Empty;
                     }
@@ -2538,8 +2538,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         bUseAutoSavedFile = true;
                     }
-                    m_oRecoveryDialog.Close();
-                    m_oRecoveryDialog.Dispose();
+                    oRecoveryDialog.Close();
+                    oRecoveryDialog.Dispose();
 
                 }
             }
