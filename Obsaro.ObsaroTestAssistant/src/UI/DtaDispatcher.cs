@@ -693,7 +693,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     CurrentOpenFile = string.Empty;
                     // The title is saved here because BasicSaveAsMerge changes it. It is restored
                     // after a successful save so background merges do not retitle the window.
-                    string s = DtaMainForm.Text;
+                    string sTitleBeforeSave = DtaMainForm.Text;
 
                     if (BasicSaveAsMerge(oMergedModel) == true)
                     {
@@ -707,7 +707,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             bSaveNeedsSave = false;
                         }
 
-                        DtaMainForm.Text = s;
+                        DtaMainForm.Text = sTitleBeforeSave;
                         // The OR keeps the refresh request set once any group has touched the file
                         // system.
                         bDoSilentRefresh = DeleteOrPreserveMergeCandidates(aoFiles) || bDoSilentRefresh;
