@@ -827,7 +827,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // flags, keeping the user's edits.
         if (m_oInputModels.Count == 0)
         {
-            double oTestLMWA = 0.0;
+            double dTestLMWA = 0.0;
             if (m_oModel != null)
             {
                 var oSession = m_oModel.CurrentSessionApparatus;
@@ -836,7 +836,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     var oTestSet = oSession.DfrTestSet;
                     if (oTestSet != null)
                     {
-                        oTestLMWA = oTestSet.LMWA;
+                        dTestLMWA = oTestSet.LMWA;
                     }
                 }
             }
@@ -850,7 +850,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_oInputModels.Create(EDfrInputModel.Moisture, DEFAULT_MOISTURE, PCT_FMT, 1.0, EGridBaseStyle.Checkbox, true);
             m_oInputModels.Create(EDfrInputModel.Permitivity, DEFAULT_PERMITIVITY, PCT_FMT, 1.0, EGridBaseStyle.Text, false);
             // LMWA starts at 0.0 unless the current session apparatus has a DFR test set.
-            m_oInputModels.Create(EDfrInputModel.LMWA, oTestLMWA, "0.000", 1.0, EGridBaseStyle.Text, false);
+            m_oInputModels.Create(EDfrInputModel.LMWA, dTestLMWA, "0.000", 1.0, EGridBaseStyle.Text, false);
             m_oInputModels.Create(EDfrInputModel.CorrectedMoisture, DEFAULT_MOISTURE, PCT_FMT, 1.0, EGridBaseStyle.Text, false);
             m_oInputModels.Create(EDfrInputModel.InsTemp, dInsulationTemp, TEMP_FMT, 1.0, EGridBaseStyle.Text, false).Derived = bDerived;
                
