@@ -136,20 +136,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
         #region DFR Variables
         private DateTime m_oFirstSubCycleTime = DateTime.MinValue;
         private DateTime m_oLastSubCycleUpdate = DateTime.MinValue;
-        private DFRTestConditions m_oInitialTemperature = new DFRTestConditions();
+        private DFRTestConditions m_oInitialTestConditions = new DFRTestConditions();
         public DFRTestConditions InitialTestConditions
         {
             get
             {
-                return m_oInitialTemperature;
+                return m_oInitialTestConditions;
             }
         }
-        private DFRTestConditions m_oFinalTemperature = new DFRTestConditions();
+        private DFRTestConditions m_oFinalTestConditions = new DFRTestConditions();
         public DFRTestConditions FinalTestConditions
         {
             get
             {
-                return m_oFinalTemperature;
+                return m_oFinalTestConditions;
             }
         }
   
@@ -1264,14 +1264,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             // The initial readings are also copied into the final conditions, so they stay valid
             // when the instrument never updates them at the end.
-            if (GetTemperature(m_oInitialTemperature, true))
+            if (GetTemperature(m_oInitialTestConditions, true))
             {
                 //Copy the respones into the "End" temperature as default for 
                 //TE 360 which will not update this afterward. (SFRA 6 will update afterward)
-                m_oFinalTemperature.AirTemperature = m_oInitialTemperature.AirTemperature;
-                m_oFinalTemperature.Humidity = m_oInitialTemperature.Humidity;
-                m_oFinalTemperature.InternalTemperature = m_oInitialTemperature.InternalTemperature;
-                m_oFinalTemperature.TimeStamp_UTC = m_oInitialTemperature.TimeStamp_UTC;
+                m_oFinalTestConditions.AirTemperature = m_oInitialTestConditions.AirTemperature;
+                m_oFinalTestConditions.Humidity = m_oInitialTestConditions.Humidity;
+                m_oFinalTestConditions.InternalTemperature = m_oInitialTestConditions.InternalTemperature;
+                m_oFinalTestConditions.TimeStamp_UTC = m_oInitialTestConditions.TimeStamp_UTC;
             }
             base.btnRunContinue_Click(sender, e);
         }
@@ -1376,7 +1376,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
 
                     //Get after test temperature conditions
-                    GetTemperature(m_oFinalTemperature);
+                    GetTemperature(m_oFinalTestConditions);
 
                     //Update to include TEST_ERROR status in partial results.
                     if (iResultsPassed < iRowTested)
