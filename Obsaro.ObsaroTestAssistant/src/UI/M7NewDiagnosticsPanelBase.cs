@@ -1013,13 +1013,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             string sCableMessage = string.Empty;
 
-            EM7NewLedSet[] llc = RelayUtil.GetLEDSet(usCables);
+            EM7NewLedSet[] aeLedSets = RelayUtil.GetLEDSet(usCables);
             string sAccum = string.Empty;
             bool bHaveStrobeCable = false;
-            foreach (EM7NewLedSet lc in llc)
+            foreach (EM7NewLedSet eLedSet in aeLedSets)
             {
                 string sLEDString = string.Empty;
-                if ((lc == EM7NewLedSet.Strobe_Main)||(lc == EM7NewLedSet.Strobe_Aux))
+                if ((eLedSet == EM7NewLedSet.Strobe_Main)||(eLedSet == EM7NewLedSet.Strobe_Aux))
                 {
                     // we only need to convey a strobe cable
                     if (!bHaveStrobeCable)
@@ -1030,7 +1030,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
                 else
                 {
-                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), lc);
+                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), eLedSet);
                 }
 
                 // No separator is added for a skipped duplicate strobe entry or before the first
@@ -1053,13 +1053,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             string sMessage = string.Empty;
 
-            EM7NewLedSet[] llc = RelayUtil.GetLEDSet(usExtraCables);
+            EM7NewLedSet[] aeLedSets = RelayUtil.GetLEDSet(usExtraCables);
             string sAccum1 = string.Empty;
             bool bHaveStrobeCable = false;
-            foreach (EM7NewLedSet lc in llc)
+            foreach (EM7NewLedSet eLedSet in aeLedSets)
             {
                 string sLEDString = string.Empty;
-                if ((lc == EM7NewLedSet.Strobe_Main) || (lc == EM7NewLedSet.Strobe_Aux))
+                if ((eLedSet == EM7NewLedSet.Strobe_Main) || (eLedSet == EM7NewLedSet.Strobe_Aux))
                 {
                     // we only need to convey a strobe cable
                     if (!bHaveStrobeCable)
@@ -1070,7 +1070,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
                 else
                 {
-                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), lc);
+                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), eLedSet);
                 }
 
                 if (sLEDString.Length > 0 && sAccum1.Length > 0)
