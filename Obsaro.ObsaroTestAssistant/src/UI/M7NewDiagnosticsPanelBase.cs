@@ -1054,7 +1054,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             string sMessage = string.Empty;
 
             EM7NewLedSet[] aeLedSets = RelayUtil.GetLEDSet(usExtraCables);
-            string sAccum1 = string.Empty;
+            string sAccum = string.Empty;
             bool bHaveStrobeCable = false;
             foreach (EM7NewLedSet eLedSet in aeLedSets)
             {
@@ -1073,13 +1073,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), eLedSet);
                 }
 
-                if (sLEDString.Length > 0 && sAccum1.Length > 0)
+                if (sLEDString.Length > 0 && sAccum.Length > 0)
                 {
-                    sAccum1 += ", ";
+                    sAccum += ", ";
                 }
-                sAccum1 += sLEDString;
+                sAccum += sLEDString;
             }
-            sMessage = string.Format(LocalizedStrings.SR.Diagnostic_RemoveTestLeads_x_BeforeStartingDiagnostics, sAccum1);
+            sMessage = string.Format(LocalizedStrings.SR.Diagnostic_RemoveTestLeads_x_BeforeStartingDiagnostics, sAccum);
 
             UpdateStatusLine(sMessage, true);
         }
