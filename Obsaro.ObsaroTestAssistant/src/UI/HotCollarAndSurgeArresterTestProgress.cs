@@ -47,9 +47,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // The voltage scale is rounded up to a whole number so the top of the dial is never
             // below the highest voltage the test can apply, e.g. 12.3 becomes 13.
-            double oMax = GetVoltageMax();
-            oMax = Math.Ceiling(oMax);
-            m_oLeftMeter = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, oMax);
+            double dMax = GetVoltageMax();
+            dMax = Math.Ceiling(dMax);
+            m_oLeftMeter = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, dMax);
             m_oMiddleMeter = new TestProgressMeter(MiddleMeter, "AmpsMeter", TestProgressMeter.ScaleUse.Amp);
             m_oRightMeter = new TestProgressMeter(RightMeter, "WattsMeter", 100.0);
         }
@@ -100,13 +100,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // The meter current is multiplied by 1.0e9 before scaling; the scaling call picks
                 // the units and rewrites the middle meter labels to match, so the label and the
                 // number always change together.
-                double oValue = oTestResults.MilliAmpsForMeters * 1.0e9;
+                double dValue = oTestResults.MilliAmpsForMeters * 1.0e9;
 
-                double oDisplayValue = ScaleCurrentMeterDisplayValue(oValue, m_oMiddleMeter, MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
-                m_oMiddleMeter.DisplayValue(oDisplayValue);
+                double dDisplayValue = ScaleCurrentMeterDisplayValue(dValue, m_oMiddleMeter, MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
+                m_oMiddleMeter.DisplayValue(dDisplayValue);
                  
                 // The text box shows the same scaled value as the needle, to three decimals.
-                MiddleMeterTextCtrl.Text = string.Format("{0:0.000}", oDisplayValue);
+                MiddleMeterTextCtrl.Text = string.Format("{0:0.000}", dDisplayValue);
 
                 //Right Meter Watts
 
