@@ -46,9 +46,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Rounded up so the top of the dial is at or above the highest applied voltage, e.g.
             // 9.2 becomes 10.
-            double oMax = GetVoltageMax();
-            oMax = Math.Ceiling(oMax);
-            m_oLeftMeter = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, oMax);
+            double dMax = GetVoltageMax();
+            dMax = Math.Ceiling(dMax);
+            m_oLeftMeter = new TestProgressMeter(LeftMeter, "VoltMeter", TestProgressMeter.ScaleUse.VoltRMS, dMax);
             m_oMiddleMeter = new TestProgressMeter(MiddleMeter, "AmpsMeter", TestProgressMeter.ScaleUse.Amp);
             m_oRightMeter = new TestProgressMeter(RightMeter, "PowerFactor", TestProgressMeter.ScaleUse.PF);
         }
@@ -126,15 +126,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 // Multiplied by 1.0e9 before the scaling call picks the display units for the
                 // middle meter.
-                double oValue = oTestResults.MilliAmpsForMeters * 1.0e9;
+                double dValue = oTestResults.MilliAmpsForMeters * 1.0e9;
 
                 //The middle meter label will contain the exponent of the current units.
-                double oDisplayValue = ScaleCurrentMeterDisplayValue(oValue, m_oMiddleMeter, MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
+                double dDisplayValue = ScaleCurrentMeterDisplayValue(dValue, m_oMiddleMeter, MiddleMeterLabelCtrl, MiddleMeterUnitsLabelCtrl);
                 // The needle and text box both show the scaled value, so they always agree with
                 // the units label set during scaling.
-                m_oMiddleMeter.DisplayValue(oDisplayValue);
+                m_oMiddleMeter.DisplayValue(dDisplayValue);
 
-                MiddleMeterTextCtrl.Text = string.Format("{0:0.000}", oDisplayValue);
+                MiddleMeterTextCtrl.Text = string.Format("{0:0.000}", dDisplayValue);
 
                 // The loss factor is recalculated from the actual values only when the current row
                 // is not referred to 10 kV and the selected instrument is an M4100. This happens
@@ -148,16 +148,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 //Right Meter Power Factor
 
-                double oDisplayPF = PowerFactorTestBase.ConvertPfPercent(oTestResults.PowerFactor);
+                double dDisplayPF = PowerFactorTestBase.ConvertPfPercent(oTestResults.PowerFactor);
                 // The conversion can return double.MinValue; that is shown as 0 so the meter and
                 // text box never get that sentinel.
-                if (oDisplayPF == double.MinValue)
-                    oDisplayPF = 0;
+                if (dDisplayPF == double.MinValue)
+                    dDisplayPF = 0;
 
                 // Power factor updates in the same states as current: RUNNING, COMPLETE and
                 // RECALC.
-                m_oRightMeter.DisplayValue(oDisplayPF);
-                RightMeterTextCtrl.Text = string.Format("{0:0.000}", oDisplayPF);
+                m_oRightMeter.DisplayValue(dDisplayPF);
+                RightMeterTextCtrl.Text = string.Format("{0:0.000}", dDisplayPF);
                
             }
 
