@@ -1606,7 +1606,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private bool ValidateRows()
         {
-            bool eResult = true;
+            bool bResult = true;
             List<int> cInvalidAC_LV_Volts_Rows = new List<int>(); //list of rows that don't lie in a valid range
             List<int> cInvalidAC_Amps_Rows = new List<int>(); //list of rows that don't lie in a valid range
             List<int> cInvalidDC_Rows = new List<int>(); //list of rows that don't lie in a valid range
@@ -1657,7 +1657,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // once instead of one at a time.
             if (cInvalidAC_LV_Volts_Rows.Count > 0 || cInvalidAC_Amps_Rows.Count > 0 || cInvalidDC_Rows.Count > 0)
             {
-                eResult = false;
+                bResult = false;
 
                 // Report the error!
                 StringBuilder sbErrMsg = new StringBuilder();
@@ -1691,7 +1691,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 MessageBox.Show(sbErrMsg.ToString(), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            return eResult;
+            return bResult;
         }
 
         /// <summary>
