@@ -420,11 +420,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int ixGrp = 0;
 
             //Sample Location
-            bool bLocation = false;
+            bool bLocationMissing = false;
             //Liquid Temp
-            bool bTemp = false;
+            bool bLiquidTempMissing = false;
             //Requested Test kV
-            bool bTestkv = false;
+            bool bTestkVMissing = false;
             //Declare Message box error variables
             StringBuilder sbStr1 = new StringBuilder();
             StringBuilder sbStrSec = new StringBuilder();
@@ -438,20 +438,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (oTest.SampleLocation == string.Empty || oTest.SampleLocation.Trim().Length == 0)
             {
                 ixGrp += 1;
-                bLocation = true;  
+                bLocationMissing = true;  
             }
             // double.MinValue marks a temperature that has not been entered.
             if (oTest.LiquidTemp == double.MinValue)
             {
                 ixGrp += 1;
-                bTemp = true;
+                bLiquidTempMissing = true;
                 
             }
             // A test voltage of 0 is rejected the same way as an unset one.
             if (oTest.RequestedTestkV == double.MinValue || oTest.RequestedTestkV == 0.0)
             {
                 ixGrp += 1;
-                bTestkv = true;
+                bTestkVMissing = true;
                
             }
             // ixGrp counts the missing inputs (0 to 3) and picks the single, pair or all-three
@@ -463,15 +463,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (ixGrp == 1) //only one value is without parameter
                 {
                    
-                    if (bLocation == true)
+                    if (bLocationMissing == true)
                     {
                         strMsg1 = SR.TestPlanInsFluid_ErrorLocation;
                     }
-                    else if (bTemp == true)
+                    else if (bLiquidTempMissing == true)
                     {
                         strMsg1 = SR.TestPlanInsFluid_ErrorTemp;
                     }
-                    else if (bTestkv == true)
+                    else if (bTestkVMissing == true)
                     {
                         strMsg1 = SR.TestPlanInsFluid_ErrorTestKV;
                     }
@@ -485,7 +485,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (ixGrp == 2)
                     {
                       
-                        if (bLocation == true)
+                        if (bLocationMissing == true)
                         {
                             strMsg1 = SR.TestPlanInsFluid_ErrorLocation;
                             iMsg += 1;
@@ -493,7 +493,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         // The pair keeps the order location, temperature, kV. Temperature goes in
                         // the first slot only when location did not take it, so temperature and kV
                         // give ("temp", "kV").
-                        if (bTemp == true)
+                        if (bLiquidTempMissing == true)
                         {
                             if (iMsg == 0)
                             {
@@ -507,7 +507,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             }
                         }
 
-                        if (bTestkv == true)
+                        if (bTestkVMissing == true)
                         {
                           
                             strMsg2 = SR.TestPlanInsFluid_ErrorTestKV;
