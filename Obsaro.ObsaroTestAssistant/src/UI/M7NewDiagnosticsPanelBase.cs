@@ -1234,7 +1234,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         void FlashTestStatusLabel_DoWork(object sender, DoWorkEventArgs e)
         {
-            bool bTorF = true;
+            bool bFlashOn = true;
             int iDelay = FirstDelay;
 
             // Cancellation is seen only between sleeps, so the loop can run up to one more delay
@@ -1245,14 +1245,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // 1 means show the flash colour and 0 means the off colour. The first report
                     // is always 1.
-                    m_oBackgroundSafetySwitchMsgFlasher.ReportProgress(bTorF ? 1 : 0);
+                    m_oBackgroundSafetySwitchMsgFlasher.ReportProgress(bFlashOn ? 1 : 0);
                     Thread.Sleep(iDelay);
                     if (iDelay == FirstDelay)
                     {
                         iDelay = SecondDelay;
                     }
 
-                    bTorF = !bTorF;
+                    bFlashOn = !bFlashOn;
                 }
                 catch { }
             }
