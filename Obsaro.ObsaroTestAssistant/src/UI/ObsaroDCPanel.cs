@@ -326,10 +326,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         public void CellChanged
             (BoundGrid oSrcGrid, int ixRow, int ixCol, object oDataSource, string sDataMember, object oTag, object oNewValue, object oOldValue)
         {
-            bool blKb = false;
+            bool bResyncCallingPanel = false;
             int iGridRow = 0;
 
-            NotifyModelChanged(blKb);
+            NotifyModelChanged(bResyncCallingPanel);
 
             if (iGridRow != 0)
             {
