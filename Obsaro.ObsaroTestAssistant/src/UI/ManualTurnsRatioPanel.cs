@@ -565,7 +565,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private bool HaveWindingConfigurations()
 		{
-			bool r_bSuccess = false;
+			bool bCheckWindings = false;
 			Enum eTab = null;
 
 			switch ( m_oModel.ApparatusType )
@@ -576,11 +576,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				case EApparatus.PowerTransformer3PhaseBank:
 				case EApparatus.VoltageRegulator:
 					eTab = EDtaApparatusTabs.Nameplate;
-					r_bSuccess = true;
+					bCheckWindings = true;
 					break;
 				case EApparatus.DryTypeTransformer:
 					eTab = EDtaApparatusTabs.DryTypeTransformerNameplate;
-					r_bSuccess = true;
+					bCheckWindings = true;
 					break;
 				case EApparatus.PotentialTransformer:
 					eTab = EDtaApparatusTabs.PotentialTransformerNameplate;
@@ -590,7 +590,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					break;
 			}
 
-			if ( r_bSuccess )
+			if ( bCheckWindings )
 			{
 				if ( HVWindingDetails.WindingSubType == EWindingSubType.Undefined || LVWindingDetails.WindingSubType == EWindingSubType.Undefined
 					|| HVWindingDetails.TerminalRotation == ETerminalRotation.Undefined || LVWindingDetails.TerminalRotation == ETerminalRotation.Undefined )
