@@ -1284,16 +1284,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ePhaseAEnergizeLead = ((PhaseCircuit)m_oPhase1Control.ComboEnergize.Items[0]).Description;
             }
 
-            int item = 0;
+            int ixComboItem = 0;
             foreach (PhaseCircuit phaseCircuit in m_oPhase1Control.ComboEnergize.Items)
             {
                 if (phaseCircuit.Description == ePhaseAEnergizeLead)
                 {
                     // Setting SelectedItem raises SelectedIndexChanged, and the Energize/Measure
                     // handlers write the value back into m_oDemagTests.Connections.
-                    m_oPhase1Control.ComboEnergize.SelectedItem = m_oPhase1Control.ComboEnergize.Items[item];
+                    m_oPhase1Control.ComboEnergize.SelectedItem = m_oPhase1Control.ComboEnergize.Items[ixComboItem];
                 }
-                item++;
+                ixComboItem++;
             }
 
             if (m_oModel.Is3Phase())
@@ -1314,25 +1314,25 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     ePhaseCEnergizeLead = ((PhaseCircuit)m_oPhase3Control.ComboEnergize.Items[0]).Description;
                 }                
 
-                item = 0;
+                ixComboItem = 0;
                 foreach (PhaseCircuit phaseCircuit in m_oPhase2Control.ComboEnergize.Items)
                 {
                     if (phaseCircuit.Description == ePhaseBEnergizeLead)
                     {
-                        m_oPhase2Control.ComboEnergize.SelectedItem = m_oPhase2Control.ComboEnergize.Items[item];
+                        m_oPhase2Control.ComboEnergize.SelectedItem = m_oPhase2Control.ComboEnergize.Items[ixComboItem];
                     }
-                    item++;
+                    ixComboItem++;
                 }
 
-                item = 0;
+                ixComboItem = 0;
                 
                 foreach (PhaseCircuit phaseCircuit in m_oPhase3Control.ComboEnergize.Items)
                 {
                     if (phaseCircuit.Description == ePhaseCEnergizeLead)
                     {
-                        m_oPhase3Control.ComboEnergize.SelectedItem = m_oPhase3Control.ComboEnergize.Items[item];
+                        m_oPhase3Control.ComboEnergize.SelectedItem = m_oPhase3Control.ComboEnergize.Items[ixComboItem];
                     }
-                    item++;
+                    ixComboItem++;
                 }
             }
 
@@ -1344,14 +1344,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 ePhaseAMeasureLead = ((PhaseCircuit)m_oPhase1Control.ComboMeasure.Items[0]).Description;
             }
 
-            item = 0;
+            ixComboItem = 0;
             foreach (PhaseCircuit phaseCircuit in m_oPhase1Control.ComboMeasure.Items)
             {
                 if (phaseCircuit.Description == ePhaseAMeasureLead)
                 {
-                    m_oPhase1Control.ComboMeasure.SelectedItem = m_oPhase1Control.ComboMeasure.Items[item];
+                    m_oPhase1Control.ComboMeasure.SelectedItem = m_oPhase1Control.ComboMeasure.Items[ixComboItem];
                 }
-                item++;
+                ixComboItem++;
             }
 
             if (m_oModel.Is3Phase())
@@ -1370,24 +1370,24 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     ePhaseCMeasureLead = ((PhaseCircuit)m_oPhase3Control.ComboMeasure.Items[0]).Description;
                 }
 
-                item = 0;
+                ixComboItem = 0;
                 foreach (PhaseCircuit phaseCircuit in m_oPhase2Control.ComboMeasure.Items)
                 {
                     if (phaseCircuit.Description == ePhaseBMeasureLead)
                     {
-                        m_oPhase2Control.ComboMeasure.SelectedItem = m_oPhase2Control.ComboMeasure.Items[item];
+                        m_oPhase2Control.ComboMeasure.SelectedItem = m_oPhase2Control.ComboMeasure.Items[ixComboItem];
                     }
-                    item++;
+                    ixComboItem++;
                 }
 
-                item = 0;
+                ixComboItem = 0;
                 foreach (PhaseCircuit phaseCircuit in m_oPhase3Control.ComboMeasure.Items)
                 {
                     if (phaseCircuit.Description == ePhaseCMeasureLead)
                     {
-                        m_oPhase3Control.ComboMeasure.SelectedItem = m_oPhase3Control.ComboMeasure.Items[item];
+                        m_oPhase3Control.ComboMeasure.SelectedItem = m_oPhase3Control.ComboMeasure.Items[ixComboItem];
                     }
-                    item++;
+                    ixComboItem++;
                 }
             }
         }
