@@ -92,7 +92,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// Headers are adjusted before the rows are filled, so they follow the current power
 			// factor setting even when there are no sessions.
-			ExternalReferencePanel.AdjustPowerfactorColumnHeaders(oGrid,5,22,23);
+			ExternalReferencePanel.AdjustPowerfactorColumnHeaders(oGrid,RHHD2,CPFMS,CPFCR);
 
 			if (cSession != 0)
 			{
@@ -146,7 +146,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					ExtRefTest oExtRefTest = m_oModel.GetExternalReferenceTest(oSession);
 					List<ExtRefTestBase> lExtRefTestBase = oExtRefTest.ExtRefTestBase;
 
-					oGrid.SetCellValue(s_ixRow1st+ixSession, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+					oGrid.SetCellValue(s_ixRow1st+ixSession, CDAT, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
 
 					if (lExtRefTestBase.Count != 0)
 					{
@@ -155,16 +155,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 						if (FindExtRefTest(lExtRefTestBase, m_sCurrentDesignation, ref oExtRefTestBase, ref oExtRefResults))
 						{
-							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, 7,this,null,oExtRefResults,"RequestedTestkV","0.000");
-							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, 9,this,null,oExtRefResults,"TestkV","0.000");
-							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, 21, this, null, oExtRefResults, "CorrectionFactor", "0.00");
-							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, 10, this, null, oExtRefResults, "mA", "0.000");
-							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, 11,this,null,oExtRefResults,"Watts","0.000");
-							ExternalReferencePanel.DisplayLossFactorCell(oGrid, s_ixRow1st+ixSession,22,oExtRefResults.Pfm);
-							ExternalReferencePanel.DisplayLossFactorCell(oGrid, s_ixRow1st+ixSession,23, oExtRefResults.Pfc);
-							// Column 24 is plain text rather than a decimal binding because
+							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, CREQTKV,this,null,oExtRefResults,"RequestedTestkV","0.000");
+							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, CTKV,this,null,oExtRefResults,"TestkV","0.000");
+							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, CCFCT, this, null, oExtRefResults, "CorrectionFactor", "0.00");
+							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, CAMP1, this, null, oExtRefResults, "mA", "0.000");
+							oGrid.SetDecimalBinding(s_ixRow1st+ixSession, CWAT1,this,null,oExtRefResults,"Watts","0.000");
+							ExternalReferencePanel.DisplayLossFactorCell(oGrid, s_ixRow1st+ixSession,CPFMS,oExtRefResults.Pfm);
+							ExternalReferencePanel.DisplayLossFactorCell(oGrid, s_ixRow1st+ixSession,CPFCR, oExtRefResults.Pfc);
+							// Column CCAPT is plain text rather than a decimal binding because
 							// FormatCapInd needs both the test base and the result type.
-							oGrid[s_ixRow1st+ixSession, 24].Text = ExternalReferencePanel.FormatCapInd(oExtRefTestBase, oExtRefResults.ExtRefTestType);
+							oGrid[s_ixRow1st+ixSession, CCAPT].Text = ExternalReferencePanel.FormatCapInd(oExtRefTestBase, oExtRefResults.ExtRefTestType);
 							SetupInlineNoteCells(oGrid, s_ixRow1st+ixSession, CNOTES, CNOTESBUTTON, oExtRefResults);
 						}
 					}
