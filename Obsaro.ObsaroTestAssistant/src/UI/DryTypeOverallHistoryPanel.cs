@@ -182,7 +182,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     List<DryTypeOverallTest> oTestList = GetOverallTest(oSession);
 
                     // Using .ToLocalTime converts a UTC time to local time; .ToUniversalTime converts from local to UTC.
-                    oGrid.SetCellValue(s_ixRow1st + ix, 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                    oGrid.SetCellValue(s_ixRow1st + ix, CDAT, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
                     if (oTestList.Count != 0)
                     {
                         // The following is true as long as m_Test corresponds to the row in the
@@ -201,16 +201,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         {
                             int ixRow = s_ixRow1st + ix;
 
-                            oGrid.SetDecimalBinding(ixRow, 7, this, null, oTest, "RequestedTestkV", "0.000");
-                            oGrid.SetDecimalBinding(ixRow, 9, this, null, oTest, "TestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixRow, CREQTKV, this, null, oTest, "RequestedTestkV", "0.000");
+                            oGrid.SetDecimalBinding(ixRow, CTKV, this, null, oTest, "TestkV", "0.000");
                         
-                            oGrid.SetDecimalBinding(ixRow, 10, this, null, oTest, "mA", "0.000");
-                            oGrid.SetDecimalBinding(ixRow, 11, this, null, oTest, "Watts", "0.000");
+                            oGrid.SetDecimalBinding(ixRow, CAMP1, this, null, oTest, "mA", "0.000");
+                            oGrid.SetDecimalBinding(ixRow, CWAT1, this, null, oTest, "Watts", "0.000");
                             SetupLossFactorCells(oGrid, ixRow, CPFMS, -1, oTest);
-                            oGrid.SetDecimalBinding(ixRow, 24, this, null, oTest, "MeasuredCapacitance", "0.0");
-                            // TipUp is bound only for Tipup panels; otherwise column 25 stays
+                            oGrid.SetDecimalBinding(ixRow, CCAPT, this, null, oTest, "MeasuredCapacitance", "0.0");
+                            // TipUp is bound only for Tipup panels; otherwise column CTIPUP stays
                             // empty.
-                            if (m_eOverallType == EDryTypeOverall.Tipup) oGrid.SetDecimalBinding(ixRow, 25, this, null, oTest, "TipUp", "0.000");
+                            if (m_eOverallType == EDryTypeOverall.Tipup) oGrid.SetDecimalBinding(ixRow, CTIPUP, this, null, oTest, "TipUp", "0.000");
                             SetupHistoryPanelRatingCells(oGrid, ixRow, CEXPSYS, oTest);
                             SetupInlineNoteCells(oGrid, ixRow, CNOTES, CNOTESBUTTON, oTest);
                         }
