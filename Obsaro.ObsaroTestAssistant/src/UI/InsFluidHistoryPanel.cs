@@ -139,9 +139,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             SetupHistoryPanelRatingCells(oGrid, ixR, CEXPSYS, oIFT);
 
                             // Inline notes
-                            const int C_INLPF = 32;
-                            const int C_INLWT = 33;
-                            SetupInlineNoteCells(oGrid, s_ixRow1st + ix, C_INLPF, C_INLWT, oIFT);
+                            SetupInlineNoteCells(oGrid, s_ixRow1st + ix, CNOTES, CNOTESBUTTON, oIFT);
                         }
                     }
                 }
