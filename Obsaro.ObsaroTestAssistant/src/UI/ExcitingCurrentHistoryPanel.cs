@@ -180,7 +180,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         oGrid.RowCount  = oGrid.RowCount + 1;
                         ++ixLastConfiguredRow;
 
-                        oGrid.SetCellValue(ixLastConfiguredRow    , 2, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
+                        oGrid.SetCellValue(ixLastConfiguredRow    , CDAT, oSession.SessionCreatedDate_UTC.ToLocalTime().ToShortDateString());
 
                         // Show navigation link button
                         oGrid.SetBaseStyle      (ixLastConfiguredRow, 1, EGridBaseStyle.LinkButtonCell);
