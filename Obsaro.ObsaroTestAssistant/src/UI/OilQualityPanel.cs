@@ -65,7 +65,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int nDataRows = oFluids.Count;
             #endregion
 
-            // This must run before the bindings below, because it sets m_m_cRemoveEnums, which
+            // This must run before the bindings below, because it sets m_cRemoveEnums, which
             // SetEnumBinding reads to filter the sample location list.
             switch (m_oModel.ApparatusType)
             {
@@ -95,7 +95,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     int j_row_index = RD1FIRST + i;
 
                     oGrid.SetEnumBinding(j_row_index, CSAMPLELOC, this, null, oFluid, "Description", Dta7DataModelLib.Localizer,
-                                         typeof(EFluidLocations), null, m_m_cRemoveEnums);
+                                         typeof(EFluidLocations), null, m_cRemoveEnums);
 
                     oGrid.SetCellValue(j_row_index, CSAMPLELOC, oFluid.Description);
                     oGrid.SetTextBinding(j_row_index, CCOLOR, this, null, oFluid, "Color", false);
@@ -206,7 +206,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.HideColumns(oGrid, new int[] { CPARTML });	//not used in transformers.
             // These sample locations are removed from the location list for transformers and SF6
             // breakers.
-            m_m_cRemoveEnums = new ArrayList() { EFluidLocations.MainTank, EFluidLocations.LTC_RTC_Concervator, EFluidLocations.LTC_RTC_InTank };
+            m_cRemoveEnums = new ArrayList() { EFluidLocations.MainTank, EFluidLocations.LTC_RTC_Concervator, EFluidLocations.LTC_RTC_InTank };
         }
 
         private void InitBreaker(BoundGrid oGrid)
@@ -214,7 +214,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.HideColumns(oGrid, new int[] { CSPECGRAVITY, CPCTPF25C, CPCTPF100C, CIFT });	//not used in breakers.
             // These sample locations are removed from the location list for oil breakers and
             // OLTCs.
-            m_m_cRemoveEnums = new ArrayList() { EFluidLocations.LTC_RTC_Barrel, EFluidLocations.LTC_RTC_Drain, EFluidLocations.LTC_RTC_Housing, EFluidLocations.Tank, EFluidLocations.VoidLocation};
+            m_cRemoveEnums = new ArrayList() { EFluidLocations.LTC_RTC_Barrel, EFluidLocations.LTC_RTC_Drain, EFluidLocations.LTC_RTC_Housing, EFluidLocations.Tank, EFluidLocations.VoidLocation};
 
         }
         #region Constants
@@ -439,7 +439,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private IContainer components;
         private BoundGrid gridOilQuality;
-        private ArrayList m_m_cRemoveEnums = new ArrayList();
+        private ArrayList m_cRemoveEnums = new ArrayList();
         #endregion
     }
 }
