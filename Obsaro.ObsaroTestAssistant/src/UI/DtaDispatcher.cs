@@ -693,7 +693,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     CurrentOpenFile = string.Empty;
                     // The title is saved here because BasicSaveAsMerge changes it. It is restored
                     // after a successful save so background merges do not retitle the window.
-                    string s = DtaMainForm.Text;
+                    string sTitleBeforeSave = DtaMainForm.Text;
 
                     if (BasicSaveAsMerge(oMergedModel) == true)
                     {
@@ -707,7 +707,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             bSaveNeedsSave = false;
                         }
 
-                        DtaMainForm.Text = s;
+                        DtaMainForm.Text = sTitleBeforeSave;
                         // The OR keeps the refresh request set once any group has touched the file
                         // system.
                         bDoSilentRefresh = DeleteOrPreserveMergeCandidates(aoFiles) || bDoSilentRefresh;
@@ -2528,9 +2528,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                 if (oAutoSavedFileWriteTime > oOpenFileWriteTime)
                 {
-                    FileRecoveryDialog m_oRecoveryDialog = new FileRecoveryDialog(oAutoSavedFileWriteTime, oOpenFileWriteTime);
-                    m_oRecoveryDialog.ShowDialog();
-                    if (m_oRecoveryDialog.RecoveryFileSelected == false)
+                    FileRecoveryDialog oRecoveryDialog = new FileRecoveryDialog(oAutoSavedFileWriteTime, oOpenFileWriteTime);
+                    oRecoveryDialog.ShowDialog();
+                    if (oRecoveryDialog.RecoveryFileSelected == false)
                     {
                         sAutoSavedFileFullPath = String.Empty;
                     }
@@ -2538,8 +2538,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         bUseAutoSavedFile = true;
                     }
-                    m_oRecoveryDialog.Close();
-                    m_oRecoveryDialog.Dispose();
+                    oRecoveryDialog.Close();
+                    oRecoveryDialog.Dispose();
 
                 }
             }

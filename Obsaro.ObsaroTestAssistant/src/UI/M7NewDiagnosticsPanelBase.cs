@@ -1013,13 +1013,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             string sCableMessage = string.Empty;
 
-            EM7NewLedSet[] llc = RelayUtil.GetLEDSet(usCables);
+            EM7NewLedSet[] aeLedSets = RelayUtil.GetLEDSet(usCables);
             string sAccum = string.Empty;
             bool bHaveStrobeCable = false;
-            foreach (EM7NewLedSet lc in llc)
+            foreach (EM7NewLedSet eLedSet in aeLedSets)
             {
                 string sLEDString = string.Empty;
-                if ((lc == EM7NewLedSet.Strobe_Main)||(lc == EM7NewLedSet.Strobe_Aux))
+                if ((eLedSet == EM7NewLedSet.Strobe_Main)||(eLedSet == EM7NewLedSet.Strobe_Aux))
                 {
                     // we only need to convey a strobe cable
                     if (!bHaveStrobeCable)
@@ -1030,7 +1030,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
                 else
                 {
-                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), lc);
+                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), eLedSet);
                 }
 
                 // No separator is added for a skipped duplicate strobe entry or before the first
@@ -1053,13 +1053,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             string sMessage = string.Empty;
 
-            EM7NewLedSet[] llc = RelayUtil.GetLEDSet(usExtraCables);
-            string sAccum1 = string.Empty;
+            EM7NewLedSet[] aeLedSets = RelayUtil.GetLEDSet(usExtraCables);
+            string sAccum = string.Empty;
             bool bHaveStrobeCable = false;
-            foreach (EM7NewLedSet lc in llc)
+            foreach (EM7NewLedSet eLedSet in aeLedSets)
             {
                 string sLEDString = string.Empty;
-                if ((lc == EM7NewLedSet.Strobe_Main) || (lc == EM7NewLedSet.Strobe_Aux))
+                if ((eLedSet == EM7NewLedSet.Strobe_Main) || (eLedSet == EM7NewLedSet.Strobe_Aux))
                 {
                     // we only need to convey a strobe cable
                     if (!bHaveStrobeCable)
@@ -1070,16 +1070,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
                 else
                 {
-                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), lc);
+                    sLEDString = DtaLib.Localizer.EnumString(typeof(EM7NewLedSet), eLedSet);
                 }
 
-                if (sLEDString.Length > 0 && sAccum1.Length > 0)
+                if (sLEDString.Length > 0 && sAccum.Length > 0)
                 {
-                    sAccum1 += ", ";
+                    sAccum += ", ";
                 }
-                sAccum1 += sLEDString;
+                sAccum += sLEDString;
             }
-            sMessage = string.Format(LocalizedStrings.SR.Diagnostic_RemoveTestLeads_x_BeforeStartingDiagnostics, sAccum1);
+            sMessage = string.Format(LocalizedStrings.SR.Diagnostic_RemoveTestLeads_x_BeforeStartingDiagnostics, sAccum);
 
             UpdateStatusLine(sMessage, true);
         }
@@ -1234,7 +1234,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         void FlashTestStatusLabel_DoWork(object sender, DoWorkEventArgs e)
         {
-            bool bTorF = true;
+            bool bFlashOn = true;
             int iDelay = FirstDelay;
 
             // Cancellation is seen only between sleeps, so the loop can run up to one more delay
@@ -1245,14 +1245,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 {
                     // 1 means show the flash colour and 0 means the off colour. The first report
                     // is always 1.
-                    m_oBackgroundSafetySwitchMsgFlasher.ReportProgress(bTorF ? 1 : 0);
+                    m_oBackgroundSafetySwitchMsgFlasher.ReportProgress(bFlashOn ? 1 : 0);
                     Thread.Sleep(iDelay);
                     if (iDelay == FirstDelay)
                     {
                         iDelay = SecondDelay;
                     }
 
-                    bTorF = !bTorF;
+                    bFlashOn = !bFlashOn;
                 }
                 catch { }
             }

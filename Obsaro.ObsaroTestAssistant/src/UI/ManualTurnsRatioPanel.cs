@@ -346,14 +346,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				gridTestData.SetBaseStyle( EGridBaseStyle.ComboExclusive, GridRangeInfo.Cells( s_ixRowTestGrid1, CTESTRATING, nRows, CTESTRATING ) );
 
 				int nTestNum = 0;
-				GridControl gc = gridTestData;
 
 				foreach ( TurnsRatioTest oTestData in cTurnRatioTestList )
 				{
 					RatioFields oRF = oTestData.RatioFields;
 					nTestNum++;
 
-					gc[ ixTurnsRatioRow, CNUM ].Text = nTestNum.ToString();
+					gridTestData[ ixTurnsRatioRow, CNUM ].Text = nTestNum.ToString();
 
 					// Each apparatus binds only the input columns that InitializeTestDataGrid
 					// leaves visible for it. A CT binds amps to CNPAMPS1/CNPAMPS2 with its tap in
@@ -566,7 +565,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private bool HaveWindingConfigurations()
 		{
-			bool r_bSuccess = false;
+			bool bCheckWindings = false;
 			Enum eTab = null;
 
 			switch ( m_oModel.ApparatusType )
@@ -577,11 +576,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				case EApparatus.PowerTransformer3PhaseBank:
 				case EApparatus.VoltageRegulator:
 					eTab = EDtaApparatusTabs.Nameplate;
-					r_bSuccess = true;
+					bCheckWindings = true;
 					break;
 				case EApparatus.DryTypeTransformer:
 					eTab = EDtaApparatusTabs.DryTypeTransformerNameplate;
-					r_bSuccess = true;
+					bCheckWindings = true;
 					break;
 				case EApparatus.PotentialTransformer:
 					eTab = EDtaApparatusTabs.PotentialTransformerNameplate;
@@ -591,7 +590,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					break;
 			}
 
-			if ( r_bSuccess )
+			if ( bCheckWindings )
 			{
 				if ( HVWindingDetails.WindingSubType == EWindingSubType.Undefined || LVWindingDetails.WindingSubType == EWindingSubType.Undefined
 					|| HVWindingDetails.TerminalRotation == ETerminalRotation.Undefined || LVWindingDetails.TerminalRotation == ETerminalRotation.Undefined )
