@@ -1066,18 +1066,18 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // instrument.
             if (e.IsPinged)
             {
-                int m_ixRow = FindRowForInstrument(e.Instrument);
+                int ixRow = FindRowForInstrument(e.Instrument);
 
                 //update the grid, can't set cell tag here because we don't have a reference to the cell that calls CellTag here
                 if (e.ConnectStatus == EConnectStatus.Connected)
                 {
-                    grid1[m_ixRow, CSTATUS].Text = InstM4000_OK;
+                    grid1[ixRow, CSTATUS].Text = InstM4000_OK;
 
                     SetInstrumentTabIcon(GeneralImagesHelper.EIkkaCheckmarkImage.Checkmark_Yes);
                 }
                 else
                 {
-                    grid1[m_ixRow, CSTATUS].Text = InstM4000_Fail;
+                    grid1[ixRow, CSTATUS].Text = InstM4000_Fail;
 
                     SetInstrumentTabIcon(GeneralImagesHelper.EIkkaCheckmarkImage.Checkmark_No);
                 }
