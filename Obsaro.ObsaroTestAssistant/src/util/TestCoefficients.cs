@@ -22,8 +22,8 @@ namespace Obsaro.ObsaroTestAssistant.util
         /// that value after reading. DefaultValue(0) only makes the serializer omit elements whose
         /// value equals 0 when writing.
         /// </summary>
-        private double m_iKvLo = double.MinValue;
-        private double m_ikvHi = double.MinValue;
+        private double m_dKvLo = double.MinValue;
+        private double m_dKvHi = double.MinValue;
         private double m_dCoef0 = double.MinValue;
         private double m_dCoef1 = double.MinValue;
         private double m_dCoef2 = double.MinValue;
@@ -102,11 +102,11 @@ namespace Obsaro.ObsaroTestAssistant.util
         {
             get
             {
-                return m_iKvLo;
+                return m_dKvLo;
             }
             set
             {
-                m_iKvLo = value;
+                m_dKvLo = value;
             }
         }
         /// <summary>
@@ -118,11 +118,11 @@ namespace Obsaro.ObsaroTestAssistant.util
         {
             get
             {
-                return m_ikvHi;
+                return m_dKvHi;
             }
             set
             {
-                m_ikvHi = value;
+                m_dKvHi = value;
             }
         }
 
