@@ -244,11 +244,11 @@ namespace Obsaro.ObsaroTestAssistant.util
         {
             // The file must already exist. The stream is closed only when deserialization
             // succeeds.
-            XmlSerializer x = new XmlSerializer(typeof(TestCoefficientsTable));
-            FileStream f = new FileStream(sFilePath, FileMode.Open, FileAccess.Read);
-            TestCoefficientsTable sl = (TestCoefficientsTable)x.Deserialize(f);
-            f.Close();
-            return sl;
+            XmlSerializer oSerializer = new XmlSerializer(typeof(TestCoefficientsTable));
+            FileStream oStream = new FileStream(sFilePath, FileMode.Open, FileAccess.Read);
+            TestCoefficientsTable oTable = (TestCoefficientsTable)oSerializer.Deserialize(oStream);
+            oStream.Close();
+            return oTable;
         }
 
         #endregion
