@@ -473,14 +473,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <summary>
         /// Get nameplate manufacturing year
         /// </summary>
-        /// <param name="oYr"></param>
-        private void GetYrMfg(int oYr)
+        /// <param name="iYear"></param>
+        private void GetYrMfg(int iYear)
         {
             // Like the other getters below, this one only overwrites its field when the nameplate
             // value is set, so an unset value keeps whatever the field already held.
-            if (oYr != int.MinValue)
+            if (iYear != int.MinValue)
             {
-                m_iYearOfMfg = oYr;
+                m_iYearOfMfg = iYear;
             }
         }
         
@@ -498,60 +498,60 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <summary>
         /// Get units for nameplate kVA value
         /// </summary>
-        /// <param name="oUnits"></param>
-        private void GetVaUnits(EVAUnits oUnits)
+        /// <param name="eUnits"></param>
+        private void GetVaUnits(EVAUnits eUnits)
         {
-            if (oUnits != EVAUnits.Undefined)
+            if (eUnits != EVAUnits.Undefined)
             {
-                m_eNPUnits = oUnits;
+                m_eNPUnits = eUnits;
             }
         }
 
         /// <summary>
         /// Get nameplate volt-amperes
         /// </summary>
-        /// <param name="oVa"></param>
-        private void GetVa(double oVa)
+        /// <param name="dVa"></param>
+        private void GetVa(double dVa)
         {
-            if (oVa != double.MinValue)
+            if (dVa != double.MinValue)
             {
-                m_dNPkVA = oVa;
+                m_dNPkVA = dVa;
             }
         }
 
         /// <summary>
         /// Get nameplate test voltage
         /// </summary>
-        /// <param name="okV"></param>
-        private void GetKv(double okV)
+        /// <param name="dKv"></param>
+        private void GetKv(double dKv)
         {
-            if (okV != double.MinValue)
+            if (dKv != double.MinValue)
             {
-                m_dNPkv = okV;
+                m_dNPkv = dKv;
             }
         }
 
         /// <summary>
         /// Get nameplate tank type
         /// </summary>
-        /// <param name="oTankType"></param>
-        private void GetTankType(ETankTypes oTankType)
+        /// <param name="eTankType"></param>
+        private void GetTankType(ETankTypes eTankType)
         {
-            if (oTankType != ETankTypes.Undefined)
+            if (eTankType != ETankTypes.Undefined)
             {
-                m_eTankType = oTankType;
+                m_eTankType = eTankType;
             }
         }
 
         /// <summary>
         /// Get nameplate coolant value
         /// </summary>
-        /// <param name="oCoolant"></param>
-        private void GetCoolant(ECoolants oCoolant)
+        /// <param name="eCoolant"></param>
+        private void GetCoolant(ECoolants eCoolant)
         {
-            if (oCoolant != ECoolants.Undefined)
+            if (eCoolant != ECoolants.Undefined)
             {
-                m_eCoolant = oCoolant;
+                m_eCoolant = eCoolant;
             }
         }
 
