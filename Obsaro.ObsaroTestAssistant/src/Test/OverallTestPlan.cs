@@ -605,7 +605,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindByCoolant(ECoolants eCoolant)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
 
             // For Voltage Regulator
             if (m_oModel.ApparatusType == EApparatus.VoltageRegulator)
@@ -618,7 +618,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     (eCoolant != ECoolants.Perchloroethylene) &&
                     (eCoolant != ECoolants.Hydrocarbon))
                 {
-                    cTestCoefficient = FindType("TR-B");
+                    oTestCoefficient = FindType("TR-B");
                 }
             }
             else
@@ -626,14 +626,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // other apparatus
                 if (eCoolant == ECoolants.Air)
                 {
-                    cTestCoefficient = FindType("TR-D");
+                    oTestCoefficient = FindType("TR-D");
                 }
                 else if (eCoolant == ECoolants.Askarel)
                 {
-                    cTestCoefficient = FindType("TR-A");
+                    oTestCoefficient = FindType("TR-A");
                 }
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindBykVa(double dkVA, int iYear)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
 
             // A year of 0 or int.MinValue counts as unknown, and then no kVA rule applies. The 500
             // kVA limit is compared in volt-amperes, against the value after ConvertUnits.
@@ -657,14 +657,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // always selects an entry.
                 if (iYear < 1950)
                 {
-                    cTestCoefficient = FindType("TR-F");
+                    oTestCoefficient = FindType("TR-F");
                 }
                 else if (iYear >= 1950)
                 {
-                    cTestCoefficient = FindType("TR-H");
+                    oTestCoefficient = FindType("TR-H");
                 }
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
@@ -675,21 +675,21 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindByTankType(ETankTypes eTankType, int iYear)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
             if (eTankType == ETankTypes.SheetWound)
             {
                 // An unset year (int.MinValue) is also less than 1955, so it takes this branch.
                 if (iYear < 1955)
                 {
-                    cTestCoefficient = FindType("TR-B");
+                    oTestCoefficient = FindType("TR-B");
                 }
             }
             else if (eTankType == ETankTypes.Cast)
             {
                 // A cast tank selects "TR-B" whatever the year.
-                cTestCoefficient = FindType("TR-B");
+                oTestCoefficient = FindType("TR-B");
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
@@ -699,18 +699,18 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindType(string sType)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
             foreach (TestCoefficients oTestCoefficients in m_cCoefficientsList)
             {
                 // The comparison is an exact, case-sensitive match, and the first matching entry
                 // in file order wins.
                 if (oTestCoefficients.Type.Equals(sType))
                 {
-                    cTestCoefficient = oTestCoefficients;
+                    oTestCoefficient = oTestCoefficients;
                     break;
                 }
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
