@@ -133,7 +133,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // 1.0, so Pfc equals Pfm.
             double dCFactor = 1.0;
 
-            ObsaroTestAssistant.util.TestCoefficients cTestCoefficients = null;
+            ObsaroTestAssistant.util.TestCoefficients oTestCoefficients = null;
 
             double dInternalTemperature = m_oModel.CurrentSessionApparatus.TestConditions.InternalTemperature;
 
@@ -143,10 +143,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             if (dInternalTemperature != double.MinValue)
             {
-                cTestCoefficients = GetTestCoefficients();
-                if (cTestCoefficients != null)
+                oTestCoefficients = GetTestCoefficients();
+                if (oTestCoefficients != null)
                 {
-                    dCFactor = CalculateCorrectionFactor.Run(cTestCoefficients, dInternalTemperature);
+                    dCFactor = CalculateCorrectionFactor.Run(oTestCoefficients, dInternalTemperature);
                 }
                 else
                 {
@@ -168,7 +168,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         private ObsaroTestAssistant.util.TestCoefficients GetTestCoefficients()
         {
-            ObsaroTestAssistant.util.TestCoefficients cTestCoefficients = null;
+            ObsaroTestAssistant.util.TestCoefficients oTestCoefficients = null;
 
             string sType = string.Empty;
             // Other insulation types, and porcelain without a nameplate kV, leave sType empty, so
@@ -199,15 +199,15 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 }
                 if (m_cCoefficientsList != null)
                 {
-                    cTestCoefficients = FindType(sType);
+                    oTestCoefficients = FindType(sType);
                 }
             }
-            return cTestCoefficients;
+            return oTestCoefficients;
         }
 
         private ObsaroTestAssistant.util.TestCoefficients FindType(string sType)
         {
-            ObsaroTestAssistant.util.TestCoefficients cType = null;
+            ObsaroTestAssistant.util.TestCoefficients oTypeMatch = null;
 
             foreach (ObsaroTestAssistant.util.TestCoefficients oTestCoefficient in m_cCoefficientsList)
             {
@@ -215,12 +215,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // comparison, is used.
                 if (oTestCoefficient.Type.Equals(sType))
                 {
-                    cType = oTestCoefficient;
+                    oTypeMatch = oTestCoefficient;
                     break;
                 }
             }
 
-            return cType;
+            return oTypeMatch;
         }
     }
 
