@@ -342,13 +342,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
         private TestCoefficients FindType(String sType)
         {
             TestCoefficients oTestCoefficients = null;
-            foreach (TestCoefficients iCoeff in m_cCoefficientsList)
+            foreach (TestCoefficients oCoefficient in m_cCoefficientsList)
             {
                 // The first entry whose Type matches exactly is used, and any later duplicates are
                 // ignored.
-                if ((iCoeff.Type.Equals(sType)))
+                if ((oCoefficient.Type.Equals(sType)))
                 {
-                    oTestCoefficients = iCoeff;
+                    oTestCoefficients = oCoefficient;
                     break;
                 }
             }
