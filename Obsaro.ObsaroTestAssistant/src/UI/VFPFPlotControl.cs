@@ -616,17 +616,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
             oYaxis.Min = 0;
         }
 
-        private double DetermineSpanValue(double dValue, int dMinorTickValue)
+        private double DetermineSpanValue(double dValue, int iMinorTickValue)
         {
             // Rounds up past the value to a multiple of the minor tick; for example, 60.4 rounds
             // to 61, 61 % 5 = 1, and 4 is added to give 65, while 37.2 becomes 38, which is
             // already even.
             double dSpanValue = (int)Math.Round(dValue + 1.0, 0);
 
-            var x = (int)dSpanValue % dMinorTickValue;
-            if (x != 0)
+            var iRemainder = (int)dSpanValue % iMinorTickValue;
+            if (iRemainder != 0)
             {
-                dSpanValue += dMinorTickValue - x;
+                dSpanValue += iMinorTickValue - iRemainder;
             }
 
             return dSpanValue;
