@@ -879,9 +879,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// Attempts to determine a good DecimalSpan value based off of a Value and a step size
         /// </summary>
         /// <param name="dValue"></param>
-        /// <param name="dSpan"></param>
+        /// <param name="iMinorTickValue"></param>
         /// <returns></returns>
-        private double DetermineSpanValue(double dValue, int dMinorTickValue)
+        private double DetermineSpanValue(double dValue, int iMinorTickValue)
         {
             //Create a rounded value of our Y + Some_Value
             //  Determine our remainder (Remainder) after div by 100
@@ -889,11 +889,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             //      Remainder!=0  FinalValue = (100 - Remainder) + Rounded Value
             double dSpanVal = 0;
             // The value is dValue + 1, rounded and truncated to an int, then rounded up to the
-            // next multiple of dMinorTickValue. For example, dValue 12.3 with a step of 5 gives
+            // next multiple of iMinorTickValue. For example, dValue 12.3 with a step of 5 gives
             // 13, remainder 3, so the result is 13 + 2 = 15. A step of 0 would divide by zero.
-            int nTenth = ((int)(dSpanVal = (int)Math.Round(dValue + 1, 0))) % dMinorTickValue;
-            if (nTenth != 0)
-                dSpanVal += (dMinorTickValue - nTenth);
+            int nRemainder = ((int)(dSpanVal = (int)Math.Round(dValue + 1, 0))) % iMinorTickValue;
+            if (nRemainder != 0)
+                dSpanVal += (iMinorTickValue - nRemainder);
 
             return dSpanVal;
         }
