@@ -526,7 +526,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 double dBasekVSqrd = dkVBase * dkVBase;
                 double dkVA = dMVA * 1000.0;
-                double nReferenceHertz = 60.0;
+                double dReferenceHertz = 60.0;
 
                 switch (m_oModel.Configuration)
                 {
@@ -549,7 +549,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 case EConfiguration.ZIG_ZAG:
                 {
                     if (dBasekVSqrd > 0.0)
-                        dPercentImpedance = dSum * dkVA / (dBasekVSqrd * nReferenceHertz);
+                        dPercentImpedance = dSum * dkVA / (dBasekVSqrd * dReferenceHertz);
 
                     // The sign is dropped, so negative summed readings still give a positive
                     // percent.
