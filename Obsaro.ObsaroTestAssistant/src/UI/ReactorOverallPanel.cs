@@ -284,9 +284,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void grid1_SelectionChanged(object sender, GridSelectionChangedEventArgs e)
         {
             // required code 
-            List<int> li = grid1.SelectedRows;
+            List<int> cSelectedRows = grid1.SelectedRows;
 
-            if (li.Count > 0)
+            if (cSelectedRows.Count > 0)
             {
                 // RUNNING CODE
                 //
@@ -295,14 +295,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Unselect first ungrouped (not in list)
                 // 
                 // Find first grouped
-                for (int i = 0; i < li.Count; i++)
+                for (int i = 0; i < cSelectedRows.Count; i++)
                 {
                     // Rows outside every group, such as the calculated rows 6, 11 and 16, are
                     // dropped until the first grouped row is found. That row decides the group and
                     // the connection for the rest.
-                    if (this.FindGrouping(li[i]) == null)
+                    if (this.FindGrouping(cSelectedRows[i]) == null)
                     {
-                        this.grid1.UnSelectRow(li[i]);
+                        this.grid1.UnSelectRow(cSelectedRows[i]);
                     }
                     else
                     {
@@ -314,20 +314,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (iFirstIndex != -1)
                 {
                     // Unselect all other rows that don't have the same connection
-                    int iFirstTestrow = 1 + this.GridRowToTestRow(li[iFirstIndex]);
+                    int iFirstTestrow = 1 + this.GridRowToTestRow(cSelectedRows[iFirstIndex]);
                     // Here the key is the 1-based test index as a string, so grid row 8 (test 4)
                     // looks up "5". A missing key throws KeyNotFoundException.
                     string[] sFirstConnection = this.m_oConnections[ iFirstTestrow.ToString()];
 
-                    for (int i = iFirstIndex + 1; i < li.Count; i++)
+                    for (int i = iFirstIndex + 1; i < cSelectedRows.Count; i++)
                     {
-                        if (this.FindGrouping(li[i]) == null)
+                        if (this.FindGrouping(cSelectedRows[i]) == null)
                         {
-                            this.grid1.UnSelectRow(li[i]);
+                            this.grid1.UnSelectRow(cSelectedRows[i]);
                         }
                         else
                         {
-                            int iCurrentTestrow = 1 + this.GridRowToTestRow(li[i]);
+                            int iCurrentTestrow = 1 + this.GridRowToTestRow(cSelectedRows[i]);
                             string[] sCurrentConnection = this.m_oConnections[ iCurrentTestrow.ToString()];
 
                             for (int j = 0; j < sCurrentConnection.Length; j++)
@@ -337,7 +337,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                 // wired the same way.
                                 if (sCurrentConnection[j] != sFirstConnection[j])
                                 {
-                                    this.grid1.UnSelectRow(li[i]);
+                                    this.grid1.UnSelectRow(cSelectedRows[i]);
                                     break;
                                 }
                             }
@@ -928,7 +928,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <returns></returns>
         private List<int> GridRowToDisplayRow()
         {
-            List<int> li = new List<int>();
+            List<int> cDisplayRows = new List<int>();
 
             // Requires at least one selected row; it is reached only after ValidateRows has
             // passed.
@@ -939,11 +939,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Convert from grid selection of arbitrary rows, to an actual row number by converting from the displayrow, to the grid row number
                 if (cixGroup.Contains(sel))
                 {
-                    li.Add(this.GetLabelRowNumber(sel));
+                    cDisplayRows.Add(this.GetLabelRowNumber(sel));
                 }
             }
 
-            return li;
+            return cDisplayRows;
         }
 
         private int GridRowToTestRow(int iGridRow)
@@ -965,11 +965,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private List<int> FindGrouping(int iIdx)
         {
-            foreach (List<int> t in m_cGroups)
+            foreach (List<int> cGroup in m_cGroups)
             {
-                if (t.Contains(iIdx))
+                if (cGroup.Contains(iIdx))
                 {
-                    return t;
+                    return cGroup;
                 }
             }
 
@@ -986,7 +986,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private int[] GetSelectedRowsForTest()
         {
             // Step one: count selected.
-            List<int> iDatas = new List<int>();
+            List<int> cTestRows = new List<int>();
             // Requires at least one selected row; it is reached only after ValidateRows has
             // passed.
             List<int> cixGroup = this.FindGrouping(this.grid1.SelectedRows[0]);
@@ -997,11 +997,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // Step Tw: place the found indexes into the array.
                 if (cixGroup.Contains(this.grid1.SelectedRows[i]))
                 {
-                    iDatas.Add(GridRowToTestRow(this.grid1.SelectedRows[i]));
+                    cTestRows.Add(GridRowToTestRow(this.grid1.SelectedRows[i]));
                 }
             }
 
-            return iDatas.ToArray();
+            return cTestRows.ToArray();
         }
 
         /// <summary>
