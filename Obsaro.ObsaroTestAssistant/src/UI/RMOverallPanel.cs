@@ -1130,7 +1130,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // Slot 0 of the mapping is the rotor row and slots 1 to N are the generator rows.
             // After a resync m_iLastDisplayRowNumber is N + 1, the highest number shown in CNUMS.
-            RunTest f = new RunTest(
+            RunTest oRunTestDlg = new RunTest(
                 this.grid1
                 , ERowSelectionMode.Multiple
                 , m_iSelectableDisplayRowToGridRowMapping
@@ -1138,7 +1138,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 , m_cAllRowGroupings
                 , 1);
 
-            if (f.ShowDialog() == DialogResult.OK)
+            if (oRunTestDlg.ShowDialog() == DialogResult.OK)
             {
                 // RunButton_Clicked reads grid1.SelectedRows, so the selection present when the
                 // dialog returns OK is what runs.
