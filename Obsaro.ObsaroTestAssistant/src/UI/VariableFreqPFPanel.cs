@@ -1258,8 +1258,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             // The dialog needs the display-to-grid mapping and the last display row to turn typed
             // row numbers into grid rows. OK then runs the normal run path.
-            RunTest r = new RunTest(VFPFSetupGrid, ERowSelectionMode.Multiple, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber);
-            if (r.ShowDialog() == DialogResult.OK)
+            RunTest oRunTestDlg = new RunTest(VFPFSetupGrid, ERowSelectionMode.Multiple, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber);
+            if (oRunTestDlg.ShowDialog() == DialogResult.OK)
             {
                 RunButton_Clicked(null, null);
             }
