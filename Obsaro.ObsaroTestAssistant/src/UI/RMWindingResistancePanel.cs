@@ -119,15 +119,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
          ((StyledGrid)oGrid)[RWINDINGSDATA5, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
          ((StyledGrid)oGrid)[RWINDINGSDATA6, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
 
-         RMWindingResistanceTest o = m_oModel.GetRMWindingResistanceTest();
+         RMWindingResistanceTest oTest = m_oModel.GetRMWindingResistanceTest();
          
-         BindOneWRTestRow(RROTORDATA, o.RotorTestRow, oGrid);
+         BindOneWRTestRow(RROTORDATA, oTest.RotorTestRow, oGrid);
 
          // Winding rows are bound in the order of TestRows, starting at row 8. The designer lays
          // out only rows 8 to 13 (RowCount is 13), labelled A, B, C, A', B', C'. The list order
          // must match those labels, and at most six rows fit.
          int ixRow = RWINDINGSDATA1;
-         foreach ( RMWindingResistenceTestRow oRow in o.TestRows )
+         foreach ( RMWindingResistenceTestRow oRow in oTest.TestRows )
          {
             this.BindOneWRTestRow(ixRow, oRow, oGrid);
             ixRow++;
