@@ -96,7 +96,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // row of the first grid list before the grid is refreshed.
                     if (m_bIsResonatorTest && m_oInstrument is M7x00Instrument)
                     {
-                        M7x00Instrument m = (M7x00Instrument)m_oInstrument;
+                        M7x00Instrument oM7Instrument = (M7x00Instrument)m_oInstrument;
 
                         //firstly update the TestType in the TestPlan to indicate if
                         //testing Primary or Secondary resonator
@@ -104,7 +104,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         {
                             if (r.Label == SR.TestPlanLabel_TestType)
                             {
-                                EInstrumentTestMode eMode = m.ResonatorTuningTestType;
+                                EInstrumentTestMode eMode = oM7Instrument.ResonatorTuningTestType;
                                 r.Value = Obsaro.SFRA6DataModel.Dta7DataModelLib.Localizer.EnumString(typeof(EInstrumentTestMode), eMode);
                             }
                         }
