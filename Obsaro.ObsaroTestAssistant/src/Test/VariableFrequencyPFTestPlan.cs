@@ -37,9 +37,9 @@ namespace Obsaro.ObsaroTestAssistant.Test
             List<VFPFTestResults> vfpfTestResults_list = new List<VFPFTestResults>();
             List<VFPFTestParameters> vfpfTestParameters_list = new List<VFPFTestParameters>();
 
-            for (int rows = 0; rows < cSelectedRows.Count; rows++)
+            for (int ixSelected = 0; ixSelected < cSelectedRows.Count; ixSelected++)
             {
-                int selectedRow = cSelectedRows[rows];
+                int selectedRow = cSelectedRows[ixSelected];
 
                 double startFreq = m_cVFPFTest[selectedRow].StartFrequency;
                 double stopFreq = m_cVFPFTest[selectedRow].StopFrequency;
@@ -108,7 +108,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                         VFPFTestParameters oParams = new VFPFTestParameters(m_cVFPFTest[selectedRow].RequestedTestkV, m_cVFPFTest[selectedRow].GetCircuitDescription(eHVMode), (float)dFrequency);
                         // GridRow comes from the parallel cGridRows list by loop position, so it
                         // must have one entry per selected row.
-                        oParams.GridRow = cGridRows[rows];
+                        oParams.GridRow = cGridRows[ixSelected];
                         oParams.TestRow = selectedRow;
                         vfpfTestParameters_list.Add(oParams);
 
