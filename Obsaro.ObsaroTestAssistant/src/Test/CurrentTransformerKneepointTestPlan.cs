@@ -46,9 +46,9 @@ namespace Obsaro.ObsaroTestAssistant.Test
             List<KneepointTestResults> ctKneepointTestResults_list = new List<KneepointTestResults>();
             List<KneepointTestParameters> ctKneepointTestParameters_list = new List<KneepointTestParameters>();
 
-            for (int rows = 0; rows < cSelectedRows.Count; rows++)
+            for (int ixSelected = 0; ixSelected < cSelectedRows.Count; ixSelected++)
             {
-                int selectedRow = cSelectedRows[rows];
+                int selectedRow = cSelectedRows[ixSelected];
                 CurrentTransformerKneepointTest oCurrentTransformerKneepointTest = m_cCTKneepointTest[selectedRow];
 
                 double dStopKiloVolt = oCurrentTransformerKneepointTest.MaxkV;
@@ -65,7 +65,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oParams.MaxkV = oCurrentTransformerKneepointTest.MaxkV;
                     oParams.MaxA = oCurrentTransformerKneepointTest.MaxA;
                     oParams.VoltagePoint_kV = dKiloVolts;
-                    oParams.GridRow = cGridRows[rows];
+                    oParams.GridRow = cGridRows[ixSelected];
                     oParams.TestRow = selectedRow;
                     ctKneepointTestParameters_list.Add(oParams);
 
