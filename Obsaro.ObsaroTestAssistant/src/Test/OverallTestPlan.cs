@@ -879,12 +879,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
             if ((cTestRows != null) &&
                 (cGridRows != null))
             {
-                foreach (PowerFactorTestParameters cTestParam in cPFTestParams)
+                foreach (PowerFactorTestParameters oTestParam in cPFTestParams)
                 {
                     // Assumes cTestRows and cGridRows each hold at least as many entries as there
                     // are parameter sets.
-                    cTestParam.TestRow = cTestRows[iIndex];
-                    cTestParam.GridRow = cGridRows[iIndex];
+                    oTestParam.TestRow = cTestRows[iIndex];
+                    oTestParam.GridRow = cGridRows[iIndex];
                     iIndex++;
                 }
             }
