@@ -178,9 +178,9 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // Set up the IWC data
                 CorrectedPowerFactorTestBase[] cIwcTestParams = new CorrectedPowerFactorTestBase[cResults.Length];
                 int i = 0;
-                foreach (var cOverallTest in cTestRows)
+                foreach (var oOverallTest in cTestRows)
                 {
-                    cIwcTestParams[i++] = cOverallTest.CapBankOverallTest;
+                    cIwcTestParams[i++] = oOverallTest.CapBankOverallTest;
                 }
 
                 // Open the manual data dialog
