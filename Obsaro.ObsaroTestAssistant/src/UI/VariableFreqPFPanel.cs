@@ -1091,10 +1091,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else
             {
-                int c = 0;
+                int ixRow = 0;
                 foreach (int row in cInvalidRows)
                 {
-                    if (c != cInvalidRows.Count - 1)
+                    if (ixRow != cInvalidRows.Count - 1)
                     {                        
                         invalidRows.Append(row).Append(", ");
                     }
@@ -1107,7 +1107,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         }
                         invalidRows.Append(LocalizedStrings.SR.TestPlanDiag_ErrorAnd).Append(" ").Append(row);
                     }                    
-                    c++;
+                    ixRow++;
                 }                
             }
 
