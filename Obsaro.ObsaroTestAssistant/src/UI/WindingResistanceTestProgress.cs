@@ -176,8 +176,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             Grid2.SetBaseStyle(EGridBaseStyle.HeadingColLeftJustify, GridRangeInfo.Cells(2, 1, 3, 1));
             Grid2.SetBaseStyle(EGridBaseStyle.ColLeftJustify, GridRangeInfo.Cells(2, 2, 3, 2));
 
-            Grid2[2, 1].Text = SR.TestProgress_LossWatts;
-            Grid2[3, 1].Text = SR.TestProgress_SamplingDuration;
+            Grid2[RWATTS, CLABEL].Text = SR.TestProgress_LossWatts;
+            Grid2[RSAMPLINGDURATION, CLABEL].Text = SR.TestProgress_SamplingDuration;
 
             Grid2.EndUpdate(false);
             // The grid starts hidden.
@@ -186,12 +186,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         protected override void UpdateTestResultsGrid(TestResults oTestResults)
         {
-            Grid2[2, 2].Text = string.Format("{0:0.000}", oTestResults.Watts);
+            Grid2[RWATTS, CVALUE].Text = string.Format("{0:0.000}", oTestResults.Watts);
 
             // Sampling duration exists only on WindingResistanceTestResults; other result types
             // leave that cell as it was.
             if (oTestResults is WindingResistanceTestResults)
-                Grid2[3, 2].Text = ((WindingResistanceTestResults)oTestResults).SamplingDuration.ToString();
+                Grid2[RSAMPLINGDURATION, CVALUE].Text = ((WindingResistanceTestResults)oTestResults).SamplingDuration.ToString();
         }
 
     }
