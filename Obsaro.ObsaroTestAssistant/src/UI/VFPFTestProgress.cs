@@ -19,8 +19,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         /// <summary>
         /// Row index in Grid2 that holds the milliwatt value; InitializeGrid2 and
-        /// UpdateTestResultsGrid write that row as the literal 3, so this constant and those
-        /// indices must change together.
+        /// UpdateTestResultsGrid write that row by this constant.
         /// </summary>
         protected const int RMILLIWATTS = 3;
 
@@ -141,8 +140,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             this.Grid2.SetBaseStyle(EGridBaseStyle.GroupHeader, GridRangeInfo.Cells(2, 1, 3, 1));
             this.Grid2.SetBaseStyle(EGridBaseStyle.Data, GridRangeInfo.Cells(2, 2, 3, 2));
 
-            this.Grid2[2, 1].Text = SR.TestProgress_MeasuredFrequency;
-            this.Grid2[3, 1].Text = SR.TestProgress_Milliwatts;
+            this.Grid2[RFREQUENCY, CLABEL].Text = SR.TestProgress_MeasuredFrequency;
+            this.Grid2[RMILLIWATTS, CLABEL].Text = SR.TestProgress_Milliwatts;
 
             this.Grid2.EndUpdate(false);
         }
@@ -221,11 +220,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             VFPFTestResults oVFPFTestResults = (VFPFTestResults)oTestResults;
             // Frequency is rounded to 5 decimals before formatting, e.g. 59.9999987 becomes
             // 59.99999 Hz.
-            this.Grid2[2, 2].Text = String.Format(SR.TestProgress_FormattedHertz, Math.Round(oVFPFTestResults.ActualFrequency, 5));
+            this.Grid2[RFREQUENCY, CVALUE].Text = String.Format(SR.TestProgress_FormattedHertz, Math.Round(oVFPFTestResults.ActualFrequency, 5));
             if (bShowElectricalValues)
             {
                 // Watts times 1000 gives mW; for example 0.0123456 W is shown as "12.346".
-                this.Grid2[3, 2].Text = (oTestResults.Watts * 1000.0).ToString("0.000");
+                this.Grid2[RMILLIWATTS, CVALUE].Text = (oTestResults.Watts * 1000.0).ToString("0.000");
             }
         }
 
