@@ -206,17 +206,17 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             for (int iResult = 0; iResult < iNumberTested; iResult++)
             {
-                ConfigurablePowerFactorTest cTestRowResults = cMiscOverallTestRows[cPFTestParams[iResult].TestRow];
+                ConfigurablePowerFactorTest oTestRow = cMiscOverallTestRows[cPFTestParams[iResult].TestRow];
                 // Only on an M4100 instrument, results not referenced to 10 kV have their power
                 // factor recomputed from the actual values before they are stored.
                 if (!cPFTestParams[iResult].ReferenceTo10kV && DTAInstrument.SelectedInstrument is M4100Instrument)
                 {
                     RecalculatePowerFactorForActualValues(cPFTestResults[iResult]);
                 }
-                UpdatePowerFactorResults(cTestRowResults, cPFTestResults[iResult]);
+                UpdatePowerFactorResults(oTestRow, cPFTestResults[iResult]);
                 // Inductance is copied separately because it is not part of the common result
                 // update.
-                cTestRowResults.Inductance = cPFTestResults[iResult].Inductance;
+                oTestRow.Inductance = cPFTestResults[iResult].Inductance;
             }
 
             CalculateResults();

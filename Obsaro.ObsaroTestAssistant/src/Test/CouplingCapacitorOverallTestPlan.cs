@@ -92,8 +92,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // short, later rows keep their previous values.
             for (int iResult = 0; iResult < iNumberTested; iResult++)
             {
-                CouplingCapacitorOverallTest cTestRowResults = cCapacitorTestRows[cPFTestParams[iResult].TestRow];
-                UpdatePowerFactorResults(cTestRowResults, cPFTestResults[iResult]);
+                CouplingCapacitorOverallTest oTestRow = cCapacitorTestRows[cPFTestParams[iResult].TestRow];
+                UpdatePowerFactorResults(oTestRow, cPFTestResults[iResult]);
             }
 
             CalculateResults();

@@ -94,8 +94,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             for (int iResult = 0; iResult < iNumberTested; iResult++)
             {
-                CurrentTransformerOverallTest cTestRowResults = cCurrentTransformerOverallTestRows[cPFTestParams[iResult].TestRow];
-                UpdatePowerFactorResults(cTestRowResults, cPFTestResults[iResult]);
+                CurrentTransformerOverallTest oTestRow = cCurrentTransformerOverallTestRows[cPFTestParams[iResult].TestRow];
+                UpdatePowerFactorResults(oTestRow, cPFTestResults[iResult]);
             }
 
             CalculateResults();

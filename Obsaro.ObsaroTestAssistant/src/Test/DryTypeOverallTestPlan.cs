@@ -144,8 +144,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 // TestRow maps each result slot back to its row in cAllTestRows, so results land
                 // on the right row after sorting.
-                DryTypeOverallTest cTestRowResults = cAllTestRows[cPFTestParams[iResult].TestRow];
-                UpdatePowerFactorResults(cTestRowResults, cPFTestResults[iResult]);
+                DryTypeOverallTest oTestRow = cAllTestRows[cPFTestParams[iResult].TestRow];
+                UpdatePowerFactorResults(oTestRow, cPFTestResults[iResult]);
             }
 
             // Derived rows are recomputed after every run, including runs that covered only some
