@@ -384,9 +384,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 			else
 			{
-				SurgeArresterMfgLookup cSurgeArresterMfgLookup = m_cMfgCodeDictionary[m_sSelectedMfgCode];
-				m_iFirstDisplayedCatalogRecord = cSurgeArresterMfgLookup.FirstIdx;
-				m_iLastDisplayedCatalogRecord = cSurgeArresterMfgLookup.LastIdx;
+				SurgeArresterMfgLookup oSurgeArresterMfgLookup = m_cMfgCodeDictionary[m_sSelectedMfgCode];
+				m_iFirstDisplayedCatalogRecord = oSurgeArresterMfgLookup.FirstIdx;
+				m_iLastDisplayedCatalogRecord = oSurgeArresterMfgLookup.LastIdx;
 			}
 			PopulateGridAndFilterDropLists(m_cSurgeArresterInfo, m_iFirstDisplayedCatalogRecord, m_iLastDisplayedCatalogRecord);
 		}
@@ -398,16 +398,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			m_bLoadingComboBoxes = true;
 			comboMfgFilter.Sorted = true;
-			MfgCodeToMfgName cMfgCodeMfg = new MfgCodeToMfgName();
-			cMfgCodeMfg.MfgCode = "AllMfgs";
-			cMfgCodeMfg.MfgName = string.Empty;
-			comboMfgFilter.Items.Add(cMfgCodeMfg);
+			MfgCodeToMfgName oMfgCodeMfg = new MfgCodeToMfgName();
+			oMfgCodeMfg.MfgCode = "AllMfgs";
+			oMfgCodeMfg.MfgName = string.Empty;
+			comboMfgFilter.Items.Add(oMfgCodeMfg);
 			foreach( KeyValuePair<string, SurgeArresterMfgLookup> kvp in m_cMfgCodeDictionary)
 			{
-				cMfgCodeMfg = new MfgCodeToMfgName();
-				cMfgCodeMfg.MfgCode = kvp.Key;
-				cMfgCodeMfg.MfgName = kvp.Value.LongMfgName;
-				comboMfgFilter.Items.Add(cMfgCodeMfg);
+				oMfgCodeMfg = new MfgCodeToMfgName();
+				oMfgCodeMfg.MfgCode = kvp.Key;
+				oMfgCodeMfg.MfgName = kvp.Value.LongMfgName;
+				comboMfgFilter.Items.Add(oMfgCodeMfg);
 			}
 			comboMfgFilter.DisplayMember = "MfgName";
 			comboMfgFilter.ValueMember = "MfgCode";
@@ -471,33 +471,33 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			List<String> cUnitNumbers = new List<string>();
 			for( int idx = iFirstRecord; idx <= iLastRecord; idx++)
 			{
-				SurgeArresterInfo cSurgeArresterInfo = cSAInfo[idx];
-				if( cSurgeArresterInfo.OverallCatalogNumber.Equals(m_sSelectedOverallNum) || m_sSelectedOverallNum.Equals(SR.ArresterDlg_AllOverallNumbers))
+				SurgeArresterInfo oSurgeArresterInfo = cSAInfo[idx];
+				if( oSurgeArresterInfo.OverallCatalogNumber.Equals(m_sSelectedOverallNum) || m_sSelectedOverallNum.Equals(SR.ArresterDlg_AllOverallNumbers))
 				{
-					if( cSurgeArresterInfo.UnitCatalogNumber.Equals(m_sSelectedUnitNum) || m_sSelectedUnitNum.Equals(SR.ArresterDlg_AllUnitNumbers))
+					if( oSurgeArresterInfo.UnitCatalogNumber.Equals(m_sSelectedUnitNum) || m_sSelectedUnitNum.Equals(SR.ArresterDlg_AllUnitNumbers))
 					{
 						// Records whose manufacturer is not in the dictionary are neither listed
 						// nor offered in the number lists.
-						if( m_cMfgCodeDictionary.ContainsKey(cSurgeArresterInfo.MfgCode.ToUpper()))
+						if( m_cMfgCodeDictionary.ContainsKey(oSurgeArresterInfo.MfgCode.ToUpper()))
 						{
 							grid1.RowCount = grid1.RowCount + 1;
 							grid1.SetBaseStyle(Obsaro.UI.Grid.EGridBaseStyle.Double, GridRangeInfo.Row(iCurrentRow));
-							grid1[iCurrentRow, 0].Tag = cSurgeArresterInfo.MasterRecordIdx;
-							grid1[iCurrentRow, CMFG].Text = m_cMfgCodeDictionary[cSurgeArresterInfo.MfgCode.ToUpper()].LongMfgName;
-							grid1[iCurrentRow, COVERALLCATNUM].Text = cSurgeArresterInfo.OverallCatalogNumber;
-							grid1[iCurrentRow, CUNITCATNUM].Text = cSurgeArresterInfo.UnitCatalogNumber;
-							grid1[iCurrentRow, CTYPE].Text = cSurgeArresterInfo.AppType;
-							grid1[iCurrentRow, CMISC].Text = cSurgeArresterInfo.MiscInfo;
-							grid1[iCurrentRow, CSTACKPOSITION].Text = cSurgeArresterInfo.StackPosition.ToString();
-							grid1[iCurrentRow, CRATEDKV].Text = cSurgeArresterInfo.KVRating.ToString();
-							grid1[iCurrentRow, CTESTKV].Text = cSurgeArresterInfo.KVTest.ToString();
+							grid1[iCurrentRow, 0].Tag = oSurgeArresterInfo.MasterRecordIdx;
+							grid1[iCurrentRow, CMFG].Text = m_cMfgCodeDictionary[oSurgeArresterInfo.MfgCode.ToUpper()].LongMfgName;
+							grid1[iCurrentRow, COVERALLCATNUM].Text = oSurgeArresterInfo.OverallCatalogNumber;
+							grid1[iCurrentRow, CUNITCATNUM].Text = oSurgeArresterInfo.UnitCatalogNumber;
+							grid1[iCurrentRow, CTYPE].Text = oSurgeArresterInfo.AppType;
+							grid1[iCurrentRow, CMISC].Text = oSurgeArresterInfo.MiscInfo;
+							grid1[iCurrentRow, CSTACKPOSITION].Text = oSurgeArresterInfo.StackPosition.ToString();
+							grid1[iCurrentRow, CRATEDKV].Text = oSurgeArresterInfo.KVRating.ToString();
+							grid1[iCurrentRow, CTESTKV].Text = oSurgeArresterInfo.KVTest.ToString();
 							iCurrentRow++;
 							// The lists are built only from rows actually listed, so they offer
 							// only values that match the current filters.
 							if( m_bReloadOverallCombo)
-								cOverallNumbers.Add(cSurgeArresterInfo.OverallCatalogNumber);
+								cOverallNumbers.Add(oSurgeArresterInfo.OverallCatalogNumber);
 							if( m_bReloadUnitCombo)
-								cUnitNumbers.Add(cSurgeArresterInfo.UnitCatalogNumber);
+								cUnitNumbers.Add(oSurgeArresterInfo.UnitCatalogNumber);
 						}
 					}
 				}
