@@ -40,7 +40,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         #region Members
 
-        VflrPhase m_cVflrPhase;
+        VflrPhase m_oVflrPhase;
 
         #endregion
 
@@ -58,13 +58,13 @@ namespace Obsaro.ObsaroTestAssistant.Test
                                   int iGridRow,
                                   Obsaro.DtaCommon.EHVMode eHVMode)
         {
-            m_cVflrPhase = oVflrPhase;
+            m_oVflrPhase = oVflrPhase;
             var iRow = 0;
             List<VflrTestResults> cResults = new List<VflrTestResults>();
             List<VflrTestParameters> cParameters = new List<VflrTestParameters>();
 
-            double dStart = m_cVflrPhase.StartFrequency;
-            double dStop = m_cVflrPhase.StopFrequency;
+            double dStart = m_oVflrPhase.StartFrequency;
+            double dStop = m_oVflrPhase.StopFrequency;
             bool bAscending = true;
             // The points are filtered over an ascending range, so the bounds are swapped here and
             // bAscending records the requested direction for later.
@@ -77,7 +77,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             }
 
             List<double> cFrequencyPoints = new List<double>();
-            if (m_cVflrPhase.FrequencyPoints == null || m_cVflrPhase.FrequencyPoints.Length == 0)
+            if (m_oVflrPhase.FrequencyPoints == null || m_oVflrPhase.FrequencyPoints.Length == 0)
             {
                 // When the phase has no explicit points, the full default set is used as it is,
                 // and the start and stop range is not applied.
@@ -85,7 +85,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             }
             else
             {
-                foreach (var d in m_cVflrPhase.FrequencyPoints)
+                foreach (var d in m_oVflrPhase.FrequencyPoints)
                 {
                     // Explicit points outside the start and stop range, ends included, are
                     // dropped.
@@ -111,8 +111,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
             if (cFrequencyPoints[0] < 20)
             {
                 VflrTestParameters param = new VflrTestParameters(
-                    m_cVflrPhase.RequestedTestkV,
-                    m_cVflrPhase.GetVlfrCircuitDescription(eHVMode),
+                    m_oVflrPhase.RequestedTestkV,
+                    m_oVflrPhase.GetVlfrCircuitDescription(eHVMode),
                     100.0F);
                 // The added 100 Hz point comes first and is flagged so that its result is skipped
                 // when results are stored.
@@ -130,8 +130,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
             foreach (double dFrequency in cFrequencyPoints)
             {
                 VflrTestParameters param = new VflrTestParameters(
-                    m_cVflrPhase.RequestedTestkV,
-                    m_cVflrPhase.GetVlfrCircuitDescription(eHVMode),
+                    m_oVflrPhase.RequestedTestkV,
+                    m_oVflrPhase.GetVlfrCircuitDescription(eHVMode),
                     (float)dFrequency);
                 param.GridRow = iGridRow;
                 param.TestRow = iSelectedRow;
@@ -190,7 +190,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 if (!cTestResults[i].InitializingInstrument)
                 {
-                    var phase1 = m_cVflrPhase;
+                    var phase1 = m_oVflrPhase;
                     // The earlier results for the phase are cleared once, just before the first
                     // new result is stored, and only when at least one real point was tested.
                     if (phase != phase1)
