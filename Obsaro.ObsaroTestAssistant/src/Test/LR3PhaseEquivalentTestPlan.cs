@@ -140,12 +140,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     cTestResults[ndx].Reactance = cLREqTest[ndx].LRResultsFields.Reactance;
                     cTestResults[ndx].PowerFactor = cLREqTest[ndx].LRResultsFields.Pfm;
                 }
-                ManualLReactanceDialog cManualDialog = new ManualLReactanceDialog(cTestParameters, cTestResults, true);
-                dialogResult = cManualDialog.ShowDialog();
+                ManualLReactanceDialog oManualDialog = new ManualLReactanceDialog(cTestParameters, cTestResults, true);
+                dialogResult = oManualDialog.ShowDialog();
                 // Manual entry treats every selected row as tested, so all rows are written back
                 // after OK.
                 ndxTestResults = cTestResults.Length;
-                cManualDialog.Dispose();
+                oManualDialog.Dispose();
             }
             else
             {
