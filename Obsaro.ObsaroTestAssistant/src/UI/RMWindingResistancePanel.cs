@@ -112,12 +112,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
       /// </summary>
       private void ResyncTestGridToModel( BoundGrid oGrid, bool bPreserveColumnWidths )
       {
-         ((StyledGrid)oGrid)[RWINDINGSDATA1, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
-         ((StyledGrid)oGrid)[RWINDINGSDATA2, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
-         ((StyledGrid)oGrid)[RWINDINGSDATA3, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
-         ((StyledGrid)oGrid)[RWINDINGSDATA4, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
-         ((StyledGrid)oGrid)[RWINDINGSDATA5, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
-         ((StyledGrid)oGrid)[RWINDINGSDATA6, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
+         oGrid[RWINDINGSDATA1, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
+         oGrid[RWINDINGSDATA2, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
+         oGrid[RWINDINGSDATA3, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
+         oGrid[RWINDINGSDATA4, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
+         oGrid[RWINDINGSDATA5, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
+         oGrid[RWINDINGSDATA6, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
 
          RMWindingResistanceTest oTest = m_oModel.GetRMWindingResistanceTest();
          
