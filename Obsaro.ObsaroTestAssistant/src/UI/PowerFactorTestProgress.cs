@@ -269,9 +269,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         {
             if (m_bIsResonatorTest == false)
             {
-                ((GridControl)Grid2)[2, 2].Text = oTestResults.MilliAmpsForMeters.ToString("0.000");
-                ((GridControl)Grid2)[3, 2].Text = oTestResults.Watts.ToString("0.000");
-                ((GridControl)Grid2)[4, 2].Text = oTestResults.OutputMilliAmps.ToString("0.000");
+                Grid2[2, 2].Text = oTestResults.MilliAmpsForMeters.ToString("0.000");
+                Grid2[3, 2].Text = oTestResults.Watts.ToString("0.000");
+                Grid2[4, 2].Text = oTestResults.OutputMilliAmps.ToString("0.000");
             }
             else
             {
@@ -292,11 +292,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     dPF = 0;
                 }
 
-                ((GridControl)Grid2)[2, 2].Text = dPF.ToString("0.000");
+                Grid2[2, 2].Text = dPF.ToString("0.000");
 
                 //dCapacitance and dWatts are converted already to display
-                ((GridControl)Grid2)[4, 2].Text = oTestResults.Capacitance.ToString("0.0");
-                ((GridControl)Grid2)[3, 2].Text = oTestResults.Watts.ToString("0.000");
+                Grid2[4, 2].Text = oTestResults.Capacitance.ToString("0.0");
+                Grid2[3, 2].Text = oTestResults.Watts.ToString("0.000");
             }
         }
     }
