@@ -329,7 +329,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 grid1.SetBaseStyle(EGridBaseStyle.RowHeaderLeft, GridRangeInfo.Cell(ixRow, CFIRST));
 
                 DateTime dNewest = DataModel.NullDate();
-                ((GridControl)grid1)[ixRow, CBANR].Tag = eTestNames[ixTest];
+                grid1[ixRow, CBANR].Tag = eTestNames[ixTest];
 
                 int nCount = 0;
                     // On an SFRA model the SFRA row counts the combined SFRA tests. Every other
