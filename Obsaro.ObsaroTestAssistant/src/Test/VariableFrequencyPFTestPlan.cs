@@ -229,8 +229,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             // 325 Hz is inserted only when both 220 and 400 are on the grid. Sort() puts it in
             // ascending place even if the grid was generated descending.
-            int indx1 = freqList.IndexOf(325);
-            if (indx1 < 0)
+            int indx325 = freqList.IndexOf(325);
+            if (indx325 < 0)
             {
                 // then we don't have it in the list, so see if we can put it in
                 int indx220 = freqList.IndexOf(220);
@@ -244,10 +244,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
             }
 
             // A 100 Hz grid point is replaced by 110 Hz. Only the first match is changed.
-            int indx95 = freqList.IndexOf(100);
-            if (indx95 >= 0)
+            int indx100 = freqList.IndexOf(100);
+            if (indx100 >= 0)
             {
-                freqList[indx95] = 110;
+                freqList[indx100] = 110;
             }
 
             // if its requested as the "full range"
