@@ -177,9 +177,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // m_eTestRowCircuits is filled in ResyncGridToModel. A run before the first resync
             // would pass null.
             OverallTestPlan vrTestPlan = new OverallTestPlan(m_oModel, m_eTestRowCircuits);
-            bool bMeasure = vrTestPlan.TestSequencer(selectedGridRows, m_oModel.CurrentSessionApparatus.OverallTests, this.GridRowToDisplayRow());
             // Completion is reported only when the sequencer says a measurement took place.
-            if (bMeasure)
+            if (vrTestPlan.TestSequencer(selectedGridRows, m_oModel.CurrentSessionApparatus.OverallTests, this.GridRowToDisplayRow()))
                 DtaDispatcher.TestCompleted();
 
             HighLightSelectedRows(grid1, selectedDisplayRows, RFIRST);
