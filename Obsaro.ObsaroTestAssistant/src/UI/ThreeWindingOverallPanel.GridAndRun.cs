@@ -19,8 +19,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
     {
         public override void F2RunTest()
         {
-            RunTest f = new RunTest(grid1, ERowSelectionMode.Multiple, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber, m_cGroups);
-            if (f.ShowDialog() == DialogResult.OK)
+            RunTest oRunTestDlg = new RunTest(grid1, ERowSelectionMode.Multiple, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber, m_cGroups);
+            if (oRunTestDlg.ShowDialog() == DialogResult.OK)
                 RunButton_Clicked(null, null);
         }
 
