@@ -923,10 +923,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // Calculate our scaling factor between our length 
             double dScaleFactor = CalculateDoubleToIntScaleFactor(dYValues);
             // Convert our yvalues to a rawscaled integer
-            int[] dScaledYValues = ConvertDoubleToScaledIntegerArray(dYValues, dScaleFactor);
+            int[] iScaledYValues = ConvertDoubleToScaledIntegerArray(dYValues, dScaleFactor);
 
             // Assign our scaled values
-            oSigInfo.RawData = dScaledYValues;
+            oSigInfo.RawData = iScaledYValues;
             oSigInfo.RawScale = dScaleFactor;
 
             // Calculate our min/max after setting our rawscale/rawdata values.
@@ -936,7 +936,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // from the truncated integers, so PlotDataMin and PlotDataMax track the stored raw
             // data rather than the original doubles.
             int nMax = Int32.MaxValue;
-            if (dScaledYValues.Length > 0)
+            if (iScaledYValues.Length > 0)
             {
                 nMin = Int32.MaxValue;
                 nMax = Int32.MinValue;
