@@ -253,40 +253,40 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // Determine what rows are allowed to be selected at any one time
         private void grid1_SelectionChanged(object sender, GridSelectionChangedEventArgs e)
         {
-            List<int> iSelectedRows = grid1.SelectedRows;
-            if (iSelectedRows.Count > 0)
+            List<int> cSelectedRows = grid1.SelectedRows;
+            if (cSelectedRows.Count > 0)
             {
                 int iGroupIdx = -1;
                 int iWhichGroup = -1;
 
                 // Pare down to the first selection made group
-                for (int iIdx = 0; iIdx < iSelectedRows.Count; iIdx++)
+                for (int iIdx = 0; iIdx < cSelectedRows.Count; iIdx++)
                 {
-                    iWhichGroup = FindGrouping(iSelectedRows[iIdx]);
+                    iWhichGroup = FindGrouping(cSelectedRows[iIdx]);
                     if (iWhichGroup != -1)
                     {
                         iGroupIdx = iIdx;
                         break;
                     }
                     else
-                        grid1.UnSelectRow(iSelectedRows[iIdx]);
+                        grid1.UnSelectRow(cSelectedRows[iIdx]);
                 }
 
                 if (iGroupIdx != -1)
                 {
-                    int iSelectedLabelRow = GetLabelRowNumber(iSelectedRows[iGroupIdx]);
+                    int iSelectedLabelRow = GetLabelRowNumber(cSelectedRows[iGroupIdx]);
                     // The label row is the display number, which is also the key used when
                     // SetConnections filled m_oConnections.
                     string[] strConnectors = m_oConnections[iSelectedLabelRow];
                     // Verify the remaining selections are the same group and the same connections are being made
-                    for (int iIdx = iGroupIdx + 1; iIdx < iSelectedRows.Count; iIdx++)
+                    for (int iIdx = iGroupIdx + 1; iIdx < cSelectedRows.Count; iIdx++)
                     {
-                        int iGroupCheckIdx = FindGrouping(iSelectedRows[iIdx]);
+                        int iGroupCheckIdx = FindGrouping(cSelectedRows[iIdx]);
                         if (iGroupCheckIdx == -1 || iGroupCheckIdx != iWhichGroup)
-                            grid1.UnSelectRow(iSelectedRows[iIdx]);
+                            grid1.UnSelectRow(cSelectedRows[iIdx]);
                         else
                         {
-                            int iLabelRow = GetLabelRowNumber(iSelectedRows[iIdx]);
+                            int iLabelRow = GetLabelRowNumber(cSelectedRows[iIdx]);
                             // Rows whose display number is above the connection count stay
                             // selected without any lead comparison.
                             if (iLabelRow <= m_oConnections.Count)
@@ -298,7 +298,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                 {
                                     if (strConnectorsCheck[iLeadIdx] != strConnectors[iLeadIdx])
                                     {
-                                        grid1.UnSelectRow(iSelectedRows[iIdx]);
+                                        grid1.UnSelectRow(cSelectedRows[iIdx]);
                                         break;
                                     }
                                 }
