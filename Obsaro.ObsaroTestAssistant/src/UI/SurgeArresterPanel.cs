@@ -233,16 +233,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				SurgeArresterTestPlan oTP = new SurgeArresterTestPlan(ObsaroTestAssistant.UI.DtaDispatcher.Model);
 
-				List<int> iSelectedGridRows = GetSelectedRowsForTest(this.grid1, RDATA);
+				List<int> cSelectedGridRows = GetSelectedRowsForTest(this.grid1, RDATA);
 
-				if (oTP.TestSequencer(iSelectedGridRows, m_oModel.CurrentSessionApparatus.SurgeArresterTests, this.GridRowToDisplayRow(this.grid1, RDATA)))
+				if (oTP.TestSequencer(cSelectedGridRows, m_oModel.CurrentSessionApparatus.SurgeArresterTests, this.GridRowToDisplayRow(this.grid1, RDATA)))
 				{
 					this.DtaDispatcher.TestCompleted();
 
 					// Entries are treated as offsets from the first arrester row. Example: offset
 					// 0 reselects grid row 3.
-					for (int iCounter = 0; iCounter < iSelectedGridRows.Count; iCounter++)
-						this.grid1.SelectRow(iSelectedGridRows[iCounter] + s_ixRow1stArrester);
+					for (int iCounter = 0; iCounter < cSelectedGridRows.Count; iCounter++)
+						this.grid1.SelectRow(cSelectedGridRows[iCounter] + s_ixRow1stArrester);
 
 					this.SetRunButtonEnabled(this.grid1);
 				}
@@ -1618,10 +1618,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // four entries.
             string[] s = base.QuickHelpKeys("Overall");
             s[0] = "SurgeArrester";
-            List<int> iSelectedRows = this.grid1.SelectedRows;
+            List<int> cSelectedRows = this.grid1.SelectedRows;
 
             int iNameplateStackHeight = -1;
-            if (iSelectedRows.Count > 0)
+            if (cSelectedRows.Count > 0)
             {
                 iNameplateStackHeight = this.GetNameplateStackHeight(this.grid1.SelectedRows[0]);
             }
