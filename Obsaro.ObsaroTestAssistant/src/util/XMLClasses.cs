@@ -129,12 +129,12 @@ namespace Obsaro.ObsaroTestAssistant.util
 		public static StatorInsulationTable Deserialize( string sFilePath )
 		{
 			// The file must already exist, because FileMode.Open throws otherwise.
-			XmlSerializer x = new XmlSerializer( typeof( StatorInsulationTable ) );
-			FileStream f = new FileStream( sFilePath, FileMode.Open, FileAccess.Read );
-			StatorInsulationTable sl = (StatorInsulationTable)x.Deserialize( f );
+			XmlSerializer oSerializer = new XmlSerializer( typeof( StatorInsulationTable ) );
+			FileStream oStream = new FileStream( sFilePath, FileMode.Open, FileAccess.Read );
+			StatorInsulationTable oTable = (StatorInsulationTable)oSerializer.Deserialize( oStream );
 			// The stream is closed only when deserialization succeeds. A throw skips this line.
-			f.Close( );
-			return sl;
+			oStream.Close( );
+			return oTable;
 		}
 
 		#endregion
@@ -185,10 +185,10 @@ namespace Obsaro.ObsaroTestAssistant.util
 
 		public static BushingDesignations Deserialize( string sFilePath )
 		{
-			XmlSerializer x = new XmlSerializer( typeof( BushingDesignations ) );
-			using ( FileStream f = new FileStream( sFilePath, FileMode.Open, FileAccess.Read ) )
+			XmlSerializer oSerializer = new XmlSerializer( typeof( BushingDesignations ) );
+			using ( FileStream oStream = new FileStream( sFilePath, FileMode.Open, FileAccess.Read ) )
 			{
-				return (BushingDesignations)x.Deserialize( f );
+				return (BushingDesignations)oSerializer.Deserialize( oStream );
 			}
 		}
 	}
@@ -212,10 +212,10 @@ namespace Obsaro.ObsaroTestAssistant.util
 
 		public static BreakerInterruptingRatingTable Deserialize( string sFilePath )
 		{
-			XmlSerializer x = new XmlSerializer( typeof( BreakerInterruptingRatingTable ) );
-			using ( FileStream f = new FileStream( sFilePath, FileMode.Open, FileAccess.Read ) )
+			XmlSerializer oSerializer = new XmlSerializer( typeof( BreakerInterruptingRatingTable ) );
+			using ( FileStream oStream = new FileStream( sFilePath, FileMode.Open, FileAccess.Read ) )
 			{
-				return (BreakerInterruptingRatingTable)x.Deserialize( f );
+				return (BreakerInterruptingRatingTable)oSerializer.Deserialize( oStream );
 			}
 		}
 	}
