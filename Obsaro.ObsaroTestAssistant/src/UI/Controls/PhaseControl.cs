@@ -35,8 +35,8 @@ namespace Obsaro.ObsaroTestAssistant.UI.Controls
       GridCellRendererBase cellRenderer = Grid.GetCellRenderer( rowIndex, colIndex );
       GridCellLayout cellLayout = cellRenderer.GetCellLayout( rowIndex, colIndex, Grid.Model[rowIndex, colIndex] );
       bool isinside = cellLayout.ClientRectangle.Contains( new Point( e.X, e.Y ) );
-      Control c = Grid.Model[rowIndex, colIndex].Control;
-      if ( c != null )
+      Control cellControl = Grid.Model[rowIndex, colIndex].Control;
+      if ( cellControl != null )
       {
         // Editing must begin first so the embedded control can take focus.
         Grid.CurrentCell.BeginEdit();
@@ -52,9 +52,9 @@ namespace Obsaro.ObsaroTestAssistant.UI.Controls
           // cell whose client area starts at (100, 30) gives (20, 10).
           Point clientPos = new Point( e.X - controlPos.X, e.Y - controlPos.Y );
           // Disabled children are skipped, so a click over one goes to the hosting control itself.
-          Control target = c.GetChildAtPoint( clientPos, GetChildAtPointSkip.Disabled );
+          Control target = cellControl.GetChildAtPoint( clientPos, GetChildAtPointSkip.Disabled );
           if ( target == null )
-            target = c;
+            target = cellControl;
           else
           {
             Point p = target.Location;
