@@ -473,14 +473,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <summary>
         /// Get nameplate manufacturing year
         /// </summary>
-        /// <param name="oYr"></param>
-        private void GetYrMfg(int oYr)
+        /// <param name="iYear"></param>
+        private void GetYrMfg(int iYear)
         {
             // Like the other getters below, this one only overwrites its field when the nameplate
             // value is set, so an unset value keeps whatever the field already held.
-            if (oYr != int.MinValue)
+            if (iYear != int.MinValue)
             {
-                m_iYearOfMfg = oYr;
+                m_iYearOfMfg = iYear;
             }
         }
         
@@ -498,60 +498,60 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <summary>
         /// Get units for nameplate kVA value
         /// </summary>
-        /// <param name="oUnits"></param>
-        private void GetVaUnits(EVAUnits oUnits)
+        /// <param name="eUnits"></param>
+        private void GetVaUnits(EVAUnits eUnits)
         {
-            if (oUnits != EVAUnits.Undefined)
+            if (eUnits != EVAUnits.Undefined)
             {
-                m_eNPUnits = oUnits;
+                m_eNPUnits = eUnits;
             }
         }
 
         /// <summary>
         /// Get nameplate volt-amperes
         /// </summary>
-        /// <param name="oVa"></param>
-        private void GetVa(double oVa)
+        /// <param name="dVa"></param>
+        private void GetVa(double dVa)
         {
-            if (oVa != double.MinValue)
+            if (dVa != double.MinValue)
             {
-                m_dNPkVA = oVa;
+                m_dNPkVA = dVa;
             }
         }
 
         /// <summary>
         /// Get nameplate test voltage
         /// </summary>
-        /// <param name="okV"></param>
-        private void GetKv(double okV)
+        /// <param name="dKv"></param>
+        private void GetKv(double dKv)
         {
-            if (okV != double.MinValue)
+            if (dKv != double.MinValue)
             {
-                m_dNPkv = okV;
+                m_dNPkv = dKv;
             }
         }
 
         /// <summary>
         /// Get nameplate tank type
         /// </summary>
-        /// <param name="oTankType"></param>
-        private void GetTankType(ETankTypes oTankType)
+        /// <param name="eTankType"></param>
+        private void GetTankType(ETankTypes eTankType)
         {
-            if (oTankType != ETankTypes.Undefined)
+            if (eTankType != ETankTypes.Undefined)
             {
-                m_eTankType = oTankType;
+                m_eTankType = eTankType;
             }
         }
 
         /// <summary>
         /// Get nameplate coolant value
         /// </summary>
-        /// <param name="oCoolant"></param>
-        private void GetCoolant(ECoolants oCoolant)
+        /// <param name="eCoolant"></param>
+        private void GetCoolant(ECoolants eCoolant)
         {
-            if (oCoolant != ECoolants.Undefined)
+            if (eCoolant != ECoolants.Undefined)
             {
-                m_eCoolant = oCoolant;
+                m_eCoolant = eCoolant;
             }
         }
 
@@ -605,7 +605,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindByCoolant(ECoolants eCoolant)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
 
             // For Voltage Regulator
             if (m_oModel.ApparatusType == EApparatus.VoltageRegulator)
@@ -618,7 +618,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     (eCoolant != ECoolants.Perchloroethylene) &&
                     (eCoolant != ECoolants.Hydrocarbon))
                 {
-                    cTestCoefficient = FindType("TR-B");
+                    oTestCoefficient = FindType("TR-B");
                 }
             }
             else
@@ -626,14 +626,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // other apparatus
                 if (eCoolant == ECoolants.Air)
                 {
-                    cTestCoefficient = FindType("TR-D");
+                    oTestCoefficient = FindType("TR-D");
                 }
                 else if (eCoolant == ECoolants.Askarel)
                 {
-                    cTestCoefficient = FindType("TR-A");
+                    oTestCoefficient = FindType("TR-A");
                 }
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
@@ -644,7 +644,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindBykVa(double dkVA, int iYear)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
 
             // A year of 0 or int.MinValue counts as unknown, and then no kVA rule applies. The 500
             // kVA limit is compared in volt-amperes, against the value after ConvertUnits.
@@ -657,14 +657,14 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // always selects an entry.
                 if (iYear < 1950)
                 {
-                    cTestCoefficient = FindType("TR-F");
+                    oTestCoefficient = FindType("TR-F");
                 }
                 else if (iYear >= 1950)
                 {
-                    cTestCoefficient = FindType("TR-H");
+                    oTestCoefficient = FindType("TR-H");
                 }
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
@@ -675,21 +675,21 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindByTankType(ETankTypes eTankType, int iYear)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
             if (eTankType == ETankTypes.SheetWound)
             {
                 // An unset year (int.MinValue) is also less than 1955, so it takes this branch.
                 if (iYear < 1955)
                 {
-                    cTestCoefficient = FindType("TR-B");
+                    oTestCoefficient = FindType("TR-B");
                 }
             }
             else if (eTankType == ETankTypes.Cast)
             {
                 // A cast tank selects "TR-B" whatever the year.
-                cTestCoefficient = FindType("TR-B");
+                oTestCoefficient = FindType("TR-B");
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
@@ -699,18 +699,18 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindType(string sType)
         {
-            TestCoefficients cTestCoefficient = null;
+            TestCoefficients oTestCoefficient = null;
             foreach (TestCoefficients oTestCoefficients in m_cCoefficientsList)
             {
                 // The comparison is an exact, case-sensitive match, and the first matching entry
                 // in file order wins.
                 if (oTestCoefficients.Type.Equals(sType))
                 {
-                    cTestCoefficient = oTestCoefficients;
+                    oTestCoefficient = oTestCoefficients;
                     break;
                 }
             }
-            return (cTestCoefficient);
+            return (oTestCoefficient);
         }
 
         /// <summary>
@@ -879,12 +879,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
             if ((cTestRows != null) &&
                 (cGridRows != null))
             {
-                foreach (PowerFactorTestParameters cTestParam in cPFTestParams)
+                foreach (PowerFactorTestParameters oTestParam in cPFTestParams)
                 {
                     // Assumes cTestRows and cGridRows each hold at least as many entries as there
                     // are parameter sets.
-                    cTestParam.TestRow = cTestRows[iIndex];
-                    cTestParam.GridRow = cGridRows[iIndex];
+                    oTestParam.TestRow = cTestRows[iIndex];
+                    oTestParam.GridRow = cGridRows[iIndex];
                     iIndex++;
                 }
             }

@@ -112,22 +112,22 @@ namespace Obsaro.ObsaroTestAssistant.UI
       /// </summary>
       private void ResyncTestGridToModel( BoundGrid oGrid, bool bPreserveColumnWidths )
       {
-         ((StyledGrid)oGrid)[RWINDINGSDATA1, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
-         ((StyledGrid)oGrid)[RWINDINGSDATA2, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
-         ((StyledGrid)oGrid)[RWINDINGSDATA3, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
-         ((StyledGrid)oGrid)[RWINDINGSDATA4, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
-         ((StyledGrid)oGrid)[RWINDINGSDATA5, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
-         ((StyledGrid)oGrid)[RWINDINGSDATA6, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
+         oGrid[RWINDINGSDATA1, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA);
+         oGrid[RWINDINGSDATA2, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB);
+         oGrid[RWINDINGSDATA3, CPHASE].Text = Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC);
+         oGrid[RWINDINGSDATA4, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseA));
+         oGrid[RWINDINGSDATA5, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseB));
+         oGrid[RWINDINGSDATA6, CPHASE].Text = string.Format(LocalizedStrings.SR.RMWindingResistance_Prime, Dta.SessionPreferences.GetPhaseText(EPhaseDesignations.PhaseC));
 
-         RMWindingResistanceTest o = m_oModel.GetRMWindingResistanceTest();
+         RMWindingResistanceTest oTest = m_oModel.GetRMWindingResistanceTest();
          
-         BindOneWRTestRow(RROTORDATA, o.RotorTestRow, oGrid);
+         BindOneWRTestRow(RROTORDATA, oTest.RotorTestRow, oGrid);
 
          // Winding rows are bound in the order of TestRows, starting at row 8. The designer lays
          // out only rows 8 to 13 (RowCount is 13), labelled A, B, C, A', B', C'. The list order
          // must match those labels, and at most six rows fit.
          int ixRow = RWINDINGSDATA1;
-         foreach ( RMWindingResistenceTestRow oRow in o.TestRows )
+         foreach ( RMWindingResistenceTestRow oRow in oTest.TestRows )
          {
             this.BindOneWRTestRow(ixRow, oRow, oGrid);
             ixRow++;
