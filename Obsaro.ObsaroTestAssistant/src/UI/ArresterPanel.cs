@@ -397,7 +397,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (IsEmptySerialNumbers(cSelArrestersNp, invalidArresters) == true)
             {
                 // Save the grid row selection mode
-                EGridRowSelectionMode oPriorRowSelectionMode = gridArresters.RowSelectionMode;
+                EGridRowSelectionMode ePriorRowSelectionMode = gridArresters.RowSelectionMode;
 
                 // Add each invalid row to the selected rows
                 foreach (int rowIndex in invalidArresters)
@@ -409,7 +409,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                                 MessageBoxIcon.Hand);
 
                 // Reset row selection mode
-                gridArresters.RowSelectionMode = oPriorRowSelectionMode;
+                gridArresters.RowSelectionMode = ePriorRowSelectionMode;
                 gridArresters.SelectRow(iSelectedRow);
                 return;
             }
@@ -469,7 +469,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int iSelRow = FindArresterNameplateRow(oSelectedArresterToClone);
 
             // Set grid row selection to multiple
-            EGridRowSelectionMode oPriorRowSelectionMode = gridArresters.RowSelectionMode;
+            EGridRowSelectionMode ePriorRowSelectionMode = gridArresters.RowSelectionMode;
             gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
             // Add each item that will be cloned to the selections
@@ -506,7 +506,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
             }
             // The selection mode is restored whether or not the dialog was confirmed.
-            gridArresters.RowSelectionMode = oPriorRowSelectionMode;
+            gridArresters.RowSelectionMode = ePriorRowSelectionMode;
             gridArresters.SelectRow(iSelectedRow);
             m_bSetFocusOnLastRow = true;
 
@@ -1222,7 +1222,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string message = string.Format(Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.AppArrester_SwapArresterPosition, iNewStackPosition);
 
                 // Set grid row selection to multiple
-                EGridRowSelectionMode oPriorRowSelectionMode = gridArresters.RowSelectionMode;
+                EGridRowSelectionMode ePriorRowSelectionMode = gridArresters.RowSelectionMode;
                 gridArresters.RowSelectionMode = EGridRowSelectionMode.Multiple;
 
                 List<ArresterNameplate> cArresters = m_oModel.GetArresterStackByPhase(m_oModel.CurrentDtaSession, oArrester.Location);
@@ -1270,7 +1270,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 }
 
                 // Restore the caller's selection mode whichever answer was given.
-                gridArresters.RowSelectionMode = oPriorRowSelectionMode;
+                gridArresters.RowSelectionMode = ePriorRowSelectionMode;
             }
 
             return bItemChanged;

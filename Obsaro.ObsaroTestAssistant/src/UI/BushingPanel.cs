@@ -1040,7 +1040,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          int iCurrentBushingRow = FindBushingRowNumber(oBushing.Id);
          int iOtherBushingRow = FindBushingRowNumber(oOtherBushing.Id);
 
-         EGridRowSelectionMode oPriorRowSelectionMode = oGrid.RowSelectionMode;
+         EGridRowSelectionMode ePriorRowSelectionMode = oGrid.RowSelectionMode;
 
          // Single mode is used only while the prompt is open, so both rows can be highlighted.
          // Afterwards the prior mode is restored and both rows are unselected.
@@ -1060,7 +1060,7 @@ namespace Obsaro.ObsaroTestAssistant.UI {
                         CysaRo.LocalizedStrings.SR.Warning,
                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
-         oGrid.RowSelectionMode = oPriorRowSelectionMode;
+         oGrid.RowSelectionMode = ePriorRowSelectionMode;
          oGrid.UnSelectRow(iCurrentBushingRow);
          oGrid.UnSelectRow(iOtherBushingRow);
 
