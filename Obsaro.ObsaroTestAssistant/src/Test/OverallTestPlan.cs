@@ -699,18 +699,18 @@ namespace Obsaro.ObsaroTestAssistant.Test
         /// <returns></returns>
         private TestCoefficients FindType(string sType)
         {
-            TestCoefficients oTestCoefficient = null;
+            TestCoefficients oTypeMatch = null;
             foreach (TestCoefficients oTestCoefficients in m_cCoefficientsList)
             {
                 // The comparison is an exact, case-sensitive match, and the first matching entry
                 // in file order wins.
                 if (oTestCoefficients.Type.Equals(sType))
                 {
-                    oTestCoefficient = oTestCoefficients;
+                    oTypeMatch = oTestCoefficients;
                     break;
                 }
             }
-            return (oTestCoefficient);
+            return (oTypeMatch);
         }
 
         /// <summary>
