@@ -214,7 +214,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					break;
 			}
 
-			grid1[CMANUFACTURER, CROWLABELS1].Text			= SR.TestMisc_Manufacturer;
+			grid1[RMANUFACTURER, CROWLABELS1].Text			= SR.TestMisc_Manufacturer;
 			grid1[RSERIALNUM, CROWLABELS1].Text				= SR.TestMisc_SerialNum;
 
 			grid1[RHEADER2, CCONNECTION].Text				= SR.TestMisc_Connection;
