@@ -29,7 +29,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private static readonly int CSELDESC = 17; // overall, overall tipup
         /// <summary>
-        /// Choice box column in row 2. Ratings cells below use a literal 27, not this constant.
+        /// Choice box column in row 2. Ratings cells below use CEXPSYS, not this constant.
         /// </summary>
         private static readonly int CSELCB = 21; // overall only
         /// <summary>
