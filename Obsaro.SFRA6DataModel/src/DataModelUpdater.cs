@@ -2632,36 +2632,36 @@ namespace Obsaro.SFRA6DataModel
             EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
             EWinding eWinding2 = DataModel.GetWinding2FromWindingPair(eWindingPair);
 
-            Guid DETCId = oRatioFields.DETCId;
-            Guid LTCId = oRatioFields.LTCId;
-            int DETCPosition = oRatioFields.DETCPosition;
-            int LTCPosition = oRatioFields.LTCPosition;
+            Guid oDETCId = oRatioFields.DETCId;
+            Guid oLTCId = oRatioFields.LTCId;
+            int iDETCPosition = oRatioFields.DETCPosition;
+            int iLTCPosition = oRatioFields.LTCPosition;
 
             oRatioFields.DETCId = Guid.Empty;
             oRatioFields.LTCId = Guid.Empty;
             oRatioFields.DETCPosition = DataModel.NO_DETC_POSITION;
             oRatioFields.LTCPosition = DataModel.NO_LTC_POSITION;
 
-            if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
+            if (oDETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {
-                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(DETCId);
+                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(oDETCId);
                 if (oTapChangerNameplateDETC != null)
                 {
                     if (eWinding1 == oTapChangerNameplateDETC.Winding || eWinding2 == oTapChangerNameplateDETC.Winding)
                     {
-                        oRatioFields.TapChangers.Add(oTapChangerNameplateDETC, DETCPosition);
+                        oRatioFields.TapChangers.Add(oTapChangerNameplateDETC, iDETCPosition);
                     }
                 }
             }
 
-            if (LTCId != Guid.Empty && m_oModel.CanSupportLTC())
+            if (oLTCId != Guid.Empty && m_oModel.CanSupportLTC())
             {
-                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(LTCId);
+                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(oLTCId);
                 if (oTapChangerNameplateLTC != null)
                 {
                     if (eWinding1 == oTapChangerNameplateLTC.Winding || eWinding2 == oTapChangerNameplateLTC.Winding)
                     {
-                        oRatioFields.TapChangers.Add(oTapChangerNameplateLTC, LTCPosition);
+                        oRatioFields.TapChangers.Add(oTapChangerNameplateLTC, iLTCPosition);
                     }
                 }
             }
@@ -2672,36 +2672,36 @@ namespace Obsaro.SFRA6DataModel
             EWinding eWinding1 = DataModel.GetWinding1FromWindingPair(eWindingPair);
             EWinding eWinding2 = DataModel.GetWinding2FromWindingPair(eWindingPair);
 
-            Guid DETCId = oRatioFields.DETCId;
-            Guid LTCId = oRatioFields.LTCId;
-            int DETCPosition = oRatioFields.DETCPosition;
-            int LTCPosition = oRatioFields.LTCPosition;
+            Guid oDETCId = oRatioFields.DETCId;
+            Guid oLTCId = oRatioFields.LTCId;
+            int iDETCPosition = oRatioFields.DETCPosition;
+            int iLTCPosition = oRatioFields.LTCPosition;
 
             oRatioFields.DETCId = Guid.Empty;
             oRatioFields.LTCId = Guid.Empty;
             oRatioFields.DETCPosition = DataModel.NO_DETC_POSITION;
             oRatioFields.LTCPosition = DataModel.NO_LTC_POSITION;
 
-            if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
+            if (oDETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {
-                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(DETCId);
+                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(oDETCId);
                 if (oTapChangerNameplateDETC != null)
                 {
                     if (eWinding1 == oTapChangerNameplateDETC.Winding || eWinding2 == oTapChangerNameplateDETC.Winding)
                     {
-                        oRatioFields.TapChangers.Add(oTapChangerNameplateDETC, DETCPosition);
+                        oRatioFields.TapChangers.Add(oTapChangerNameplateDETC, iDETCPosition);
                     }
                 }
             }
 
-            if (LTCId != Guid.Empty && m_oModel.CanSupportLTC())
+            if (oLTCId != Guid.Empty && m_oModel.CanSupportLTC())
             {
-                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(LTCId);
+                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(oLTCId);
                 if (oTapChangerNameplateLTC != null)
                 {
                     if (eWinding1 == oTapChangerNameplateLTC.Winding || eWinding2 == oTapChangerNameplateLTC.Winding)
                     {
-                        oRatioFields.TapChangers.Add(oTapChangerNameplateLTC, LTCPosition);
+                        oRatioFields.TapChangers.Add(oTapChangerNameplateLTC, iLTCPosition);
                     }
                 }
             }
@@ -2713,31 +2713,31 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         private void FixExcitingTestWithTapChangerWinding(ExcitingTest oTest)
         {
-            Guid DETCId = oTest.DETCId;
-            int DETCPosition = oTest.DETCPosition;
-            Guid LTCId = oTest.LTCId;
-            int LTCPosition = oTest.LTCPosition;
+            Guid oDETCId = oTest.DETCId;
+            int iDETCPosition = oTest.DETCPosition;
+            Guid oLTCId = oTest.LTCId;
+            int iLTCPosition = oTest.LTCPosition;
 
             oTest.DETCId = Guid.Empty;
             oTest.DETCPosition = DataModel.NO_DETC_POSITION;
             oTest.LTCId = Guid.Empty;
             oTest.LTCPosition = DataModel.NO_LTC_POSITION;
 
-            if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
+            if (oDETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {
-                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(DETCId);
+                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(oDETCId);
                 if (oTapChangerNameplateDETC != null)
                 {
-                    oTest.TapChangers.Add(oTapChangerNameplateDETC, DETCPosition);
+                    oTest.TapChangers.Add(oTapChangerNameplateDETC, iDETCPosition);
                 }
             }
 
-            if (LTCId != Guid.Empty && m_oModel.CanSupportLTC())
+            if (oLTCId != Guid.Empty && m_oModel.CanSupportLTC())
             {
-                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(LTCId);
+                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(oLTCId);
                 if (oTapChangerNameplateLTC != null)
                 {
-                    oTest.TapChangers.Add(oTapChangerNameplateLTC, LTCPosition);
+                    oTest.TapChangers.Add(oTapChangerNameplateLTC, iLTCPosition);
                 }
             }
         }
@@ -2747,31 +2747,31 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         private void FixManualWRTestWithTapChangerWinding(ManualWindingResistanceTest oTest)
         {
-            Guid DETCId = oTest.DETCId;
-            int DETCPosition = oTest.DETCPosition;
-            Guid LTCId = oTest.LTCId;
-            int LTCPosition = oTest.LTCPosition;
+            Guid oDETCId = oTest.DETCId;
+            int iDETCPosition = oTest.DETCPosition;
+            Guid oLTCId = oTest.LTCId;
+            int iLTCPosition = oTest.LTCPosition;
 
             oTest.ObsoleteDETCId = Guid.Empty;
             oTest.ObsoleteDETCPosition = DataModel.NO_DETC_POSITION;
             oTest.ObsoleteLTCId = Guid.Empty;
             oTest.ObsoleteLTCPosition = DataModel.NO_LTC_POSITION;
 
-            if (DETCId != Guid.Empty && m_oModel.CanSupportDETC())
+            if (oDETCId != Guid.Empty && m_oModel.CanSupportDETC())
             {
-                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(DETCId);
+                TapChangerNameplate oTapChangerNameplateDETC = m_oModel.FindTapChanger(oDETCId);
                 if (oTapChangerNameplateDETC != null)
                 {
-                    oTest.TapChangers.Add(oTapChangerNameplateDETC, DETCPosition);
+                    oTest.TapChangers.Add(oTapChangerNameplateDETC, iDETCPosition);
                 }
             }
 
-            if (LTCId != Guid.Empty && m_oModel.CanSupportLTC())
+            if (oLTCId != Guid.Empty && m_oModel.CanSupportLTC())
             {
-                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(LTCId);
+                TapChangerNameplate oTapChangerNameplateLTC = m_oModel.FindTapChanger(oLTCId);
                 if (oTapChangerNameplateLTC != null)
                 {
-                    oTest.TapChangers.Add(oTapChangerNameplateLTC, LTCPosition);
+                    oTest.TapChangers.Add(oTapChangerNameplateLTC, iLTCPosition);
                 }
             }
         }
