@@ -951,9 +951,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			List<LR3PhaseEquiv> cTests = m_oModel.GetLR3PhaseEquivList(m_eWindingPair);
 
-			int iColA = RTESTDATA;
-			int iColB = RTESTDATA + 1;
-			int iColC = RTESTDATA + 2;
+			int iRowA = RTESTDATA;
+			int iRowB = RTESTDATA + 1;
+			int iRowC = RTESTDATA + 2;
 			int iTestIdx = 0;
 
 			// Resetting RowCount to the header rows drops every data row before the tests are
@@ -984,78 +984,78 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						// In LV mode the whole test is one group, so its three rows are selected
 						// and run together.
-						m_cGroups.Add(new List<int> { iColA, iColB, iColC });
+						m_cGroups.Add(new List<int> { iRowA, iRowB, iRowC });
 					}
 					else
 					{
-						m_cGroups.Add(new List<int> { iColA });
-						m_cGroups.Add(new List<int> { iColB });
-						m_cGroups.Add(new List<int> { iColC });
+						m_cGroups.Add(new List<int> { iRowA });
+						m_cGroups.Add(new List<int> { iRowB });
+						m_cGroups.Add(new List<int> { iRowC });
 					}
 					
 					oGrid.RowCount += 3;
 
 					// Set up borders and fill color
 					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly,
-						GridRangeInfo.Cells(iColA, CMEASVOLT, iColC, CDELTAAVG2));
+						GridRangeInfo.Cells(iRowA, CMEASVOLT, iRowC, CDELTAAVG2));
 
 						oGrid.SetBaseStyle(EGridBaseStyle.Button,
-						GridRangeInfo.Cells(iColA, CGAP1, iColC, CGAP1));
+						GridRangeInfo.Cells(iRowA, CGAP1, iRowC, CGAP1));
 
 					oGrid.SetBaseStyle(EGridBaseStyle.Button,
-						GridRangeInfo.Cells(iColA, CGAP2, iColC, CGAP2));
+						GridRangeInfo.Cells(iRowA, CGAP2, iRowC, CGAP2));
 					
 					// A three-phase-equivalent test has a single set of reactance results
 					// (LRReaFields), so these cells span its three rows and are bound on the first
 					// row only.
-					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CPCTREACTANCE, iColC, CPCTREACTANCE));
-					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CBENCHMARK2, iColC, CBENCHMARK2));
-					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDELTABENCH2, iColC, CDELTABENCH2));
+					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRowA, CPCTREACTANCE, iRowC, CPCTREACTANCE));
+					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRowA, CBENCHMARK2, iRowC, CBENCHMARK2));
+					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRowA, CDELTABENCH2, iRowC, CDELTABENCH2));
 
 					LRTestDetail oLR3PhaseTestDetail = new LRTestDetail(ELRTestType.ThreePhase, iTestIdx);
 
 					//fill in the shared columns just once
-					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColC, CDETC));
+					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRowA, CDETC, iRowC, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.TextEdit);
 						// The LRTestDetail tag is what CellChanged receives for "ChangeDropDown".
 						// It names the list and index whose LRNameplateId changes.
-						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLR3PhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLR3PhaseEquiv.LRNameplateId));
+						oGrid.SetChoiceListBinding(iRowA, CDETC, this, oLR3PhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
+						oGrid.SetCellValue(iRowA, CDETC, NameplateIdToName(oLR3PhaseEquiv.LRNameplateId));
 					}
 					else
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.ReadOnly);
-						oGrid.SetCellValue(iColA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.ReadOnly);
+						oGrid.SetCellValue(iRowA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
 					}
 
-					FillTestResultColumns(oGrid, iColA, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestA.LRResultsFields);
-					FillTestResultColumns(oGrid, iColB, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestB.LRResultsFields);
-					FillTestResultColumns(oGrid, iColC, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestC.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowA, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestA.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowB, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestB.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowC, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestC.LRResultsFields);
 					
 					LRReactanceFields oLR3PhaseReactanceFields = oLR3PhaseEquiv.LRReaFields;
-					oGrid.SetDecimalBinding(iColA, CPCTREACTANCE, this, null, oLR3PhaseReactanceFields, "PercentReactance", "0.000");
-					oGrid.SetDecimalBinding(iColA, CDELTABENCH2, this, null, oLR3PhaseReactanceFields, "DeltaBmpReactance", "0.000");
-					oGrid.SetDecimalBinding(iColA, CBENCHMARK2, this, null, oLR3PhaseReactanceFields, "BmpReactance", "0.000");
+					oGrid.SetDecimalBinding(iRowA, CPCTREACTANCE, this, null, oLR3PhaseReactanceFields, "PercentReactance", "0.000");
+					oGrid.SetDecimalBinding(iRowA, CDELTABENCH2, this, null, oLR3PhaseReactanceFields, "DeltaBmpReactance", "0.000");
+					oGrid.SetDecimalBinding(iRowA, CBENCHMARK2, this, null, oLR3PhaseReactanceFields, "BmpReactance", "0.000");
 
-					SetupRatingCells(oGrid, iColA, CESYS, oLR3PhaseEquiv.LREqTestA);
+					SetupRatingCells(oGrid, iRowA, CESYS, oLR3PhaseEquiv.LREqTestA);
 					// Ratings are set up on phase A only. Rows B and C get plain button-style
 					// cells in the rating columns.
-					oGrid.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Cells(iColB, CESYS, iColC, CTESTRICON));
+					oGrid.SetBaseStyle(EGridBaseStyle.Button, GridRangeInfo.Cells(iRowB, CESYS, iRowC, CTESTRICON));
 					
 					// The delete button sits on the test's first row, and its tag is the test
 					// index that CellChanged removes from the list.
-					SetDeleteButtons(iColA, iColA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
+					SetDeleteButtons(iRowA, iRowA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
 
 					//this has to happen once for each phase
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColA;
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColB;
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColC;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowA;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowB;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowC;
 
-					iColA += 3;
-					iColB += 3;
-					iColC += 3;
+					iRowA += 3;
+					iRowB += 3;
+					iRowC += 3;
 					iTestIdx++;
 				}
 			}
@@ -1069,9 +1069,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			List<LRPerPhase> cTests = m_oModel.GetLRPerPhaseLoList(m_eWindingPair);
 
-			int iColA = RTESTDATA;
-			int iColB = RTESTDATA+1;
-			int iColC = RTESTDATA+2;
+			int iRowA = RTESTDATA;
+			int iRowB = RTESTDATA+1;
+			int iRowC = RTESTDATA+2;
 			int iTestIdx = 0;
 			
 			oGrid.RowCount = RHDR2;
@@ -1097,67 +1097,67 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					oGrid.RowCount += 3;
 
-					for (int ix = iColA; ix <= iColC; ix++)
+					for (int ix = iRowA; ix <= iRowC; ix++)
 					{
 						m_cGroups.Add(new List<int>{ix});
 					}
 
 					// Set up borders and fill color
 					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly,
-						GridRangeInfo.Cells(iColA, CMEASVOLT, iColC, CDELTAAVG2));
+						GridRangeInfo.Cells(iRowA, CMEASVOLT, iRowC, CDELTAAVG2));
 
 					oGrid.SetBaseStyle(EGridBaseStyle.Button,
-						GridRangeInfo.Cells(iColA, CGAP1, iColC, CGAP1));
+						GridRangeInfo.Cells(iRowA, CGAP1, iRowC, CGAP1));
 
 					oGrid.SetBaseStyle(EGridBaseStyle.Button,
-						GridRangeInfo.Cells(iColA, CGAP2, iColC, CGAP2));
+						GridRangeInfo.Cells(iRowA, CGAP2, iRowC, CGAP2));
 
 					// Tests drawn here are tagged PerPhaseLo, so drop-down changes go to the Lo
 					// list.
 					LRTestDetail oLRPhaseTestDetail = new LRTestDetail(ELRTestType.PerPhaseLo, iTestIdx);
 				
-					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColC, CDETC));
+					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRowA, CDETC, iRowC, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
-						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLRPerPhase.LRNameplateId));
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.TextEdit);
+						oGrid.SetChoiceListBinding(iRowA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
+						oGrid.SetCellValue(iRowA, CDETC, NameplateIdToName(oLRPerPhase.LRNameplateId));
 					}
 					else
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.ReadOnly);
-						oGrid.SetCellValue(iColA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.ReadOnly);
+						oGrid.SetCellValue(iRowA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
 					}
 
 					LRTest oPhaseA = oLRPerPhase.LRTestA;
 					LRTest oPhaseB = oLRPerPhase.LRTestB;
 					LRTest oPhaseC =oLRPerPhase.LRTestC;
 
-					FillTestResultColumns(oGrid, iColA, oPhaseA.LRResultsFields);
-					FillTestResultColumns(oGrid, iColB, oPhaseB.LRResultsFields);
-					FillTestResultColumns(oGrid, iColC, oPhaseC.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowA, oPhaseA.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowB, oPhaseB.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowC, oPhaseC.LRResultsFields);
 
-					FillReactanceColumns(oGrid, iColA, oPhaseA.LRReactanceFields);
-					FillReactanceColumns(oGrid, iColB, oPhaseB.LRReactanceFields);
-					FillReactanceColumns(oGrid, iColC, oPhaseC.LRReactanceFields);
+					FillReactanceColumns(oGrid, iRowA, oPhaseA.LRReactanceFields);
+					FillReactanceColumns(oGrid, iRowB, oPhaseB.LRReactanceFields);
+					FillReactanceColumns(oGrid, iRowC, oPhaseC.LRReactanceFields);
 
-					oGrid.SetDecimalBinding(iColA, CDELTAAVG2, this, null, oPhaseA, "DeltaAvgReac", "0.000");
-					oGrid.SetDecimalBinding(iColB, CDELTAAVG2, this, null, oPhaseB, "DeltaAvgReac", "0.000");
-					oGrid.SetDecimalBinding(iColC, CDELTAAVG2, this, null, oPhaseC, "DeltaAvgReac", "0.000");
+					oGrid.SetDecimalBinding(iRowA, CDELTAAVG2, this, null, oPhaseA, "DeltaAvgReac", "0.000");
+					oGrid.SetDecimalBinding(iRowB, CDELTAAVG2, this, null, oPhaseB, "DeltaAvgReac", "0.000");
+					oGrid.SetDecimalBinding(iRowC, CDELTAAVG2, this, null, oPhaseC, "DeltaAvgReac", "0.000");
 
-					SetupRatingCells(oGrid, iColA, CESYS, oPhaseA);
-					SetupRatingCells(oGrid, iColB, CESYS, oPhaseB);
-					SetupRatingCells(oGrid, iColC, CESYS, oPhaseC);
+					SetupRatingCells(oGrid, iRowA, CESYS, oPhaseA);
+					SetupRatingCells(oGrid, iRowB, CESYS, oPhaseB);
+					SetupRatingCells(oGrid, iRowC, CESYS, oPhaseC);
 					
-					SetDeleteButtons(iColA, iColA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
+					SetDeleteButtons(iRowA, iRowA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
 
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColA;
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColB;
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColC;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowA;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowB;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowC;
 
-					iColA += 3;
-					iColB += 3;
-					iColC += 3;
+					iRowA += 3;
+					iRowB += 3;
+					iRowC += 3;
 					iTestIdx++;
 				}
 			}
@@ -1172,9 +1172,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			List<LRPerPhase> cTests = m_oModel.GetLRPerPhaseHiList(m_eWindingPair);
 
-			int iColA = RTESTDATA;
-			int iColB = RTESTDATA+1;
-			int iColC = RTESTDATA+2;
+			int iRowA = RTESTDATA;
+			int iRowB = RTESTDATA+1;
+			int iRowC = RTESTDATA+2;
 			int iTestIdx = 0;
 
 			oGrid.RowCount = RHDR2;
@@ -1199,65 +1199,65 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					oGrid.RowCount += 3;
 
-					for (int ix = iColA; ix <= iColC; ix++)
+					for (int ix = iRowA; ix <= iRowC; ix++)
 					{
 						m_cGroups.Add(new List<int> {ix});
 					}
 
 					// Set up borders and fill color
 					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly,
-						GridRangeInfo.Cells(iColA, CMEASVOLT, iColC, CDELTAAVG2));
+						GridRangeInfo.Cells(iRowA, CMEASVOLT, iRowC, CDELTAAVG2));
 
 					oGrid.SetBaseStyle(EGridBaseStyle.Button,
-						GridRangeInfo.Cells(iColA, CGAP1, iColC, CGAP1));
+						GridRangeInfo.Cells(iRowA, CGAP1, iRowC, CGAP1));
 
 					oGrid.SetBaseStyle(EGridBaseStyle.Button,
-						GridRangeInfo.Cells(iColA, CGAP2, iColC, CGAP2));
+						GridRangeInfo.Cells(iRowA, CGAP2, iRowC, CGAP2));
 
 					LRTestDetail oLRPhaseTestDetail = new LRTestDetail(ELRTestType.PerPhaseHi, iTestIdx);
 
-					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColC, CDETC));
+					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRowA, CDETC, iRowC, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
-						oGrid.SetChoiceListBinding(iColA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLRPerPhase.LRNameplateId));
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.TextEdit);
+						oGrid.SetChoiceListBinding(iRowA, CDETC, this, oLRPhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
+						oGrid.SetCellValue(iRowA, CDETC, NameplateIdToName(oLRPerPhase.LRNameplateId));
 					}
 					else
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.ReadOnly);
-						oGrid.SetCellValue(iColA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.ReadOnly);
+						oGrid.SetCellValue(iRowA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
 					}
 
 					LRTest oPhaseA = oLRPerPhase.LRTestA;
 					LRTest oPhaseB = oLRPerPhase.LRTestB;
 					LRTest oPhaseC =oLRPerPhase.LRTestC;
 
-					FillTestResultColumns(oGrid, iColA, oPhaseA.LRResultsFields);
-					FillTestResultColumns(oGrid, iColB, oPhaseB.LRResultsFields);
-					FillTestResultColumns(oGrid, iColC, oPhaseC.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowA, oPhaseA.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowB, oPhaseB.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowC, oPhaseC.LRResultsFields);
 
-					FillReactanceColumns(oGrid, iColA, oPhaseA.LRReactanceFields);
-					FillReactanceColumns(oGrid, iColB, oPhaseB.LRReactanceFields);
-					FillReactanceColumns(oGrid, iColC, oPhaseC.LRReactanceFields);
+					FillReactanceColumns(oGrid, iRowA, oPhaseA.LRReactanceFields);
+					FillReactanceColumns(oGrid, iRowB, oPhaseB.LRReactanceFields);
+					FillReactanceColumns(oGrid, iRowC, oPhaseC.LRReactanceFields);
 
-					oGrid.SetDecimalBinding(iColA, CDELTAAVG2, this, null, oPhaseA, "DeltaAvgReac", "0.000");
-					oGrid.SetDecimalBinding(iColB, CDELTAAVG2, this, null, oPhaseB, "DeltaAvgReac", "0.000");
-					oGrid.SetDecimalBinding(iColC, CDELTAAVG2, this, null, oPhaseC, "DeltaAvgReac", "0.000");
+					oGrid.SetDecimalBinding(iRowA, CDELTAAVG2, this, null, oPhaseA, "DeltaAvgReac", "0.000");
+					oGrid.SetDecimalBinding(iRowB, CDELTAAVG2, this, null, oPhaseB, "DeltaAvgReac", "0.000");
+					oGrid.SetDecimalBinding(iRowC, CDELTAAVG2, this, null, oPhaseC, "DeltaAvgReac", "0.000");
 
-					SetupRatingCells(oGrid, iColA, CESYS, oPhaseA);
-					SetupRatingCells(oGrid, iColB, CESYS, oPhaseB);
-					SetupRatingCells(oGrid, iColC, CESYS, oPhaseC);
+					SetupRatingCells(oGrid, iRowA, CESYS, oPhaseA);
+					SetupRatingCells(oGrid, iRowB, CESYS, oPhaseB);
+					SetupRatingCells(oGrid, iRowC, CESYS, oPhaseC);
 					
-					SetDeleteButtons(iColA, iColA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
+					SetDeleteButtons(iRowA, iRowA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
 
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColA;
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColB;
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColC;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowA;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowB;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowC;
 
-					iColA += 3;
-					iColB += 3;
-					iColC += 3;
+					iRowA += 3;
+					iRowB += 3;
+					iRowC += 3;
 					iTestIdx++;
 				}
 			}
@@ -1271,7 +1271,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			List<LRSinglePhase> cTests = m_oModel.GetLRSinglePhaseList(m_eWindingPair);
 
-			int iColA = RTESTDATA;
+			int iRowA = RTESTDATA;
 			int iTestIdx = 0;
 
 			oGrid.RowCount = RHDR2;
@@ -1294,41 +1294,41 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					oGrid.RowCount += 1;
 
-					m_cGroups.Add(new List<int>{iColA});
+					m_cGroups.Add(new List<int>{iRowA});
 
-					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(iColA, CCURRENT, iColA, CDELTAAVG2));
-					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(iColA, CMEASVOLT, iColA, CDELTAAVG2));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(iRowA, CCURRENT, iRowA, CDELTAAVG2));
+					oGrid.SetBaseStyle(EGridBaseStyle.ReadOnly, GridRangeInfo.Cells(iRowA, CMEASVOLT, iRowA, CDELTAAVG2));
 
 					LRTestDetail oSinglePhaseTestDetail = new LRTestDetail(ELRTestType.SinglePhase, iTestIdx);
 
-					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iColA, CDETC, iColA, CDETC));
+					oGrid.CoveredRanges.Add(GridRangeInfo.Cells(iRowA, CDETC, iRowA, CDETC));
 					if (m_eTapConfig != ETapChangerConfig.None)
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.TextEdit);
-						oGrid.SetChoiceListBinding(iColA, CDETC, this, oSinglePhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
-						oGrid.SetCellValue(iColA, CDETC, NameplateIdToName(oLRSinglePhase.LRNameplateId));
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.TextEdit);
+						oGrid.SetChoiceListBinding(iRowA, CDETC, this, oSinglePhaseTestDetail, null, "ChangeDropDown", m_cTapChangerDropList);
+						oGrid.SetCellValue(iRowA, CDETC, NameplateIdToName(oLRSinglePhase.LRNameplateId));
 					}
 					else
 					{
-						oGrid.SetBaseStyle(iColA, CDETC, EGridBaseStyle.ReadOnly);
-						oGrid.SetCellValue(iColA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
+						oGrid.SetBaseStyle(iRowA, CDETC, EGridBaseStyle.ReadOnly);
+						oGrid.SetCellValue(iRowA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
 					}
 
 					LRTest oTestA = oLRSinglePhase.LRTestA;
 
-					FillTestResultColumns(oGrid, iColA, oTestA.LRResultsFields);
-					FillReactanceColumns(oGrid, iColA, oTestA.LRReactanceFields);
+					FillTestResultColumns(oGrid, iRowA, oTestA.LRResultsFields);
+					FillReactanceColumns(oGrid, iRowA, oTestA.LRReactanceFields);
 
-					oGrid.SetDecimalBinding(iColA, CDELTAAVG2, this, null, oTestA, "DeltaAvgReac", "0.000");
+					oGrid.SetDecimalBinding(iRowA, CDELTAAVG2, this, null, oTestA, "DeltaAvgReac", "0.000");
 
-					SetupRatingCells(oGrid, iColA, CESYS, oTestA);
+					SetupRatingCells(oGrid, iRowA, CESYS, oTestA);
 
-					SetDeleteButtons(iColA, iColA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
+					SetDeleteButtons(iRowA, iRowA, CDELBUTTON, grid1, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.TestPlan_DeleteTest, "DROP", iTestIdx);
 
 					// Each single-phase test adds exactly one display number.
-					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iColA;
+					m_iSelectableDisplayRowToGridRowMapping[++m_iLastDisplayRowNumber] = iRowA;
 
-					iColA++;
+					iRowA++;
 					iTestIdx++;
 				}
 			}
