@@ -1030,9 +1030,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						oGrid.SetCellValue(iRowA, CDETC, Obsaro.ObsaroTestAssistant.LocalizedStrings.SR.EBoardStatus_NA);
 					}
 
-					FillTestResultColumns(oGrid, iRowA, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestA.LRResultsFields);
-					FillTestResultColumns(oGrid, iRowB, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestB.LRResultsFields);
-					FillTestResultColumns(oGrid, iRowC, ((LR3PhaseEquiv)oLR3PhaseEquiv).LREqTestC.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowA, oLR3PhaseEquiv.LREqTestA.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowB, oLR3PhaseEquiv.LREqTestB.LRResultsFields);
+					FillTestResultColumns(oGrid, iRowC, oLR3PhaseEquiv.LREqTestC.LRResultsFields);
 					
 					LRReactanceFields oLR3PhaseReactanceFields = oLR3PhaseEquiv.LRReaFields;
 					oGrid.SetDecimalBinding(iRowA, CPCTREACTANCE, this, null, oLR3PhaseReactanceFields, "PercentReactance", "0.000");
