@@ -241,8 +241,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// </summary>
 		private void grid1_SelectionChanged(object sender, GridSelectionChangedEventArgs e)
 		{
-			List<int> cSelectableRows = grid1.SelectedRows;
-			if (cSelectableRows.Count > 0)
+			List<int> cSelectedRows = grid1.SelectedRows;
+			if (cSelectedRows.Count > 0)
 			{
 				//
 				//Ensure that selections columns are within the same group and that they 
@@ -251,12 +251,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				int iGroupStart = -1;
 				int iGroup = -1;
 
-				for (int ix = 0; ix < cSelectableRows.Count; ix++)
+				for (int ix = 0; ix < cSelectedRows.Count; ix++)
 				{
-					iGroup = FindGrouping(cSelectableRows[ix]);
+					iGroup = FindGrouping(cSelectedRows[ix]);
 					if (iGroup == -1)
 					{
-						grid1.UnSelectRow(cSelectableRows[ix]);
+						grid1.UnSelectRow(cSelectedRows[ix]);
 					}
 					else
 					{
@@ -267,12 +267,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				if (iGroupStart != -1)
 				{
-					for (int ix = (iGroupStart + 1); ix < cSelectableRows.Count; ix++)
+					for (int ix = (iGroupStart + 1); ix < cSelectedRows.Count; ix++)
 					{
-						int iNewGrouping = FindGrouping(cSelectableRows[ix]);
+						int iNewGrouping = FindGrouping(cSelectedRows[ix]);
 						if ((iNewGrouping == -1) || (iNewGrouping != iGroup))
 						{
-							grid1.UnSelectRow(cSelectableRows[ix]);
+							grid1.UnSelectRow(cSelectedRows[ix]);
 						}
 					}
 				}
