@@ -2152,7 +2152,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private bool HasLRTestResults(LRBase oLRItem, EPhaseDesignations ePhase)
 		{
 			double dCurrent = double.MinValue;
-			bool bIsMissingRating = false;
+			bool bRatedGoodResponse = false;
 			if (oLRItem is LR3PhaseEquiv)
 			{
 				LR3PhaseEquiv o3PhaseEquiv = (LR3PhaseEquiv)oLRItem;
@@ -2171,7 +2171,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 				// In a three-phase-equivalent test, phase A's tester rating applies to every
 				// phase.
-				bIsMissingRating = o3PhaseEquiv.LREqTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
+				bRatedGoodResponse = o3PhaseEquiv.LREqTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
 			}
 			else if (oLRItem is LRPerPhase)
 			{
@@ -2180,17 +2180,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				{
 					case EPhaseDesignations.PhaseA:
 						dCurrent = oPerPhase.LRTestA.LRResultsFields.Current;
-						bIsMissingRating = oPerPhase.LRTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
+						bRatedGoodResponse = oPerPhase.LRTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
 
 						break;
 					case EPhaseDesignations.PhaseB:
 						dCurrent = oPerPhase.LRTestB.LRResultsFields.Current;
-						bIsMissingRating = oPerPhase.LRTestB.TesterRating == ETestRatings.GoodFrequencyResponse;
+						bRatedGoodResponse = oPerPhase.LRTestB.TesterRating == ETestRatings.GoodFrequencyResponse;
 
 						break;
 					case EPhaseDesignations.PhaseC:
 						dCurrent = oPerPhase.LRTestC.LRResultsFields.Current;
-						bIsMissingRating = oPerPhase.LRTestC.TesterRating == ETestRatings.GoodFrequencyResponse; 
+						bRatedGoodResponse = oPerPhase.LRTestC.TesterRating == ETestRatings.GoodFrequencyResponse; 
 
 						break;
 				}
@@ -2199,13 +2199,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				LRSinglePhase oPerPhase = (LRSinglePhase)oLRItem;
 				dCurrent = oPerPhase.LRTestA.LRResultsFields.Current;
-				bIsMissingRating = oPerPhase.LRTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
+				bRatedGoodResponse = oPerPhase.LRTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
 			}
 
 			// double.MinValue marks a current that was never measured. A phase the tester rated
 			// GoodFrequencyResponse is also treated as having no result, so it never enters the
 			// history.
-			if (dCurrent == double.MinValue || bIsMissingRating)
+			if (dCurrent == double.MinValue || bRatedGoodResponse)
 			{
 				return false; //if we have not stored a test result do not write ""
 			}
