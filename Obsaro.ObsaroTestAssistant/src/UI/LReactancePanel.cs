@@ -2197,9 +2197,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			}
 			else if (oLRItem is LRSinglePhase)
 			{
-				LRSinglePhase oPerPhase = (LRSinglePhase)oLRItem;
-				dCurrent = oPerPhase.LRTestA.LRResultsFields.Current;
-				bRatedGoodResponse = oPerPhase.LRTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
+				LRSinglePhase oSinglePhase = (LRSinglePhase)oLRItem;
+				dCurrent = oSinglePhase.LRTestA.LRResultsFields.Current;
+				bRatedGoodResponse = oSinglePhase.LRTestA.TesterRating == ETestRatings.GoodFrequencyResponse;
 			}
 
 			// double.MinValue marks a current that was never measured. A phase the tester rated
