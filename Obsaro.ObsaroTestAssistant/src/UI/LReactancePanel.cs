@@ -833,12 +833,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					string sMessage = SR.GeneralMsg_DeleteSelectedTest;
 					// A three-row test covers ixRow to ixRow + 2 for highlighting, while a
 					// single-phase test covers just ixRow.
-					int RemovalRow = ixRow + 2;
+					int iLastHighlightRow = ixRow + 2;
 					if (m_eCurrentTestType == ELRTestType.SinglePhase)
 					{
-						RemovalRow = ixRow;
+						iLastHighlightRow = ixRow;
 					}
-					HighlightRow(grid1, ixRow, RemovalRow);
+					HighlightRow(grid1, ixRow, iLastHighlightRow);
 					if (MessageBox.Show(null, sMessage, SR.GeneralMsg_DeleteTitle, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
 					{
 						// The tag is the test index that SetDeleteButtons stored with the button.
