@@ -2285,10 +2285,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// The dialog picks a row by display number through the mapping array. On OK the run
 			// follows the same path as the Run button, which does not use its sender or event
 			// arguments.
-			RunTest FormRunTest = new RunTest(grid1, ERowSelectionMode.Single, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber);
+			RunTest oRunTestForm = new RunTest(grid1, ERowSelectionMode.Single, m_iSelectableDisplayRowToGridRowMapping, m_iLastDisplayRowNumber);
 
-			DialogResult dlgRes = FormRunTest.ShowDialog();
-			FormRunTest.Dispose();
+			DialogResult dlgRes = oRunTestForm.ShowDialog();
+			oRunTestForm.Dispose();
 
 			if (dlgRes == DialogResult.OK)
 			{
