@@ -2130,16 +2130,16 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				List<LRBase> cLRTest2Items = GetLRBaseItems(m_oModel.DtaSession[iSessionIdx]);
 				for (int iTest2Idx = 0; iTest2Idx < cLRTest2Items.Count; iTest2Idx++)
 				{
-					LRBase oLrReection = cLRTest2Items[iTest2Idx];
-					string sLookup = NameplateIdToName(oLrReection.LRNameplateId);
+					LRBase oLrPreviousItem = cLRTest2Items[iTest2Idx];
+					string sLookup = NameplateIdToName(oLrPreviousItem.LRNameplateId);
 					foreach (EPhaseDesignations ePhase in Enum.GetValues(typeof(EPhaseDesignations)))
 					{
 						if (ePhase != EPhaseDesignations.Undefined)
 						{
 							string sKey = sLookup + "_" + ePhase.ToString();
-							if (cNames.Contains(sLookup) && retVal.ContainsKey(sKey) == false && HasLRTestResults(oLrReection, ePhase) == true)
+							if (cNames.Contains(sLookup) && retVal.ContainsKey(sKey) == false && HasLRTestResults(oLrPreviousItem, ePhase) == true)
 							{
-								retVal.Add(sKey, oLrReection);
+								retVal.Add(sKey, oLrPreviousItem);
 							}
 						}
 					}
