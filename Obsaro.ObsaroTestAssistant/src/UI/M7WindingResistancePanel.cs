@@ -1092,14 +1092,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			bool bMustFillCombos = false;
 			DtaCommon.ECircuitDescription[] eRequiredCircuits = M7WindingResistanceTest.GetCircuits(Test.DTAInstrument.InstrumentConfiguration, m_oModel, m_eWindingView);
-			int ixAppendRow = m_oPhase1Control.ComboTestMode.Items.Count;
-			int ixPlainRow = m_oPhase2Control.ComboTestMode.Items.Count;
-			int ixRingRow = m_oPhase3Control.ComboTestMode.Items.Count;
+			int iPhase1CircuitCount = m_oPhase1Control.ComboTestMode.Items.Count;
+			int iPhase2CircuitCount = m_oPhase2Control.ComboTestMode.Items.Count;
+			int iPhase3CircuitCount = m_oPhase3Control.ComboTestMode.Items.Count;
 			int iPhaseNumber = 1;
 
 			// The combos are kept only when the total item count and every item match
 			// eRequiredCircuits. Any difference refills all three.
-			if (eRequiredCircuits.Length == ixAppendRow + ixPlainRow + ixRingRow)
+			if (eRequiredCircuits.Length == iPhase1CircuitCount + iPhase2CircuitCount + iPhase3CircuitCount)
 			{
 				int ixCircuit = 0;
 				foreach (DtaCommon.ECircuitDescription eCircuit in eRequiredCircuits)
