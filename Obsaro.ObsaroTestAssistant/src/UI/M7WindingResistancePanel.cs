@@ -769,7 +769,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			gridTests.HeaderRowCount = 5;
 			gridTests.RowSelectionMode = EGridRowSelectionMode.Multiple;
 			gridTests.DropDownRowCount = 40;
-			BuildAddaRowButton(5, 5, 1, gridTests, SR.TestPlan_AddTest, "ADD");
+			BuildAddaRowButton(RHEADING2, RHEADING2, CADDBUTTON, gridTests, SR.TestPlan_AddTest, "ADD");
 
 			#region Hide Extraneous Columns
 			gridTests.HideCols[CGAP2] = true;
