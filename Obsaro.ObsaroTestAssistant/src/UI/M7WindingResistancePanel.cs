@@ -696,13 +696,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					bMajorChange = true;
 					break;
 				case "TCPosition":
-					TapChangerRefFields cRefField = (TapChangerRefFields) oTag;
-					if (cRefField != null)
+					TapChangerRefFields oRefField = (TapChangerRefFields) oTag;
+					if (oRefField != null)
 					{
 						//We must call FindTapChanger, since the engine in replicating the Nameplate TapChanger list AND Tests maintain multiple instances of the same object.
-						var oTapChanger = m_oModel.FindTapChanger(cRefField.TCId);
+						var oTapChanger = m_oModel.FindTapChanger(oRefField.TCId);
 						if (oTapChanger != null)
-							cRefField.Position = oTapChanger.GetTapPosition((string) oNewValue);
+							oRefField.Position = oTapChanger.GetTapPosition((string) oNewValue);
 					}
 					break;
 				case "WindingMaterial":
