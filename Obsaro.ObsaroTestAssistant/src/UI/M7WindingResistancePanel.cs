@@ -210,7 +210,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// The returned values are test indices into cTestList, not grid rows. A test's
 				// first grid row is index * iTapChangerRowsPerApparatus + s_ixRow1stTestGrid1.
 				// With 3 tap changer rows per test, test 2 starts at grid row 12.
-				List<int> selectedRows = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
+				List<int> cSelectedTestIndices = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
 				List<M7WindingResistanceTest> cTestList = m_oModel.GetM7WindingResistanceTestList(m_eWindingView);
 				TapChangerRefFields oPrimaryTC = null;
 				int iTapPosition = -1;
@@ -221,13 +221,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if (m_oModel.CanSupportLTC())
 				{
 					// The tap changer setup comes from the first selected test.
-					TapChangerReferences oPrimaryTCList = cTestList[selectedRows[0]].TapChangers;
+					TapChangerReferences oPrimaryTCList = cTestList[cSelectedTestIndices[0]].TapChangers;
 					if (oPrimaryTCList.GetFirstLtc() != null)  //A single LTC can exist across the 3 winding grids.
 					{
 						if (!OLTCNameplatesValid(oPrimaryTCList, m_oModel))
 							return;
 						// The dialog is disposed by the using block before the test plan is built.
-						using (GetTapChangerPosition getTapChangerPosition = new GetTapChangerPosition(m_oModel, oPrimaryTCList, EWindingPairs.Undefined, ePhaseDesignations.Length, selectedRows.Count))
+						using (GetTapChangerPosition getTapChangerPosition = new GetTapChangerPosition(m_oModel, oPrimaryTCList, EWindingPairs.Undefined, ePhaseDesignations.Length, cSelectedTestIndices.Count))
 						{
 							if (getTapChangerPosition.ShowDialog(TopLevelControl) == DialogResult.Cancel)
 								return;
@@ -236,21 +236,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							bGroupByPhases = getTapChangerPosition.IsGroupByPhasesChecked;
 						}
 					}
-					if (!ValidateTapChangerPositions(oPrimaryTC, cTestList, selectedRows))
+					if (!ValidateTapChangerPositions(oPrimaryTC, cTestList, cSelectedTestIndices))
 						return;
 				}
 				M7WindingResistanceTestPlan oTestPlan = new M7WindingResistanceTestPlan(DtaDispatcher.Model, iTapPosition, circuitDescriptions, m_eWindingView, oPrimaryTC);
 				// Guid.Empty stands for "no tap changer" in the sequencer call.
 				Guid oTapChangerId = (oPrimaryTC != null) ? oPrimaryTC.TCId : Guid.Empty;
 
-				if (oTestPlan.TestSequencer(selectedRows, ePhaseDesignations, GridRowToDisplayRow(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus), oTapChangerId, bGroupByPhases))
+				if (oTestPlan.TestSequencer(cSelectedTestIndices, ePhaseDesignations, GridRowToDisplayRow(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus), oTapChangerId, bGroupByPhases))
 				{
 					DtaDispatcher.TestCompleted();
 					// Reselects the tested rows, converting test index to grid row with the same
 					// formula as ResyncGridToModel.
-					for (int i = 0; i < selectedRows.Count; i++)
+					for (int i = 0; i < cSelectedTestIndices.Count; i++)
 					{
-						gridTests.SelectRow(selectedRows[i] * iTapChangerRowsPerApparatus + s_ixRow1stTestGrid1);
+						gridTests.SelectRow(cSelectedTestIndices[i] * iTapChangerRowsPerApparatus + s_ixRow1stTestGrid1);
 					}
 					SetRunButtonEnabled(gridTests);
 				}
@@ -1394,9 +1394,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			var iTapChangerRowsPerApparatus = TapChangerRowsPerApparatus();
 
-			List<int> selectedRows = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
+			List<int> cSelectedTestIndices = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
 			List<M7WindingResistanceTest> cTestList = m_oModel.GetM7WindingResistanceTestList(m_eWindingView);
-			foreach (int i in selectedRows)
+			foreach (int i in cSelectedTestIndices)
 			{
 				//the 1st row may actually be a later physical row in the grid, if other startup rows do not test.
 				M7WindingResistanceTest oTest = cTestList[i];
