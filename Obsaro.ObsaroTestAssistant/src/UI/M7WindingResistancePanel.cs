@@ -1173,7 +1173,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// Widens the test mode drop-down to the widest circuit text, with a floor of 226 pixels.
 		/// Only when it grows, the four result columns of that phase are set to a quarter of that
 		/// width plus 5. For example, a widest text of 300 pixels sets each of the four columns to
-		/// 80 pixels. Columns 13, 17 and 21 are the first columns of phases A, B and C.
+		/// 80 pixels. CPHASEA, CPHASEB and CPHASEC are the first columns of phases A, B and C.
 		/// </summary>
 		public void ResizeComboTestModeDropdown(M7ExcitingCurrentControl oPhaseControl)
 		{
@@ -1188,14 +1188,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				// Max keeps a drop-down that is already wider.
 				oPhaseControl.ComboTestMode.DropDownWidth = System.Math.Max(oPhaseControl.ComboTestMode.DropDownWidth, iWidth);
-				var iCol = 13;
+				var iCol = CPHASEA;
 
 				if (oPhaseControl == m_oPhase1Control)
-					iCol = 13;
+					iCol = CPHASEA;
 				else if (oPhaseControl == m_oPhase2Control)
-					iCol = 17;
+					iCol = CPHASEB;
 				else if (oPhaseControl == m_oPhase3Control)
-					iCol = 21;
+					iCol = CPHASEC;
 
 				var iEndCol = iCol + 3;
 
