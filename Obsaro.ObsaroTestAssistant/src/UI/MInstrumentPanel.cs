@@ -94,7 +94,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// it is set, so the -demo setup in the constructor, which checks rbSimulateOn, is not
         /// rebuilt by rbSimulateOn_CheckedChanged.
         /// </summary>
-        private bool bisConstructor = true;
+        private bool m_bInConstructor = true;
 
         public MInstrumentPanel()
         {
@@ -485,7 +485,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         /// <summary>
         /// Localized texts and combo items are set here, before base.OnLoad. The simulation
-        /// handlers become active only once bisConstructor is cleared below.
+        /// handlers become active only once m_bInConstructor is cleared below.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -503,11 +503,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // With -NODISCOVER the grid and panel keep the designer's background color.
             if (System.Environment.CommandLine.ToUpper().Contains("-NODISCOVER"))
             {
-                bisConstructor = false;
+                m_bInConstructor = false;
                 return;
             }
 
-            bisConstructor = false;
+            m_bInConstructor = false;
             grid1.Properties.BackgroundColor = BackColor = Obsaro.Preferences.StylePreferences.DefaultPanelBackColor;
         }
 
@@ -654,7 +654,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void rbSimulatOff_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbSimulatOff.Checked && !bisConstructor)
+            if (rbSimulatOff.Checked && !m_bInConstructor)
             {
                 // change from simulated in use to prepare to do real things.
                 DTAInstrument.SelectedInstrument = null;
@@ -672,7 +672,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void rbSimulateOn_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbSimulateOn.Checked && !bisConstructor)
+            if (rbSimulateOn.Checked && !m_bInConstructor)
             {
                 // change from real use to simulated
                 ClearGrid();
@@ -722,7 +722,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void cbSimInstrumentType_SelectedIndexChanged(object sender, EventArgs e)
         {
             EInstrument eModel = DetermineSimulatedInstrumentType((string)cbSimInstrumentType.SelectedItem);
-            if (rbSimulateOn.Checked && !bisConstructor)
+            if (rbSimulateOn.Checked && !m_bInConstructor)
             {
                 DTAInstrument.SelectedInstrument = DTAInstrument.CreateSimulatedInstrument(eModel);
                 DTAInstrument.SetSessionInstrument(DtaDispatcher.Model);
