@@ -776,17 +776,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         M7x00Instrument oM7 = (M7x00Instrument)oInstrument;
                         // There are four POST modules. Index i is logged as (POSTModule)i. A
                         // failed read of the results counts as a failed POST.
-                        StringBuilder [] faReport = new StringBuilder[4];
-                        bool [] bfaReport = new bool[4];
+                        StringBuilder [] asbModuleText = new StringBuilder[4];
+                        bool [] abModulePass = new bool[4];
 
-                        bool bGotPostResults = oM7.GetM7POSTResults(faReport, bfaReport);
+                        bool bGotPostResults = oM7.GetM7POSTResults(asbModuleText, abModulePass);
                         bool bAllModulesPassed = true;
 
                         if(bGotPostResults)
                         {
                             for(int i = 0; i < 4; i++)
                             {
-                                bAllModulesPassed &= bfaReport[i];
+                                bAllModulesPassed &= abModulePass[i];
                             }
                         }
                         else
@@ -816,10 +816,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             {
                                 for(int i = 0; i < 4; i++)
                                 {
-                                    oLog.WriteLine("Module: {0},  PASS: {1}", (POSTModule)i, bfaReport[i]);
+                                    oLog.WriteLine("Module: {0},  PASS: {1}", (POSTModule)i, abModulePass[i]);
                                     // Line breaks are normalised to CRLF for the log file. Any
                                     // write exception is caught below and only logged.
-                                    oLog.Write(faReport[i].Replace("\n", "\r\n"));
+                                    oLog.Write(asbModuleText[i].Replace("\n", "\r\n"));
                                     oLog.WriteLine();
                                     oLog.WriteLine();
                                 }
