@@ -848,11 +848,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                         // The newer M7XXX units can use the streKCRead_MSG_37 exchange to get and set a well as realtime streaming measurements.
                         bool bUseMsg36Msg37 = false;
-                        long nBenchedFirmware = VersionStringHelpers.VersionToLong(oInstrument.FirmwareRevision);
+                        long nFirmwareVersion = VersionStringHelpers.VersionToLong(oInstrument.FirmwareRevision);
                         if (oInstrument.FirmwareMajorRevision == 0)
                         {
                             // if M7100, then 0.0.0.34 has streKCRead_MSG_37 streaming
-                            if (nBenchedFirmware >= VersionStringHelpers.VersionToLong("0.0.0.34"))
+                            if (nFirmwareVersion >= VersionStringHelpers.VersionToLong("0.0.0.34"))
                             {
                                 bUseMsg36Msg37 = true;
                             }
@@ -860,7 +860,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         else
                         {
                             // if M7200/M7100, then 1.2.7.4 and greater uses streKCRead_MSG_37 streaming
-                            if (nBenchedFirmware >= VersionStringHelpers.VersionToLong("1.2.7.4"))
+                            if (nFirmwareVersion >= VersionStringHelpers.VersionToLong("1.2.7.4"))
                             {
                                 bUseMsg36Msg37 = true;
                             }
