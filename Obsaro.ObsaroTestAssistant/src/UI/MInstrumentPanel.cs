@@ -1117,9 +1117,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             for (int row = s_ixRow1stInstrument; row <= grid1.RowCount; row++)
             {
-                MInstrument tag = (MInstrument)grid1[row, 0].Tag;
+                MInstrument oRowInstrument = (MInstrument)grid1[row, 0].Tag;
                 // This is not a unique way to identify a specific instrument
-                if (instrument.SerialNumber == tag.SerialNumber && instrument.FirmwareRevision == tag.FirmwareRevision)
+                if (instrument.SerialNumber == oRowInstrument.SerialNumber && instrument.FirmwareRevision == oRowInstrument.FirmwareRevision)
                 {
                     return row;
                 }
