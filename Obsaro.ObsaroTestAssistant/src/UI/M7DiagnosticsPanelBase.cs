@@ -353,11 +353,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             diagResultsGrid.RowCount += iRowsToAdd;
             // Starts at RFIRSTDATA. Every result row is rewritten on each call, but only the
             // difference in count is added to the grid.
-            int i = 3;
+            int iRow = RFIRSTDATA;
             foreach (M7DiagnosticsResults.M7TestResults oTestResults in m_oResults.TestResults)
             {
-                diagResultsGrid.SetBaseStyle(EGridBaseStyle.Gray, GridRangeInfo.Row(i));
-                diagResultsGrid[i, CTESTNAME].Text = GetDiagnosticTestName(oTestResults.TestID); // GetDiagnosticTestName will be overridden for M7Diagnostics and M7PerformanceVerification
+                diagResultsGrid.SetBaseStyle(EGridBaseStyle.Gray, GridRangeInfo.Row(iRow));
+                diagResultsGrid[iRow, CTESTNAME].Text = GetDiagnosticTestName(oTestResults.TestID); // GetDiagnosticTestName will be overridden for M7Diagnostics and M7PerformanceVerification
                 string sResults = SR.M7Diagnostics_Pass;
                 if (!oTestResults.PassFail)
                 {
@@ -372,8 +372,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         sResults = SR.M7Diagnostics_Fail;
                     }
                 }
-                diagResultsGrid[i, CRESULTS].Text = sResults;
-                ++i;
+                diagResultsGrid[iRow, CRESULTS].Text = sResults;
+                ++iRow;
 
             }
 
