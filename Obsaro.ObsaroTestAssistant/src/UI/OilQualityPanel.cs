@@ -81,36 +81,36 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             if (nDataRows > 0)
             {
-                // RowCount is also the index of the last row, so j is the last data row. For
+                // RowCount is also the index of the last row, so iLastDataRow is the last data row. For
                 // example, three fluids give 2 + 3 = 5, which covers rows 3 to 5.
-                int j = oGrid.RowCount += nDataRows;
-                oGrid.SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CADDBUTTON, j, CADDBUTTON));
-                oGrid.SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CDELBUTTON, j, CDELBUTTON));
-                oGrid.SetBaseStyle(EGridBaseStyle.TestColumnHeader, GridRangeInfo.Cells(RD1FIRST, CSAMPLELOC, j, CSAMPLELOC));
+                int iLastDataRow = oGrid.RowCount += nDataRows;
+                oGrid.SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CADDBUTTON, iLastDataRow, CADDBUTTON));
+                oGrid.SetBaseStyle(EGridBaseStyle.DeleteButtonCell, GridRangeInfo.Cells(RD1FIRST, CDELBUTTON, iLastDataRow, CDELBUTTON));
+                oGrid.SetBaseStyle(EGridBaseStyle.TestColumnHeader, GridRangeInfo.Cells(RD1FIRST, CSAMPLELOC, iLastDataRow, CSAMPLELOC));
                 for (int i = 0; i < nDataRows; i++)
                 {
                     InsulatingFluidOilQuality oFluid = oFluids[i];
                     // Fluid i goes in grid row RD1FIRST + i. CellChanged reverses this with ixRow
                     // - RD1FIRST, so the two must stay in step.
-                    int j_row_index = RD1FIRST + i;
+                    int iRow = RD1FIRST + i;
 
-                    oGrid.SetEnumBinding(j_row_index, CSAMPLELOC, this, null, oFluid, "Description", Dta7DataModelLib.Localizer,
+                    oGrid.SetEnumBinding(iRow, CSAMPLELOC, this, null, oFluid, "Description", Dta7DataModelLib.Localizer,
                                          typeof(EFluidLocations), null, m_cRemoveEnums);
 
-                    oGrid.SetCellValue(j_row_index, CSAMPLELOC, oFluid.Description);
-                    oGrid.SetTextBinding(j_row_index, CCOLOR, this, null, oFluid, "Color", false);
-                    oGrid.SetDecimalBinding(j_row_index, CSPECGRAVITY, this, null, oFluid, "SpecificGravity", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CASTMD1816, this, null, oFluid, "ASTMd1816", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CASTMD877, this, null, oFluid, "ASTMd877", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CPCTPF25C, this, null, oFluid, "PercentPf25c", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CPCTPF100C, this, null, oFluid, "PercentPf100c", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CWATERCONTENT, this, null, oFluid, "WaterContent", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CNEUTRALNO, this, null, oFluid, "NeutralNum", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CIFT, this, null, oFluid, "IFT", "0.00");
-                    oGrid.SetDecimalBinding(j_row_index, CPARTML, this, null, oFluid, "PartPerMl", "0.00");
+                    oGrid.SetCellValue(iRow, CSAMPLELOC, oFluid.Description);
+                    oGrid.SetTextBinding(iRow, CCOLOR, this, null, oFluid, "Color", false);
+                    oGrid.SetDecimalBinding(iRow, CSPECGRAVITY, this, null, oFluid, "SpecificGravity", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CASTMD1816, this, null, oFluid, "ASTMd1816", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CASTMD877, this, null, oFluid, "ASTMd877", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CPCTPF25C, this, null, oFluid, "PercentPf25c", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CPCTPF100C, this, null, oFluid, "PercentPf100c", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CWATERCONTENT, this, null, oFluid, "WaterContent", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CNEUTRALNO, this, null, oFluid, "NeutralNum", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CIFT, this, null, oFluid, "IFT", "0.00");
+                    oGrid.SetDecimalBinding(iRow, CPARTML, this, null, oFluid, "PartPerMl", "0.00");
 
                     // "DROP" is the data member that CellChanged switches on to delete the row.
-                    SetDeleteButtons(j_row_index, j_row_index, CDELBUTTON, this.gridOilQuality, LocalizedStrings.SR.TestPlan_DeleteTest, "DROP");
+                    SetDeleteButtons(iRow, iRow, CDELBUTTON, this.gridOilQuality, LocalizedStrings.SR.TestPlan_DeleteTest, "DROP");
                 }
             }
         }
