@@ -210,7 +210,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// The returned values are test indices into cTestList, not grid rows. A test's
 				// first grid row is index * iTapChangerRowsPerApparatus + s_ixRow1stTestGrid1.
 				// With 3 tap changer rows per test, test 2 starts at grid row 12.
-				List<int> selectedRows = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
+				List<int> cSelectedTestIndices = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
 				List<M7WindingResistanceTest> cTestList = m_oModel.GetM7WindingResistanceTestList(m_eWindingView);
 				TapChangerRefFields oPrimaryTC = null;
 				int iTapPosition = -1;
@@ -221,13 +221,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				if (m_oModel.CanSupportLTC())
 				{
 					// The tap changer setup comes from the first selected test.
-					TapChangerReferences oPrimaryTCList = cTestList[selectedRows[0]].TapChangers;
+					TapChangerReferences oPrimaryTCList = cTestList[cSelectedTestIndices[0]].TapChangers;
 					if (oPrimaryTCList.GetFirstLtc() != null)  //A single LTC can exist across the 3 winding grids.
 					{
 						if (!OLTCNameplatesValid(oPrimaryTCList, m_oModel))
 							return;
 						// The dialog is disposed by the using block before the test plan is built.
-						using (GetTapChangerPosition getTapChangerPosition = new GetTapChangerPosition(m_oModel, oPrimaryTCList, EWindingPairs.Undefined, ePhaseDesignations.Length, selectedRows.Count))
+						using (GetTapChangerPosition getTapChangerPosition = new GetTapChangerPosition(m_oModel, oPrimaryTCList, EWindingPairs.Undefined, ePhaseDesignations.Length, cSelectedTestIndices.Count))
 						{
 							if (getTapChangerPosition.ShowDialog(TopLevelControl) == DialogResult.Cancel)
 								return;
@@ -236,21 +236,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							bGroupByPhases = getTapChangerPosition.IsGroupByPhasesChecked;
 						}
 					}
-					if (!ValidateTapChangerPositions(oPrimaryTC, cTestList, selectedRows))
+					if (!ValidateTapChangerPositions(oPrimaryTC, cTestList, cSelectedTestIndices))
 						return;
 				}
 				M7WindingResistanceTestPlan oTestPlan = new M7WindingResistanceTestPlan(DtaDispatcher.Model, iTapPosition, circuitDescriptions, m_eWindingView, oPrimaryTC);
 				// Guid.Empty stands for "no tap changer" in the sequencer call.
 				Guid oTapChangerId = (oPrimaryTC != null) ? oPrimaryTC.TCId : Guid.Empty;
 
-				if (oTestPlan.TestSequencer(selectedRows, ePhaseDesignations, GridRowToDisplayRow(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus), oTapChangerId, bGroupByPhases))
+				if (oTestPlan.TestSequencer(cSelectedTestIndices, ePhaseDesignations, GridRowToDisplayRow(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus), oTapChangerId, bGroupByPhases))
 				{
 					DtaDispatcher.TestCompleted();
 					// Reselects the tested rows, converting test index to grid row with the same
 					// formula as ResyncGridToModel.
-					for (int i = 0; i < selectedRows.Count; i++)
+					for (int i = 0; i < cSelectedTestIndices.Count; i++)
 					{
-						gridTests.SelectRow(selectedRows[i] * iTapChangerRowsPerApparatus + s_ixRow1stTestGrid1);
+						gridTests.SelectRow(cSelectedTestIndices[i] * iTapChangerRowsPerApparatus + s_ixRow1stTestGrid1);
 					}
 					SetRunButtonEnabled(gridTests);
 				}
@@ -696,13 +696,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					bMajorChange = true;
 					break;
 				case "TCPosition":
-					TapChangerRefFields cRefField = (TapChangerRefFields) oTag;
-					if (cRefField != null)
+					TapChangerRefFields oRefField = (TapChangerRefFields) oTag;
+					if (oRefField != null)
 					{
 						//We must call FindTapChanger, since the engine in replicating the Nameplate TapChanger list AND Tests maintain multiple instances of the same object.
-						var oTapChanger = m_oModel.FindTapChanger(cRefField.TCId);
+						var oTapChanger = m_oModel.FindTapChanger(oRefField.TCId);
 						if (oTapChanger != null)
-							cRefField.Position = oTapChanger.GetTapPosition((string) oNewValue);
+							oRefField.Position = oTapChanger.GetTapPosition((string) oNewValue);
 					}
 					break;
 				case "WindingMaterial":
@@ -769,7 +769,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			gridTests.HeaderRowCount = 5;
 			gridTests.RowSelectionMode = EGridRowSelectionMode.Multiple;
 			gridTests.DropDownRowCount = 40;
-			BuildAddaRowButton(5, 5, 1, gridTests, SR.TestPlan_AddTest, "ADD");
+			BuildAddaRowButton(RHEADING2, RHEADING2, CADDBUTTON, gridTests, SR.TestPlan_AddTest, "ADD");
 
 			#region Hide Extraneous Columns
 			gridTests.HideCols[CGAP2] = true;
@@ -1092,14 +1092,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		{
 			bool bMustFillCombos = false;
 			DtaCommon.ECircuitDescription[] eRequiredCircuits = M7WindingResistanceTest.GetCircuits(Test.DTAInstrument.InstrumentConfiguration, m_oModel, m_eWindingView);
-			int ixAppendRow = m_oPhase1Control.ComboTestMode.Items.Count;
-			int ixPlainRow = m_oPhase2Control.ComboTestMode.Items.Count;
-			int ixRingRow = m_oPhase3Control.ComboTestMode.Items.Count;
+			int iPhase1CircuitCount = m_oPhase1Control.ComboTestMode.Items.Count;
+			int iPhase2CircuitCount = m_oPhase2Control.ComboTestMode.Items.Count;
+			int iPhase3CircuitCount = m_oPhase3Control.ComboTestMode.Items.Count;
 			int iPhaseNumber = 1;
 
 			// The combos are kept only when the total item count and every item match
 			// eRequiredCircuits. Any difference refills all three.
-			if (eRequiredCircuits.Length == ixAppendRow + ixPlainRow + ixRingRow)
+			if (eRequiredCircuits.Length == iPhase1CircuitCount + iPhase2CircuitCount + iPhase3CircuitCount)
 			{
 				int ixCircuit = 0;
 				foreach (DtaCommon.ECircuitDescription eCircuit in eRequiredCircuits)
@@ -1173,7 +1173,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		/// Widens the test mode drop-down to the widest circuit text, with a floor of 226 pixels.
 		/// Only when it grows, the four result columns of that phase are set to a quarter of that
 		/// width plus 5. For example, a widest text of 300 pixels sets each of the four columns to
-		/// 80 pixels. Columns 13, 17 and 21 are the first columns of phases A, B and C.
+		/// 80 pixels. CPHASEA, CPHASEB and CPHASEC are the first columns of phases A, B and C.
 		/// </summary>
 		public void ResizeComboTestModeDropdown(M7ExcitingCurrentControl oPhaseControl)
 		{
@@ -1188,14 +1188,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				// Max keeps a drop-down that is already wider.
 				oPhaseControl.ComboTestMode.DropDownWidth = System.Math.Max(oPhaseControl.ComboTestMode.DropDownWidth, iWidth);
-				var iCol = 13;
+				var iCol = CPHASEA;
 
 				if (oPhaseControl == m_oPhase1Control)
-					iCol = 13;
+					iCol = CPHASEA;
 				else if (oPhaseControl == m_oPhase2Control)
-					iCol = 17;
+					iCol = CPHASEB;
 				else if (oPhaseControl == m_oPhase3Control)
-					iCol = 21;
+					iCol = CPHASEC;
 
 				var iEndCol = iCol + 3;
 
@@ -1394,9 +1394,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			var iTapChangerRowsPerApparatus = TapChangerRowsPerApparatus();
 
-			List<int> selectedRows = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
+			List<int> cSelectedTestIndices = GetSelectedRowsForTest(gridTests, s_ixRow1stTestGrid1, iTapChangerRowsPerApparatus);
 			List<M7WindingResistanceTest> cTestList = m_oModel.GetM7WindingResistanceTestList(m_eWindingView);
-			foreach (int i in selectedRows)
+			foreach (int i in cSelectedTestIndices)
 			{
 				//the 1st row may actually be a later physical row in the grid, if other startup rows do not test.
 				M7WindingResistanceTest oTest = cTestList[i];

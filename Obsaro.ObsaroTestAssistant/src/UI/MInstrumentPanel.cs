@@ -94,7 +94,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// it is set, so the -demo setup in the constructor, which checks rbSimulateOn, is not
         /// rebuilt by rbSimulateOn_CheckedChanged.
         /// </summary>
-        private bool bisConstructor = true;
+        private bool m_bInConstructor = true;
 
         public MInstrumentPanel()
         {
@@ -485,7 +485,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         /// <summary>
         /// Localized texts and combo items are set here, before base.OnLoad. The simulation
-        /// handlers become active only once bisConstructor is cleared below.
+        /// handlers become active only once m_bInConstructor is cleared below.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -503,11 +503,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // With -NODISCOVER the grid and panel keep the designer's background color.
             if (System.Environment.CommandLine.ToUpper().Contains("-NODISCOVER"))
             {
-                bisConstructor = false;
+                m_bInConstructor = false;
                 return;
             }
 
-            bisConstructor = false;
+            m_bInConstructor = false;
             grid1.Properties.BackgroundColor = BackColor = Obsaro.Preferences.StylePreferences.DefaultPanelBackColor;
         }
 
@@ -654,7 +654,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void rbSimulatOff_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbSimulatOff.Checked && !bisConstructor)
+            if (rbSimulatOff.Checked && !m_bInConstructor)
             {
                 // change from simulated in use to prepare to do real things.
                 DTAInstrument.SelectedInstrument = null;
@@ -672,7 +672,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private void rbSimulateOn_CheckedChanged(object sender, EventArgs e)
         {
-            if (rbSimulateOn.Checked && !bisConstructor)
+            if (rbSimulateOn.Checked && !m_bInConstructor)
             {
                 // change from real use to simulated
                 ClearGrid();
@@ -722,7 +722,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void cbSimInstrumentType_SelectedIndexChanged(object sender, EventArgs e)
         {
             EInstrument eModel = DetermineSimulatedInstrumentType((string)cbSimInstrumentType.SelectedItem);
-            if (rbSimulateOn.Checked && !bisConstructor)
+            if (rbSimulateOn.Checked && !m_bInConstructor)
             {
                 DTAInstrument.SelectedInstrument = DTAInstrument.CreateSimulatedInstrument(eModel);
                 DTAInstrument.SetSessionInstrument(DtaDispatcher.Model);
@@ -776,17 +776,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         M7x00Instrument oM7 = (M7x00Instrument)oInstrument;
                         // There are four POST modules. Index i is logged as (POSTModule)i. A
                         // failed read of the results counts as a failed POST.
-                        StringBuilder [] faReport = new StringBuilder[4];
-                        bool [] bfaReport = new bool[4];
+                        StringBuilder [] asbModuleText = new StringBuilder[4];
+                        bool [] abModulePass = new bool[4];
 
-                        bool bGotPostResults = oM7.GetM7POSTResults(faReport, bfaReport);
+                        bool bGotPostResults = oM7.GetM7POSTResults(asbModuleText, abModulePass);
                         bool bAllModulesPassed = true;
 
                         if(bGotPostResults)
                         {
                             for(int i = 0; i < 4; i++)
                             {
-                                bAllModulesPassed &= bfaReport[i];
+                                bAllModulesPassed &= abModulePass[i];
                             }
                         }
                         else
@@ -816,10 +816,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
                             {
                                 for(int i = 0; i < 4; i++)
                                 {
-                                    oLog.WriteLine("Module: {0},  PASS: {1}", (POSTModule)i, bfaReport[i]);
+                                    oLog.WriteLine("Module: {0},  PASS: {1}", (POSTModule)i, abModulePass[i]);
                                     // Line breaks are normalised to CRLF for the log file. Any
                                     // write exception is caught below and only logged.
-                                    oLog.Write(faReport[i].Replace("\n", "\r\n"));
+                                    oLog.Write(asbModuleText[i].Replace("\n", "\r\n"));
                                     oLog.WriteLine();
                                     oLog.WriteLine();
                                 }
@@ -848,11 +848,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                         // The newer M7XXX units can use the streKCRead_MSG_37 exchange to get and set a well as realtime streaming measurements.
                         bool bUseMsg36Msg37 = false;
-                        long nBenchedFirmware = VersionStringHelpers.VersionToLong(oInstrument.FirmwareRevision);
+                        long nFirmwareVersion = VersionStringHelpers.VersionToLong(oInstrument.FirmwareRevision);
                         if (oInstrument.FirmwareMajorRevision == 0)
                         {
                             // if M7100, then 0.0.0.34 has streKCRead_MSG_37 streaming
-                            if (nBenchedFirmware >= VersionStringHelpers.VersionToLong("0.0.0.34"))
+                            if (nFirmwareVersion >= VersionStringHelpers.VersionToLong("0.0.0.34"))
                             {
                                 bUseMsg36Msg37 = true;
                             }
@@ -860,7 +860,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         else
                         {
                             // if M7200/M7100, then 1.2.7.4 and greater uses streKCRead_MSG_37 streaming
-                            if (nBenchedFirmware >= VersionStringHelpers.VersionToLong("1.2.7.4"))
+                            if (nFirmwareVersion >= VersionStringHelpers.VersionToLong("1.2.7.4"))
                             {
                                 bUseMsg36Msg37 = true;
                             }
@@ -1117,9 +1117,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             for (int row = s_ixRow1stInstrument; row <= grid1.RowCount; row++)
             {
-                MInstrument tag = (MInstrument)grid1[row, 0].Tag;
+                MInstrument oRowInstrument = (MInstrument)grid1[row, 0].Tag;
                 // This is not a unique way to identify a specific instrument
-                if (instrument.SerialNumber == tag.SerialNumber && instrument.FirmwareRevision == tag.FirmwareRevision)
+                if (instrument.SerialNumber == oRowInstrument.SerialNumber && instrument.FirmwareRevision == oRowInstrument.FirmwareRevision)
                 {
                     return row;
                 }
