@@ -836,8 +836,8 @@ namespace Obsaro.SfraCommon.Util
         /// <returns>
         /// A list correlation coefficients
         /// </returns>
-        public List<double> ComputeCorrelationCoefficients(bool bUseSingleBandStop = false, double iFreqLow = 0,
-            double iFreqHigh = 0)
+        public List<double> ComputeCorrelationCoefficients(bool bUseSingleBandStop = false, double dfFreqLow = 0,
+            double dfFreqHigh = 0)
         {
             // In band mode the list has five entries, or one in single-band mode; the failure path
             // always adds five NaNs.
@@ -873,7 +873,7 @@ namespace Obsaro.SfraCommon.Util
                     BandList = new List<(int, int)>()
                     {
                         //For for just use or  single band stop set
-                        FindBand(iFreqLow, iFreqHigh, adFrequencies)
+                        FindBand(dfFreqLow, dfFreqHigh, adFrequencies)
                     };
                 }
                 else
