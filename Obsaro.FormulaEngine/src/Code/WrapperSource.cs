@@ -124,29 +124,29 @@ namespace Obsaro.FormulaEngine.Code
     [ReflectionPermission(SecurityAction.Demand, Unrestricted = true)]
     private MethodInfo FindMethod(string name)
     {
-      string oAssemblyPath;
+      string sAssemblyPath;
       // A relative location is resolved against the solution root folder; otherwise it is used as
       // given.
       if (this.AssemblyReference.LocationIsRelativeToRoot)
       {
-        oAssemblyPath = Path.Combine(this.Project.Solution.RootFolder, this.AssemblyReference.Location);
+        sAssemblyPath = Path.Combine(this.Project.Solution.RootFolder, this.AssemblyReference.Location);
       }
       else
       {
-        oAssemblyPath = this.AssemblyReference.Location;
+        sAssemblyPath = this.AssemblyReference.Location;
       }
-      var fi = Assembly.LoadFrom(oAssemblyPath);
+      var oAssembly = Assembly.LoadFrom(sAssemblyPath);
       // Requires a public parameterless constructor; CreateInstance returns null if the type name
       // is not found, and GetType then throws.
-      var oF = fi.CreateInstance(this.TargetTypeName);
-      MethodInfo[] m = oF.GetType().GetMethods();
+      var oTarget = oAssembly.CreateInstance(this.TargetTypeName);
+      MethodInfo[] aoMethods = oTarget.GetType().GetMethods();
       // The first method with a matching name wins, including inherited ones; returns null if none
       // matches.
-      for (int i = 0; i < m.Length; i++)
+      for (int i = 0; i < aoMethods.Length; i++)
       {
-        if (m[i].Name == name)
+        if (aoMethods[i].Name == name)
         {
-          return m[i];
+          return aoMethods[i];
         }
       }
       return null;
