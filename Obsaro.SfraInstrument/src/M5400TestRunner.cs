@@ -615,11 +615,11 @@ namespace Obsaro.SfraInstrument
                         string[] strArray = strLine.Split(' ');
                         if (strArray.Length != 3) throw new FormatException();
 
-                        double d1 = double.Parse(strArray[0], System.Globalization.CultureInfo.InvariantCulture);
-                        int d2 = int.Parse(strArray[1], System.Globalization.CultureInfo.InvariantCulture);
-                        int d3 = int.Parse(strArray[2], System.Globalization.CultureInfo.InvariantCulture);
+                        double dfFrequency = double.Parse(strArray[0], System.Globalization.CultureInfo.InvariantCulture);
+                        int iSamplingRate = int.Parse(strArray[1], System.Globalization.CultureInfo.InvariantCulture);
+                        int iRecordLength = int.Parse(strArray[2], System.Globalization.CultureInfo.InvariantCulture);
 
-                        allPoints.Add(new Tuple<double, int, int>(d1, d2, d3));
+                        allPoints.Add(new Tuple<double, int, int>(dfFrequency, iSamplingRate, iRecordLength));
                     }
                 }
             }
