@@ -1202,12 +1202,12 @@ namespace BelreLio
       byte[] abUnpacked = new byte[iLength];
       for (int i = 0; i < iFields; i++)
       {
-        byte b2 = (byte)((abPacked[i] >> 4) & 0x0F);
-        byte b1 = (byte)(abPacked[i] & 0x0F);
-        abUnpacked[2 * i] = m_bHighByteFirst ? b2 : b1;
+        byte bHighNibble = (byte)((abPacked[i] >> 4) & 0x0F);
+        byte bLowNibble = (byte)(abPacked[i] & 0x0F);
+        abUnpacked[2 * i] = m_bHighByteFirst ? bHighNibble : bLowNibble;
         if ((2 * i + 1) < iLength)
         {
-          abUnpacked[2 * i + 1] = m_bHighByteFirst ? b1 : b2;
+          abUnpacked[2 * i + 1] = m_bHighByteFirst ? bLowNibble : bHighNibble;
         }
       }
       return abUnpacked;
