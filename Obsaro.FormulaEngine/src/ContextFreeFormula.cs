@@ -504,8 +504,7 @@ namespace Obsaro.FormulaEngine
                         else if (sPart[sPart.Length-1] == 'i')
                         {
                             oStatus.RemoveError();
-                            var c = ToComplex(cParts, sPart);
-                            cParts.Add(c);
+                            cParts.Add(ToComplex(cParts, sPart));
                         }
                         else
                         {
@@ -682,8 +681,7 @@ namespace Obsaro.FormulaEngine
                 if (!oStatus.IsOK)
                     return FormulaStatus.ErrorValueString; // RPN is UNEVALUABLE at this point
 
-                var s = CleanupResult(DynamicCodeConnector.CalculateFromRPN(rpnFormsWithoutvariable));
-                return s;
+                return CleanupResult(DynamicCodeConnector.CalculateFromRPN(rpnFormsWithoutvariable));
             }
             catch (Exception oE)
             {
