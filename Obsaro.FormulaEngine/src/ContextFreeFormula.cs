@@ -142,7 +142,7 @@ namespace Obsaro.FormulaEngine
         private static string MakePart(int depth, StringBuilder oString, aSymbolResolver oSymbolResolver, ref FormulaStatus oStatus)
         {
             FormulaStatus status = new FormulaStatus();
-            var s = Parse(depth + 1, oString.ToString(), oSymbolResolver, ref status);
+            var sParsedArg = Parse(depth + 1, oString.ToString(), oSymbolResolver, ref status);
             if (status.IsError)
             {
                 oStatus.Code = status.Code;
@@ -160,7 +160,7 @@ namespace Obsaro.FormulaEngine
             }
 
             char cLast = '\0';
-            foreach(char c in s)
+            foreach(char c in sParsedArg)
             {
                 switch (c)
                 {
