@@ -688,11 +688,11 @@ namespace Obsaro.FormulaEngine
 			[XmlAttribute("errors")]
 			public int Errors { get; set; }
 
-			public AnomalyCounts(int a, int w, int e)
+			public AnomalyCounts(int iAlerts, int iWarnings, int iErrors)
 			{
-				Alerts = a;
-				Warnings = w;
-				Errors = e;
+				Alerts = iAlerts;
+				Warnings = iWarnings;
+				Errors = iErrors;
 			}
 
 			public AnomalyCounts(): this(0,0,0)
