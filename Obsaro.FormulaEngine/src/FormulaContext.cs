@@ -188,20 +188,20 @@ namespace Obsaro.FormulaEngine
 
 			while (cContexts.Count > 0)
 			{
-				Tuple<FormulaContext, int> c = cContexts.Dequeue();
-				if (!oSink.Context(c.Item1, c.Item2))
+				Tuple<FormulaContext, int> oContextAndDepth = cContexts.Dequeue();
+				if (!oSink.Context(oContextAndDepth.Item1, oContextAndDepth.Item2))
 				{
 					return false;
 				}
 
 				// References are enqueued in reverse order. A context is marked seen when it is
 				// enqueued, so it is reported once, at its smallest depth.
-				for (int iRef = c.Item1.References.Count - 1; iRef >= 0; iRef--)
+				for (int iRef = oContextAndDepth.Item1.References.Count - 1; iRef >= 0; iRef--)
 				{
-					FormulaContext oRef = c.Item1.References[iRef];
+					FormulaContext oRef = oContextAndDepth.Item1.References[iRef];
 					if (!cSeen.Contains(oRef))
 					{
-						cContexts.Enqueue(new Tuple<FormulaContext, int>(oRef, c.Item2 + 1));
+						cContexts.Enqueue(new Tuple<FormulaContext, int>(oRef, oContextAndDepth.Item2 + 1));
 						cSeen.Add(oRef);
 					}
 				}
