@@ -127,8 +127,7 @@ namespace Obsaro.SfraInstrument
                             TestResults oTestResults, BackgroundWorker oRunner, DoWorkEventArgs e)
         {
             string sResult = string.Empty;
-            bool status = Clear();
-            if (!status)
+            if (!Clear())
             {
                 return false;
             }
