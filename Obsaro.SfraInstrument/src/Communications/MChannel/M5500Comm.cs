@@ -332,12 +332,12 @@ namespace Obsaro.SfraInstrument.Communications.MChannel
         /// <summary>
         /// Execute unit command.
         /// </summary>
-        /// <param name="s">The string string to Send</param>
+        /// <param name="sCommand">The command string to send</param>
         /// <param name="bReadResponse">read response if true</param>
         /// <returns>Response from the unit</returns>
-        public string Send(string s, bool bReadResponse = true)
+        public string Send(string sCommand, bool bReadResponse = true)
         {
-            return Execute(s, true, bReadResponse);
+            return Execute(sCommand, true, bReadResponse);
         }
 
         /// <summary>
