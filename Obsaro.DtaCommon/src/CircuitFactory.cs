@@ -1744,15 +1744,15 @@ namespace Obsaro.DtaCommon
                 // SortedList.Add throws on a repeated key, so every name added here must be
                 // distinct.
                 SortedList<string, ECircuitDescription> circsort = new SortedList<string, ECircuitDescription>();
-                foreach (ECircuitDescription i in Enum.GetValues(typeof(ECircuitDescription)))
+                foreach (ECircuitDescription eCircuit in Enum.GetValues(typeof(ECircuitDescription)))
                 {
-                    string name = Enum.GetName(typeof(ECircuitDescription), i).ToUpper();
+                    string name = Enum.GetName(typeof(ECircuitDescription), eCircuit).ToUpper();
                     // Single M7 keeps only circuits energized from HV1 with no HV2 terminal and no
                     // guard, because this mode has no second source. ToUpper affects only the
                     // test, while the key keeps the declared spelling.
                     if (name.StartsWith("EV_HV") && !name.Contains("HV2") && !name.Contains("EG_")) 
                     {
-                        circsort.Add(Enum.GetName(typeof(ECircuitDescription), i), i); 
+                        circsort.Add(Enum.GetName(typeof(ECircuitDescription), eCircuit), eCircuit); 
                     }
                     
                 }
@@ -1764,14 +1764,14 @@ namespace Obsaro.DtaCommon
             else // Dual M7
             {
                 SortedList<string, ECircuitDescription> circsort = new SortedList<string, ECircuitDescription>();
-                foreach (ECircuitDescription i in Enum.GetValues(typeof(ECircuitDescription)))
+                foreach (ECircuitDescription eCircuit in Enum.GetValues(typeof(ECircuitDescription)))
                 {
-                    string name = Enum.GetName(typeof(ECircuitDescription), i).ToUpper();
+                    string name = Enum.GetName(typeof(ECircuitDescription), eCircuit).ToUpper();
                     // Dual M7 differs from the single-M7 branch only in also keeping HV2 circuits;
                     // guarded circuits are still left out.
                     if ((name.StartsWith("EV_HV")) && !name.Contains( "EG_")) 
                     {
-                        circsort.Add(Enum.GetName(typeof(ECircuitDescription), i), i);
+                        circsort.Add(Enum.GetName(typeof(ECircuitDescription), eCircuit), eCircuit);
                     }
 
                 }
