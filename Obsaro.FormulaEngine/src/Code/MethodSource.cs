@@ -251,10 +251,10 @@ namespace Obsaro.FormulaEngine.Code
       {
         builder.AppendLine( "using Obsaro.FormulaEngine.Code;" );
 
-        foreach( String t in this.Usings )
+        foreach( String sNamespace in this.Usings )
         {
           builder.Append( "using " );
-          builder.Append( t );
+          builder.Append( sNamespace );
           builder.AppendLine( ";" );
         }
       }
@@ -262,10 +262,10 @@ namespace Obsaro.FormulaEngine.Code
       {
         builder.AppendLine( "Imports Obsaro.FormulaEngine.Code" );
 
-        foreach( String t in this.Usings )
+        foreach( String sNamespace in this.Usings )
         {
           builder.Append( "Imports " );
-          builder.AppendLine( t );
+          builder.AppendLine( sNamespace );
         }
       }
 
