@@ -142,7 +142,7 @@ namespace Obsaro.FormulaEngine
         private static string MakePart(int depth, StringBuilder oString, aSymbolResolver oSymbolResolver, ref FormulaStatus oStatus)
         {
             FormulaStatus status = new FormulaStatus();
-            var s = Parse(depth + 1, oString.ToString(), oSymbolResolver, ref status);
+            var sParsedArg = Parse(depth + 1, oString.ToString(), oSymbolResolver, ref status);
             if (status.IsError)
             {
                 oStatus.Code = status.Code;
@@ -160,7 +160,7 @@ namespace Obsaro.FormulaEngine
             }
 
             char cLast = '\0';
-            foreach(char c in s)
+            foreach(char c in sParsedArg)
             {
                 switch (c)
                 {
@@ -504,8 +504,7 @@ namespace Obsaro.FormulaEngine
                         else if (sPart[sPart.Length-1] == 'i')
                         {
                             oStatus.RemoveError();
-                            var c = ToComplex(cParts, sPart);
-                            cParts.Add(c);
+                            cParts.Add(ToComplex(cParts, sPart));
                         }
                         else
                         {
@@ -682,8 +681,7 @@ namespace Obsaro.FormulaEngine
                 if (!oStatus.IsOK)
                     return FormulaStatus.ErrorValueString; // RPN is UNEVALUABLE at this point
 
-                var s = CleanupResult(DynamicCodeConnector.CalculateFromRPN(rpnFormsWithoutvariable));
-                return s;
+                return CleanupResult(DynamicCodeConnector.CalculateFromRPN(rpnFormsWithoutvariable));
             }
             catch (Exception oE)
             {
