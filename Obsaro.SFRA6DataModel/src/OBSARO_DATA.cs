@@ -2286,7 +2286,7 @@ namespace Obsaro.SFRA6DataModel
         {
             if (ApparatusType != EApparatus.Capacitor)
                 return;
-            ECapArrangement cc = ((CouplingCapacitorNameplate)oNew.Nameplate).CapArrangement;
+            ECapArrangement eArrangement = ((CouplingCapacitorNameplate)oNew.Nameplate).CapArrangement;
 
             int index = 0;
             foreach (OldDtaData Item in cOldDtaData)
@@ -2297,7 +2297,7 @@ namespace Obsaro.SFRA6DataModel
                 // converts into the new session at the same position.
                 CouplingCapacitor oCC = (CouplingCapacitor)oNew.DtaSession[index].Apparatus;
 
-                oOldCC.ConvertOverallTest(oCC, cc);
+                oOldCC.ConvertOverallTest(oCC, eArrangement);
                 index++;
             }
         }
