@@ -1666,8 +1666,8 @@ namespace Obsaro.SFRA6DataModel
             }
             else if (oNP.GetType() == typeof(VoltageRegulatorNameplate))
             {
-                VoltageRegulatorNameplate oTransformerNP = (VoltageRegulatorNameplate)oNP;
-                SetLTCPreference(oTransformerNP.TapChangerNameplateList, eNamingPreference);
+                VoltageRegulatorNameplate oRegulatorNP = (VoltageRegulatorNameplate)oNP;
+                SetLTCPreference(oRegulatorNP.TapChangerNameplateList, eNamingPreference);
             }
         }
 
@@ -1694,8 +1694,8 @@ namespace Obsaro.SFRA6DataModel
             }
             else if (oNP.GetType() == typeof(VoltageRegulatorNameplate))
             {
-                VoltageRegulatorNameplate oTransformerNP = (VoltageRegulatorNameplate)oNP;
-                SetDETCPreference(oTransformerNP.TapChangerNameplateList, eNamingPreference);
+                VoltageRegulatorNameplate oRegulatorNP = (VoltageRegulatorNameplate)oNP;
+                SetDETCPreference(oRegulatorNP.TapChangerNameplateList, eNamingPreference);
             }
         }
 
