@@ -1703,8 +1703,8 @@ namespace Obsaro.SFRA6DataModel
         /// Iterate through a list of tap changers and update the LTC naming preference where appropriate
         /// </summary>
         /// <param name="cTCList"></param>
-        /// <param name="oPreference"></param>
-        private void SetLTCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference oPreference)
+        /// <param name="ePreference"></param>
+        private void SetLTCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference ePreference)
         {
             // Only the first LTC in the list gets the preference, because the loop stops at the
             // first match.
@@ -1712,7 +1712,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 if (oTCNP.TapChangerType == ETapChangerType.LTC)
                 {
-                    oTCNP.NamingPreference = oPreference;
+                    oTCNP.NamingPreference = ePreference;
                     break;
                 }
             }
@@ -1722,8 +1722,8 @@ namespace Obsaro.SFRA6DataModel
         /// Iterate through a list of tap changers and update the DETC naming preference where appropriate
         /// </summary>
         /// <param name="cTCList"></param>
-        /// <param name="oPreference"></param>
-        private void SetDETCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference oPreference)
+        /// <param name="ePreference"></param>
+        private void SetDETCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference ePreference)
         {
             // Only the first DETC in the list gets the preference, because the loop stops at the
             // first match.
@@ -1731,7 +1731,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 if (oTCNP.TapChangerType == ETapChangerType.DETC)
                 {
-                    oTCNP.NamingPreference = oPreference;
+                    oTCNP.NamingPreference = ePreference;
                     break;
                 }
             }
