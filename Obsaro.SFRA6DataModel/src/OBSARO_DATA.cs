@@ -1815,27 +1815,27 @@ namespace Obsaro.SFRA6DataModel
             // Only the current session's arresters are checked. A nameplate arrester is InService
             // only when an arrester with its id has a non-blank location there.
             List<Arrester> cArresterList = oModel.CurrentSessionApparatus.Arresters;
-            foreach (ArresterNameplate ar in cNPArresterList)
+            foreach (ArresterNameplate oArresterNP in cNPArresterList)
             {
 
-                EArresterStatus arStat = EArresterStatus.Replaced;
-                foreach (Arrester nArr in cArresterList)
+                EArresterStatus eStatus = EArresterStatus.Replaced;
+                foreach (Arrester oArrester in cArresterList)
                 {
-                    if (ar.Id == nArr.Id &&
-                        nArr.Location.Trim().Length != 0)
+                    if (oArresterNP.Id == oArrester.Id &&
+                        oArrester.Location.Trim().Length != 0)
                     {
-                        arStat = EArresterStatus.InService;
+                        eStatus = EArresterStatus.InService;
                         break;
                     }
                 }
 
-                ar.Status = arStat;
+                oArresterNP.Status = eStatus;
 
-                if (arStat == EArresterStatus.Replaced)
+                if (eStatus == EArresterStatus.Replaced)
                 {
                     // The replacement date is the time of conversion, not a date from the old
                     // file.
-                    ar.ReplacementDate_UTC = DateTime.UtcNow;
+                    oArresterNP.ReplacementDate_UTC = DateTime.UtcNow;
                 }
             }
         }
