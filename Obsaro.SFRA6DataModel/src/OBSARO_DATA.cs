@@ -1751,8 +1751,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     string sSerial = oNew.Nameplate.BushingNameplateList[j].SerialNumber;
 
-                    BushingNameplate bn = oNew.Nameplate.BushingNameplateList[j];
-                    ConversionUtil.SetOneId_Status(cNewList, sSerial, bn);
+                    ConversionUtil.SetOneId_Status(cNewList, sSerial, oNew.Nameplate.BushingNameplateList[j]);
                 }
             }
 
@@ -1853,8 +1852,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     for (int j = 0; j < cNewList.Count; j++)
                     {
-                        BushingTest aBt = cNewList[j];
-                        SetOneTestId(cNewBushingList, aBt);
+                        SetOneTestId(cNewBushingList, cNewList[j]);
                     }
                 }
             }
@@ -1920,8 +1918,7 @@ namespace Obsaro.SFRA6DataModel
                 List<Arrester> cNewArresterList = oNew.DtaSession[i].Apparatus.Arresters;
                 for (int j = 0; j < cNewList.Count; j++)
                 {
-                    SurgeArresterTest aArt = cNewList[j];
-                    SetOneArresterTestId(cNewArresterList, aArt);
+                    SetOneArresterTestId(cNewArresterList, cNewList[j]);
                 }
             }
         }
