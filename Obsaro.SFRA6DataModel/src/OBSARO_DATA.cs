@@ -2601,17 +2601,17 @@ namespace Obsaro.SFRA6DataModel
                 // EInsResConnection value. Old connections with no match are dropped.
                 for (int i = 0; i < cOldMC.Count; i++)
                 {
-                    foreach (ManualConnection Item2 in cNewMC)
+                    foreach (ManualConnection oNewConn in cNewMC)
 	                {
                         EInsResConnection eCo = ConversionUtil.ConvertToEInsResConnection(cOldMC[i].Connection);
-                        if (Item2.Fields.Connection == eCo)
+                        if (oNewConn.Fields.Connection == eCo)
                         {
                             // Values that are blank or unparsable become double.MinValue through
                             // ConvertToDouble.
-                            Item2.Fields.InsulationResistancePi = ConvertToDouble(cOldMC[i].InsulationResistancePi);
-                            Item2.Fields.InsulationResistanceT1 = ConvertToDouble(cOldMC[i].InsulationResistanceT1);
-                            Item2.Fields.InsulationResistanceT2 = ConvertToDouble(cOldMC[i].InsulationResistanceT2);
-                            Item2.Fields.InsulationResistanceVolts = ConvertToDouble(cOldMC[i].InsulationResistanceVolts);
+                            oNewConn.Fields.InsulationResistancePi = ConvertToDouble(cOldMC[i].InsulationResistancePi);
+                            oNewConn.Fields.InsulationResistanceT1 = ConvertToDouble(cOldMC[i].InsulationResistanceT1);
+                            oNewConn.Fields.InsulationResistanceT2 = ConvertToDouble(cOldMC[i].InsulationResistanceT2);
+                            oNewConn.Fields.InsulationResistanceVolts = ConvertToDouble(cOldMC[i].InsulationResistanceVolts);
                             break;
                         }
                     }
