@@ -2238,19 +2238,19 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="oNew"></param>
         public void SetBushingVoltage(DataModel oNew)
         {
-            foreach (BushingNameplate BNP in oNew.Nameplate.BushingNameplateList)
+            foreach (BushingNameplate oBushingNP in oNew.Nameplate.BushingNameplateList)
             {
-                EBushingVoltage eBV = EBushingVoltage.Undefined;
-                string sDesignation = FindBushingDesignation(BNP.Id, oNew);
+                EBushingVoltage eVoltage = EBushingVoltage.Undefined;
+                string sDesignation = FindBushingDesignation(oBushingNP.Id, oNew);
 
                 // A bushing with no designation found in any session gets Undefined voltage.
                 // Designations are uppercased before the lookup.
                 if ((sDesignation.Length) > 0)
                 {
                     sDesignation = sDesignation.ToUpper();
-                    eBV = oNew.GetVoltageWindingFromBushingDesignator(sDesignation);
+                    eVoltage = oNew.GetVoltageWindingFromBushingDesignator(sDesignation);
                 }
-                BNP.Voltage = eBV;
+                oBushingNP.Voltage = eVoltage;
             }
         }
 
