@@ -152,8 +152,8 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public void SetApparatusType(DataModel oNew)
         {
-            string oApparatus = m_oNameplate.Apparatus_Type;
-            switch (oApparatus)
+            string sApparatus = m_oNameplate.Apparatus_Type;
+            switch (sApparatus)
             {
                 case "air_magnetic_breaker":
                     oNew.ApparatusType = EApparatus.AirMagneticBreaker;
