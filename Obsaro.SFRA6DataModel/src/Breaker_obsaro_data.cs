@@ -833,17 +833,17 @@ namespace Obsaro.SFRA6DataModel
 
         private EOhmUnits ConvertOhms(string sValue)
         {
-            EOhmUnits oUnit = EOhmUnits.Undefined;
+            EOhmUnits eUnit = EOhmUnits.Undefined;
             switch (sValue)
             {
                 case "Megohms":
-                    oUnit = EOhmUnits.MegOhms;
+                    eUnit = EOhmUnits.MegOhms;
                     break;
                 case "Microhms":
-                    oUnit = EOhmUnits.MicroOhms;
+                    eUnit = EOhmUnits.MicroOhms;
                     break;
             }
-            return oUnit;
+            return eUnit;
         }
 
         /// <summary>
