@@ -792,9 +792,9 @@ namespace Obsaro.SFRA6DataModel
 
                 if (oNew.ApparatusType != EApparatus.LiveTankBreaker)
                 {
-                    foreach (DtaSession dta in oNew.DtaSession)
+                    foreach (DtaSession oSession in oNew.DtaSession)
                     {
-                        BreakerLayout oLayout = dta.Breaker.Layout;
+                        BreakerLayout oLayout = oSession.Breaker.Layout;
                         // Phases already set on the layout are kept. Only Undefined slots take the
                         // derived order.
                         if (oLayout.PhaseTop == EPhaseDesignations.Undefined)
@@ -860,9 +860,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (cBushings.Count > 0)
             {
-                foreach (DtaSession dta in oNew.DtaSession)
+                foreach (DtaSession oSession in oNew.DtaSession)
                 {
-                    cBOverallTests = dta.Breaker.BaseOverallTests;
+                    cBOverallTests = oSession.Breaker.BaseOverallTests;
 
                     if ((cBOverallTests != null) && (cBOverallTests.Count > 0))
                     {
