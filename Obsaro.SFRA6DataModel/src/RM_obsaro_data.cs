@@ -304,9 +304,9 @@ namespace Obsaro.SFRA6DataModel
         {
             foreach (DtaSession oSession in oNew.DtaSession)
             {
-                RotatingMachinery oOld = (RotatingMachinery)oSession.Apparatus;
-                RotorDATest oOldRotorTest = oOld.RotorDATest;
-                DielectricAbsTest oNewTest = oOld.DATest;
+                RotatingMachinery oRotatingMachinery = (RotatingMachinery)oSession.Apparatus;
+                RotorDATest oOldRotorTest = oRotatingMachinery.RotorDATest;
+                DielectricAbsTest oNewTest = oRotatingMachinery.DATest;
 
                 List<DielectricAbsTestRow> cRows = new List<DielectricAbsTestRow>();
                 foreach (RotorDATestRow oRow in oOldRotorTest.TestRows)
@@ -341,9 +341,9 @@ namespace Obsaro.SFRA6DataModel
         {
             foreach (DtaSession oSession in oNew.DtaSession)
             {
-                RotatingMachinery oOld = (RotatingMachinery)oSession.Apparatus;
-                RotorWRTestRow oRotorRow = oOld.RotorWRTest.TestRows;
-                RMWindingResistanceTest oNewTest = oOld.WRTest;
+                RotatingMachinery oRotatingMachinery = (RotatingMachinery)oSession.Apparatus;
+                RotorWRTestRow oRotorRow = oRotatingMachinery.RotorWRTest.TestRows;
+                RMWindingResistanceTest oNewTest = oRotatingMachinery.WRTest;
 
                 RMWindingResistenceTestRow oNewRow = new RMWindingResistenceTestRow();
                 oNewRow.ExpertSystemRating = oRotorRow.ExpertSystemRating;
@@ -354,7 +354,7 @@ namespace Obsaro.SFRA6DataModel
                 oNewRow.mOhms25C = oRotorRow.mOhms25C;
 
                 oNewTest.RotorTestRow = oNewRow;
-                oOld.RotorWRTest.TestRows = new RotorWRTestRow();
+                oRotatingMachinery.RotorWRTest.TestRows = new RotorWRTestRow();
             }
 
         }
@@ -367,9 +367,9 @@ namespace Obsaro.SFRA6DataModel
         {
             foreach (DtaSession oSession in oNew.DtaSession)
             {
-                RotatingMachinery oOld = (RotatingMachinery)oSession.Apparatus;
-                RotorIRTestRow oRotorRow = oOld.RotorIRTest.TestRows;
-                InsulationResistanceTest oNewTest = oOld.IRTest;
+                RotatingMachinery oRotatingMachinery = (RotatingMachinery)oSession.Apparatus;
+                RotorIRTestRow oRotorRow = oRotatingMachinery.RotorIRTest.TestRows;
+                InsulationResistanceTest oNewTest = oRotatingMachinery.IRTest;
 
                 InsulationResistanceTestRow oNewRow = new InsulationResistanceTestRow();
                 oNewRow.CorrectionFactor = oRotorRow.CorrectionFactor;
@@ -382,7 +382,7 @@ namespace Obsaro.SFRA6DataModel
                 oNewRow.TestkV = oRotorRow.TestkV;
 
                 oNewTest.RotorTestRow = oNewRow;
-                oOld.RotorIRTest.TestRows = new RotorIRTestRow();
+                oRotatingMachinery.RotorIRTest.TestRows = new RotorIRTestRow();
             }
         }
 
