@@ -196,8 +196,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
                     csv.Nameplate.ManufactureYear = "0000";
                 }
 
-                int test = Convert.ToInt32(csv.Nameplate.ManufactureYear);
-                sfra.Transformer.ManufactureYear = test;
+                sfra.Transformer.ManufactureYear = Convert.ToInt32(csv.Nameplate.ManufactureYear);
             }
             catch (FormatException)
             {
@@ -224,8 +223,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             // of the import.
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.WindingCount);
-                sfra.Transformer.WindingCount = test;
+                sfra.Transformer.WindingCount = Convert.ToInt32(csv.Nameplate.WindingCount);
             }
             catch (FormatException)
             {
@@ -244,8 +242,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.PhaseCount);
-                sfra.Transformer.PhaseCount = test;
+                sfra.Transformer.PhaseCount = Convert.ToInt32(csv.Nameplate.PhaseCount);
             }
             catch (FormatException)
             {
@@ -267,8 +264,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
             // OverflowException, which propagates to the caller.
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.VoltagePrimary, CultureInfo.InvariantCulture);
-                sfra.Transformer.HV = test;
+                sfra.Transformer.HV = Convert.ToInt32(csv.Nameplate.VoltagePrimary, CultureInfo.InvariantCulture);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -287,8 +283,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.VoltageSecondary, CultureInfo.InvariantCulture);
-                sfra.Transformer.LV1 = test;
+                sfra.Transformer.LV1 = Convert.ToInt32(csv.Nameplate.VoltageSecondary, CultureInfo.InvariantCulture);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -307,8 +302,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.VoltageTertiary, CultureInfo.InvariantCulture);
-                sfra.Transformer.Tertiary = test;
+                sfra.Transformer.Tertiary = Convert.ToInt32(csv.Nameplate.VoltageTertiary, CultureInfo.InvariantCulture);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -327,8 +321,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.PowerPrimary, CultureInfo.InvariantCulture);
-                sfra.Transformer.MVAMaximum = test;
+                sfra.Transformer.MVAMaximum = Convert.ToInt32(csv.Nameplate.PowerPrimary, CultureInfo.InvariantCulture);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -361,8 +354,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.PowerSecondary, CultureInfo.InvariantCulture);
-                sfra.Transformer.MVA1 = test;
+                sfra.Transformer.MVA1 = Convert.ToInt32(csv.Nameplate.PowerSecondary, CultureInfo.InvariantCulture);
             }
             catch (ArgumentOutOfRangeException)
             {
@@ -381,8 +373,7 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.Readers
 
             try
             {
-                int test = Convert.ToInt32(csv.Nameplate.PowerTertiary, CultureInfo.InvariantCulture);
-                sfra.Transformer.MVA2 = test;
+                sfra.Transformer.MVA2 = Convert.ToInt32(csv.Nameplate.PowerTertiary, CultureInfo.InvariantCulture);
             }
             catch (ArgumentOutOfRangeException)
             {
