@@ -187,18 +187,18 @@ namespace Obsaro.SFRA6DataModel
                 int oldLineId = 0;
                 if (int.TryParse(oldTest.LineId, out oldLineId))
                 {
-                    // This gives the phase block, and tempIndex gives the row within that block.
+                    // This gives the phase block, and rowInBlock gives the row within that block.
                     // For example, with 4 rows per phase (block 7), old line 9 gives slot 1 and
-                    // temp 1. That becomes new index 5 with phase B.
+                    // row 1. That becomes new index 5 with phase B.
                     int lineIdSlot = (oldLineId - 1) / perPhaseRowCount;
-                    int tempIndex = (oldLineId - 1) % perPhaseRowCount;
+                    int rowInBlock = (oldLineId - 1) % perPhaseRowCount;
 
-                    // A tempIndex of rowsPerPhase or more is one of the three extra old rows of the
+                    // A rowInBlock of rowsPerPhase or more is one of the three extra old rows of the
                     // block and has no place in the new layout, so it is skipped below. A slot
                     // above 2 would fall outside the three-entry phase array.
-                    int newLineId = lineIdSlot * rowsPerPhase + tempIndex;
+                    int newLineId = lineIdSlot * rowsPerPhase + rowInBlock;
 
-                    if (tempIndex >= rowsPerPhase || newLineId >= oNew.BreakerOverallTests.Count)
+                    if (rowInBlock >= rowsPerPhase || newLineId >= oNew.BreakerOverallTests.Count)
                     {
                         continue;
                     }
