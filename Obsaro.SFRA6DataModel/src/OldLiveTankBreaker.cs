@@ -203,12 +203,12 @@ namespace Obsaro.SFRA6DataModel
                         continue;
                     }
 
-                    LiveTankOverallTest newTempTest = oNew.BreakerOverallTests[newLineId];
+                    LiveTankOverallTest replacedTest = oNew.BreakerOverallTests[newLineId];
                     newTest.Phase = phaseDesignationArray[lineIdSlot];
 
                     // The new test takes the LineId that BuildOverallTest gave the slot it
                     // replaces.
-                    newTest.LineId = newTempTest.LineId;
+                    newTest.LineId = replacedTest.LineId;
                     oNew.BreakerOverallTests[newLineId] = newTest;
                 }
                 else
