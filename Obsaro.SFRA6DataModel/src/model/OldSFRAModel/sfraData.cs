@@ -823,10 +823,10 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
             SerializePlotData(oData);
 
             // A StringWriter makes XmlSerializer declare encoding="utf-16" in the output.
-            XmlSerializer x = new XmlSerializer(typeof(SfraData));
+            XmlSerializer serializer = new XmlSerializer(typeof(SfraData));
             StringBuilder output = new StringBuilder();
             StringWriter writer = new StringWriter(output);
-            x.Serialize(writer, oData);
+            serializer.Serialize(writer, oData);
             writer.Close();
 
             return output.ToString();
