@@ -745,16 +745,16 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel
         private void ConvertCSVDataToDoubleArray(SfraData sfra, List<string> nodes)
         {
             
-            double InputResistance = sfra.TestSetup.InputResistance;
+            double dfInputResistance = sfra.TestSetup.InputResistance;
             // Any input resistance at or below 0.5, including zero and negatives, is replaced by
             // the 50 ohm constant. This must happen before the loop, because SetSingleResult
             // computes impedance from TestSetup.InputResistance.
-            if (InputResistance < 0.000000001)
-                InputResistance = Utility.INPUT_RESISTANCE_50_OHM;
-            if (InputResistance <= 0.5)
-                InputResistance = Utility.INPUT_RESISTANCE_50_OHM;
+            if (dfInputResistance < 0.000000001)
+                dfInputResistance = Utility.INPUT_RESISTANCE_50_OHM;
+            if (dfInputResistance <= 0.5)
+                dfInputResistance = Utility.INPUT_RESISTANCE_50_OHM;
 
-            sfra.TestSetup.InputResistance = InputResistance;
+            sfra.TestSetup.InputResistance = dfInputResistance;
             
 
             int icNodes = nodes.Count;
