@@ -152,8 +152,8 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         public void SetApparatusType(DataModel oNew)
         {
-            string oApparatus = m_oNameplate.Apparatus_Type;
-            switch (oApparatus)
+            string sApparatus = m_oNameplate.Apparatus_Type;
+            switch (sApparatus)
             {
                 case "air_magnetic_breaker":
                     oNew.ApparatusType = EApparatus.AirMagneticBreaker;
@@ -792,9 +792,9 @@ namespace Obsaro.SFRA6DataModel
 
                 if (oNew.ApparatusType != EApparatus.LiveTankBreaker)
                 {
-                    foreach (DtaSession dta in oNew.DtaSession)
+                    foreach (DtaSession oSession in oNew.DtaSession)
                     {
-                        BreakerLayout oLayout = dta.Breaker.Layout;
+                        BreakerLayout oLayout = oSession.Breaker.Layout;
                         // Phases already set on the layout are kept. Only Undefined slots take the
                         // derived order.
                         if (oLayout.PhaseTop == EPhaseDesignations.Undefined)
@@ -833,17 +833,17 @@ namespace Obsaro.SFRA6DataModel
 
         private EOhmUnits ConvertOhms(string sValue)
         {
-            EOhmUnits oUnit = EOhmUnits.Undefined;
+            EOhmUnits eUnit = EOhmUnits.Undefined;
             switch (sValue)
             {
                 case "Megohms":
-                    oUnit = EOhmUnits.MegOhms;
+                    eUnit = EOhmUnits.MegOhms;
                     break;
                 case "Microhms":
-                    oUnit = EOhmUnits.MicroOhms;
+                    eUnit = EOhmUnits.MicroOhms;
                     break;
             }
-            return oUnit;
+            return eUnit;
         }
 
         /// <summary>
@@ -860,9 +860,9 @@ namespace Obsaro.SFRA6DataModel
 
             if (cBushings.Count > 0)
             {
-                foreach (DtaSession dta in oNew.DtaSession)
+                foreach (DtaSession oSession in oNew.DtaSession)
                 {
-                    cBOverallTests = dta.Breaker.BaseOverallTests;
+                    cBOverallTests = oSession.Breaker.BaseOverallTests;
 
                     if ((cBOverallTests != null) && (cBOverallTests.Count > 0))
                     {

@@ -1666,8 +1666,8 @@ namespace Obsaro.SFRA6DataModel
             }
             else if (oNP.GetType() == typeof(VoltageRegulatorNameplate))
             {
-                VoltageRegulatorNameplate oTransformerNP = (VoltageRegulatorNameplate)oNP;
-                SetLTCPreference(oTransformerNP.TapChangerNameplateList, eNamingPreference);
+                VoltageRegulatorNameplate oRegulatorNP = (VoltageRegulatorNameplate)oNP;
+                SetLTCPreference(oRegulatorNP.TapChangerNameplateList, eNamingPreference);
             }
         }
 
@@ -1694,8 +1694,8 @@ namespace Obsaro.SFRA6DataModel
             }
             else if (oNP.GetType() == typeof(VoltageRegulatorNameplate))
             {
-                VoltageRegulatorNameplate oTransformerNP = (VoltageRegulatorNameplate)oNP;
-                SetDETCPreference(oTransformerNP.TapChangerNameplateList, eNamingPreference);
+                VoltageRegulatorNameplate oRegulatorNP = (VoltageRegulatorNameplate)oNP;
+                SetDETCPreference(oRegulatorNP.TapChangerNameplateList, eNamingPreference);
             }
         }
 
@@ -1703,8 +1703,8 @@ namespace Obsaro.SFRA6DataModel
         /// Iterate through a list of tap changers and update the LTC naming preference where appropriate
         /// </summary>
         /// <param name="cTCList"></param>
-        /// <param name="oPreference"></param>
-        private void SetLTCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference oPreference)
+        /// <param name="ePreference"></param>
+        private void SetLTCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference ePreference)
         {
             // Only the first LTC in the list gets the preference, because the loop stops at the
             // first match.
@@ -1712,7 +1712,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 if (oTCNP.TapChangerType == ETapChangerType.LTC)
                 {
-                    oTCNP.NamingPreference = oPreference;
+                    oTCNP.NamingPreference = ePreference;
                     break;
                 }
             }
@@ -1722,8 +1722,8 @@ namespace Obsaro.SFRA6DataModel
         /// Iterate through a list of tap changers and update the DETC naming preference where appropriate
         /// </summary>
         /// <param name="cTCList"></param>
-        /// <param name="oPreference"></param>
-        private void SetDETCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference oPreference)
+        /// <param name="ePreference"></param>
+        private void SetDETCPreference(List<TapChangerNameplate> cTCList, ETapNamingPreference ePreference)
         {
             // Only the first DETC in the list gets the preference, because the loop stops at the
             // first match.
@@ -1731,7 +1731,7 @@ namespace Obsaro.SFRA6DataModel
             {
                 if (oTCNP.TapChangerType == ETapChangerType.DETC)
                 {
-                    oTCNP.NamingPreference = oPreference;
+                    oTCNP.NamingPreference = ePreference;
                     break;
                 }
             }
@@ -1751,8 +1751,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     string sSerial = oNew.Nameplate.BushingNameplateList[j].SerialNumber;
 
-                    BushingNameplate bn = oNew.Nameplate.BushingNameplateList[j];
-                    ConversionUtil.SetOneId_Status(cNewList, sSerial, bn);
+                    ConversionUtil.SetOneId_Status(cNewList, sSerial, oNew.Nameplate.BushingNameplateList[j]);
                 }
             }
 
@@ -1815,27 +1814,27 @@ namespace Obsaro.SFRA6DataModel
             // Only the current session's arresters are checked. A nameplate arrester is InService
             // only when an arrester with its id has a non-blank location there.
             List<Arrester> cArresterList = oModel.CurrentSessionApparatus.Arresters;
-            foreach (ArresterNameplate ar in cNPArresterList)
+            foreach (ArresterNameplate oArresterNP in cNPArresterList)
             {
 
-                EArresterStatus arStat = EArresterStatus.Replaced;
-                foreach (Arrester nArr in cArresterList)
+                EArresterStatus eStatus = EArresterStatus.Replaced;
+                foreach (Arrester oArrester in cArresterList)
                 {
-                    if (ar.Id == nArr.Id &&
-                        nArr.Location.Trim().Length != 0)
+                    if (oArresterNP.Id == oArrester.Id &&
+                        oArrester.Location.Trim().Length != 0)
                     {
-                        arStat = EArresterStatus.InService;
+                        eStatus = EArresterStatus.InService;
                         break;
                     }
                 }
 
-                ar.Status = arStat;
+                oArresterNP.Status = eStatus;
 
-                if (arStat == EArresterStatus.Replaced)
+                if (eStatus == EArresterStatus.Replaced)
                 {
                     // The replacement date is the time of conversion, not a date from the old
                     // file.
-                    ar.ReplacementDate_UTC = DateTime.UtcNow;
+                    oArresterNP.ReplacementDate_UTC = DateTime.UtcNow;
                 }
             }
         }
@@ -1853,8 +1852,7 @@ namespace Obsaro.SFRA6DataModel
                 {
                     for (int j = 0; j < cNewList.Count; j++)
                     {
-                        BushingTest aBt = cNewList[j];
-                        SetOneTestId(cNewBushingList, aBt);
+                        SetOneTestId(cNewBushingList, cNewList[j]);
                     }
                 }
             }
@@ -1920,8 +1918,7 @@ namespace Obsaro.SFRA6DataModel
                 List<Arrester> cNewArresterList = oNew.DtaSession[i].Apparatus.Arresters;
                 for (int j = 0; j < cNewList.Count; j++)
                 {
-                    SurgeArresterTest aArt = cNewList[j];
-                    SetOneArresterTestId(cNewArresterList, aArt);
+                    SetOneArresterTestId(cNewArresterList, cNewList[j]);
                 }
             }
         }
@@ -2241,19 +2238,19 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="oNew"></param>
         public void SetBushingVoltage(DataModel oNew)
         {
-            foreach (BushingNameplate BNP in oNew.Nameplate.BushingNameplateList)
+            foreach (BushingNameplate oBushingNP in oNew.Nameplate.BushingNameplateList)
             {
-                EBushingVoltage eBV = EBushingVoltage.Undefined;
-                string sDesignation = FindBushingDesignation(BNP.Id, oNew);
+                EBushingVoltage eVoltage = EBushingVoltage.Undefined;
+                string sDesignation = FindBushingDesignation(oBushingNP.Id, oNew);
 
                 // A bushing with no designation found in any session gets Undefined voltage.
                 // Designations are uppercased before the lookup.
                 if ((sDesignation.Length) > 0)
                 {
                     sDesignation = sDesignation.ToUpper();
-                    eBV = oNew.GetVoltageWindingFromBushingDesignator(sDesignation);
+                    eVoltage = oNew.GetVoltageWindingFromBushingDesignator(sDesignation);
                 }
-                BNP.Voltage = eBV;
+                oBushingNP.Voltage = eVoltage;
             }
         }
 
@@ -2286,7 +2283,7 @@ namespace Obsaro.SFRA6DataModel
         {
             if (ApparatusType != EApparatus.Capacitor)
                 return;
-            ECapArrangement cc = ((CouplingCapacitorNameplate)oNew.Nameplate).CapArrangement;
+            ECapArrangement eArrangement = ((CouplingCapacitorNameplate)oNew.Nameplate).CapArrangement;
 
             int index = 0;
             foreach (OldDtaData Item in cOldDtaData)
@@ -2297,7 +2294,7 @@ namespace Obsaro.SFRA6DataModel
                 // converts into the new session at the same position.
                 CouplingCapacitor oCC = (CouplingCapacitor)oNew.DtaSession[index].Apparatus;
 
-                oOldCC.ConvertOverallTest(oCC, cc);
+                oOldCC.ConvertOverallTest(oCC, eArrangement);
                 index++;
             }
         }
@@ -2604,17 +2601,17 @@ namespace Obsaro.SFRA6DataModel
                 // EInsResConnection value. Old connections with no match are dropped.
                 for (int i = 0; i < cOldMC.Count; i++)
                 {
-                    foreach (ManualConnection Item2 in cNewMC)
+                    foreach (ManualConnection oNewConn in cNewMC)
 	                {
                         EInsResConnection eCo = ConversionUtil.ConvertToEInsResConnection(cOldMC[i].Connection);
-                        if (Item2.Fields.Connection == eCo)
+                        if (oNewConn.Fields.Connection == eCo)
                         {
                             // Values that are blank or unparsable become double.MinValue through
                             // ConvertToDouble.
-                            Item2.Fields.InsulationResistancePi = ConvertToDouble(cOldMC[i].InsulationResistancePi);
-                            Item2.Fields.InsulationResistanceT1 = ConvertToDouble(cOldMC[i].InsulationResistanceT1);
-                            Item2.Fields.InsulationResistanceT2 = ConvertToDouble(cOldMC[i].InsulationResistanceT2);
-                            Item2.Fields.InsulationResistanceVolts = ConvertToDouble(cOldMC[i].InsulationResistanceVolts);
+                            oNewConn.Fields.InsulationResistancePi = ConvertToDouble(cOldMC[i].InsulationResistancePi);
+                            oNewConn.Fields.InsulationResistanceT1 = ConvertToDouble(cOldMC[i].InsulationResistanceT1);
+                            oNewConn.Fields.InsulationResistanceT2 = ConvertToDouble(cOldMC[i].InsulationResistanceT2);
+                            oNewConn.Fields.InsulationResistanceVolts = ConvertToDouble(cOldMC[i].InsulationResistanceVolts);
                             break;
                         }
                     }
