@@ -1668,13 +1668,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // Builds dropdown box for manufacturers
         protected void BuildManufacturersList()
         {
-            List<string> sManufacturers = ManufacturerTable.GetManufacturersLongNames();
+            List<string> cManufacturers = ManufacturerTable.GetManufacturersLongNames();
 
             // A null list adds nothing. Otherwise names are appended without clearing, so a second
             // call adds the full list again.
-            if(sManufacturers != null)
+            if(cManufacturers != null)
             {
-                foreach (string sManufacturer in sManufacturers)
+                foreach (string sManufacturer in cManufacturers)
                 {
                     m_cManufacturers.Add(sManufacturer);
                 }
