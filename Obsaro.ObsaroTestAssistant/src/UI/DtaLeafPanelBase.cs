@@ -2800,7 +2800,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sTC = m_oModel.BuildTapChangerLabel(oTCNP);
 
 
-                StringCollection sPositions = oTCNP.GetFilteredStepPositions(oTCNPs.CustomTapList, oTCNPs.UseOnlyCustomTapPositionsInTests);
+                StringCollection cPositions = oTCNP.GetFilteredStepPositions(oTCNPs.CustomTapList, oTCNPs.UseOnlyCustomTapPositionsInTests);
                                 
                 string sPosition = "";
                 sPosition = oTCNP.GetStepPosition(oTCRef.Position, false);
@@ -2813,7 +2813,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (sDataMember != null)
                 {
                     oGrid.SetBaseStyle(EGridBaseStyle.EditableControlWithHover, GridRangeInfo.Cell(ixRelRow + ixTCRef, ixTCPosCol));
-                    oGrid.SetChoiceListBinding(ixRelRow + ixTCRef, ixTCPosCol, oListener, oTCRef, null, sDataMember, sPositions);
+                    oGrid.SetChoiceListBinding(ixRelRow + ixTCRef, ixTCPosCol, oListener, oTCRef, null, sDataMember, cPositions);
                     oGrid.SetCellValue(ixRelRow + ixTCRef, ixTCPosCol, sPosition);
                 }
                 else
