@@ -2589,30 +2589,30 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //grid's hidden column is usually [1,1] (for hiding [1,0]) when it is needed.
             //find the left boundary of the grid, by measuring the leftmost visible column
-            int gridVisM1 = oGrid.Left;
+            int iNextLeft = oGrid.Left;
             // A hidden or tick column at index 1 is skipped, so the controls line up with the
             // first visible column.
             if (oGrid[1, 1].BaseStyle.Equals("Invisible") || oGrid[1, 1].BaseStyle.Equals("SelectionTick"))
             {
-                gridVisM1 = oGrid.Left + oGrid.ColWidthEntries[1].Width;
+                iNextLeft = oGrid.Left + oGrid.ColWidthEntries[1].Width;
             }
 
             //pack the controls 5px apart 
             foreach (var c in controlsLeft)
             {
-                c.Left = gridVisM1;
-                gridVisM1 = c.Right + 5;
+                c.Left = iNextLeft;
+                iNextLeft = c.Right + 5;
             }
             // The right group starts 50 px after the left group. With the grid at left 100, column
             // 1 at width 20, and left controls 80 and 60 wide, the left controls sit at 120 and
             // 205, and the right group starts at 320.
-            gridVisM1 += 50;
+            iNextLeft += 50;
 
             //pack the controls 5px apart 
             foreach (var c in controlsRight)
             {
-                c.Left = gridVisM1;
-                gridVisM1 = c.Right + 5;
+                c.Left = iNextLeft;
+                iNextLeft = c.Right + 5;
             }
         }
 
