@@ -1981,11 +1981,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The link bar is placed against the checkbox before the checkbox is moved, so a
             // GridJustified bar takes the checkbox's earlier left edge.
             DoNewLayoutLinkBar(oLinkBar, oChkBox);
-            int iTopOfComtrl = oLinkBar.Bottom + DtaStylePreferences.LinkbarNextVControlSpacing;
+            int iTopOfCtrl = oLinkBar.Bottom + DtaStylePreferences.LinkbarNextVControlSpacing;
 
             // The bottom 50 px are left free for the wizard and back buttons.
             int iBottom = this.ClientRectangle.Height - 50; // leave space for wizard and back buttons afterwards
-            int iHeightOfGridPanel1 = Math.Min(iBottom - iTopOfComtrl, oGrid2.ExactHeight + (oGrid2.HScroll ? SystemInformation.HorizontalScrollBarHeight : 0));
+            int iHeightOfGridPanel1 = Math.Min(iBottom - iTopOfCtrl, oGrid2.ExactHeight + (oGrid2.HScroll ? SystemInformation.HorizontalScrollBarHeight : 0));
             // Scrollbar thickness is added only in the directions where the inner grid scrolls.
             oPanel.Size = new System.Drawing.Size(oGrid2.ExactWidth + (oGrid2.VScroll ? SystemInformation.VerticalScrollBarWidth : 0), iHeightOfGridPanel1);
 
@@ -1993,10 +1993,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int iMinHeight = DtaStylePreferences.LinkbarLocationTop + oLinkBar.Height + DtaStylePreferences.LinkbarNextVControlSpacing + oChkBox.Height + 10 + oPanel.Height;
             if (iMinHeight < iBottom)
             {
-                iTopOfComtrl += Math.Min(DtaStylePreferences.ControlLocationMaxTop, (iBottom - iMinHeight) / 2);
+                iTopOfCtrl += Math.Min(DtaStylePreferences.ControlLocationMaxTop, (iBottom - iMinHeight) / 2);
             }
 
-            oChkBox.Top = iTopOfComtrl;
+            oChkBox.Top = iTopOfCtrl;
 
             oGrid1.Top = oChkBox.Bottom + 10;
             oPanel.Top = oGrid1.Top;
