@@ -1269,9 +1269,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // This overwrites the panel's model reference with the dispatcher's current model.
                 m_oModel = DtaDispatcher.Model;
 
-                DateTime DateOfFirstTest = m_oModel.CurrentDtaSession.SessionCreatedDate_UTC;
+                DateTime dtSessionCreated_UTC = m_oModel.CurrentDtaSession.SessionCreatedDate_UTC;
                 // The session creation date is stored in UTC and shown in local time.
-                m_oDateBrowser.grpBrowDates.Text = SR.SessionNavigator_Date(DateOfFirstTest.ToLocalTime().ToString());
+                m_oDateBrowser.grpBrowDates.Text = SR.SessionNavigator_Date(dtSessionCreated_UTC.ToLocalTime().ToString());
             }
 
             // The session navigator is refreshed even when this panel has no date browser.
