@@ -1414,35 +1414,35 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // A current session counts as stale only when it has a recorded last test and at
                 // least StaleSessionInHours have passed since it. For example, with the preference
                 // at 24, a last test 30 hours ago prompts and one 10 hours ago does not.
-                DialogResult AskAboutTestSessionReRun = MessageBox.Show(
+                DialogResult eStaleSessionAnswer = MessageBox.Show(
                                           string.Format(SR.StaleTestSessionWarning1, Dta.SessionPreferences.StaleSessionInHours),
                                           CysaRo.LocalizedStrings.SR.Warning,
                                           MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
                 //Cancel handles existing session
-                if (AskAboutTestSessionReRun == DialogResult.Cancel)
+                if (eStaleSessionAnswer == DialogResult.Cancel)
                 {
                     return false;
                 }
 
                 //Final warning asked when no is pressed.
-                if (AskAboutTestSessionReRun == DialogResult.No)
+                if (eStaleSessionAnswer == DialogResult.No)
                 {
                     // A first "No" leads to a second prompt. "No" again keeps testing in the
                     // existing session, "Yes" starts a new session, and "Cancel" stops.
-                    AskAboutTestSessionReRun = MessageBox.Show(
+                    eStaleSessionAnswer = MessageBox.Show(
                                               SR.StaleTestSessionWarning2,
                                               CysaRo.LocalizedStrings.SR.Warning,
                                               MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 //Cancel handles existing session
-                if (AskAboutTestSessionReRun == DialogResult.Cancel)
+                if (eStaleSessionAnswer == DialogResult.Cancel)
                 {
                     return false;
                 }
 
                 //Yes starts a new session
-                if (AskAboutTestSessionReRun == DialogResult.Yes)
+                if (eStaleSessionAnswer == DialogResult.Yes)
                 {
                     // The new session must exist before the tester dialog, because the tester name
                     // goes into the apparatus of whichever session is current at that moment.
