@@ -1106,10 +1106,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// Method to set base style for a row
         /// </summary>
         /// <param name="oGrid">Grid for which base style has to be set</param>
-        /// <param name="oStyle">Grid base style</param>
+        /// <param name="eStyle">Grid base style</param>
         /// <param name="iStartRow">Starting index</param>
         /// <param name="iEndRow">Ending index</param>
-        public void SetRowBaseStyle(BoundGrid oGrid, EGridBaseStyle oStyle, int iStartRow, int iEndRow)
+        public void SetRowBaseStyle(BoundGrid oGrid, EGridBaseStyle eStyle, int iStartRow, int iEndRow)
         {
             for (int Row = iStartRow; Row <= iEndRow; Row++)
             {
@@ -1119,7 +1119,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if ((!oGrid[Row, Column].BaseStyle.Equals("Invisible")))
                     {
                         // Cells styled "Invisible" keep their style.
-                        oGrid.SetBaseStyle(oStyle, GridRangeInfo.Cells(Row, Column, Row, Column));
+                        oGrid.SetBaseStyle(eStyle, GridRangeInfo.Cells(Row, Column, Row, Column));
                     }
                 }
             }
