@@ -347,7 +347,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 eApparatusType = (s_oModel != null) ? s_oModel.ApparatusType : EApparatus.Unknown;
             }
 
-            var fullPath = string.Empty;
+            var sTester = string.Empty;
 
             if (Dta.SessionPreferences.AskTestedBy) // ask them before showing the apparatus panel
             {
@@ -357,9 +357,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if (TesterDlg.ShowDialog(base.MainForm) == DialogResult.Cancel) // user cancelled operation.
                         return;
 
-                    // The value the tester dialog returns is stored as the session's tester, not
-                    // used as a path.
-                    fullPath = TesterDlg.Tester;
+                    sTester = TesterDlg.Tester;
                 }
             }            
 
@@ -432,7 +430,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 clonedDTAFileModel = null;
             }           
 
-            s_oModel.CurrentSessionApparatus.AdminData.Tester = fullPath;// Search for the word "Tester" this is inserted in the "Test Note" field when cloning from dta file.
+            s_oModel.CurrentSessionApparatus.AdminData.Tester = sTester;// Search for the word "Tester" this is inserted in the "Test Note" field when cloning from dta file.
 
             CurrentOpenFile = string.Empty;
 
