@@ -1612,13 +1612,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return bUploaded;
         }
 
-        internal DataModel OpenOldXFRAFile(string sString, bool bString, List<string> AssociatedFiles)
+        internal DataModel OpenOldXFRAFile(string sFilePath, bool bString, List<string> AssociatedFiles)
         {
             SFRADataModel oSFRAModel = null;
             List<SfraData> oSfraDatas = new List<SfraData>();
 
             //Deserialize the file from xml to XFRAModel format.
-            XFRAModel XFRAModelDataModel = new XFRAReader(sString).Read("") as XFRAModel;
+            XFRAModel XFRAModelDataModel = new XFRAReader(sFilePath).Read("") as XFRAModel;
             if (XFRAModelDataModel == null)
             {
                 return null;
@@ -1656,13 +1656,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return oSFRAModel;
         }
 
-        internal SFRADataModel OpenVanguardJSONFile(string sString)
+        internal SFRADataModel OpenVanguardJSONFile(string sFilePath)
         {
             SFRADataModel oSFRAModel = null;
             List<SfraData> oSfraDatas = new List<SfraData>();            
 
             // Deserialize the file from xml to VanguardJSON format.
-            VanguardJSONModel vanguardJSONDataModel = new VanguardJSONReader(sString).Read("") as VanguardJSONModel;
+            VanguardJSONModel vanguardJSONDataModel = new VanguardJSONReader(sFilePath).Read("") as VanguardJSONModel;
             if (vanguardJSONDataModel == null)
             {
                 return null;
@@ -1685,9 +1685,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
 
-		private DataModel OpenOmicronDBFera(string sString,bool filemanager=false)
+		private DataModel OpenOmicronDBFera(string sFilePath,bool filemanager=false)
         {
-            using (ZipStorer oZip = ZipStorer.Open(sString, FileAccess.Read))
+            using (ZipStorer oZip = ZipStorer.Open(sFilePath, FileAccess.Read))
             {
                 List<ZipStorer.ZipFileEntry> cFiles = oZip.ReadCentralDir();
 
@@ -1700,8 +1700,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     {
                         string Filename = System.IO.Path.GetTempPath() + Path.GetRandomFileName();
                         oZip.ExtractFile(oFile, Filename);
-                        sString = Filename;
-                        DataModel oModel = OpenOmicronTFRAFRAArchive(sString, filemanager);
+                        sFilePath = Filename;
+                        DataModel oModel = OpenOmicronTFRAFRAArchive(sFilePath, filemanager);
                         if (oModel != null)
                         {
                             return oModel;
@@ -1714,9 +1714,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return null;
         }
        
-        internal DataModel OpenOmicronTFRAFRAArchive(string sString, bool filemanager=false)
+        internal DataModel OpenOmicronTFRAFRAArchive(string sFilePath, bool filemanager=false)
         {
-            using (ZipStorer oZip = ZipStorer.Open(sString, FileAccess.Read))
+            using (ZipStorer oZip = ZipStorer.Open(sFilePath, FileAccess.Read))
             {
                 List<ZipStorer.ZipFileEntry> cFiles = oZip.ReadCentralDir();
 
@@ -1756,13 +1756,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// Returns null when the file is not a PTM/CSV of this layout or the picker is cancelled,
         /// so a CSV caller can tell "wrong format" from success.
         /// </summary>
-        internal DataModel OpenOmicronPTACSVFile(string sString, bool bStringisFilePath)
+        internal DataModel OpenOmicronPTACSVFile(string sFilePath, bool bStringisFilePath)
 		{
 			DataModel oSFRAModel = null;
 			List<SfraData> oSfraDatas = new List<SfraData>();
 
 			//Deserialize the file from csv to omicronCSVModel format.
-			OmicronPTMCSV omicronPTAModel = new OmicronPTMCSVReader(sString).ReadOmicronPTMCSVModel();
+			OmicronPTMCSV omicronPTAModel = new OmicronPTMCSVReader(sFilePath).ReadOmicronPTMCSVModel();
 			if (omicronPTAModel == null)
 			{
 				return null;
@@ -1786,13 +1786,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			return oSFRAModel;
 		}
 
-        internal DataModel OpenOmicronFRAFile(string sString, bool bStringisFilePath)
+        internal DataModel OpenOmicronFRAFile(string sFilePath, bool bStringisFilePath)
 		{
 			DataModel oSFRAModel = null;
 			List<SfraData> oSfraDatas = new List<SfraData>();
 
 			//Deserialize the file from xml to omicronModel format.
-			OmicronFRAXMLModel omicronModel = new OmicronFraReader(sString).Read("") as OmicronFRAXMLModel;
+			OmicronFRAXMLModel omicronModel = new OmicronFraReader(sFilePath).Read("") as OmicronFRAXMLModel;
 			if (omicronModel == null)
 			{
 				return null;
@@ -1818,7 +1818,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			return oSFRAModel;
 		}
 
-		internal DataModel OpenIECXMLFiles(string sString, bool bString, List<string> AssociatedFiles)
+		internal DataModel OpenIECXMLFiles(string sFilePath, bool bString, List<string> AssociatedFiles)
         {
             
             SFRADataModel oSFRAModel = null;
@@ -1826,7 +1826,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             
             //Deserialize the file from xml to IECFraFile format.
-            IECFraFile IECModel = new IECFraReader(sString).Read("") as IECFraFile;
+            IECFraFile IECModel = new IECFraReader(sFilePath).Read("") as IECFraFile;
             if (IECModel == null)
             {
                 return null;
@@ -1950,13 +1950,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return oSFRAModel;
         }
 
-        internal DataModel OpenMeggerFRAXXMLFile(string sString, bool bStringisFilePath)
+        internal DataModel OpenMeggerFRAXXMLFile(string sFilePath, bool bStringisFilePath)
         {
             DataModel oSFRAModel = null;
             List<SfraData> oSfraDatas = new List<SfraData>();
 
             //Deserialize the file from xml to Fraxmodel format.
-            FraxDataModel.Frameworx FraxModel = new FraxReader(sString).Read("") as FraxDataModel.Frameworx;
+            FraxDataModel.Frameworx FraxModel = new FraxReader(sFilePath).Read("") as FraxDataModel.Frameworx;
             if (FraxModel == null)
             {
                 return null;
@@ -1982,7 +1982,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             return oSFRAModel;
         }
         
-        internal SFRADataModel OpenOldSFRAFile(string sString, bool bStringisFilePath, List<string> oAssociatedFiles)
+        internal SFRADataModel OpenOldSFRAFile(string sFilePath, bool bStringisFilePath, List<string> oAssociatedFiles)
         {
             SFRADataModel oSFRAModel = null;
 
@@ -1992,7 +1992,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             ConvertToSFRA5Objects(oAssociatedFiles, oSfraDatas);
   
             //Deserialize the file from xml to SFRA5 format.
-            SfraData oSfraDataModel = SfraData.Deserialize(sString, true);
+            SfraData oSfraDataModel = SfraData.Deserialize(sFilePath, true);
             if (oSfraDataModel != null)
             {
                 // Try to find out the apparatus type from legacy
