@@ -2860,13 +2860,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                     if (File.Exists(oDialog.FileName))
                     {
-                        string String = LocalizedStrings.SR.GeneralMsg_FileExistsReplace(oDialog.FileName);
-                        DialogResult Result = MessageBox.Show(base.MainForm, String, CysaRo.LocalizedStrings.SR.SaveAs, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                        if (Result == DialogResult.Cancel) // Cancel Save As...
+                        string sMessage = LocalizedStrings.SR.GeneralMsg_FileExistsReplace(oDialog.FileName);
+                        DialogResult eResult = MessageBox.Show(base.MainForm, sMessage, CysaRo.LocalizedStrings.SR.SaveAs, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                        if (eResult == DialogResult.Cancel) // Cancel Save As...
                         {
                             return false;
                         }
-                        if (Result == DialogResult.No) // User says, chose new filename...
+                        if (eResult == DialogResult.No) // User says, chose new filename...
                         {
                             continue;
                         }
