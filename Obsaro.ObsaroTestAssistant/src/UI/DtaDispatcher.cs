@@ -4243,14 +4243,14 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 m_oParentScreenBounds = Application.OpenForms[0].Bounds;
 
                 // center over parent form
-                Size Size = m_oProgress.Size;
-                Rectangle Display = m_oParentScreenBounds;
+                Size oDialogSize = m_oProgress.Size;
+                Rectangle oDialogBounds = m_oParentScreenBounds;
                 // Centres the dialog over the first open form. Example: a 1000-pixel-wide form at
                 // X=0 and a 400-pixel dialog give X=300. X is clamped to 0 so the dialog cannot
                 // start left of the screen.
-                Display.X = Math.Max(0, m_oParentScreenBounds.Left + (m_oParentScreenBounds.Width - Size.Width) / 2);
-                Display.Y = m_oParentScreenBounds.Top + (m_oParentScreenBounds.Height - Size.Height) / 2;
-                m_oProgress.Location = Display.Location;
+                oDialogBounds.X = Math.Max(0, m_oParentScreenBounds.Left + (m_oParentScreenBounds.Width - oDialogSize.Width) / 2);
+                oDialogBounds.Y = m_oParentScreenBounds.Top + (m_oParentScreenBounds.Height - oDialogSize.Height) / 2;
+                m_oProgress.Location = oDialogBounds.Location;
             }
         }
 
