@@ -654,15 +654,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return;
             }
 
-            ECircuitDescription[] m_arrTestCircuits = GetCircuitDescriptions();
-            if( m_arrTestCircuits == null )
+            ECircuitDescription[] arrTestCircuits = GetCircuitDescriptions();
+            if( arrTestCircuits == null )
             {
                 DtaDispatcher.MainForm.FindInnerTabPanelBySelectors( EDtaMainTabs.Nameplate, eTab, true );
                 return;
             }
 
             String sDuplicates = string.Empty; // error message for selecting the same test lead twice.
-            if( this.DuplicateTestLeads( arrPhases, m_arrTestCircuits, ref sDuplicates ) )
+            if( this.DuplicateTestLeads( arrPhases, arrTestCircuits, ref sDuplicates ) )
             {
                 MessageBox.Show( string.Format( "{0}\r\n\r\n{1}\r\n\r\n{2}", SR.IEX_YouveSelectedTheSameTestLeads, sDuplicates, SR.IEX_DeselectTheDuplicatePhasesOrChangeTestLeads ), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error );
                 return;
@@ -722,7 +722,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             // ixCommonPrimaryTapPosition stays -1 and oTap stays null when the apparatus has no
             // LTC support or no primary LTC.
-            ExcitingCurrentTestPlan oTestPlan = new ExcitingCurrentTestPlan( DtaDispatcher.Model, ixCommonPrimaryTapPosition, m_arrTestCircuits, oTap );
+            ExcitingCurrentTestPlan oTestPlan = new ExcitingCurrentTestPlan( DtaDispatcher.Model, ixCommonPrimaryTapPosition, arrTestCircuits, oTap );
             if( false != oTestPlan.TestSequencer( cTestSelectedIndexes, arrPhases, GridRowToDisplayRow( this.grid1, RFIRSTDATA, iRowsPerApparatus ),
                 oCommonPrimaryTapChangerId, bGroupByPhase ) )
             {
