@@ -779,7 +779,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 return false;
             }
-            List<EPhaseDesignations> ieselect = new List<EPhaseDesignations>();
+            List<EPhaseDesignations> cDuplicatePhases = new List<EPhaseDesignations>();
             for( int ix = 0; ix < arriEPhaseDesignations.Length; ix ++)
             {
                 // Compare to every later phase.
@@ -795,28 +795,28 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // however many pairs it is in.
                     if( desr0 == desr1 )
                     {
-                        if( !ieselect.Contains( arriEPhaseDesignations[ix] ) )
+                        if( !cDuplicatePhases.Contains( arriEPhaseDesignations[ix] ) )
                         {
-                            ieselect.Add( arriEPhaseDesignations[ix] );
+                            cDuplicatePhases.Add( arriEPhaseDesignations[ix] );
                         }
-                        if( !ieselect.Contains( arriEPhaseDesignations[iy] ) )
+                        if( !cDuplicatePhases.Contains( arriEPhaseDesignations[iy] ) )
                         {
-                            ieselect.Add( arriEPhaseDesignations[iy] );
+                            cDuplicatePhases.Add( arriEPhaseDesignations[iy] );
                         }
                     }
                 }
             }
-            if( ieselect.Count == 0 )
+            if( cDuplicatePhases.Count == 0 )
             {
                 return false;
             }
             // Sorting makes the message list the phases in enum order, whatever order the pairs
             // were found in.
-            ieselect.Sort();
+            cDuplicatePhases.Sort();
             List<string> displaytextlist = new List<string>();
-            for( int ix = 0; ix < ieselect.Count; ix++ )
+            for( int ix = 0; ix < cDuplicatePhases.Count; ix++ )
             {
-                EPhaseDesignations Phase = ieselect[ix];
+                EPhaseDesignations Phase = cDuplicatePhases[ix];
                 switch( Phase )
                 {
                     case EPhaseDesignations.PhaseA:
@@ -832,7 +832,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         break;
                 }
             }
-            switch( ieselect.Count )
+            switch( cDuplicatePhases.Count )
             {
                 case 1:
                     sDuplicates = string.Format( SR.IEX_PhaseX, displaytextlist[0] ); break;
