@@ -2175,9 +2175,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 StringBuilder sbMsg = new StringBuilder();
                 List<int> errdisplayrows = new List<int>();
                 // Every selected row is listed in the message, not only the ones that differ.
-                foreach( int grow in cSelectedTestRows )
+                foreach( int ixTest in cSelectedTestRows )
                 {
-                    errdisplayrows.Add( grow + 1 );
+                    errdisplayrows.Add( ixTest + 1 );
                 }
                 sbMsg.Append( LocalizedStrings.SR.TestPlanDR_SameTapChangerSettings ).Append( "\n" );
                 sbMsg.Append( util.MessageFormatter.PleaseCorrectRows( errdisplayrows ) ).Append( "\n\n" );
