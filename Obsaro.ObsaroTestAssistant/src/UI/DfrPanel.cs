@@ -298,9 +298,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             if (ValidateRows(grid))
             {
                 List<int> alistRows = GetSelectedRowsForTest(grid);
-                DFRTestPlan o_RunTestDfr = new DFRTestPlan(m_oModel);
+                DFRTestPlan oDfrTestPlan = new DFRTestPlan(m_oModel);
 
-                if (o_RunTestDfr.TestSequencer(alistRows, listTest, GridRowToDisplayRow(grid),DTAInstrument.InstrumentConfiguration))
+                if (oDfrTestPlan.TestSequencer(alistRows, listTest, GridRowToDisplayRow(grid),DTAInstrument.InstrumentConfiguration))
                 {
                     for (int i = 0; i < alistRows.Count; i++)
                     {
@@ -744,11 +744,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         private void ResyncOverallGrid(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
             int gridHeight;
-            DFRTestPlan o_RunTestDfr = new DFRTestPlan(m_oModel);
+            DFRTestPlan oDfrTestPlan = new DFRTestPlan(m_oModel);
 
             // Results are recalculated before the rows are rebuilt, so the results columns show
             // current values. Only the overall grid does this.
-            RecalculateResults(o_RunTestDfr);
+            RecalculateResults(oDfrTestPlan);
 
             // The selection is saved before RowCount shrinks, which would drop the selected rows.
             // It is restored after the rows are rebuilt.
