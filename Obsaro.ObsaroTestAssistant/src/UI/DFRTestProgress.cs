@@ -1111,21 +1111,21 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     break;
             }
         }
-        public static string EngineeringFormat(double d, string sFormat)
+        public static string EngineeringFormat(double dValue, string sFormat)
         {
             string sFormatNE = "#.0e+0";
             // Zero is tested first because Log10(0) is negative infinity. double.MinValue is
             // treated as "no value" and shown as "*".
-            if (d.Equals(0.0))
-                return d.ToString(sFormat);
-            if (d == double.MinValue)
+            if (dValue.Equals(0.0))
+                return dValue.ToString(sFormat);
+            if (dValue == double.MinValue)
                 return "*";
             // The decimal exponent decides the notation. Values from 0.001 up to, but not
             // including, 1000 (exponent -2..2) keep the caller's fixed format. Outside that range
             // the mantissa width is chosen so the exponent lands on a multiple of three. Example:
             // 12345 has exponent 4, 4 % 3 = 1, giving "##.0e+0" and 12.3e+3.
-            int degreesOff = (int)Math.Floor(Math.Log10(Math.Abs(d)));
-            if (Math.Abs(degreesOff) < 3)
+            int iExponent = (int)Math.Floor(Math.Log10(Math.Abs(dValue)));
+            if (Math.Abs(iExponent) < 3)
             {
                 sFormatNE = sFormat;
             }
@@ -1134,7 +1134,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // C# % keeps the sign of the dividend, so negative exponents give -1 or -2. For
                 // example -4 % 3 = -1 maps to the three-digit mantissa, so 0.00012 shows as
                 // 120.0e-6. A remainder of 0 keeps the default "#.0e+0".
-                int iFormatType = degreesOff % 3;
+                int iFormatType = iExponent % 3;
                 switch (iFormatType)
                 {
                     case -2:
@@ -1147,7 +1147,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         break;
                 }
             }
-            return d.ToString(sFormatNE);
+            return dValue.ToString(sFormatNE);
         }
 
         private string FormatValueOrZero(double dValue, string sFormat)
