@@ -1152,7 +1152,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         private string FormatValueOrZero(double dValue, string sFormat)
         {
-            //ATBM 177. If the computed value is zero, just display zero, don't
+            //If the computed value is zero, just display zero, don't
             //apply formatting from constants. (like .000 vs. .0 for voltage)
             if (dValue == 0.0)
             {
