@@ -494,7 +494,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             // Populate header for first view...
-            int dataRow0 = 3;
+            int dataRow0 = RHDR_SRC;
             int ixRow = dataRow0;
             PopulateTabulationSourceHdr(ixRow, ixLastCol, oModel, dtaSession, oDfrTest);
 
