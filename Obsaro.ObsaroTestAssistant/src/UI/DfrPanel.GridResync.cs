@@ -664,7 +664,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         void PopulateTabulationParamHdr(int ixParamHdrRow, int ixLastCol,
             EDfrParameterModel[] eParameterModels)
         {
-            int ixCol = 2;
+            int ixCol = CCELLHDR_PARAM;
 
             // Make parameter model header boldface, centered, wrap-text bkg grey...
             this.gridTabulation.SetBaseStyle(EGridBaseStyle.Header,
