@@ -88,10 +88,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         #region Loading
         protected virtual void InitGridLiterals()
         {
-            // CBNR is 2 and is used here as a row index, so these labels go into the selection row
-            // (RSEL).
-            gridHistory.SetCellValue(CBNR, CDSP, SR.TestPlanHist_DisplayFor);
-            gridHistory.SetCellValue(CBNR, CROW, SR.TestPlanHist_TestRow);
+            gridHistory.SetCellValue(RSEL, CDSP, SR.TestPlanHist_DisplayFor);
+            gridHistory.SetCellValue(RSEL, CROW, SR.TestPlanHist_TestRow);
             gridHistory.SetCellValue(RHHD1, CSPR1, SR.TestPlanOverall_Setup);
             gridHistory.SetCellValue(RHHD1, CROW, SR.TestPlanHist_Results);
             gridHistory.SetCellValue(RHHD2, CDAT, SR.TestPlanHist_Date);
