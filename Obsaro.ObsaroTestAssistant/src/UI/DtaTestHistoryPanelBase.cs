@@ -246,9 +246,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
         }
 
-        protected void MoveToTab(ETestNames oTestName)
+        protected void MoveToTab(ETestNames eTestName)
         {
-            DtaDispatcher.TabSelector.SelectTab(oTestName);
+            DtaDispatcher.TabSelector.SelectTab(eTestName);
         }
         #endregion
 
