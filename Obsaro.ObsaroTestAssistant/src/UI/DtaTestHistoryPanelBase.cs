@@ -24,7 +24,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <summary>
         /// Must equal RFIRST (7). The frozen count and the ratings setup are both derived from it.
         /// </summary>
-        protected int s_ixRow1st = 7;
+        protected int s_ixRow1st = RFIRST;
         /// <summary>
         /// Several names share a column: CBNR, CDSP and CDAT are all 2; CROW, CTKV and CPHASE1HDR
         /// are all 9; CSLOC and CTESTRATING are both 29.
