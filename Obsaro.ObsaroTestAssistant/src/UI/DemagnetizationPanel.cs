@@ -441,10 +441,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// </summary>
         private bool IsFloatNeeded()
         {
-            ECircuitDescription[] aeWRCircutis = M7WindingResistanceTest.GetCircuits(DTAInstrument.InstrumentConfiguration, m_oModel, EWinding.High);
-            if (aeWRCircutis.Length > 0)
+            ECircuitDescription[] aeWRCircuits = M7WindingResistanceTest.GetCircuits(DTAInstrument.InstrumentConfiguration, m_oModel, EWinding.High);
+            if (aeWRCircuits.Length > 0)
             {
-                if (aeWRCircutis[0].ToString().Contains("__FLT"))
+                if (aeWRCircuits[0].ToString().Contains("__FLT"))
                 return true;
             }
 
