@@ -486,7 +486,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             int curMin = 0;
             int curMax = int.MaxValue;
-            int nMaxFloat;
+            int iExponent;
 
             //find the max without overflow
             if (cResults.Length > 0)
@@ -506,12 +506,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             //Round the data value points to a power of 10 of one order of magnitude smaller than the actual value
-            nMaxFloat = (int)Math.Round(Math.Log10(curMin * dScaleFactor) - 0.5);
-            oSigInfo.PlotDataMin = Math.Pow(10, nMaxFloat);
+            iExponent = (int)Math.Round(Math.Log10(curMin * dScaleFactor) - 0.5);
+            oSigInfo.PlotDataMin = Math.Pow(10, iExponent);
 
             //Round the data value points to a power of 10 of one order of magnitude larger than the actual value
-            nMaxFloat = (int)Math.Round(Math.Log10(curMax * dScaleFactor) + 0.5);
-            oSigInfo.PlotDataMax = Math.Pow(10, nMaxFloat);
+            iExponent = (int)Math.Round(Math.Log10(curMax * dScaleFactor) + 0.5);
+            oSigInfo.PlotDataMax = Math.Pow(10, iExponent);
             
             var customColorSource = new ColorizableChannel();
             customColorSource.UseCustomColor = PlotModel.PlotPreferences.UseCustomChannelColors;
