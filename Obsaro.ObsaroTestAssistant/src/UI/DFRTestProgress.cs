@@ -197,20 +197,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return;
             }
 
-            List<double> cFrequecies = new List<double>();
-            foreach (DFRTestParameters oTestParamter in m_cTestParams)
+            List<double> cFrequencies = new List<double>();
+            foreach (DFRTestParameters oTestParameter in m_cTestParams)
             {
-                if (oTestParamter.InitializingInstrument == false)
+                if (oTestParameter.InitializingInstrument == false)
                 {
-                    cFrequecies.Add(oTestParamter.Frequency);
+                    cFrequencies.Add(oTestParameter.Frequency);
                 }
             }
-            cFrequecies.Sort();
+            cFrequencies.Sort();
             // The list is sorted ascending, so the low side ends up as the largest frequency below
             // the line and the high side as the first one above it. A frequency equal to the line
             // frequency is neither side, and if no frequency lies on one side, that side stays
             // double.MinValue.
-            foreach (double d in cFrequecies)
+            foreach (double d in cFrequencies)
             {
                 if (d < m_dLineFrequency)
                 {
