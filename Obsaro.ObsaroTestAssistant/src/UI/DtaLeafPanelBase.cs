@@ -1106,10 +1106,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// Method to set base style for a row
         /// </summary>
         /// <param name="oGrid">Grid for which base style has to be set</param>
-        /// <param name="oStyle">Grid base style</param>
+        /// <param name="eStyle">Grid base style</param>
         /// <param name="iStartRow">Starting index</param>
         /// <param name="iEndRow">Ending index</param>
-        public void SetRowBaseStyle(BoundGrid oGrid, EGridBaseStyle oStyle, int iStartRow, int iEndRow)
+        public void SetRowBaseStyle(BoundGrid oGrid, EGridBaseStyle eStyle, int iStartRow, int iEndRow)
         {
             for (int Row = iStartRow; Row <= iEndRow; Row++)
             {
@@ -1119,7 +1119,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     if ((!oGrid[Row, Column].BaseStyle.Equals("Invisible")))
                     {
                         // Cells styled "Invisible" keep their style.
-                        oGrid.SetBaseStyle(oStyle, GridRangeInfo.Cells(Row, Column, Row, Column));
+                        oGrid.SetBaseStyle(eStyle, GridRangeInfo.Cells(Row, Column, Row, Column));
                     }
                 }
             }
@@ -1269,9 +1269,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // This overwrites the panel's model reference with the dispatcher's current model.
                 m_oModel = DtaDispatcher.Model;
 
-                DateTime DateOfFirstTest = m_oModel.CurrentDtaSession.SessionCreatedDate_UTC;
+                DateTime dtSessionCreated_UTC = m_oModel.CurrentDtaSession.SessionCreatedDate_UTC;
                 // The session creation date is stored in UTC and shown in local time.
-                m_oDateBrowser.grpBrowDates.Text = SR.SessionNavigator_Date(DateOfFirstTest.ToLocalTime().ToString());
+                m_oDateBrowser.grpBrowDates.Text = SR.SessionNavigator_Date(dtSessionCreated_UTC.ToLocalTime().ToString());
             }
 
             // The session navigator is refreshed even when this panel has no date browser.
@@ -1414,35 +1414,35 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 // A current session counts as stale only when it has a recorded last test and at
                 // least StaleSessionInHours have passed since it. For example, with the preference
                 // at 24, a last test 30 hours ago prompts and one 10 hours ago does not.
-                DialogResult AskAboutTestSessionReRun = MessageBox.Show(
+                DialogResult eStaleSessionAnswer = MessageBox.Show(
                                           string.Format(SR.StaleTestSessionWarning1, Dta.SessionPreferences.StaleSessionInHours),
                                           CysaRo.LocalizedStrings.SR.Warning,
                                           MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 
                 //Cancel handles existing session
-                if (AskAboutTestSessionReRun == DialogResult.Cancel)
+                if (eStaleSessionAnswer == DialogResult.Cancel)
                 {
                     return false;
                 }
 
                 //Final warning asked when no is pressed.
-                if (AskAboutTestSessionReRun == DialogResult.No)
+                if (eStaleSessionAnswer == DialogResult.No)
                 {
                     // A first "No" leads to a second prompt. "No" again keeps testing in the
                     // existing session, "Yes" starts a new session, and "Cancel" stops.
-                    AskAboutTestSessionReRun = MessageBox.Show(
+                    eStaleSessionAnswer = MessageBox.Show(
                                               SR.StaleTestSessionWarning2,
                                               CysaRo.LocalizedStrings.SR.Warning,
                                               MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
                 //Cancel handles existing session
-                if (AskAboutTestSessionReRun == DialogResult.Cancel)
+                if (eStaleSessionAnswer == DialogResult.Cancel)
                 {
                     return false;
                 }
 
                 //Yes starts a new session
-                if (AskAboutTestSessionReRun == DialogResult.Yes)
+                if (eStaleSessionAnswer == DialogResult.Yes)
                 {
                     // The new session must exist before the tester dialog, because the tester name
                     // goes into the apparatus of whichever session is current at that moment.
@@ -1668,13 +1668,13 @@ namespace Obsaro.ObsaroTestAssistant.UI
         // Builds dropdown box for manufacturers
         protected void BuildManufacturersList()
         {
-            List<string> sManufacturers = ManufacturerTable.GetManufacturersLongNames();
+            List<string> cManufacturers = ManufacturerTable.GetManufacturersLongNames();
 
             // A null list adds nothing. Otherwise names are appended without clearing, so a second
             // call adds the full list again.
-            if(sManufacturers != null)
+            if(cManufacturers != null)
             {
-                foreach (string sManufacturer in sManufacturers)
+                foreach (string sManufacturer in cManufacturers)
                 {
                     m_cManufacturers.Add(sManufacturer);
                 }
@@ -1981,11 +1981,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             // The link bar is placed against the checkbox before the checkbox is moved, so a
             // GridJustified bar takes the checkbox's earlier left edge.
             DoNewLayoutLinkBar(oLinkBar, oChkBox);
-            int iTopOfComtrl = oLinkBar.Bottom + DtaStylePreferences.LinkbarNextVControlSpacing;
+            int iTopOfCtrl = oLinkBar.Bottom + DtaStylePreferences.LinkbarNextVControlSpacing;
 
             // The bottom 50 px are left free for the wizard and back buttons.
             int iBottom = this.ClientRectangle.Height - 50; // leave space for wizard and back buttons afterwards
-            int iHeightOfGridPanel1 = Math.Min(iBottom - iTopOfComtrl, oGrid2.ExactHeight + (oGrid2.HScroll ? SystemInformation.HorizontalScrollBarHeight : 0));
+            int iHeightOfGridPanel1 = Math.Min(iBottom - iTopOfCtrl, oGrid2.ExactHeight + (oGrid2.HScroll ? SystemInformation.HorizontalScrollBarHeight : 0));
             // Scrollbar thickness is added only in the directions where the inner grid scrolls.
             oPanel.Size = new System.Drawing.Size(oGrid2.ExactWidth + (oGrid2.VScroll ? SystemInformation.VerticalScrollBarWidth : 0), iHeightOfGridPanel1);
 
@@ -1993,10 +1993,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
             int iMinHeight = DtaStylePreferences.LinkbarLocationTop + oLinkBar.Height + DtaStylePreferences.LinkbarNextVControlSpacing + oChkBox.Height + 10 + oPanel.Height;
             if (iMinHeight < iBottom)
             {
-                iTopOfComtrl += Math.Min(DtaStylePreferences.ControlLocationMaxTop, (iBottom - iMinHeight) / 2);
+                iTopOfCtrl += Math.Min(DtaStylePreferences.ControlLocationMaxTop, (iBottom - iMinHeight) / 2);
             }
 
-            oChkBox.Top = iTopOfComtrl;
+            oChkBox.Top = iTopOfCtrl;
 
             oGrid1.Top = oChkBox.Bottom + 10;
             oPanel.Top = oGrid1.Top;
@@ -2589,30 +2589,30 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
             //grid's hidden column is usually [1,1] (for hiding [1,0]) when it is needed.
             //find the left boundary of the grid, by measuring the leftmost visible column
-            int gridVisM1 = oGrid.Left;
+            int iNextLeft = oGrid.Left;
             // A hidden or tick column at index 1 is skipped, so the controls line up with the
             // first visible column.
             if (oGrid[1, 1].BaseStyle.Equals("Invisible") || oGrid[1, 1].BaseStyle.Equals("SelectionTick"))
             {
-                gridVisM1 = oGrid.Left + oGrid.ColWidthEntries[1].Width;
+                iNextLeft = oGrid.Left + oGrid.ColWidthEntries[1].Width;
             }
 
             //pack the controls 5px apart 
             foreach (var c in controlsLeft)
             {
-                c.Left = gridVisM1;
-                gridVisM1 = c.Right + 5;
+                c.Left = iNextLeft;
+                iNextLeft = c.Right + 5;
             }
             // The right group starts 50 px after the left group. With the grid at left 100, column
             // 1 at width 20, and left controls 80 and 60 wide, the left controls sit at 120 and
             // 205, and the right group starts at 320.
-            gridVisM1 += 50;
+            iNextLeft += 50;
 
             //pack the controls 5px apart 
             foreach (var c in controlsRight)
             {
-                c.Left = gridVisM1;
-                gridVisM1 = c.Right + 5;
+                c.Left = iNextLeft;
+                iNextLeft = c.Right + 5;
             }
         }
 
@@ -2800,7 +2800,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 string sTC = m_oModel.BuildTapChangerLabel(oTCNP);
 
 
-                StringCollection sPositions = oTCNP.GetFilteredStepPositions(oTCNPs.CustomTapList, oTCNPs.UseOnlyCustomTapPositionsInTests);
+                StringCollection cPositions = oTCNP.GetFilteredStepPositions(oTCNPs.CustomTapList, oTCNPs.UseOnlyCustomTapPositionsInTests);
                                 
                 string sPosition = "";
                 sPosition = oTCNP.GetStepPosition(oTCRef.Position, false);
@@ -2813,7 +2813,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 if (sDataMember != null)
                 {
                     oGrid.SetBaseStyle(EGridBaseStyle.EditableControlWithHover, GridRangeInfo.Cell(ixRelRow + ixTCRef, ixTCPosCol));
-                    oGrid.SetChoiceListBinding(ixRelRow + ixTCRef, ixTCPosCol, oListener, oTCRef, null, sDataMember, sPositions);
+                    oGrid.SetChoiceListBinding(ixRelRow + ixTCRef, ixTCPosCol, oListener, oTCRef, null, sDataMember, cPositions);
                     oGrid.SetCellValue(ixRelRow + ixTCRef, ixTCPosCol, sPosition);
                 }
                 else

@@ -24,7 +24,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// <summary>
         /// Must equal RFIRST (7). The frozen count and the ratings setup are both derived from it.
         /// </summary>
-        protected int s_ixRow1st = 7;
+        protected int s_ixRow1st = RFIRST;
         /// <summary>
         /// Several names share a column: CBNR, CDSP and CDAT are all 2; CROW, CTKV and CPHASE1HDR
         /// are all 9; CSLOC and CTESTRATING are both 29.
@@ -88,10 +88,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
         #region Loading
         protected virtual void InitGridLiterals()
         {
-            // CBNR is 2 and is used here as a row index, so these labels go into the selection row
-            // (RSEL).
-            gridHistory.SetCellValue(CBNR, CDSP, SR.TestPlanHist_DisplayFor);
-            gridHistory.SetCellValue(CBNR, CROW, SR.TestPlanHist_TestRow);
+            gridHistory.SetCellValue(RSEL, CDSP, SR.TestPlanHist_DisplayFor);
+            gridHistory.SetCellValue(RSEL, CROW, SR.TestPlanHist_TestRow);
             gridHistory.SetCellValue(RHHD1, CSPR1, SR.TestPlanOverall_Setup);
             gridHistory.SetCellValue(RHHD1, CROW, SR.TestPlanHist_Results);
             gridHistory.SetCellValue(RHHD2, CDAT, SR.TestPlanHist_Date);
@@ -248,9 +246,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
         }
 
-        protected void MoveToTab(ETestNames oTestName)
+        protected void MoveToTab(ETestNames eTestName)
         {
-            DtaDispatcher.TabSelector.SelectTab(oTestName);
+            DtaDispatcher.TabSelector.SelectTab(eTestName);
         }
         #endregion
 

@@ -654,15 +654,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 return;
             }
 
-            ECircuitDescription[] m_arrTestCircuits = GetCircuitDescriptions();
-            if( m_arrTestCircuits == null )
+            ECircuitDescription[] arrTestCircuits = GetCircuitDescriptions();
+            if( arrTestCircuits == null )
             {
                 DtaDispatcher.MainForm.FindInnerTabPanelBySelectors( EDtaMainTabs.Nameplate, eTab, true );
                 return;
             }
 
             String sDuplicates = string.Empty; // error message for selecting the same test lead twice.
-            if( this.DuplicateTestLeads( arrPhases, m_arrTestCircuits, ref sDuplicates ) )
+            if( this.DuplicateTestLeads( arrPhases, arrTestCircuits, ref sDuplicates ) )
             {
                 MessageBox.Show( string.Format( "{0}\r\n\r\n{1}\r\n\r\n{2}", SR.IEX_YouveSelectedTheSameTestLeads, sDuplicates, SR.IEX_DeselectTheDuplicatePhasesOrChangeTestLeads ), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error );
                 return;
@@ -722,7 +722,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             // ixCommonPrimaryTapPosition stays -1 and oTap stays null when the apparatus has no
             // LTC support or no primary LTC.
-            ExcitingCurrentTestPlan oTestPlan = new ExcitingCurrentTestPlan( DtaDispatcher.Model, ixCommonPrimaryTapPosition, m_arrTestCircuits, oTap );
+            ExcitingCurrentTestPlan oTestPlan = new ExcitingCurrentTestPlan( DtaDispatcher.Model, ixCommonPrimaryTapPosition, arrTestCircuits, oTap );
             if( false != oTestPlan.TestSequencer( cTestSelectedIndexes, arrPhases, GridRowToDisplayRow( this.grid1, RFIRSTDATA, iRowsPerApparatus ),
                 oCommonPrimaryTapChangerId, bGroupByPhase ) )
             {
@@ -779,7 +779,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             {
                 return false;
             }
-            List<EPhaseDesignations> ieselect = new List<EPhaseDesignations>();
+            List<EPhaseDesignations> cDuplicatePhases = new List<EPhaseDesignations>();
             for( int ix = 0; ix < arriEPhaseDesignations.Length; ix ++)
             {
                 // Compare to every later phase.
@@ -795,28 +795,28 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     // however many pairs it is in.
                     if( desr0 == desr1 )
                     {
-                        if( !ieselect.Contains( arriEPhaseDesignations[ix] ) )
+                        if( !cDuplicatePhases.Contains( arriEPhaseDesignations[ix] ) )
                         {
-                            ieselect.Add( arriEPhaseDesignations[ix] );
+                            cDuplicatePhases.Add( arriEPhaseDesignations[ix] );
                         }
-                        if( !ieselect.Contains( arriEPhaseDesignations[iy] ) )
+                        if( !cDuplicatePhases.Contains( arriEPhaseDesignations[iy] ) )
                         {
-                            ieselect.Add( arriEPhaseDesignations[iy] );
+                            cDuplicatePhases.Add( arriEPhaseDesignations[iy] );
                         }
                     }
                 }
             }
-            if( ieselect.Count == 0 )
+            if( cDuplicatePhases.Count == 0 )
             {
                 return false;
             }
             // Sorting makes the message list the phases in enum order, whatever order the pairs
             // were found in.
-            ieselect.Sort();
+            cDuplicatePhases.Sort();
             List<string> displaytextlist = new List<string>();
-            for( int ix = 0; ix < ieselect.Count; ix++ )
+            for( int ix = 0; ix < cDuplicatePhases.Count; ix++ )
             {
-                EPhaseDesignations Phase = ieselect[ix];
+                EPhaseDesignations Phase = cDuplicatePhases[ix];
                 switch( Phase )
                 {
                     case EPhaseDesignations.PhaseA:
@@ -832,7 +832,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                         break;
                 }
             }
-            switch( ieselect.Count )
+            switch( cDuplicatePhases.Count )
             {
                 case 1:
                     sDuplicates = string.Format( SR.IEX_PhaseX, displaytextlist[0] ); break;
@@ -2175,9 +2175,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
                 StringBuilder sbMsg = new StringBuilder();
                 List<int> errdisplayrows = new List<int>();
                 // Every selected row is listed in the message, not only the ones that differ.
-                foreach( int grow in cSelectedTestRows )
+                foreach( int ixTest in cSelectedTestRows )
                 {
-                    errdisplayrows.Add( grow + 1 );
+                    errdisplayrows.Add( ixTest + 1 );
                 }
                 sbMsg.Append( LocalizedStrings.SR.TestPlanDR_SameTapChangerSettings ).Append( "\n" );
                 sbMsg.Append( util.MessageFormatter.PleaseCorrectRows( errdisplayrows ) ).Append( "\n\n" );
