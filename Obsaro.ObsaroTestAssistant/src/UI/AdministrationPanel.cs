@@ -31,8 +31,6 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         #region Member Variables
 
-        private const int CTESTER = 2; // Tester name
-
         private const int ROKD = 3; // OKDialog insufficient time
         private const int COKD = 2;
 
