@@ -358,7 +358,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// If the sub regions is enabled and an invalid value exists for the start or end of the region...
 			// ...forcefully assign the sub focus area to the entire waveform
             if ((Dta.SessionPreferences.EnableSubband  // If subregion is enabled and...
-                && (oMathpackage.SubbandMin == -1 || oMathpackage.SubbandMax == -1))// ... either min or max is -1 
+                && (SubregionStart == -1 || SubregionEnd == -1))// ... either min or max is -1 
              || (!Dta.SessionPreferences.EnableSubband)) // OR subregion is disabled
             { // Then just use the whole range
                 // The min and max start at opposite extremes so the first frequency sets both. For
