@@ -567,9 +567,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
         protected override void ResyncGridToModel(BoundGrid oGrid, bool bPreserveColumnWidths)
         {
-            oGrid.BeginUpdate();
             if (m_oDemagTests == null)
                 return;
+            oGrid.BeginUpdate();
             
             // This leaves only the header rows, 1 to 6. Each test set then adds m_iRowsPerGroup
             // rows, so two sets give RowCount 14.
