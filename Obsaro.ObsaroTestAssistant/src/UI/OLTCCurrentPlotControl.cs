@@ -110,7 +110,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             var oFont = new System.Drawing.Font("Tahoma", 8f);
             for (int index = 0; index < cLTCChoices.Count; index++)
             {
-                if (bShowTapLabels)
+                if (bShowTapLabels || bShowTapPartitions)
                 {
                     var oTick = oScaleDisplay.AddTickMajor(index, true);
                     oTick.Font = oFont;
