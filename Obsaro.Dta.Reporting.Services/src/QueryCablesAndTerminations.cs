@@ -116,7 +116,7 @@ namespace Obsaro.Dta.Reporting.Services
                             new MainNameplateItem(item.Id, SR.DtaReport_MainNameplate_YearManufactured, nameplate.YearOfMfg.Report(false), SR.DtaReport_MainNameplate_Installation, nameplate.Installation.Report()),
                             new MainNameplateItem(item.Id, SR.DtaReport_MainNameplate_MfrLocation, nameplate.MfgLocation, SR.DtaReport_MainNameplate_Weight, weight),
                             new MainNameplateItem(item.Id, SR.DtaReport_MainNameplate_MfgTradeName, nameplate.MfgTradeName, SR.DtaReport_MainNameplate_InsulationType, nameplate.Insulation),
-                            new MainNameplateItem(item.Id, SR.DtaReport_MainNameplate_Thickness, weight, SR.DtaReport_MainNameplate_ConductorSize, nameplate.ConductorSize),
+                            new MainNameplateItem(item.Id, SR.DtaReport_MainNameplate_Thickness, nameplate.Thickness.Report(nameplate.ThicknessUnits.Report()), SR.DtaReport_MainNameplate_ConductorSize, nameplate.ConductorSize),
                             new MainNameplateItem(item.Id, SR.DtaReport_MainNameplate_Length, nameplate.Length.Report(nameplate.LengthUnits.Report()), SR.DtaReport_MainNameplate_BIL, bil),
                             new MainNameplateItem(item.Id, SR.DtaReport_MainNameplate_TipUpRange, string.Empty, SR.DtaReport_MainNameplate_kv, kv),
                         };

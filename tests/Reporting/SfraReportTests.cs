@@ -186,6 +186,23 @@ namespace SFRA.Tests.Reporting
         }
 
         [Fact]
+        public void DtaReport_CableNameplateShowsItsThicknessNotItsWeight()
+        {
+            DataModel oModel = DataModel.NewModel(EApparatus.CablesAndTerminations);
+            ((CATNameplate)oModel.Nameplate).Weight = 4321;
+            ((CATNameplate)oModel.Nameplate).Thickness = 12.5;
+            DTAReportParameters oParms = DtaParameters(oModel, "C-01");
+            ((DefaultDtaReportContents)oParms.Contents).MainNameplate.Include = true;
+
+            string sParamFile;
+            ReportData oData = ExternalData(oParms, typeof(DTAReportParameters), out sParamFile);
+
+            var oRow = oData.MainNameplateItemsDictionary.Values.SelectMany(l => l)
+                .Single(i => i.Label1 == global::Obsaro.Dta.Reporting.Services.LocalizedStrings.SR.DtaReport_MainNameplate_Thickness);
+            Assert.StartsWith("12.5", oRow.Column1);
+        }
+
+        [Fact]
         public void DtaReport_DataForADtaModel()
         {
             DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
