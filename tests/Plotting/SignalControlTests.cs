@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Obsaro.Plotting.LocalizedStrings;
 using Obsaro.Plotting.Model;
 using Obsaro.Plotting.Preferences;
 using Obsaro.Plotting.UI;
@@ -180,6 +181,16 @@ namespace SFRA.Tests.Plotting
                 }
             }
             File.Delete(sFile);
+        }
+
+        [Fact]
+        public void ManualScaleDialogCaptionsItsAxisGroups()
+        {
+            using (var oDialog = new ManualAxesScaleDialog(false, 0, 0, -4.0, 6.0))
+            {
+                Assert.Equal(new[] { SR.SetXAxisScale, SR.SetYAxisScale },
+                    oDialog.Controls.OfType<GroupBox>().OrderBy(g => g.Top).Select(g => g.Text));
+            }
         }
 
         [Fact]

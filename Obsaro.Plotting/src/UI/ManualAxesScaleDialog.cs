@@ -149,6 +149,8 @@ namespace Obsaro.Plotting.UI
 
         private void InitializeLiterals()
         {
+            this.grpXAxis.Text = SR.SetXAxisScale;
+            this.grpYAxis.Text = SR.SetYAxisScale;
             this.lblXMin.Text = SR.XMin;
             this.lblXMax.Text = SR.XMax;
             this.lblYMin.Text = SR.YMin;
