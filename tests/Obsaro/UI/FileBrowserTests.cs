@@ -3,11 +3,15 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Obsaro.IO;
 using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.OuterTabPanels;
+using Obsaro.UI.Shared;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
 
 namespace SFRA.Tests.Obsaro.UI
@@ -29,6 +33,12 @@ namespace SFRA.Tests.Obsaro.UI
             public void ReportFiles(IFileDescriptor[] aoFiles) { }
             public void EnqueueFiles(IFileDescriptor[] aoFiles) { }
             public void EMailFiles(IFileDescriptor[] aoFiles) { }
+        }
+
+        private class TreeBrowser : TreeFileBrowser
+        {
+            public TreeBrowser(IFileHandler oHost) : base(oHost) { }
+            public FileSystemTreeView Tree => m_oTree;
         }
 
         private static void WaitFor(Func<bool> fDone)
@@ -127,6 +137,57 @@ namespace SFRA.Tests.Obsaro.UI
                     File.Delete(sNew);
                     oFiles.MruPanel.RefreshFileList();
                     Assert.Equal(new[] { "old.sfrx" }, fListed());
+                }
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
+            }
+        }
+
+        [Fact]
+        public void FolderPastedOnAnotherFolderOfTheTreeBecomesItsSubfolder()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "ui008-paste-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(sFolder, "target"));
+            Directory.CreateDirectory(Path.Combine(sFolder, "source"));
+            File.WriteAllText(Path.Combine(sFolder, "source", "a.sfrx"), "a");
+            var oInfo = new FileBrowserInfo(false, false)
+            {
+                FileTypesInfo = new[] { new FileTypeInfo(0, "SFRA", new[] { "*.sfrx" }, DefaultFileDescriptor.ColumnInfo, REGISTRY_SUBKEY, sFolder) },
+                IsExclusiveTypes = true,
+                FileScanner = new DefaultFileScanner(),
+            };
+            Application.UserAppDataRegistry.CreateSubKey(REGISTRY_SUBKEY).SetValue("BrowserFolder", sFolder);
+            try
+            {
+                using (var oForm = new Form())
+                {
+                    var oBrowser = new TreeBrowser(new Host { FileBrowserInfo = oInfo });
+                    oForm.Controls.Add(oBrowser);
+                    oForm.Show();
+                    FileSystemTreeView oTree = oBrowser.Tree;
+                    // The source folder is on the clipboard as its Copy puts it; a node's folder
+                    // menu opens as a right-click on it opens it, and its Paste (item 2) is clicked.
+                    Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { Path.Combine(sFolder, "source") });
+                    Action<TreeNodeAdv> fPaste = oNode =>
+                    {
+                        typeof(FileSystemTreeView).GetMethod("ShowFolderMenu", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(oTree, new object[] { System.Drawing.Point.Empty, oNode });
+                        var oMenu = (PopupMenu)typeof(FileSystemTreeView).GetField("m_oFolderMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oTree);
+                        oMenu.ParentBarItem.Items[2].PerformClick();
+                    };
+
+                    // Onto "target" (the root's second child): a subfolder of the same name.
+                    fPaste(oTree.Nodes[0].Nodes[1]);
+                    Assert.True(File.Exists(Path.Combine(sFolder, "target", "source", "a.sfrx")));
+                    Assert.False(File.Exists(Path.Combine(sFolder, "target", "a.sfrx")));
+
+                    // Onto the folder it came from: a copy with a new name.
+                    fPaste(oTree.Nodes[0]);
+                    Assert.True(File.Exists(Path.Combine(sFolder, global::CysaRo.LocalizedStrings.SR.File_CopyOf("source"), "a.sfrx")));
+                    Assert.False(File.Exists(Path.Combine(sFolder, "a.sfrx")));
                 }
             }
             finally

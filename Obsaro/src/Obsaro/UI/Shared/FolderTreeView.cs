@@ -231,19 +231,18 @@ namespace Obsaro.UI.Shared
                         string sOriginalFile = Path.GetFileName(sFile);
                         string sTargetFile = Path.Combine(sPath, sOriginalFile);
                         bool bIsFromFolder = Directory.Exists(sFile);
-                        // Pasting into the folder the file came from makes a file copy with a new
-                        // name rather than overwriting the source.
+                        // Pasting into the folder the file or folder came from makes a copy with a
+                        // new name rather than overwriting the source.
                         bool bIsCopy = (sFile == sTargetFile);
 
                         sMessage = SR.File_TargetExists(sOriginalFile);
                         if (bIsFromFolder)
                         {
-                            // A folder is merged into the target folder itself: CopyDirectory with
-                            // overwrite writes its contents into sPath.
-                            sTargetFile = sPath;
+                            // A folder is copied as a subfolder of the same name in the target
+                            // folder: CopyDirectory with overwrite merges it into one already there.
                             sMessage = SR.File_FolderExists(sOriginalFile);
                         }
-                        else if (bIsCopy)
+                        if (bIsCopy)
                         {
                             sTargetFile = FileHelper.CreateCopyFilename(sTargetFile);
                         }
