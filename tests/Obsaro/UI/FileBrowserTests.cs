@@ -10,6 +10,7 @@ using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.OuterTabPanels;
 using Obsaro.UI.Shared;
+using SFRA.Tests.Helpers;
 using Syncfusion.Windows.Forms.Tools;
 using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
@@ -146,8 +147,13 @@ namespace SFRA.Tests.Obsaro.UI
             }
         }
 
-        [Fact]
-        public void FolderPastedOnAnotherFolderOfTheTreeBecomesItsSubfolder()
+        /// <summary>
+        /// Runs fTest on a tree browser rooted at a new folder holding "source" (with a.sfrx) and
+        /// "target", with "source" on the clipboard as its Copy puts it. fTest gets the folder, the
+        /// root's node and a paste that opens a node's folder menu as a right-click on it opens it
+        /// and clicks its Paste (item 2).
+        /// </summary>
+        private void PasteSourceInTree(Action<string, TreeNodeAdv, Action<TreeNodeAdv>> fTest)
         {
             string sFolder = Path.Combine(Path.GetTempPath(), "ui008-paste-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(sFolder, "target"));
@@ -168,26 +174,14 @@ namespace SFRA.Tests.Obsaro.UI
                     oForm.Controls.Add(oBrowser);
                     oForm.Show();
                     FileSystemTreeView oTree = oBrowser.Tree;
-                    // The source folder is on the clipboard as its Copy puts it; a node's folder
-                    // menu opens as a right-click on it opens it, and its Paste (item 2) is clicked.
                     Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { Path.Combine(sFolder, "source") });
-                    Action<TreeNodeAdv> fPaste = oNode =>
+                    fTest(sFolder, oTree.Nodes[0], oNode =>
                     {
                         typeof(FileSystemTreeView).GetMethod("ShowFolderMenu", BindingFlags.NonPublic | BindingFlags.Instance)
                             .Invoke(oTree, new object[] { System.Drawing.Point.Empty, oNode });
                         var oMenu = (PopupMenu)typeof(FileSystemTreeView).GetField("m_oFolderMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oTree);
                         oMenu.ParentBarItem.Items[2].PerformClick();
-                    };
-
-                    // Onto "target" (the root's second child): a subfolder of the same name.
-                    fPaste(oTree.Nodes[0].Nodes[1]);
-                    Assert.True(File.Exists(Path.Combine(sFolder, "target", "source", "a.sfrx")));
-                    Assert.False(File.Exists(Path.Combine(sFolder, "target", "a.sfrx")));
-
-                    // Onto the folder it came from: a copy with a new name.
-                    fPaste(oTree.Nodes[0]);
-                    Assert.True(File.Exists(Path.Combine(sFolder, global::CysaRo.LocalizedStrings.SR.File_CopyOf("source"), "a.sfrx")));
-                    Assert.False(File.Exists(Path.Combine(sFolder, "a.sfrx")));
+                    });
                 }
             }
             finally
@@ -195,6 +189,42 @@ namespace SFRA.Tests.Obsaro.UI
                 Directory.Delete(sFolder, true);
                 Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
             }
+        }
+
+        [Fact]
+        public void FolderPastedOnAnotherFolderOfTheTreeBecomesItsSubfolder()
+        {
+            PasteSourceInTree((sFolder, oRoot, fPaste) =>
+            {
+                // Onto "target" (the root's second child): a subfolder of the same name.
+                fPaste(oRoot.Nodes[1]);
+                Assert.True(File.Exists(Path.Combine(sFolder, "target", "source", "a.sfrx")));
+                Assert.False(File.Exists(Path.Combine(sFolder, "target", "a.sfrx")));
+
+                // Onto the folder it came from: a copy with a new name.
+                fPaste(oRoot);
+                Assert.True(File.Exists(Path.Combine(sFolder, global::CysaRo.LocalizedStrings.SR.File_CopyOf("source"), "a.sfrx")));
+                Assert.False(File.Exists(Path.Combine(sFolder, "a.sfrx")));
+            });
+        }
+
+        [Fact]
+        public void FolderPastedWhereOneOfItsNameIsAsksBeforeOverwritingIt()
+        {
+            PasteSourceInTree((sFolder, oRoot, fPaste) =>
+            {
+                string sCopied = Path.Combine(sFolder, "target", "source", "a.sfrx");
+                fPaste(oRoot.Nodes[1]);
+                File.WriteAllText(sCopied, "edited");
+
+                // Pasted again, the user is asked first, and No skips the folder.
+                using (var oDriver = new DialogDriver(oForm => oForm.DialogResult = DialogResult.No))
+                {
+                    fPaste(oRoot.Nodes[1]);
+                    Assert.Single(oDriver.Titles);
+                }
+                Assert.Equal("edited", File.ReadAllText(sCopied));
+            });
         }
     }
 }

@@ -247,7 +247,7 @@ namespace Obsaro.UI.Shared
                             sTargetFile = FileHelper.CreateCopyFilename(sTargetFile);
                         }
 
-                        if (File.Exists(sTargetFile))
+                        if (File.Exists(sTargetFile) || Directory.Exists(sTargetFile))
                         {
                             // Yes overwrites, No skips only this item, and Cancel stops the rest
                             // of the paste without rescanning the file browser.
