@@ -107,18 +107,18 @@ namespace Obsaro.IO
             m_oParentScreenBounds = m_oParentControl.Bounds;
             m_oParentScreenBounds.Location = m_oParentControl.PointToScreen(m_oParentScreenBounds.Location);
 
-            if (m_oProgress != null)
-            {
-                // stop the existing rubber band
-                this.HideAndDisposeProgressDialog();
-            }
-
             // Only one scan runs at a time; a running one is aborted and joined before its shared
-            // state is reset.
+            // state is reset and its dialog disposed.
             if ((m_oThread != null) && (m_oThread.ThreadState != ThreadState.Stopped))
             {
                 m_oThread.Abort();
                 m_oThread.Join();
+            }
+
+            if (m_oProgress != null)
+            {
+                // stop the existing rubber band
+                this.HideAndDisposeProgressDialog();
             }
 
             // Create the progress dialog but don't start showing it until some amount of time passes
