@@ -3,11 +3,16 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Obsaro.IO;
 using Obsaro.UI;
 using Obsaro.UI.LeafPanels;
 using Obsaro.UI.OuterTabPanels;
+using Obsaro.UI.Shared;
+using SFRA.Tests.Helpers;
+using Syncfusion.Windows.Forms.Tools;
+using Syncfusion.Windows.Forms.Tools.XPMenus;
 using Xunit;
 
 namespace SFRA.Tests.Obsaro.UI
@@ -29,6 +34,12 @@ namespace SFRA.Tests.Obsaro.UI
             public void ReportFiles(IFileDescriptor[] aoFiles) { }
             public void EnqueueFiles(IFileDescriptor[] aoFiles) { }
             public void EMailFiles(IFileDescriptor[] aoFiles) { }
+        }
+
+        private class TreeBrowser : TreeFileBrowser
+        {
+            public TreeBrowser(IFileHandler oHost) : base(oHost) { }
+            public FileSystemTreeView Tree => m_oTree;
         }
 
         private static void WaitFor(Func<bool> fDone)
@@ -134,6 +145,86 @@ namespace SFRA.Tests.Obsaro.UI
                 Directory.Delete(sFolder, true);
                 Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
             }
+        }
+
+        /// <summary>
+        /// Runs fTest on a tree browser rooted at a new folder holding "source" (with a.sfrx) and
+        /// "target", with "source" on the clipboard as its Copy puts it. fTest gets the folder, the
+        /// root's node and a paste that opens a node's folder menu as a right-click on it opens it
+        /// and clicks its Paste (item 2).
+        /// </summary>
+        private void PasteSourceInTree(Action<string, TreeNodeAdv, Action<TreeNodeAdv>> fTest)
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "ui008-paste-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(sFolder, "target"));
+            Directory.CreateDirectory(Path.Combine(sFolder, "source"));
+            File.WriteAllText(Path.Combine(sFolder, "source", "a.sfrx"), "a");
+            var oInfo = new FileBrowserInfo(false, false)
+            {
+                FileTypesInfo = new[] { new FileTypeInfo(0, "SFRA", new[] { "*.sfrx" }, DefaultFileDescriptor.ColumnInfo, REGISTRY_SUBKEY, sFolder) },
+                IsExclusiveTypes = true,
+                FileScanner = new DefaultFileScanner(),
+            };
+            Application.UserAppDataRegistry.CreateSubKey(REGISTRY_SUBKEY).SetValue("BrowserFolder", sFolder);
+            try
+            {
+                using (var oForm = new Form())
+                {
+                    var oBrowser = new TreeBrowser(new Host { FileBrowserInfo = oInfo });
+                    oForm.Controls.Add(oBrowser);
+                    oForm.Show();
+                    FileSystemTreeView oTree = oBrowser.Tree;
+                    Clipboard.SetFileDropList(new System.Collections.Specialized.StringCollection { Path.Combine(sFolder, "source") });
+                    fTest(sFolder, oTree.Nodes[0], oNode =>
+                    {
+                        typeof(FileSystemTreeView).GetMethod("ShowFolderMenu", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(oTree, new object[] { System.Drawing.Point.Empty, oNode });
+                        var oMenu = (PopupMenu)typeof(FileSystemTreeView).GetField("m_oFolderMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oTree);
+                        oMenu.ParentBarItem.Items[2].PerformClick();
+                    });
+                }
+            }
+            finally
+            {
+                Directory.Delete(sFolder, true);
+                Application.UserAppDataRegistry.DeleteSubKeyTree(REGISTRY_SUBKEY, false);
+            }
+        }
+
+        [Fact]
+        public void FolderPastedOnAnotherFolderOfTheTreeBecomesItsSubfolder()
+        {
+            PasteSourceInTree((sFolder, oRoot, fPaste) =>
+            {
+                // Onto "target" (the root's second child): a subfolder of the same name.
+                fPaste(oRoot.Nodes[1]);
+                Assert.True(File.Exists(Path.Combine(sFolder, "target", "source", "a.sfrx")));
+                Assert.False(File.Exists(Path.Combine(sFolder, "target", "a.sfrx")));
+
+                // Onto the folder it came from: a copy with a new name.
+                fPaste(oRoot);
+                Assert.True(File.Exists(Path.Combine(sFolder, global::CysaRo.LocalizedStrings.SR.File_CopyOf("source"), "a.sfrx")));
+                Assert.False(File.Exists(Path.Combine(sFolder, "a.sfrx")));
+            });
+        }
+
+        [Fact]
+        public void FolderPastedWhereOneOfItsNameIsAsksBeforeOverwritingIt()
+        {
+            PasteSourceInTree((sFolder, oRoot, fPaste) =>
+            {
+                string sCopied = Path.Combine(sFolder, "target", "source", "a.sfrx");
+                fPaste(oRoot.Nodes[1]);
+                File.WriteAllText(sCopied, "edited");
+
+                // Pasted again, the user is asked first, and No skips the folder.
+                using (var oDriver = new DialogDriver(oForm => oForm.DialogResult = DialogResult.No))
+                {
+                    fPaste(oRoot.Nodes[1]);
+                    Assert.Single(oDriver.Titles);
+                }
+                Assert.Equal("edited", File.ReadAllText(sCopied));
+            });
         }
     }
 }
