@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Obsaro.DtaCommon;
+using Obsaro.DtaInstrument;
 using Obsaro.Infrastructure;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant;
+using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI;
@@ -194,6 +198,34 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
             finally
             {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void CapacitorTestsRunAtTheLineFrequency()
+        {
+            string sFile = TempFile();
+            ELineFrequency eLine = Dta.SessionPreferences.LineFrequency;
+            EDataEntryMode eEntry = Dta.SessionPreferences.DataEntryMode;
+            TestParameters[] cParams = null;
+            try
+            {
+                using (new DialogDriver(oDialog => { cParams = (TestParameters[])Member(oDialog, "m_cTestParams"); oDialog.Close(); }))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.SF6DeadTankBreaker, sFile))
+                {
+                    Dta.SessionPreferences.LineFrequency = ELineFrequency.Hertz60;
+                    Dta.SessionPreferences.DataEntryMode = EDataEntryMode.Manual;          // the readings typed in
+                    var oRow = new CapacitorTest { RequestedTestkV = 10.0, Phase = EPhaseDesignations.PhaseA };
+                    new CapacitorTestPlan(DtaDispatcher.Model).TestSequencer(new List<int> { 0 }, new List<CapacitorTest> { oRow },
+                        new ECircuitDescription[4], new List<int> { 5 });
+                }
+                Assert.Equal(EBaseFrequency.Hz60, ((PowerFactorTestParameters)Assert.Single(cParams)).BaseFrequency);
+            }
+            finally
+            {
+                Dta.SessionPreferences.LineFrequency = eLine;
+                Dta.SessionPreferences.DataEntryMode = eEntry;
                 File.Delete(sFile);
             }
         }

@@ -43,13 +43,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int i = 0;
             foreach (int n in cSelectedRows)
             {
-                // The frequency passed is the opposite of the session line frequency (60 Hz line
-                // gives Hz50, otherwise Hz60), matching the choice made for the capacitor bank M7
-                // path.
+                // The frequency passed is the session line frequency (60 Hz line gives Hz60,
+                // otherwise Hz50).
                 oPFTestParams[i++] = SetupPowerFactorTestParams(cCapacitorTestRows[n].RequestedTestkV,
                     Circuits[(int)cCapacitorTestRows[n].Phase],
                     EInstrumentTestMode.Standard,
-                    (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.Hz50 : EBaseFrequency.Hz60);
+                    (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.Hz60 : EBaseFrequency.Hz50);
             }
 
             // Check the HV range of the test points
