@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -226,6 +227,28 @@ namespace SFRA.Tests.ObsaroTestAssistant
             {
                 Dta.SessionPreferences.LineFrequency = eLine;
                 Dta.SessionPreferences.DataEntryMode = eEntry;
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void ADfrTestDownTo100mHzAtTheDefaultVoltageGoesOnToItsProgressDialog()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (DialogDriver oDriver = new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    var oTest = new DfrTestMisc { StartFrequency = 1000.0, StopFrequency = 0.1 };
+                    // The progress dialog's gauge refuses to be built here, without its licence.
+                    Assert.Throws<LicenseException>(() => new DFRTestPlan(DtaDispatcher.Model).TestSequencer(
+                        new List<int> { 0 }, new List<DfrTestBase> { oTest }, new List<int> { 5 }, EHVMode.ModeI));
+                    Assert.Empty(oDriver.Titles);                                   // no voltage out of range
+                }
+            }
+            finally
+            {
                 File.Delete(sFile);
             }
         }

@@ -82,9 +82,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     // gives 2560 readings.
                     iNumberOfReadingsForPreTest = (int)(oTheTest.NumberOfCycles(55.0, oTheTest.FastDFR, oTheTest.PercentOfCycle) * 1024.0);
                     dTimeEstimateInSecondsForPreTest = oTheTest.CalculateEstimatedTimeInSecondsForFrequency(55.0);
-                    // Unlike the 100 Hz pre-tests, this pre-test is built with 0.0 kV rather than
-                    // the requested test kV.
-                    oDFRTestParameters = new DFRTestParameters(oTheTest.FastDFR ? EInstrumentTestMode.DFR_FAST : EInstrumentTestMode.DFR, 0.0, oTheTest.GetCircuitDescription(eHVMode), 55.0F, iScheduledSettlingTimeInMilliseconds,
+                    oDFRTestParameters = new DFRTestParameters(oTheTest.FastDFR ? EInstrumentTestMode.DFR_FAST : EInstrumentTestMode.DFR, oTheTest.RequestedTestkV, oTheTest.GetCircuitDescription(eHVMode), 55.0F, iScheduledSettlingTimeInMilliseconds,
                         iNumberOfReadingsForPreTest, dTimeEstimateInSecondsForPreTest, false, false);
                     oDFRTestParameters.InitializingInstrument = true;
                     oDFRTestParameters.ModeLatch2Setting = default(EM7ModeLatch2);
