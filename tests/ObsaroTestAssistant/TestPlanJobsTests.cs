@@ -252,5 +252,19 @@ namespace SFRA.Tests.ObsaroTestAssistant
                 File.Delete(sFile);
             }
         }
+
+        [Fact]
+        public void ManualWindingReadingsInOhmsAndMegohmsAreTakenInMilliohms()
+        {
+            new global::Obsaro.ObsaroTestAssistant.Dta();
+            var oTest = new ManualWindingResistanceTest();
+            oTest.InitFieldsList();
+            List<ManualWindingResistanceFields> cFields = oTest.WindingResistanceBundle.WindingResistanceFields;
+            cFields[0].Resistance1 = 1.0; cFields[0].Units1 = EOhmUnits.Ohms;
+            cFields[1].Resistance1 = 1e-6; cFields[1].Units1 = EOhmUnits.MegOhms;
+            cFields[2].Resistance1 = 1000.0; cFields[2].Units1 = EOhmUnits.MilliOhms;
+
+            Assert.Equal(3000.0, new ManualWindingResistanceTestPlan(null).WyeCalculatedResistance(oTest, EBushingVoltage.High), 6);
+        }
     }
 }

@@ -161,11 +161,11 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     break;
 
                 case EOhmUnits.Ohms:
-                    dResistance /= 1e3;
+                    dResistance *= 1e3;
                     break;
 
                 case EOhmUnits.MegOhms:
-                    dResistance /= 1e6;
+                    dResistance *= 1e9;
                     break;
 
                 case EOhmUnits.KiloOhms:
