@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Obsaro.DtaCommon;
+using Obsaro.DtaInstrument;
 using Obsaro.Infrastructure;
 using Obsaro.IO;
 using Obsaro.ObsaroTestAssistant;
+using Obsaro.ObsaroTestAssistant.Test;
 using Obsaro.ObsaroTestAssistant.UI;
 using Obsaro.SFRA6DataModel;
 using Obsaro.UI;
@@ -196,6 +201,70 @@ namespace SFRA.Tests.ObsaroTestAssistant
             {
                 File.Delete(sFile);
             }
+        }
+
+        [Fact]
+        public void CapacitorTestsRunAtTheLineFrequency()
+        {
+            string sFile = TempFile();
+            ELineFrequency eLine = Dta.SessionPreferences.LineFrequency;
+            EDataEntryMode eEntry = Dta.SessionPreferences.DataEntryMode;
+            TestParameters[] cParams = null;
+            try
+            {
+                using (new DialogDriver(oDialog => { cParams = (TestParameters[])Member(oDialog, "m_cTestParams"); oDialog.Close(); }))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.SF6DeadTankBreaker, sFile))
+                {
+                    Dta.SessionPreferences.LineFrequency = ELineFrequency.Hertz60;
+                    Dta.SessionPreferences.DataEntryMode = EDataEntryMode.Manual;          // the readings typed in
+                    var oRow = new CapacitorTest { RequestedTestkV = 10.0, Phase = EPhaseDesignations.PhaseA };
+                    new CapacitorTestPlan(DtaDispatcher.Model).TestSequencer(new List<int> { 0 }, new List<CapacitorTest> { oRow },
+                        new ECircuitDescription[4], new List<int> { 5 });
+                }
+                Assert.Equal(EBaseFrequency.Hz60, ((PowerFactorTestParameters)Assert.Single(cParams)).BaseFrequency);
+            }
+            finally
+            {
+                Dta.SessionPreferences.LineFrequency = eLine;
+                Dta.SessionPreferences.DataEntryMode = eEntry;
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void ADfrTestDownTo100mHzAtTheDefaultVoltageGoesOnToItsProgressDialog()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (DialogDriver oDriver = new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    var oTest = new DfrTestMisc { StartFrequency = 1000.0, StopFrequency = 0.1 };
+                    // The progress dialog's gauge refuses to be built here, without its licence.
+                    Assert.Throws<LicenseException>(() => new DFRTestPlan(DtaDispatcher.Model).TestSequencer(
+                        new List<int> { 0 }, new List<DfrTestBase> { oTest }, new List<int> { 5 }, EHVMode.ModeI));
+                    Assert.Empty(oDriver.Titles);                                   // no voltage out of range
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void ManualWindingReadingsInOhmsAndMegohmsAreTakenInMilliohms()
+        {
+            new global::Obsaro.ObsaroTestAssistant.Dta();
+            var oTest = new ManualWindingResistanceTest();
+            oTest.InitFieldsList();
+            List<ManualWindingResistanceFields> cFields = oTest.WindingResistanceBundle.WindingResistanceFields;
+            cFields[0].Resistance1 = 1.0; cFields[0].Units1 = EOhmUnits.Ohms;
+            cFields[1].Resistance1 = 1e-6; cFields[1].Units1 = EOhmUnits.MegOhms;
+            cFields[2].Resistance1 = 1000.0; cFields[2].Units1 = EOhmUnits.MilliOhms;
+
+            Assert.Equal(3000.0, new ManualWindingResistanceTestPlan(null).WyeCalculatedResistance(oTest, EBushingVoltage.High), 6);
         }
     }
 }
