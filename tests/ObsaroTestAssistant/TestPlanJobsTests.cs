@@ -200,6 +200,21 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void RunDialogWithALabelOffsetRefusesAnEmptyRowWithAMessage()
+        {
+            using (DialogDriver oDriver = new DialogDriver(oDialog => oDialog.Close()))
+            using (BoundGrid oGrid = new BoundGrid())
+            using (RunTest oRunTest = new RunTest(oGrid, ERowSelectionMode.Single, new[] { 7, 8 }, 2, null, 1))
+            {
+                oRunTest.Show();
+                ((TextBox)Member(oRunTest, "textBoxSingle")).Text = "";
+                ((Button)Member(oRunTest, "btnRun")).PerformClick();
+                Assert.Equal(DialogResult.None, oRunTest.DialogResult);
+                Assert.StartsWith("MessageBoxForm", Assert.Single(oDriver.Titles));
+            }
+        }
+
+        [Fact]
         public void SessionNavigatorSwitchesTheSessionAndTheSessionNoteFollows()
         {
             string sFile = TempFile();

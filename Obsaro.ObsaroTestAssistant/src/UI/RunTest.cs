@@ -357,9 +357,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				bRes = IsRowSelectable(iDisplayRowNumber);
 			}
 
-			int iGridRowToSelect = GetGridRowNumber(iDisplayRowNumber);
 			if (bRes)
 			{
+				int iGridRowToSelect = GetGridRowNumber(iDisplayRowNumber);
 				DtaLeafPanelBase.SetRowSelection(m_oGrid, iGridRowToSelect, iGridRowToSelect);
 			}
 			return bRes;
