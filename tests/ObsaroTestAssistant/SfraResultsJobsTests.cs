@@ -183,6 +183,32 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void ALiveTraceColourPickedInPreferencesIsToldAsTheTraceColour()
+        {
+            WithOpenFile(oForm =>
+            {
+                Color oWas = Dta.SessionPreferences.SFRA_LiveTraceColor;
+                Color oPick = (oWas.ToArgb() == Color.Red.ToArgb()) ? Color.Blue : Color.Red;
+                var cTold = new List<object>();
+                oForm.DtaDispatcher.PreferencesChanged += (s, e) => cTold.Add(e.Item);
+                try
+                {
+                    Control oPrefs = oForm.FindInnerTabPanelBySelectors(ECysaRoMainTabs.Preferences, EDtaPreferenceTabs.SFRA_Config, true);
+                    var oPicker = (Syncfusion.Windows.Forms.ColorPickerButton)Descendants(oPrefs).First(c => c.Name == "btnLiveTraceColorPicker");
+                    Control oSwatch = Descendants(oPicker.ColorUI).First(c => oPick.Equals(c.Tag));
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oSwatch, new object[] { EventArgs.Empty });
+                    Assert.Equal(oPick.ToArgb(), Dta.SessionPreferences.SFRA_LiveTraceColor.ToArgb());
+                    Assert.Equal(new object[] { global::Obsaro.Plotting.Preferences.EPreferenceItemPlot.TraceColor }, cTold);
+                }
+                finally
+                {
+                    Dta.SessionPreferences.SFRA_LiveTraceColor = oWas;
+                    Dta.SessionPreferences.SaveAllRegistrySettings(true);
+                }
+            });
+        }
+
+        [Fact]
         public void ScanEditorDeletesATraceOfTheSelectedTestRow()
         {
             WithOpenFile(oForm =>

@@ -501,7 +501,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				Dta.SessionPreferences.SFRA_LiveTraceColor = txtSwatchLiveTraceColor.BackColor = clrBackground;
 				m_bRegistryUpdateRequired=true;
-				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.PlotGridColor,
+				NotifyPreferencesChanged(Obsaro.Preferences.EPreferenceHint.Plot, Obsaro.Plotting.Preferences.EPreferenceItemPlot.TraceColor,
 					Dta.SessionPreferences.SFRA_LiveTraceColor);
 			}
 		}
