@@ -8,8 +8,5 @@ namespace Obsaro.SFRA6DataModel
         Undefined,
         DETC,
         LTC,
-        // names the callers of 011 use
-        Secondary,
-        Tertiary
       }
 }

@@ -163,6 +163,39 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void TapChangerRowsWizardOffersTheHighWindingsDetcThenTheLowWindingsLtc()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    DataModel oModel = DtaDispatcher.Model;
+                    TapChangerNameplate oLTC = oModel.AddTapChanger(ETapChangerType.LTC, EWinding.Low);
+                    TapChangerNameplate oDETC = oModel.AddTapChanger(ETapChangerType.DETC, EWinding.High);
+                    string[] asLabels = { oModel.BuildTapChangerLabel(oDETC), oModel.BuildTapChangerLabel(oLTC) };
+
+                    // The exciting current tests, and the H-L ratio tests that step the tap
+                    // changers of both their windings.
+                    foreach (AddTapChangerRowsWizard oWizard in new[] { new AddTapChangerRowsWizard(oModel, global::Obsaro.DtaCommon.ETest.ExcitingCurrent),
+                                                                          new AddTapChangerRowsWizard(oModel, global::Obsaro.DtaCommon.ETest.Ratio, EWindingPairs.HighToLow) })
+                        using (oWizard)
+                        {
+                            oWizard.Show();
+                            BoundGrid oGrid = (BoundGrid)Member(oWizard, "boundGrid1");
+                            Assert.Equal(asLabels, new[] { oGrid[5, 2].Text, oGrid[6, 2].Text });    // the rows from the first data row
+                        }
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
         public void SessionNavigatorSwitchesTheSessionAndTheSessionNoteFollows()
         {
             string sFile = TempFile();

@@ -125,9 +125,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// Now add the TC's, HV first then LV
 			int     row = RFIRSTDATA;
-			// Rows are added for Tertiary-type TCs first, then Secondary. TCs of any other type
-			// get no row.
-			string[] arTapTypes = {ETapChangerType.Tertiary.ToString(), ETapChangerType.Secondary.ToString()};
+			// Rows are added for the DETCs first, then the LTCs.
+			string[] arTapTypes = {ETapChangerType.DETC.ToString(), ETapChangerType.LTC.ToString()};
 			foreach (string tapType in arTapTypes)
 			{
 				foreach (TapChangerNameplate tc in m_TCList)
@@ -136,9 +135,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						// Skip over the specific TC based on test, check for various eExcitingTestTypeWindingPairs 
 						// enumeration values 
-						if (m_eWindingPair == EWindingPairs.HighToTertiary && tc.Winding == EWinding.Tertiary)
+						if (m_eWindingPair == EWindingPairs.HighToTertiary && tc.Winding == EWinding.Low)
 							continue;
-						if (m_eWindingPair == EWindingPairs.HighToLow && tc.Winding == EWinding.Low)
+						if (m_eWindingPair == EWindingPairs.HighToLow && tc.Winding == EWinding.Tertiary)
 							continue;
 						if (m_eWindingPair == EWindingPairs.LowToTertiary && tc.Winding == EWinding.High)
 							continue;
