@@ -450,6 +450,27 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void CableInsulationTypeIsPickedFromItsList()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.CablesAndTerminations, sFile))
+                {
+                    BoundGrid oGrid = (BoundGrid)Member(Assert.IsType<CablesAndTerminationsNameplatePanel>(NameplateLeaf(oForm)), "grid1");
+                    Pick(oGrid, 12, 3, global::Obsaro.SFRA6DataModel.LocalizedStrings.SR.LimitsFiles_NONE_NotOnNameplate);
+                    Assert.Equal("NONE", ((CATNameplate)DtaDispatcher.Model.Nameplate).Insulation);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
         private static BoundGrid TapChangerGrid(DtaMainForm oForm)
         {
             oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);

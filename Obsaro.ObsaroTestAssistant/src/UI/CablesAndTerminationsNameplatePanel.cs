@@ -10,6 +10,7 @@ using Syncfusion.Windows.Forms.Tools;
 using Obsaro.UI.Grid;
 
 using Obsaro.SFRA6DataModel;
+using Obsaro.SFRA6DataModel.util;
 
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 
@@ -149,6 +150,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// Entries for the year of manufacture are bounded to 1900–2050.
 			grid1.SetMinMaxValidation(RMFGYEAR, CMFGYEAR, LocalizedStrings.SR.App_Nameplate_YearofMfr, string.Empty, 1900, 2050);
 			string sMfrCode = ManufacturerTable.MfrCode(cNameplate.Mfr);				
+			m_cInsulationTypes = InsulationTypeLimits.GetInsulationTypes(sMfrCode);
 
 			grid1.SetBaseStyle(RINSULATIONTYPE, CINSULATIONTYPE, EGridBaseStyle.ComboExclusive);
 			grid1.SetChoiceListBinding(RINSULATIONTYPE, CINSULATIONTYPE, this, null, cNameplate, "InsulationForDisplay", m_cInsulationTypes);
