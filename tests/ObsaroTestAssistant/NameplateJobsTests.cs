@@ -471,6 +471,30 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void LiveTankCurrentTransformerTypeIsPickedFromItsList()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.LiveTankBreaker, sFile))
+                {
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+                    oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).AddInnerTabPanel(new CurrentTransformerMiscPanel(), "CT", EDtaApparatusTabs.CurrentTransformerMiscPanel);
+                    OuterTabPanelBaseSelect(oForm, EDtaApparatusTabs.CurrentTransformerMiscPanel);
+                    BoundGrid oGrid = (BoundGrid)Member(Assert.IsType<CurrentTransformerMiscPanel>(NameplateLeaf(oForm)), "grid1");
+                    Pick(oGrid, 4, 2, global::Obsaro.SFRA6DataModel.LocalizedStrings.SR.LimitsFiles_NONE_NotOnNameplate);
+                    Assert.Equal("NONE", ((LiveTankBreakerNameplate)DtaDispatcher.Model.Nameplate).CTNameplate.Type);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
         private static BoundGrid TapChangerGrid(DtaMainForm oForm)
         {
             oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);

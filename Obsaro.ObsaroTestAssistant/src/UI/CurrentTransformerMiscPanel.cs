@@ -17,6 +17,7 @@ using Obsaro.ObsaroTestAssistant.util;
 using Obsaro.ObsaroTestAssistant.LocalizedStrings;
 
 using Obsaro.SFRA6DataModel;
+using Obsaro.SFRA6DataModel.util;
 using Obsaro.Dta.Reporting.Services;
 
 namespace Obsaro.ObsaroTestAssistant.UI
@@ -139,12 +140,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			// LiveTankBreakerNameplate.
 			LiveTankCTNameplate ct = ((LiveTankBreakerNameplate)m_oModel.Nameplate).CTNameplate;
 
-			ManufacturerTable.MfrCode (ct.Mfr);
+			string sMfrCode = ManufacturerTable.MfrCode (ct.Mfr);
 			grid1.SetBaseStyle (RMFG, CMFG, EGridBaseStyle.ListWhenUnlocked);
 			grid1.SetChoiceListBinding (RMFG, CMFG, this, null, ct, "MfrForDisplay", m_cManufacturers);
 			grid1.SetIntegerBinding (RMFGYEAR, CMFGYEAR, this, null, ct, "YearOfMfg", "0");
 
-			StringCollection values = new StringCollection ();
+			StringCollection values = CurrentTransformerLimits.GetCurrentTransformerTypes (sMfrCode);
 
 			grid1.SetBaseStyle (RTYPE, CTYPE, EGridBaseStyle.ListWhenUnlocked);
 			grid1.SetChoiceListBinding (RTYPE, CTYPE, this, null, ct, "TypeForDisplay", values);
