@@ -495,6 +495,38 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void CapBankCapacitanceEditRecalculatesTheOverallTests()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.CapacitorBank, sFile))
+                {
+                    DataModel oModel = DtaDispatcher.Model;
+                    oModel.CapBankAddPhaseCapacitor();
+                    CapacitorBankOverallTest oTest = new CapacitorBankOverallTest(EPhaseDesignations.PhaseA, int.MinValue, int.MinValue, int.MinValue)
+                    {
+                        CapId = ((CapacitorBankNameplate)oModel.Nameplate).CapBankCapacitor.PhaseCapacitor[0].Id,
+                        MeasuredCapacitance = 1.05e6,
+                    };
+                    oModel.GetCapacitorBankOverallTestList().Add(oTest);
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+                    oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).AddInnerTabPanel(new CapBankCapacitorNameplatePanel(), "Capacitors", EDtaApparatusTabs.CapBankCapacitorsPanel);
+                    OuterTabPanelBaseSelect(oForm, EDtaApparatusTabs.CapBankCapacitorsPanel);
+
+                    Edit((BoundGrid)Member(NameplateLeaf(oForm), "grid1"), 3, 6, 1.0);   // the first phase capacitor's µF
+                    Assert.Equal(5.0, oTest.DeltaCapacitance, 6);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
         private static BoundGrid TapChangerGrid(DtaMainForm oForm)
         {
             oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);

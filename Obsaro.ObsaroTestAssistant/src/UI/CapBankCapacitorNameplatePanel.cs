@@ -245,7 +245,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     bProcessed = true;
                     break;
-                case "Capacitance":  // Since the capacitance was changed, it stands to reason a recalculation should occur.
+                case "CapacitanceInMicroFarads":  // Since the capacitance was changed, it stands to reason a recalculation should occur.
                     CapacitorType eCType = (CapacitorType)oTag;
                     fNeedToReValidate = true;
                     break;
