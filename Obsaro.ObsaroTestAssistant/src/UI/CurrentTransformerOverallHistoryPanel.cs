@@ -205,7 +205,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
 
         /// <summary>
-        /// "MOVE" opens the tipup tab, not the overall one, after selecting the session.
+        /// "MOVE" opens the overall test's tab after selecting the session.
         /// </summary>
         public override void CellChanged( BoundGrid oSrcGrid, int ixRow, int ixCol, object oDataSource, 
                                         string sDataMember, object oTag, object oNewValue, object oOldValue )
@@ -230,7 +230,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             
             if (bGoToOverallTest)
             {
-                MoveToTab(ETestNames.CurrentTransformerOverallTipup);
+                MoveToTab(ETestNames.CurrentTransformerOverall);
             }
         }
         #endregion
