@@ -186,6 +186,19 @@ namespace SFRA.Tests.ObsaroTestAssistant
                             BoundGrid oGrid = (BoundGrid)Member(oWizard, "boundGrid1");
                             Assert.Equal(asLabels, new[] { oGrid[5, 2].Text, oGrid[6, 2].Text });    // the rows from the first data row
                         }
+
+                    // With only a custom tap's positions in the tests, the DETC still starts at its
+                    // nominal position.
+                    TapChangerNameplates oTCs = oModel.GetTapChangerNameplates();
+                    CustomTap oCustomTap = new CustomTap { Winding = EWinding.High };
+                    oCustomTap.TapChangers.References.Add(new TapChangerRefFields(oDETC.Id, 4, ETapChangerType.DETC));
+                    Assert.True(oTCs.AddCustomTapIfUnique(oCustomTap));
+                    oTCs.UseOnlyCustomTapPositionsInTests = true;
+                    using (AddTapChangerRowsWizard oWizard = new AddTapChangerRowsWizard(oModel, global::Obsaro.DtaCommon.ETest.ExcitingCurrent))
+                    {
+                        oWizard.Show();
+                        Assert.Equal(oDETC.GetStepPosition(oDETC.StepsDown), ((BoundGrid)Member(oWizard, "boundGrid1"))[5, 3].Text);
+                    }
                     oForm.DtaDispatcher.ModelNeedsSave = false;
                 }
             }

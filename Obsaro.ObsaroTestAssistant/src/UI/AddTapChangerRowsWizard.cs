@@ -159,16 +159,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 						boundGrid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(row, 3));
 						boundGrid1.SetChoiceListBinding(row, 3, this, null, null, "STARTPOS", cFilteredList);
-						// StepsDown is used as an index into the filtered list, so that list needs
-						// at least StepsDown + 1 entries.
+						// StepsDown is a position in the full list, which GetTapPosition reads the
+						// descriptions back against, so its description comes from there: a
+						// filtered list may not hold it.
 						m_TCStartPos.Add(tc.StepsDown);                                     // start with the nominal position
-						m_TCStartDesc.Add(cFilteredList[tc.StepsDown]);
-						boundGrid1.SetCellValue(row, 3, cFilteredList[tc.StepsDown]);
+						m_TCStartDesc.Add(tc.GetStepPosition(tc.StepsDown));
+						boundGrid1.SetCellValue(row, 3, tc.GetStepPosition(tc.StepsDown));
 
 						boundGrid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(row, 4));
 						boundGrid1.SetChoiceListBinding(row, 4, this, null, null, "ENDPOS", cFilteredList);
 						m_TCEndPos.Add(tc.StepsDown);
-						boundGrid1.SetCellValue(row, 4, cFilteredList[tc.StepsDown]);
+						boundGrid1.SetCellValue(row, 4, tc.GetStepPosition(tc.StepsDown));
 
 						boundGrid1.SetDecimalBinding(row, 5, this, null, null, "STEP", "0");
 						m_TCStep.Add(0);
