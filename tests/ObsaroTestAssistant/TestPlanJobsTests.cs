@@ -209,6 +209,50 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void TapChangerRowsWizardAddsTheRatioAndWindingResistanceRowsItsPanelsAskFor()
+        {
+            string sFile = TempFile();
+            TapChangerNameplate oDETC = null;
+            try
+            {
+                // The first test of a view is added with the wizard: the DETC (the only tap
+                // changer, so the pivot) stepped from its nominal position to the fifth.
+                using (new DialogDriver(oDialog =>
+                {
+                    if (oDialog is AddTapChangerRowsWizard oWizard)
+                    {
+                        BoundGrid oGrid = (BoundGrid)Member(oWizard, "boundGrid1");
+                        oWizard.CellChanged(oGrid, 5, 4, oWizard, "ENDPOS", null, oDETC.GetStepPosition(4), null);
+                        oWizard.CellChanged(oGrid, 1, 3, oWizard, "RequestedTestkV", null, 10.0, null);
+                        Invoke(oWizard, "btn_OK_Click", null, EventArgs.Empty);
+                    }
+                    else
+                        oDialog.DialogResult = DialogResult.Yes;                    // the multi-row choice
+                }))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.ThreeWindingTransformer, sFile))
+                {
+                    DataModel oModel = DtaDispatcher.Model;
+                    oDETC = oModel.AddTapChanger(ETapChangerType.DETC, EWinding.High);
+                    OuterTabPanelBase oTestPlan = oForm.FindOuterTabPanelBySelector(EDtaMainTabs.TestPlan);
+                    oTestPlan.AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HighToTertiary), "HT", EDtaTestPlanTabs.ObsaroRatioHT);
+                    oTestPlan.AddInnerTabPanel(new M7WindingResistancePanel(), "WR", EDtaTestPlanTabs.M7WindingResistance);
+
+                    ObsaroTTRPanel oRatio = ShowTestPlanTab<ObsaroTTRPanel>(oForm, EDtaTestPlanTabs.ObsaroRatioHT);
+                    oRatio.CellChanged((BoundGrid)Member(oRatio, "grid1"), 5, 1, null, "ADD", null, null, null);
+                    Assert.Equal(new[] { 2, 3, 4 }, oModel.GetObsaroRatioTestList(EWindingPairs.HighToTertiary).ConvertAll(o => o.RatioFields.TapChangers.References[0].Position));
+                    M7WindingResistancePanel oResistance = ShowTestPlanTab<M7WindingResistancePanel>(oForm, EDtaTestPlanTabs.M7WindingResistance);
+                    oResistance.CellChanged((BoundGrid)Member(oResistance, "gridTests"), 5, 1, null, "ADD", null, null, null);
+                    Assert.Equal(new[] { 2, 3, 4 }, oModel.GetM7WindingResistanceTestList(EWinding.High).ConvertAll(o => o.TapChangers.References[0].Position));
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
         public void SessionNavigatorSwitchesTheSessionAndTheSessionNoteFollows()
         {
             string sFile = TempFile();

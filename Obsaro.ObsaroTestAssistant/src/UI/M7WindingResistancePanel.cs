@@ -662,7 +662,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							if (DialogResult.Yes == eResult)
 							{
 								//Call the TCAR wizard.
-								using (AddTapChangerRowsWizard oAddRowsWizard = new AddTapChangerRowsWizard(m_oModel, DtaCommon.ETest.WindingResistance_Div2,
+								using (AddTapChangerRowsWizard oAddRowsWizard = new AddTapChangerRowsWizard(m_oModel, DtaCommon.ETest.WINDINGRESISTANCE,
 									EWindingPairs.Undefined, m_eWindingView))
 								{
 									oAddRowsWizard.ShowDialog(this);

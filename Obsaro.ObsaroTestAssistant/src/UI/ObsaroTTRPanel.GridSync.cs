@@ -493,7 +493,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 							// adds nothing and queues no notification.
 							if (dres == DialogResult.Yes)
 							{
-								using (AddTapChangerRowsWizard dlg = new AddTapChangerRowsWizard(m_oModel, ETest.NotApplicable, m_eWindingPair, default(EWinding)))
+								using (AddTapChangerRowsWizard dlg = new AddTapChangerRowsWizard(m_oModel, ETest.Ratio, m_eWindingPair, default(EWinding)))
 								{
 									dlg.ShowDialog(this);
 								}
