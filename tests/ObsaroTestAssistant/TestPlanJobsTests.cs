@@ -220,6 +220,96 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void TapChangerRowsWizardOffersTheHighWindingsDetcThenTheLowWindingsLtc()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    DataModel oModel = DtaDispatcher.Model;
+                    TapChangerNameplate oLTC = oModel.AddTapChanger(ETapChangerType.LTC, EWinding.Low);
+                    TapChangerNameplate oDETC = oModel.AddTapChanger(ETapChangerType.DETC, EWinding.High);
+                    string[] asLabels = { oModel.BuildTapChangerLabel(oDETC), oModel.BuildTapChangerLabel(oLTC) };
+
+                    // The exciting current tests, and the H-L ratio tests that step the tap
+                    // changers of both their windings.
+                    foreach (AddTapChangerRowsWizard oWizard in new[] { new AddTapChangerRowsWizard(oModel, global::Obsaro.DtaCommon.ETest.ExcitingCurrent),
+                                                                          new AddTapChangerRowsWizard(oModel, global::Obsaro.DtaCommon.ETest.Ratio, EWindingPairs.HighToLow) })
+                        using (oWizard)
+                        {
+                            oWizard.Show();
+                            BoundGrid oGrid = (BoundGrid)Member(oWizard, "boundGrid1");
+                            Assert.Equal(asLabels, new[] { oGrid[5, 2].Text, oGrid[6, 2].Text });    // the rows from the first data row
+                        }
+
+                    // With only a custom tap's positions in the tests, the DETC still starts at its
+                    // nominal position.
+                    TapChangerNameplates oTCs = oModel.GetTapChangerNameplates();
+                    CustomTap oCustomTap = new CustomTap { Winding = EWinding.High };
+                    oCustomTap.TapChangers.References.Add(new TapChangerRefFields(oDETC.Id, 4, ETapChangerType.DETC));
+                    Assert.True(oTCs.AddCustomTapIfUnique(oCustomTap));
+                    oTCs.UseOnlyCustomTapPositionsInTests = true;
+                    using (AddTapChangerRowsWizard oWizard = new AddTapChangerRowsWizard(oModel, global::Obsaro.DtaCommon.ETest.ExcitingCurrent))
+                    {
+                        oWizard.Show();
+                        Assert.Equal(oDETC.GetStepPosition(oDETC.StepsDown), ((BoundGrid)Member(oWizard, "boundGrid1"))[5, 3].Text);
+                    }
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void TapChangerRowsWizardAddsTheRatioAndWindingResistanceRowsItsPanelsAskFor()
+        {
+            string sFile = TempFile();
+            TapChangerNameplate oDETC = null;
+            try
+            {
+                // The first test of a view is added with the wizard: the DETC (the only tap
+                // changer, so the pivot) stepped from its nominal position to the fifth.
+                using (new DialogDriver(oDialog =>
+                {
+                    if (oDialog is AddTapChangerRowsWizard oWizard)
+                    {
+                        BoundGrid oGrid = (BoundGrid)Member(oWizard, "boundGrid1");
+                        oWizard.CellChanged(oGrid, 5, 4, oWizard, "ENDPOS", null, oDETC.GetStepPosition(4), null);
+                        oWizard.CellChanged(oGrid, 1, 3, oWizard, "RequestedTestkV", null, 10.0, null);
+                        Invoke(oWizard, "btn_OK_Click", null, EventArgs.Empty);
+                    }
+                    else
+                        oDialog.DialogResult = DialogResult.Yes;                    // the multi-row choice
+                }))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.ThreeWindingTransformer, sFile))
+                {
+                    DataModel oModel = DtaDispatcher.Model;
+                    oDETC = oModel.AddTapChanger(ETapChangerType.DETC, EWinding.High);
+                    OuterTabPanelBase oTestPlan = oForm.FindOuterTabPanelBySelector(EDtaMainTabs.TestPlan);
+                    oTestPlan.AddInnerTabPanel(new ObsaroTTRPanel(EWindingPairs.HighToTertiary), "HT", EDtaTestPlanTabs.ObsaroRatioHT);
+                    oTestPlan.AddInnerTabPanel(new M7WindingResistancePanel(), "WR", EDtaTestPlanTabs.M7WindingResistance);
+
+                    ObsaroTTRPanel oRatio = ShowTestPlanTab<ObsaroTTRPanel>(oForm, EDtaTestPlanTabs.ObsaroRatioHT);
+                    oRatio.CellChanged((BoundGrid)Member(oRatio, "grid1"), 5, 1, null, "ADD", null, null, null);
+                    Assert.Equal(new[] { 2, 3, 4 }, oModel.GetObsaroRatioTestList(EWindingPairs.HighToTertiary).ConvertAll(o => o.RatioFields.TapChangers.References[0].Position));
+                    M7WindingResistancePanel oResistance = ShowTestPlanTab<M7WindingResistancePanel>(oForm, EDtaTestPlanTabs.M7WindingResistance);
+                    oResistance.CellChanged((BoundGrid)Member(oResistance, "gridTests"), 5, 1, null, "ADD", null, null, null);
+                    Assert.Equal(new[] { 2, 3, 4 }, oModel.GetM7WindingResistanceTestList(EWinding.High).ConvertAll(o => o.TapChangers.References[0].Position));
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
         public void SessionNavigatorSwitchesTheSessionAndTheSessionNoteFollows()
         {
             string sFile = TempFile();

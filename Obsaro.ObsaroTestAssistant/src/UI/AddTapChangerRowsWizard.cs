@@ -125,9 +125,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// Now add the TC's, HV first then LV
 			int     row = RFIRSTDATA;
-			// Rows are added for Tertiary-type TCs first, then Secondary. TCs of any other type
-			// get no row.
-			string[] arTapTypes = {ETapChangerType.Tertiary.ToString(), ETapChangerType.Secondary.ToString()};
+			// Rows are added for the DETCs first, then the LTCs.
+			string[] arTapTypes = {ETapChangerType.DETC.ToString(), ETapChangerType.LTC.ToString()};
 			foreach (string tapType in arTapTypes)
 			{
 				foreach (TapChangerNameplate tc in m_TCList)
@@ -136,9 +135,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					{
 						// Skip over the specific TC based on test, check for various eExcitingTestTypeWindingPairs 
 						// enumeration values 
-						if (m_eWindingPair == EWindingPairs.HighToTertiary && tc.Winding == EWinding.Tertiary)
+						if (m_eWindingPair == EWindingPairs.HighToTertiary && tc.Winding == EWinding.Low)
 							continue;
-						if (m_eWindingPair == EWindingPairs.HighToLow && tc.Winding == EWinding.Low)
+						if (m_eWindingPair == EWindingPairs.HighToLow && tc.Winding == EWinding.Tertiary)
 							continue;
 						if (m_eWindingPair == EWindingPairs.LowToTertiary && tc.Winding == EWinding.High)
 							continue;
@@ -160,16 +159,17 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 						boundGrid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(row, 3));
 						boundGrid1.SetChoiceListBinding(row, 3, this, null, null, "STARTPOS", cFilteredList);
-						// StepsDown is used as an index into the filtered list, so that list needs
-						// at least StepsDown + 1 entries.
+						// StepsDown is a position in the full list, which GetTapPosition reads the
+						// descriptions back against, so its description comes from there: a
+						// filtered list may not hold it.
 						m_TCStartPos.Add(tc.StepsDown);                                     // start with the nominal position
-						m_TCStartDesc.Add(cFilteredList[tc.StepsDown]);
-						boundGrid1.SetCellValue(row, 3, cFilteredList[tc.StepsDown]);
+						m_TCStartDesc.Add(tc.GetStepPosition(tc.StepsDown));
+						boundGrid1.SetCellValue(row, 3, tc.GetStepPosition(tc.StepsDown));
 
 						boundGrid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(row, 4));
 						boundGrid1.SetChoiceListBinding(row, 4, this, null, null, "ENDPOS", cFilteredList);
 						m_TCEndPos.Add(tc.StepsDown);
-						boundGrid1.SetCellValue(row, 4, cFilteredList[tc.StepsDown]);
+						boundGrid1.SetCellValue(row, 4, tc.GetStepPosition(tc.StepsDown));
 
 						boundGrid1.SetDecimalBinding(row, 5, this, null, null, "STEP", "0");
 						m_TCStep.Add(0);
