@@ -466,33 +466,7 @@ namespace Obsaro.DtaInstrument
         /// <summary>
         /// 60Hz Test
         /// </summary>
-        FREQ_60HZ,
-        BASE50_HZ,
-        BASE60_HZ,
-        BF50Hz,
-        BF60Hz,
-        BaseFrequency50Hz,
-        BaseFrequency60Hz,
-        BaseFrequency_50Hz,
-        BaseFrequency_60Hz,
-        CyclesReference,
-        F50,
-        F50Hz,
-        F60,
-        F60Hz,
-        Freq50Hz,
-        Freq60Hz,
-        Frequency50,
-        Frequency60,
-        HZ50,
-        HZ60,
-        Hz50,
-        Hz60,
-        Is50Hz,
-        Is60Hz,
-        LineSync,
-        Reference1,
-        Reference2,
+        FREQ_60HZ
     };
 
     /// <summary>

@@ -22,7 +22,7 @@ namespace SFRA.Tests.DtaInstrument
             return oInstrument;
         }
 
-        private static M4100Instrument SimulatedM4100()
+        internal static M4100Instrument SimulatedM4100()
         {
             var oInstrument = new M4100Instrument();
             oInstrument.Capabilities = new InstrumentCapabilities(InstrumentCapabilities.DefaultCapacilities.M4100);

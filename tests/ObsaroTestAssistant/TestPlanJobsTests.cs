@@ -20,6 +20,7 @@ using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 using static SFRA.Tests.ObsaroTestAssistant.NameplateJobsTests;
+using static SFRA.Tests.DtaInstrument.SimulatedInstrumentTests;
 
 namespace SFRA.Tests.ObsaroTestAssistant
 {
@@ -221,7 +222,40 @@ namespace SFRA.Tests.ObsaroTestAssistant
                     new CapacitorTestPlan(DtaDispatcher.Model).TestSequencer(new List<int> { 0 }, new List<CapacitorTest> { oRow },
                         new ECircuitDescription[4], new List<int> { 5 });
                 }
-                Assert.Equal(EBaseFrequency.Hz60, ((PowerFactorTestParameters)Assert.Single(cParams)).BaseFrequency);
+                Assert.Equal(EBaseFrequency.FREQ_60HZ, ((PowerFactorTestParameters)Assert.Single(cParams)).BaseFrequency);
+            }
+            finally
+            {
+                Dta.SessionPreferences.LineFrequency = eLine;
+                Dta.SessionPreferences.DataEntryMode = eEntry;
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
+        public void ACouplingCapacitorTestSetUpAtA60HzLineRunsOnTheInstrument()
+        {
+            string sFile = TempFile();
+            ELineFrequency eLine = Dta.SessionPreferences.LineFrequency;
+            EDataEntryMode eEntry = Dta.SessionPreferences.DataEntryMode;
+            TestParameters[] cParams = null;
+            try
+            {
+                using (new DialogDriver(oDialog => { cParams = (TestParameters[])Member(oDialog, "m_cTestParams"); oDialog.Close(); }))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.CouplingCapacitor, sFile))
+                {
+                    Dta.SessionPreferences.LineFrequency = ELineFrequency.Hertz60;
+                    Dta.SessionPreferences.DataEntryMode = EDataEntryMode.Manual;
+                    new CouplingCapacitorOverallTestPlan(DtaDispatcher.Model).TestSequencer(new List<int> { 0 },
+                        new List<CouplingCapacitorOverallTest> { new CouplingCapacitorOverallTest { RequestedTestkV = 2.0 } },
+                        new[] { ECircuitDescription.CIRC_GAR_RB }, new List<int> { 5 });
+                }
+                var oParams = (PowerFactorTestParameters)Assert.Single(cParams);
+                var oResults = new PowerFactorTestResults();
+                var oConfig = new ConfigurationParameters { SettlingTime = 1, RampingMode = EVoltageRampingMode.AUTOMATIC, AutoVoltageStep = 1000 };
+
+                Assert.True(SimulatedM4100().RunTest(oConfig, oParams, oResults, new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true }, new DoWorkEventArgs(null)));
+                Assert.Equal(TEST_STATUS.FINAL, oResults.Status);
             }
             finally
             {

@@ -61,10 +61,10 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 ((CapacitorBank)m_oModel.CurrentSessionApparatus).GetOverallCircuitDescriptions(DTAInstrument.InstrumentConfiguration);
 
             int iPFParam = 0;
-            // The frequency passed is the session line frequency: a 50 Hz line gives Hz50,
-            // anything else gives Hz60.
+            // The frequency passed is the session line frequency: a 50 Hz line gives FREQ_50HZ,
+            // anything else gives FREQ_60HZ.
             EBaseFrequency oFrequency = (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz50)
-                ? EBaseFrequency.Hz50 : EBaseFrequency.Hz60;
+                ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ;
 
             for (int r = 0; r < cTestRows.Count; r++)
             {

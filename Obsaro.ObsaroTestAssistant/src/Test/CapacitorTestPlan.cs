@@ -43,12 +43,12 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int i = 0;
             foreach (int n in cSelectedRows)
             {
-                // The frequency passed is the session line frequency (60 Hz line gives Hz60,
-                // otherwise Hz50).
+                // The frequency passed is the session line frequency (60 Hz line gives FREQ_60HZ,
+                // otherwise FREQ_50HZ).
                 oPFTestParams[i++] = SetupPowerFactorTestParams(cCapacitorTestRows[n].RequestedTestkV,
                     Circuits[(int)cCapacitorTestRows[n].Phase],
                     EInstrumentTestMode.Standard,
-                    (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.Hz60 : EBaseFrequency.Hz50);
+                    (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ);
             }
 
             // Check the HV range of the test points

@@ -39,31 +39,31 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 bool useResonatorFilter = false;
                 // These are the defaults for configurations not listed below: grounded, session
                 // frequency, referenced to 10 kV, reversal on, no resonator.
-                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
+                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.FREQ_60HZ) : (EBaseFrequency.FREQ_50HZ);
 
                 switch (cMiscOverallTestRows[iRow].LineConfiguration)
                 {
-                    // The 25 Hz configurations send Frequency50 as the base frequency, so 25 Hz
+                    // The 25 Hz configurations send FREQ_50HZ as the base frequency, so 25 Hz
                     // and 50 Hz share that setting.
                     case ELineConfiguration.Both25Hz:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency50;
+                            eBaseFrequency = EBaseFrequency.FREQ_50HZ;
                             break;
                         }
                     case ELineConfiguration.Both60Hz:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency60;
+                            eBaseFrequency = EBaseFrequency.FREQ_60HZ;
                             break;
                         }
                     case ELineConfiguration.Both25Hz10kV:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency50;
+                            eBaseFrequency = EBaseFrequency.FREQ_50HZ;
                             bReferenceTo10kV = false;
                             break;
                         }
                     case ELineConfiguration.Both60Hz10kV:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency60;
+                            eBaseFrequency = EBaseFrequency.FREQ_60HZ;
                             bReferenceTo10kV = false;
                             break;
                         }
@@ -95,26 +95,26 @@ namespace Obsaro.ObsaroTestAssistant.Test
                         }
                     case ELineConfiguration.Both25HzRes:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency50;
+                            eBaseFrequency = EBaseFrequency.FREQ_50HZ;
                             useResonatorFilter = true;
                             break;
                         }
                     case ELineConfiguration.Both60HzRes:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency60;
+                            eBaseFrequency = EBaseFrequency.FREQ_60HZ;
                             useResonatorFilter = true;
                             break;
                         }
                     case ELineConfiguration.Both25Hz10kVRes:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency50;
+                            eBaseFrequency = EBaseFrequency.FREQ_50HZ;
                             bReferenceTo10kV = false;
                             useResonatorFilter = true;
                             break;
                         }
                     case ELineConfiguration.Both60Hz10kVRes:
                         {
-                            eBaseFrequency = EBaseFrequency.Frequency60;
+                            eBaseFrequency = EBaseFrequency.FREQ_60HZ;
                             bReferenceTo10kV = false;
                             useResonatorFilter = true;
                             break;

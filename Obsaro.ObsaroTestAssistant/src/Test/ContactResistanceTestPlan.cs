@@ -56,7 +56,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 aTestParams[i] = SetupContactResistanceTestParams(cContactResistanceTestRows[idx].RequestedTestAmps, 
                     cContactResistanceTestRows[idx].GetCircuit(eHVMode),
-                    (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? EBaseFrequency.BASE60_HZ : EBaseFrequency.BASE50_HZ);
+                    (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ);
                 i++;
             }
             List<GridRowList> cDisplayLabels = SetupContactResistanceDisplayLabels(aTestParams);

@@ -38,7 +38,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iArray = 0;
             foreach (int iRow in cSelectedRows)
             {
-                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
+                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.FREQ_60HZ) : (EBaseFrequency.FREQ_50HZ);
                 // cCircuits is indexed by grid-list row, so it must be at least as long as the
                 // highest selected row index plus one.
                 cPFTestParams[iArray++] = SetupPowerFactorTestParams(cCapacitorTestRows[iRow].RequestedTestkV, cCircuits[iRow], EInstrumentTestMode.GroundedSpecimen, eBaseFrequency);

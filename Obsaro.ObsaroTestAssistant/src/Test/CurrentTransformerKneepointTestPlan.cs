@@ -59,8 +59,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 {
                     double dKiloVolts = cKiloVoltPoints[Indx];
                     KneepointTestParameters oParams = new KneepointTestParameters(dKiloVolts, oCurrentTransformerKneepointTest.GetCircuitDescription(eHVMode),
-                        Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.BaseFrequency_50Hz :
-                        EBaseFrequency.BaseFrequency_60Hz);
+                        Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.FREQ_50HZ :
+                        EBaseFrequency.FREQ_60HZ);
                     oParams.Source = oCurrentTransformerKneepointTest.Source;
                     oParams.MaxkV = oCurrentTransformerKneepointTest.MaxkV;
                     oParams.MaxA = oCurrentTransformerKneepointTest.MaxA;

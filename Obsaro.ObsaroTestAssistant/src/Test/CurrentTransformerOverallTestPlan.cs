@@ -44,7 +44,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iArray = 0;
             foreach (int iRow in cSelectedRows)
             {
-                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
+                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.FREQ_60HZ) : (EBaseFrequency.FREQ_50HZ);
                 cPFTestParams[iArray++] = SetupPowerFactorTestParams(cCurrentTransformerOverallTestRows[iRow].RequestedTestkV, cECircuitDescription[iRow], EInstrumentTestMode.GroundedSpecimen, eBaseFrequency);
             }
 

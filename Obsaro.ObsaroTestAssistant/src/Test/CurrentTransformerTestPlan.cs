@@ -57,7 +57,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     cLiveTankCTTestRows[j].RequestedTestkV,
                     eCircuits[j]
                     , EInstrumentTestMode.Spec
-                    , Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.Hz60 : EBaseFrequency.Hz50
+                    , Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ
                     );
             }
 

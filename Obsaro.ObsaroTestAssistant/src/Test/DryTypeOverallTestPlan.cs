@@ -87,7 +87,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             int iArray = 0;
             foreach (int iRow in iSelectedRows)
             {
-                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.Frequency60) : (EBaseFrequency.Frequency50);
+                EBaseFrequency eBaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60) ? (EBaseFrequency.FREQ_60HZ) : (EBaseFrequency.FREQ_50HZ);
                 // Every row is tested grounded-specimen at the session line frequency; only the kV
                 // and circuit vary per row.
                 cPFTestParams[iArray++] = SetupPowerFactorTestParams(cAllTestRows[iRow].RequestedTestkV, GetCircuitDescription(iRow), EInstrumentTestMode.GroundedSpecimen, eBaseFrequency);

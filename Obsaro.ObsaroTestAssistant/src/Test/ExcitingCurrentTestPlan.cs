@@ -338,7 +338,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.RequestedTestkV = oTest.ExcitingFields.RequestedTestkV;
                     oEXParams.CircuitDescription = eCircuitDescripotion;
                     oEXParams.LTCPosition = iLTCPosition;
-                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
+                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     // Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);
@@ -429,7 +429,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     oEXParams.RequestedTestkV = oTest.ExcitingFields.RequestedTestkV;
                     oEXParams.CircuitDescription = eCircuitDescripotion;
                     oEXParams.LTCPosition = iLTCPosition;
-                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.HZ50 : EBaseFrequency.HZ60;
+                    oEXParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50) ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ;
                     oEXParams.TestLabel = SessionDtaPreferences.Current.GetPhaseText(ePhase);
                     // Excitation Current Test - Tap values must always be in English in the Sweep report
                     oEXParams.TestLabel_FPD = SessionDtaPreferences.Current.GetPhaseText(ePhase);

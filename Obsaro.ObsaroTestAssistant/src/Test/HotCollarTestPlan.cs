@@ -75,7 +75,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oSelectedRow.RequestedTestkV,
                 oSelectedRow.GetHotCollarCircuitDescription(eHVMode, eType),
                 EInstrumentTestMode.UST,
-                Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.HZ60 : EBaseFrequency.HZ50,
+                Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ,
                 eType, sTestName);
                 cHotCollarPFTestParams[iIdx].TestRow = iSelectedRows[0];
                 cHotCollarPFTestParams[iIdx].GridRow = iGridRow;

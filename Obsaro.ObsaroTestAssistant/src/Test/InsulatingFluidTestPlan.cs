@@ -60,7 +60,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             cTestParams[0] = SetupPowerFactorTestParams(oIFTest.RequestedTestkV, eCircuitDescription
                                                         , EInstrumentTestMode.Spec
-                                                        , Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.Hz60 : EBaseFrequency.Hz50
+                                                        , Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ
                                                         );
 
             // The range is checked before TestRow and GridRow are set; an early false return

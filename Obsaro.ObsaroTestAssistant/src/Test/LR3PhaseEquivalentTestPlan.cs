@@ -316,8 +316,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // VoltageOut is held in volts, and the test parameters take kV.
                 cTestParams.RequestedTestkV = oTest.LRResultsFields.VoltageOut / 1000.0;  // convert to kV
                 cTestParams.CircuitDescription = cCircuitDescriptions[ndx];
-                // A 50 Hz line maps to Reference2. Every other line frequency maps to Reference1.
-                cTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.Reference2 : EBaseFrequency.Reference1;
+                // A 50 Hz line maps to FREQ_50HZ. Every other line frequency maps to FREQ_60HZ.
+                cTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ;
                 cPFTestParams[ndx] = cTestParams;
             }
         }

@@ -344,7 +344,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 oRow.RequestedTestkV = oLRTest.LRResultsFields.VoltageOut / 1000d; //600 Volts (ie: what the user entered) / 1000 = .6 kV ( Dta7 expects units in kV)
                 oRow.CircuitDescription = cCircuitDescriptions[i];
                 oRow.BaseFrequency = Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60 ?
-                    EBaseFrequency.Is60Hz : EBaseFrequency.Is50Hz;
+                    EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ;
 
                 cPFTestParams[i] = oRow;
 

@@ -285,7 +285,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
         oTestParams.CircuitDescription = cCircuitDescriptions[i];
         // Any line frequency other than 50 Hz is sent as 60 Hz.
         oTestParams.BaseFrequency = (Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ?
-             EBaseFrequency.Freq50Hz : EBaseFrequency.Freq60Hz);
+             EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ);
         cPFTestParams[i] = oTestParams;
       }
     }

@@ -279,7 +279,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // becomes 10 kV.
                 oTestParams.RequestedTestkV = oLRTest.LRResultsFields.VoltageOut / 1000;
                 oTestParams.CircuitDescription = cCircuitDescriptions[i];
-                oTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.LineSync : EBaseFrequency.CyclesReference;
+                oTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ;
                 // The array slot is filled in list order, so cPFTestParams must be at least as
                 // long as cSelectedTestRows.
                 cPFTestParams[i] = oTestParams;

@@ -315,7 +315,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
             // At a 60 Hz base the label shows LVTTR_FREQUENCY, which is 55; otherwise it shows 65.
             // This is the displayed test frequency, not the line frequency.
-            string sTestFreq = string.Format(SR.TestProgress_FormattedHertz, testParams.BaseFrequency == EBaseFrequency.F60Hz ? (int)LVTTR_FREQUENCY : 65);
+            string sTestFreq = string.Format(SR.TestProgress_FormattedHertz, testParams.BaseFrequency == EBaseFrequency.FREQ_60HZ ? (int)LVTTR_FREQUENCY : 65);
             oGridInfo.AddRow(SR.TestPlanLabel_Frequency, sTestFreq);
             oGridInfo.AddRow(SR.TestPlanLabel_Voltage, FormatVolts(testParams.RequestedTestkV));
 
@@ -333,7 +333,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
       /// </summary>
       private void SetUpByPhase(LVTTRTestParameters[] cLVTTRTestParams, LVTTRTestResults[] cLVTTRTestResults, List<LV_TTRatioTest> cLV_TTRatioTest, List<TapChangerMove> cTapMoves)
       {
-         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.F60Hz : EBaseFrequency.F50Hz;
+         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ;
 
          int j = 0;
          // The position and the nameplate text carry over from the previous row when a row has no
@@ -411,7 +411,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
       /// </summary>
       private void SetUpByTapPosition(LVTTRTestParameters[] cLVTTRTestParams, LVTTRTestResults[] cLVTTRTestResults, List<LV_TTRatioTest> cLV_TTRatioTest, List<TapChangerMove> cTapMoves)
       {
-         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.F60Hz : EBaseFrequency.F50Hz;
+         EBaseFrequency eBaseFrequency = Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ;
 
          int j = 0;
          int iLtcPosition = -1;

@@ -34,7 +34,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                cDiagnosticTestRows[iTestRow].RequestedTestkV,
                cDiagnosticTestRows[iTestRow].M4100CircuitDescription,
                EInstrumentTestMode.GST,
-               Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.F60Hz : EBaseFrequency.F50Hz);
+               Dta.SessionPreferences.LineFrequency == Obsaro.Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ);
          }
 
          if (!CheckHVRange(cPFTestParams))

@@ -292,7 +292,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         private void SetUpByPhase(WindingResistanceTestParameters[] cWRTestParams, WindingResistanceTestResults[] cWRTestResults, List<M7WindingResistanceTest> cWindingResistanceTests, List<TapChangerMove> cTapMoves)
         {
-            EBaseFrequency eBaseFreq = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.Hz50 : EBaseFrequency.Hz60;
+            EBaseFrequency eBaseFreq = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ;
             int i = 0;
 
             foreach (EPhaseDesignations ePhase in m_cEPhaseDesignations)
@@ -367,7 +367,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
         private void SetUpByTapPosition(WindingResistanceTestParameters[] cWRTestParams, WindingResistanceTestResults[] cWRTestResults, List<M7WindingResistanceTest> cWindingResistanceTests, List<TapChangerMove> cTapMoves)
         {
-            EBaseFrequency eBaseFreq = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.Hz50 : EBaseFrequency.Hz60;
+            EBaseFrequency eBaseFreq = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ;
             int i = 0;
 
             List<EPhaseDesignations> ePhasesReverse = new List<EPhaseDesignations>();

@@ -272,8 +272,8 @@ namespace Obsaro.ObsaroTestAssistant.Test
 
                 oTestParam.CircuitDescription = eCircuitDescription;
                 oTestParam.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60
-                    ? EBaseFrequency.Hz60
-                    : EBaseFrequency.Hz50;
+                    ? EBaseFrequency.FREQ_60HZ
+                    : EBaseFrequency.FREQ_50HZ;
                 // -1 stays when this row has no entry for the tracked tap changer.
                 oTestParam.LTCPosition = -1;
                 oTestParam.GridRow = oTapChangerMove.GridRowNumber;

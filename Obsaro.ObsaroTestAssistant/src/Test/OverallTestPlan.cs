@@ -126,7 +126,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 cPFTestParams[iIndex] = SetupPowerFactorTestParams(cAllTestRows[iRow].RequestedTestkV,
                                                                    GetCircuitDescription(iRow),
                                                                    EInstrumentTestMode.Auto,
-                                                                   (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.BaseFrequency60Hz : EBaseFrequency.BaseFrequency50Hz);
+                                                                   (Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60) ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ);
                 if(cAllTestRows[iRow].Insulation !=  EInsulation.Undefined )
                 {
                     cPFTestParams[iIndex].TestLabel = Dta7DataModelLib.Localizer.EnumString(typeof(EInsulation), cAllTestRows[iRow].Insulation);

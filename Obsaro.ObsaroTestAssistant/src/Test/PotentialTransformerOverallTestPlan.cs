@@ -63,7 +63,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // Row values and circuits are taken by the selected index n, while the parameter
                 // slots are filled densely in selection order.
                 cTestParams[i++] = SetupPowerFactorTestParams(cPotentialTransformerOverallTestRows[n].RequestedTestkV,
-                                                              eCircuits[n], EInstrumentTestMode.UST, Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.LineSync : EBaseFrequency.CyclesReference);
+                                                              eCircuits[n], EInstrumentTestMode.UST, Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ);
             }
 
             // If any requested voltage falls outside the instrument's HV range, the whole run is
@@ -152,7 +152,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             foreach (int n in cSelectedRows)
             {
                 cTestParams[i] = SetupIEXTestParams(cPotentialTransformerOverallTestRows[n].RequestedTestkV,
-                                                    eCircuits[n], EInstrumentTestMode.Excitation, Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.LineSync : EBaseFrequency.CyclesReference);
+                                                    eCircuits[n], EInstrumentTestMode.Excitation, Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ);
                 cTestResults[i] = new ExcitationTestResults();
                 ++i;
             }
@@ -372,7 +372,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             oTestParams.LTCPosition = -1;
             // The base frequency is re-derived from the session preferences, so the eBaseFrequency
             // argument is not used here.
-            oTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.LineSync : EBaseFrequency.CyclesReference;
+            oTestParams.BaseFrequency = Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ;
             oTestParams.PerformReversal = false;
 
             // Single- and three-channel instruments run the excitation test in the

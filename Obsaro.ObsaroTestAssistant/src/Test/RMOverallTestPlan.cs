@@ -53,7 +53,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                 // result arrays belongs to the i-th selected row, not to report row index.
                 oParamArray[i] = SetupPowerFactorTestParams(cAllTestRows[index].RequestedTestkV, eCircuits[index],
                                                             m_eSuppressionMode,
-                                                            Dta.SessionPreferences.LineFrequency==Obsaro.Infrastructure.ELineFrequency.Hertz50?EBaseFrequency.BF50Hz:EBaseFrequency.BF60Hz);
+                                                            Dta.SessionPreferences.LineFrequency==Obsaro.Infrastructure.ELineFrequency.Hertz50?EBaseFrequency.FREQ_50HZ:EBaseFrequency.FREQ_60HZ);
                 // These flags are set for every row after setup, so they override anything
                 // SetupPowerFactorTestParams chose.
                 oParamArray[i].PerformReversal = m_bPerformReversal;

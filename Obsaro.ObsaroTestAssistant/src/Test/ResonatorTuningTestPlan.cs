@@ -43,7 +43,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
                     break;
             }
 
-            cPFTestParams[0] = SetupPowerFactorTestParams(oResonatorTuningResults.MaxTestKV, oResonatorTuningResults.CircuitDescription, eHVTripVoltage, Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.Hz50 : EBaseFrequency.Hz60);
+            cPFTestParams[0] = SetupPowerFactorTestParams(oResonatorTuningResults.MaxTestKV, oResonatorTuningResults.CircuitDescription, eHVTripVoltage, Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ);
             // A single step, so it maps to model row 0 and display grid row 1.
             cPFTestParams[0].TestRow = 0;
             cPFTestParams[0].GridRow = 1;

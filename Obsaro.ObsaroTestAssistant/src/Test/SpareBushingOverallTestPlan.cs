@@ -42,7 +42,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             {
                 oParamArray[i++] = SetupPowerFactorTestParams(cSpareBushingOverallTestRows[index].RequestedTestkV, eCircuits[index],
                                                               EInstrumentTestMode.AUTO100,
-                                                              Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz50 ? EBaseFrequency.BF50Hz : EBaseFrequency.BF60Hz);
+                                                              Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz50 ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ);
             }
 
             //Checking HV voltage range

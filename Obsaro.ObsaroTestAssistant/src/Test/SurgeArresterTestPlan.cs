@@ -37,7 +37,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
 					cSurgeArresterTestRows[nSelectedIdx].GetCircuitDescription(DTAInstrument.InstrumentConfiguration),
 					EInstrumentTestMode.Test_UST,
 
-					Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.F60 : EBaseFrequency.F50 );
+					Dta.SessionPreferences.LineFrequency == Infrastructure.ELineFrequency.Hertz60 ? EBaseFrequency.FREQ_60HZ : EBaseFrequency.FREQ_50HZ );
 			}
 
 			// Nothing is shown or run when any requested voltage fails the HV range check.

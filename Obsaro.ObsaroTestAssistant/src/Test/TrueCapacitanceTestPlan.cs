@@ -26,7 +26,7 @@ namespace Obsaro.ObsaroTestAssistant.Test
             // Only the first selected row is set up and stored. Any further slots stay unset.
             oParamArray[0] = SetupPowerFactorTestParams(oObsaroRatioCapWindings.DRCapWindingFields.TestkV, eCircuitDescription,
                                                         EInstrumentTestMode.AUTO100,
-                                                        Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.BF50Hz : EBaseFrequency.BF60Hz);
+                                                        Dta.SessionPreferences.LineFrequency == ELineFrequency.Hertz50 ? EBaseFrequency.FREQ_50HZ : EBaseFrequency.FREQ_60HZ);
 
             //Checking HV voltage range
             if (!CheckHVRange(oParamArray))
