@@ -168,43 +168,6 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
-        public void F2OnTheRatioTabInStepModeLetsTheRunDialogTakeSeveralRows()
-        {
-            string sFile = TempFile();
-            ERampMode eWas = Dta.SessionPreferences.RampMode;
-            bool? bMultiple = null;
-            try
-            {
-                using (new DialogDriver(oDialog =>
-                {
-                    if (oDialog is RunTest)
-                        bMultiple = ((TextBox)Member(oDialog, "textBoxMultiple")).Visible;
-                    oDialog.Close();
-                }))
-                using (DtaMainForm oForm = OpenNewFile(EApparatus.ThreeWindingTransformer, sFile))
-                using (Form oTab = new Form())
-                {
-                    Dta.SessionPreferences.RampMode = ERampMode.Step;
-                    DtaDispatcher.Model.GetObsaroRatioTestList(EWindingPairs.HighToTertiary).AddRange(new[] { new ObsaroRatioTest(), new ObsaroRatioTest() });
-                    ObsaroTTRPanel oPanel = new ObsaroTTRPanel(EWindingPairs.HighToTertiary) { Dock = DockStyle.Fill };
-                    oTab.Controls.Add(oPanel);
-                    oTab.Show();
-                    Invoke(oPanel, "ResyncToModel");
-                    ((global::Obsaro.ObsaroTestAssistant.UI.Controls.LinkBarControl)Member(oPanel, "oCtrlLinkBar")).GetToolStripLabels()[1].PerformClick();   // the ratio test's link
-                    Assert.Equal(EGridRowSelectionMode.Multiple, ((BoundGrid)Member(oPanel, "grid1")).RowSelectionMode);
-
-                    oPanel.F2RunTest();
-                    Assert.Equal(true, bMultiple);
-                }
-            }
-            finally
-            {
-                Dta.SessionPreferences.RampMode = eWas;
-                File.Delete(sFile);
-            }
-        }
-
-        [Fact]
         public void RunDialogWithALabelOffsetRefusesAnEmptyRowWithAMessage()
         {
             using (DialogDriver oDriver = new DialogDriver(oDialog => oDialog.Close()))

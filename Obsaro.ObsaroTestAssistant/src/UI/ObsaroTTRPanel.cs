@@ -244,9 +244,9 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				// run.
 				if (grid1.RowCount >= RFIRSTDATA)
 				{
-					// The run dialog takes rows as the grid selects them: one row for a grid in single
-					// row selection mode, several for a MultipleRow grid (step mode).
-					ERowSelectionMode eRowMode = (grid1.RowSelectionMode == EGridRowSelectionMode.Single) ? ERowSelectionMode.Single : ERowSelectionMode.Multiple;
+					// A grid in single Row selection mode still lets the run dialog take multiple
+					// rows. A MultipleRow grid is run one row at a time.
+					ERowSelectionMode eRowMode = (grid1.RowSelectionMode == EGridRowSelectionMode.Single) ? ERowSelectionMode.Multiple : ERowSelectionMode.Single;
 					// can't have multiple selections in ramp mode
 					if (Dta.SessionPreferences.RampMode == ERampMode.Ramp)
 						eRowMode = ERowSelectionMode.Single;
