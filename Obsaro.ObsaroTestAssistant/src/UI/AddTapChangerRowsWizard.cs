@@ -162,14 +162,15 @@ namespace Obsaro.ObsaroTestAssistant.UI
 						// StepsDown is a position in the full list, which GetTapPosition reads the
 						// descriptions back against, so its description comes from there: a
 						// filtered list may not hold it.
+						string sNominalPosition = tc.GetStepPosition(tc.StepsDown);
 						m_TCStartPos.Add(tc.StepsDown);                                     // start with the nominal position
-						m_TCStartDesc.Add(tc.GetStepPosition(tc.StepsDown));
-						boundGrid1.SetCellValue(row, 3, tc.GetStepPosition(tc.StepsDown));
+						m_TCStartDesc.Add(sNominalPosition);
+						boundGrid1.SetCellValue(row, 3, sNominalPosition);
 
 						boundGrid1.SetBaseStyle(EGridBaseStyle.ComboBox, GridRangeInfo.Cell(row, 4));
 						boundGrid1.SetChoiceListBinding(row, 4, this, null, null, "ENDPOS", cFilteredList);
 						m_TCEndPos.Add(tc.StepsDown);
-						boundGrid1.SetCellValue(row, 4, tc.GetStepPosition(tc.StepsDown));
+						boundGrid1.SetCellValue(row, 4, sNominalPosition);
 
 						boundGrid1.SetDecimalBinding(row, 5, this, null, null, "STEP", "0");
 						m_TCStep.Add(0);
