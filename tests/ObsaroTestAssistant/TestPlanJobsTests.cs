@@ -309,8 +309,11 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
-        [Fact]
-        public void CapacitorTestsRunAtTheLineFrequency()
+        /// <summary>
+        /// The test parameters a plan hands its run dialog when fSequence runs it on a new file of
+        /// eApparatus, at a 60 Hz line with the readings typed in.
+        /// </summary>
+        private static TestParameters[] ParametersAt60Hz(EApparatus eApparatus, Action<DataModel> fSequence)
         {
             string sFile = TempFile();
             ELineFrequency eLine = Dta.SessionPreferences.LineFrequency;
@@ -319,15 +322,13 @@ namespace SFRA.Tests.ObsaroTestAssistant
             try
             {
                 using (new DialogDriver(oDialog => { cParams = (TestParameters[])Member(oDialog, "m_cTestParams"); oDialog.Close(); }))
-                using (DtaMainForm oForm = OpenNewFile(EApparatus.SF6DeadTankBreaker, sFile))
+                using (DtaMainForm oForm = OpenNewFile(eApparatus, sFile))
                 {
                     Dta.SessionPreferences.LineFrequency = ELineFrequency.Hertz60;
                     Dta.SessionPreferences.DataEntryMode = EDataEntryMode.Manual;          // the readings typed in
-                    var oRow = new CapacitorTest { RequestedTestkV = 10.0, Phase = EPhaseDesignations.PhaseA };
-                    new CapacitorTestPlan(DtaDispatcher.Model).TestSequencer(new List<int> { 0 }, new List<CapacitorTest> { oRow },
-                        new ECircuitDescription[4], new List<int> { 5 });
+                    fSequence(DtaDispatcher.Model);
                 }
-                Assert.Equal(EBaseFrequency.FREQ_60HZ, ((PowerFactorTestParameters)Assert.Single(cParams)).BaseFrequency);
+                return cParams;
             }
             finally
             {
@@ -338,36 +339,30 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void CapacitorTestsRunAtTheLineFrequency()
+        {
+            TestParameters[] cParams = ParametersAt60Hz(EApparatus.SF6DeadTankBreaker, oModel =>
+            {
+                var oRow = new CapacitorTest { RequestedTestkV = 10.0, Phase = EPhaseDesignations.PhaseA };
+                new CapacitorTestPlan(oModel).TestSequencer(new List<int> { 0 }, new List<CapacitorTest> { oRow },
+                    new ECircuitDescription[4], new List<int> { 5 });
+            });
+            Assert.Equal(EBaseFrequency.FREQ_60HZ, ((PowerFactorTestParameters)Assert.Single(cParams)).BaseFrequency);
+        }
+
+        [Fact]
         public void ACouplingCapacitorTestSetUpAtA60HzLineRunsOnTheInstrument()
         {
-            string sFile = TempFile();
-            ELineFrequency eLine = Dta.SessionPreferences.LineFrequency;
-            EDataEntryMode eEntry = Dta.SessionPreferences.DataEntryMode;
-            TestParameters[] cParams = null;
-            try
-            {
-                using (new DialogDriver(oDialog => { cParams = (TestParameters[])Member(oDialog, "m_cTestParams"); oDialog.Close(); }))
-                using (DtaMainForm oForm = OpenNewFile(EApparatus.CouplingCapacitor, sFile))
-                {
-                    Dta.SessionPreferences.LineFrequency = ELineFrequency.Hertz60;
-                    Dta.SessionPreferences.DataEntryMode = EDataEntryMode.Manual;
-                    new CouplingCapacitorOverallTestPlan(DtaDispatcher.Model).TestSequencer(new List<int> { 0 },
-                        new List<CouplingCapacitorOverallTest> { new CouplingCapacitorOverallTest { RequestedTestkV = 2.0 } },
-                        new[] { ECircuitDescription.CIRC_GAR_RB }, new List<int> { 5 });
-                }
-                var oParams = (PowerFactorTestParameters)Assert.Single(cParams);
-                var oResults = new PowerFactorTestResults();
-                var oConfig = new ConfigurationParameters { SettlingTime = 1, RampingMode = EVoltageRampingMode.AUTOMATIC, AutoVoltageStep = 1000 };
+            TestParameters[] cParams = ParametersAt60Hz(EApparatus.CouplingCapacitor, oModel =>
+                new CouplingCapacitorOverallTestPlan(oModel).TestSequencer(new List<int> { 0 },
+                    new List<CouplingCapacitorOverallTest> { new CouplingCapacitorOverallTest { RequestedTestkV = 2.0 } },
+                    new[] { ECircuitDescription.CIRC_GAR_RB }, new List<int> { 5 }));
+            var oParams = (PowerFactorTestParameters)Assert.Single(cParams);
+            var oResults = new PowerFactorTestResults();
+            var oConfig = new ConfigurationParameters { SettlingTime = 1, RampingMode = EVoltageRampingMode.AUTOMATIC, AutoVoltageStep = 1000 };
 
-                Assert.True(SimulatedM4100().RunTest(oConfig, oParams, oResults, new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true }, new DoWorkEventArgs(null)));
-                Assert.Equal(TEST_STATUS.FINAL, oResults.Status);
-            }
-            finally
-            {
-                Dta.SessionPreferences.LineFrequency = eLine;
-                Dta.SessionPreferences.DataEntryMode = eEntry;
-                File.Delete(sFile);
-            }
+            Assert.True(SimulatedM4100().RunTest(oConfig, oParams, oResults, new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true }, new DoWorkEventArgs(null)));
+            Assert.Equal(TEST_STATUS.FINAL, oResults.Status);
         }
 
         [Fact]
