@@ -400,5 +400,24 @@ namespace SFRA.Tests.ObsaroTestAssistant
 
             Assert.Equal(3000.0, new ManualWindingResistanceTestPlan(null).WyeCalculatedResistance(oTest, EBushingVoltage.High), 6);
         }
+
+        [Fact]
+        public void ManualExternalReferenceReadingsAreTakenAtTheirPickedMultipliers()
+        {
+            var oResults = new ExternalReferenceTestResults();
+            var oReadings = new CorrectedPowerFactorTestBase { TestkV = 10.0, mA = 40.0, Watts = 0.2, MeasuredCapacitance = 5.0 };
+            using (new DialogDriver(oDialog => oDialog.Close()))
+            using (var oDlg = new ManualExtReferenceDialog(new[] { new ExternalReferenceTestParameters() }, new[] { oResults }, new[] { oReadings }))
+            {
+                oDlg.Show();
+                BoundGrid oGrid = (BoundGrid)Member(oDlg, "grid1");
+                Pick(oGrid, 3, 8, "x10");                                          // the watts' multiplier
+                Pick(oGrid, 3, 10, "x1000");                                       // the capacitance's
+                ((Button)Member(oDlg, "btnOK")).PerformClick();
+            }
+            Assert.Equal(2.0, oResults.Watts, 6);
+            Assert.Equal(0.5, oResults.PowerFactor, 6);
+            Assert.Equal(5000.0, oResults.Capacitance, 6);
+        }
     }
 }

@@ -550,11 +550,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
             m_cTestResults[iIdx].MilliAmpsMeasured1 = oGridResults.MilliAmpsValue;
             m_cTestResults[iIdx].Watts = oGridResults.WattsValue;
             m_cTestResults[iIdx].Capacitance = oGridResults.CapacitanceValue;
-            // Power factor is Watts times ten over the scaled current. With unity multipliers, 2 W
-            // at 40 mA gives (2 * 10) / 40 = 0.5. Zero current stores 0 instead of dividing, since
-            // double division by zero would store infinity or NaN.
+            // Power factor is the scaled Watts times ten over the scaled current. With unity
+            // multipliers, 2 W at 40 mA gives (2 * 10) / 40 = 0.5. Zero current stores 0 instead of
+            // dividing, since double division by zero would store infinity or NaN.
             if( 0 != oGridResults.MilliAmpsValue )
-                m_cTestResults[iIdx].PowerFactor = ( oGridResults.Watts * 10 ) / oGridResults.MilliAmpsValue;
+                m_cTestResults[iIdx].PowerFactor = ( oGridResults.WattsValue * 10 ) / oGridResults.MilliAmpsValue;
             else
                 m_cTestResults[iIdx].PowerFactor = 0;
 
@@ -691,11 +691,29 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     case EMultipliers.x20:
                         dFactor = 20;
                         break;
+                    case EMultipliers.x200:
+                        dFactor = 200;
+                        break;
+                    case EMultipliers.x1000:
+                        dFactor = 1000;
+                        break;
+                    case EMultipliers.x2000:
+                        dFactor = 2000;
+                        break;
+                    case EMultipliers.x10000:
+                        dFactor = 10000;
+                        break;
+                    case EMultipliers.xPoint002:
+                        dFactor = 0.002;
+                        break;
                     case EMultipliers.xPoint01:
                         dFactor = 0.01;
                         break;
                     case EMultipliers.Pico:
                         dFactor = 0.01;
+                        break;
+                    case EMultipliers.xPoint02:
+                        dFactor = 0.02;
                         break;
                     case EMultipliers.xPoint1:
                         dFactor = 0.1;
