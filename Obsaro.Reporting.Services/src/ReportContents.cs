@@ -63,8 +63,9 @@ namespace Obsaro.Reporting.Services
         private bool IncludeContent(ReportContent oItem)
         {
             // An item counts only if its category's "Include<Category>" item is also included,
-            // checked recursively up to "TopLevel". A missing category item is null, which throws
-            // a NullReferenceException here.
+            // checked recursively up to "TopLevel". A category without such an item (null here)
+            // holds nothing back.
+            if (oItem == null) return true;
             if (oItem.Category != "TopLevel" && !IncludeContent(this["Include" + oItem.Category]))
                 return false;
 

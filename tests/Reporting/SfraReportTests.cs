@@ -133,6 +133,8 @@ namespace SFRA.Tests.Reporting
             ReportData oData = ExternalData(oParms, typeof(SFRAReportParameters), out sParamFile);
             Assert.Single(oData.Apparatuses);
             Assert.Empty(oData.MainNameplateItemsDictionary);
+            // As a report parameter the switched-off section is sent as hidden.
+            Assert.Equal("True", oParms.Contents.AsReportParameters().Single(p => p.Name == "MainNameplate").Values[0]);
 
             // A model without traces: no trace rows in the rendered report.
             string sPdf = Render(Parameters(new SfraDetailReportType(), false, false), EReportOutput.Pdf, new ReportOutputToPdf(), ".pdf");
