@@ -43,17 +43,17 @@ namespace Obsaro.SfraCommon.Lib
 
         public SmoothingEngine(double[] trace1, double[] trace2, double[] trace3, double[] frequency)
         {
-            // This compares a bool with a bool, not all four lengths with each other. The four
-            // trace constructor never starts smoothing.
-            if (trace1.Length == frequency.Length == (trace2.Length == trace3.Length))
+            // As with one trace, only Trace1 is smoothed; Trace2 and Trace3 are kept as given.
+            if (trace1.Length == frequency.Length && trace2.Length == frequency.Length && trace3.Length == frequency.Length)
             {
                 Trace1 = trace1;
                 Trace2 = trace2;
                 Trace3 = trace3;
                 Frequencies1 = frequency;
                 m_SamplePointCount = frequency.Length;
-                SmoothedTrace = new double[m_SamplePointCount];
+                SmoothedTrace = (double[])trace1.Clone();
             }
+            BeginSmoothingProcedure();
         }
 
         #region Private Methods
