@@ -30,9 +30,9 @@ namespace Obsaro.SFRA6DataModel
             {3, EBreakerTestMode.Open_GST},
             {4, EBreakerTestMode.Open_GST},
             {5, EBreakerTestMode.Open_GST},
-            {6, EBreakerTestMode.Open_UST},
-            {7, EBreakerTestMode.Open_UST},
-            {8, EBreakerTestMode.Open_UST}
+            {6, EBreakerTestMode.Closed},
+            {7, EBreakerTestMode.Closed},
+            {8, EBreakerTestMode.Closed}
         };
 
         /// <summary>

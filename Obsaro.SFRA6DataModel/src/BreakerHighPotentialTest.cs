@@ -47,7 +47,8 @@ namespace Obsaro.SFRA6DataModel
         public List<BreakerHighPotentialField> HPFields { get => m_cHPFields; set => m_cHPFields = value; }
 
         /// <summary>
-        /// Units is not set in the copy, so it keeps its default.
+        /// The header values are copied as they are; only the field list depends on
+        /// bIncludeResults.
         /// </summary>
         public BreakerHighPotentialTest Copy(DataModel oModel, bool bIncludeResults)
         {
@@ -59,7 +60,8 @@ namespace Obsaro.SFRA6DataModel
                 MicroAmps = this.MicroAmps,
                 HPFields = DataModel.CopyApparatusList(this.HPFields, oModel, bIncludeResults),
                 Minutes = this.Minutes,
-                Current = this.Current
+                Current = this.Current,
+                Units = this.Units
             };
         }
     }

@@ -271,14 +271,12 @@ namespace Obsaro.SFRA6DataModel {
 
                     if (sID.Equals("H0X0") || sID.Equals("H2X2"))
                         vV = EBushingVoltage.CommonHL;
-
-                    // Each check overrides the one before it. "H0X0" and "H2X2" contain H and end
-                    // up High, so the CommonHL value set above is never kept. An id with H and X
-                    // counts as High. Y counts as Tertiary only for the two apparatus types named;
-                    // otherwise it counts as Low.
-                    if (sID.Contains("H"))                          //  H
+                    // "H0X0" and "H2X2" are checked first because they also contain H. Any other
+                    // id with H and X counts as High. Y counts as Tertiary only for the two
+                    // apparatus types named; otherwise it counts as Low.
+                    else if (sID.Contains("H"))                          //  H
                         vV = EBushingVoltage.High;
-                    else if (sID.Contains("X") || sID.Contains("L"))    // L, X or H0X0
+                    else if (sID.Contains("X") || sID.Contains("L"))    // L or X
                         vV = EBushingVoltage.Low;
                     else if (sID.Contains("Y"))                     // Tertiary bushings
                     {

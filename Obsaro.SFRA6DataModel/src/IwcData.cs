@@ -33,7 +33,7 @@ namespace Obsaro.SFRA6DataModel
         /// The double properties are kept out of XML. Each reading is saved through its *_XML
         /// string twin, and each multiplier is saved directly.
         /// </summary>
-        [XmlIgnore()]
+        [XmlAttribute("iwc-col")]
         public string IwcCol
         {
             get { return m_sIwcCol; }

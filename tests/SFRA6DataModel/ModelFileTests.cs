@@ -53,6 +53,17 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void DtaModelKeepsTheExcitingTestColumnLabels()
+        {
+            DataModel oModel = DataModel.NewModel(EApparatus.TwoWindingTransformer);
+            oModel.CurrentSessionApparatus.ExcitingTests.Add(new ExcitingTest(true));
+
+            DataModel oLoaded = DataModel.DeserializeFromString(DataModel.SerializeToString(oModel));
+
+            Assert.Equal(new[] { "1", "2", "3" }, oLoaded.CurrentSessionApparatus.ExcitingTests.Single().IwcData.Select(d => d.IwcCol));
+        }
+
+        [Fact]
         public void DtaModelDatesReadBackAlikeOnAnotherCulture()
         {
             CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
@@ -108,6 +119,19 @@ namespace SFRA.Tests.SFRA6DataModel
 
             LiveTankBreaker oBreaker = Assert.IsType<LiveTankBreaker>(oModel.CurrentSessionApparatus);
             Assert.Equal(new double[] { 1, 2, 3, 7, 8, 9, 13, 14, 15 }, oBreaker.BreakerOverallTests.Select(t => t.TestkV));
+        }
+
+        [Fact]
+        public void ConvertedCommonNeutralBushingIsClassedCommonHL()
+        {
+            DataModel oModel = DataModel.NewModel(EApparatus.OilCircuitBreaker);
+            BushingNameplate oNameplate = new BushingNameplate();
+            oModel.Nameplate.BushingNameplateList.Add(oNameplate);
+            oModel.CurrentSessionApparatus.Bushings.Add(new Bushing() { Id = oNameplate.Id, Designation = "H0X0" });
+
+            ConversionUtil.SetBushingVoltage(oModel);
+
+            Assert.Equal(EBushingVoltage.CommonHL, oNameplate.Voltage);
         }
 
         [Fact]
