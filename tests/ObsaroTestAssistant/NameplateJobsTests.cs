@@ -527,6 +527,36 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void TheDownArrowOnAFreshBushingsTabMovesToTheSecondBushing()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.TwoWindingTransformer, sFile))
+                {
+                    DtaDispatcher.Model.AddBushing();
+                    DtaDispatcher.Model.AddBushing();
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+                    oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).AddInnerTabPanel(new BushingPanel(), "Bushings", EDtaApparatusTabs.Bushing);
+                    OuterTabPanelBaseSelect(oForm, EDtaApparatusTabs.Bushing);
+                    BoundGrid oGrid = (BoundGrid)Member(NameplateLeaf(oForm), "gridSummary");
+                    Assert.Equal(">>", oGrid[3, 1].Text);                             // the first bushing is selected
+
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { new KeyEventArgs(Keys.Down) });
+
+                    Assert.Equal(">>", oGrid[4, 1].Text);
+                    Assert.Equal(string.Empty, oGrid[3, 1].Text);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
         private static BoundGrid TapChangerGrid(DtaMainForm oForm)
         {
             oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);

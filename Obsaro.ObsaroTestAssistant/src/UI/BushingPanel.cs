@@ -414,13 +414,13 @@ namespace Obsaro.ObsaroTestAssistant.UI {
          DataModel oOldModel = m_oModel;
          m_oModel = DtaDispatcher.Model;
 
-         ResyncSingleGridToModel(gridSummary, true);
-         ResyncSingleGridToModel(gridExpertSystemReq, true);
-         ResyncSingleGridToModel(gridBushingDetail, true);
-
          if (m_oModel != null) {
             InitRowSelection();
          }
+
+         ResyncSingleGridToModel(gridSummary, true);
+         ResyncSingleGridToModel(gridExpertSystemReq, true);
+         ResyncSingleGridToModel(gridBushingDetail, true);
 
          // The splitter is reset to a quarter of the height only for a new or missing model, so
          // the user's drag survives ordinary resyncs. A height of 866 gives 216.
