@@ -162,8 +162,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 				int nSelectedRow = grid1.SelectedRow;
 
 				CapacitorTestPlan oTestPlan = new CapacitorTestPlan( DtaDispatcher.Model );
-				ECircuitDescription[] arrMyCircuits = CircuitFactory.GetCircuits( EApparatus.CurrentTransformer, 
-					ETest.CurrentTransformer, DTAInstrument.InstrumentConfiguration );
+				ECircuitDescription[] arrMyCircuits = CircuitFactory.GetCircuits( EApparatus.SF6DeadTankBreaker, 
+					ETest.SF6CAPACITOR, DTAInstrument.InstrumentConfiguration );
 				bool bSuccess = oTestPlan.TestSequencer( GetSelectedRowsForTest( grid1, RFIRSTDATA ),
 					m_cCapacitorTestList, arrMyCircuits, GridRowToDisplayRow( grid1, RFIRSTDATA ) );
 
