@@ -219,7 +219,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             NotifyModelResync( true );
 
             if (bRefreshDisplay)
-                base.MoveToTab( ETestNames.TractionBattery );
+                base.MoveToTab( ETestNames.SurgeArrester );
         }
 
         /// <summary> 
