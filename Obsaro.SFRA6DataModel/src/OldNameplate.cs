@@ -250,10 +250,12 @@ namespace Obsaro.SFRA6DataModel
                 // XA and AT both convert into the same AutoTransformerNameplate instance, but only
                 // one of these cases runs for a given apparatus type.
                 case EApparatus.XfrmrAutotransformer:
+                case EApparatus.AutotransformerWithoutTertiary:
                     m_oXANamplate.ConvertObject(oATNameplate, sExeFolder);
                     oTransformerNameplate = oATNameplate;
                     break;
                 case EApparatus.Autotransformer:
+                case EApparatus.AutotransformerWithTertiary:
                     m_oATNameplate.ConvertObject(oATNameplate, sExeFolder);
                     oTransformerNameplate = oATNameplate;
                     oTransformerNameplate.LReactanceHTNameplate = this.ConvertList<OldLReactanceHLNameplate, LReactanceNameplate>(m_cLRHTNameplate);
@@ -285,6 +287,8 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.ThreeWindingTransformer:
                 case EApparatus.XfrmrAutotransformer:
                 case EApparatus.Autotransformer:
+                case EApparatus.AutotransformerWithTertiary:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.DryTypeTransformer:
                     // Winding images are built from the Configuration that the preceding
                     // ConvertObject call filled in, so this line needs the first switch to have
@@ -369,6 +373,8 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.ThreeWindingTransformer:
                 case EApparatus.XfrmrAutotransformer:
                 case EApparatus.Autotransformer:
+                case EApparatus.AutotransformerWithTertiary:
+                case EApparatus.AutotransformerWithoutTertiary:
                 case EApparatus.DryTypeTransformer:
                     return oTransformerNameplate;
                 case EApparatus.CurrentTransformer:

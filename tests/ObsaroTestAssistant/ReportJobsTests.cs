@@ -385,6 +385,30 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void OldAutotransformerFilesPickedForAReportAreListed()
+        {
+            // With a tertiary (AT nameplate) and a tap changer, and without one (XA nameplate).
+            string sWith = Path.Combine(m_sDir, "AT-1.xml"), sWithout = Path.Combine(m_sDir, "AT-2.xml");
+            File.WriteAllText(sWith, "<obsaro_data><nameplate apparatus_type=\"autotransformer_with_tertiary\" serial_num=\"SN-AT1\"><AT_nameplate /></nameplate>" +
+                "<dta_data><autotransformer_with_tertiary><tap_changer_np line_id=\"1\" description=\"De-Energized Tap Changer\" mfr=\"ACME\" /></autotransformer_with_tertiary></dta_data></obsaro_data>");
+            File.WriteAllText(sWithout, "<obsaro_data><nameplate apparatus_type=\"autotransformer_without_tertiary\" serial_num=\"SN-AT2\"><XA_nameplate /></nameplate>" +
+                "<dta_data><autotransformer_without_tertiary /></dta_data></obsaro_data>");
+            // The tap changer check that each conversion shows is accepted.
+            using (new DialogDriver(oDlg => ((Button)oDlg.AcceptButton).PerformClick()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.CloseCurrentFile();
+                oForm.DtaDispatcher.ReportFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sWith }, new DtaFileDescriptor { FullPath = sWithout } });
+                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
+                var oTree = Field<TestSelectionControl>(oDetails, "ctrlTestSelection").TreeView;
+                Assert.Equal(2, oTree.Nodes.Count);
+                Assert.Contains("SN-AT1", oTree.Nodes[0].Text);
+                Assert.Contains("SN-AT2", oTree.Nodes[1].Text);
+            }
+        }
+
         /// <summary>Shows the main form with the file open on the Reports tab, its detailed report
         /// picked, and gives the report's selection.</summary>
         private static TestSelectionControl DetailedReportSelection(DtaMainForm oForm, string sFile)

@@ -2146,6 +2146,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                     case EApparatus.Autotransformer:
                     case EApparatus.AutotransformerWithoutTertiary:
+                    case EApparatus.AutotransformerWithTertiary:
                     case EApparatus.TwoWindingTransformer:
                     case EApparatus.ThreeWindingTransformer:
                     case EApparatus.DryTypeTransformer:
