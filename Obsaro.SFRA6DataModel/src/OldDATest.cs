@@ -287,7 +287,8 @@ namespace Obsaro.SFRA6DataModel
             // How the group number is derived depends on the global terminal configuration. In the
             // 12-terminal layout the UST lead also counts, otherwise only energize and ground are
             // used.
-            if (RM_obsaro_data.oConfiguration == Obsaro.DtaCommon.ERMConfiguration._12Terminal)
+            if (RM_obsaro_data.oConfiguration == Obsaro.DtaCommon.ERMConfiguration._12Terminal ||
+                RM_obsaro_data.oConfiguration == Obsaro.DtaCommon.ERMConfiguration.Three_Phase_12_Term)
             {
                 daTest.GroupNumber = RM_obsaro_data.Convert12TerminalGroupNumber(m_sEnergize, m_sGround, m_sUst);
             }

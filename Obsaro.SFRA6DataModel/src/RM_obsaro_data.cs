@@ -552,13 +552,18 @@ namespace Obsaro.SFRA6DataModel
                 {
                     case ERMConfiguration.Configuration_3_Winding:
                     case ERMConfiguration.Configuration_3_Terminal:
+                    case ERMConfiguration.Single_Phase:
+                    case ERMConfiguration.Three_Phase_3_4_Term:
                         ConvertIRThreeTerminals(oNewSpecimen.IRTest.TestRows, oOldSpecimen.IrTest);
                         break;
                     case ERMConfiguration.Configuration_6_Terminal:
                     case ERMConfiguration.Configuration_9_Terminal:
+                    case ERMConfiguration.Three_Phase_6_Term:
+                    case ERMConfiguration.Three_Phase_6_Term_WaterCooled:
                         ConvertIRSixTerminals(oNewSpecimen.IRTest.TestRows, oOldSpecimen.IrTest);
                         break;
                     case ERMConfiguration.Configuration_12_Terminal:
+                    case ERMConfiguration.Three_Phase_12_Term:
                         ConvertIRTwelveTerminals(oNewSpecimen.IRTest.TestRows, oOldSpecimen.IrTest);
                         break;
                     default:

@@ -131,9 +131,12 @@ namespace Obsaro.SFRA6DataModel
                 case ERMConfiguration.SixTerminals:
                 case ERMConfiguration.Watercooled:
                 case ERMConfiguration.Configuration_9_Terminal:
+                case ERMConfiguration.Three_Phase_6_Term:
+                case ERMConfiguration.Three_Phase_6_Term_WaterCooled:
                     iRows = RMOverallTest.SIX_TERMINAL_OVERALL_TESTROWS;
                     break;
                 case ERMConfiguration.TwelveTerminals:
+                case ERMConfiguration.Three_Phase_12_Term:
                     iRows = RMOverallTest.TWELVE_TERMINAL_OVERALL_TESTROWS;
                     break;
                 default:

@@ -119,5 +119,21 @@ namespace SFRA.Tests.SFRA6DataModel
 
             Assert.Equal(1200, Assert.IsType<CurrentTransformerNameplate>(oModel.Nameplate).Amps);
         }
+
+        [Fact]
+        public void OldRotatingMachineFilesKeepTheirInsulationResistanceRowsAndTwelveTerminalGroups()
+        {
+            Func<string, string, DataModel> Convert = (sConfig, sTests) => RM_obsaro_data.DeserializeFromString(
+                "<obsaro_data><nameplate apparatus_type=\"rotating_machinery\"><RM_nameplate config=\"" + sConfig + "\" /></nameplate>" +
+                "<dta_data><rotating_machinery>" + sTests + "</rotating_machinery></dta_data></obsaro_data>").ConvertObject(m_sDir);
+
+            // A six-terminal machine's line 4 goes to the seventh row, a twelve-terminal one's line 13 to the 22nd.
+            RotatingMachinery oSix = (RotatingMachinery)Convert("3-phase, 6 Terminals", "<ir_60_test line_id=\"4\" meg=\"40\" />").CurrentSessionApparatus;
+            Assert.Equal(40, oSix.IRTest.TestRows[6].Meg);
+            RotatingMachinery oTwelve = (RotatingMachinery)Convert("3-phase, 12 Terminals", "<ir_60_test line_id=\"13\" meg=\"13\" />" +
+                "<da_60_test line_id=\"2\" eng=\"B\" gnd=\"C,A A',B',C'\" meg=\"5\" />").CurrentSessionApparatus;
+            Assert.Equal(13, oTwelve.IRTest.TestRows[21].Meg);
+            Assert.Equal(1, Assert.Single(oTwelve.DATest.TestRows).GroupNumber);
+        }
     }
 }
