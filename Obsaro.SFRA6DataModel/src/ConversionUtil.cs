@@ -130,7 +130,7 @@ namespace Obsaro.SFRA6DataModel {
         public static bool SetOneHotCollarId(List<Bushing> newBushingList, HotCollarTest oHotCollarTest, DataModel oNew) {
             bool matchFound = false;
 
-            if (oNew.ApparatusType == EApparatus.CablesAndPotHeads) {
+            if (oNew.ApparatusType == EApparatus.CablesAndTerminations) {
                 if (oHotCollarTest.Designation.Length > 0) {
                     foreach (Bushing b in newBushingList) {
                         if (oHotCollarTest.Designation.Equals(b.SerialNumber, StringComparison.CurrentCultureIgnoreCase)) {
@@ -178,7 +178,7 @@ namespace Obsaro.SFRA6DataModel {
             Bushing oNewBushing = new Bushing();
 
             //  If Cables, hook to BushingNameplate via the Designation. Create a Designation if there is none
-            if (oNew.ApparatusType == EApparatus.CablesAndPotHeads) {
+            if (oNew.ApparatusType == EApparatus.CablesAndTerminations) {
                 //  Look up bushing based on the Designation
                 if (oHotCollarTest.Designation.Length > 0) {
                     foreach (BushingNameplate bNP in oNew.Nameplate.BushingNameplateList) {
@@ -1033,13 +1033,13 @@ namespace Obsaro.SFRA6DataModel {
                 case "surge_arrester":
                     return EApparatus.SurgeArrester;
                 case "coupling_capacitor_potential_device":
-                    return EApparatus.CouplingCapacitorPotentialDevice;
+                    return EApparatus.CouplingCapacitor;
                 case "autotransformer_without_tertiary":
                     return EApparatus.AutotransformerWithoutTertiary;
                 case "autotransformer_with_tertiary":
                     return EApparatus.AutotransformerWithTertiary;
                 case "cables_and_pot_heads":
-                    return EApparatus.CablesAndPotHeads;
+                    return EApparatus.CablesAndTerminations;
                 case "miscellaneous":
                     return EApparatus.Miscellaneous;
                 case "reactor":

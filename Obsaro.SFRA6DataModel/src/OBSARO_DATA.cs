@@ -250,6 +250,7 @@ namespace Obsaro.SFRA6DataModel
                     break;
 
                 case EApparatus.Capacitor:
+                case EApparatus.CouplingCapacitor:
                     ConvertCouplingCapacitorOverallTest(oNewModel, m_cDtaData);
 
                     break;
@@ -390,6 +391,7 @@ namespace Obsaro.SFRA6DataModel
                     break;
 
                 case EApparatus.Capacitor:
+                case EApparatus.CouplingCapacitor:
                     oNew.Nameplate = (CouplingCapacitorNameplate)this.Nameplate.ConvertObject(sExeFolder);
                     break;
 
@@ -2281,7 +2283,7 @@ namespace Obsaro.SFRA6DataModel
         /// <param name="cOldDtaData"></param>
         private void ConvertCouplingCapacitorOverallTest(DataModel oNew, List<OldDtaData> cOldDtaData)
         {
-            if (ApparatusType != EApparatus.Capacitor)
+            if (ApparatusType != EApparatus.Capacitor && ApparatusType != EApparatus.CouplingCapacitor)
                 return;
             ECapArrangement eArrangement = ((CouplingCapacitorNameplate)oNew.Nameplate).CapArrangement;
 

@@ -30,7 +30,8 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.CurrentTransformer: session.Apparatus = CurrentTransformer.ConvertObject(); break;
                 case EApparatus.PotentialTransformer: session.Apparatus = PotentialTransformer.ConvertObject(); break;
                 case EApparatus.SurgeArrester: session.Apparatus = SurgeArrester.ConvertObject(); break;
-                // The CCPD type maps to the coupling capacitor record.
+                // The CCPD and coupling capacitor types map to the coupling capacitor record.
+                case EApparatus.CouplingCapacitor:
                 case EApparatus.CCPD: session.Apparatus = CouplingCapacitor.ConvertObject(); break;
                 case EApparatus.AutotransformerWithoutTertiary: session.Apparatus = AutoTransformerNoTertiary.ConvertObject(); break;
                 case EApparatus.AutotransformerWithTertiary: session.Apparatus = AutoTransformerWithTertiary.ConvertObject(); break;

@@ -262,6 +262,7 @@ namespace Obsaro.SFRA6DataModel
                     oTransformerNameplate.LReactanceLTNameplate = this.ConvertList<OldLReactanceHLNameplate, LReactanceNameplate>(m_cLRLTNameplate);
                     break;
                 case EApparatus.CapacitiveVT:
+                case EApparatus.CablesAndTerminations:
                     m_oCPNameplate.ConvertObject(oCatNameplate, sExeFolder);
                     break;
                 case EApparatus.Miscellaneous:
@@ -332,6 +333,7 @@ namespace Obsaro.SFRA6DataModel
                     m_oCCNameplate.ConvertObject(oCCNameplate, sExeFolder);
                     break;
                 case EApparatus.CapacitiveVT:
+                case EApparatus.CablesAndTerminations:
                     oCatNameplate.Apparatus_Type = m_sApparatus_type;
                     oCatNameplate.SerialNumber = m_sSerialNumber;
                     oCatNameplate.SpecialId = m_sSpecialId;
@@ -386,6 +388,7 @@ namespace Obsaro.SFRA6DataModel
                 case EApparatus.CouplingCapacitor:
                     return oCCNameplate;
                 case EApparatus.CapacitiveVT:
+                case EApparatus.CablesAndTerminations:
                     return oCatNameplate;
                 case EApparatus.Miscellaneous:
                     return oMSNameplate;

@@ -409,6 +409,29 @@ namespace SFRA.Tests.ObsaroTestAssistant
             }
         }
 
+        [Fact]
+        public void OldCouplingCapacitorAndCableFilesPickedForAReportAreListed()
+        {
+            // Each gets its coupling capacitor or cables nameplate and apparatus.
+            string sCC = Path.Combine(m_sDir, "CC-1.xml"), sCP = Path.Combine(m_sDir, "CP-1.xml");
+            File.WriteAllText(sCC, "<obsaro_data><nameplate apparatus_type=\"coupling_capacitor_potential_device\" serial_num=\"SN-CC1\"><CC_nameplate /></nameplate>" +
+                "<dta_data><coupling_capacitor_potential_device /></dta_data></obsaro_data>");
+            File.WriteAllText(sCP, "<obsaro_data><nameplate apparatus_type=\"cables_and_pot_heads\" serial_num=\"SN-CP1\"><CP_nameplate /></nameplate>" +
+                "<dta_data><cables_and_pot_heads /></dta_data></obsaro_data>");
+            using (new DialogDriver(oDlg => ((Button)oDlg.AcceptButton).PerformClick()))
+            using (DtaMainForm oForm = new DtaMainForm())
+            {
+                oForm.Show();
+                oForm.DtaDispatcher.CloseCurrentFile();
+                oForm.DtaDispatcher.ReportFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sCC }, new DtaFileDescriptor { FullPath = sCP } });
+                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
+                var oTree = Field<TestSelectionControl>(oDetails, "ctrlTestSelection").TreeView;
+                Assert.Equal(2, oTree.Nodes.Count);
+                Assert.Contains("SN-CC1", oTree.Nodes[0].Text);
+                Assert.Contains("SN-CP1", oTree.Nodes[1].Text);
+            }
+        }
+
         /// <summary>Shows the main form with the file open on the Reports tab, its detailed report
         /// picked, and gives the report's selection.</summary>
         private static TestSelectionControl DetailedReportSelection(DtaMainForm oForm, string sFile)

@@ -2163,8 +2163,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
                     case EApparatus.VoltageRegulator:
                     case EApparatus.CablesAndPotHeads:
+                    case EApparatus.CablesAndTerminations:
                     case EApparatus.PotentialTransformer:
                     case EApparatus.CouplingCapacitorPotentialDevice:
+                    case EApparatus.CouplingCapacitor:
                     case EApparatus.CurrentTransformer:
                     case EApparatus.SurgeArrester:
                     case EApparatus.SpareBushing:
