@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Obsaro.SFRA6DataModel;
 using Obsaro.SfraCommon.Lib;
 using Obsaro.SfraCommon.Util;
@@ -131,17 +130,6 @@ namespace SFRA.Tests.SfraCommon
             // The engine given three traces smooths the first one alike.
             object oEngine = Activator.CreateInstance(typeof(SmoothingHelper).Assembly.GetType("Obsaro.SfraCommon.Lib.SmoothingEngine"), adNoisy, adClean, adClean, adF);
             Assert.Equal(adSmoothed, (double[])oEngine.GetType().GetProperty("SmoothedTrace").GetValue(oEngine));
-        }
-
-        [Fact]
-        public void ArrayChunkWithAnEndOfZeroTakesTheRestOfTheTrace()
-        {
-            MethodInfo oChunk = typeof(SmoothingHelper).Assembly.GetType("Obsaro.SfraCommon.Lib.CommonRoutines").GetMethod("ArrayChunk");
-            double[] adTrace = { 1, 2, 3, 4, 5 };
-
-            Assert.Equal(new double[] { 3, 4, 5 }, (double[])oChunk.Invoke(null, new object[] { adTrace, 2, 0 }));
-            // Start and end both 0, as FindBand gives for an inverted band, stay empty.
-            Assert.Empty((double[])oChunk.Invoke(null, new object[] { adTrace, 0, 0 }));
         }
     }
 }

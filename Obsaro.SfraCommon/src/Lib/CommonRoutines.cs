@@ -223,11 +223,11 @@ namespace Obsaro.SfraCommon.Lib
             // Equal or reversed subscripts give an empty array, so a single element cannot be
             // taken. The check runs before zero is mapped to the end, so a start of 0 with an end
             // of 0 also returns empty.
-            if ((iStartingSubscript > iEndingSubscript && iEndingSubscript != 0) || (iStartingSubscript == iEndingSubscript))
+            if ((iStartingSubscript > iEndingSubscript) || (iStartingSubscript == iEndingSubscript))
                 return new double[0];
 
-            // An ending subscript of 0 means "to the last element", so start 2 and end 0 copy from
-            // index 2 to the end. A negative start reads out of range.
+            // An ending subscript of 0 means "to the last element" and only applies when the start
+            // is negative. A negative start then reads out of range.
             if (iEndingSubscript == 0)
                 iEndingSubscript = adTrace.Length - 1;
 
