@@ -189,16 +189,16 @@ namespace Obsaro.SFRA6DataModel
 
         #region ICopyApparatus Interface
         /// <summary>
-        /// Without results, the copy has only defaults: unset readings and multipliers of 1.
-        /// Nothing here is setup data.
+        /// Without results, the copy keeps only its column label: unset readings and multipliers
+        /// of 1.
         /// </summary>
         public IwcData Copy(DataModel oModel, bool bIncludeResults)
         {
             IwcData oNew = new IwcData();
+            oNew.IwcCol = IwcCol;
 
             if (bIncludeResults)
             {
-                oNew.IwcCol = IwcCol;
                 oNew.MmtrL = MmtrL;
                 oNew.MmtrR = MmtrR;
                 oNew.MmulL = MmulL;

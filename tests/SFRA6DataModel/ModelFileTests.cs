@@ -61,6 +61,8 @@ namespace SFRA.Tests.SFRA6DataModel
             DataModel oLoaded = DataModel.DeserializeFromString(DataModel.SerializeToString(oModel));
 
             Assert.Equal(new[] { "1", "2", "3" }, oLoaded.CurrentSessionApparatus.ExcitingTests.Single().IwcData.Select(d => d.IwcCol));
+            // A new session's copy keeps them too.
+            Assert.Equal(new[] { "1", "2", "3" }, oModel.CreateAndReturnNewTestSession().Apparatus.ExcitingTests.Single().IwcData.Select(d => d.IwcCol));
         }
 
         [Fact]
