@@ -667,7 +667,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
 
             /// <summary>
-            /// Any multiplier not listed keeps the factor of 1.
+            /// Any multiplier not listed takes the manual power factor dialog's factor.
             /// </summary>
             private double MultiplyByScaleFactor(double dValue, EMultipliers eMultiplier)
             {
@@ -691,35 +691,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     case EMultipliers.x20:
                         dFactor = 20;
                         break;
-                    case EMultipliers.x200:
-                        dFactor = 200;
-                        break;
-                    case EMultipliers.x1000:
-                        dFactor = 1000;
-                        break;
-                    case EMultipliers.x2000:
-                        dFactor = 2000;
-                        break;
-                    case EMultipliers.x10000:
-                        dFactor = 10000;
-                        break;
-                    case EMultipliers.xPoint002:
-                        dFactor = 0.002;
-                        break;
                     case EMultipliers.xPoint01:
                         dFactor = 0.01;
                         break;
                     case EMultipliers.Pico:
                         dFactor = 0.01;
                         break;
-                    case EMultipliers.xPoint02:
-                        dFactor = 0.02;
-                        break;
                     case EMultipliers.xPoint1:
                         dFactor = 0.1;
                         break;
                     case EMultipliers.xPoint2:
                         dFactor = 0.2;
+                        break;
+                    default:
+                        dFactor = ManualPowerFactorDialog.ConvertEMultiplierToValue(eMultiplier);
                         break;
                 }
 

@@ -667,7 +667,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
         /// The factors come from this table.
         /// Any value not listed is treated as 1.
         /// </summary>
-        private static double ConvertEMultiplierToValue(EMultipliers eMultiplier)
+        internal static double ConvertEMultiplierToValue(EMultipliers eMultiplier)
         {
             double dMultiplier = 1;
             switch (eMultiplier)
