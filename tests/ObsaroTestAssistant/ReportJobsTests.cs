@@ -389,46 +389,50 @@ namespace SFRA.Tests.ObsaroTestAssistant
         public void OldAutotransformerFilesPickedForAReportAreListed()
         {
             // With a tertiary (AT nameplate) and a tap changer, and without one (XA nameplate).
-            string sWith = Path.Combine(m_sDir, "AT-1.xml"), sWithout = Path.Combine(m_sDir, "AT-2.xml");
-            File.WriteAllText(sWith, "<obsaro_data><nameplate apparatus_type=\"autotransformer_with_tertiary\" serial_num=\"SN-AT1\"><AT_nameplate /></nameplate>" +
-                "<dta_data><autotransformer_with_tertiary><tap_changer_np line_id=\"1\" description=\"De-Energized Tap Changer\" mfr=\"ACME\" /></autotransformer_with_tertiary></dta_data></obsaro_data>");
-            File.WriteAllText(sWithout, "<obsaro_data><nameplate apparatus_type=\"autotransformer_without_tertiary\" serial_num=\"SN-AT2\"><XA_nameplate /></nameplate>" +
+            string[] asNodes = OldFilesListedForAReport(
+                "<obsaro_data><nameplate apparatus_type=\"autotransformer_with_tertiary\" serial_num=\"SN-AT1\"><AT_nameplate /></nameplate>" +
+                "<dta_data><autotransformer_with_tertiary><tap_changer_np line_id=\"1\" description=\"De-Energized Tap Changer\" mfr=\"ACME\" /></autotransformer_with_tertiary></dta_data></obsaro_data>",
+                "<obsaro_data><nameplate apparatus_type=\"autotransformer_without_tertiary\" serial_num=\"SN-AT2\"><XA_nameplate /></nameplate>" +
                 "<dta_data><autotransformer_without_tertiary /></dta_data></obsaro_data>");
-            // The tap changer check that each conversion shows is accepted.
-            using (new DialogDriver(oDlg => ((Button)oDlg.AcceptButton).PerformClick()))
-            using (DtaMainForm oForm = new DtaMainForm())
-            {
-                oForm.Show();
-                oForm.DtaDispatcher.CloseCurrentFile();
-                oForm.DtaDispatcher.ReportFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sWith }, new DtaFileDescriptor { FullPath = sWithout } });
-                var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
-                var oTree = Field<TestSelectionControl>(oDetails, "ctrlTestSelection").TreeView;
-                Assert.Equal(2, oTree.Nodes.Count);
-                Assert.Contains("SN-AT1", oTree.Nodes[0].Text);
-                Assert.Contains("SN-AT2", oTree.Nodes[1].Text);
-            }
+            Assert.Equal(2, asNodes.Length);
+            Assert.Contains("SN-AT1", asNodes[0]);
+            Assert.Contains("SN-AT2", asNodes[1]);
         }
 
         [Fact]
         public void OldCouplingCapacitorAndCableFilesPickedForAReportAreListed()
         {
             // Each gets its coupling capacitor or cables nameplate and apparatus.
-            string sCC = Path.Combine(m_sDir, "CC-1.xml"), sCP = Path.Combine(m_sDir, "CP-1.xml");
-            File.WriteAllText(sCC, "<obsaro_data><nameplate apparatus_type=\"coupling_capacitor_potential_device\" serial_num=\"SN-CC1\"><CC_nameplate /></nameplate>" +
-                "<dta_data><coupling_capacitor_potential_device /></dta_data></obsaro_data>");
-            File.WriteAllText(sCP, "<obsaro_data><nameplate apparatus_type=\"cables_and_pot_heads\" serial_num=\"SN-CP1\"><CP_nameplate /></nameplate>" +
+            string[] asNodes = OldFilesListedForAReport(
+                "<obsaro_data><nameplate apparatus_type=\"coupling_capacitor_potential_device\" serial_num=\"SN-CC1\"><CC_nameplate /></nameplate>" +
+                "<dta_data><coupling_capacitor_potential_device /></dta_data></obsaro_data>",
+                "<obsaro_data><nameplate apparatus_type=\"cables_and_pot_heads\" serial_num=\"SN-CP1\"><CP_nameplate /></nameplate>" +
                 "<dta_data><cables_and_pot_heads /></dta_data></obsaro_data>");
+            Assert.Equal(2, asNodes.Length);
+            Assert.Contains("SN-CC1", asNodes[0]);
+            Assert.Contains("SN-CP1", asNodes[1]);
+        }
+
+        /// <summary>Writes each old file, picks them all on the Reports tab (accepting the tap changer
+        /// check each conversion shows) and returns the texts of the report tree's nodes.</summary>
+        private string[] OldFilesListedForAReport(params string[] asXml)
+        {
+            var cFiles = new List<IFileDescriptor>();
+            for (int i = 0; i < asXml.Length; i++)
+            {
+                string sFile = Path.Combine(m_sDir, "Old-" + i + ".xml");
+                File.WriteAllText(sFile, asXml[i]);
+                cFiles.Add(new DtaFileDescriptor { FullPath = sFile });
+            }
             using (new DialogDriver(oDlg => ((Button)oDlg.AcceptButton).PerformClick()))
             using (DtaMainForm oForm = new DtaMainForm())
             {
                 oForm.Show();
                 oForm.DtaDispatcher.CloseCurrentFile();
-                oForm.DtaDispatcher.ReportFiles(new IFileDescriptor[] { new DtaFileDescriptor { FullPath = sCC }, new DtaFileDescriptor { FullPath = sCP } });
+                oForm.DtaDispatcher.ReportFiles(cFiles.ToArray());
                 var oDetails = (SFRA_ReportDetailsPanel)oForm.FindInnerTabPanelBySelectors(EDtaMainTabs.Report, EDtaReportTabs.Details);
                 var oTree = Field<TestSelectionControl>(oDetails, "ctrlTestSelection").TreeView;
-                Assert.Equal(2, oTree.Nodes.Count);
-                Assert.Contains("SN-CC1", oTree.Nodes[0].Text);
-                Assert.Contains("SN-CP1", oTree.Nodes[1].Text);
+                return Enumerable.Range(0, oTree.Nodes.Count).Select(i => oTree.Nodes[i].Text).ToArray();
             }
         }
 
