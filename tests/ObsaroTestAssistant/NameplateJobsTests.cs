@@ -496,6 +496,33 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void CurrentTransformerTerminalIsClearedWhileOthersAreBlank()
+        {
+            string sFile = TempFile();
+            try
+            {
+                using (new DialogDriver(oDialog => oDialog.Close()))
+                using (DtaMainForm oForm = OpenNewFile(EApparatus.CurrentTransformer, sFile))
+                {
+                    oForm.SelectOuterTabPageBySelector(EDtaMainTabs.Nameplate);
+                    oForm.FindOuterTabPanelBySelector(EDtaMainTabs.Nameplate).AddInnerTabPanel(new CurrentTransformerNameplatePanel(), "CT", EDtaApparatusTabs.CurrentTransformerNameplate);
+                    OuterTabPanelBaseSelect(oForm, EDtaApparatusTabs.CurrentTransformerNameplate);
+                    BoundGrid oGrid = (BoundGrid)Member(Assert.IsType<CurrentTransformerNameplatePanel>(NameplateLeaf(oForm)), "grid2");
+                    CurrentRatioTerminal oTerminals = ((CurrentTransformerNameplate)DtaDispatcher.Model.Nameplate).CurrentRatiosTerminal;
+                    Edit(oGrid, 2, 2, "X1");                                        // the first terminal named
+                    Assert.Equal("X1", oTerminals.CRT1);
+                    Edit(oGrid, 2, 2, "");                                          // and cleared, the other fourteen blank
+                    Assert.Equal("", oTerminals.CRT1);
+                    oForm.DtaDispatcher.ModelNeedsSave = false;
+                }
+            }
+            finally
+            {
+                File.Delete(sFile);
+            }
+        }
+
+        [Fact]
         public void CapBankCapacitanceEditRecalculatesTheOverallTests()
         {
             string sFile = TempFile();

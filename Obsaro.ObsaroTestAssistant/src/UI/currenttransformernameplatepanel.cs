@@ -440,7 +440,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		private bool IsDuplicateTerminal(int ixColumn, string sOldValue, string sNewValue)
 		{
 			// Both sides are trimmed before comparing, so " X1" and "X1" count as the same
-			// terminal, and a blank entry matches any other blank terminal.
+			// terminal. A blank entry clears the terminal and is no duplicate of other blanks.
 			string sTerminalWithLeadingAndTrailingSpacesRemoved = sNewValue.Trim();
 			// Column 1 holds the row labels, so terminal columns start at 2. For example, column 5
 			// maps to terminal index 3.
@@ -449,7 +449,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			for (int i =0; i <= G2_CRATIO15 - G2_CRATIO1; i++)
 			{
-				if (i != ixTerminal && oNameplate.CurrentRatiosTerminal.GetCRTerminal(i).Trim().Equals(sTerminalWithLeadingAndTrailingSpacesRemoved))
+				if (i != ixTerminal && sTerminalWithLeadingAndTrailingSpacesRemoved.Length != 0 && oNameplate.CurrentRatiosTerminal.GetCRTerminal(i).Trim().Equals(sTerminalWithLeadingAndTrailingSpacesRemoved))
 				{
 					// notify user that duplicate is invalid and reset to the old value
 					MessageBox.Show(TopLevelControl, string.Format("Terminal {0} has already been defined.", sTerminalWithLeadingAndTrailingSpacesRemoved), CysaRo.LocalizedStrings.SR.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
