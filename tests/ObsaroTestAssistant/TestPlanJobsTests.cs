@@ -419,5 +419,22 @@ namespace SFRA.Tests.ObsaroTestAssistant
             Assert.Equal(0.5, oResults.PowerFactor, 6);
             Assert.Equal(5000.0, oResults.Capacitance, 6);
         }
+
+        [Fact]
+        public void ManualExternalReferenceInductanceIsTakenWithASecondRowLeftBlank()
+        {
+            var oResults = new ExternalReferenceTestResults();
+            var oFields = new ExtRefResultsFields { TestkV = 10.0, mA = 40.0, Watts = 2.0, MeasuredCapacitance = 5.0, Inductance = 1.5 };
+            using (new DialogDriver(oDialog => oDialog.Close()))
+            using (var oDlg = new ManualExtReferenceDialog(new[] { new ExternalReferenceTestParameters(), new ExternalReferenceTestParameters() },
+                new[] { oResults, new ExternalReferenceTestResults() }, oFields))
+            {
+                oDlg.Show();
+                ((Button)Member(oDlg, "btnOK")).PerformClick();
+                Assert.Equal(DialogResult.OK, oDlg.DialogResult);
+            }
+            Assert.Equal(1.5, oResults.Inductance, 6);
+            Assert.Equal(0.5, oResults.PowerFactor, 6);
+        }
     }
 }

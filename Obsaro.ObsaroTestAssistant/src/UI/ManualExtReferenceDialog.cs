@@ -367,10 +367,12 @@ namespace Obsaro.ObsaroTestAssistant.UI
             }
             else
             {
-                // Only index 0 is filled from the results fields. Inductance is copied separately
-                // because InitializeTestResult does not handle it.
+                // Only index 0 is filled from the results fields; any further rows start blank.
+                // Inductance is copied separately because InitializeTestResult does not handle it.
                 InitializeTestResult(0, m_oExtRefResultsFields);
                 m_cGridResults[0].Inductance = m_oExtRefResultsFields.Inductance;
+                for( int i = 1; i < m_cGridResults.Length; i++ )
+                    m_cGridResults[i] = new GridResults();
             }
         }
 
