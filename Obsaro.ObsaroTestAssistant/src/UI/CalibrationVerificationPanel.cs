@@ -903,8 +903,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
 		}
 
 		/// <summary>
-		/// Fail sticks for the rest of the run. Otherwise the most recently rated test sets
-		/// Marginal or Pass.
+		/// Fail sticks for the rest of the run, and Marginal sticks unless a later test fails.
+		/// Pass is set only while no test has rated worse.
 		/// </summary>
 		private void UpdateOverallRating(CalibrationTestResults oTestResults)
 		{
@@ -920,7 +920,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 			{
 				m_eOverallRating = ERating.Marginal;
 			}
-			else
+			else if (m_eOverallRating != ERating.Marginal)
 			{
 				m_eOverallRating = ERating.Pass;
 			}
