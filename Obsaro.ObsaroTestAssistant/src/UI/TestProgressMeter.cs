@@ -322,7 +322,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
 
 			// VoltRMS and Amp build a single level at 120% of the given maximum. Its trigger of 0
 			// means the scale never steps down. Other uses keep the level tables they already
-			// have, so those must be set beforehand.
+			// have; one that has none yet (built with a maximum) takes the single level too.
 			switch (m_eScaleUse)
 			{
 				case ScaleUse.VoltRMS:
@@ -331,6 +331,10 @@ namespace Obsaro.ObsaroTestAssistant.UI
 					dMaxValue *= 1.2;
 					m_adMaxScaleLevels = new double[] { dMaxValue };
 					m_adDownScaleTriggerLevels = new double[1];
+					break;
+				default:
+					if (m_adMaxScaleLevels == null)
+						goto case ScaleUse.Amp;
 					break;
 			}
 
