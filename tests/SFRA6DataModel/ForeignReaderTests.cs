@@ -336,6 +336,30 @@ namespace SFRA.Tests.SFRA6DataModel
         }
 
         [Fact]
+        public void OldSfraNameplateReadAlikeAcrossDecimalCultures()
+        {
+            SfraData oOld = new SfraData();
+            oOld.Transformer.LV1 = 13.8;
+            oOld.Initialize(2);
+            oOld.SetSingleResult(new SingleFrequencyResult(0, 20, -10, 45));
+            oOld.SetSingleResult(new SingleFrequencyResult(1, 200, -12, 30));
+            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                string sText = SfraData.SerializeToString(oOld);
+                string sBefore = Write("before.sfra", sText.Replace("<lv1>13.8</lv1>", "<lv1>13,8</lv1>"));     // as written before under a decimal comma
+                Assert.Equal(13.8, ((SfraData)new SFRAReader(sBefore).Read()).Transformer.LV1);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal(13.8, ((SfraData)new SFRAReader(Write("now.sfra", sText)).Read()).Transformer.LV1);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oCulture;
+            }
+        }
+
+        [Fact]
         public void OldSfraCsvFileConverted()
         {
             SfraCsvData oCsv = new SfraCsvData();

@@ -605,17 +605,30 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         }
 
         /// <summary>
-        /// Formats and parses with the current culture, unlike the invariant culture of
-        /// ParseXmlNode and ToXmlNode. There is no range check, and unparsable text leaves 0.
+        /// Reads a number as the string companions below write it, in invariant culture like
+        /// ParseXmlNode and ToXmlNode, and else in the current culture that files written before
+        /// used (such as "1,5" under a decimal comma). Unparsable text leaves 0.
+        /// </summary>
+        private static void ParseStoredNumber(string text, out double number)
+        {
+            if (!double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+            {
+                double.TryParse(text, out number);
+            }
+        }
+
+        /// <summary>
+        /// Formats in invariant culture and parses through ParseStoredNumber. There is no range
+        /// check, and unparsable text leaves 0.
         /// </summary>
         [XmlElement(ElementName = "current")]
         public string CurrentS
         {
-            get => _current.ToString();
+            get => _current.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _current = 0.0;
-                double.TryParse(value.Trim(), out _current);
+                ParseStoredNumber(value.Trim(), out _current);
             }
         }
 
@@ -706,11 +719,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "hv")]
         public string HVS
         {
-            get => _hv.ToString();
+            get => _hv.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _hv = 0.0;
-                double.TryParse(value.Trim(), out _hv);
+                ParseStoredNumber(value.Trim(), out _hv);
             }
         }
 
@@ -732,11 +745,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "lv1")]
         public string LV1S
         {
-            get => _lv1.ToString();
+            get => _lv1.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _lv1 = 0.0;
-                double.TryParse(value.Trim(), out _lv1);
+                ParseStoredNumber(value.Trim(), out _lv1);
             }
         }
 
@@ -758,11 +771,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "lv2")]
         public string LV2S
         {
-            get => _lv2.ToString();
+            get => _lv2.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _lv2 = 0.0;
-                double.TryParse(value.Trim(), out _lv2);
+                ParseStoredNumber(value.Trim(), out _lv2);
             }
         }
 
@@ -784,11 +797,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "tertiary")]
         public string TertiaryS
         {
-            get => _tertiary.ToString();
+            get => _tertiary.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _tertiary = 0.0;
-                double.TryParse(value.Trim(), out _tertiary);
+                ParseStoredNumber(value.Trim(), out _tertiary);
             }
         }
 
@@ -810,11 +823,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "impedanceHV_LV1")]
         public string ImpedanceHV_LV1S
         {
-            get => _impedanceHV_LV1.ToString();
+            get => _impedanceHV_LV1.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _impedanceHV_LV1 = 0.0;
-                double.TryParse(value.Trim(), out _impedanceHV_LV1);
+                ParseStoredNumber(value.Trim(), out _impedanceHV_LV1);
             }
         }
 
@@ -836,11 +849,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "impedanceHV_LV2")]
         public string ImpedanceHV_LV2S
         {
-            get => _impedanceHV_LV2.ToString();
+            get => _impedanceHV_LV2.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _impedanceHV_LV2 = 0.0;
-                double.TryParse(value.Trim(), out _impedanceHV_LV2);
+                ParseStoredNumber(value.Trim(), out _impedanceHV_LV2);
             }
         }
 
@@ -882,11 +895,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "impedanceLV_Tertiary")]
         public string ImpedanceLV_TERTS
         {
-            get => _impedanceLV_Tertiary.ToString();
+            get => _impedanceLV_Tertiary.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _impedanceLV_Tertiary = 0.0;
-                double.TryParse(value.Trim(), out _impedanceLV_Tertiary);
+                ParseStoredNumber(value.Trim(), out _impedanceLV_Tertiary);
             }
 
         }
@@ -909,11 +922,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "mvaMaximum")]
         public string MVAMAXS
         {
-            get => _mvaMax.ToString();
+            get => _mvaMax.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _mvaMax = 0.0;
-                double.TryParse(value.Trim(), out _mvaMax);
+                ParseStoredNumber(value.Trim(), out _mvaMax);
             }
         }
 
@@ -935,11 +948,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "mva1")]
         public string MVA1S
         {
-            get => _mva1.ToString();
+            get => _mva1.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _mva1 = 0.0;
-                double.TryParse(value.Trim(), out _mva1);
+                ParseStoredNumber(value.Trim(), out _mva1);
             }
         }
 
@@ -961,11 +974,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "mva2")]
         public string MVA2S
         {
-            get => _mva2.ToString();
+            get => _mva2.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _mva2 = 0.0;
-                double.TryParse(value.Trim(), out _mva2);
+                ParseStoredNumber(value.Trim(), out _mva2);
             }
         }
 
@@ -987,11 +1000,11 @@ namespace Obsaro.SFRA6DataModel.model.OldSFRAModel.EquipmentModels
         [XmlElement(ElementName = "mva3")]
         public string MVA3S
         {
-            get => _mva3.ToString();
+            get => _mva3.ToString(CultureInfo.InvariantCulture);
             set
             {
                 _mva3 = 0.0;
-                double.TryParse(value.Trim(), out _mva3);
+                ParseStoredNumber(value.Trim(), out _mva3);
             }
         }
 
