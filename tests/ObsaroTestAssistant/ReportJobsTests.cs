@@ -503,6 +503,26 @@ namespace SFRA.Tests.ObsaroTestAssistant
         }
 
         [Fact]
+        public void CapacitorBankReport_GetsOnePlotOfItsThreePhases()
+        {
+            DataModel oModel = DataModel.NewModel(EApparatus.CapacitorBank);
+            var oNameplate = (CapacitorBankNameplate)oModel.Nameplate;
+            oNameplate.Sections = oNameplate.Groups = 1;
+            oNameplate.Units = 3;
+            using (ReportDetailsPanel oFactory = new ReportDetailsPanel())
+            {
+                // As a DTA report asks for it: the image kind the model's plot getter names.
+                DataModel.ReportImageFactory = oFactory;
+                try
+                {
+                    Assert.NotNull(oModel.GetCapacitorBankOverallPlot(oModel.DtaSession[0]));
+                    Assert.Single(oFactory.GetPlotImage(oModel, oModel.DtaSession[0], EReportPlotImage.CapBank));
+                }
+                finally { DataModel.ReportImageFactory = null; }
+            }
+        }
+
+        [Fact]
         public void FilesPickedInTheBrowser_ReportByTheDateRangePickedBefore()
         {
             ReportSelectorPreferences oWas = Dta.SessionPreferences.ReportSelectorPreferences;

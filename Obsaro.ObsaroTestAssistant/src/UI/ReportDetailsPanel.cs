@@ -703,12 +703,11 @@ namespace Obsaro.ObsaroTestAssistant.UI
         }
         public List<Image> GetPlotImage(DataModel oModel, DtaSession oSession, EReportPlotImage eImage)
         {
-            int iPlot;
             List<Image> aoImages = new List<Image>();
 
             switch (eImage)
             {
-                case EReportPlotImage.ExcitingCurrent:
+                case EReportPlotImage.Iex:
                     if (oModel.ApparatusType == EApparatus.Breaker ||
                         oModel.ApparatusType == EApparatus.ProtectiveRelay ||
                         oModel.ApparatusType == EApparatus.TwoWindingTransformer ||
@@ -733,8 +732,8 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EReportPlotImage.ImpedanceCurrent:
-                    if (oModel.ApparatusType != EApparatus.CurrentTransformer) return (null);
+                case EReportPlotImage.TipUp:
+                    if (oModel.ApparatusType != EApparatus.RotatingMachinery) return (null);
 
                     TipUpPlotControl oTipUpPlot = new TipUpPlotControl();
                     // Plot indices 0 to 2 are built on one control. Each image is taken before the
@@ -749,22 +748,20 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     return (aoImages);
 
 
-                case EReportPlotImage.CapBankPhaseVoltCurrent:
-                    if (oModel.ApparatusType != EApparatus.CapacitanceBankTest)
+                case EReportPlotImage.CapBank:
+                    if (oModel.ApparatusType != EApparatus.CapacitorBank)
                         return (null);
 
+                    // The one plot holds all three phases, so one image is taken.
                     CapBankPlotControl oCapBankPlot = new CapBankPlotControl();
-                    for (iPlot = 0; iPlot < 3; iPlot++)
-                    {
-                        oCapBankPlot.BuildPlot(oModel, oSession);
-                        aoImages.Add(oCapBankPlot.GetPlotImage());
-                    }
+                    oCapBankPlot.BuildPlot(oModel, oSession);
+                    aoImages.Add(oCapBankPlot.GetPlotImage());
                     oCapBankPlot.Dispose();
                     oCapBankPlot = null;
                     return (aoImages);
 
 
-                case EReportPlotImage.ResistanceCurrent:
+                case EReportPlotImage.WindingResistance:
                     switch (oModel.ApparatusType)
                     {
                         case EApparatus.Breaker:
@@ -785,7 +782,7 @@ namespace Obsaro.ObsaroTestAssistant.UI
                     }
                     break;
 
-                case EReportPlotImage.LTC:
+                case EReportPlotImage.VFPF:
                     // This has no apparatus check. The using block disposes the control on both
                     // returns.
                     using (VFPFPlotControl oLtcPlot = new VFPFPlotControl())
