@@ -1,5 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CysaRo.LocalizedStrings;
 using Obsaro.UI.Grid;
@@ -97,6 +102,37 @@ namespace SFRA.Tests.Obsaro.UI
                 // The CSV that the context menu's Copy All puts on the clipboard.
                 MemoryStream oCsv = GridClipboardHelper.GridToCsv(oGrid, GridRangeInfo.Cells(1, 1, oGrid.RowCount, oGrid.ColCount));
                 Assert.Equal("a,,c,\r\nd,e,f,\r\ng,h,i,\r\n", new StreamReader(oCsv).ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void ComboListFontAndWatermarkStayPutInAGridPlacedInsideItsParent()
+        {
+            using (var oForm = new Form { ClientSize = new Size(500, 400) })
+            {
+                var oGrid = new BoundGrid { RowCount = 3, ColCount = 3, Location = new Point(150, 100), Size = new Size(200, 120) };
+                oForm.Controls.Add(oGrid);
+                oForm.Show();
+                oGrid[1, 1].CellType = "ComboBox";
+                oGrid[1, 1].ChoiceList = new StringCollection { "a", "b" };
+                oGrid.CurrentCell.MoveTo(1, 1);
+                var oRenderer = (GridComboBoxCellRenderer)oGrid.CurrentCell.Renderer;
+                oRenderer.ShowDropDown();
+                float fSize = oRenderer.ListBoxPart.Font.Size;
+                oRenderer.ShowDropDown();
+                Assert.Equal(fSize, oRenderer.ListBoxPart.Font.Size);
+
+                // The watermark lands in the grid's own client area, not at its place in the form.
+                Func<string, Bitmap> Paint = sWatermark =>
+                {
+                    oGrid.WatermarkString = sWatermark;
+                    var oBitmap = new Bitmap(200, 120);
+                    using (Graphics g = Graphics.FromImage(oBitmap))
+                        typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { new PaintEventArgs(g, oGrid.ClientRectangle) });
+                    return oBitmap;
+                };
+                Bitmap oPlain = Paint(null), oMarked = Paint("DRAFT");
+                Assert.Contains(Enumerable.Range(0, 200 * 120), i => oPlain.GetPixel(i % 200, i / 200) != oMarked.GetPixel(i % 200, i / 200));
             }
         }
 

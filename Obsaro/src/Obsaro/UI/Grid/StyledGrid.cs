@@ -68,6 +68,8 @@ namespace Obsaro.UI.Grid
 
     private string m_sWatermark;
 
+    private Font m_oDropDownFont;
+
     private Control m_oSizingParent;
 
     private EGridRowSelectionMode m_eRowSelectionMode = EGridRowSelectionMode.Disabled;
@@ -1440,8 +1442,11 @@ namespace Obsaro.UI.Grid
       // Only a positive DropDownRowCount overrides the list's row count.
       if (this.DropDownRowCount > 0)
         listBoxPart.DropDownRows = this.DropDownRowCount;
-      // The list font is set one point larger than its current size.
-      listBoxPart.Font = new Font(listBoxPart.Font.FontFamily, listBoxPart.Font.Size + 1f);
+      // The list font is set one point larger than the list's own font at the first opening; later
+      // openings reuse that font instead of growing it again.
+      if (this.m_oDropDownFont == null)
+        this.m_oDropDownFont = new Font(listBoxPart.Font.FontFamily, listBoxPart.Font.Size + 1f);
+      listBoxPart.Font = this.m_oDropDownFont;
     }
 
     protected override void OnDrawCurrentCellBorder(GridDrawCurrentCellBorderEventArgs e)
@@ -1511,7 +1516,7 @@ namespace Obsaro.UI.Grid
       format.Trimming = StringTrimming.None;
       format.FormatFlags = StringFormatFlags.NoWrap;
       Font font = new Font("Arial", 20f, FontStyle.Bold);
-      RotatePaint.DrawRotatedString(pe.Graphics, this.m_sWatermark, font, brush, this.Bounds, format, -35f);
+      RotatePaint.DrawRotatedString(pe.Graphics, this.m_sWatermark, font, brush, this.ClientRectangle, format, -35f);
     }
 
     private void parent_Resize(object sender, EventArgs e)
