@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using CysaRo.LocalizedStrings;
 using Obsaro.UI.Grid;
@@ -12,6 +13,7 @@ using Obsaro.UI.LeafPanels;
 using Obsaro.UI.Shared;
 using Obsaro.Util;
 using Syncfusion.Windows.Forms.Grid;
+using Syncfusion.XlsIO;
 using Xunit;
 
 namespace SFRA.Tests.Obsaro.UI
@@ -133,6 +135,28 @@ namespace SFRA.Tests.Obsaro.UI
                 };
                 Bitmap oPlain = Paint(null), oMarked = Paint("DRAFT");
                 Assert.Contains(Enumerable.Range(0, 200 * 120), i => oPlain.GetPixel(i % 200, i / 200) != oMarked.GetPixel(i % 200, i / 200));
+            }
+        }
+
+        [Fact]
+        public void ParseAsRowsWithoutAGridTakesEveryRowAndNoColumnsOfBlankCells()
+        {
+            string[,] asRows = GridClipboardHelper.ParseAsRows(false, "a\tb\r\nc\td\r\n", null, 0, 0);
+            Assert.Equal(new[,] { { "a", "b" }, { "c", "d" } }, asRows);
+            Assert.Null(GridClipboardHelper.ParseAsRows(true, new MemoryStream(Encoding.UTF8.GetBytes(",,\r\n")), null, 0, 0));
+        }
+
+        [Fact]
+        public void CopyStylesToExcelWritesEveryCellToTheFile()
+        {
+            string sPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            using (var oForm = new Form())
+            {
+                BoundGrid oGrid = ShowGrid(oForm);
+                oGrid[3, 3].Text = "i";
+                Assert.True(GridClipboardHelper.CopyStylesToExcel(oGrid, sPath));
+                Assert.Equal("i", Convert.ToString(new ExcelEngine().Excel.Workbooks.Open(sPath, ExcelOpenType.Automatic).Worksheets[0][3, 3].Value2));
+                File.Delete(sPath);
             }
         }
 

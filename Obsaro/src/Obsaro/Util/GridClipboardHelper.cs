@@ -113,13 +113,14 @@ namespace Obsaro.Util
 			IWorkbook workbook = CreateEngine().Excel.Workbooks.Create(1);
 			IWorksheet worksheet = workbook.Worksheets[0];
 			GridRangeInfo gridRangeInfo = GridRangeInfo.Table().ExpandRange(1, 1, oGrid.RowCount, oGrid.ColCount);
-			for (int i = gridRangeInfo.Top; i < gridRangeInfo.Height; i++)
+			for (int i = gridRangeInfo.Top; i <= gridRangeInfo.Bottom; i++)
 			{
-				for (int j = gridRangeInfo.Left; j < gridRangeInfo.Width; j++)
+				for (int j = gridRangeInfo.Left; j <= gridRangeInfo.Right; j++)
 				{
 					gridExcelConverterControl.GridCellToExcel(oGrid.Model, i, j, worksheet.Range[i, j]);
 				}
 			}
+			workbook.SaveAs(sPath);
 			return true;
 		}
 
@@ -265,7 +266,7 @@ namespace Obsaro.Util
 			}
 			int ixFirstDataRow = 0;
 			int iHeaderOffset = int.MaxValue;
-			for (int i = 0; i <= iHeaderRow && i < count; i++)
+			for (int i = 0; oGrid != null && i <= iHeaderRow && i < count; i++)
 			{
 				int iOffset = FindHeader(list[i], oGrid, iHeaderRow, iHeaderColumn);
 				if (iOffset != int.MaxValue)
@@ -301,7 +302,7 @@ namespace Obsaro.Util
 			{
 				ixFirstCol = Math.Max(ixFirstCol, iHeaderOffset);
 			}
-			if (ixFirstCol == ixEndCol)
+			if (ixFirstCol >= ixEndCol)
 			{
 				return null;
 			}
