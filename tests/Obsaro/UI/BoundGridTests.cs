@@ -1,5 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using CysaRo.LocalizedStrings;
 using Obsaro.UI.Grid;
@@ -7,6 +13,7 @@ using Obsaro.UI.LeafPanels;
 using Obsaro.UI.Shared;
 using Obsaro.Util;
 using Syncfusion.Windows.Forms.Grid;
+using Syncfusion.XlsIO;
 using Xunit;
 
 namespace SFRA.Tests.Obsaro.UI
@@ -97,6 +104,59 @@ namespace SFRA.Tests.Obsaro.UI
                 // The CSV that the context menu's Copy All puts on the clipboard.
                 MemoryStream oCsv = GridClipboardHelper.GridToCsv(oGrid, GridRangeInfo.Cells(1, 1, oGrid.RowCount, oGrid.ColCount));
                 Assert.Equal("a,,c,\r\nd,e,f,\r\ng,h,i,\r\n", new StreamReader(oCsv).ReadToEnd());
+            }
+        }
+
+        [Fact]
+        public void ComboListFontAndWatermarkStayPutInAGridPlacedInsideItsParent()
+        {
+            using (var oForm = new Form { ClientSize = new Size(500, 400) })
+            {
+                var oGrid = new BoundGrid { RowCount = 3, ColCount = 3, Location = new Point(150, 100), Size = new Size(200, 120) };
+                oForm.Controls.Add(oGrid);
+                oForm.Show();
+                oGrid[1, 1].CellType = "ComboBox";
+                oGrid[1, 1].ChoiceList = new StringCollection { "a", "b" };
+                oGrid.CurrentCell.MoveTo(1, 1);
+                var oRenderer = (GridComboBoxCellRenderer)oGrid.CurrentCell.Renderer;
+                oRenderer.ShowDropDown();
+                float fSize = oRenderer.ListBoxPart.Font.Size;
+                oRenderer.ShowDropDown();
+                Assert.Equal(fSize, oRenderer.ListBoxPart.Font.Size);
+
+                // The watermark lands in the grid's own client area, not at its place in the form.
+                Func<string, Bitmap> Paint = sWatermark =>
+                {
+                    oGrid.WatermarkString = sWatermark;
+                    var oBitmap = new Bitmap(200, 120);
+                    using (Graphics g = Graphics.FromImage(oBitmap))
+                        typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(oGrid, new object[] { new PaintEventArgs(g, oGrid.ClientRectangle) });
+                    return oBitmap;
+                };
+                Bitmap oPlain = Paint(null), oMarked = Paint("DRAFT");
+                Assert.Contains(Enumerable.Range(0, 200 * 120), i => oPlain.GetPixel(i % 200, i / 200) != oMarked.GetPixel(i % 200, i / 200));
+            }
+        }
+
+        [Fact]
+        public void ParseAsRowsWithoutAGridTakesEveryRowAndNoColumnsOfBlankCells()
+        {
+            string[,] asRows = GridClipboardHelper.ParseAsRows(false, "a\tb\r\nc\td\r\n", null, 0, 0);
+            Assert.Equal(new[,] { { "a", "b" }, { "c", "d" } }, asRows);
+            Assert.Null(GridClipboardHelper.ParseAsRows(true, new MemoryStream(Encoding.UTF8.GetBytes(",,\r\n")), null, 0, 0));
+        }
+
+        [Fact]
+        public void CopyStylesToExcelWritesEveryCellToTheFile()
+        {
+            string sPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
+            using (var oForm = new Form())
+            {
+                BoundGrid oGrid = ShowGrid(oForm);
+                oGrid[3, 3].Text = "i";
+                Assert.True(GridClipboardHelper.CopyStylesToExcel(oGrid, sPath));
+                Assert.Equal("i", Convert.ToString(new ExcelEngine().Excel.Workbooks.Open(sPath, ExcelOpenType.Automatic).Worksheets[0][3, 3].Value2));
+                File.Delete(sPath);
             }
         }
 
