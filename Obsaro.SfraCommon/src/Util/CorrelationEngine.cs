@@ -1064,7 +1064,7 @@ namespace Obsaro.SfraCommon.Util
         {
             //return statement for the two variables.
             int nTotalPts = adFrequency.Count();
-            int nLowPoint = 0;
+            int nLowPoint = nTotalPts;
             int nHighPoint = 0;
 
             //Check if the bands are setup correctly
@@ -1080,8 +1080,8 @@ namespace Obsaro.SfraCommon.Util
 
             for (int InputIndex = 0; InputIndex < nTotalPts; InputIndex++)
             {
-                // The low index is the first frequency at or above the minimum, or 0 if none
-                // qualifies, so a band entirely above the data starts at 0.
+                // The low index is the first frequency at or above the minimum, or the point
+                // count if none qualifies, so a band entirely above the data has no points.
                 if (adFrequency[InputIndex] >= dfMinValue)
                 {
                     nLowPoint = InputIndex;
