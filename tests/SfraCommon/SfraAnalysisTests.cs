@@ -86,6 +86,23 @@ namespace SFRA.Tests.SfraCommon
         }
 
         [Fact]
+        public void BandsAndDifferenceRangesTakeOnlyTheFrequenciesInThem()
+        {
+            double[] adF = LogFrequencies(20, 20000, 200), adT1 = adF.Select(f => Response(f, 0)).ToArray(), adT2 = adT1.Select(d => d + 1).ToArray();
+            List<double> cCoeffs = CorrelationHelpers.ComputeCorrelationCoefficients(adF, adT1, adF, adT2);
+
+            // The bands from 100 kHz up lie wholly above a sweep that ends at 20 kHz, so they have no points.
+            Assert.Equal(1.0, cCoeffs[2], 9);
+            Assert.True(double.IsNaN(cCoeffs[3]) && double.IsNaN(cCoeffs[4]));
+
+            object oEngine = Activator.CreateInstance(typeof(CorrelationHelpers).Assembly.GetType("Obsaro.SfraCommon.Util.CorrelationEngine"), adF, adT1, adF, adT2);
+            Func<double, double, CorrelationHelpers.DifferentialPoint[]> fDiff = (dMin, dMax) =>
+                (CorrelationHelpers.DifferentialPoint[])oEngine.GetType().GetMethod("ComputeEnhancedTraceDiff").Invoke(oEngine, new object[] { dMin, dMax });
+            Assert.Equal(adF.Where(f => f >= 100 && f <= 1000), fDiff(100, 1000).Select(p => p.DifferentialFrequencyValue));
+            Assert.Empty(fDiff(30000, 50000));
+        }
+
+        [Fact]
         public void LeakageAnalysisFindsTheRollOffAndTheSpreadOfThePhasesAtItsMidpoint()
         {
             double[] adF = LogFrequencies(20, 20000, 200);

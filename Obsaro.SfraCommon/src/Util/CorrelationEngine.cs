@@ -960,8 +960,8 @@ namespace Obsaro.SfraCommon.Util
                 double[] adTrace2;
                 double[] adFrequencies;
                 // This uses the same congruent-or-interpolate choice as
-                // ComputeCorrelationCoefficients. freqmin and freqmax are not passed on, so the
-                // whole range is always returned.
+                // ComputeCorrelationCoefficients. freqmin and freqmax both 0 return the whole
+                // range.
                 if (CommonRoutines.AreArraysCongruent(Frequencies1, Frequencies2))
                 {
                     adFrequencies = Frequencies1;
@@ -976,7 +976,7 @@ namespace Obsaro.SfraCommon.Util
                     adFrequencies = equalized.Item3;
                 }
 
-                return ComputeTraceDiff(adTrace1, adTrace2, adFrequencies).ToArray();
+                return ComputeTraceDiff(adTrace1, adTrace2, adFrequencies, freqmin, freqmax).ToArray();
             }
             // Null, not an empty array, signals that the traces could not be aligned.
             return null;
@@ -1017,7 +1017,8 @@ namespace Obsaro.SfraCommon.Util
                 int BandStart = 0;
                 int BandStop = 0;
                 // Both limits at 0 mean the whole array. Any other pair goes through FindBand,
-                // where stop is an exclusive end here, so the point at the stop index is left out.
+                // whose stop is the last point in the band; as in ArrayChunk, a stop not above
+                // the start gives no points.
                 if (dfFreqMin == 0 && dfFreqMax == 0)
                 {
                     BandStop = adfTrace1Length;
@@ -1027,11 +1028,9 @@ namespace Obsaro.SfraCommon.Util
                 {
                     var band = FindBand(dfFreqMin, dfFreqMax, adfFrequencies);
                     BandStart = band.Item1;
-                    BandStop = band.Item2;
+                    BandStop = band.Item2 > band.Item1 ? band.Item2 + 1 : band.Item1;
                 }
 
-                // If FindBand gives stop below start, this length is negative and array creation
-                // throws.
                 CorrelationHelpers.DifferentialPoint[] adfDifferentialPoints = new CorrelationHelpers.DifferentialPoint[BandStop - BandStart];
                 int counter = 0;
 
