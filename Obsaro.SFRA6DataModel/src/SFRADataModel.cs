@@ -843,8 +843,8 @@ namespace Obsaro.SFRA6DataModel
                 // Add to the DataModel a session
                 oModel.DtaSession.Add(oSession);
 
-                // The session date comes from the first file. An empty list or a null TestDate
-                // throws, and the conversion returns null.
+                // The session date comes from the first file (DateTime.MinValue without one). An
+                // empty list throws, and the conversion returns null.
                 oSession.SessionCreatedDate_UTC = XFRADataModels[0].TestDate.Value;
 
                 oSession.Apparatus.AdminData.ConversionDate = System.DateTime.Now;

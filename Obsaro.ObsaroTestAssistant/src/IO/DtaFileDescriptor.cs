@@ -842,7 +842,7 @@ namespace Obsaro.ObsaroTestAssistant.IO
                 m_sSpecialID = dataModel.Manufacturer;
                 m_eApparatusType = EApparatus.Apparatus_UnknownUsingDTALabel;
                 m_sLocation = dataModel.Substation;
-                // TestDate is nullable. Value throws if the file carries no test date.
+                // TestDate is never null: a file without a test date gives DateTime.MinValue.
                 m_sLatestTestDate = dataModel.TestDate.Value.ToString("G");
                 //parse out for file
                 m_sFile = Path.GetFileName(m_sFullPath);
