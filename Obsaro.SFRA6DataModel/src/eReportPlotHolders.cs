@@ -41,12 +41,6 @@ namespace Obsaro.SFRA6DataModel
         /// </summary>
         SFRA_ResultPlot,
         SFRA_Comparison,
-        // names the callers of 017 use
-        CapBankPhaseVoltCurrent,
-        ExcitingCurrent,
-        ImpedanceCurrent,
-        LTC,
-        ResistanceCurrent,
         SFRADifference,
         SFRAResponse
     }
